@@ -1,0 +1,7 @@
+namespace A2B.NodeProperties
+{
+    public static partial class ExportImportUtility
+    {
+
+    }
+}
