@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Windows.Forms;
 
 namespace A2B.NodeProperties
 {

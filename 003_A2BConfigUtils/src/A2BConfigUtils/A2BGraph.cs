@@ -25,7 +25,7 @@ namespace A2BConfigUtils {
         public A2BGraph(Chain model, Netcfg netcfg)
         {
             // Add target data to graph
-            ADI_A2B_TARGET_PROPERTIES tprop = new ADI_A2B_TARGET_PROPERTIES();
+            RALDAREN_A2B_TARGET_PROPERTIES tprop = new RALDAREN_A2B_TARGET_PROPERTIES();
             // Passed by ref because the structure is built in place before being boxed into the
             // list.
             _updateTargetProp(ref tprop, netcfg);
@@ -78,7 +78,7 @@ namespace A2BConfigUtils {
         /// Update the target properties data structure.
         /// </summary>
         /// <param name="tprop">Target properties data structure, passed by ref</param>
-        private void _updateTargetProp(ref ADI_A2B_TARGET_PROPERTIES tprop, Netcfg netcfg)
+        private void _updateTargetProp(ref RALDAREN_A2B_TARGET_PROPERTIES tprop, Netcfg netcfg)
         {
             // Dictionary of target properties
             Dictionary<string, string> NodeParams = new Dictionary<string, string>();
@@ -99,13 +99,13 @@ namespace A2BConfigUtils {
                 // Any value other than the three named modes, such as "Simple" or a misspelling,
                 // selects simple discovery.
                 if (discoveryMode == "Advanced")
-                    tprop.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
+                    tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
                 else if (discoveryMode == "Modified")
-                    tprop.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY;
+                    tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY;
                 else if (discoveryMode == "Optimized")
-                    tprop.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY;
+                    tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY;
                 else
-                    tprop.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
+                    tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
             }
 
             // Set discovery start delay
@@ -195,17 +195,17 @@ namespace A2BConfigUtils {
                     // An unrecognised non-empty device type becomes a generic I2C device rather
                     // than unknown.
                     if (connection == "AudioHost")
-                        tprop.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+                        tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
                     else if (connection == "Source")
-                        tprop.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+                        tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
                     else if (connection == "Sink")
-                        tprop.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
+                        tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
                     else if (connection == "SourceAndSink")
-                        tprop.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+                        tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
                     else if (connection == "Unknown")
-                        tprop.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
+                        tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                     else
-                        tprop.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
+                        tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
                 }
 
                 // Set Tx0 pin use

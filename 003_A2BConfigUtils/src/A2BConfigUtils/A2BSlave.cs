@@ -11,7 +11,7 @@ namespace A2BConfigUtils
 
         protected override void _initializeNode(Node model)
         {
-            Node.eType = A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE;
+            Node.eType = A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
             // Copied first so indexes match list order.
             foreach (var p in model.Peripherals)
             {

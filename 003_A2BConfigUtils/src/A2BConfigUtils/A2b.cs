@@ -18,7 +18,7 @@ namespace A2BConfigUtils
         /// A2B Node Data Structure
         /// </summary>
         /// <returns>A2B node data structure</returns>
-        public ADI_A2B_NODE Node { get; } = new ADI_A2B_NODE();
+        public RALDAREN_A2B_NODE Node { get; } = new RALDAREN_A2B_NODE();
 
         /// <summary>
         /// Parameters used by the node, including both node-level configurations
@@ -99,12 +99,12 @@ namespace A2BConfigUtils
             switch (partnumber)
             {
                 case ("AD2410"):
-                    Node.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
-                    Node.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410;
+                    Node.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
+                    Node.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410;
                     break;
                 case ("AD2425"):
-                    Node.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES;
-                    Node.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425;
+                    Node.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
+                    Node.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
                     break;
             }
         }
@@ -143,19 +143,19 @@ namespace A2BConfigUtils
             // are tested against it with a bitwise AND.
             uint i = 0;
 
-            if (Node.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES && Node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 i = 0x0011;
             }
-            else if (Node.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES && Node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 i = 0x0012;
             }
-            else if (Node.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES && Node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 i = 0x0014;
             }
-            else if (Node.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES && Node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 i = 0x0018;
             }

@@ -16,12 +16,12 @@ namespace A2BConfigUtils
         {
             // Set again after the base constructor runs; _initializeNode has already set it, in
             // time for _getFamily.
-            Node.eType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+            Node.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
         }
 
         protected override void _initializeNode(A2BConfigUtils.Model.Node model)
         {
-            Node.eType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+            Node.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace A2BConfigUtils
 
             // The reduce-rate settings apply only to the AD242X series and are skipped for AD241X
             // masters.
-            if (Node.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
             {
                 if (_check(NodeParams, "Reduce_Rate_on_Bus", ref s))
                 {

@@ -22,7 +22,7 @@ namespace A2BConfigUtils
         {
             // A fresh object is created here, so every |= and &= below builds on the values this
             // object starts with rather than on any earlier configuration.
-            Node.oProperties = new A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES();
+            Node.oProperties = new A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES();
             // The part number is compared as the enum's name string, so renaming an enum member
             // silently changes which register groups are filled.
             string PartNumber = Node.ePartNum.ToString();
@@ -31,7 +31,7 @@ namespace A2BConfigUtils
             Node.oProperties.nIDRegister.nREG_A2B_PRODUCT = UInt16.Parse(NodeParams["Product"]);
             Node.oProperties.nIDRegister.nREG_A2B_CAPABILITY = UInt16.Parse(NodeParams["Capability"]);
             // Configure I2S register
-            if (PartNumber == "ADI_A2B_AD2410" || PartNumber == "ADI_A2B_AD2403")
+            if (PartNumber == "RALDAREN_A2B_AD2410" || PartNumber == "RALDAREN_A2B_AD2403")
             {
                 // The TDM mode occupies the low three bits of I2SGCFG: TDM2=0 through TDM24=6. Any
                 // unrecognised text, including an empty one, becomes 7.
@@ -217,7 +217,7 @@ namespace A2BConfigUtils
             // configure control register
             Node.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = UInt16.Parse(NodeParams["Response_cycles"]);
             // The pass-up and pass-down slot counts are filled only for these two parts.
-            if (PartNumber == "ADI_A2B_AD2410" || PartNumber == "ADI_A2B_AD2402")
+            if (PartNumber == "RALDAREN_A2B_AD2410" || PartNumber == "RALDAREN_A2B_AD2402")
             {
                 Node.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = UInt16.Parse(NodeParams["Pass_Up_Slots"]);
 
@@ -661,7 +661,7 @@ namespace A2BConfigUtils
             }
 
             // configure for PDMCTL register
-            if (PartNumber != "ADI_A2B_AD2403")
+            if (PartNumber != "RALDAREN_A2B_AD2403")
             {
                 // Only "1-Slot" leaves bit 1 untouched. Any other text sets it. PDM1 does the same
                 // on bit 3.
@@ -888,7 +888,7 @@ namespace A2BConfigUtils
                 }
             }
             // SWCTL is filled only for the parts that also receive pass-through slot counts.
-            if (PartNumber == "ADI_A2B_AD2410" || PartNumber == "ADI_A2B_AD2402")
+            if (PartNumber == "RALDAREN_A2B_AD2410" || PartNumber == "RALDAREN_A2B_AD2402")
             {
                 Node.oProperties.nCTLRegister.nREG_A2B_SWCTL = UInt16.Parse(NodeParams["SWCTL_Register"]);
 
@@ -906,7 +906,7 @@ namespace A2BConfigUtils
             Node.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL = UInt16.Parse(NodeParams["PLLCTL_Register"]);
 
             // I2STEST is filled only for the parts that have the I2S block configured above.
-            if (PartNumber == "ADI_A2B_AD2410" || PartNumber == "ADI_A2B_AD2403")
+            if (PartNumber == "RALDAREN_A2B_AD2410" || PartNumber == "RALDAREN_A2B_AD2403")
             {
                 Node.oProperties.nI2CI2SRegister.nREG_A2B_I2STEST = UInt16.Parse(NodeParams["I2STEST_Register"]);
 
@@ -946,32 +946,32 @@ namespace A2BConfigUtils
                         if (NodeParams[$"P{i}_Device_Type"] == "Source")
                         {
 
-                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
                         }
                         else if (NodeParams[$"P{i}_Device_Type"] == "Sink")
                         {
 
-                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
+                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
                         }
                         else if (NodeParams[$"P{i}_Device_Type"] == "Unknown")
                         {
 
-                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
+                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                         }
                         else if (NodeParams[$"P{i}_Device_Type"] == "SourceAndSink")
                         {
 
-                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
                         }
                         else if (NodeParams[$"P{i}_Device_Type"] == "AudioHost")
                         {
 
-                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
                         }
                         else
                         {
 
-                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
+                            Node.nConnectedTo[i].eDeviceType = A2B.NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
                         }
                         // The pin-use flags are stored as bytes: 1 only for "True", and 0
                         // otherwise.

@@ -75,7 +75,7 @@ namespace A2BConfigUtils
 			// High/Low text goes through the reversing helper first.
 			for (int i = 0; i < 8; i++)
 			{
-				Node.oCustomNodeID.aGpioVal[i] = Convert.ToUInt16(AD2410.function_ReverseHighLow(NodeParams["GPIO" + i + "_Value"]));
+				Node.oCustomNodeID.aGpioVal[i] = Convert.ToByte(AD2410.function_ReverseHighLow(NodeParams["GPIO" + i + "_Value"]));
 			}
 
 			//I2SGCFG CODE

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using A2BConfigurator.Model;
 using A2BConfigUtils.Model;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace A2BConfigUtils
 {

@@ -19,23 +19,23 @@ namespace A2BConfigUtils
         public UInt32 nA2BMasterI2CAddress;
         public UInt32 nA2BBusI2CAddress;
         public ROMInfo i2cCommandInfo = new ROMInfo();
-        private ADI_A2B_REQ_PROCESS_METHOD eReqActMethod = new ADI_A2B_REQ_PROCESS_METHOD();
-        private ADI_A2B_TARGET_PROCESSOR_ID nProcID = new ADI_A2B_TARGET_PROCESSOR_ID();
+        private RALDAREN_A2B_REQ_PROCESS_METHOD eReqActMethod = new RALDAREN_A2B_REQ_PROCESS_METHOD();
+        private RALDAREN_A2B_TARGET_PROCESSOR_ID nProcID = new RALDAREN_A2B_TARGET_PROCESSOR_ID();
 
         /// <summary>
         /// Setting the processor ID also picks the request method: the enum's default value selects
         /// direct action, any other value selects message format.
         /// </summary>
-        public ADI_A2B_TARGET_PROCESSOR_ID nProcessorID
+        public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID
         {
             get { return nProcID; }
             set
             {
                 nProcID = value;
-                if (nProcID == default(ADI_A2B_TARGET_PROCESSOR_ID))
-                    eReqActMethod = ADI_A2B_REQ_PROCESS_METHOD.DIRECT_ACTION;
+                if (nProcID == default(RALDAREN_A2B_TARGET_PROCESSOR_ID))
+                    eReqActMethod = RALDAREN_A2B_REQ_PROCESS_METHOD.DIRECT_ACTION;
                 else
-                    eReqActMethod = ADI_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT;
+                    eReqActMethod = RALDAREN_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT;
             }
         }
         /// <summary>
@@ -119,7 +119,7 @@ namespace A2BConfigUtils
                 }
             }
         }
-        public void saveI2ClistAsXMLandHfile(adi_a2b_export_properties exportProps)
+        public void saveI2ClistAsXMLandHfile(raldaren_a2b_export_properties exportProps)
         {
             string XMLFile = exportProps.sI2CList_XML_file;
             string hFile = exportProps.sI2CList_H_file;
@@ -148,14 +148,14 @@ namespace A2BConfigUtils
         }
 
 
-        private void saveI2ClistAsHfile1(adi_a2b_export_properties ExportProps)
+        private void saveI2ClistAsHfile1(raldaren_a2b_export_properties ExportProps)
         {
             string sHfile = ExportProps.sI2CList_H_file;
             string sVersion = ExportProps.sI2ClistVersionNumber;
             bool bAddPeri;
             // PC_UNIFIED targets always get the full peripheral layout, ignoring the export
             // setting.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                 bAddPeri = true;
             else
                 bAddPeri = ExportProps.bI2CAddPeriI2Ccmmds;

@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Threading;
-using System.Windows.Forms;
 using Analog.BaseLib.IC;
-using Analog.BaseLib.Transfer;
 using Analog.Logging;
 using A2B.NodeProperties;
 using Communications;
@@ -38,17 +36,17 @@ namespace A2BConfigUtils
             public bool bLogCommand = true;
 
             #region Member variables
-            private ADI_A2B_DISCOVERY_MODE eDiscoveryMode;
+            private RALDAREN_A2B_DISCOVERY_MODE eDiscoveryMode;
             private a2b_pc_interface oDirectCh;
             private uint nA2BMasterI2CAddress;
-            public ADI_A2B_LINE_FAULT_SETTINGS tLineFaultDbParams = new ADI_A2B_LINE_FAULT_SETTINGS();
+            public RALDAREN_A2B_LINE_FAULT_SETTINGS tLineFaultDbParams = new RALDAREN_A2B_LINE_FAULT_SETTINGS();
 
             /// <summary>
             /// One result slot per master, indexed by (nID &amp; 0xFF00) &gt;&gt; 8. A master index
             /// of 4 or more falls outside this array.
             /// </summary>
-            private ADI_A2B_LINE_DIAG_RES[] oLineFaultRes = new ADI_A2B_LINE_DIAG_RES[4];
-            private ADI_A2B_LINE_DIAG_STATUS oLineFaultStat = new ADI_A2B_LINE_DIAG_STATUS(true);
+            private RALDAREN_A2B_LINE_DIAG_RES[] oLineFaultRes = new RALDAREN_A2B_LINE_DIAG_RES[4];
+            private RALDAREN_A2B_LINE_DIAG_STATUS oLineFaultStat = new RALDAREN_A2B_LINE_DIAG_STATUS(true);
             /// <summary>
             /// Wait in milliseconds before INTPND2 is checked for discovery done.
             /// adi_a2b_InitNonLocFaultMaster raises it to 100, and nothing in this class lowers it
@@ -105,7 +103,7 @@ namespace A2BConfigUtils
             /// matches. Asking for the master of a slave ID yields the name of the master that owns
             /// that slave chain.
             /// </summary>
-            public string getNodeNameFromID(ushort nNodeID, ADI_A2B_NODE_TYPE eNodeType)
+            public string getNodeNameFromID(ushort nNodeID, RALDAREN_A2B_NODE_TYPE eNodeType)
             {
                 #region Local Variables
 
@@ -113,20 +111,20 @@ namespace A2BConfigUtils
 
                 foreach (object obj in A2BGraphNodes)
                 {
-                    if (obj is ADI_A2B_NODE)
+                    if (obj is RALDAREN_A2B_NODE)
                     {
-                        if (((ADI_A2B_NODE)obj).nID == nNodeID && ((ADI_A2B_NODE)obj).eType == eNodeType)
+                        if (((RALDAREN_A2B_NODE)obj).nID == nNodeID && ((RALDAREN_A2B_NODE)obj).eType == eNodeType)
                         {
-                            return ((ADI_A2B_NODE)obj).NodeName;
+                            return ((RALDAREN_A2B_NODE)obj).NodeName;
                         }
                         // A slave ID is accepted for a master query. This lets one nID produce
                         // both the master-side and slave-side labels used in command names.
-                        if (((ADI_A2B_NODE)obj).eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE
-                            && ((ADI_A2B_NODE)obj).nID == nNodeID && eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                        if (((RALDAREN_A2B_NODE)obj).eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE
+                            && ((RALDAREN_A2B_NODE)obj).nID == nNodeID && eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         {
                             int nMasterIndex = 0;
-                            nMasterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, nNodeID);
-                            return ((ADI_A2B_NODE)A2BGraphNodes[nMasterIndex]).NodeName;
+                            nMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, nNodeID);
+                            return ((RALDAREN_A2B_NODE)A2BGraphNodes[nMasterIndex]).NodeName;
                         }
                     }
                 }
@@ -146,23 +144,23 @@ namespace A2BConfigUtils
             /// a master fed by another chain's slave, it first sends the three-write sequence that
             /// makes that slave forward to this master.
             /// </summary>
-            public ushort SetMasterAddressForDiscovery(ref ADI_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
+            public ushort SetMasterAddressForDiscovery(ref RALDAREN_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
             {
 
                 #region Local Variables
-                ADI_A2B_NODE tMasterNode = null;
+                RALDAREN_A2B_NODE tMasterNode = null;
                 ushort newI2CAddress = 0;
                 ushort oldI2CAddress = 0;
                 ushort nMasterNodeID = 0;
                 // Both names are resolved before the null check below, so a null pNode throws here
                 // rather than being skipped.
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                 bool boolRc = false;
                 #endregion
                 if (null != pNode)
                 {
-                    if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         // masterSrcId will be 0xFF only for the master node to which the host node is connected, which 
                         // is used to change the N-0 address of the given node.
@@ -178,8 +176,8 @@ namespace A2BConfigUtils
                             int nMasterNodeIndex = 0;
                             #endregion
                             // The master to which this node is connected
-                            nMasterNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
-                            tMasterNode = (ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex];
+                            nMasterNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
+                            tMasterNode = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex];
                             newI2CAddress = tMasterNode.oProperties.nMasterI2CAddress;
                             oldI2CAddress = tMasterNode.oProperties.nBusI2CAddress;
                             // nMasterNodeID holds an I2C address despite its name. It is the value
@@ -189,15 +187,15 @@ namespace A2BConfigUtils
                         }
                     }
                     // Else it is Type I slave, that needs address switching because master address is used in discovery
-                    else if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    else if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         #region Local Variables
                         int nMasterNodeIndex = 0;
                         int nMasterNodeIndex1 = 0;
                         #endregion
                         // Get the master node index for a given slave nodeID and its i2c addresses.
-                        nMasterNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
-                        if (((ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID == 0xFF)
+                        nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
+                        if (((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID == 0xFF)
                         {
                             newI2CAddress = pNode.oProperties.nMasterI2CAddress;
                             oldI2CAddress = pNode.oProperties.nBusI2CAddress;
@@ -205,8 +203,8 @@ namespace A2BConfigUtils
                         }
                         else
                         {
-                            nMasterNodeIndex1 = GraphUtility.adi_a2b_getSlaveNodeIndex(aA2BGraph,((ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
-                            tMasterNode = (ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
+                            nMasterNodeIndex1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph,((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
+                            tMasterNode = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
                             newI2CAddress = tMasterNode.oProperties.nMasterI2CAddress;
                             oldI2CAddress = tMasterNode.oProperties.nBusI2CAddress;
                             nMasterNodeID = pNode.oProperties.nMasterI2CAddress;
@@ -306,7 +304,7 @@ namespace A2BConfigUtils
             /// registers, then the generation-specific block and BECCTL. It stops at the first
             /// failed write.
             /// </summary>
-            bool MasterConfig(ref ADI_A2B_NODE pNode)
+            bool MasterConfig(ref RALDAREN_A2B_NODE pNode)
             {
                 #region Local Variables
                 bool boolRc = true;
@@ -318,9 +316,9 @@ namespace A2BConfigUtils
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG;
                     packet.address = 0x3F;
@@ -404,8 +402,8 @@ namespace A2BConfigUtils
 
                     // AD2403 and AD2423 get no PDMCTL write here. The same exclusion appears in
                     // SlaveConfig.
-                    if (pNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 &&
-                        pNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+                    if (pNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 &&
+                        pNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
                     {
                         packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL;
                         packet.address = 0x47;
@@ -474,7 +472,7 @@ namespace A2BConfigUtils
 
                     // CLKCFG at 0x49 is written only for the AD2401 series. Newer parts take
                     // CLK1CFG/CLK2CFG in ad242xMasterConfig instead.
-                    if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES)
+                    if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                     {
                         packet.values[0] = (byte)pNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG;
                         packet.address = 0x49;
@@ -640,12 +638,12 @@ namespace A2BConfigUtils
                     // Every non-AD2401 generation gets the AD242x block, and AD243x additionally
                     // gets its own block. The results overwrite boolRc rather than jumping to the
                     // exit.
-                    if (pNode.eGen != ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES)
+                    if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                     {
                         boolRc = ad242xMasterConfig(ref pNode, nMasterAddr);
                     }
 
-                    if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES)
+                    if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES)
                     {
                         boolRc = ad243xMasterConfig(ref pNode, nMasterAddr);
                     }
@@ -688,30 +686,30 @@ namespace A2BConfigUtils
             /// reached. For a cross-chain master, it first sets up the relay slave with the
             /// three-write sequence.
             /// </summary>
-            public ushort SetSlaveAddressForDiscovery(ref ADI_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
+            public ushort SetSlaveAddressForDiscovery(ref RALDAREN_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
             {
 
                 #region Local Variables
                 Package packet = new Package(this, tAD2410, null);
-                ADI_A2B_NODE tNode = null;
+                RALDAREN_A2B_NODE tNode = null;
                 ushort newI2CAddress = 0;
                 ushort oldI2CAddress = 0;
                 ushort nNodeI2CAddr = 0;
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 bool boolRc = false;
                 #endregion
 
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 {
                     #region Local Variables
                     int nMasterNodeIndex = 0;
                     int nMasterNodeIndex1 = 0;
                     #endregion
 
-                    nMasterNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
-                    if (((ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID == 0xFF)
+                    nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
+                    if (((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID == 0xFF)
                     {
                         newI2CAddress = pNode.oProperties.nMasterI2CAddress;
                         oldI2CAddress = pNode.oProperties.nBusI2CAddress;
@@ -719,8 +717,8 @@ namespace A2BConfigUtils
                     }
                     else
                     {
-                        nMasterNodeIndex1 = GraphUtility.adi_a2b_getSlaveNodeIndex(aA2BGraph, ((ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
-                        tNode = (ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
+                        nMasterNodeIndex1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, ((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
+                        tNode = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
                         newI2CAddress = tNode.oProperties.nMasterI2CAddress;
                         oldI2CAddress = tNode.oProperties.nBusI2CAddress;
                         // The CHIP value here is pNode's own bus address.
@@ -730,7 +728,7 @@ namespace A2BConfigUtils
                         boolRc = true;
                     }
                 }
-                else if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                else if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     if (pNode.nA2BSrcNodeID == 255)
                     {
@@ -745,8 +743,8 @@ namespace A2BConfigUtils
                         long nMasterNodeIndex = 0;
                         #endregion
                         // The master to which this node is connected
-                        nMasterNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
-                        tNode = (ADI_A2B_NODE)aA2BGraph[(int)nMasterNodeIndex];
+                        nMasterNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
+                        tNode = (RALDAREN_A2B_NODE)aA2BGraph[(int)nMasterNodeIndex];
                         newI2CAddress = tNode.oProperties.nMasterI2CAddress;
                         oldI2CAddress = tNode.oProperties.nBusI2CAddress;
                         nNodeI2CAddr = pNode.oProperties.nBusI2CAddress;
@@ -832,7 +830,7 @@ namespace A2BConfigUtils
             /// control, optional I2SRRATE, then CONTROL to start the new structure. Non-master
             /// nodes write nothing and return true.
             /// </summary>
-            bool EnableDataFlow(ref ADI_A2B_NODE pNode)
+            bool EnableDataFlow(ref RALDAREN_A2B_NODE pNode)
             {
                 #region Local Variables
                 bool boolRc = true;
@@ -842,9 +840,9 @@ namespace A2BConfigUtils
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     a2b_ConfigSpreadSpectrum(ref pNode);
 
@@ -902,7 +900,7 @@ namespace A2BConfigUtils
                         i2cCommandInfo.AddI2CCommand("Write", packet, 1, sMasterName);
                     }
 
-                    if (pNode.eGen != ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES)
+                    if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                     {
                         packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRATE;
                         packet.address = 0x56;
@@ -951,7 +949,7 @@ namespace A2BConfigUtils
             /// PLLCTL set-up for Chiron parts. With common settings, one broadcast write covers
             /// every slave. Otherwise each active Chiron slave on the chain is visited in turn.
             /// </summary>
-            void a2b_ConfigSpreadSpectrum(ref ADI_A2B_NODE pNode)
+            void a2b_ConfigSpreadSpectrum(ref RALDAREN_A2B_NODE pNode)
             {
                 #region Local Variables
                 Package packet = new Package(this, this, null);
@@ -960,7 +958,7 @@ namespace A2BConfigUtils
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
                 if (pNode.IsChiron() == true)
                 {
@@ -1032,8 +1030,8 @@ namespace A2BConfigUtils
                     ushort nSlaveNodeID = (ushort)(pNode.nID & 0xFF00);
                     for (int i = 0; i < pNode.nNumSlaveNodesContdToMaster; i++)
                     {
-                        int nSlaveNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveNodeID);
-                        ADI_A2B_NODE tSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
+                        int nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveNodeID);
+                        RALDAREN_A2B_NODE tSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
 
                         // Inactive or non-Chiron slaves are skipped, but nSlaveNodeID still
                         // advances.
@@ -1060,7 +1058,7 @@ namespace A2BConfigUtils
                             }
 
                             byte nSlaveAddr = (byte)(SetSlaveAddressForDiscovery(ref tSlaveNode, A2BGraphNodes, this));
-                            string sSlaveName = getNodeNameFromID(tSlaveNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                            string sSlaveName = getNodeNameFromID(tSlaveNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                             packet.deviceAddress = (int)(nSlaveAddr << 1);
                             // Every slave gets the master's PLLCTL value, not its own.
                             packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
@@ -1092,15 +1090,15 @@ namespace A2BConfigUtils
             /// GPIO, pin-interrupt, test-mode, generation blocks, interrupt masks and BECCTL. Most
             /// failures return immediately.
             /// </summary>
-            bool SlaveConfig(ref ADI_A2B_NODE pNode)
+            bool SlaveConfig(ref RALDAREN_A2B_NODE pNode)
             {
                 #region Local Variables
                 bool boolRc = true;
                 Package packet = new Package(this, this, null);
                 byte nMasterAddr = (byte)(SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this));
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 packet.deviceAddress = (int)(nMasterAddr << 1);
                 packet.RegisterByteLength = 1;
@@ -1132,7 +1130,7 @@ namespace A2BConfigUtils
                 byte nSlaveAddr = (byte)(SetSlaveAddressForDiscovery(ref pNode, A2BGraphNodes, this));
                 packet.deviceAddress = (int)(nSlaveAddr << 1);
 
-                if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES)
+                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                 {
                     packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
                     packet.address = 0x40;
@@ -1237,12 +1235,12 @@ namespace A2BConfigUtils
 
                 // SYNCOFFSET, I2SGCFG, I2SCFG and I2SRATE are written only for the listed parts.
                 // Others keep their reset values.
-                if (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410 ||
-                    pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 ||
-                    pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 ||
-                    pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 ||
-                    pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435 ||
-                    pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+                if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410 ||
+                    pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 ||
+                    pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 ||
+                    pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 ||
+                    pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435 ||
+                    pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
                 {
                     packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET;
                     packet.address = 0x46;
@@ -1325,8 +1323,8 @@ namespace A2BConfigUtils
                     }
                 }
 
-                if (pNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 &&
-                    pNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+                if (pNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 &&
+                    pNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
                 {
                     packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL;
                     packet.address = 0x47;
@@ -1392,7 +1390,7 @@ namespace A2BConfigUtils
                     i2cCommandInfo.AddI2CCommand("Write", packet, 1, sSlaveName);
                 }
 
-                if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES)
+                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                 {
                     packet.values[0] = (byte)pNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG;
                     packet.address = 0x49;
@@ -1557,13 +1555,13 @@ namespace A2BConfigUtils
 
                 // The ad242x/ad243x results overwrite boolRc and are not checked before INTMSK0 is
                 // written.
-                if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES ||
-                    pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES ||
+                    pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 {
                     boolRc = ad242xSlaveConfig(ref pNode, nSlaveAddr);
                 }
 
-                if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES)
+                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES)
                 {
                     boolRc = ad243xSlaveConfig(ref pNode, nSlaveAddr);
                 }
@@ -1631,14 +1629,14 @@ namespace A2BConfigUtils
             /// rate-reduction registers through the given 7-bit bus address. It stops at the first
             /// failed write.
             /// </summary>
-            public bool ad242xSlaveConfig(ref ADI_A2B_NODE pNode, byte pSlaveAddr)
+            public bool ad242xSlaveConfig(ref RALDAREN_A2B_NODE pNode, byte pSlaveAddr)
             {
                 #region Local Variables
                 bool boolRc = true;
                 Package pack = new Package(this, this, null);
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 pack.deviceAddress = pSlaveAddr << 1;
                 pack.RegisterByteLength = 1;
@@ -2239,14 +2237,14 @@ namespace A2BConfigUtils
             /// Writes only TXACTL and TXBCTL for an AD243x slave. The caller has already selected
             /// the slave through NODEADR.
             /// </summary>
-            public bool ad243xSlaveConfig(ref ADI_A2B_NODE pNode, byte pSlaveAddr)
+            public bool ad243xSlaveConfig(ref RALDAREN_A2B_NODE pNode, byte pSlaveAddr)
             {
                 #region Local Variables
                 bool boolRc = true;
                 Package pack = new Package(this, this, null);
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 pack.deviceAddress = pSlaveAddr << 1;
                 pack.RegisterByteLength = 1;
@@ -2302,14 +2300,14 @@ namespace A2BConfigUtils
             /// I2SRRCTL, plus TXACTL/TXBCTL on Chiron parts. Writes go to the given 7-bit master
             /// address.
             /// </summary>
-            public bool ad242xMasterConfig(ref ADI_A2B_NODE pNode, byte pMasterAddr)
+            public bool ad242xMasterConfig(ref RALDAREN_A2B_NODE pNode, byte pMasterAddr)
             {
                 #region Local Variables
                 bool boolRc = true;
                 Package pack = new Package(this, this, null);
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 pack.deviceAddress = pMasterAddr << 1;
                 pack.RegisterByteLength = 1;
@@ -2626,14 +2624,14 @@ namespace A2BConfigUtils
             /// AD243x master tuning writes. The parameter names carry the slave-side label because
             /// sSlaveName is used.
             /// </summary>
-            public bool ad243xMasterConfig(ref ADI_A2B_NODE pNode, byte pMasterAddr)
+            public bool ad243xMasterConfig(ref RALDAREN_A2B_NODE pNode, byte pMasterAddr)
             {
                 #region Local Variables
                 bool boolRc = true;
                 Package pack = new Package(this, this, null);
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 pack.deviceAddress = pMasterAddr << 1;
                 pack.RegisterByteLength = 1;
@@ -2691,7 +2689,7 @@ namespace A2BConfigUtils
             /// interrupt masks, an optional key, PLLCTL on older parts, RESPCYCS, CONTROL, and
             /// I2SGCFG.
             /// </summary>
-            bool MasterConfigForDiscovery(ref ADI_A2B_NODE pNode, ushort nDiscoveryStartDelay)
+            bool MasterConfigForDiscovery(ref RALDAREN_A2B_NODE pNode, ushort nDiscoveryStartDelay)
             {
 
                 #region Local Variables
@@ -2702,9 +2700,9 @@ namespace A2BConfigUtils
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 bool bRC = true;
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
-                if (pNode.eGen != ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES)
+                if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                 {
                     // Non-AD2401 parts get 0x84 and AD2401 gets 0x04. The two values differ only
                     // in bit 7.
@@ -2869,7 +2867,7 @@ namespace A2BConfigUtils
                 }
 
                 //  Write the key
-                if (pNode.bAccessPrivateReg && (pNode.eGen != ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES))
+                if (pNode.bAccessPrivateReg && (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES))
                 {
                     packet.values[0] = (byte)pNode.oProperties.nKeyRegister.nREG_A2B_TM1KEY;
                     packet.address = 0xF3;
@@ -2894,8 +2892,8 @@ namespace A2BConfigUtils
 
                 // Only AD2410, AD2401, AD2402 and AD2403 take PLLCTL from here. Other parts get it
                 // in a2b_ConfigSpreadSpectrum or SlaveConfig.
-                if ((pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410) || (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401)
-                    || (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402) || (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403))
+                if ((pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410) || (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401)
+                    || (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402) || (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403))
                 {
                     // Write value to PLLCTL
                     packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
@@ -2994,10 +2992,10 @@ namespace A2BConfigUtils
             /// Writes NODEADR 0 on the upstream master when pNode is reached across chains.
             /// Host-connected nodes are left alone.
             /// </summary>
-            public void resetAddressing(ref ADI_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
+            public void resetAddressing(ref RALDAREN_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
             {
                 #region Local Variables
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                 Package packet = new Package(this, tAD2410, null);
                 #endregion
 
@@ -3007,7 +3005,7 @@ namespace A2BConfigUtils
                 bool boolRc = false;
                 if (null != pNode)
                 {
-                    if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         if (pNode.nA2BSrcNodeID == 255)  // 0xFF
                         {
@@ -3019,18 +3017,18 @@ namespace A2BConfigUtils
                             int nMasterNodeIndex = 0;
                             #endregion
                             // The master to which this node is connected
-                            nMasterNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
-                            ADI_A2B_NODE tMasterNode = (ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex];
+                            nMasterNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
+                            RALDAREN_A2B_NODE tMasterNode = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex];
                             newI2CAddress = tMasterNode.oProperties.nMasterI2CAddress;
                             oldI2CAddress = tMasterNode.oProperties.nBusI2CAddress;
                             boolRc = true;
                         }
                     }
                     // Else it is Type I slave, that needs address switching because master address is used in discovery
-                    else if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    else if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
-                        int nMasterNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
-                        ADI_A2B_NODE tMasterNode = (ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex];
+                        int nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
+                        RALDAREN_A2B_NODE tMasterNode = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex];
                         if (tMasterNode.nA2BSrcNodeID == 255)  // 0xFF
                         {
                             newI2CAddress = pNode.oProperties.nMasterI2CAddress;
@@ -3039,8 +3037,8 @@ namespace A2BConfigUtils
                         else // switch address of the parent master.
                         {
                             // Get the master node index for a given slave nodeID and its i2c addresses.
-                            int nMasterNodeIndex1 = GraphUtility.adi_a2b_getSlaveNodeIndex(aA2BGraph, tMasterNode.nA2BSrcNodeID);
-                            ADI_A2B_NODE tMasterNode1 = (ADI_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
+                            int nMasterNodeIndex1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, tMasterNode.nA2BSrcNodeID);
+                            RALDAREN_A2B_NODE tMasterNode1 = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
                             newI2CAddress = tMasterNode1.oProperties.nMasterI2CAddress;
                             oldI2CAddress = tMasterNode1.oProperties.nBusI2CAddress;
                             boolRc = true;
@@ -3081,7 +3079,7 @@ namespace A2BConfigUtils
             /// SWCTL. For a slave, it selects the slave, optionally writes CONTROL on Chiron parts,
             /// and then writes SWCTL.
             /// </summary>
-            bool StartDiscovery(ref ADI_A2B_NODE pNode, ushort nRespCycle)
+            bool StartDiscovery(ref RALDAREN_A2B_NODE pNode, ushort nRespCycle)
             {
 
                 #region Local Variables
@@ -3089,14 +3087,14 @@ namespace A2BConfigUtils
                 bool bMasterDiscSucces = true;
                 #endregion
                 ushort nMasterI2CAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
 
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
 
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     //write switch control with disable discovery
                     packet.deviceAddress = nMasterI2CAddr << 1;
@@ -3121,7 +3119,7 @@ namespace A2BConfigUtils
                     }
 
                 }
-                else // ADI_A2B_SLAVE
+                else // RALDAREN_A2B_SLAVE
                 {
                     packet.deviceAddress = nMasterI2CAddr << 1;
                     // The cast keeps only the low byte of nID, the slave's position.
@@ -3227,7 +3225,7 @@ namespace A2BConfigUtils
             /// the expected values. On any mismatch it returns false and stores the read IDs in the
             /// upper byte of each expected field.
             /// </summary>
-            bool CheckAuthentication(ref ADI_A2B_NODE pNode)
+            bool CheckAuthentication(ref RALDAREN_A2B_NODE pNode)
             {
                 #region Local Variables
                 byte vendorID = 0;
@@ -3236,8 +3234,8 @@ namespace A2BConfigUtils
                 bool boolRc = true;
                 Package packet = new Package(this, this, null);
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 ushort nMasterI2CAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
                 packet.deviceAddress = nMasterI2CAddr << 1;
@@ -3354,7 +3352,7 @@ namespace A2BConfigUtils
                 }
 
                 //Write the key
-                if (pNode.bAccessPrivateReg && (pNode.eGen != ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2401_SERIES))
+                if (pNode.bAccessPrivateReg && (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES))
                 {
                     packet.values[0] = (byte)pNode.oProperties.nKeyRegister.nREG_A2B_TM1KEY;
                     packet.address = 0xF3;
@@ -3384,14 +3382,14 @@ namespace A2BConfigUtils
             /// Uses the discovered node's position. Position 0 means the master itself is
             /// reconfigured; any other position configures the node being set up.
             /// </summary>
-            void ConfigureNodeDuringDiscovery(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            void ConfigureNodeDuringDiscovery(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
                 #region Local Variables
                 #endregion
                 if ((pNodeDiscover.nID & 0x00FF) == 0)
                 {
-                    int i = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
-                    ADI_A2B_NODE tMasterNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[i];
+                    int i = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
+                    RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
                     MasterConfig(ref tMasterNodeForUpdate);
                 }
                 else
@@ -3404,13 +3402,13 @@ namespace A2BConfigUtils
             /// Like ConfigureNodeDuringDiscovery, but after a slave it also recalculates slots down
             /// the chain and restarts data flow on the master.
             /// </summary>
-            void ConfigureNodeDuringAdvancedDisc(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            void ConfigureNodeDuringAdvancedDisc(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
                 #region Local Variables
 
                 #endregion
-                int i = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
-                ADI_A2B_NODE tMasterNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[i];
+                int i = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
+                RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
 
                 if ((pNodeDiscover.nID & 0x00FF) == 0)
                 {
@@ -3428,11 +3426,11 @@ namespace A2BConfigUtils
             /// Walks from pNode toward slave 0 and writes DNSLOTS/UPSLOTS to each active slave. It
             /// then writes the master's totals.
             /// </summary>
-            bool ReConfigSlot(ref ADI_A2B_NODE pNode, bool bSlotCalc)
+            bool ReConfigSlot(ref RALDAREN_A2B_NODE pNode, bool bSlotCalc)
             {
 
                 #region Local Variables
-                ADI_A2B_NODE tNodeForUpdate;
+                RALDAREN_A2B_NODE tNodeForUpdate;
                 int nMasterNodeIndex;
                 int i;
                 ushort packAddr, nPayloadLen, nMasterI2CAddr;
@@ -3446,12 +3444,12 @@ namespace A2BConfigUtils
                 bool bRetStatus = true;
                 #endregion
 
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
 
-                nMasterNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
-                ADI_A2B_NODE tMasternode = (ADI_A2B_NODE)A2BGraphNodes[nMasterNodeIndex];
+                nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
+                RALDAREN_A2B_NODE tMasternode = (RALDAREN_A2B_NODE)A2BGraphNodes[nMasterNodeIndex];
                 // packAddr - 1 equals pNode's position, so the loop visits that many lower slaves.
                 // For example, position 3 visits slaves 2, 1 and 0.
                 packAddr = (ushort)((pNode.nID & 0x00FF) + 1);
@@ -3468,10 +3466,10 @@ namespace A2BConfigUtils
 
                 for (i = 0; i < packAddr - 1; i++)
                 {
-                    nSlaveNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nPayloadLen);
+                    nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nPayloadLen);
                     nPayloadLen--;
-                    tNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
-                    sSlaveName = getNodeNameFromID(tNodeForUpdate.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                    tNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
+                    sSlaveName = getNodeNameFromID(tNodeForUpdate.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                     if (tNodeForUpdate.bActive == 1)
                     {
@@ -3663,12 +3661,12 @@ namespace A2BConfigUtils
             /// Writes SWCTL with bit 3 cleared to each slave from the second-to-last down to slave
             /// 0, then to the master. This takes the switches out of the mode set during discovery.
             /// </summary>
-            void ConfigNetworkPowerMode(ref ADI_A2B_NODE pNode)
+            void ConfigNetworkPowerMode(ref RALDAREN_A2B_NODE pNode)
             {
                 byte nSwitchVal;
-                ADI_A2B_NODE tMasterNode, tSlaveNode;
-                int nMasterNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
-                tMasterNode = (ADI_A2B_NODE)A2BGraphNodes[nMasterNodeIndex];
+                RALDAREN_A2B_NODE tMasterNode, tSlaveNode;
+                int nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
+                tMasterNode = (RALDAREN_A2B_NODE)A2BGraphNodes[nMasterNodeIndex];
                 ushort nNumOfSlaves = tMasterNode.nNumSlaveNodesContdToMaster;
                 if (nNumOfSlaves > 1) // if only one slave attached then bringing to active can happen in the normal step.
                 {
@@ -3678,11 +3676,11 @@ namespace A2BConfigUtils
                     payLoadLen -= 2;
                     for (ushort j = 0; j < (nNumOfSlaves - 1); j++)
                     {
-                        int nSlaveNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, payLoadLen);
-                        tSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
+                        int nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, payLoadLen);
+                        tSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
 
-                        nSlaveNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(payLoadLen + 1));
-                        ADI_A2B_NODE pPrevSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
+                        nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(payLoadLen + 1));
+                        RALDAREN_A2B_NODE pPrevSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
                         payLoadLen--;
 
                         // Bit 3 is cleared in the stored value even when the node is not written,
@@ -3700,7 +3698,7 @@ namespace A2BConfigUtils
                 byte nMasterIndex = (byte)((tMasterNode.nID & 0xFF00) >> 8);
                 // The master switch is left alone after a critical fault, or after a fault found
                 // on the master itself. Faults recorded against a slave do not block it.
-                bool faultHandler = (oLineFaultRes[nMasterIndex].bCriticalFault != 1) && ((oLineFaultRes[nMasterIndex].bFaultFound != 1) || (oLineFaultRes[nMasterIndex].eNodeType != ADI_A2B_NODE_TYPE.ADI_A2B_MASTER));
+                bool faultHandler = (oLineFaultRes[nMasterIndex].bCriticalFault != 1) && ((oLineFaultRes[nMasterIndex].bFaultFound != 1) || (oLineFaultRes[nMasterIndex].eNodeType != RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER));
 
                 tMasterNode.oProperties.nCTLRegister.nREG_A2B_SWCTL &= 0xF7;//writing 0 to switch off bit 3 in power down register .
                 if (faultHandler || (!tLineFaultDbParams.bEnableLineFaultDiag))
@@ -3715,14 +3713,14 @@ namespace A2BConfigUtils
             /// Waits TimeOutVal ms, then reads INTPND2 on the master. Bit 0 set means discovery
             /// finished; it is then written back to clear it.
             /// </summary>
-            bool CheckNodeDiscovery(ref ADI_A2B_NODE pNode, ushort TimeOutVal)
+            bool CheckNodeDiscovery(ref RALDAREN_A2B_NODE pNode, ushort TimeOutVal)
             {
                 #region Local Variables
                 bool boolRc = false;
                 Package packet = new Package(this, this, null);
                 #endregion
                 ushort nMasterI2CAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
                 packet.deviceAddress = nMasterI2CAddr << 1;
                 packet.RegisterByteLength = 1;
@@ -3789,7 +3787,7 @@ namespace A2BConfigUtils
             /// Runs one discovery step in the order the mode requires, then confirms the new node.
             /// Line diagnostics run only when hardware is live and diagnostics are enabled.
             /// </summary>
-            bool EnableNodeDiscovery(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            bool EnableNodeDiscovery(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
                 #region Local Variables
                 bool bRetCode = false;
@@ -3800,19 +3798,19 @@ namespace A2BConfigUtils
 
                 ushort nRespCycle = pNodeDiscover.oProperties.nCTLRegister.nREG_A2B_RESPCYCS;
 
-                if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_IP_DISCOVERY)
+                if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
                 {
-                    if (pNodeConfigure.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (pNodeConfigure.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
-                        int i = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
-                        ADI_A2B_NODE tMasterNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[i];
+                        int i = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
+                        RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
                     }
                     if (StartDiscovery(ref pNodeConfigure, nRespCycle) == false)
                     {
                         goto labelExit;
                     }
                 }
-                else if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
+                else if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
                 {
                     // Modified discovery configures before starting the next discovery. Optimized
                     // and advanced discovery configure after it.
@@ -3822,7 +3820,7 @@ namespace A2BConfigUtils
                         goto labelExit;
                     }
                 }
-                else if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY)
+                else if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY)
                 {
                     if (StartDiscovery(ref pNodeConfigure, nRespCycle) == false)
                     {
@@ -3830,7 +3828,7 @@ namespace A2BConfigUtils
                     }
                     ConfigureNodeDuringDiscovery(ref pNodeDiscover, ref pNodeConfigure);
                 }
-                else if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
+                else if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
                 {
                     if (StartDiscovery(ref pNodeConfigure, nRespCycle) == false)
                     {
@@ -3860,9 +3858,9 @@ namespace A2BConfigUtils
             /// record. It may replay discovery node by node to trace a non-localised fault, then
             /// applies the fault handling.
             /// </summary>
-            bool LineDiagnosticsDuringDiscovery(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            bool LineDiagnosticsDuringDiscovery(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
-                ADI_A2B_NODE tSlaveNode, tMasterNodeForUpdate;
+                RALDAREN_A2B_NODE tSlaveNode, tMasterNodeForUpdate;
                 byte bMasterIndex = (byte)((pNodeConfigure.nID & 0xFF00) >> 8);
                 bool bRegReadRC = GetSwitchStat(ref pNodeConfigure, ref oLineFaultStat);
                 // diagModeFlag is bit 3 of the configured SWCTL.
@@ -3889,17 +3887,17 @@ namespace A2BConfigUtils
                     oLineFaultRes[bMasterIndex].bDiagnosticMode = diagModeFlag;
                     oLineFaultRes[bMasterIndex].bConcealedFault = 1;
 
-                    int iMaster = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeDiscover.nID);
+                    int iMaster = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeDiscover.nID);
 
-                    tMasterNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[iMaster];
+                    tMasterNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[iMaster];
                     // adjust iterator values to process the nonlocfaults for all slaves.
-                    uint nSlaveCount = pNodeDiscover.nID & 0xFF;
+                    uint nSlaveCount = (uint)(pNodeDiscover.nID & 0xFF);
                     // Starts from the chain's first node, slave 0, and rediscovers it from the
                     // master.
                     ushort iCurSlaveNodeID = (ushort)((pNodeDiscover.nID & 0xFF00));
 
-                    byte iCurSlaveNode = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
-                    tSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
+                    byte iCurSlaveNode = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
+                    tSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
                     adi_a2b_InitNonLocFaultMaster(ref tSlaveNode, ref tMasterNodeForUpdate);
 
                     // Then each pair is handled in turn: slave i opens the path to slave i + 1, up
@@ -3907,12 +3905,12 @@ namespace A2BConfigUtils
                     for (byte i = 0; i < nSlaveCount; i++)
                     {
                         iCurSlaveNodeID = (ushort)((pNodeDiscover.nID & 0xFF00) | i);
-                        iCurSlaveNode = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
-                        ADI_A2B_NODE tCurSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
+                        iCurSlaveNode = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
+                        RALDAREN_A2B_NODE tCurSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
                         iCurSlaveNodeID++;
 
-                        iCurSlaveNode = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
-                        tSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
+                        iCurSlaveNode = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
+                        tSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
 
                         adi_a2b_InitNonLocFaultSlave(ref tSlaveNode, ref tCurSlaveNode);
                     }
@@ -3967,13 +3965,13 @@ namespace A2BConfigUtils
             /// switch on with bit 3 and then bit 0 set. Discovery is then run again to
             /// pNodeDiscover.
             /// </summary>
-            bool adi_a2b_InitNonLocFaultMaster(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            bool adi_a2b_InitNonLocFaultMaster(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
 
                 Package pack = new Package(this, this, null);
                 gDiscTimeOut = 100;
                 ushort nMasterI2CAddr = SetMasterAddressForDiscovery(ref pNodeConfigure, A2BGraphNodes, this);
-                string sMasterName = getNodeNameFromID(pNodeDiscover.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNodeDiscover.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
                 // 0x02 is combined with the configured bits 3 and 4, as in the other CONTROL
                 // writes.
@@ -4009,7 +4007,7 @@ namespace A2BConfigUtils
             /// Same switch-on and rediscovery steps as the master variant, without the CONTROL
             /// reset and power-off.
             /// </summary>
-            bool adi_a2b_InitNonLocFaultSlave(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            bool adi_a2b_InitNonLocFaultSlave(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
 
                 pNodeConfigure.oProperties.nCTLRegister.nREG_A2B_SWCTL &= 0xFE;
@@ -4030,16 +4028,16 @@ namespace A2BConfigUtils
             /// While a concealed fault is traced, this records each non-localised fault against the
             /// configuring node. It marks the chain as faulted once tracing should stop.
             /// </summary>
-            void CheckNonLocFault(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            void CheckNonLocFault(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
                 byte bMasterIndex = (byte)((pNodeDiscover.nID & 0xFF00) >> 8);
                 byte bActive = (byte)(pNodeDiscover.bActive & 0x00ff);
-                int iMaster = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeDiscover.nID);
+                int iMaster = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeDiscover.nID);
 
-                ADI_A2B_NODE tMasterNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[iMaster];
+                RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[iMaster];
 
                 // we shd exit when no slave has been found and abort config.
-                uint maxSlaveCount = (pNodeDiscover.nID & 0xFF) + 1;
+                uint maxSlaveCount = (uint)(pNodeDiscover.nID & 0xFF) + 1;
 
                 if (oLineFaultRes[bMasterIndex].bConcealedFault == 1)
                 {
@@ -4065,20 +4063,20 @@ namespace A2BConfigUtils
             /// Reads SWSTAT from pNode and clears the fault interrupts. It decodes the result into
             /// oLineFaultStat, the shared status object, rather than into the pLineStatus argument.
             /// </summary>
-            bool GetSwitchStat(ref ADI_A2B_NODE pNode, ref ADI_A2B_LINE_DIAG_STATUS pLineStatus)
+            bool GetSwitchStat(ref RALDAREN_A2B_NODE pNode, ref RALDAREN_A2B_LINE_DIAG_STATUS pLineStatus)
             {
                 #region Local Variables
                 Package packet = new Package(this, this, null);
                 bool bRetCode = false;
                 #endregion
                 ushort nMasterI2CAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
                 byte switchStatus = 0;
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
 
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     packet.deviceAddress = nMasterI2CAddr << 1;
                     packet.values[0] = 0;
@@ -4115,7 +4113,7 @@ namespace A2BConfigUtils
                     }
 
                 }
-                else // ADI_A2B_SLAVE
+                else // RALDAREN_A2B_SLAVE
                 {
                     packet.deviceAddress = nMasterI2CAddr << 1;
                     packet.values[0] = (byte)(pNode.nID);
@@ -4236,9 +4234,9 @@ namespace A2BConfigUtils
             /// Acts on the recorded fault for this chain and returns false when discovery should
             /// stop.
             /// </summary>
-            bool HandleSwitchFault(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            bool HandleSwitchFault(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
-                ADI_A2B_NODE tSlaveNode;
+                RALDAREN_A2B_NODE tSlaveNode;
                 bool bRetCode = true;
 
                 byte iFaultyNodeIndex = (byte)((pNodeConfigure.nID & 0xFF00) >> 8);
@@ -4260,20 +4258,20 @@ namespace A2BConfigUtils
 
                 if (oLineFaultRes[iFaultyNodeIndex].bCriticalFault == 1)
                 {
-                    int iMaster = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)(pNodeDiscover.nID & 0xFF00));
+                    int iMaster = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)(pNodeDiscover.nID & 0xFF00));
 
-                    ADI_A2B_NODE tMasterNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[iMaster];
+                    RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[iMaster];
                     // power off master and slaves so that slave nodes use host address during next trial
                     tMasterNodeForUpdate.oProperties.nCTLRegister.nREG_A2B_SWCTL &= 0xF7;
                     ConfigNodePowerMode(ref tMasterNodeForUpdate, 0);
                     for (byte i = 0; i < (tMasterNodeForUpdate.nNumSlaveNodesContdToMaster); i++)
                     {
-                        iMaster = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeDiscover.nID);
+                        iMaster = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeDiscover.nID);
 
                         // Visits slave positions 0 up to the count minus one.
                         ushort iCurSlaveNodeID = (ushort)((pNodeDiscover.nID & 0xFF00) | i);
-                        byte iCurSlaveNode = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
-                        tSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
+                        byte iCurSlaveNode = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, iCurSlaveNodeID);
+                        tSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[iCurSlaveNode];
 
                         tSlaveNode.bActive = 0;
                         tSlaveNode.oProperties.nCTLRegister.nREG_A2B_SWCTL &= 0xF7;
@@ -4312,7 +4310,7 @@ namespace A2BConfigUtils
             /// Confirms discovery of pNodeDiscover and checks its IDs. On success it sets the
             /// opening switch to normal mode, unless diagnostics will do that later.
             /// </summary>
-            bool DiscoveryConfirm(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
+            bool DiscoveryConfirm(ref RALDAREN_A2B_NODE pNodeDiscover, ref RALDAREN_A2B_NODE pNodeConfigure)
             {
                 bool bRetCode = false;
                 if (CheckNodeDiscovery(ref pNodeDiscover, gDiscTimeOut))
@@ -4344,17 +4342,17 @@ namespace A2BConfigUtils
             /// Writes nSwitchVal to SWCTL on a master directly. For a slave, it first selects the
             /// slave through NODEADR.
             /// </summary>
-            void ConfigNodePowerMode(ref ADI_A2B_NODE pNode, byte nSwitchVal)
+            void ConfigNodePowerMode(ref RALDAREN_A2B_NODE pNode, byte nSwitchVal)
             {
                 Package packet = new Package(this, this, null);
                 ushort nMasterI2CAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
 
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     packet.deviceAddress = nMasterI2CAddr << 1;
                     packet.values[0] = nSwitchVal;
@@ -4372,7 +4370,7 @@ namespace A2BConfigUtils
                         i2cCommandInfo.AddI2CCommand("Write", packet, 1, sMasterName);
                     }
                 }
-                else // ADI_A2B_SLAVE
+                else // RALDAREN_A2B_SLAVE
                 {
                     packet.deviceAddress = nMasterI2CAddr << 1;
                     packet.values[0] = (byte)(pNode.nID);
@@ -4420,7 +4418,7 @@ namespace A2BConfigUtils
             /// slave, NODEADR is written first only when bNodeAddress is true; otherwise the
             /// current selection is used.
             /// </summary>
-            void ConfigNodeAMSSettings(ref ADI_A2B_NODE pNode, byte Amsctl0, byte Amsctl1, bool bNodeAddress = false)
+            void ConfigNodeAMSSettings(ref RALDAREN_A2B_NODE pNode, byte Amsctl0, byte Amsctl1, bool bNodeAddress = false)
             {
                 Package packet = new Package(this, this, null);
                 ushort nMasterI2CAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
@@ -4428,10 +4426,10 @@ namespace A2BConfigUtils
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
 
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     packet.values[0] = Amsctl0;
                     packet.address = 0xA0;
@@ -4559,7 +4557,7 @@ namespace A2BConfigUtils
             /// Loads a slave's configuration from the EEPROM behind it. The EEPROM is at CHIP
             /// address 0x50 and holds an 8-byte header followed by command blocks.
             /// </summary>
-            void NodeConfigFromEEPROM(ref A2B.NodeProperties.ADI_A2B_NODE pNode)
+            void NodeConfigFromEEPROM(ref A2B.NodeProperties.RALDAREN_A2B_NODE pNode)
             {
                 #region Local Variables
                 PackageReturn retPack;
@@ -4582,16 +4580,16 @@ namespace A2BConfigUtils
                     {
                         #region Local Variables
                         ushort msid = (ushort)(pNode.nID & 0xFF00);
-                        string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
-                        string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                        string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+                        string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                         #endregion
 
                         // get the master node information
-                        int MS = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, msid);
-                        ADI_A2B_NODE tMasterNodeForUpdate = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[MS];
+                        int MS = GraphUtility.raldaren_a2b_getMasterNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, msid);
+                        RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[MS];
 
                         // set the master node address
-                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
 
                         // set the node address on the master device
                         packet.deviceAddress = nMasterI2CAddr << 1;
@@ -4607,7 +4605,7 @@ namespace A2BConfigUtils
                         if (bSuccess == true)
                         {
                             //write chipaddress
-                            nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                            nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                             packet.deviceAddress = nBusI2CAddress << 1;
                             packet.RegisterByteLength = 1;
                             packet.values = new byte[1];
@@ -4625,7 +4623,7 @@ namespace A2BConfigUtils
                         {
                             //inverting the chip address/ write to node address
                             int nodeInvertAddress = (pNode.nID & 0x00FF) | 0x20;
-                            nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                            nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                             packet.deviceAddress = nMasterI2CAddr << 1;
                             packet.RegisterByteLength = 1;
                             packet.values = new byte[1];
@@ -4647,7 +4645,7 @@ namespace A2BConfigUtils
                             byte type = 0;
                             #endregion
                             // set the bus addresses
-                            nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                            nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
 
                             //use multibyte write
                             packet.deviceAddress = (int)(nBusI2CAddress << 1);
@@ -4771,7 +4769,7 @@ namespace A2BConfigUtils
                                                 if (reg_value == 0)
                                                 {
                                                     //write address again
-                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                     packet.deviceAddress = nMasterI2CAddr << 1;
                                                     packet.RegisterByteLength = 1;
                                                     packet.values = new byte[1];
@@ -4781,14 +4779,14 @@ namespace A2BConfigUtils
                                                     packet.mode = 0;
 
                                                     bSuccess = Write(packet);
-                                                    p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this) << 1;
+                                                    p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this) << 1;
                                                     bSuccess = Write(p);
                                                     bSuccess1 = bSuccess;
                                                 }
                                                 else
                                                 {
                                                     //write node address
-                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                     packet.deviceAddress = nMasterI2CAddr << 1;
                                                     packet.RegisterByteLength = 1;
                                                     packet.values = new byte[1];
@@ -4801,7 +4799,7 @@ namespace A2BConfigUtils
                                                     if (bSuccess == true)
                                                     {
                                                         //write chip address
-                                                        nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                        nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                         packet.deviceAddress = nBusI2CAddress << 1;
                                                         packet.RegisterByteLength = 1;
                                                         packet.values = new byte[1];
@@ -4817,7 +4815,7 @@ namespace A2BConfigUtils
                                                     {
                                                         //set inverted node address.
                                                         int nInvertNodeAddr = (pNode.nID & 0xFF) | 0x20;
-                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
 
                                                         packet.deviceAddress = nMasterI2CAddr << 1;
                                                         packet.RegisterByteLength = 1;
@@ -4832,14 +4830,14 @@ namespace A2BConfigUtils
 
                                                     if (bSuccess == true)
                                                     {
-                                                        p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this) << 1;
+                                                        p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this) << 1;
                                                         bSuccess = Write(p);
                                                     }
 
                                                     if (bSuccess == true)
                                                     {
                                                         //write node oaddress.
-                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                         packet.deviceAddress = nMasterI2CAddr << 1;
                                                         packet.RegisterByteLength = 1;
                                                         packet.values = new byte[1];
@@ -4907,7 +4905,7 @@ namespace A2BConfigUtils
                                                 {
 
                                                     //write node address
-                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                     packet.deviceAddress = nMasterI2CAddr << 1;
                                                     packet.RegisterByteLength = 1;
                                                     packet.values = new byte[1];
@@ -4918,7 +4916,7 @@ namespace A2BConfigUtils
 
                                                     bSuccess = Write(packet);
 
-                                                    p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this) << 1;
+                                                    p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this) << 1;
                                                     bSuccess = Write(p);
                                                     bSuccess1 = bSuccess;
                                                 }
@@ -4926,7 +4924,7 @@ namespace A2BConfigUtils
                                                 {
 
                                                     //write node address
-                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                    nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                     packet.deviceAddress = nMasterI2CAddr << 1;
                                                     packet.RegisterByteLength = 1;
                                                     packet.values = new byte[1];
@@ -4940,7 +4938,7 @@ namespace A2BConfigUtils
                                                     if (bSuccess == true)
                                                     {
                                                         //write chip address
-                                                        nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                        nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                         packet.deviceAddress = nBusI2CAddress << 1;
                                                         packet.RegisterByteLength = 1;
                                                         packet.values = new byte[1];
@@ -4956,7 +4954,7 @@ namespace A2BConfigUtils
                                                     {
                                                         //inverted node address
                                                         uint nInvNodeAddr = ((uint)(pNode.nID & 0xFF) | 0x20);
-                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                         packet.deviceAddress = nMasterI2CAddr << 1;
                                                         packet.RegisterByteLength = 1;
                                                         packet.values = new byte[1];
@@ -4970,14 +4968,14 @@ namespace A2BConfigUtils
 
                                                     if (bSuccess == true)
                                                     {
-                                                        p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this) << 1;
+                                                        p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this) << 1;
                                                         bSuccess = Write(p);
                                                     }
 
                                                     if (bSuccess == true)
                                                     {
                                                         //node address
-                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                                         packet.deviceAddress = nMasterI2CAddr << 1;
                                                         packet.RegisterByteLength = 1;
                                                         packet.values = new byte[1];
@@ -5002,7 +5000,7 @@ namespace A2BConfigUtils
                                         }
 
                                         //write node address
-                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                        nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                         packet.deviceAddress = nMasterI2CAddr << 1;
                                         packet.RegisterByteLength = 1;
                                         packet.values = new byte[1];
@@ -5016,7 +5014,7 @@ namespace A2BConfigUtils
                                         if (bSuccess == true)
                                         {
                                             //write chip address
-                                            nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                            nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                             packet.deviceAddress = nBusI2CAddress << 1;
                                             packet.RegisterByteLength = 1;
                                             packet.values = new byte[1];
@@ -5032,7 +5030,7 @@ namespace A2BConfigUtils
                                         {
                                             //invert node address
                                             int nInvNodeAddr = (pNode.nID & 0xFF) | 0x20;
-                                            nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                                            nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                                             packet.deviceAddress = nMasterI2CAddr << 1;
                                             packet.RegisterByteLength = 1;
                                             packet.values = new byte[1];
@@ -5046,7 +5044,7 @@ namespace A2BConfigUtils
                                         }
 
                                         // point back to the EEPROM for the next block
-                                        packet.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this) << 1;
+                                        packet.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this) << 1;
 
                                     }
                                 }
@@ -5056,7 +5054,7 @@ namespace A2BConfigUtils
                         if (bSuccess == true)
                         {
                             // program the master node address on chip
-                            nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, ADI_A2B_SharedObjects.A2BGraph, this);
+                            nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
                             packet.deviceAddress = nMasterI2CAddr << 1;
                             packet.RegisterByteLength = 1;
                             packet.values = new byte[1];
@@ -5093,14 +5091,14 @@ namespace A2BConfigUtils
             /// Configures an active slave, either through register writes and peripheral programs
             /// or from its EEPROM. Masters and inactive nodes are skipped and return true.
             /// </summary>
-            bool ConfigureNode(ref ADI_A2B_NODE pNode)
+            bool ConfigureNode(ref RALDAREN_A2B_NODE pNode)
             {
                 #region Local Variables
                 #endregion
                 bool bRc = true;
-                int i = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, Convert.ToUInt16(pNode.nID & 0xFF00));
-                ADI_A2B_NODE tMasterNode = (ADI_A2B_NODE)A2BGraphNodes[i];
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE && pNode.bActive == 1)
+                int i = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, Convert.ToUInt16(pNode.nID & 0xFF00));
+                RALDAREN_A2B_NODE tMasterNode = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && pNode.bActive == 1)
                 {
                     // Log mode always uses the register path, because the EEPROM path needs live
                     // reads.
@@ -5131,14 +5129,14 @@ namespace A2BConfigUtils
             /// writes reach the slave again. It applies only to I2C peripherals on the I2C
             /// interface.
             /// </summary>
-            public bool A2BPeriWriteEpilog(ADI_A2B_NODE pNode, int i)
+            public bool A2BPeriWriteEpilog(RALDAREN_A2B_NODE pNode, int i)
             {
                 #region Local Variables
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                 Package pack = new Package(this, this, null);
                 bool bRc = false;
                 #endregion
-                if (a2bInterface == "I2C" && pNode.nConnectedTo[i].eInterface == A2B.NodeProperties.ADI_A2B_DEVICE_INTERFACE.A2B_I2C)
+                if (a2bInterface == "I2C" && pNode.nConnectedTo[i].eInterface == A2B.NodeProperties.RALDAREN_A2B_DEVICE_INTERFACE.A2B_I2C)
                 {
                     ushort usMstrAddrDiscv = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
                     pack.deviceAddress = usMstrAddrDiscv << 1;
@@ -5165,16 +5163,16 @@ namespace A2BConfigUtils
             /// Points the slave's relay at peripheral i: selects the node, writes the peripheral's
             /// address to CHIP, then sets bit 0x20 in NODEADR.
             /// </summary>
-            public bool A2BPeriWritePrep(ADI_A2B_NODE pNode, int i)
+            public bool A2BPeriWritePrep(RALDAREN_A2B_NODE pNode, int i)
             {
                 #region Local Variables
                 bool bRc = true;
                 Package pack = new Package(this, this, null);
                 #endregion
                 ushort nMasterI2CAddr = 0;
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
-                if (a2bInterface == "I2C" && pNode.nConnectedTo[i].eInterface == A2B.NodeProperties.ADI_A2B_DEVICE_INTERFACE.A2B_I2C)
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+                if (a2bInterface == "I2C" && pNode.nConnectedTo[i].eInterface == A2B.NodeProperties.RALDAREN_A2B_DEVICE_INTERFACE.A2B_I2C)
                 {
 
                     ushort nodeIDval = (ushort)(pNode.nID & 0xFF);
@@ -5250,7 +5248,7 @@ namespace A2BConfigUtils
                 }
                 else if (a2bInterface == "SPI")
                 {
-                    if (pNode.nConnectedTo[i].eInterface == ADI_A2B_DEVICE_INTERFACE.A2B_SPI)
+                    if (pNode.nConnectedTo[i].eInterface == RALDAREN_A2B_DEVICE_INTERFACE.A2B_SPI)
                     {
                     }
 
@@ -5517,11 +5515,11 @@ namespace A2BConfigUtils
                     DialogResult result = DialogResult.Cancel;
                     #endregion
                     result = SigmaMessageBox.Show("Can't apply USB 3.0/Win 10 fix!.\n" + "To apply fix, update peripheral programming file for " + sPeripheralName + " as explained in A2B_SigmaStudio_UserGuide.pdf.\n" + "Do you want to continue with the fix disabled?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    if (result == System.Windows.Forms.DialogResult.Yes)
+                    if (result == DialogResult.Yes)
                     {
                         EnableUsbiWorkaround(false);
                     }
-                    else if (result == System.Windows.Forms.DialogResult.No)
+                    else if (result == DialogResult.No)
                     {
                         return false;
                     }
@@ -5574,14 +5572,14 @@ namespace A2BConfigUtils
             /// Programs every peripheral of a slave that has a file marked for discovery. Failed
             /// ones are set to 255, and those without a file become active.
             /// </summary>
-            bool PeriheralConfig(ref ADI_A2B_NODE pNode)
+            bool PeriheralConfig(ref RALDAREN_A2B_NODE pNode)
             {
                 #region LocalVariables
                 bool bRc = true;
                 ushort usSlaveI2CAddrDiscv;
                 #endregion
-                string sMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                string sSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                 Package pack = new Package(this, this, null);
                 {
                     for (int i = 0; i < 16; i++)
@@ -5624,14 +5622,14 @@ namespace A2BConfigUtils
             /// After discovery, configures the chain from its last slave down in IP mode, then the
             /// master. Other modes configure only the last slave. It finishes with the slot set-up.
             /// </summary>
-            bool ConfigureNodesPostDiscovery(ref ADI_A2B_NODE pNodeLastSlave)
+            bool ConfigureNodesPostDiscovery(ref RALDAREN_A2B_NODE pNodeLastSlave)
             {
                 #region LocalVariables
-                ADI_A2B_NODE tNodeForUpdate;
+                RALDAREN_A2B_NODE tNodeForUpdate;
                 bool bNeedSlots = false;
                 #endregion
-                int i = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, Convert.ToUInt16(pNodeLastSlave.nID & 0xFF00));
-                ADI_A2B_NODE tMasterNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[i];
+                int i = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, Convert.ToUInt16(pNodeLastSlave.nID & 0xFF00));
+                RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
 
                 ushort nCntOfSlaves = tMasterNodeForUpdate.nNumSlaveNodesContdToMaster;
                 // Starts at the last slave. For example, master 0x0100 with 3 slaves starts at
@@ -5641,11 +5639,11 @@ namespace A2BConfigUtils
                 payLoadLen--;
                 for (int i1 = 0; i1 < nCntOfSlaves; i1++)
                 {
-                    int MS = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, payLoadLen);
+                    int MS = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, payLoadLen);
                     payLoadLen--;
-                    tNodeForUpdate = (ADI_A2B_NODE)A2BGraphNodes[MS];
+                    tNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[MS];
 
-                    if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_IP_DISCOVERY)
+                    if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
                     {
                         if (tNodeForUpdate.bActive == 1)
                         {
@@ -5658,12 +5656,12 @@ namespace A2BConfigUtils
                     }
                 }
 
-                if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
+                if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
                 {
                     bNeedSlots = true;
                 }
 
-                if (eDiscoveryMode != ADI_A2B_DISCOVERY_MODE.A2B_IP_DISCOVERY)
+                if (eDiscoveryMode != RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
                 {
                     ConfigureNode(ref pNodeLastSlave);
                 }
@@ -5686,13 +5684,13 @@ namespace A2BConfigUtils
             {
                 for (byte i = 0; i < 4; i++)
                 {
-                    oLineFaultRes[i] = new ADI_A2B_LINE_DIAG_RES(true)
+                    oLineFaultRes[i] = new RALDAREN_A2B_LINE_DIAG_RES(true)
                     {
                         bFaultFound = 0,
                         bCriticalFault = 0,
                         bDiagnosticMode = 0,
                         bNodeID = 0,
-                        eNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER,
+                        eNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER,
                         nFaultCode = 0,
                         bConcealedFault = 0
                     };
@@ -5700,7 +5698,7 @@ namespace A2BConfigUtils
                 oLineFaultStat.bCurrentFaultFound = 0;
                 oLineFaultStat.bPreviousFaultFound = 0;
                 oLineFaultStat.bCurrentFaultNonLoc = 0;
-                oLineFaultStat.bCurrentFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+                oLineFaultStat.bCurrentFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
                 oLineFaultStat.nCurrentFaultCode = 0;
             }
             #endregion
@@ -5713,13 +5711,13 @@ namespace A2BConfigUtils
             public bool ValidateNetwork()
             {
                 #region Local Variables
-                ADI_A2B_NODE pNode;
-                ADI_A2B_NODE pMasterNode = null;
+                RALDAREN_A2B_NODE pNode;
+                RALDAREN_A2B_NODE pMasterNode = null;
                 bool bRetStatus = true;
-                ADI_A2B_NODE pSlaveNode = null;
+                RALDAREN_A2B_NODE pSlaveNode = null;
                 byte idSlaveNode = 0;
                 byte pMasterIndex = 0;
-                ADI_A2B_TARGET_PROPERTIES tprop = null;
+                RALDAREN_A2B_TARGET_PROPERTIES tprop = null;
                 #endregion
 
                 InitLineFaultStatus();
@@ -5728,10 +5726,10 @@ namespace A2BConfigUtils
                 {
                     for (int i = 0; i < A2BGraphNodes.Count; i++)
                     {
-                        if (A2BGraphNodes[i] is ADI_A2B_NODE)
+                        if (A2BGraphNodes[i] is RALDAREN_A2B_NODE)
                         {
-                            pNode = (ADI_A2B_NODE)A2BGraphNodes[i];
-                            if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                            pNode = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
+                            if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                             {
                                 // Default start delay of 25 ms for masters that come before the
                                 // target properties entry.
@@ -5752,12 +5750,12 @@ namespace A2BConfigUtils
                                         // Slave IDs start at the master's own ID. For example,
                                         // master 0x0100 discovers 0x0100, 0x0101 and so on.
                                         ushort cSlaveNodeID = (ushort)(pMasterNode.nID + j);
-                                        idSlaveNode = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, cSlaveNodeID);
+                                        idSlaveNode = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, cSlaveNodeID);
 
-                                        ADI_A2B_NODE pCurrSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[idSlaveNode];
+                                        RALDAREN_A2B_NODE pCurrSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[idSlaveNode];
                                         // The previous node discovered, initially the master,
                                         // opens the path to the next one.
-                                        pSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[pMasterIndex];
+                                        pSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[pMasterIndex];
 
                                         // If discovery fails next steps are not meaningful
                                         bRetStatus = EnableNodeDiscovery(ref pCurrSlaveNode, ref pSlaveNode);
@@ -5770,7 +5768,7 @@ namespace A2BConfigUtils
 
                                     // After the loop, this is the last slave discovered, or the
                                     // master when there are no slaves.
-                                    pSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[(int)pMasterIndex];
+                                    pSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[(int)pMasterIndex];
                                     bRetStatus = ConfigureNodesPostDiscovery(ref pSlaveNode);
 
                                     ConfigNetworkPowerMode(ref pMasterNode);
@@ -5787,9 +5785,9 @@ namespace A2BConfigUtils
                                 }
                             }
                         }
-                        else if (A2BGraphNodes[i] is ADI_A2B_TARGET_PROPERTIES)
+                        else if (A2BGraphNodes[i] is RALDAREN_A2B_TARGET_PROPERTIES)
                         {
-                            tprop = (ADI_A2B_TARGET_PROPERTIES)A2BGraphNodes[i];
+                            tprop = (RALDAREN_A2B_TARGET_PROPERTIES)A2BGraphNodes[i];
                             tLineFaultDbParams = tprop.oLineFaultDbSettings;
                             eDiscoveryMode = tprop.eDsvryMode;
                             AudioHostInit(ref tprop);
@@ -5810,7 +5808,7 @@ namespace A2BConfigUtils
             /// Programs each host peripheral marked for discovery with the first file in its list.
             /// It switches the channel to SPI or I2C to match each peripheral before doing so.
             /// </summary>
-            void AudioHostInit(ref ADI_A2B_TARGET_PROPERTIES tprop)
+            void AudioHostInit(ref RALDAREN_A2B_TARGET_PROPERTIES tprop)
             {
                 if (tprop.nConnectedToCount > 0)
                 {
@@ -5818,7 +5816,7 @@ namespace A2BConfigUtils
                     {
                         if (tprop.nConnectedTo[i].sProgrammingFile != "" && tprop.nConnectedTo[i].bProgDuringDiscovery == true)
                         {
-                            if (tprop.nConnectedTo[i].eInterface == ADI_A2B_DEVICE_INTERFACE.A2B_SPI)
+                            if (tprop.nConnectedTo[i].eInterface == RALDAREN_A2B_DEVICE_INTERFACE.A2B_SPI)
                             {
                                 if (null != oDirectCh)
                                 {
@@ -5849,14 +5847,14 @@ namespace A2BConfigUtils
             }
 
 
-            ADI_A2B_TARGET_PROPERTIES getTargetPropertiesObj(System.Collections.ArrayList a2bgraphnodes)
+            RALDAREN_A2B_TARGET_PROPERTIES getTargetPropertiesObj(System.Collections.ArrayList a2bgraphnodes)
             {
-                ADI_A2B_TARGET_PROPERTIES oTargetProp = null;
+                RALDAREN_A2B_TARGET_PROPERTIES oTargetProp = null;
                 for (int i = 0; i < a2bgraphnodes.Count; i++)
                 {
-                    if (a2bgraphnodes[i] is ADI_A2B_TARGET_PROPERTIES)
+                    if (a2bgraphnodes[i] is RALDAREN_A2B_TARGET_PROPERTIES)
                     {
-                        oTargetProp = (ADI_A2B_TARGET_PROPERTIES)a2bgraphnodes[i];
+                        oTargetProp = (RALDAREN_A2B_TARGET_PROPERTIES)a2bgraphnodes[i];
                         break;
                     }
                 }
@@ -5870,7 +5868,7 @@ namespace A2BConfigUtils
             public bool AfterHostPeripheralConfigXML(System.Collections.ArrayList A2BNetwrkNodes)
             {
                 bool bSuccess = true;
-                ADI_A2B_TARGET_PROPERTIES tprop = getTargetPropertiesObj(A2BNetwrkNodes);
+                RALDAREN_A2B_TARGET_PROPERTIES tprop = getTargetPropertiesObj(A2BNetwrkNodes);
                 if ((null != tprop) && (tprop.nConnectedToCount > 0) && (tprop.sProgrammingFile != "") && (tprop.bProgDuringDiscovery == true))
                 {
                     string[] delimiters = new string[] { ",", ";" };
@@ -5891,7 +5889,7 @@ namespace A2BConfigUtils
             /// Runs the second file of each host peripheral, if it has one, after every chain is
             /// configured.
             /// </summary>
-            void PostDiscoveryHostConfig(ref ADI_A2B_TARGET_PROPERTIES tprop)
+            void PostDiscoveryHostConfig(ref RALDAREN_A2B_TARGET_PROPERTIES tprop)
             {
 
                 if (null != tprop && tprop.nConnectedToCount > 0)

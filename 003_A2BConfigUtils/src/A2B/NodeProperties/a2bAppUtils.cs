@@ -18,6 +18,7 @@ namespace A2B.NodeProperties
         /// Sits after every real target; keeping new processors before it keeps it last.
         /// </summary>
         INVALID = 5,
+        RALDAREN_UNKNOWN = 6,
     }
 
     /*!
@@ -37,5 +38,14 @@ namespace A2B.NodeProperties
         USBi = 0,
         BULKUSB = 1,
         MEM_TRANSFER = 2,
+    }
+
+    /*!
+    @brief Enumeration for the bus a connected device is reached on
+    */
+    public enum RALDAREN_A2B_DEVICE_INTERFACE : int
+    {
+        A2B_I2C = 0,
+        A2B_SPI = 1,
     }
 }

@@ -8,7 +8,7 @@ namespace A2BConfigurator.Model
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct chain : IFlatbufferObject
 {
@@ -16,7 +16,7 @@ public struct chain : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static chain GetRootAschain(ByteBuffer _bb) { return GetRootAschain(_bb, new chain()); }
   public static chain GetRootAschain(ByteBuffer _bb, chain obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public chain __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public node? OMasterNode { get { int o = __p.__offset(4); return o != 0 ? (node?)(new node()).__assign(__p.__indirect(o + __p.bb_pos), __p.bb) : null; } }
@@ -29,14 +29,14 @@ public struct chain : IFlatbufferObject
       Offset<node> oMasterNodeOffset = default(Offset<node>),
       VectorOffset aoSlaveNodesOffset = default(VectorOffset),
       VectorOffset aoCommonConfigsOffset = default(VectorOffset)) {
-    builder.StartObject(3);
+    builder.StartTable(3);
     chain.AddAoCommonConfigs(builder, aoCommonConfigsOffset);
     chain.AddAoSlaveNodes(builder, aoSlaveNodesOffset);
     chain.AddOMasterNode(builder, oMasterNodeOffset);
     return chain.Endchain(builder);
   }
 
-  public static void Startchain(FlatBufferBuilder builder) { builder.StartObject(3); }
+  public static void Startchain(FlatBufferBuilder builder) { builder.StartTable(3); }
   public static void AddOMasterNode(FlatBufferBuilder builder, Offset<node> oMasterNodeOffset) { builder.AddOffset(0, oMasterNodeOffset.Value, 0); }
   public static void AddAoSlaveNodes(FlatBufferBuilder builder, VectorOffset aoSlaveNodesOffset) { builder.AddOffset(1, aoSlaveNodesOffset.Value, 0); }
   public static VectorOffset CreateAoSlaveNodesVector(FlatBufferBuilder builder, Offset<node>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
@@ -47,7 +47,7 @@ public struct chain : IFlatbufferObject
   public static VectorOffset CreateAoCommonConfigsVectorBlock(FlatBufferBuilder builder, Offset<property>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
   public static void StartAoCommonConfigsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<chain> Endchain(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<chain>(o);
   }
 };

@@ -8,7 +8,7 @@ namespace A2BConfigurator.Model
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct model : IFlatbufferObject
 {
@@ -16,7 +16,7 @@ public struct model : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static model GetRootAsmodel(ByteBuffer _bb) { return GetRootAsmodel(_bb, new model()); }
   public static model GetRootAsmodel(ByteBuffer _bb, model obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public model __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public netcfg? ONetCfg { get { int o = __p.__offset(4); return o != 0 ? (netcfg?)(new netcfg()).__assign(__p.__indirect(o + __p.bb_pos), __p.bb) : null; } }
@@ -26,20 +26,20 @@ public struct model : IFlatbufferObject
   public static Offset<model> Createmodel(FlatBufferBuilder builder,
       Offset<netcfg> oNetCfgOffset = default(Offset<netcfg>),
       VectorOffset aoChainsOffset = default(VectorOffset)) {
-    builder.StartObject(2);
+    builder.StartTable(2);
     model.AddAoChains(builder, aoChainsOffset);
     model.AddONetCfg(builder, oNetCfgOffset);
     return model.Endmodel(builder);
   }
 
-  public static void Startmodel(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void Startmodel(FlatBufferBuilder builder) { builder.StartTable(2); }
   public static void AddONetCfg(FlatBufferBuilder builder, Offset<netcfg> oNetCfgOffset) { builder.AddOffset(0, oNetCfgOffset.Value, 0); }
   public static void AddAoChains(FlatBufferBuilder builder, VectorOffset aoChainsOffset) { builder.AddOffset(1, aoChainsOffset.Value, 0); }
   public static VectorOffset CreateAoChainsVector(FlatBufferBuilder builder, Offset<chain>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static VectorOffset CreateAoChainsVectorBlock(FlatBufferBuilder builder, Offset<chain>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
   public static void StartAoChainsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<model> Endmodel(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<model>(o);
   }
   public static void FinishmodelBuffer(FlatBufferBuilder builder, Offset<model> offset) { builder.Finish(offset.Value); }

@@ -8,7 +8,7 @@ namespace A2BConfigurator.Model
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct netcfg : IFlatbufferObject
 {
@@ -16,7 +16,7 @@ public struct netcfg : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static netcfg GetRootAsnetcfg(ByteBuffer _bb) { return GetRootAsnetcfg(_bb, new netcfg()); }
   public static netcfg GetRootAsnetcfg(ByteBuffer _bb, netcfg obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public netcfg __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public peripheral? AoPeripherals(int j) { int o = __p.__offset(4); return o != 0 ? (peripheral?)(new peripheral()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -27,13 +27,13 @@ public struct netcfg : IFlatbufferObject
   public static Offset<netcfg> Createnetcfg(FlatBufferBuilder builder,
       VectorOffset aoPeripheralsOffset = default(VectorOffset),
       VectorOffset aoRegistersOffset = default(VectorOffset)) {
-    builder.StartObject(2);
+    builder.StartTable(2);
     netcfg.AddAoRegisters(builder, aoRegistersOffset);
     netcfg.AddAoPeripherals(builder, aoPeripheralsOffset);
     return netcfg.Endnetcfg(builder);
   }
 
-  public static void Startnetcfg(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void Startnetcfg(FlatBufferBuilder builder) { builder.StartTable(2); }
   public static void AddAoPeripherals(FlatBufferBuilder builder, VectorOffset aoPeripheralsOffset) { builder.AddOffset(0, aoPeripheralsOffset.Value, 0); }
   public static VectorOffset CreateAoPeripheralsVector(FlatBufferBuilder builder, Offset<peripheral>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static VectorOffset CreateAoPeripheralsVectorBlock(FlatBufferBuilder builder, Offset<peripheral>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
@@ -43,7 +43,7 @@ public struct netcfg : IFlatbufferObject
   public static VectorOffset CreateAoRegistersVectorBlock(FlatBufferBuilder builder, Offset<property>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
   public static void StartAoRegistersVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<netcfg> Endnetcfg(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<netcfg>(o);
   }
 };

@@ -8,7 +8,7 @@ namespace A2BConfigurator.Model
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct node : IFlatbufferObject
 {
@@ -16,7 +16,7 @@ public struct node : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static node GetRootAsnode(ByteBuffer _bb) { return GetRootAsnode(_bb, new node()); }
   public static node GetRootAsnode(ByteBuffer _bb, node obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public node __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public string SName { get { int o = __p.__offset(4); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
@@ -51,7 +51,7 @@ public struct node : IFlatbufferObject
       StringOffset sPartNumberOffset = default(StringOffset),
       VectorOffset aoPropertiesOffset = default(VectorOffset),
       VectorOffset aoPeripheralsOffset = default(VectorOffset)) {
-    builder.StartObject(5);
+    builder.StartTable(5);
     node.AddAoPeripherals(builder, aoPeripheralsOffset);
     node.AddAoProperties(builder, aoPropertiesOffset);
     node.AddSPartNumber(builder, sPartNumberOffset);
@@ -60,7 +60,7 @@ public struct node : IFlatbufferObject
     return node.Endnode(builder);
   }
 
-  public static void Startnode(FlatBufferBuilder builder) { builder.StartObject(5); }
+  public static void Startnode(FlatBufferBuilder builder) { builder.StartTable(5); }
   public static void AddSName(FlatBufferBuilder builder, StringOffset sNameOffset) { builder.AddOffset(0, sNameOffset.Value, 0); }
   public static void AddSType(FlatBufferBuilder builder, StringOffset sTypeOffset) { builder.AddOffset(1, sTypeOffset.Value, 0); }
   public static void AddSPartNumber(FlatBufferBuilder builder, StringOffset sPartNumberOffset) { builder.AddOffset(2, sPartNumberOffset.Value, 0); }
@@ -73,7 +73,7 @@ public struct node : IFlatbufferObject
   public static VectorOffset CreateAoPeripheralsVectorBlock(FlatBufferBuilder builder, Offset<peripheral>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
   public static void StartAoPeripheralsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<node> Endnode(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<node>(o);
   }
 };

@@ -8,7 +8,7 @@ namespace A2BConfigurator.Model
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct peripheral : IFlatbufferObject
 {
@@ -16,7 +16,7 @@ public struct peripheral : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static peripheral GetRootAsperipheral(ByteBuffer _bb) { return GetRootAsperipheral(_bb, new peripheral()); }
   public static peripheral GetRootAsperipheral(ByteBuffer _bb, peripheral obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public peripheral __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public string SName { get { int o = __p.__offset(4); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
@@ -32,20 +32,20 @@ public struct peripheral : IFlatbufferObject
   public static Offset<peripheral> Createperipheral(FlatBufferBuilder builder,
       StringOffset sNameOffset = default(StringOffset),
       VectorOffset aoRegistersOffset = default(VectorOffset)) {
-    builder.StartObject(2);
+    builder.StartTable(2);
     peripheral.AddAoRegisters(builder, aoRegistersOffset);
     peripheral.AddSName(builder, sNameOffset);
     return peripheral.Endperipheral(builder);
   }
 
-  public static void Startperipheral(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void Startperipheral(FlatBufferBuilder builder) { builder.StartTable(2); }
   public static void AddSName(FlatBufferBuilder builder, StringOffset sNameOffset) { builder.AddOffset(0, sNameOffset.Value, 0); }
   public static void AddAoRegisters(FlatBufferBuilder builder, VectorOffset aoRegistersOffset) { builder.AddOffset(1, aoRegistersOffset.Value, 0); }
   public static VectorOffset CreateAoRegistersVector(FlatBufferBuilder builder, Offset<property>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static VectorOffset CreateAoRegistersVectorBlock(FlatBufferBuilder builder, Offset<property>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
   public static void StartAoRegistersVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<peripheral> Endperipheral(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<peripheral>(o);
   }
 };

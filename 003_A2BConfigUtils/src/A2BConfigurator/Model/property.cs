@@ -1,7 +1,7 @@
 namespace A2BConfigurator.Model
 {
 	using global::System;
-	using global::FlatBuffers;
+	using global::Google.FlatBuffers;
 
 	/// <summary>
 	/// Read-only view over one FlatBuffers table holding a typed, described configuration property;
@@ -17,7 +17,7 @@ namespace A2BConfigurator.Model
 		/// table starts at that value plus the position.
 		/// </summary>
 		public static property GetRootAsproperty(ByteBuffer _bb, property obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public property __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace A2BConfigurator.Model
 
 		/// <summary>
 		/// Every string and vector offset passed here must already be finished in the same builder,
-		/// because nested objects cannot be started once StartObject runs.
+		/// because nested objects cannot be started once StartTable runs.
 		/// </summary>
 		public static Offset<property> Createproperty(FlatBufferBuilder builder,
 			StringOffset sExportNameOffset = default(StringOffset),
@@ -83,7 +83,7 @@ namespace A2BConfigurator.Model
 			VectorOffset asListValuesOffset = default(VectorOffset)) {
 			// The count of 11 must cover the highest field index used below (10); adding a field
 			// means raising it.
-			builder.StartObject(11);
+			builder.StartTable(11);
 			// Fields go from the widest to the narrowest: 4-byte offsets and ints first, which
 			// keeps the table packed without padding; all fields here are 4 bytes, so the order
 			// only reverses the schema.
@@ -101,7 +101,7 @@ namespace A2BConfigurator.Model
 			return property.Endproperty(builder);
 		}
 
-		public static void Startproperty(FlatBufferBuilder builder) { builder.StartObject(11); }
+		public static void Startproperty(FlatBufferBuilder builder) { builder.StartTable(11); }
 		/// <summary>
 		/// The last argument is the default; a value equal to it is not written unless the builder
 		/// forces defaults.
@@ -133,8 +133,8 @@ namespace A2BConfigurator.Model
 		/// </summary>
 		public static void StartAsListValuesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<property> Endproperty(FlatBufferBuilder builder) {
-			// EndObject writes the vtable and fails if StartObject was not called first.
-			int o = builder.EndObject();
+			// EndTable writes the vtable and fails if StartTable was not called first.
+			int o = builder.EndTable();
 			return new Offset<property>(o);
 		}
 	}

@@ -1,5 +1,3 @@
-using CommandLine;
-using CommandLine.Text;
 using System;
 using System.Collections.Generic;
 using System.Linq;
