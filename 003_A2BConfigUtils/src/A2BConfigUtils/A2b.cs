@@ -94,8 +94,8 @@ namespace A2BConfigUtils
         /// <param name="partnumber">Part number string from the model</param>
         protected void _updatePartNumber(string partnumber)
         {
-            // Only these exact part numbers set the generation and part fields. Any other leaves
-            // them at their defaults and _getFamily may then return zero.
+            // Other parts take their member by name and their series from the part number, as
+            // CreateNode picks their class; an unknown part keeps the defaults.
             switch (partnumber)
             {
                 case ("AD2410"):
@@ -105,6 +105,10 @@ namespace A2BConfigUtils
                 case ("AD2425"):
                     Node.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
                     Node.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
+                    break;
+                default:
+                    if (Enum.TryParse("RALDAREN_A2B_" + partnumber, out Node.ePartNum) && partnumber.StartsWith("AD242"))
+                        Node.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
                     break;
             }
         }

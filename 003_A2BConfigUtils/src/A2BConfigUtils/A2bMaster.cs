@@ -47,12 +47,17 @@ namespace A2BConfigUtils
         }
 
         /// <summary>
-        /// The properties argument is not read. Values come from NodeParams, which the constructor
-        /// filled. Absent or empty keys leave the register bits untouched.
+        /// The chain's common configurations join NodeParams, which the constructor filled, and
+        /// win over the node's own values. Absent or empty keys leave the register bits untouched.
         /// </summary>
         public void UpdateCommonConfig(ICollection<Property> properties)
         {
             String s = string.Empty;
+            foreach (Property p in properties)
+            {
+                if (!String.IsNullOrEmpty(p.ExportName))
+                    NodeParams[p.ExportName] = p.CurrentValue;
+            }
 
             if (_check(NodeParams, "Downstream_slot_size", ref s))
             {

@@ -14,7 +14,7 @@ namespace A2BConfigUtils
     {
         /// <summary>
         /// I2C address of the master node; commands sent to this or the bus address count as A2B
-        /// register commands when their parameter name also names an A2B part.
+        /// register commands when their parameter name names an A2B part or their register.
         /// </summary>
         public UInt32 nA2BMasterI2CAddress;
         public UInt32 nA2BBusI2CAddress;
@@ -62,7 +62,10 @@ namespace A2BConfigUtils
                 {
                     st2 = Regex.Replace(cmd.ParamName, @"\s+", "");
                 }
-                if (st2.Contains("AD243X") || st2.Contains("A2B") || st2.Contains("AD242X"))
+                // Short register names ("CONTROL", "INTPND2") match the register-name table at
+                // the command's address, digits aside.
+                if (st2.Contains("AD243X") || st2.Contains("A2B") || st2.Contains("AD242X")
+                    || (st2 != "" && Regex.Replace(RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)cmd.Address), "\\d", "").Contains(Regex.Replace(st2, "\\d", ""))))
                 {
                     return true;
                 }
