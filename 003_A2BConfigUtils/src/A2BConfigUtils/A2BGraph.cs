@@ -173,6 +173,8 @@ namespace A2BConfigUtils {
                 foreach (Property p in peripherals[i].Registers) {
                     NodeParams.Add(p.ExportName, p.CurrentValue);
                 }
+                // Named as a slave's peripherals are, so its commands carry the device's name.
+                tprop.nConnectedTo[i].sDeviceName = peripherals[i].Name;
 
                 // Set I2C connection
                 if (_check(NodeParams, "I2C_Interface_in_Use", ref connection)) {
