@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Northwoods.Go;
-using RALDARENCtrls;
+using ADICtrls;
 using System.Windows.Forms;
 
 
@@ -130,7 +130,7 @@ namespace A2B
     [System.Obsolete]
     [PinsAttribute(6, 1)]
     [AlgFriendlyName("AD243x Master Node")]
-    class ad243x_mnode_algo : a2b_mnode_basealgo, IA2B243x_Master_Node, RALDARENCtrls.IA2BDevice
+    class ad243x_mnode_algo : a2b_mnode_basealgo, IA2B243x_Master_Node, ADICtrls.IA2BDevice
     {
         /// <summary>
         /// Constructor for ad243x_mnode_algo
@@ -172,7 +172,7 @@ namespace A2B
     [System.Obsolete]
     [AlgFriendlyName("AD243x Slave Node")]
     [TreeToolBoxAtt("A2B.Transceiver.AD243x")]
-    class ad243x_snode_algo : a2b_snode_basealgo, IA2B243x_Slave_Node, RALDARENCtrls.IA2BDevice
+    class ad243x_snode_algo : a2b_snode_basealgo, IA2B243x_Slave_Node, ADICtrls.IA2BDevice
     {
         public ad243x_snode_algo()
             : base()

@@ -13,7 +13,7 @@ using A2B.utility;
 
 using TotalPhase;
 using Ext = TotalPhase.AardvarkApi;
-using RALDARENCtrls;
+using ADICtrls;
 using AArdvark.aardvarkUSB;
 
 namespace A2B

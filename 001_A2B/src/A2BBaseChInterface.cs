@@ -752,8 +752,8 @@ namespace A2B
                     AD2410 a2dDevice = new AD2410();
                     // The node id is passed in to get display names for the master and slave
                     // sides. These names are used only in the packet captions.
-                    String sMasterNodeStr = a2dDevice.getNodeNameFromID((UInt16)(A2BNodeInterface.nConnectedA2BNodeId), A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                    String sSlaveNodeStr = a2dDevice.getNodeNameFromID((UInt16)(A2BNodeInterface.nConnectedA2BNodeId), A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                    String sMasterNodeStr = a2dDevice.getNodeNameFromID((UInt16)(A2BNodeInterface.nConnectedA2BNodeId), A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                    String sSlaveNodeStr = a2dDevice.getNodeNameFromID((UInt16)(A2BNodeInterface.nConnectedA2BNodeId), A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                     Package tempPack;
 

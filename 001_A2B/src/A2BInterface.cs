@@ -33,7 +33,7 @@ namespace A2B
             //However for AD2410 USB2ANALYZER app there is seperate parameter for 
             //upstream/downstream network bandwidth, and we would rather see both numbers as
             //they are independent of each other
-            int nMidx = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, 0);
+            int nMidx = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, 0);
             ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[nMidx];
 
             // Only nodes that are not Demeter take this path; Demeter nodes get an error box and
@@ -73,7 +73,7 @@ namespace A2B
             BwCalc bwc = new BwCalc();
             try
             {
-                int nMidx = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, 0);
+                int nMidx = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, 0);
                 ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[nMidx];
                 bwc.ComputeBw(A2BGraphNodes, pNode);
                 usage[0] = bwc.BwSummary.MaxBusActivityFactor;
@@ -101,7 +101,7 @@ namespace A2B
 
             // The high byte is always zero here, so the id is just nodeID truncated to 16 bits.
             System.UInt16 id = (System.UInt16)(0 << 8 | nodeID);
-            int nSindx = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, id);
+            int nSindx = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, id);
             ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[nSindx];
 
             if (APISupportCheck(pNode))
@@ -139,7 +139,7 @@ namespace A2B
             try
             {
                 System.UInt16 id = (System.UInt16)(0 << 8 | nodeID);
-                int nSindx = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, id);
+                int nSindx = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, id);
                 ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[nSindx];
 
                 usage[0] = (double)pNode.BWInfo.nDwnBWB * 48 / 1000;
@@ -384,8 +384,8 @@ namespace A2B
             UInt32 dummy = 0;
 
             //Need to find specific Node's channel
-            ADI_A2B_CONNECTED_DEVICE connectedParent = new ADI_A2B_CONNECTED_DEVICE();
-            ADI_A2B_NODE parentNode = (ADI_A2B_NODE)GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (ushort)nodeID);
+            RALDAREN_A2B_CONNECTED_DEVICE connectedParent = new RALDAREN_A2B_CONNECTED_DEVICE();
+            ADI_A2B_NODE parentNode = (ADI_A2B_NODE)GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
 
             try
             {
@@ -396,7 +396,7 @@ namespace A2B
                 // goes on with that one.
                 for (int i = 0; i < parentNode.nConnectedToCount; i++)
                 {
-                    connectedParent = (ADI_A2B_CONNECTED_DEVICE)parentNode.nConnectedTo[i];
+                    connectedParent = (RALDAREN_A2B_CONNECTED_DEVICE)parentNode.nConnectedTo[i];
                     if (connectedParent.nI2CAddress == (ushort)chipAddress)
                     {
                         break;
@@ -442,7 +442,7 @@ namespace A2B
                 requestPkg.mode = WriteMode.WriteOnce;
 
                 //Execute the write command which is now set the desired register value of slave chip
-                return A2BPeriWrite(requestPkg, ADI_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nodeID, 0, ADI_A2B_PERI_PRM_MODE.ATOMIC, null);
+                return A2BPeriWrite(requestPkg, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nodeID, 0, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, null);
 
 
             }
@@ -466,8 +466,8 @@ namespace A2B
             UInt32 dummy = 0;
 
             //Need to find specific Node's channel
-            ADI_A2B_CONNECTED_DEVICE connectedParent = new ADI_A2B_CONNECTED_DEVICE();
-            ADI_A2B_NODE parentNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (ushort)nodeID);
+            RALDAREN_A2B_CONNECTED_DEVICE connectedParent = new RALDAREN_A2B_CONNECTED_DEVICE();
+            ADI_A2B_NODE parentNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
 
             try
             {
@@ -475,7 +475,7 @@ namespace A2B
 
                 for (int i = 0; i < parentNode.nConnectedToCount; i++)
                 {
-                    connectedParent = (ADI_A2B_CONNECTED_DEVICE)parentNode.nConnectedTo[i];
+                    connectedParent = (RALDAREN_A2B_CONNECTED_DEVICE)parentNode.nConnectedTo[i];
                     if (connectedParent.nI2CAddress == (ushort)chipAddress)
                     {
                         break;
@@ -510,7 +510,7 @@ namespace A2B
                 // A 4-byte buffer is given to the read.
                 requestPkg.values = new byte[4];
 
-                rv = A2BPeriRead(requestPkg, ADI_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nodeID, 0, ADI_A2B_PERI_PRM_MODE.ATOMIC, null);
+                rv = A2BPeriRead(requestPkg, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nodeID, 0, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, null);
 
                 if (rv)
                 {
@@ -539,7 +539,7 @@ namespace A2B
             bool rv = false;
             Package requestPkg = new Package(this, this, null);
 
-            ADI_A2B_NODE parentNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (ushort)nodeID);
+            ADI_A2B_NODE parentNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
             try
             {
                 requestPkg.deviceAddress = 0;                     //deviceAddress field is ignored for SPI
@@ -575,7 +575,7 @@ namespace A2B
                 requestPkg.spiCmdWidth = 0;                     //SPI width is ignored for SPI I/F
                 requestPkg.parameterName = "ADS5401GRE2101";
 
-                rv = A2BPeriWrite(requestPkg, ADI_A2B_PERI_DEVICE_INTERFACE.SPI, (uint)nodeID, (byte)ss, (ADI_A2B_PERI_PRM_MODE)mode, null);
+                rv = A2BPeriWrite(requestPkg, RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI, (uint)nodeID, (byte)ss, (RALDAREN_A2B_PERI_PRM_MODE)mode, null);
                 if (rv)
                 {
                     return rv;
@@ -599,7 +599,7 @@ namespace A2B
             Byte[] dataRead = null;
             Package requestPkg = new Package(this, this, null);
 
-            ADI_A2B_NODE parentNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (ushort)nodeID);
+            ADI_A2B_NODE parentNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
             try
             {
                 // SPI reads go only to Demeter nodes; any other node gets an error box and null.
@@ -643,7 +643,7 @@ namespace A2B
                 requestPkg.parameterName = "ADS5401GRE2101";
                 requestPkg.spiCmdWidth = 0;                       //SPI width is ignored for SPI I/F
 
-                if (A2BPeriRead(requestPkg, ADI_A2B_PERI_DEVICE_INTERFACE.SPI, (uint)nodeID, (byte)ss, (ADI_A2B_PERI_PRM_MODE)mode, null))
+                if (A2BPeriRead(requestPkg, RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI, (uint)nodeID, (byte)ss, (RALDAREN_A2B_PERI_PRM_MODE)mode, null))
                 {
                     dataRead = requestPkg.values;
                     return dataRead;

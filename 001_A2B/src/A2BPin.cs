@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Northwoods.Go;
-using RALDARENCtrls;
+using ADICtrls;
 using System.Windows.Forms;
 
 using System.Collections;
@@ -113,7 +113,7 @@ namespace A2B
                     ctrl.NumTxtBoxTx1Ch.Enabled = false;
                 }else if(mypinalg is a2b_pdnode_snk_algo)
                 {
-                    raldaren_a2b_peripheraldev_snk_ctrl ctrl = ((a2b_pdnode_snk_algo)mypinalg).algcontrols[0] as raldaren_a2b_peripheraldev_snk_ctrl;
+                    adi_a2b_peripheraldev_snk_ctrl ctrl = ((a2b_pdnode_snk_algo)mypinalg).algcontrols[0] as adi_a2b_peripheraldev_snk_ctrl;
                     ctrl.NumTextBoxRx0Ch.Enabled = false;
                     ctrl.NumTextBoxRx1Ch.Enabled = false;
                 }
@@ -135,7 +135,7 @@ namespace A2B
                 }
                 else if (mypinalg is a2b_pdnode_snk_algo)
                 {
-                    raldaren_a2b_peripheraldev_snk_ctrl ctrl = ((a2b_pdnode_snk_algo)mypinalg).algcontrols[0] as raldaren_a2b_peripheraldev_snk_ctrl;
+                    adi_a2b_peripheraldev_snk_ctrl ctrl = ((a2b_pdnode_snk_algo)mypinalg).algcontrols[0] as adi_a2b_peripheraldev_snk_ctrl;
                     ctrl.NumTextBoxRx0Ch.Enabled = true;
                     ctrl.NumTextBoxRx1Ch.Enabled = true;
                 }
@@ -210,7 +210,7 @@ namespace A2B
     /// Common base for the master-node blocks: pin setup and code output. ReceiveData ignores any
     /// incoming data.
     /// </summary>
-    public class a2b_mnode_basealgo : BaseAlgorithm, RALDARENCtrls.IA2BDevice 
+    public class a2b_mnode_basealgo : BaseAlgorithm, ADICtrls.IA2BDevice 
     {
         public bool bLinkDone = false;
 
@@ -272,7 +272,7 @@ namespace A2B
     /// Common base for the sub-node blocks. A2BPin checks for this type to decide whether
     /// peripheral channel fields are unlocked.
     /// </summary>
-    public class a2b_snode_basealgo : BaseAlgorithm, RALDARENCtrls.IA2BDevice
+    public class a2b_snode_basealgo : BaseAlgorithm, ADICtrls.IA2BDevice
     {
         public bool bLinkDone = false;
 
@@ -367,7 +367,7 @@ namespace A2B
     [PinNameAtt(new String[] { "I2C", "Rx0", "Rx1", "Tx0", "Tx1" },
         new String[] { "B" })]
     [TreeToolBoxAtt("A2B.Transceiver.AD242x")]
-    class ad242x_mnode_algo : a2b_mnode_basealgo, IA2B242x_Master_Node, RALDARENCtrls.IA2BDevice
+    class ad242x_mnode_algo : a2b_mnode_basealgo, IA2B242x_Master_Node, ADICtrls.IA2BDevice
     {
         public ad242x_mnode_algo()
             : base()
@@ -385,7 +385,7 @@ namespace A2B
     [AlgFriendlyName("AD242x Slave Node")]
     [TreeToolBoxAtt("A2B.Transceiver.AD242x")]
     [PinsAttribute(1, 6)]
-    class ad242x_snode_algo : a2b_snode_basealgo, IA2B242x_Slave_Node, RALDARENCtrls.IA2BDevice
+    class ad242x_snode_algo : a2b_snode_basealgo, IA2B242x_Slave_Node, ADICtrls.IA2BDevice
     {
         public ad242x_snode_algo()
             : base()

@@ -92,8 +92,8 @@ namespace A2B
             ExportNodeParam = new Dictionary<string, string>();
 
             nNode = new ADI_A2B_NODE();
-            nNode.eType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+            nNode.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
 
             // set some default config
             nNode.bLocalPowered = 1;
@@ -117,8 +117,8 @@ namespace A2B
 
             ExportNodeParam = new Dictionary<string, string>();
             nNode = new ADI_A2B_NODE();
-            nNode.eType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+            nNode.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
             // These defaults must match the default constructor, because they remain in effect
             // whenever a register read below fails.
             nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = 128;
@@ -140,7 +140,7 @@ namespace A2B
                 nNode.nID = 0xFFFF;   // set to unassigned-> we don't want a master has a valid id but something to note it shoudn't be discovered
                 // This overwrites the master type set above with the saved value, so a file may
                 // load with a different node type.
-                nNode.eType = (ADI_A2B_NODE_TYPE)info.GetUInt16("nNodetype");
+                nNode.eType = (RALDAREN_A2B_NODE_TYPE)info.GetUInt16("nNodetype");
                 nNode.oProperties.nMasterI2CAddress = info.GetUInt16("nNodeMasteri2cadd");
                 nNode.oProperties.nBusI2CAddress = info.GetUInt16("nNodeBusI2Cadd");
                 nNode.oProperties.nCTLRegister.nREG_A2B_NODEADR = info.GetUInt16("nCTLRegisterA2B_NODEADR");
@@ -264,26 +264,26 @@ namespace A2B
                 // If the part number is missing, the node falls back to AD2410.
                 try
                 {
-                    nNode.ePartNum = (ADI_A2B_PART_NUM_TYPE)info.GetUInt16("nNodePartNum");
+                    nNode.ePartNum = (RALDAREN_A2B_PART_NUM_TYPE)info.GetUInt16("nNodePartNum");
                 }
                 catch
                 {
-                    nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410;
+                    nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410;
                 }
 
                 // A custom-ID object whose aGpioVal is null counts as incomplete and is replaced
                 // with a fresh one, so later code can rely on aGpioVal being set.
                 try
                 {
-                    nNode.oCustomNodeID = (ADI_A2B_NODE_SUPP_ID)info.GetValue("nNodeCstmNodeIDParam", typeof(ADI_A2B_NODE_SUPP_ID));
+                    nNode.oCustomNodeID = (RALDAREN_A2B_NODE_SUPP_ID)info.GetValue("nNodeCstmNodeIDParam", typeof(RALDAREN_A2B_NODE_SUPP_ID));
                     if (nNode.oCustomNodeID.aGpioVal == null)
                     {
-                        nNode.oCustomNodeID = new ADI_A2B_NODE_SUPP_ID();
+                        nNode.oCustomNodeID = new RALDAREN_A2B_NODE_SUPP_ID();
                     }
                 }
                 catch
                 {
-                    nNode.oCustomNodeID = new ADI_A2B_NODE_SUPP_ID();
+                    nNode.oCustomNodeID = new RALDAREN_A2B_NODE_SUPP_ID();
                 }
 
                 // These three settings are read together. If one is missing, only

@@ -49,7 +49,7 @@ namespace A2B
 
                         for (int j = 0; j < targetNodeName.nConnectedToCount; j++)
                         {
-                            ADI_A2B_CONNECTED_DEVICE cd = targetNodeName.nConnectedTo[j];
+                            RALDAREN_A2B_CONNECTED_DEVICE cd = targetNodeName.nConnectedTo[j];
                             sw.WriteLine("{0}\t\t{1}\t\t{2}", "Target_Conn_" + j.ToString(), 0, cd.sDeviceName);
                         }
                     }
@@ -57,7 +57,7 @@ namespace A2B
                     else if (A2BGraphNodes[i] is ADI_A2B_NODE)
                     {
                         ADI_A2B_NODE nodeName = (ADI_A2B_NODE)A2BGraphNodes[i];
-                        if (nodeName.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                        if (nodeName.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         {
                             sw.WriteLine("{0}\t\t{1}\t\t{2}", "Master", nodeName.nID, nodeName.NodeName);
                         }
@@ -70,7 +70,7 @@ namespace A2B
 
                         for (int j = 0; j < nodeName.nConnectedToCount; j++)
                         {
-                            ADI_A2B_CONNECTED_DEVICE cd = nodeName.nConnectedTo[j];
+                            RALDAREN_A2B_CONNECTED_DEVICE cd = nodeName.nConnectedTo[j];
                                 sw.WriteLine("{0}\t\t{1}\t\t{2}", "Slave_" + (i - 2).ToString() + "_conn_" + j.ToString(), nodeName.nID, cd.sDeviceName);
                         }
                         }
@@ -208,7 +208,7 @@ namespace A2B
             bool status = false;
             try
             {
-                ADI_A2B_NODE mstrnode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+                ADI_A2B_NODE mstrnode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
                 MasterNodeInfoCell tmpCell = DrawingUtility.GetMstrCell(algorithmarrayCopy, mstrnode.NodeName);
                 tmpCell.ExportMasterNodeConfigFile(sNodeConfigXMLName, sTestXML);
                 status = true;
@@ -226,7 +226,7 @@ namespace A2B
             bool status = false;
             try
             {
-                ADI_A2B_NODE mstrnode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+                ADI_A2B_NODE mstrnode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
                 // An out-of-range slave ID is clamped to the last slave, so an export never fails
                 // on a high index. If there are no slaves, the subtraction wraps in the ushort
                 // cast to 65535.
@@ -234,7 +234,7 @@ namespace A2B
                 {
                     nSlaveNodeId = (ushort)(mstrnode.nNumSlaveNodesContdToMaster - 1);
                 }
-                ADI_A2B_NODE node = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nSlaveNodeId);
+                ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nSlaveNodeId);
                 SlaveNodeInfoCell sinfoCell = DrawingUtility.GetSlvCell(algorithmarrayCopy, node.NodeName);
                 sinfoCell.ExportSlaveNodeConfigFile(sNodeConfigXMLName, sTestXML);
                 status = true;
@@ -286,7 +286,7 @@ namespace A2B
             }
         }
 
-        public ADI_A2B_IC_TYPE currentICType
+        public RALDAREN_A2B_IC_TYPE currentICType
         {
             get
             {
@@ -306,10 +306,10 @@ namespace A2B
         /// The first target entry decides the result. PC_UNIFIED always gives MEM_TRANSFER. With no
         /// target in the graph the result is USBi.
         /// </summary>
-        public ADI_A2B_TARGET_COMM_INTERFACE GetCommunicationInfo()
+        public RALDAREN_A2B_TARGET_COMM_INTERFACE GetCommunicationInfo()
         {
             ADI_A2B_TARGET_PROPERTIES targetProperties = null;
-            ADI_A2B_TARGET_COMM_INTERFACE commInterface = ADI_A2B_TARGET_COMM_INTERFACE.USBi;
+            RALDAREN_A2B_TARGET_COMM_INTERFACE commInterface = RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi;
             for (int i = 0; i < A2BGraphNodes.Count; i++)
             {
                 if (A2BGraphNodes[i] is ADI_A2B_TARGET_PROPERTIES)
@@ -317,9 +317,9 @@ namespace A2B
                     // The type check uses A2BGraphNodes but the cast reads the shared graph. This
                     // relies on both lists keeping the same order.
                     targetProperties = (ADI_A2B_TARGET_PROPERTIES)ADI_A2B_SharedObjects.A2BGraph[i];
-                    if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                    if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                     {
-                        commInterface = ADI_A2B_TARGET_COMM_INTERFACE.MEM_TRANSFER;
+                        commInterface = RALDAREN_A2B_TARGET_COMM_INTERFACE.MEM_TRANSFER;
                         break;
                     }
                     commInterface = targetProperties.eCommInterface;
@@ -411,8 +411,8 @@ namespace A2B
         public uint slaveWritePrep(ADI_A2B_NODE lclNode, ref bool stat)
         {
             ushort A2Baddr = 0;
-            string sLclNode = getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string sRmtNode = getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string sLclNode = getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string sRmtNode = getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             // Over SPI no addressing step is needed, so 0 is returned as the address and stat is
             // true.
@@ -421,7 +421,7 @@ namespace A2B
                 stat = true;
                 return A2Baddr;
             }
-            if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // The helper's 7-bit address is shifted left by one for 8-bit I2C addressing.
                 // Address 0x68 becomes 0xD0.
@@ -434,7 +434,7 @@ namespace A2B
                 Package packWrite;
                 // The upper byte of the node ID picks the master. Masking with 0xFF00 keeps that
                 // byte, so node 0x0102 maps to master 0x0100.
-                int mstrIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(lclNode.nID & 0xFF00));
+                int mstrIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(lclNode.nID & 0xFF00));
                 ADI_A2B_NODE mstrNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[mstrIndex];
                 // When nA2BSrcNodeID is 0xFF, the master's register 0x01 gets the low byte of the
                 // slave's ID by direct write. The slave is then reached at its bus address shifted
@@ -463,14 +463,14 @@ namespace A2B
             return A2Baddr;
         }
 
-        public bool A2BPeriWritePrep(ADI_A2B_NODE pNode, ADI_A2B_CONNECTED_DEVICE peridev, ref uint I2Caddr, uint nConnectedNodeID)
+        public bool A2BPeriWritePrep(ADI_A2B_NODE pNode, RALDAREN_A2B_CONNECTED_DEVICE peridev, ref uint I2Caddr, uint nConnectedNodeID)
         {
             string sMstrNode = "";
             string sSlvNode = "";
             if (pNode != null)
             {
-                sMstrNode = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                sSlvNode = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                sMstrNode = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                sSlvNode = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             }
             ushort Address = 0;
             ushort Addr;
@@ -490,7 +490,7 @@ namespace A2B
 
 
             //if this condition is "USBi TARGET", inordertoopt, after discover, write data to Peri device
-            if (a2bInterface == ADI_A2B_TARGET_COMM_INTERFACE.USBi.ToString() && peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C)
+            if (a2bInterface == RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi.ToString() && peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 currentInterface = a2bInterface;
                 // Over USBi the order matters. The master first gets the slave node ID in register
@@ -572,10 +572,10 @@ namespace A2B
 
                 I2Caddr = (uint)Addr << 1;
             }
-            else if (a2bInterface == "SPI" && peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C)
+            else if (a2bInterface == "SPI" && peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 currentInterface = a2bInterface;
-                stat = A2BWriteSPI(ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, pNode.nID, 0x00, (byte)peridev.nI2CAddress, "donodecheck" + "_" + sSlvNode + "_complete", sSlvNode);
+                stat = A2BWriteSPI(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, pNode.nID, 0x00, (byte)peridev.nI2CAddress, "donodecheck" + "_" + sSlvNode + "_complete", sSlvNode);
                 return stat;
             }
             return stat;
@@ -592,8 +592,8 @@ namespace A2B
             bool stat = true;
             if (pNode != null)
             {
-                sMstrNode = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                sSlvNode = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                sMstrNode = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                sSlvNode = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             }
             if (nConnectedNodeID == 255)
             {
@@ -604,14 +604,14 @@ namespace A2B
 
             currentInterface = a2bInterface;
             // pNode must be non-null here. The names above are only filled in when it is.
-            stat = A2BWriteSPI(ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, pNode.nID, 0x00, (byte)I2Caddr, "donodecheck" + "_" + sSlvNode + "_complete", sSlvNode);
+            stat = A2BWriteSPI(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, pNode.nID, 0x00, (byte)I2Caddr, "donodecheck" + "_" + sSlvNode + "_complete", sSlvNode);
 
             return stat;
         }
         /// <summary>
         /// Writes a package to a peripheral device connected to a node.
         /// </summary>
-        public bool A2BPeriWrite(Package packWrite, ADI_A2B_PERI_DEVICE_INTERFACE ePeriDevInterface, uint nConnectedNodeID, byte SS = 0, ADI_A2B_PERI_PRM_MODE prmMode = ADI_A2B_PERI_PRM_MODE.ATOMIC, a2bOpOverride overrideSettings = null)
+        public bool A2BPeriWrite(Package packWrite, RALDAREN_A2B_PERI_DEVICE_INTERFACE ePeriDevInterface, uint nConnectedNodeID, byte SS = 0, RALDAREN_A2B_PERI_PRM_MODE prmMode = RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, a2bOpOverride overrideSettings = null)
         {
             bool stat = true;
 
@@ -632,14 +632,14 @@ namespace A2B
 
             // Over USBi with I2C, the caller has already set the addresses in A2BPeriWritePrep, so
             // the package is written unchanged.
-            if (a2bInterface == ADI_A2B_TARGET_COMM_INTERFACE.USBi.ToString() && ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C)
+            if (a2bInterface == RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi.ToString() && ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 currentInterface = a2bInterface;
                 stat = base.Write(packWrite);
                 return stat;
             }
 
-            if (a2bInterface == "SPI" && ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C)
+            if (a2bInterface == "SPI" && ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 currentInterface = a2bInterface;
                 // The remote-I2C command carries the node ID in the low byte under 0x700. For node
@@ -659,7 +659,7 @@ namespace A2B
                 return stat;
             }
 
-            if (a2bInterface == "SPI" && ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI)
+            if (a2bInterface == "SPI" && ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI)
             {
                 currentInterface = a2bInterface;
                 uint theCmd = 0;
@@ -673,7 +673,7 @@ namespace A2B
                 // wraps this to 0xFF.
                 byte nSlotSize = (byte)(((byte)packWrite.RegisterByteLength + (byte)packWrite.values.Length) - 1);
 
-                if (prmMode == ADI_A2B_PERI_PRM_MODE.ATOMIC)
+                if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.ATOMIC)
                 {
                     theCmd = 0xC00u | nFrameID;
                     // The existing spiCmd is kept in the low bytes and the 2-byte atomic header
@@ -682,7 +682,7 @@ namespace A2B
                     packWrite.spiCmd = (uint)((uint)theCmd << (int)(8 * packWrite.spiCmdWidth)) | ((uint)packWrite.spiCmd);
                     packWrite.spiCmdWidth = (2 + packWrite.spiCmdWidth);
                 }
-                else if (prmMode == ADI_A2B_PERI_PRM_MODE.BULK)
+                else if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.BULK)
                 {
                     // The bulk header is three bytes: mode 0x6, then the frame byte, then the slot
                     // size. With frame 0x05 and slot 2 this is 0x060502 before it is shifted above
@@ -691,25 +691,25 @@ namespace A2B
                     packWrite.spiCmd = (uint)((uint)theCmd << (int)(8 * packWrite.spiCmdWidth)) | ((uint)packWrite.spiCmd);
                     packWrite.spiCmdWidth = (3 + packWrite.spiCmdWidth);
                 }
-                else if (prmMode == ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED)
+                else if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED)
                 {
                     theCmd = (uint)((0xF << 16) | (nFrameID << 8) | (nSlotSize));
                     packWrite.spiCmd = (uint)((uint)theCmd << (int)(8 * packWrite.spiCmdWidth)) | ((uint)packWrite.spiCmd);
                     packWrite.spiCmdWidth = (3 + packWrite.spiCmdWidth);
                 }
-                else if (prmMode == ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD)
+                else if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD)
                 {
                     theCmd = (uint)((0x9 << 16) | (nFrameID << 8) | (nSlotSize));
                     packWrite.spiCmd = (uint)((uint)theCmd << (int)(8 * packWrite.spiCmdWidth)) | ((uint)packWrite.spiCmd);
                     packWrite.spiCmdWidth = (3 + packWrite.spiCmdWidth);
                 }
-                else if (prmMode == ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED)
+                else if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED)
                 {
                     theCmd = (uint)((0xE << 16) | (nFrameID << 8) | (nSlotSize));
                     packWrite.spiCmd = (uint)((uint)theCmd << (int)(8 * packWrite.spiCmdWidth)) | ((uint)packWrite.spiCmd);
                     packWrite.spiCmdWidth = (3 + packWrite.spiCmdWidth);
                 }
-                else if (prmMode == ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_REG)
+                else if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_REG)
                 {
                     // This mode clears the SPI command and returns false without writing. The
                     // caller sees a failure while packWrite has already been changed.

@@ -23,7 +23,7 @@ namespace A2B
         /// <param name="nConnectedNodeID">Connected node identifier</param>
         /// <param name="SS">sets slave select</param>
         /// <param name="prmMode">atomic read/write</param>
-        public bool A2BPeriRead(Package packWrite, A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE ePeriDevInterface, uint nConnectedNodeID, byte SS = 0, A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE prmMode = A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.ATOMIC, A2B.NodeProperties.a2bOpOverride overrideSettings = null)
+        public bool A2BPeriRead(Package packWrite, A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE ePeriDevInterface, uint nConnectedNodeID, byte SS = 0, A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE prmMode = A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, A2B.NodeProperties.a2bOpOverride overrideSettings = null)
         {
             bool bRet = true;
             // Node ID fills bits [3:0] and the slave-select value is shifted into bits [7:6]. For
@@ -49,7 +49,7 @@ namespace A2B
 
             // With I2C on both sides, the package is read directly because the host reaches the
             // device without going through the SPI bridge.
-            if (a2bInterface == "I2C" && ePeriDevInterface == NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.I2C)
+            if (a2bInterface == "I2C" && ePeriDevInterface == NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 currentInterface = a2bInterface;
                 if (Read(packWrite) != null)
@@ -58,7 +58,7 @@ namespace A2B
                     bRet = false;
                 return bRet;
 
-            }else if (a2bInterface == "SPI" && ePeriDevInterface == NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.I2C)
+            }else if (a2bInterface == "SPI" && ePeriDevInterface == NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 Package packCmd = new Package(this, this, null);
                 currentInterface = a2bInterface;
@@ -140,7 +140,7 @@ namespace A2B
                 // change the return value.
                 return bRet;
             }
-            else if (a2bInterface == "SPI" && ePeriDevInterface == A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI)
+            else if (a2bInterface == "SPI" && ePeriDevInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI)
             {
 
                 Package packCmd = new Package(this, this, null);
@@ -230,7 +230,7 @@ namespace A2B
             if (bLogCommand == false)
                 return Write(packWrite, true);
 
-            commandInfo.AddCommand("Write", packWrite, 1, CellName, NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.I2C.ToString());
+            commandInfo.AddCommand("Write", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C.ToString());
             return true;
         }
 
@@ -264,7 +264,7 @@ namespace A2B
                     return false;
             }
 
-            commandInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.I2C.ToString());
+            commandInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C.ToString());
             return true;
         }
 
@@ -278,11 +278,11 @@ namespace A2B
         /// <param name="nRegVal">Value to be written to reg.</param>
         /// <param name="sParamName">Parameter name for write operation</param>
         /// <param name="CellName">Name of the cell where write operation occured, for logging operation only.</param> 
-        public Boolean A2BWriteSPI(A2B.NodeProperties.ADI_A2B_NODE_TYPE eType, uint nNodeNum, uint nRegAddr, byte nRegVal, string sParamName, string CellName)
+        public Boolean A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE eType, uint nNodeNum, uint nRegAddr, byte nRegVal, string sParamName, string CellName)
         {
             Package packWrite = new Package(this, this, null);
             packWrite.deviceAddress = 0;
-            if (eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 packWrite.spiCmdWidth = 1;                          // Length of read cmd = 1-byte
                 packWrite.spiCmd = 0x00;                            // SPI read command, ADSP family read cmd: 0x00
@@ -317,7 +317,7 @@ namespace A2B
             if (bLogCommand == false)
                 return Write(packWrite, true);
 
-            commandInfo.AddCommand("Write", packWrite, 1, CellName, NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
+            commandInfo.AddCommand("Write", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
 
             return true;
         }
@@ -332,7 +332,7 @@ namespace A2B
         /// <param name="nRegVal">Register Value returned</param>
         /// <param name="sParamName">Parameter name for read operation</param>
         /// <param name="CellName">Name of the cell where read operation occured, for logging operation only.</param>
-        public Boolean A2BReadSPI(A2B.NodeProperties.ADI_A2B_NODE_TYPE eType, uint nNodeNum, uint nRegAddr, ref byte nRegVal, string sParamName, string CellName, A2B.NodeProperties.a2bOpOverride overrideSettings = null)
+        public Boolean A2BReadSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE eType, uint nNodeNum, uint nRegAddr, ref byte nRegVal, string sParamName, string CellName, A2B.NodeProperties.a2bOpOverride overrideSettings = null)
         {
             if (overrideSettings == null)
             {
@@ -343,7 +343,7 @@ namespace A2B
             packWrite.deviceAddress = 0;
             PackageReturn rtnPack = null;
             // this seems to work to access master a2b address range 0x000 - 0x0ff (ADDR[11:8] = 0)
-            if (eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 packWrite.spiCmdWidth = 1;                          // Length of read cmd = 1-byte
                 packWrite.spiCmd = 0x01;                            // SPI read command, ADSP family read cmd: 0x00
@@ -365,7 +365,7 @@ namespace A2B
                 }
                 else
                 {
-                    overrideSettings.cmdInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
+                    overrideSettings.cmdInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
                 }
 
             }
@@ -386,7 +386,7 @@ namespace A2B
                 }
                 else
                 {
-                    overrideSettings.cmdInfo.AddCommand("Write", packWrite, 1, CellName, NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
+                    overrideSettings.cmdInfo.AddCommand("Write", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
                 }
 
                 do
@@ -412,7 +412,7 @@ namespace A2B
                 }
                 else
                 {
-                    overrideSettings.cmdInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
+                    overrideSettings.cmdInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
                     // Logging mode returns true here, whereas the master path in logging mode
                     // leaves rtnPack null and returns false.
                     return true;
@@ -434,17 +434,17 @@ namespace A2B
         /// <param name="CellName">Name of the cell where write operation occured, for logging operation only.</param>
         public Boolean A2BWrite(A2B.NodeProperties.ADI_A2B_NODE lclNode, uint DevAddr, uint nRegAddr, byte nRegVal)
         {
-            string sMst = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string sSlv = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string sMst = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string sSlv = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             string CellName;
-            if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 CellName = sMst;
             else
                 CellName = sSlv;
-            string sParamName = A2B.NodeProperties.ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)nRegAddr) + ":" + CellName + "_WRITE";
+            string sParamName = A2B.NodeProperties.RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)nRegAddr) + ":" + CellName + "_WRITE";
 
             currentInterface = a2bInterface;
-            if (a2bInterface == A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
+            if (a2bInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
             {
                 if ((nRegAddr & 0x100) != 0)
                 {
@@ -477,25 +477,25 @@ namespace A2B
         /// <param name="CellName">Name of the cell where write operation occured, for logging operation only.</param>
         public Boolean A2BWriteBroadcast(A2B.NodeProperties.ADI_A2B_NODE lclNode, uint DevAddr, uint nRegAddr, byte nRegVal)
         {
-            string sMst = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string sSlv = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string sMst = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string sSlv = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             string CellName;
-            if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 CellName = sMst;
             else
                 CellName = sSlv;
-            string sParamName = A2B.NodeProperties.ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)nRegAddr) + ":" + CellName + "_WRITE";
+            string sParamName = A2B.NodeProperties.RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)nRegAddr) + ":" + CellName + "_WRITE";
             currentInterface = a2bInterface;
-            if (a2bInterface == A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
+            if (a2bInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
             {
                 if ((nRegAddr & 0x100) != 0)
                 {
-                    A2BWriteSPI(A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
-                    A2BWriteSPI(A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, 0x80 /* NODE_ADDR */, nRegAddr, nRegVal, sParamName, CellName);
-                    return A2BWriteSPI(A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, nRegAddr, nRegVal, sParamName, CellName);
+                    return A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
                 }
                 else
-                    return A2BWriteSPI(A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, 0x80 /* NODE_ADDR */, nRegAddr, nRegVal, sParamName, CellName);
+                    return A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, nRegAddr, nRegVal, sParamName, CellName);
             }
 
             // DevAddr & 0xFC clears the two low address bits so the write targets the base device
@@ -520,16 +520,16 @@ namespace A2B
         /// <param name="nRegVal">Register value read</param>
         public Boolean A2BRead(A2B.NodeProperties.ADI_A2B_NODE lclNode, uint DevAddr, uint nRegAddr, ref byte nRegVal)
         {
-            string sMst = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string sSlv = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string sMst = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string sSlv = getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             string CellName;
-            if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 CellName = sMst;
             else
                 CellName = sSlv;
-            string sParamName = A2B.NodeProperties.ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)nRegAddr) + ":" + CellName + "_WRITE";
+            string sParamName = A2B.NodeProperties.RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)nRegAddr) + ":" + CellName + "_WRITE";
             currentInterface = a2bInterface;
-            if (a2bInterface == A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
+            if (a2bInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
             {
                 if ((nRegAddr & 0x100) != 0)
                 {
@@ -572,7 +572,7 @@ namespace A2B
                 // The status starts as busy so that it still reads busy if the read does not
                 // complete. The "cmd" path starts at 0, so a failed read there reports idle.
                 spiBusy = 0x01;
-                A2BReadSPI(NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0, 0xB1, ref spiBusy, "spiBusyStatus", "Master", overrideSettings);
+                A2BReadSPI(NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0, 0xB1, ref spiBusy, "spiBusyStatus", "Master", overrideSettings);
                 if ((spiBusy & 0x01) != 0x01)
                     return false;
                 else
@@ -598,7 +598,7 @@ namespace A2B
             }
             else
             {
-                overrideSettings.cmdInfo.AddCommand("Read", packRead, 1, "Master", NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
+                overrideSettings.cmdInfo.AddCommand("Read", packRead, 1, "Master", NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
             }
 
             if ((spiBusy & 0x01) != 0x01)
@@ -620,16 +620,16 @@ namespace A2B
         {
             // The returned names are discarded, so these calls affect nothing unless
             // getNodeNameFromID has side effects.
-            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             string CellName;
-            if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 CellName = "Master";
             else
                 CellName = "Slave";
 
             currentInterface = a2bInterface;
-            if (a2bInterface == A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
+            if (a2bInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
             {
                 return CPReadSPI(lclNode, DevAddr, nRegAddr, ref nRegVal, sParamName, CellName);
             }
@@ -648,16 +648,16 @@ namespace A2B
         /// <param name="sParamName">Parameter name for write</param>
         public bool CPRegWrite(A2B.NodeProperties.ADI_A2B_NODE lclNode, uint DevAddr, uint nRegAddr, ref uint nRegVal, string sParamName)
         {
-            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            getNodeNameFromID(lclNode.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             string CellName;
-            if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 CellName = "Master";
             else
                 CellName = "Slave";
 
             currentInterface = a2bInterface;
-            if (a2bInterface == A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
+            if (a2bInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
             {
                 return CPWriteSPI(lclNode, DevAddr, nRegAddr, ref nRegVal, sParamName, CellName);
             }
@@ -749,7 +749,7 @@ namespace A2B
                 packWrite.values[0] = 0;
                 packWrite.spiCmdWidth = 1;
                 packWrite.parameterName = sParamName;
-                bRet = A2BPeriRead(packWrite, A2B.NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.I2C, lclNode.nID);
+                bRet = A2BPeriRead(packWrite, A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, lclNode.nID);
                 nRegVal = packWrite.values[0];
             }
             return bRet;

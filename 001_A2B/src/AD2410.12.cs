@@ -50,8 +50,8 @@ namespace A2B
                 pkg.values[0] = (byte)nRegVal;
                 pkg.spiCmdWidth = 1;
                 pkg.parameterName = sParamName;
-                ret = A2BPeriWrite(pkg, ADI_A2B_PERI_DEVICE_INTERFACE.I2C, lclNode.nID, 0,
-                                   ADI_A2B_PERI_PRM_MODE.ATOMIC, null);
+                ret = A2BPeriWrite(pkg, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, lclNode.nID, 0,
+                                   RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, null);
                 // The value read back from the package is returned through nRegVal.
                 nRegVal = pkg.values[0];
             }
@@ -66,27 +66,27 @@ namespace A2B
         }
 
 
-        public bool A2BWrite(ADI_A2B_NODE_TYPE eType, ushort nID, uint DevAddr, uint nRegAddr, byte nRegVal)
+        public bool A2BWrite(RALDAREN_A2B_NODE_TYPE eType, ushort nID, uint DevAddr, uint nRegAddr, byte nRegVal)
         {
             uint address = 0;
             bool bActive = true;
-            ADI_A2B_NODE node = GraphUtility.adi_a2bGetNode(A2BGraphNodes, eType, nID);
+            ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraphNodes, eType, nID);
             address = slaveWritePrep(node, out bActive);
             return (A2BWrite(node, address, nRegAddr, nRegVal));
         }
 
-        public bool A2BRead(ADI_A2B_NODE_TYPE eType, ushort nID, uint DevAddr, uint nRegAddr, ref byte nRegVal)
+        public bool A2BRead(RALDAREN_A2B_NODE_TYPE eType, ushort nID, uint DevAddr, uint nRegAddr, ref byte nRegVal)
         {
             uint address = 0;
             bool bActive = true;
-            ADI_A2B_NODE node = GraphUtility.adi_a2bGetNode(A2BGraphNodes, eType, nID);
+            ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraphNodes, eType, nID);
             address = slaveWritePrep(node, out bActive);
             return (A2BRead(node, address, nRegAddr, out nRegVal));
         }
 
         bool ProgramPeripheral(string sProgrmgFileName, uint nPeripheralI2CAddr, string sPeripheralName, int nNodenum = -1,
-                               ADI_A2B_PERI_DEVICE_INTERFACE eInterface = ADI_A2B_PERI_DEVICE_INTERFACE.I2C,
-                               ADI_A2B_PERI_PRM_MODE prgmode = ADI_A2B_PERI_PRM_MODE.ATOMIC, byte ss = 0)
+                               RALDAREN_A2B_PERI_DEVICE_INTERFACE eInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C,
+                               RALDAREN_A2B_PERI_PRM_MODE prgmode = RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, byte ss = 0)
         {
             bool ret = true;
             Communications.ROMGenerate xmlROMimage = new Communications.ROMGenerate();
@@ -148,7 +148,7 @@ namespace A2B
             return ret;
         }
         public Communications.ROMGenerate.ROMInfo GetInterfaceSpecificCmdList(Communications.ROMGenerate xmlROMimage, uint nPeripheralI2CAddr, int nNodenum,
-                                                                              ADI_A2B_PERI_PRM_MODE prmMode = ADI_A2B_PERI_PRM_MODE.ATOMIC, byte ss = 0)
+                                                                              RALDAREN_A2B_PERI_PRM_MODE prmMode = RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, byte ss = 0)
         {
             Communications.ROMGenerate.ROMInfo interfaceSpecificFilevals = new Communications.ROMGenerate.ROMInfo();
             
@@ -177,15 +177,15 @@ namespace A2B
                                 a2bOpOverride overriderd = new a2bOpOverride(true, interfaceSpecificFilevals);
                                 
                                 //read Data
-                                A2BPeriRead(PkgforRead,ADI_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nNodenum, 0,
-                                            ADI_A2B_PERI_PRM_MODE.ATOMIC, overriderd);
+                                A2BPeriRead(PkgforRead,RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nNodenum, 0,
+                                            RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, overriderd);
                                break;
 
                             case "W":
                                 // Writes to an I2C peripheral over an SPI host are always split in
                                 // SPI_TO_I2C mode, whatever prmMode was requested. The node byte
                                 // carries no slave-select bits here.
-                                foreach (Communications.ROMGenerate.ROMInfo.CommandInfo subCmd in GenerateSpiSubCmds(cmd, (byte)nNodenum, ADI_A2B_PERI_PRM_MODE.SPI_TO_I2C))
+                                foreach (Communications.ROMGenerate.ROMInfo.CommandInfo subCmd in GenerateSpiSubCmds(cmd, (byte)nNodenum, RALDAREN_A2B_PERI_PRM_MODE.SPI_TO_I2C))
                                 {
                                     interfaceSpecificFilevals.Commands.Add(subCmd);
                                 }
@@ -213,8 +213,8 @@ namespace A2B
                                 a2bOpOverride overrideSpird = new a2bOpOverride(true, interfaceSpecificFilevals);
 
                                 //read Data
-                                A2BPeriRead(PkgforReadSPI, ADI_A2B_PERI_DEVICE_INTERFACE.SPI, (uint)nNodenum, 0,
-                                            ADI_A2B_PERI_PRM_MODE.ATOMIC, overrideSpird);
+                                A2BPeriRead(PkgforReadSPI, RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI, (uint)nNodenum, 0,
+                                            RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, overrideSpird);
                                 break;
                             case "W":
                                 // The node number is kept to its low 4 bits and the slave select
@@ -281,7 +281,7 @@ namespace A2B
         /// Splits one write command into sub-commands that fit the A2B SPI transfer size for the
         /// given mode. Each sub-command carries its own start address and A2B command field.
         /// </summary>
-        public List<Communications.ROMGenerate.ROMInfo.CommandInfo> GenerateSpiSubCmds(Communications.ROMGenerate.ROMInfo.CommandInfo cmd, byte nodeinfo, ADI_A2B_PERI_PRM_MODE prmMode)
+        public List<Communications.ROMGenerate.ROMInfo.CommandInfo> GenerateSpiSubCmds(Communications.ROMGenerate.ROMInfo.CommandInfo cmd, byte nodeinfo, RALDAREN_A2B_PERI_PRM_MODE prmMode)
         {
             List<Communications.ROMGenerate.ROMInfo.CommandInfo> spiFilevals = new List<Communications.ROMGenerate.ROMInfo.CommandInfo>();
             uint dataNumInSubCmd = 0;
@@ -296,7 +296,7 @@ namespace A2B
             int A2bspicmdfieldWidth = 2;
             switch (prmMode)
             {
-                case ADI_A2B_PERI_PRM_MODE.ATOMIC:
+                case RALDAREN_A2B_PERI_PRM_MODE.ATOMIC:
                     totsixty = 256;
                     bsetCmdInfield = true;
                     // ATOMIC uses a 2-byte A2B field of 0x0C00 with the node info in the low byte
@@ -304,31 +304,31 @@ namespace A2B
                     A2bspicmdval = (uint)(0x0C00 | nodeinfo);
                     A2bspicmdfieldWidth = 2;
                     break;
-                case ADI_A2B_PERI_PRM_MODE.BULK:
+                case RALDAREN_A2B_PERI_PRM_MODE.BULK:
                     totsixty = 256;
                     bsetCmdInfield = true;
                     A2bspicmdval = (uint)(0x60 << 12 | nodeinfo << 8 | 0x00);
                     A2bspicmdfieldWidth = 3;
                     break;
-                case ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED:
+                case RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED:
                     totsixty = 256;
                     bsetCmdInfield = true;
                     A2bspicmdval = (uint)(0xF0 << 12 | nodeinfo << 8 | 0x00);
                     A2bspicmdfieldWidth = 3;
                     break;
-                case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
+                case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
                     totsixty = 256;
                     bsetCmdInfield = true;
                     A2bspicmdval = (uint)(0x90 << 12 | nodeinfo << 8 | 0x00);
                     A2bspicmdfieldWidth = 3;
                     break;
-                case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
+                case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
                     totsixty = 256;
                     bsetCmdInfield = true;
                     A2bspicmdval = (uint)(0xE0 << 12 | nodeinfo << 8 | 0x00);
                     A2bspicmdfieldWidth = 3;
                     break;
-                case ADI_A2B_PERI_PRM_MODE.SPI_TO_I2C:
+                case RALDAREN_A2B_PERI_PRM_MODE.SPI_TO_I2C:
                     totsixty = 32;// setup for 32 byte transfers
                     // SPI_TO_I2C uses 0x07 in the upper byte with the node info below it. The
                     // custom peripheral command is not added, because bsetCmdInfield stays false.
@@ -388,11 +388,11 @@ namespace A2B
                     // only the last chunk follows.
                     if ((i == (numOfSubCmds - 1)) && numLastRem == 0)
                     {
-                        if (prmMode == ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED)
+                        if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED)
                         {
                             A2bspicmdval = (uint)(0x60 << 12 | nodeinfo << 8 | 0x00);
                         }
-                        else if (prmMode == ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED)
+                        else if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED)
                         {
                             A2bspicmdval = (uint)(0x90 << 12 | nodeinfo << 8 | 0x00);
                         }
@@ -401,10 +401,10 @@ namespace A2B
                     uint A2bspicmd = A2bspicmdval;
                     switch (prmMode)
                     {
-                        case ADI_A2B_PERI_PRM_MODE.BULK:
-                        case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
-                        case ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED:
-                        case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
+                        case RALDAREN_A2B_PERI_PRM_MODE.BULK:
+                        case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
+                        case RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED:
+                        case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
                             // The low bits carry the sub-command length minus one: data bytes plus
                             // address and custom command bytes. Example: BULK with nodeinfo 3
                             // gives 0x60000 | 0x300, plus 253 + 3 - 1 = 0xFF, which is 0x603FF in
@@ -439,21 +439,21 @@ namespace A2B
                     subCmd.Address = cmd.Address + (numOfSubCmds * Addrinbyts);
                     // The remainder is always the last sub-command, so extended modes also end on
                     // their non-extended code when the split leaves a remainder.
-                    if (prmMode == ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED)
+                    if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED)
                     {
                         A2bspicmdval = (uint)(0x60 << 12 | nodeinfo << 8 | 0x00);
                     }
-                    else if (prmMode == ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED)
+                    else if (prmMode == RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED)
                     {
                         A2bspicmdval = (uint)(0x90 << 12 | nodeinfo << 8 | 0x00);
                     }
                     uint A2bspicmd = A2bspicmdval;
                     switch (prmMode)
                     {
-                        case ADI_A2B_PERI_PRM_MODE.BULK:
-                        case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
-                        case ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED:
-                        case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
+                        case RALDAREN_A2B_PERI_PRM_MODE.BULK:
+                        case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
+                        case RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED:
+                        case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
                             // Same length rule as full chunks, using the remainder count. Example:
                             // 94 items plus 3 gives 96 in the low byte.
                             A2bspicmd = A2bspicmdval + (uint)((numLastRem * cmd.DataWidth) + addrandSpiCmdWidth - 1);
@@ -524,8 +524,8 @@ namespace A2B
         {
             bool ret = true;
             Package pkg = new Package(this, this, null);
-            string driverName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string nodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string driverName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string nodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             
             for (int i = 0; i < pNode.nConnectedToCount; i++)
             {
@@ -576,38 +576,38 @@ namespace A2B
         /// the local context. Everything else returns false, and an SPI device on an I2C host in
         /// the local context also shows a warning.
         /// </summary>
-        bool A2BCheckConfig(ADI_A2B_CONNECTED_DEVICE peridev, string a2binterface,string cfgCtx)
+        bool A2BCheckConfig(RALDAREN_A2B_CONNECTED_DEVICE peridev, string a2binterface,string cfgCtx)
         {
-            if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "I2C" && cfgCtx == A2BResources.LocalConfig)
+            if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "I2C" && cfgCtx == A2BResources.LocalConfig)
             {
                 return true;
             }
-            else if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "I2C" && cfgCtx != A2BResources.LocalConfig)
+            else if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "I2C" && cfgCtx != A2BResources.LocalConfig)
             {
                 return false;
             }
-            else if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "I2C" && cfgCtx == A2BResources.LocalConfig)
+            else if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "I2C" && cfgCtx == A2BResources.LocalConfig)
             {
                 SigmaMessageBox.Show("Configuring " + peridev.sDeviceName + " for nodeless configuration. Go to a2b Network and select the correct a2bInterface", A2BResources.Warning_Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            else if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "I2C" && cfgCtx != A2BResources.LocalConfig)
+            else if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "I2C" && cfgCtx != A2BResources.LocalConfig)
             {
                 return false;
             }
-            else if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "SPI" && cfgCtx == A2BResources.LocalConfig)
+            else if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "SPI" && cfgCtx == A2BResources.LocalConfig)
             {
                 return false;
             }
-            else if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "SPI" && cfgCtx == A2BResources.NodeConfig)
+            else if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "SPI" && cfgCtx == A2BResources.NodeConfig)
             {
                 return true;
             }
-            else if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "SPI" && cfgCtx == A2BResources.LocalConfig)
+            else if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "SPI" && cfgCtx == A2BResources.LocalConfig)
             {
                 return true;
             }
-            else if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "SPI")
+            else if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "SPI")
             {
                 if (cfgCtx != A2BResources.LocalConfig)
                 {

@@ -23,7 +23,7 @@ namespace A2B
         /// current context; true otherwise, including for any interface/context pair not matched
         /// below.
         /// </summary>
-        bool A2BCheckSPIPeriCfgStat(ADI_A2B_CONNECTED_DEVICE peridev, string a2binterface, string cfgCtx, ADI_A2B_NODE pNode)
+        bool A2BCheckSPIPeriCfgStat(RALDAREN_A2B_CONNECTED_DEVICE peridev, string a2binterface, string cfgCtx, ADI_A2B_NODE pNode)
         {
             byte nRegVal = 0;
             byte nRegVal2 = 0;
@@ -32,11 +32,11 @@ namespace A2B
             uint PinIO_MSTR_REG_BITMASK = 0x74;
             // Masking the node ID with 0xff00 keeps only the upper byte, so the lookup finds the
             // main node of the same bus regardless of which sub node was passed in.
-            ADI_A2B_NODE lNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, (ushort)(pNode.nID & 0xff00));
+            ADI_A2B_NODE lNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)(pNode.nID & 0xff00));
 
             // Post-configuration check for an SPI peripheral reached through the remote SPI path:
             // register 0xB6 and register 0xB1 are both read from the main node before deciding.
-            if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "SPI_R" && cfgCtx == "SPI_R_POST")
+            if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI && a2binterface == "SPI_R" && cfgCtx == "SPI_R_POST")
             {
                 A2BRead(lNode, 0x0, 0xb6, ref nRegVal);         //Read MSTRADDRCTL register
                 A2BRead(lNode, 0x0, 0xb1, ref nRegVal2);        //Read SWCTL register
@@ -51,7 +51,7 @@ namespace A2B
             }
             // Pre-configuration check for an I2C peripheral while the active path is remote SPI;
             // only register 0xB6 is consulted, under mask 0x74.
-            if (peridev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "SPI_R" && cfgCtx == "SPI_R_PRE")
+            if (peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C && a2binterface == "SPI_R" && cfgCtx == "SPI_R_PRE")
             {
                 A2BRead(lNode, 0x0, 0xb6, ref nRegVal);         //Read MSTRADDRCTL register
                 if ((nRegVal & PinIO_MSTR_REG_BITMASK) > 0)
@@ -87,13 +87,13 @@ namespace A2B
                         {
                             // currentInterface is set before programming; any peripheral interface
                             // other than SPI is treated as the I2C path.
-                            currentInterface = tprop.nConnectedTo[i].ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI ? "SPI_R" : "I2C";
+                            currentInterface = tprop.nConnectedTo[i].ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI ? "SPI_R" : "I2C";
                             char[] trimChar = { ',', ';' };
                             // The programming file field may list several entries separated by ','
                             // or ';'; only the first is used, and an all-separator string leaves
                             // no entries, so index 0 throws.
                             string[] audioParam = tprop.nConnectedTo[i].sProgrammingFile.Split(trimChar, StringSplitOptions.RemoveEmptyEntries);
-                            bool audioStatus = ProgramPeripheral(audioParam[0], tprop.nConnectedTo[i].nI2CAddress, tprop.nConnectedTo[i].sDeviceName, -1, tprop.nConnectedTo[i].ePeriDevInterface, ADI_A2B_PERI_PRM_MODE.NON_A2B_LOCAL, (byte)tprop.nConnectedTo[i].nI2CAddress);
+                            bool audioStatus = ProgramPeripheral(audioParam[0], tprop.nConnectedTo[i].nI2CAddress, tprop.nConnectedTo[i].sDeviceName, -1, tprop.nConnectedTo[i].ePeriDevInterface, RALDAREN_A2B_PERI_PRM_MODE.NON_A2B_LOCAL, (byte)tprop.nConnectedTo[i].nI2CAddress);
                             // bActive is 1 on success and 0xFF on failure.
                             tprop.nConnectedTo[i].bActive = (ushort)((audioStatus == true) ? 1 : 0xff);
                         }
@@ -168,7 +168,7 @@ namespace A2B
             for (int i = 0; i < lclMstNde.nNumSlaveNodesContdToMaster; i++)
             {
                 ushort nNodeID = (ushort)(lclMstNde.nID + i);
-                pSlvNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+                pSlvNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
                 // Each sub node gets its own write address from slaveWritePrep; the shared
                 // bDownPowerOnReset flag is carried across all calls in this method.
                 uint nSlvWriteI2CAddr = slaveWritePrep(pSlvNode, ref bDownPowerOnReset);
@@ -264,14 +264,14 @@ namespace A2B
         /// </summary>
         private bool MasterCPConfig(ref ADI_A2B_NODE pNode)
         {
-            string pNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+            string pNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
             // Nothing is added when control protocol is disabled; the method always returns true.
             if (pNode.CPEnabled != false)          //Master control protocol selection
             {
                 CPRegModel o244xCPRegsProp = new CPRegModel();
                 // eType decides the lookup key; GetCPNodeConfig adds 1 to the node ID when the
                 // node is not a main node.
-                GetCPNodeConfig((uint)pNode.nID, pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER ? true : false, A2BCPRegGraphNodes, ref o244xCPRegsProp);
+                GetCPNodeConfig((uint)pNode.nID, pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? true : false, A2BCPRegGraphNodes, ref o244xCPRegsProp);
                 if (bLogCommand == true)
                 {
                     // Commands are only collected in logging mode; the main node's controller I2C
@@ -287,11 +287,11 @@ namespace A2B
         /// </summary>
         private bool SlaveCPConfig(ref ADI_A2B_NODE pNode)
         {
-            string pNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string pNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             if (pNode.CPEnabled != false)          //Slave control protocol selection
             {
                 CPRegModel o244xCPRegsProp = new CPRegModel();
-                GetCPNodeConfig((uint)pNode.nID, pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER ? true : false, A2BCPRegGraphNodes, ref o244xCPRegsProp);
+                GetCPNodeConfig((uint)pNode.nID, pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? true : false, A2BCPRegGraphNodes, ref o244xCPRegsProp);
                 if (bLogCommand == true)
                 {
                     // CP_RemoteAccess both emits the remote access setup and returns the bus
@@ -516,8 +516,8 @@ namespace A2B
             ushort nI2CAddr = 0;
             // A new AD2410 is created only to resolve node names from the ID.
             AD2410 lclCP24XIC = new AD2410();
-            string lclMstName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string lclNodeName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string lclMstName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string lclNodeName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             nI2CAddr = (ushort)(lclNode.oProperties.nBusI2CAddress << 1);
 
@@ -750,7 +750,7 @@ namespace A2B
             // "DNMASK0" becomes "DNMASK".
             if (cmd.I2CAddress == nA2BMasterI2CAddress || cmd.I2CAddress == nA2BBusI2CAddress)
             {
-                string sName = ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)cmd.Address);
+                string sName = RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)cmd.Address);
                 string sName1 = "";
                 if (cmd.ParamName != "")
                 {
@@ -792,7 +792,7 @@ namespace A2B
                 {
                     // If the command is an A2B register command, check the command value to the default register value.
                     // If it is the same then we need to filter it.
-                    ADI_A2B_NODE_PROPERTIES temp = new ADI_A2B_NODE_PROPERTIES();
+                    RALDAREN_A2B_NODE_PROPERTIES temp = new RALDAREN_A2B_NODE_PROPERTIES();
                     uint address = (uint)cmd.Address;
                     uint nRegisterValue = GetRegisterValue(temp, address);
                     // Register 0x01 is always kept, even when its value equals the default.

@@ -24,7 +24,7 @@ namespace A2B
         /// <param name="sFileName">The file path</param>
         /// <param name="cmds">The commands list</param>
         /// <remarks></remarks>
-        public void saveI2ClistAsHfile1(utility.rennobex_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
+        public void saveI2ClistAsHfile1(utility.raldaren_a2b_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
         {
             String sI2ClistVersionNumber = "";
             sI2ClistVersionNumber = ExportProps.sI2ClistVersionNumber;
@@ -32,7 +32,7 @@ namespace A2B
 
             // The unified PC target always uses the self-boot layout. Other targets follow the
             // export option for peripheral I2C commands.
-            if (this.nProcessorID == A2B.NodeProperties.RENNOBEX_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (this.nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                 bArmProc = true;
             else
                 bArmProc = ExportProps.bI2CAddPeriI2Ccmmds;
@@ -92,7 +92,7 @@ namespace A2B
             sIncludeFileHeader += " * A2B Properties" + Environment.NewLine;
             // Only the first node in the graph is examined because of the break. The bus-speed
             // line appears only when that first node is an ARM processor.
-            foreach (A2B.NodeProperties.RENNOBEX_NODE item in A2BGraphNodes)
+            foreach (A2B.NodeProperties.ADI_A2B_NODE item in A2BGraphNodes)
             {
                 if (item.oProperties.nProcessorType == A2B.NodeProperties.RENNOBEX_PROCESSOR_TYPES.ARM)
                     sIncludeFileHeader += " * Systems I2C Bus Speed = " + item.oProperties.nBusSpeed + "KHz chosen by Programmer" + Environment.NewLine;
@@ -773,16 +773,16 @@ namespace A2B
         /// <param name="A2BGraph">The graph being configured</param>
         /// <param name="ExportProps">The Export properties of the graph</param>
         /// <remarks></remarks>
-        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.rennobex_export_properties ExportProps)
+        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.raldaren_a2b_export_properties ExportProps)
         {
             // get I2C address of master
             for (int i = 0; i < A2BGraph.Count; i++)
             {
                 // The first RENNOBEX_NODE in the graph supplies both the master and bus I2C
                 // addresses. Later nodes are not read.
-                if (A2BGraph[i] is A2B.NodeProperties.RENNOBEX_NODE)
+                if (A2BGraph[i] is A2B.NodeProperties.ADI_A2B_NODE)
                 {
-                    A2B.NodeProperties.RENNOBEX_NODE item = (A2B.NodeProperties.RENNOBEX_NODE)A2BGraph[i];
+                    A2B.NodeProperties.ADI_A2B_NODE item = (A2B.NodeProperties.ADI_A2B_NODE)A2BGraph[i];
                     nA2BMasterI2CAddress = item.oProperties.nMasterI2CAddress;
 
                     // find bus address

@@ -126,7 +126,7 @@ namespace A2B
                     else
                         pNodeProperties = new ADI_A2B_NODE();
 
-                    if (pNodeProperties.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (pNodeProperties.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     { //Master node
                         // Only the low four bits of the ID go into this macro name, so an ID of
                         // 0x12 gives A2B_NODE2_INFO. The macros further down use the full nID.
@@ -154,7 +154,7 @@ namespace A2B
 
                         dwMasterI2CDataSize++;
                     }
-                    else if (pNodeProperties.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    else if (pNodeProperties.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         sCfileMain += "#define A2BSlvNode" + (pNodeProperties.nID & 0x0F) + "_INFO" + "\t\t";
                         sCfileMain += "A2B_SlaveNode";
@@ -666,7 +666,7 @@ namespace A2B
                 // slave nodes contribute rows here, and only up to their nConnectedToCount.
                 foreach (ADI_A2B_NODE pProp in A2BGraph)
                 {
-                    if (pProp.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    if (pProp.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         for (int nconn = 0; nconn < pProp.nConnectedToCount; nconn++)
                         {

@@ -222,7 +222,7 @@ namespace A2B
             // through EncLength; only the first EncLength bytes are printed.
             byte[] pc_encoded_netlist = new byte[4096];
             string datContent = "";
-            bdd_Network Network = new bdd_Network();
+            bdd_t_Network Network = new bdd_t_Network();
             //Build the network
             GraphUtility.PopulateBDD(ref Network, A2BGraph, MasterPosition, tprop, a2bInterface);
 
@@ -359,7 +359,7 @@ namespace A2B
                     // Slave node IDs are assumed consecutive from the main node's nID, so slave j
                     // of a chain is looked up by nID + j; the cast wraps past 65535.
                     nNodeId = (UInt16)(A2bNode.nID + (UInt16)j);
-                    int nSlaveNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(BusConfigParams.A2BGraph, nNodeId);
+                    int nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(BusConfigParams.A2BGraph, nNodeId);
                     ADI_A2B_NODE SlaveNodes = (ADI_A2B_NODE)BusConfigParams.A2BGraph[nSlaveNodeIndex];
 
                     datContent += GlobalStringDefines.STATIC_CHAIN_CFG_GROUP_PERI_INT + i + GlobalStringDefines.STATIC_GROUP_SEP + j + GlobalStringDefines.STATIC_INT_END;

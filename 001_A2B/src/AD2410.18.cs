@@ -25,7 +25,7 @@ namespace A2B
         /// one external declaration per entry to ExternDec. Entries are indexed by loop position,
         /// so the count comes from nConnectedToCount.
         /// </summary>
-        public void GetTargetPeriContent(A2B.utility.export_busconfig_params BusConfigParams, ref string datContent, ref string ExternDec, A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES tprop)
+        public void GetTargetPeriContent(A2B.utility.export_busconfig_params BusConfigParams, ref string datContent, ref string ExternDec, A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES tprop)
         {
             for (int i = 0; i < tprop.nConnectedToCount; i++)
             {
@@ -129,12 +129,12 @@ namespace A2B
         {
             for (int i = 0; i < nNumMasterNode; i++)
             {
-                A2B.NodeProperties.RALDAREN_A2B_NODE etInfo;
+                A2B.NodeProperties.ADI_A2B_NODE etInfo;
                 ushort js = 0;
                 uint mni = aMasterNodeIndex[i];
                 // aMasterNodeIndex must hold graph indices for the first nNumMasterNode entries,
                 // as filled by GetMasterNodeCount. The cast assumes those entries are nodes.
-                etInfo = (A2B.NodeProperties.RALDAREN_A2B_NODE)BusConfigParams.A2BGraph[(int)mni];
+                etInfo = (A2B.NodeProperties.ADI_A2B_NODE)BusConfigParams.A2BGraph[(int)mni];
                 for (int j = 0; j < etInfo.nNumSlaveNodesContdToMaster; j++)
                 {
                     // Remote j of this main node has ID nID + j. The result is truncated to
@@ -142,7 +142,7 @@ namespace A2B
                     js = (ushort)(((ushort)etInfo.nID) + j);
                     int n = A2B.NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(BusConfigParams.A2BGraph, js);
                     GetSlaveNodePeripheralDataContent(
-                        (A2B.NodeProperties.RALDAREN_A2B_NODE)BusConfigParams.A2BGraph[n],
+                        (A2B.NodeProperties.ADI_A2B_NODE)BusConfigParams.A2BGraph[n],
                         ref datContent,
                         ref ExternDec, 
                         i,
@@ -160,11 +160,11 @@ namespace A2B
         /// in the graph. nodeCounter counts the units written and is carried into the remote-node
         /// pass.
         /// </summary>
-        public void WritePeriConfigUnitsContent(A2B.utility.export_busconfig_params BusConfigParams, A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES tprop)
+        public void WritePeriConfigUnitsContent(A2B.utility.export_busconfig_params BusConfigParams, A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES tprop)
         {
             string curppei = "";
             string fname = BusConfigParams.sCFileName;
-            A2B.NodeProperties.RALDAREN_A2B_NODE etInfo;
+            A2B.NodeProperties.ADI_A2B_NODE etInfo;
             uint nodeCounter = 0;
             //Target
             if (tprop != null)
@@ -210,7 +210,7 @@ namespace A2B
                 {
                     // Every graph element is cast to a node before its type is checked, so any
                     // non-node element in the graph would make this cast fail.
-                    etInfo =(A2B.NodeProperties.RALDAREN_A2B_NODE)BusConfigParams.A2BGraph[k];
+                    etInfo =(A2B.NodeProperties.ADI_A2B_NODE)BusConfigParams.A2BGraph[k];
                     if (etInfo.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         GetSlaveNodePeripheralConfigUnits(etInfo, ref fname, ref curppei, ref nodeCounter, 
@@ -225,15 +225,15 @@ namespace A2B
         /// target properties, but nTPindex is set for any non-node element. If none is found, both
         /// keep the values the caller passed in.
         /// </summary>
-        public void GetTargetPropNodePointer(A2B.utility.export_busconfig_params BusConfigParams, ref A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES tprop, ref int nTPindex)
+        public void GetTargetPropNodePointer(A2B.utility.export_busconfig_params BusConfigParams, ref A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES tprop, ref int nTPindex)
         {
             for (int i = 0; i < BusConfigParams.A2BGraph.Count; i++)
             {
-                if (!(BusConfigParams.A2BGraph[i] is A2B.NodeProperties.RALDAREN_A2B_NODE))
+                if (!(BusConfigParams.A2BGraph[i] is A2B.NodeProperties.ADI_A2B_NODE))
                 {
-                    if (BusConfigParams.A2BGraph[i] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                    if (BusConfigParams.A2BGraph[i] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                     {
-                        tprop = (A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)BusConfigParams.A2BGraph[i];
+                        tprop = (A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)BusConfigParams.A2BGraph[i];
                     }
                     nTPindex = i;
                 }
@@ -242,7 +242,7 @@ namespace A2B
 
         public void GetMasterNodeCount(A2B.utility.export_busconfig_params BusConfigParams, ref byte nNumMasterNode, ref uint[] aMasterNodeIndex)
         {
-            A2B.NodeProperties.RALDAREN_A2B_NODE etInfo;
+            A2B.NodeProperties.ADI_A2B_NODE etInfo;
             // Checks a fixed 24 slots. Positions past the end of the graph become default nodes
             // and count only if the default eType equals MASTER.
             for (int i = 0; i < 24; i++)
@@ -251,11 +251,11 @@ namespace A2B
                 {
                     // Assumes every element among the first 24 is a node. Target properties at
                     // these positions would fail the cast.
-                    etInfo = (A2B.NodeProperties.RALDAREN_A2B_NODE)BusConfigParams.A2BGraph[i];
+                    etInfo = (A2B.NodeProperties.ADI_A2B_NODE)BusConfigParams.A2BGraph[i];
                 }
                 else
                 {
-                    etInfo = new A2B.NodeProperties.RALDAREN_A2B_NODE();
+                    etInfo = new A2B.NodeProperties.ADI_A2B_NODE();
                 }
                 if (etInfo.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {

@@ -116,7 +116,7 @@ namespace A2B
                     else
                         node = new ADI_A2B_NODE();
 
-                    if (node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         slave_list[nNodeIndex] = ((uint)i);
                         nNodeIndex++;
@@ -512,18 +512,18 @@ namespace A2B
 
                             ushort nSlaveID = (ushort)(node.nID + (ushort)j);
 
-                            int nSlaveID2 = GraphUtility.adi_a2b_getSlaveNodeIndex(oGraph, nSlaveID);
+                            int nSlaveID2 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(oGraph, nSlaveID);
 
                             ADI_A2B_NODE slave_node = (ADI_A2B_NODE)oGraph[nSlaveID2];
                             Dictionary<string, string> oSlaveNCDList = new Dictionary<string, string>();
                             // The helper cell used depends on the sub node's product series. Any
                             // other series falls back to the generic cell.
-                            if (slave_node.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+                            if (slave_node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                             {
                                 ad242x_slave_cell.CreateDictionary(ref oSlaveNCDList);
                                 ad242x_slave_cell.GetSlaveNCD(ref AD242x_slave_node, slave_node, ref oSlaveNCDList);
                             }
-                            else if (slave_node.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES)
+                            else if (slave_node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES)
                             {
                                 ad243x_slave_cell.CreateDictionary(ref oSlaveNCDList);
                                 ad243x_slave_cell.GetSlaveNCD(ref AD242x_slave_node, slave_node, ref oSlaveNCDList);
@@ -552,7 +552,7 @@ namespace A2B
                         for (int j = 0; j < node.nNumSlaveNodesContdToMaster; j++)
                         {
                             ushort nSlaveID = (ushort)(node.nID + (ushort)j);
-                            int nSlaveID2 = GraphUtility.adi_a2b_getSlaveNodeIndex(BusConfigParams.A2BGraph, nSlaveID);
+                            int nSlaveID2 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(BusConfigParams.A2BGraph, nSlaveID);
                             ADI_A2B_NODE AD242x_slave_node = (ADI_A2B_NODE)BusConfigParams.A2BGraph[nSlaveID2];
 
                             sMainData += "\nA2B_ARRAY2D A2B_SlaveNodesDetails_Peripherals_" + i + "_" + j + " ";
@@ -677,7 +677,7 @@ namespace A2B
                     for (int j = 0; j < node.nNumSlaveNodesContdToMaster; j++)
                     {
                         ushort nSlaveID = (ushort)(node.nID + (ushort)j);
-                        int nSlaveID2 = GraphUtility.adi_a2b_getSlaveNodeIndex(oGraph, nSlaveID);
+                        int nSlaveID2 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(oGraph, nSlaveID);
                         ADI_A2B_NODE slave_node = (ADI_A2B_NODE)oGraph[nSlaveID2];
                         GetSlaveNodePeripheralDataContent(slave_node, ref sMainData, ref sConfigData, i, j, true, bSuperBCFEnable, nCurrBCFIndex);
                         GetNodeStreamsDataContent(slave_node, ref sMainData, ref sConfigData, i, j, true, bSuperBCFEnable, nCurrBCFIndex, "", bCompressionEnable);
@@ -742,7 +742,7 @@ namespace A2B
                     if (i < oGraph.Count)
                     {
                         node = (ADI_A2B_NODE)oGraph[i];
-                        if (node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                        if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         {
                             GetSlaveNodePeripheralConfigUnits(node, ref sCFileNameTemp, ref sheaderContent, ref nPeriConfigCount, bSuperBCFEnable, nCurrBCFIndex, bOptimizeForMem, ref ConfigDataNameArray);
                         }

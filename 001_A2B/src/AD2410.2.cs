@@ -48,7 +48,7 @@ namespace A2B
                     {
                         // If the background thread is fetching the centeral notification register
                         // we should wait until it yeilds to exit gracefully
-                        if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                        if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                         {
                             while (bExitForLoop == false)
                                 System.Threading.Thread.Sleep(100);
@@ -67,9 +67,9 @@ namespace A2B
                     if ((tLineFaultDbParams.bEnableLineFaultDiag) && (tLineFaultDbParams.bEnablePostDiscFaultDiag))//Bug#7881
                     {
                         sMsg = "";
-                        if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                        if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                         {
-                            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                             {
                                 // Before reading ack buffer check for cancellationpending flag.
                                 if (A2BNotifyBusEventsTh.CancellationPending)
@@ -128,7 +128,7 @@ namespace A2B
 
                                                 byte nTotalNumSlaves;
                                                 ushort nMasterNodeId = 0;
-                                                int nNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nMasterNodeId);
+                                                int nNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nMasterNodeId);
                                                 ADI_A2B_NODE tNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nNodeIndex];
                                                 nTotalNumSlaves = (byte)tNode.nNumSlaveNodesContdToMaster;
 
@@ -195,8 +195,8 @@ namespace A2B
                                     nErrorHDMA0_23_16 = 0x00;
                                     nNodeID = 0x00;
 
-                                    string sMasterNodeName = getNodeNameFromID(0, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                                    string sSlaveNodeName = getNodeNameFromID(0, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                                    string sMasterNodeName = getNodeNameFromID(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                                    string sSlaveNodeName = getNodeNameFromID(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                                     tPackage.address = 0x1;
                                     tPackage.parameterName = "Node_Addr_Setup_" + sMasterNodeName + "_Register";
@@ -297,12 +297,12 @@ namespace A2B
 
                                                 // Error Code is not reported properly on 525\526,so compare from default list of errors.
                                                 ADI_A2B_NODE tMasterNode;
-                                                int nMNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, 0);
+                                                int nMNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, 0);
                                                 tMasterNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nMNodeIndex];
                                                 byte nTotalNumSlaves = (byte)tMasterNode.nNumSlaveNodesContdToMaster;
                                                 int i = 0;
 
-                                                string sNodeKeyName = getNodeNameFromID(tMasterNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                                                string sNodeKeyName = getNodeNameFromID(tMasterNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                                                 // Scans slave indexes 0 to nTotalNumSlaves-1; with 3
                                                 // slaves they are 0, 1 and 2. Each index is written
                                                 // to the master's Node_Addr_Setup, then
@@ -321,7 +321,7 @@ namespace A2B
                                                     tPackage.mode = 0x00;
                                                     base.Write(tPackage);
 
-                                                    sSlaveNodeName = getNodeNameFromID((UInt16)i, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                                                    sSlaveNodeName = getNodeNameFromID((UInt16)i, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
 
                                                     tPackage.deviceAddress = (int)nA2BBusI2CAddress << 1;
@@ -385,7 +385,7 @@ namespace A2B
 
                                                 // bug#8001,The discovery failures caused by nid error,fixed 525 and 526-(comparing against correct NID + All Error Codes)
                                                 ADI_A2B_NODE tMasterNode;
-                                                int nMNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, 0);
+                                                int nMNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, 0);
                                                 tMasterNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nMNodeIndex];
                                                 byte nTotalNumSlaves = (byte)tMasterNode.nNumSlaveNodesContdToMaster;
 
@@ -430,7 +430,7 @@ namespace A2B
 
                     // BF527 and SHARC are polled every 2 s, all other processors every 1 s. The
                     // sleep also runs when diagnostics are disabled.
-                    if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                    if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                     {
                         System.Threading.Thread.Sleep(2000);
                     }
@@ -443,14 +443,14 @@ namespace A2B
                 // Runs once after the loop, only for a recorded 0x100 with no valid target
                 // processor. It clears register 0x09 on the master and waits one DiscInterval
                 // before the completion handler starts the re-download.
-                if ((nBusErrorCode == 0x100) && (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID))
+                if ((nBusErrorCode == 0x100) && (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID))
                 {
                     Package tPackage = new Package(this, this);
                     tPackage.deviceAddress = (int)nA2BMasterI2CAddress << 1;
                     tPackage.RegisterByteLength = 1;
                     tPackage.values = new byte[1];
 
-                    string sMasterNodeName = getNodeNameFromID(0, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                    string sMasterNodeName = getNodeNameFromID(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
                     tPackage.deviceAddress = (int)nA2BMasterI2CAddress << 1;
                     tPackage.address = 0x09;
@@ -500,7 +500,7 @@ namespace A2B
             if (A2BNotifyBusEventsTh != null)
                 A2BNotifyBusEventsTh.Dispose();
 
-            if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
                 A2BNotifyBusEventsTh = new BackgroundWorker();
                 A2BNotifyBusEventsTh.DoWork += new DoWorkEventHandler(NotifyBusEvents);
@@ -825,7 +825,7 @@ namespace A2B
                     string testName = sName[2].TrimEnd(' ');
                     if (testName != "")
                     {
-                        bStatus = ProgramPeripheral(sName[2].TrimStart(' '), 0xff, tTargetProperties.sTPName, -1, ADI_A2B_PERI_DEVICE_INTERFACE.I2C, ADI_A2B_PERI_PRM_MODE.ATOMIC);
+                        bStatus = ProgramPeripheral(sName[2].TrimStart(' '), 0xff, tTargetProperties.sTPName, -1, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC);
                     }
                 }
             }
@@ -857,7 +857,7 @@ namespace A2B
                     string testName = sName[1].TrimEnd(' ');
                     if (testName != "")
                     {
-                        bStatus = ProgramPeripheral(sName[1].TrimStart(' '), 0xff, tTargetProperties.sTPName, -1, ADI_A2B_PERI_DEVICE_INTERFACE.I2C, ADI_A2B_PERI_PRM_MODE.ATOMIC);
+                        bStatus = ProgramPeripheral(sName[1].TrimStart(' '), 0xff, tTargetProperties.sTPName, -1, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC);
                     }
                 }
             }
@@ -890,7 +890,7 @@ namespace A2B
                     string testName = sName[0].TrimEnd(' ');
                     if (testName != "")
                     {
-                        bStatus = ProgramPeripheral(sName[0].TrimStart(' '), 0xff, tTargetProperties.sTPName, -1, ADI_A2B_PERI_DEVICE_INTERFACE.I2C, ADI_A2B_PERI_PRM_MODE.ATOMIC);
+                        bStatus = ProgramPeripheral(sName[0].TrimStart(' '), 0xff, tTargetProperties.sTPName, -1, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC);
                     }
                 }
             }
@@ -962,7 +962,7 @@ namespace A2B
             bool bStatus = true;
 
             Package tPackage = new Package(this, this);
-            string sMasterNodeName = getNodeNameFromID(nNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+            string sMasterNodeName = getNodeNameFromID(nNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
             if (nNode != null && nNode.sProgrammingFile != "" && nNode.bProgDuringDiscovery)
             {

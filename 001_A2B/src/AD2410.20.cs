@@ -30,7 +30,7 @@ namespace A2B
                 // dictionary. AD2425, AD2428 and AD2429 share one path, IsDemeter parts take a
                 // second path that also receives a2bInterface, and every other part takes the
                 // generic path.
-                if (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                 {
                     // CreateDictionary must run before GetMasterNCD because both calls share the
                     // same dictionary. The GPIO interrupt-output branches later read BCF_* keys
@@ -324,7 +324,7 @@ namespace A2B
                 datContent += function_EnableDisable(ncd.sI2SSettings.bEarlySync) + ",\r\n";
                 // The Rx-on-DTX1 field exists only for AD2428 and AD2429, so for other parts every
                 // later field sits one position earlier.
-                if (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                 {
                     datContent += "    /* I2S SERIAL RX ON DTX1 PIN */\r\n";
                     datContent += "    /*  BUS - B */\r\n";
@@ -361,7 +361,7 @@ namespace A2B
                 datContent += "    /* BUS - B */\r\n";
                 datContent += function_EnableDisable(ncd.sI2SSettings.bTriStateAfterTx) + ",\r\n";
                 // The four I2S rate receive fields are written for every generation except AD2410.
-                if (pNode.eGen != ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2410)
+                if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD2410)
                 {
                     datContent += "    /* I2S RATE RX RESOLUTION  */\r\n";
                     datContent += "    /*  BUS - A */\r\n";
@@ -385,7 +385,7 @@ namespace A2B
                 }
                 // The sync flag is written only for the AD243X series generation, after the rate
                 // fields.
-                if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES)
+                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES)
                 {
                     datContent += "    /* I2S RATE - ADI_A2B_I2S_SYNC_UNDEFINED - NOT USED */\r\n";
                     datContent += "    /* SYNC */\r\n";
@@ -404,7 +404,7 @@ namespace A2B
                 // The PLL timebase and bit clock rate are written only for the AD2410 generation.
                 // The timebase accepts 0 for 44.1 kHz and 4 for 48 kHz, and the clock rate accepts
                 // 0, 1 or 2 for 64, 32 or 16 FS. Any other value writes nothing.
-                if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2410)
+                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD2410)
                 {
                     datContent += "    /* I2S PLL TIMEBASE */\r\n";
                     if (ncd.sConfigCtrlSettings.nPLLTimeBase == 0)
@@ -486,7 +486,7 @@ namespace A2B
                 }
                 // GPIO1 and GPIO2 usage is written for AD2425, AD2428, AD2429 and IsDemeter parts.
                 // Other parts start at GPIO3.
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.IsDemeter())
                 {
                     datContent += "    /* GPIO1 PIN USAGE */\r\n";
                     datContent += "    /* INTERRUPT ON GPIO1 PIN */\r\n";
@@ -616,7 +616,7 @@ namespace A2B
                     datContent += "    ADI_A2B_GPIO_PIN_USAGE_SPI_SSLAVE,\r\n";
                 }
 
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.IsDemeter())
                 {
                     datContent += "    /* GPIO7 PIN USAGE */\r\n";
                     datContent += "    /* INTERRUPT ON GPIO7 PIN */\r\n";
@@ -643,7 +643,7 @@ namespace A2B
                     datContent += "    /* INTERRUPT ON GPIO0 PIN */\r\n";
                     datContent += function_EnableDisable(ncd.sGPIOSettings.sPinIntConfig.bGPIO0Interrupt) + ",\r\n";
                 }
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.IsDemeter())
                 {
                     datContent += "    /* GPIO1 INTERRUPT */\r\n";
                     datContent += "    /* INTERRUPT ON GPIO1 PIN */\r\n";
@@ -687,7 +687,7 @@ namespace A2B
                 // written only on the wider-GPIO parts.
                 datContent += "    /* GPIO7 INTERRUPT */\r\n";
                 datContent += function_EnableDisable(ncd.sGPIOSettings.sPinIntConfig.bGPIO7Interrupt) + ",\r\n";
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.IsDemeter())
                 {
                     datContent += "    /* GPIO7 INTERRUPT POLARITY */\r\n";
                     datContent += "    /* GPIO7 POLARITY */\r\n";
@@ -703,7 +703,7 @@ namespace A2B
                     datContent += "    /* GPIO0 OUTPUT */\r\n";
                     datContent += function_HighLow(ncd.sGPIOSettings.sOutPinVal.bGPIO0Val) + ",\r\n";
                 }
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.IsDemeter())
                 {
                     datContent += "    /* GPIO1 PIN VALUE */\r\n";
                     datContent += "    /* GPIO1 OUTPUT */\r\n";
@@ -724,7 +724,7 @@ namespace A2B
                 datContent += "\r\n";
                 datContent += "    /* GPIO6 PIN VALUE */\r\n";
                 datContent += function_HighLow(ncd.sGPIOSettings.sOutPinVal.bGPIO6Val) + ",\r\n";
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* GPIO7 PIN VALUE */\r\n";
@@ -738,7 +738,7 @@ namespace A2B
                 datContent += function_EnableDisable(ncd.sGPIOSettings.bHighDriveStrength) + ",\r\n";
                 // The IRQ polarity and tri-state fields follow the high drive strength field, and
                 // only on the wider-GPIO parts.
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* IRQ OUTPUT POLARITY */\r\n";
@@ -772,7 +772,7 @@ namespace A2B
                 datContent += "    /* SRF_MISS */\r\n";
                 datContent += function_EnableDisable(ncd.sInterruptSettings.bReportSRFMissErr) + ",\r\n";
                 // The GPIO1 and GPIO2 error reports are written for the same parts as their pins.
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* GPIO1ERR - NOT USED IN AD2428 */\r\n";
@@ -794,7 +794,7 @@ namespace A2B
                 datContent += "    /* GPIO6ERR */\r\n";
                 datContent += function_EnableDisable(ncd.sInterruptSettings.bReportGPIO6) + ",\r\n";
 
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* GPIO7ERR */\r\n";
@@ -817,7 +817,7 @@ namespace A2B
                 datContent += "\r\n";
                 // The wire-OR block is written only for the wider-GPIO parts and always holds
                 // seven entries, GPIOD pins 1 to 7. Index 0 of the array is never written.
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "    /*--------------------------*/\r\n";
                     datContent += "    /* GPIOD PIN WIRE OR CONFIG */\r\n";
@@ -877,7 +877,7 @@ namespace A2B
                     datContent += "\r\n";
                 }
                 // The clock output section is written only for the wider-GPIO parts.
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "    /*-------------------------*/\r\n";
                     datContent += "    /* CLOCK OUTPUT            */\r\n";
@@ -926,7 +926,7 @@ namespace A2B
                 datContent += "    /* SWCTRL        */\r\n";
                 datContent += string.Concat("    ", ncd.sRegSettings.nSWCTL.ToString("X2"), ",\r\n");
                 // PDMCTL is written for AD2410, AD2425, AD2428, AD2429 and IsDemeter parts.
-                if (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.IsDemeter())
+                if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* PDMCTL - PDM Control Settings */\r\n";
@@ -974,7 +974,7 @@ namespace A2B
                 datContent += "\r\n";
                 datContent += "    /* RAISE */\r\n";
                 datContent += string.Concat("    ", ncd.sRegSettings.nRAISE.ToString("X2"), ",\r\n");
-                if (ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || ncd.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || pNode.IsDemeter())
+                if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* BMMCFG - BUS MASTERSHIP MANAGEMENT CONFIG */\r\n";

@@ -5,7 +5,7 @@ using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
 using Analog.Logging;
 using Analog.SStudioScripting;
-using RALDARENCtrls;
+using ADICtrls;
 using A2B.NodeProperties;
 
 namespace A2B
@@ -17,7 +17,7 @@ namespace A2B
         /// declaration only in the compressed layout. Only the exact string "Slave" selects the
         /// per-node name and the passthrough table.
         /// </summary>
-        static public void AddNodeStreamSetting(RALDAREN_A2B_NODE pNode, bool IsSuperBCF, ref String datContent, Int32 nChainIndex, Int32 nBCFIndex, string sNodeType, ref String ExternDec, bool bCompressed)
+        static public void AddNodeStreamSetting(ADI_A2B_NODE pNode, bool IsSuperBCF, ref String datContent, Int32 nChainIndex, Int32 nBCFIndex, string sNodeType, ref String ExternDec, bool bCompressed)
         {
             if (false == bCompressed)
             {

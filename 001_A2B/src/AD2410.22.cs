@@ -251,11 +251,11 @@ namespace A2B
 
             // The I2S block is emitted only for the listed parts and for Demeter nodes. Other
             // parts get no I2S or TDM settings at all.
-            if ((pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+            if ((pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// I2S settings" + "\r\n";
@@ -326,7 +326,7 @@ namespace A2B
 
                 // Serial RX on DTX1 is written only for the AD2428. On other parts this field of
                 // the settings is ignored.
-                if (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+                if (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
                 {
                     datContent += "\t// Serial RX on DTX1\r\n";
                     datContent += "\tpADI_A2B0->SLAVE_I2S_ENABLERXTX1 = ";
@@ -387,9 +387,9 @@ namespace A2B
 
                 // The RRM fields (shared slot, valid-bit placement, strobe and strobe direction)
                 // are emitted only for these parts and for Demeter nodes.
-                if ((pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
-                    || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
-                    || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+                if ((pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
+                    || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
+                    || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
                     || (pSlaveNode.IsDemeter()))
                 {
                     datContent += "\t// RRM settings" + "\r\n";
@@ -416,7 +416,7 @@ namespace A2B
                 // sets the master-frame switch and master-frame control bits to 1 and the 2x slot
                 // configuration to 0. Only the local clock rate changes: 0 gives 512 fs and 1
                 // gives 256 fs.
-                if ((pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410) || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403))
+                if ((pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410) || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403))
                 {
                     datContent += "\t// Codec I2S Settings" + "\r\n";
                     datContent += "\tA2B_CTRLBITGRP2(I2S_CTRL, " + "BITM_A2B_I2S_EN_MSTRFRMSWTCH, " + "BITM_A2B_I2S_EN_MSTRFRMCTRL, " + "BITM_A2B_I2S_EN_LOCALCLKRATE, " + "BITM_A2B_I2S_EN_EX2XSLOTCNFG, "
@@ -442,8 +442,8 @@ namespace A2B
 
             // The PDM block is skipped for the AD2403 and AD2423 unless the node is Demeter. Every
             // other part, including those without I2S output, gets it.
-            if ((pSlaveNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403
-                && pSlaveNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+            if ((pSlaveNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403
+                && pSlaveNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// PDM settings" + "\r\n";
@@ -651,12 +651,12 @@ namespace A2B
 
             // The pass-up and pass-down slot counts are written only for the listed parts and for
             // Demeter nodes.
-            if ((pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)
+            if ((pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// Pass upstream slots\r\n";
@@ -668,10 +668,10 @@ namespace A2B
 
                 // A narrower part list inside the outer check adds the downstream contribution,
                 // the upstream consume mask and the contribution offset.
-                if ((pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
-                    || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422)
-                    || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
-                    || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)
+                if ((pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
+                    || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422)
+                    || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
+                    || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)
                     || (pSlaveNode.IsDemeter()))
                 {
                     datContent += "\t// Downstream contribute slots\r\n";
@@ -711,7 +711,7 @@ namespace A2B
             }
             // The downstream slot masks are tied to the AD242x generation or to Demeter, not to a
             // part list.
-            if (pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES || pSlaveNode.IsDemeter())
+            if (pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES || pSlaveNode.IsDemeter())
             {
                 datContent += "\t// Downstream slot masks\r\n";
                 datContent += "\tpADI_A2B0->SLAVE_SLOT_PDNSLOTMASKUSE = ";
@@ -963,7 +963,7 @@ namespace A2B
             {
                 stPinFunc = "BITM_A2B_PINCFG0_PINCFG0_DRV_FUNC";
             }
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// GPIO7 pin usage\r\n";
@@ -1039,7 +1039,7 @@ namespace A2B
 
             // GPIO7 interrupt, output value, IRQ inversion, IRQ tristate, SRF CRC reporting and
             // GPIO7 interrupt reporting are all limited to the AD242x generation or Demeter nodes.
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\r\n";
@@ -1076,7 +1076,7 @@ namespace A2B
             datContent += "\tpADI_A2B0->SLAVE_PIN6VAL = ";
             datContent += function_HighLow(pslvNCD.sGPIOSettings.sOutPinVal.bGPIO6Val) + ";" + "\r\n";
 
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\r\n";
@@ -1089,7 +1089,7 @@ namespace A2B
             datContent += "\tpADI_A2B0->SLAVE_PINFUNCSTRNG = ";
             datContent += function_EnableDisable(pslvNCD.sGPIOSettings.bHighDriveStrength) + ";" + "\r\n";
 
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// IRQ invert\r\n";
@@ -1123,7 +1123,7 @@ namespace A2B
             datContent += "\t// SRF miss error\r\n";
             datContent += "\tpADI_A2B0->SLAVE_INTR_SRFMISS = ";
             datContent += function_EnableDisable(pslvNCD.sInterruptSettings.bReportSRFMissErr) + ";" + "\r\n";
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// SRF CRC error\r\n";
@@ -1151,7 +1151,7 @@ namespace A2B
             datContent += "\r\n";
             datContent += "\tpADI_A2B0->SLAVE_INTCTRL_GPIO6 = ";
             datContent += function_EnableDisable(pslvNCD.sInterruptSettings.bReportGPIO6) + ";" + "\r\n";
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\r\n";
@@ -1160,7 +1160,7 @@ namespace A2B
             }
             datContent += "\r\n";
 
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// GPIO over distance settings\r\n";
@@ -1212,7 +1212,7 @@ namespace A2B
                 datContent += "\r\n";
             }
 
-            if ((pSlaveNode.eGen == NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if ((pSlaveNode.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// Clock out settings\r\n";
@@ -1259,12 +1259,12 @@ namespace A2B
             datContent += "\t// miscellaneous control (generic error reporting)" + "\r\n";
             // Switch control is written only for these parts and for Demeter nodes. Test mode, bit
             // error count control and error management follow for every node.
-            if ((pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)
+            if ((pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// Switch control\r\n";
@@ -1282,11 +1282,11 @@ namespace A2B
             datContent += "0x" + pslvNCD.sRegSettings.nERRMGMT.ToString("X2") + ";" + "\r\n";
 
             // The I2S test register uses the same part list as the I2S block above.
-            if ((pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
-                || (pSlaveNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+            if ((pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
+                || (pSlaveNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
                 || (pSlaveNode.IsDemeter()))
             {
                 datContent += "\t// I2S test\r\n";
@@ -1305,7 +1305,7 @@ namespace A2B
 
             // The sustain and mailbox control registers apply to every generation except the
             // AD2400 series.
-            if (pSlaveNode.eGen != NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD2400_SERIES)
+            if (pSlaveNode.eGen != NodeProperties.RALDAREN_A2B_PRODUCT_GEN.ADI_A2B_AD2400_SERIES)
             {
                 datContent += "\t// Sustain configuration\r\n";
                 datContent += "\tpADI_A2B0->REG_A2B_SUSCFG = ";
@@ -1361,8 +1361,8 @@ namespace A2B
             {
                 // On Demeter nodes, SPI settings are skipped for the AD2431 and AD2432. The
                 // crossbar, voltage meter and PWM settings are written for every Demeter part.
-                if ((pSlaveNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431)
-                    && (pSlaveNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432))
+                if ((pSlaveNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431)
+                    && (pSlaveNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432))
                 {
                     NodeProperties.ExportImportUtility.WriteSpiSettingsToC(pslvNCD.oSpiSettings, ref datContent);
                 }

@@ -23,19 +23,19 @@ namespace A2B
 		/// </summary>
 		public static void GetStreamDataContent(global::A2B.NodeProperties.ADI_A2B_NODE pNode, ref string datContent, ref string ExternDec, int nChainIndex, int nNodeIndex, bool isBcfFlg, bool isSuperBCF, int nBCFIndex, string sNodeType)
 		{
-			global::System.Collections.Generic.List<global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO> list = new global::System.Collections.Generic.List<global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO>();
+			global::System.Collections.Generic.List<global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO> list = new global::System.Collections.Generic.List<global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO>();
 			// Only the node type matched here gets two lists, down source and up sink. Every other
 			// node type gets six lists: sources, sinks, and pass-through in both directions.
 			if (sNodeType == global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(7912))
 			{
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO downSource = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO downSource = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.DwnSourceStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45672),
 					sStatus = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(195442)
 				};
 				list.Add(downSource);
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO upSink = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO upSink = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.UpSinkStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45974),
@@ -45,42 +45,42 @@ namespace A2B
 			}
 			else
 			{
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO downSource = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO downSource = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.DwnSourceStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45672),
 					sStatus = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(195442)
 				};
 				list.Add(downSource);
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO upSource = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO upSource = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.UpSourceStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45974),
 					sStatus = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(195442)
 				};
 				list.Add(upSource);
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO downSink = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO downSink = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.DwnSinkStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45672),
 					sStatus = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(195698)
 				};
 				list.Add(downSink);
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO upSink = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO upSink = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.UpSinkStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45974),
 					sStatus = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(195698)
 				};
 				list.Add(upSink);
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO passDown = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO passDown = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.PassDNStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45672),
 					sStatus = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(195990)
 				};
 				list.Add(passDown);
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO passUp = new global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO passUp = new global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO
 				{
 					StreamList = pNode.PassUPStreamList,
 					sDirection = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(45974),
@@ -98,8 +98,8 @@ namespace A2B
 			// lists.
 			for (int j = 0; j < list.Count; j++)
 			{
-				global::A2B.NodeProperties.ADI_A2B_STREAM_LIST_INFO streamInfo = list[j];
-				global::System.Collections.Generic.List<global::A2B.NodeProperties.ADI_A2B_STREAM> streamList = streamInfo.StreamList;
+				global::A2B.NodeProperties.RALDAREN_A2B_STREAM_LIST_INFO streamInfo = list[j];
+				global::System.Collections.Generic.List<global::A2B.NodeProperties.RALDAREN_A2B_STREAM> streamList = streamInfo.StreamList;
 				direction = streamInfo.sDirection;
 				status = streamInfo.sStatus;
 				// An empty list writes nothing and leaves lastStatus untouched. A later list with
@@ -122,7 +122,7 @@ namespace A2B
 				}
 				for (int k = 0; k < streamList.Count; k++)
 				{
-					global::A2B.NodeProperties.ADI_A2B_STREAM stream = streamList[k];
+					global::A2B.NodeProperties.RALDAREN_A2B_STREAM stream = streamList[k];
 					// The slot index stays 0 when the direction or status matches none of the
 					// branches below.
 					int slotIndex = 0;
@@ -346,33 +346,33 @@ namespace A2B
 		/// ATOMIC, NON_A2B_LOCAL, SPI_TO_I2C and every unlisted mode all produce the same text.
 		/// Only the bulk and full-duplex modes get their own texts.
 		/// </summary>
-		public static string function_SpiMode(global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE eMode)
+		public static string function_SpiMode(global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE eMode)
 		{
 			string result = "";
 			switch (eMode)
 			{
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.ATOMIC:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.ATOMIC:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207750);
 				break;
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.BULK:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.BULK:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207782);
 				break;
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207810);
 				break;
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207856);
 				break;
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207900);
 				break;
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_REG:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_REG:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207962);
 				break;
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.NON_A2B_LOCAL:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.NON_A2B_LOCAL:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207750);
 				break;
-			case global::A2B.NodeProperties.ADI_A2B_PERI_PRM_MODE.SPI_TO_I2C:
+			case global::A2B.NodeProperties.RALDAREN_A2B_PERI_PRM_MODE.SPI_TO_I2C:
 				result = global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(207750);
 				break;
 			default:

@@ -6,7 +6,7 @@ using Analog.BaseLib.Channel;
 using Analog.BaseLib.DataConversion;
 using A2B.I2C;
 using A2B.NodeProperties;
-using RALDARENCtrls;
+using ADICtrls;
 using Communications.ROMGenerate;
 using DataLib;
 using FixIntLib;
@@ -24,7 +24,7 @@ namespace A2B
 		/// in a fixed order, then any generation-specific settings, and ends with BECCTL. If the
 		/// node is not a master, nothing is sent and the result is true.
 		/// </summary>
-		bool MasterConfig(ref RALDAREN_A2B_NODE pNode)
+		bool MasterConfig(ref ADI_A2B_NODE pNode)
 		{
 			bool retVal = true;
 
@@ -345,7 +345,7 @@ namespace A2B
 		/// write to the master or the slave skips every later step. The final control write is not
 		/// checked.
 		/// </summary>
-		void DiscoveryEnd(ref RALDAREN_A2B_NODE pNode)
+		void DiscoveryEnd(ref ADI_A2B_NODE pNode)
 		{
 			string masterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
@@ -386,7 +386,7 @@ namespace A2B
 				int index = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, slaveID);
 				// The slave node is looked up in the graph because its own discovery address is
 				// needed for the next write.
-				RALDAREN_A2B_NODE sNode = (RALDAREN_A2B_NODE)A2BGraphNodes[index];
+				ADI_A2B_NODE sNode = (ADI_A2B_NODE)A2BGraphNodes[index];
 				byte bSlaveDeviceAddresss = (byte)SetSlaveAddressForDiscovery(ref sNode, A2BGraphNodes, this);
 
 				pack.deviceAddress = 0;
@@ -438,7 +438,7 @@ namespace A2B
 		/// the I2S rate on non-AD2400 parts, and then writes the control register. Returns true
 		/// without writing anything if the node is not a master.
 		/// </summary>
-		bool EnableDataFlow(ref RALDAREN_A2B_NODE pNode)
+		bool EnableDataFlow(ref ADI_A2B_NODE pNode)
 		{
 			bool retVal = true;
 			string masterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);

@@ -38,7 +38,7 @@ namespace A2B
             oPackage.RegisterByteLength = 1;
             oPackage.values = new byte[1];
 
-            string strNodeID = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+            string strNodeID = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
             /* If current node is Chiron */
             if (pNode.IsChiron())
@@ -125,7 +125,7 @@ namespace A2B
                 nSlaveID = (ushort)((pNode.nID) & 0xff00);
                 for (int i = 0; i < pNode.nNumSlaveNodesContdToMaster; i++)
                 {
-                    int nSlaveIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveID);
+                    int nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveID);
                     // The index is used without checking, so every ID in the counted range must
                     // have a node in the graph.
                     ADI_A2B_NODE cNode = (ADI_A2B_NODE)A2BGraphNodes[nSlaveIndex];
@@ -162,7 +162,7 @@ namespace A2B
                             /* Reprogram slave */
                             byte bDevAddr = (byte)SetSlaveAddressForDiscovery(ref cNode, A2BGraphNodes, this);
 
-                            string strSlaveID = getNodeNameFromID(cNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                            string strSlaveID = getNodeNameFromID(cNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                             oPackage.deviceAddress = (byte)(bDevAddr << 1);
 

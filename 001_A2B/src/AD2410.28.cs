@@ -25,8 +25,8 @@ namespace A2B
 			// before anything is sent to the new node. The shift turns the 7-bit I2C address into
 			// the 8-bit form the Package expects.
 			byte masterAddress = (byte)SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-			string masterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-			string slaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+			string masterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+			string slaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 			package.deviceAddress = masterAddress << 1;
 			package.RegisterByteLength = 1;
 			package.values = new byte[1];
@@ -54,7 +54,7 @@ namespace A2B
 			byte slaveAddress = (byte)SetSlaveAddressForDiscovery(ref pNode, A2BGraphNodes, this);
 			package.deviceAddress = slaveAddress << 1;
 			// PLLCTL is written only for AD241x parts, and before the slot counts.
-			if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES)
+			if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 			{
 				package.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
 				package.address = 64u;
@@ -144,7 +144,7 @@ namespace A2B
 			}
 			// SYNCOFFSET and the I2S global, per-node and rate registers go only to the part
 			// numbers listed here; other parts skip all four.
-			if (pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2400 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435 || pNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+			if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_AD2400 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
 			{
 				package.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET;
 				package.address = 70u;
@@ -216,7 +216,7 @@ namespace A2B
 				}
 			}
 			// PDMCTL is skipped for AD2403 and AD2423 only.
-			if (pNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 && pNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+			if (pNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 && pNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
 			{
 				package.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL;
 				package.address = 71u;
@@ -275,7 +275,7 @@ namespace A2B
 				commandInfo.AddCommand(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276), package, 1, slaveName, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(586));
 			}
 			// CLKCFG is written only for AD241x parts.
-			if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES)
+			if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 			{
 				package.values[0] = (byte)pNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG;
 				package.address = 73u;
@@ -414,14 +414,14 @@ namespace A2B
 				package.parameterName = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(212400);
 				commandInfo.AddCommand(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276), package, 1, slaveName, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(586));
 			}
-			if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES || pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+			if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES || pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
 			{
 				// The result of ad242xSlaveConfig is overwritten without being checked, so a
 				// failure there does not stop the rest of the sequence; for AD243x parts both this
 				// and the next helper run, in that order.
 				result = ad242xSlaveConfig(ref pNode, slaveAddress);
 			}
-			if (pNode.eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES)
+			if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES)
 			{
 				// AD243x nodes get the AD242x settings first and then the AD243x-specific ones, so
 				// the later call can override registers the earlier one set.

@@ -1,7 +1,7 @@
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using RALDAREN.A2B.Controller;
-using RALDARENCtrls;
+using ADICtrls;
 using DortaTor.IEEE1149_1_2001;
 using Analog.BaseLib;
 using Analog.SStudioScripting;
@@ -17,7 +17,7 @@ namespace A2B
 		/// write; registers before it keep their new values. When bLogCommand is set, nothing is
 		/// written and each step is appended to commandInfo, so the result stays true.
 		/// </summary>
-		public bool ad242xSlaveConfig(ref RALDAREN_A2B_NODE pNode, byte pSlaveAddr)
+		public bool ad242xSlaveConfig(ref ADI_A2B_NODE pNode, byte pSlaveAddr)
 		{
 			// Starts true so a node with nothing to fail, or a logged run, reports success.
 			bool flag = true;

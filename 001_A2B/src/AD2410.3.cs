@@ -2,7 +2,7 @@ using Analog.BaseLib.IC;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Channel;
 using Analog.Logging;
-using RALDARENCtrls;
+using ADICtrls;
 using System.Collections;
 using System;
 using System.Threading;
@@ -30,7 +30,7 @@ namespace A2B
         /// The return value reflects the last write attempted, or the ReadConfigFile result when
         /// there are no writes.
         /// </summary>
-        private bool ProgramA2BRegistersFromFile(string sProgrmgFileName, RALDAREN_A2B_NODE nNode)                // Read contents of file into Commands and Filvals data structures.
+        private bool ProgramA2BRegistersFromFile(string sProgrmgFileName, ADI_A2B_NODE nNode)                // Read contents of file into Commands and Filvals data structures.
         {
             bool retval = true;
             ROMGenerate ocRomWriterDataHolder = new ROMGenerate();
@@ -38,7 +38,7 @@ namespace A2B
 
             if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
-                nMasterI2CAddress = ((RALDAREN_A2B_NODE)nNode).oProperties.nMasterI2CAddress;
+                nMasterI2CAddress = ((ADI_A2B_NODE)nNode).oProperties.nMasterI2CAddress;
             }
             else
             {
@@ -113,11 +113,11 @@ namespace A2B
         {
 
             bool bRetVal = true;
-            for (int iLoop = 0; iLoop < RALDAREN_A2B_SharedObjects.A2BGraph.Count; iLoop++)
+            for (int iLoop = 0; iLoop < ADI_A2B_SharedObjects.A2BGraph.Count; iLoop++)
             {
-                if (RALDAREN_A2B_SharedObjects.A2BGraph[iLoop] is RALDAREN_A2B_NODE)
+                if (ADI_A2B_SharedObjects.A2BGraph[iLoop] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE tNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[iLoop];
+                    ADI_A2B_NODE tNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[iLoop];
                     if (tNode.eType == eNodeType && (tNode.nID & 0x00ff) == nNodeID)
                     {
                         tNode.bActive = 1;
@@ -135,11 +135,11 @@ namespace A2B
         public bool AfterNodeDiscoveryAfterPeripheralConfigXML(RALDAREN_A2B_NODE_TYPE eNodeType, UInt32 nNodeID)
         {
             bool bRetVal = true;
-            for (int iLoop = 0; iLoop < RALDAREN_A2B_SharedObjects.A2BGraph.Count; iLoop++)
+            for (int iLoop = 0; iLoop < ADI_A2B_SharedObjects.A2BGraph.Count; iLoop++)
             {
-                if (RALDAREN_A2B_SharedObjects.A2BGraph[iLoop] is RALDAREN_A2B_NODE)
+                if (ADI_A2B_SharedObjects.A2BGraph[iLoop] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE tNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[iLoop];
+                    ADI_A2B_NODE tNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[iLoop];
                     if (tNode.eType == eNodeType && (tNode.nID & 0x00ff) == nNodeID)
                     {
                         tNode.bActive = 1;
@@ -158,9 +158,9 @@ namespace A2B
         {
             for (int iLoop = 0; iLoop < A2BNetwrkNodes.Count; iLoop++)
             {
-                if (A2BNetwrkNodes[iLoop] is RALDAREN_A2B_NODE)
+                if (A2BNetwrkNodes[iLoop] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE pNode = (RALDAREN_A2B_NODE)A2BNetwrkNodes[iLoop];
+                    ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BNetwrkNodes[iLoop];
                     if (pNode.bActive == 1)
                     {
                         AfterAllNodeDiscovery(pNode);
@@ -175,12 +175,12 @@ namespace A2B
         {
             try
             {
-                RALDAREN_A2B_NODE pNode;
+                ADI_A2B_NODE pNode;
                 // Returns silently when the entry at the master index is not a node.
-                int nMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, 0);
-                if (RALDAREN_A2B_SharedObjects.A2BGraph[nMasterIndex] is RALDAREN_A2B_NODE)
+                int nMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, 0);
+                if (ADI_A2B_SharedObjects.A2BGraph[nMasterIndex] is ADI_A2B_NODE)
                 {
-                    pNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[nMasterIndex];
+                    pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nMasterIndex];
                 }
                 else
                 {
@@ -192,8 +192,8 @@ namespace A2B
                 int h = 0;
                 for (int iLoop = 0; iLoop < nNumSlaves; iLoop++)
                 {
-                    int nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, (ushort)iLoop);
-                    pNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[nSlaveIndex];
+                    int nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)iLoop);
+                    pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nSlaveIndex];
                     // Only the low byte of nID is kept as the slave address. For example, 0x0203
                     // gives 3.
                     nSlaveNodes[iLoop] = (pNode.nID & 0x00ff); // Getting back all node address in the order in which slaves are discovered.
@@ -201,23 +201,23 @@ namespace A2B
                 }
                 // The two result lists are created once and then only appended to here, never
                 // cleared.
-                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded == null)
+                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded == null)
                 {
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded = new ArrayList();
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded = new ArrayList();
                 }
-                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved == null)
+                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved == null)
                 {
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved = new ArrayList();
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved = new ArrayList();
                 }
                 try
                 {
                     // This is to create arraylist of deleted and added nodes
                     //if Discovery button is pressed without deleting any slave nodes, then the added nodes will be those newly discoverd slaves(looping through entire newly discovered list)
                     //if slaves are deleted followed by discovery option hit, the for loop below will take care of adding new and deleting old/missing slaves in back up list
-                    if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray != null) // if the discovery is done for second time or more (back up slave node address and UID is added in the below codeblock )
+                    if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray != null) // if the discovery is done for second time or more (back up slave node address and UID is added in the below codeblock )
                     {
                         // c is read but not used by the comparison below.
-                        int c = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nSlavesConnectedtoMaster;
+                        int c = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nSlavesConnectedtoMaster;
                         int b = 0;
                         int z = 0; int k = 0;
                         // Walks the new discovery order (aSlaveUIDs) and the stored order
@@ -229,28 +229,28 @@ namespace A2B
                         // is stored further on, so B's address (stored index 1) goes to
                         // aNodesRemoved, and then both C heads drop (z=2, k=3). The stored list is
                         // now empty, so the leftover D adds nSlaveNodes[2] to aNodesAdded.
-                        while (aSlaveUIDs.Count != 0 && RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Count != 0)
+                        while (aSlaveUIDs.Count != 0 && ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Count != 0)
                         {
                             // UIDs match by position only after earlier entries have been removed,
                             // so the order of discovery matters, not just membership.
-                            if (aSlaveUIDs[b] != RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray[b])
+                            if (aSlaveUIDs[b] != ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray[b])
                             {
                                 // The new head is still in the stored list, so every stored entry
                                 // ahead of it is gone from the bus. Those entries are recorded as
                                 // removed, and then the matching pair is dropped.
-                                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Contains(aSlaveUIDs[b]))
+                                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Contains(aSlaveUIDs[b]))
                                 {
 
-                                    h = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.IndexOf(aSlaveUIDs[b]);
+                                    h = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.IndexOf(aSlaveUIDs[b]);
                                     for (int i = 0; i < (h - b); i++)
                                     {
-                                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Add(RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray[k]);
-                                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Add(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray[k]);
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
                                         k++;
                                     }
                                     z = z + 1;
                                     aSlaveUIDs.RemoveAt(b);
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
                                     k++;
                                 }
                                 else
@@ -259,22 +259,22 @@ namespace A2B
                                     // head are recorded as added. IndexOf returns -1 when the
                                     // stored head is absent from the new list, and then the inner
                                     // loop does not run.
-                                    h = aSlaveUIDs.IndexOf(RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray[b]);
+                                    h = aSlaveUIDs.IndexOf(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray[b]);
                                     for (int i = 0; i < (h - b); i++)
                                     {
-                                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[z]);
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[z]);
                                         z = z + 1;
                                         aSlaveUIDs.RemoveAt(b);
                                     }
                                     k = k + 1;
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
                                     aSlaveUIDs.RemoveAt(b);
                                     z = z + 1;
                                 }
                             }
                             else
                             {
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);
                                 aSlaveUIDs.RemoveAt(b);
                                 z = z + 1;
                                 k = k + 1;
@@ -283,11 +283,11 @@ namespace A2B
                         }
                         // Stored entries left after the walk were not rediscovered. Their
                         // addresses continue from offset k in the stored address list.
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Count != 0)
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Count != 0)
                         {
-                            for (int i = 0; i < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Count; i++)
+                            for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Count; i++)
                             {
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Add(RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray[i + k]);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Add(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray[i + k]);
                                 k = k + 1;
                             }
 
@@ -298,7 +298,7 @@ namespace A2B
                         {
                             for (int i = 0; i < aSlaveUIDs.Count; i++)
                             {
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[i + z]);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[i + z]);
                                 z = z + 1;
                             }
                         }
@@ -307,36 +307,36 @@ namespace A2B
                     // UIDs restart at 0x7001 on every discovery and are handed out in discovery
                     // order. The first slave therefore always gets 0x7001, so the same chain
                     // yields the same UIDs each time and the next comparison stays stable.
-                    RALDAREN_A2B_SharedObjects.nUIDVal = 0x7001;//do this before doing below lines only every time discovery is done to reset the resetting of UIDs again and agsin(to make UIDs persistant acrooss every discovery)
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray = new List<ushort>();
+                    ADI_A2B_SharedObjects.nUIDVal = 0x7001;//do this before doing below lines only every time discovery is done to reset the resetting of UIDs again and agsin(to make UIDs persistant acrooss every discovery)
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray = new List<ushort>();
                     for (int k = 0; k < nNumSlaves; k++)
                     {
                         // Here a slave address from nSlaveNodes is used as the index into
                         // A2BGraph.
-                        pNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[nSlaveNodes[k]];
-                        pNode.nUID = RALDAREN_A2B_SharedObjects.nUIDVal++;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Add(pNode.nUID);
+                        pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nSlaveNodes[k]];
+                        pNode.nUID = ADI_A2B_SharedObjects.nUIDVal++;
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Add(pNode.nUID);
                     }
                     // This snapshot becomes the baseline that the next discovery compares against.
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nSlavesConnectedtoMaster = nNumSlaves;
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray = nSlaveNodes;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nSlavesConnectedtoMaster = nNumSlaves;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray = nSlaveNodes;
                 }
                 catch
                 {
                     //This is a new discovery again, no other changes are called, just reset the UIDs that are used as back up UIDs.
-                    RALDAREN_A2B_SharedObjects.nUIDVal = 0x7001;//do this before doing below lines only every time discovery is done to reset the resetting of UIDs again and agsin(to make UIDs persistant acrooss every discovery)
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray = new List<ushort>();
+                    ADI_A2B_SharedObjects.nUIDVal = 0x7001;//do this before doing below lines only every time discovery is done to reset the resetting of UIDs again and agsin(to make UIDs persistant acrooss every discovery)
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray = new List<ushort>();
                     for (int k = 0; k < nNumSlaves; k++)
                     {
                         // Unlike the try path, graph indices come from getSlaveNodeIndex here
                         // rather than from node addresses.
-                        int nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, (ushort)k);
-                        pNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[nSlaveIndex];
-                        pNode.nUID = RALDAREN_A2B_SharedObjects.nUIDVal++;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Add(pNode.nUID);
+                        int nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)k);
+                        pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nSlaveIndex];
+                        pNode.nUID = ADI_A2B_SharedObjects.nUIDVal++;
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Add(pNode.nUID);
                     }
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nSlavesConnectedtoMaster = nNumSlaves;
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray = nSlaveNodes;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nSlavesConnectedtoMaster = nNumSlaves;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray = nSlaveNodes;
                 }
             }
             catch { }
@@ -346,18 +346,18 @@ namespace A2B
         /// </summary>
         public void SetRoutingTableProperty()
         {
-            for (int iLoop = 0; iLoop < RALDAREN_A2B_SharedObjects.A2BGraph.Count; iLoop++)
+            for (int iLoop = 0; iLoop < ADI_A2B_SharedObjects.A2BGraph.Count; iLoop++)
             {
-                if (RALDAREN_A2B_SharedObjects.A2BGraph[iLoop] is RALDAREN_A2B_NODE)
+                if (ADI_A2B_SharedObjects.A2BGraph[iLoop] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE pNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[iLoop];
+                    ADI_A2B_NODE pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[iLoop];
                     if (CheckPartTypeForSlotEnhance(pNode.eGen))
                     {
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm = true;
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm = true;
                     }
                     else
                     {
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm = false;
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm = false;
                     }
                 }
             }
@@ -395,7 +395,7 @@ namespace A2B
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
-                if (algoUI is raldaren_a2b_slave_Base_ctrl)
+                if (algoUI is adi_a2b_slave_Base_ctrl)
                 {
                     a2b_slave_cell pA2bSlave = (a2b_slave_cell)blockEnable.Cell;
                     // Slaves compare the full 16-bit nID, so the high byte must match too.
@@ -404,7 +404,7 @@ namespace A2B
                         algoUI.BackColor = System.Drawing.Color.Brown;
                     }
                 }
-                else if (algoUI is raldaren_a2b_master_Base_ctrl)
+                else if (algoUI is adi_a2b_master_Base_ctrl)
                 {
                     a2b_master_cell pA2bMaster = (a2b_master_cell)blockEnable.Cell;
                     if ((pA2bMaster.nNode.nID == (ushort)bFaultNodeId) && (pA2bMaster.nNode.eType == nFaultNodeType))
@@ -429,7 +429,7 @@ namespace A2B
                 {
                     BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                     UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
-                    if (algoUI is raldaren_a2b_slave_Base_ctrl)
+                    if (algoUI is adi_a2b_slave_Base_ctrl)
                     {
                         a2b_slave_cell pA2bSlave = (a2b_slave_cell)blockEnable.Cell;
                         if ((pA2bSlave.nNode.eType == eNodeType) && (pA2bSlave.nNode.nID == nNodeID))
@@ -437,7 +437,7 @@ namespace A2B
                             return pA2bSlave.Label.Text;
                         }
                     }
-                    else if (algoUI is raldaren_a2b_master_Base_ctrl)
+                    else if (algoUI is adi_a2b_master_Base_ctrl)
                     {
                         a2b_master_cell pA2bMaster = (a2b_master_cell)blockEnable.Cell;
                         if ((pA2bMaster.nNode.eType == eNodeType) && ((pA2bMaster.nNode.nID & 0xFF00) == (nNodeID & 0xFF00)))
@@ -478,19 +478,19 @@ namespace A2B
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
-                if (algoUI is raldaren_a2b_slave_Base_ctrl)
+                if (algoUI is adi_a2b_slave_Base_ctrl)
                 {
                     a2b_slave_cell pA2bSlave = (a2b_slave_cell)blockEnable.Cell;
                     pA2bSlave.nNode.bActive = 0;
                     algoUI.BackColor = SystemColors.ControlLight;
                 }
-                else if (algoUI is raldaren_a2b_master_Base_ctrl)
+                else if (algoUI is adi_a2b_master_Base_ctrl)
                 {
                     a2b_master_cell pA2bMaster = (a2b_master_cell)blockEnable.Cell;
                     pA2bMaster.nNode.bActive = 0;
                     algoUI.BackColor = SystemColors.ControlDark;
                 }
-                else if (algoUI is raldaren_a2b_peripheraldev_base_ctrl)
+                else if (algoUI is adi_a2b_peripheraldev_base_ctrl)
                 {
                     a2b_pd_base_cell pA2BPDControl = (a2b_pd_base_cell)blockEnable.Cell;
                     pA2BPDControl.nConnectedTo.bActive = 0;
@@ -511,7 +511,7 @@ namespace A2B
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
-                if (algoUI is raldaren_a2b_peripheraldev_base_ctrl)
+                if (algoUI is adi_a2b_peripheraldev_base_ctrl)
                 {
                     a2b_pd_base_cell pA2BPDControl = (a2b_pd_base_cell)blockEnable.Cell;
                     if (pA2BPDControl.nConnectedTo.bActive != 0 && pA2BPDControl.nConnectedTo.bProgDuringDiscovery == true)
@@ -556,7 +556,7 @@ namespace A2B
             int result = 0;
             if (false == bAppTickEnabled)
             {
-                retVal = Stack_PreDownload(A2BGraphNodes, RALDAREN_A2B_SharedObjects.CPRegGraph);
+                retVal = Stack_PreDownload(A2BGraphNodes, ADI_A2B_SharedObjects.CPRegGraph);
 
                 if (retVal && 0 == result)
                 {
@@ -572,19 +572,19 @@ namespace A2B
             // Stops at the first master found, so target properties listed after it are not read.
             for (int iLoop = 0; iLoop < A2BGraphNodes.Count; iLoop++)
             {
-                if (A2BGraphNodes[iLoop] is RALDAREN_A2B_NODE)
+                if (A2BGraphNodes[iLoop] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE pNode = (RALDAREN_A2B_NODE)A2BGraphNodes[iLoop];
+                    ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[iLoop];
                     if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
-                        nA2BMasterI2CAddress = ((RALDAREN_A2B_NODE)pNode).oProperties.nMasterI2CAddress;
-                        nA2BBusI2CAddress = ((RALDAREN_A2B_NODE)pNode).oProperties.nBusI2CAddress;
+                        nA2BMasterI2CAddress = ((ADI_A2B_NODE)pNode).oProperties.nMasterI2CAddress;
+                        nA2BBusI2CAddress = ((ADI_A2B_NODE)pNode).oProperties.nBusI2CAddress;
                         break;
                     }
                 }
-                else if (A2BGraphNodes[iLoop] is RALDAREN_A2B_TARGET_PROPERTIES)
+                else if (A2BGraphNodes[iLoop] is ADI_A2B_TARGET_PROPERTIES)
                 {
-                    RALDAREN_A2B_TARGET_PROPERTIES target = (RALDAREN_A2B_TARGET_PROPERTIES)A2BGraphNodes[iLoop];
+                    ADI_A2B_TARGET_PROPERTIES target = (ADI_A2B_TARGET_PROPERTIES)A2BGraphNodes[iLoop];
                     this.tLineFaultDbParams = target.oLineFaultDbSettings;
                 }
             }
@@ -607,7 +607,7 @@ namespace A2B
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
-                if (algoUI is raldaren_a2b_slave_Base_ctrl)
+                if (algoUI is adi_a2b_slave_Base_ctrl)
                 {
                     a2b_slave_cell pA2bSlave = (a2b_slave_cell)blockEnable.Cell;
                     if (pA2bSlave.nNode.bActive == 1)
@@ -623,7 +623,7 @@ namespace A2B
                         HighlightConfiguredPeripheralNode(algorithmarrayCopy);
                     }
                 }
-                else if (algoUI is raldaren_a2b_master_Base_ctrl)
+                else if (algoUI is adi_a2b_master_Base_ctrl)
                 {
                     a2b_master_cell pA2bMaster = (a2b_master_cell)blockEnable.Cell;
                     if (pA2bMaster.nNode.bActive == 1)
@@ -641,7 +641,7 @@ namespace A2B
                 HighlightConfiguredPeripheralNode(algorithmarrayCopy);
             }
         }
-        private void CheckAuthenticationStatus(ref RALDAREN_A2B_NODE pNode)
+        private void CheckAuthenticationStatus(ref ADI_A2B_NODE pNode)
         {
             string string1 = "";
             string string2 = "";
@@ -659,8 +659,8 @@ namespace A2B
                 byte ProducL = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_PRODUCT & 0x00FF);
                 byte VendorH = (byte)((pNode.oProperties.nIDRegister.nREG_A2B_VENDOR & 0xFF00) >> 0x08);
                 byte VendorL = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_VENDOR & 0x00FF);
-                int index = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, ((RALDAREN_A2B_NODE)pNode).nID);
-                ushort MasterNodeId = ((RALDAREN_A2B_NODE)A2BGraphNodes[index]).nA2BSrcNodeID;
+                int index = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, ((ADI_A2B_NODE)pNode).nID);
+                ushort MasterNodeId = ((ADI_A2B_NODE)A2BGraphNodes[index]).nA2BSrcNodeID;
                 // A zero high byte in nID means a slave on the main chain. Otherwise the source
                 // node ID of the matching master is shown as a prefix.
                 if (((pNode.nID & 0xFF00) >> 8) == 0)

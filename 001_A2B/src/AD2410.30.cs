@@ -36,8 +36,8 @@ namespace A2B
             bool ret = true;
 
             Package oPackage = new Package(this, this, null);
-            string nodeName = getNodeNameFromID(pNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string slaveName = getNodeNameFromID(pNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string nodeName = getNodeNameFromID(pNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string slaveName = getNodeNameFromID(pNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             // The 7-bit bus address is shifted left one bit into the byte form the device takes,
             // so 0x68 becomes 0xD0.
             oPackage.deviceAddress = pSlaveAddr << 1;
@@ -101,8 +101,8 @@ namespace A2B
             bool ret = true;
 
             Package oPackage = new Package(this, this, null);
-            string nodeName = getNodeNameFromID(pNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string slaveName = getNodeNameFromID(pNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string nodeName = getNodeNameFromID(pNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string slaveName = getNodeNameFromID(pNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             // This uses the same one-bit shift as the sub node setup, so the address argument must
             // be the unshifted 7-bit value.
             oPackage.deviceAddress = pMasterAddr << 1;
@@ -363,8 +363,8 @@ namespace A2B
             bool ret = true;
 
             Package oPackage = new Package(this, this, null);
-            string nodeName = getNodeNameFromID(pNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string slaveName = getNodeNameFromID(pNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string nodeName = getNodeNameFromID(pNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string slaveName = getNodeNameFromID(pNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             oPackage.deviceAddress = pMasterAddr << 1;
             //Disable Transmitters
             oPackage.RegisterByteLength = 1;

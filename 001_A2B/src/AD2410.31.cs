@@ -47,7 +47,7 @@ namespace A2B
 			package.RegisterByteLength = 1;
 			package.values = new byte[1];
 			bool ret = true;
-			string NodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+			string NodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 			// The first CONTROL value depends on the transceiver generation. Generation 2.0 gets 4
 			// (0x04) and all others get 132 (0x84), so they differ only in bit 0x80.
 			if (pNode.eGen != NodeProperties.ADI_A2B_TRANSCEIVER_GEN.ADI_A2B_TRANSCEIVER_2_0)
@@ -265,7 +265,7 @@ namespace A2B
 				}
 			}
 			// PLLCTL is written only for the four part numbers listed. Other parts skip this step.
-			if (pNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410 || pNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401 || pNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402 || pNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+			if (pNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410 || pNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401 || pNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402 || pNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
 			{
 				package.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
 				package.address = 64u;
@@ -366,13 +366,13 @@ namespace A2B
 			bool ret = true;
 			// The first write goes to the master even when pNode is a slave.
 			ushort targetNodeAddress = SetMasterAddressForDiscovery(ref pNode, this.A2BGraphNodes, this);
-			string masterNodename = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-			string NodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+			string masterNodename = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+			string NodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 			package.RegisterByteLength = 1;
 			package.values = new byte[1];
 			// For the master node only SWCTL is written. For a slave, its node ID is written to
 			// the master's NODEADR, and only then are the slave's own registers addressed.
-			if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+			if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 			{
 				package.deviceAddress = targetNodeAddress << 1;
 				package.values[0] = (byte)pNode.oProperties.nCTLRegister.nREG_A2B_SWCTL;
@@ -450,7 +450,7 @@ namespace A2B
 			}
 			// The slot format is written here only for discovery modes other than optimized and
 			// advanced. Those two modes write it in OptimizedAdvancedDiscoveryWrite instead.
-			if (eDiscoveryMode != NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY && eDiscoveryMode != NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
+			if (eDiscoveryMode != NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY && eDiscoveryMode != NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
 			{
 				ushort tmpnRespCycle = nRespCycle;
 				// With the crosstalk setting on, a slave uses the RESPCYCS of the node with the
@@ -459,13 +459,13 @@ namespace A2B
 				if (NodeProperties.GraphUtility.getTargetPropertiesObj(A2BGraphNodes).bEnXtalkFix && pNode.IsXTalkFixApply())
 				{
 					int numSlave = pNode.nID & 0xFF;
-					if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE && numSlave >= 0)
+					if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && numSlave >= 0)
 					{
 						// This looks up the node whose ID is one greater, so a node with that ID
 						// must exist in A2BGraphNodes.
-						ushort next_slaveIndex = (ushort)NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(pNode.nID + 1));
+						ushort next_slaveIndex = (ushort)NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(pNode.nID + 1));
 						nRespCycle = ((ADI_A2B_NODE)A2BGraphNodes[next_slaveIndex]).oProperties.nCTLRegister.nREG_A2B_RESPCYCS;
-						if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+						if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 						{
 							tmpnRespCycle = (ushort)(nRespCycle + 2);
 						}
@@ -507,13 +507,13 @@ namespace A2B
 		{
 			Package package = new Package(this, this);
 			bool ret = true;
-			string NodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+			string NodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 			ushort targetNodeAddress = SetMasterAddressForDiscovery(ref pNode, this.A2BGraphNodes, this);
 			package.deviceAddress = targetNodeAddress << 1;
 			package.RegisterByteLength = 1;
 			package.values = new byte[1];
 			// In any other discovery mode this method writes nothing and returns true.
-			if (eDiscoveryMode == NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY || eDiscoveryMode == NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
+			if (eDiscoveryMode == NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY || eDiscoveryMode == NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
 			{
 				package.deviceAddress = targetNodeAddress << 1;
 				package.values[0] = (byte)pNode.nID;
@@ -535,11 +535,11 @@ namespace A2B
 				if (NodeProperties.GraphUtility.getTargetPropertiesObj(A2BGraphNodes).bEnXtalkFix && pNode.IsXTalkFixApply())
 				{
 					int numSlave = pNode.nID & 0xFF;
-					if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE && numSlave >= 0)
+					if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && numSlave >= 0)
 					{
-						ushort next_slaveIndex = (ushort)NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(pNode.nID + 1));
+						ushort next_slaveIndex = (ushort)NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(pNode.nID + 1));
 						nRespCycle = ((ADI_A2B_NODE)A2BGraphNodes[next_slaveIndex]).oProperties.nCTLRegister.nREG_A2B_RESPCYCS;
-						if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+						if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 						{
 							tmpnRespCycle = (ushort)(nRespCycle + 2);
 						}

@@ -68,8 +68,8 @@ namespace A2B
             // Starts true and only turns false on a failed node address write or an ID mismatch.
             // Failed reads alone do not clear it.
             bool bStatus = true;
-            string strMNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string strNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string strMNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string strNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             // One package is reused for every access in this method. The values buffer and mode
             // set here carry through to the ID reads and the key write unless they are reassigned.
@@ -241,7 +241,7 @@ namespace A2B
             if ((pNodeDiscover.nID & 0xFF) == 0)
             {
                 //Find the Master Node
-                int nIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
+                int nIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
                 // Assumes the master index lookup always finds an entry. A bad index would throw
                 // on this cast or on the indexer.
                 ADI_A2B_NODE pMNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
@@ -266,7 +266,7 @@ namespace A2B
         void ConfigureNodeDuringAdvancedDisc(ref ADI_A2B_NODE pNodeDiscover, ref ADI_A2B_NODE pNodeConfigure)
         {
             //Find the Master Node
-            int nIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
+            int nIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
             // The master is looked up before the branch so both paths can use it. The slave path
             // needs it to enable dataflow after the slots change.
             ADI_A2B_NODE pMNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
@@ -307,11 +307,11 @@ namespace A2B
             ushort acSlot_Up = 0;
             ushort acSlot_Down = 0;
             bool bStatus = true;
-            string strMNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string strNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string strMNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string strNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             //Get Master Node - Find the Master Node
-            nIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
+            nIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
             pMNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
 
             // This is the 1-based position of the node on its branch. For example, low byte 0
@@ -321,11 +321,11 @@ namespace A2B
             ushort nSlaveId = pNode.nID;
 
             //Get Slave Node from the Id
-            nIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveId);
+            nIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveId);
             pSNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
 
             //Get full name for Slave
-            strNodeName = getNodeNameFromID(pSNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            strNodeName = getNodeNameFromID(pSNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             // An inactive node is skipped, but the master block below still runs.
             if (pSNode.bActive == 1)
             {
@@ -454,11 +454,11 @@ namespace A2B
             ushort acSlot_Up = 0;
             ushort acBCSlot_Down = 0;
             bool bStatus = true;
-            string strMNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string strNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string strMNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string strNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             //Get Master Node - Find the Master Node
-            nIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
+            nIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
             pMNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
 
 
@@ -483,12 +483,12 @@ namespace A2B
             for (uIndex = 0; uIndex < (num - 1); uIndex++)
             {
                 //Get Slave Node from the Id			
-                nIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveId);
+                nIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveId);
                 //Decrement next one
                 --nSlaveId;
                 pSNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
                 //Get full name for Slave
-                strNodeName = getNodeNameFromID(pSNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                strNodeName = getNodeNameFromID(pSNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                 if (pSNode.bActive == 1)
                 {
                     //Send Broadcast ID to current node
@@ -667,7 +667,7 @@ namespace A2B
             ushort nNumSlaves;
 
             //Find the Master Node
-            nIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
+            nIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNode.nID);
             pMNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
             nNumSlaves = pMNode.nNumSlaveNodesContdToMaster;
 
@@ -686,10 +686,10 @@ namespace A2B
                 for (i = 0; i < nNumSlaves - 1; i++)
                 {
                     //Get Slave Node from the Id
-                    nIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nSNodeID);
+                    nIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nSNodeID);
                     pSNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
 
-                    nIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(nSNodeID + 1));
+                    nIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)(nSNodeID + 1));
                     ADI_A2B_NODE pSNextNode = (ADI_A2B_NODE)A2BGraphNodes[nIndex];
 
                     //Decrement for next use
@@ -716,7 +716,7 @@ namespace A2B
             // was found at the master itself.
             bool bLineFaultEnabled = (oLineFaultRes[reg_SlotAddr].bCriticalFault != 1) &&
                                                         ((oLineFaultRes[reg_SlotAddr].bFaultFound != 1) ||
-                                                        (oLineFaultRes[reg_SlotAddr].eNodeType != ADI_A2B_NODE_TYPE.ADI_A2B_MASTER));
+                                                        (oLineFaultRes[reg_SlotAddr].eNodeType != RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER));
 
             pMNode.oProperties.nCTLRegister.nREG_A2B_SWCTL = (ushort)(pMNode.oProperties.nCTLRegister.nREG_A2B_SWCTL & 0xF7);
             // When line-fault diagnostics are turned off, the fault result is ignored and the
@@ -746,7 +746,7 @@ namespace A2B
             ushort nMCVal = SetMasterAddressForDiscovery(ref pNode, this.A2BGraphNodes, this);
             pkg.deviceAddress = nMCVal << 1;
 
-            string strMNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+            string strMNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
             pkg.RegisterByteLength = 1;
             pkg.values = new byte[1];

@@ -35,14 +35,14 @@ namespace A2B
             pkg.RegisterByteLength = 1;
             pkg.values = new byte[1];
             ADI_A2B_NODE pConfigNodeMaster = null;
-            int tMasterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
+            int tMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, pNodeConfigure.nID);
 
             pConfigNodeMaster = (ADI_A2B_NODE)A2BGraphNodes[tMasterIndex];
             UInt16 nDiscoveryCycles = pNodeDiscover.oProperties.nCTLRegister.
                 nREG_A2B_RESPCYCS;
 
             //  Default Discovery method
-            if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_DEFAULT_DISCOVERY)
+            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_DEFAULT_DISCOVERY)
             {
                 if (StartDiscovery(ref pNodeConfigure, nDiscoveryCycles))
                 {
@@ -53,7 +53,7 @@ namespace A2B
                 }
             }
             // Re-Discover Nodes
-            else if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
+            else if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
             {
                 ConfigureNodeDuringDiscovery(ref pNodeDiscover, ref pNodeConfigure);
                 if (StartDiscovery(ref pNodeConfigure, nDiscoveryCycles))
@@ -65,7 +65,7 @@ namespace A2B
                 }
             }
             // Optimized Discovery
-            else if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY)
+            else if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY)
             {
                 if (StartDiscovery(ref pNodeConfigure, nDiscoveryCycles))
                 {
@@ -80,7 +80,7 @@ namespace A2B
                 }
             }
             //Advanced Discovery
-            else if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
+            else if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
             {
                 if (StartDiscovery(ref pNodeConfigure, nDiscoveryCycles))
                 {
@@ -138,7 +138,7 @@ namespace A2B
                 oLineFaultRes[nNodeNumber].bDiagnosticMode = bDiagnosticMode;
                 oLineFaultRes[nNodeNumber].bConcealedFault = 1;
 
-                int masterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes,
+                int masterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes,
                     pNodeDiscover.nID);
                 pNodeMaster = (ADI_A2B_NODE)A2BGraphNodes[masterIndex];
 
@@ -148,7 +148,7 @@ namespace A2B
                 UInt16 nNodeAddr = (UInt16)(pNodeDiscover.nID & 0xFF00);
 
                 //get the Node index of the slave node
-                int nSlaveIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes,
+                int nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes,
                        nNodeAddr);
 
                 //Get slave node from index
@@ -163,7 +163,7 @@ namespace A2B
                 {
                     nNodeAddr = (UInt16)((pNodeDiscover.nID & 0xFF00) | i);
                     //Get Master and slave index from graph
-                    nSlaveIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes,
+                    nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes,
                         nNodeAddr);
                     //Get slave and master  nodes from index
                     ADI_A2B_NODE pCurrMasterNode = (ADI_A2B_NODE)
@@ -171,7 +171,7 @@ namespace A2B
                     // The node addressed by i+1 is the one re-discovered behind the node at i.
                     nNodeAddr++;
 
-                    nSlaveIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes,
+                    nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes,
                         nNodeAddr);
                     pCurrSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[nSlaveIndex];
                     // Initialize the Non local fault in slave
@@ -259,8 +259,8 @@ namespace A2B
 
             ushort nMasterAddr = SetMasterAddressForDiscovery(ref pNodeConfigure,
             A2BGraphNodes, this);
-            string sMasterName = getNodeNameFromID(pNodeDiscover.nID, ADI_A2B_NODE_TYPE.
-                ADI_A2B_MASTER);
+            string sMasterName = getNodeNameFromID(pNodeDiscover.nID, RALDAREN_A2B_NODE_TYPE.
+                RALDAREN_A2B_MASTER);
 
             byte nSWCTLVal;
             nSWCTLVal = 0x02;
@@ -309,7 +309,7 @@ namespace A2B
 
             StartDiscovery(ref pNodeConfigure, nDiscoveryCycles);
 
-            int nMasterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes,
+            int nMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes,
                 pNodeDiscover.nID);
 
             //Get pointer to parent node using the indices
@@ -354,7 +354,7 @@ namespace A2B
 
             StartDiscovery(ref pNodeConfigure, nDiscoveryCycles);
 
-            int nMasterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes,
+            int nMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes,
                 pNodeDiscover.nID);
             //Get pointer to parent node using the indices
             ADI_A2B_NODE pConfigNodeMaster = (ADI_A2B_NODE)A2BGraphNodes[nMasterIndex];
@@ -372,7 +372,7 @@ namespace A2B
             // Only the low byte of bActive is kept. A value of 0 counts as an inactive discovering
             // node in the check below.
             byte nHaloCount = (byte)(pNodeDiscover.bActive & 0xFF);
-            nMasterIndex = (byte)GraphUtility.adi_a2b_getMasterNodeIndex(
+            nMasterIndex = (byte)GraphUtility.raldaren_a2b_getMasterNodeIndex(
                 A2BGraphNodes, pNodeDiscover.nID);
             ADI_A2B_NODE pNodeMaster = (ADI_A2B_NODE)A2BGraphNodes[nMasterIndex];
             // The expected number of slaves is the position in the low byte plus one. For example,
@@ -411,14 +411,14 @@ namespace A2B
             Package pkg = new Package(this, this, null);
             bool bRet = false;
             ushort nAddress = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-            string sNodeName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.
-                ADI_A2B_MASTER);
+            string sNodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.
+                RALDAREN_A2B_MASTER);
 
             byte nStatus = 0;
 
             pkg.RegisterByteLength = 1;
             pkg.values = new byte[1];
-            if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
 
                 pkg.deviceAddress = nAddress << 1;
@@ -612,7 +612,7 @@ namespace A2B
 
             if (oLineFaultRes[nNodeNumber].bCriticalFault == 1)
             {
-                nMasterIndex = (byte)GraphUtility.adi_a2b_getMasterNodeIndex(
+                nMasterIndex = (byte)GraphUtility.raldaren_a2b_getMasterNodeIndex(
                     A2BGraphNodes, (UInt16)(pNodeDiscover.nID & 0xFF00));
                 ADI_A2B_NODE pNodeMaster = (ADI_A2B_NODE)A2BGraphNodes[nMasterIndex];
 
@@ -629,11 +629,11 @@ namespace A2B
                 {
 
 
-                    nMasterIndex = (byte)GraphUtility.adi_a2b_getMasterNodeIndex(
+                    nMasterIndex = (byte)GraphUtility.raldaren_a2b_getMasterNodeIndex(
                         A2BGraphNodes, pNodeDiscover.nID);
                     ushort tSlaveNodeID = (ushort)((pNodeDiscover.nID & 0xFF00)
                         | (tSlaveNodeCount));
-                    byte tSlaveIndex = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(
+                    byte tSlaveIndex = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(
                         A2BGraphNodes, tSlaveNodeID);
                     ADI_A2B_NODE pNodeSlave = (ADI_A2B_NODE)A2BGraphNodes[tSlaveIndex];
 

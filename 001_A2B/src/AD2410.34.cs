@@ -29,7 +29,7 @@ namespace A2B
                 {
                     if (pNodeMaster != null)
                     {
-                        if (pNodeDiscover.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                        if (pNodeDiscover.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         {
                             int nSlaveCount = pNodeDiscover.nID & 0x00FF;
                             // The workaround is skipped for the last slave in the chain (count
@@ -53,10 +53,10 @@ namespace A2B
                                         // The index is cast to byte, so a lookup result outside
                                         // 0..255 is truncated before it is used to index the
                                         // graph.
-                                        int nSlaveNodeIndex = (byte)A2B.NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nCurSlaveAddr);
+                                        int nSlaveNodeIndex = (byte)A2B.NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nCurSlaveAddr);
                                         ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
                                         byte nSlaveCycles = (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS + 1);
-                                        if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                                        if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                                         {
                                             WriteToA2BSlaveReg(pNodeMaster.oProperties.nMasterI2CAddress, pNodeMaster.NodeName, pNode.NodeName,
                                                 nCurSlaveAddr, Global.REG2_BECTL, 15, nSlaveCycles);
@@ -89,10 +89,10 @@ namespace A2B
                                     for (int nIndex = 0; nIndex <= nSlaveCount; nIndex++)
                                     {
                                         ushort nCurSlaveAddr = (ushort)((pNodeMaster.nID + nIndex) & 0x00FF);
-                                        int nSlaveNodeIndex = (byte)A2B.NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, nCurSlaveAddr);
+                                        int nSlaveNodeIndex = (byte)A2B.NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nCurSlaveAddr);
                                         ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
                                         byte nSlaveCycles = (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
-                                        if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                                        if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                                         {
                                             WriteToA2BSlaveReg(pNodeMaster.oProperties.nMasterI2CAddress, pNodeMaster.NodeName, pNode.NodeName,
                                                 nCurSlaveAddr, Global.REG2_BECTL, 15, nSlaveCycles);
@@ -145,13 +145,13 @@ namespace A2B
         {
             Package pkg = new Package(this, this, null);
             ushort nMasterAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-            string strMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string strSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string strMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string strSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             pkg.RegisterByteLength = 1;
             pkg.values = new byte[1];
 
-            if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 pkg.deviceAddress = nMasterAddr << 1;
 
@@ -214,13 +214,13 @@ namespace A2B
         {
             Package pkg = new Package(this, this, null);
             ushort nMasterAddr = SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this);
-            string strMasterName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            string strSlaveName = getNodeNameFromID(pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            string strMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string strSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             pkg.RegisterByteLength = 1;
             pkg.values = new byte[1];
 
-            if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 pkg.deviceAddress = nMasterAddr << 1;
 

@@ -46,11 +46,11 @@ namespace A2B
 					ushort nADIDeviceID = (ushort)(pNode.nID & 0xFF00);
 
 					// The masterName variable is a string that represents the master name.
-					string masterName = getNodeNameFromID((ushort)pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+					string masterName = getNodeNameFromID((ushort)pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 					// The slaveName variable is a string that represents the slave name.
-					string slaveName = getNodeNameFromID((ushort)pNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+					string slaveName = getNodeNameFromID((ushort)pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 					// The masterIndex variable is an int that represents the master index.
-					int masterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nADIDeviceID);
+					int masterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nADIDeviceID);
 
 					// The a2bnode variable is of the ADI_A2B_NODE type and represents the A2B node.
 					ADI_A2B_NODE a2bnode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[masterIndex];
@@ -541,9 +541,9 @@ namespace A2B
 		private bool ConfigureNode(ref ADI_A2B_NODE pNode)
 		{
 			bool retVal = true;
-			int masterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)(pNode.nID & 0xFF00));
+			int masterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)(pNode.nID & 0xFF00));
 			ADI_A2B_NODE mnode = (ADI_A2B_NODE)A2BGraphNodes[masterIndex];
-			if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE && pNode.bActive == 1)
+			if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && pNode.bActive == 1)
 			{
 				// When command logging is on, the node is always configured directly, because
 				// reading the EEPROM needs live reads.
@@ -577,7 +577,7 @@ namespace A2B
 		private bool ConfigureNodesPostDiscovery(ref ADI_A2B_NODE pNodeLastSlave)
 		{
 			bool retVal = true;
-			int masterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)(pNodeLastSlave.nID & 0xFF00));
+			int masterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)(pNodeLastSlave.nID & 0xFF00));
 			ADI_A2B_NODE mnode = (ADI_A2B_NODE)A2BGraphNodes[masterIndex];
 
 			bool check = false;
@@ -590,9 +590,9 @@ namespace A2B
 
 			for (int j = 0; j < slotsDownstream; ++j)
 			{
-				int slaveIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)slave--);
+				int slaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)slave--);
 				ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[slaveIndex];
-				if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
+				if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
 				{
 					if (pNode.bActive == 1)
 					{
@@ -608,9 +608,9 @@ namespace A2B
 					}
 				}
 			}
-			if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
+			if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
 				check = true;
-			if (eDiscoveryMode != ADI_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
+			if (eDiscoveryMode != RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
 			{
 				// Outside basic discovery only the last slave is configured here, and the master
 				// is not configured.
@@ -624,7 +624,7 @@ namespace A2B
 				}
 			}
 
-			if (eDiscoveryMode == ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
+			if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
 			{
 				// The slot reconfiguration result replaces every earlier retVal, so an earlier
 				// failure is not reported.
@@ -647,7 +647,7 @@ namespace A2B
 			Package pkg = new Package(this, this, null);
 
 			// Get the node name of the master node
-			string mname = getNodeNameFromID(0, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+			string mname = getNodeNameFromID(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 
 			// Set the device address for communication
 			pkg.deviceAddress = (int)nA2BMasterI2CAddress << 1;
@@ -701,7 +701,7 @@ namespace A2B
 					{
 						pNode = (ADI_A2B_NODE)A2BGraphNodes[i];
 
-						if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+						if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 						{
 							ushort delay;
 							// The target properties apply only if they come before the master in
@@ -734,7 +734,7 @@ namespace A2B
 									ushort tempID = (ushort)(mNode.nID + id);
 
 									//Retrieve the start id of the next node (slave or audio target)
-									startid = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraphNodes, tempID);
+									startid = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, tempID);
 
 									ADI_A2B_NODE pSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[startid];
 									tempMasterNode = (ADI_A2B_NODE)A2BGraphNodes[masterid];
@@ -826,7 +826,7 @@ namespace A2B
 				if (A2BGraphNodes[i] is ADI_A2B_NODE)
 				{
 					ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[i];
-					if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						// The full nID is compared against a byte, so only node IDs below 256,
 						// meaning under the first master, can match.
@@ -857,7 +857,7 @@ namespace A2B
 				if (A2BGraphNodes[i] is ADI_A2B_NODE)
 				{
 					ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[i];
-					if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						if (pNode.nID == nNodeID)
 						{

@@ -21,13 +21,13 @@ namespace A2B
             if (nNodeID == -1)
             {
                 /**Call Pre Node Discovery Shell API with node type as Master*/ 
-                AfterNodeDiscoveryBeforePeripheralConfigXML(NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+                AfterNodeDiscoveryBeforePeripheralConfigXML(NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
                 return nRetStatus;
             }
             else
             {
                 /**Call Pre Node Discovery Shell API with node type as slave and provide the nodeID */
-                AfterNodeDiscoveryBeforePeripheralConfigXML(NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (UInt32)nNodeID);
+                AfterNodeDiscoveryBeforePeripheralConfigXML(NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (UInt32)nNodeID);
                 return nRetStatus;
             }
         }
@@ -41,13 +41,13 @@ namespace A2B
             if (nNodeID == -1)
             {
                 /**Call Post Node Discovery Shell API with node type as Master*/ 
-                AfterNodeDiscoveryAfterPeripheralConfigXML(NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+                AfterNodeDiscoveryAfterPeripheralConfigXML(NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
                 return nRetStatus;
             }
             else
             {
                 /**Call Post Node Discovery Shell API with node type as slave and provide the node ID */
-                AfterNodeDiscoveryAfterPeripheralConfigXML(NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (UInt32)nNodeID);
+                AfterNodeDiscoveryAfterPeripheralConfigXML(NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (UInt32)nNodeID);
 
                 return nRetStatus;
             }
@@ -90,7 +90,7 @@ namespace A2B
                 pack.address = kbuf[0];
                 // Register names are looked up with the current mailbox page in the high byte, so
                 // the same offset resolves to a different name once MMRpage is 1.
-                pack.parameterName = NodeProperties.ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((MMRpage << 8) | (int)pack.address);
+                pack.parameterName = NodeProperties.RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((MMRpage << 8) | (int)pack.address);
                 // A write to the mailbox control register switches the page used for every later
                 // name lookup; bit 0 of the first data byte selects page 1, otherwise page 0.
                 if (pack.parameterName.Contains("REG_MMR_MBOX_CTL"))
@@ -125,8 +125,8 @@ namespace A2B
                     bSlave = true;
                 }
 
-                String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                 String nodeName = !bSlave ? masterNodeName : slaveNodeName;
                 if (bLogCommand == true)
                 {
@@ -174,7 +174,7 @@ namespace A2B
                 // This path carries a two-byte register address, big-endian, so bytes 0x12 0x34
                 // give address 0x1234 and the data starts at the third byte.
                 pack.address = (UInt32)(kbuf[0] << 8 | kbuf[1]);
-                pack.parameterName = NodeProperties.ADI_A2B_CPREG_NAME_ADDRESS.CPa2b_getRegName((int)pack.address);
+                pack.parameterName = NodeProperties.RALDAREN_A2B_CPREG_NAME_ADDRESS.CPa2b_getRegName((int)pack.address);
                 for (int i = 2; i < nWrite; i++)
                 {
                     pack.values[i - 2] = kbuf[i];
@@ -223,14 +223,14 @@ namespace A2B
                 pack.address = (UInt32)(((UInt32)(pack.address)) << 8 | (kbuf[i]));
             }
             pack.values = new byte[nRead];
-            pack.parameterName = NodeProperties.ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)pack.address);
+            pack.parameterName = NodeProperties.RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)pack.address);
             // The slave node is looked up from the last tracked node ID before the access type is
             // known; for master accesses it is replaced below while logging.
-            int i_slaveNodeIndex = NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (UInt16)CurrentSlaveNodeID);
+            int i_slaveNodeIndex = NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (UInt16)CurrentSlaveNodeID);
             NodeProperties.ADI_A2B_NODE SlaveNode = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i_slaveNodeIndex];
 
-            String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
 
             if ((addr & 1) != 0) // inverse operation for SPI
@@ -250,7 +250,7 @@ namespace A2B
             {
                 if ((addr & 1) == 0)
                 {
-                    int i_masterNodeIndex = NodeProperties.GraphUtility.adi_a2b_getMasterNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, 0);
+                    int i_masterNodeIndex = NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, 0);
                     SlaveNode = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i_masterNodeIndex];
                 }
 
@@ -529,7 +529,7 @@ namespace A2B
             // The name lookup uses regAddr with the mailbox page, not pack.address; for a command
             // byte that matches no case, regAddr and bSlave keep their values from the previous
             // call.
-            pack.parameterName = NodeProperties.ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((MMRpage << 8) | regAddr);
+            pack.parameterName = NodeProperties.RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((MMRpage << 8) | regAddr);
             if (pack.parameterName.Contains("REG_MMR_MBOX_CTL"))
             {
                 // Here the mailbox page bit is read from the third buffer byte, which is the
@@ -548,18 +548,18 @@ namespace A2B
                 pack.values[i - RegisterLength - CommandWidth] = kbuf[i];
             }
             pack.mode = (PackageMode.UseDeviceIndex);
-            String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             String nodeName = !bSlave ? masterNodeName : slaveNodeName;
 
             if (bSlave == true)
             {
-                int i_slaveNodeIndex = NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)CurrentSlaveNodeID);
+                int i_slaveNodeIndex = NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)CurrentSlaveNodeID);
                 NodeProperties.ADI_A2B_NODE SlaveNode = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i_slaveNodeIndex];
             }
             else
             {
-                int i_masterNodeIndex = NodeProperties.GraphUtility.adi_a2b_getMasterNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, 0);
+                int i_masterNodeIndex = NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, 0);
                 NodeProperties.ADI_A2B_NODE MasterNode = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i_masterNodeIndex];
             }
 
@@ -666,7 +666,7 @@ namespace A2B
             // stale regAddr.
             if (a2bOperation != "DIRECT_ACCESS_WRITE")
             {
-                pack.parameterName = NodeProperties.ADI_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)regAddr);
+                pack.parameterName = NodeProperties.RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)regAddr);
             }
             else
             {
@@ -675,19 +675,19 @@ namespace A2B
             NodeProperties.ADI_A2B_NODE SelectedNode;
             if (bSlave == true)
             {
-                int i_slaveNodeIndex = NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)CurrentSlaveNodeID);
+                int i_slaveNodeIndex = NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)CurrentSlaveNodeID);
                 SelectedNode = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i_slaveNodeIndex];
             }
             else
             {
 
-                int i_masterNodeIndex = NodeProperties.GraphUtility.adi_a2b_getMasterNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, 0);
+                int i_masterNodeIndex = NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, 0);
                 SelectedNode = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i_masterNodeIndex];
             }
 
 
-            String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             String nodeName = !bSlave ? masterNodeName : slaveNodeName;
             if (bLogCommand == true)
             {

@@ -137,19 +137,19 @@ namespace A2B
             uint spiaddr = addr;
             string spiRegName;
             int nodeIdx;
-            A2B.NodeProperties.RALDAREN_A2B_NODE node;
+            A2B.NodeProperties.ADI_A2B_NODE node;
             // bSlave and CurrentSlaveNodeID decide which graph node and display name the write is
             // logged against.
             if (bSlave)
             {
-                nodeIdx = A2B.NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2B.NodeProperties.RALDAREN_A2B_SharedObjects.A2BGraph, (UInt16)CurrentSlaveNodeID);
-                node = (A2B.NodeProperties.RALDAREN_A2B_NODE)A2B.NodeProperties.RALDAREN_A2B_SharedObjects.A2BGraph[nodeIdx];
+                nodeIdx = A2B.NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (UInt16)CurrentSlaveNodeID);
+                node = (A2B.NodeProperties.ADI_A2B_NODE)A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph[nodeIdx];
                 DeviceName = SlaveNodeName;
             }
             else
             {
-                nodeIdx = A2B.NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndex(A2B.NodeProperties.RALDAREN_A2B_SharedObjects.A2BGraph, nodeIndex);
-                node = (A2B.NodeProperties.RALDAREN_A2B_NODE)A2B.NodeProperties.RALDAREN_A2B_SharedObjects.A2BGraph[nodeIdx];
+                nodeIdx = A2B.NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndex(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, nodeIndex);
+                node = (A2B.NodeProperties.ADI_A2B_NODE)A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph[nodeIdx];
                 DeviceName = MasterNodeName;
             }
 
@@ -223,7 +223,7 @@ namespace A2B
                 Package package = new Package(this, this, null);
                 string Name = "";
                 int nodeIndex = A2B.NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, 0);
-                A2B.NodeProperties.RALDAREN_A2B_NODE node = (A2B.NodeProperties.RALDAREN_A2B_NODE)A2BGraphNodes[nodeIndex];
+                A2B.NodeProperties.ADI_A2B_NODE node = (A2B.NodeProperties.ADI_A2B_NODE)A2BGraphNodes[nodeIndex];
 
                 if (nodeAdr == -1)
                 {
@@ -292,7 +292,7 @@ namespace A2B
             uint mask = 0x77;
             UInt32 chkbit  = 0x33;//checking for discovery enable in control for mater and slave.
             int nIndex =1;
-            A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES       t_tprop = null;
+            A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES       t_tprop = null;
             // Populate BDD and stack framework
             if (bOneTimeInitFlag && nBusErrorCode != 512)
             {
@@ -330,9 +330,9 @@ namespace A2B
                 {
                     // Uses the first target-properties entry only. If the list holds none, t_tprop
                     // stays null and the dereferences below throw outside the try block.
-                    if (A2BNodes[ssi] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                    if (A2BNodes[ssi] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                     {
-                        t_tprop = (A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)A2BNodes[ssi];
+                        t_tprop = (A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)A2BNodes[ssi];
                         tLineFaultDbParams = t_tprop.oLineFaultDbSettings;
                         eDiscoveryMode = t_tprop.eDsvryMode;
                         AudioHostInit(ref t_tprop);
@@ -421,7 +421,7 @@ namespace A2B
 
                 try
                 {
-                    bdd_Graph = new A2B.NodeProperties.bdd_Network();
+                    bdd_Graph = new A2B.NodeProperties.bdd_t_Network();
                     byte[] tmpBuf = new byte[9350];
                     GraphUtility.PopulateBDD(ref bdd_Graph, A2BNodes, a2bInterface, useAllReg);
                     if(CPRegGraph!=null)
@@ -448,7 +448,7 @@ namespace A2B
             {
                 try
                 {
-                    A2B.NodeProperties.bdd_Network pre_bdd_Graph = new A2B.NodeProperties.bdd_Network();
+                    A2B.NodeProperties.bdd_t_Network pre_bdd_Graph = new A2B.NodeProperties.bdd_t_Network();
                     byte[] tmpBuf2 = new byte[9350];
                     GraphUtility.PopulateBDD(ref pre_bdd_Graph, A2BNodes, a2bInterface, (Byte)0);
                     if(CPRegGraph!=null)
@@ -494,22 +494,22 @@ namespace A2B
         {
             // Get various preferences from host
 
-            A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES t_tprop = null;
+            A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES t_tprop = null;
             for (int ssi = 0; ssi < A2BNodes.Count; ssi += 1)
             {
-                if (A2BNodes[ssi] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                if (A2BNodes[ssi] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                 {
-                    t_tprop = (A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)A2BNodes[ssi]; ;
+                    t_tprop = (A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)A2BNodes[ssi]; ;
                     PostDiscoveryHostConfig(ref t_tprop);
                     break;
                 }
             }
-            A2B.NodeProperties.RALDAREN_A2B_NODE t_Node = null;
+            A2B.NodeProperties.ADI_A2B_NODE t_Node = null;
             for (int ssi = 0; ssi < A2BNodes.Count; ssi += 1)
             {
-                if (A2BNodes[ssi] is A2B.NodeProperties.RALDAREN_A2B_NODE)
+                if (A2BNodes[ssi] is A2B.NodeProperties.ADI_A2B_NODE)
                 {
-                    t_Node = (A2B.NodeProperties.RALDAREN_A2B_NODE)A2BNodes[ssi]; ;
+                    t_Node = (A2B.NodeProperties.ADI_A2B_NODE)A2BNodes[ssi]; ;
 
                     // Stops at the main node. If there is none, t_Node is left as the last node
                     // found, or null.
@@ -586,7 +586,7 @@ namespace A2B
         /// programming during discovery. The file list is split on ',' or ';'. The second entry is
         /// used when configuration is not after bus setup, and the first entry otherwise.
         /// </summary>
-        private void PostDiscoveryHostConfig(ref A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES tprop)
+        private void PostDiscoveryHostConfig(ref A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES tprop)
 		{
             if (bExcludePeri)
                 return;
@@ -622,7 +622,7 @@ namespace A2B
         /// low bytes of the configured values, unless authentication is disabled for the node.
         /// Returns false on the first mismatch, checking vendor, then product, then version.
         /// </summary>
-        private bool CheckMasterNodeAuthentication(ref A2B.NodeProperties.RALDAREN_A2B_NODE pNode, ref string sInfo)
+        private bool CheckMasterNodeAuthentication(ref A2B.NodeProperties.ADI_A2B_NODE pNode, ref string sInfo)
         {
             byte vendor = 0;
             byte product = 0;
@@ -756,7 +756,7 @@ namespace A2B
                 {
                     stackTick.Enabled = false;
                     stackTick.Stop();
-                    a2b_StopAppTick(ref A2B.NodeProperties.RALDAREN_A2B_SharedObjects.A2BGraph);
+                    a2b_StopAppTick(ref A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph);
                     stackTick.Dispose();
                     return;
 
@@ -780,9 +780,9 @@ namespace A2B
                 {
                     for (int ssi = 0; ssi < A2BNodes.Count; ssi += 1)
                     {
-                        if (A2BNodes[ssi] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                        if (A2BNodes[ssi] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                         {
-                            ((A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)A2BNodes[ssi]).bFrstTimeDisc = false;
+                            ((A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)A2BNodes[ssi]).bFrstTimeDisc = false;
                             break;
                         }
                     }

@@ -74,7 +74,7 @@ namespace A2B
               if (mode == 1)
               {
                 ushort nMasterId = 0;
-                RALDAREN_A2B_NODE MasterNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getMasterNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, nMasterId)];
+                ADI_A2B_NODE MasterNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nMasterId)];
                 byte nSlavesDiscovered = (byte)MasterNode.nNumSlaveNodesContdToMaster;
 
                 // The status byte packs three fields: bits 0-3 are the repeat node count, bit 7 is
@@ -207,9 +207,9 @@ namespace A2B
 
       foreach (object A2BNode in A2BNodes)
       {
-        if (A2BNode is RALDAREN_A2B_NODE)
+        if (A2BNode is ADI_A2B_NODE)
         {
-          RALDAREN_A2B_NODE node = (RALDAREN_A2B_NODE)A2BNode;
+          ADI_A2B_NODE node = (ADI_A2B_NODE)A2BNode;
           // Only entries of the node type are tested. Other objects in the list are skipped.
           if ((node.oProperties.nCTLRegister.nREG_A2B_SWCTL & (1 << 7)) >> 7 == 1)
           {
@@ -235,9 +235,9 @@ namespace A2B
       // The list can hold mixed types, and only target properties entries are updated.
       foreach (object A2BNode in A2BNodes)
       {
-        if (A2BNode is RALDAREN_A2B_TARGET_PROPERTIES)
+        if (A2BNode is ADI_A2B_TARGET_PROPERTIES)
         {
-          RALDAREN_A2B_TARGET_PROPERTIES tNode = (RALDAREN_A2B_TARGET_PROPERTIES)(A2BNode);
+          ADI_A2B_TARGET_PROPERTIES tNode = (ADI_A2B_TARGET_PROPERTIES)(A2BNode);
           tNode.oLineFaultDbSettings.bEnableLineFaultDiag = flag;
         }
       }
@@ -251,7 +251,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BMasterICRegisterWrite(int masterAddress, int writeAddress, int writeNumberBytes, byte[] dataToWrite)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
 
       // Every scripting call first checks that the master supports the API. If it does not, an
       // error box is shown and E_FAIL is returned.
@@ -272,7 +272,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BMasterICRegisterRead(int masterAddress, int readAddress, int readNumberBytes, ref byte[] bytesRead)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
 
       if (APISupportCheck(master))
       {
@@ -291,7 +291,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BMasterICRegisterWrite(int masterAddress, int writeAddress, int writeNumberBytes, long dataToWrite)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
 
       if (APISupportCheck(master))
       {
@@ -310,7 +310,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BMasterICRegisterRead(int masterAddress, int readAddress, int readNumberBytes, out long dataRead)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
 
       if (APISupportCheck(master))
       {
@@ -332,7 +332,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BSlaveICRegisterWrite(int masterAddress, int busAddress, int nodeID, int writeAddress, int writeNumberBytes, byte[] dataToWrite)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -359,7 +359,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BSlaveICRegisterRead(int masterAddress, int busAddress, int nodeID, int readAddress, int readNumberBytes, ref byte[] bytesRead)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -383,7 +383,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BSlaveICRegisterWrite(int masterAddress, int busAddress, int nodeID, int writeAddress, int writeNumberBytes, long dataToWrite)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -409,7 +409,7 @@ namespace A2B
     {
       // dataRead is assigned first so the out value is set on every return path.
       dataRead = 0;
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -437,7 +437,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BSlavePeriICRegisterWrite(int masterAddress, int busAddress, int nodeID, int chipAddress, int writeAddress, int addrWidth, int writeNumberBytes, byte[] dataToWrite)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -482,7 +482,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BSlavePeriICRegisterWrite(int masterAddress, int busAddress, int nodeID, int chipAddress, int writeAddress, int addrWidth, int writeNumberBytes, long dataToWrite)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -518,7 +518,7 @@ namespace A2B
     /// <returns>Returns HResult.S_OK if write successful, else HResult.E_FAIL</returns>
     public HResult A2BSlavePeriICRegisterRead(int masterAddress, int busAddress, int nodeID, int chipAddress, int readAddress, int addrWidth, int readNumberBytes, ref byte[] bytesRead)
     {
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -555,7 +555,7 @@ namespace A2B
     public HResult A2BSlavePeriICRegisterRead(int masterAddress, int busAddress, int nodeID, int chipAddress, int readAddress, int addrWidth, int readNumberBytes, out long dataRead)
     {
       dataRead = 0;
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
 
       if (APISupportCheck(master))
       {
@@ -589,7 +589,7 @@ namespace A2B
     {
       if (nodeID == -1)
       {
-        RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)0);
+        ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)0);
         // The stored I2C address is shifted left by one to form the bus address byte. For example,
         // 0x68 becomes 0xD0.
         uint masterAddress = (uint)master.oProperties.nMasterI2CAddress << 1;
@@ -602,7 +602,7 @@ namespace A2B
       }
       else
       {
-        RALDAREN_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
+        ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
         bool isFlipped = false;
         // For a slave node, the chip address comes from slaveWritePrep.
         uint chipAddress = slaveWritePrep(node, ref isFlipped);
@@ -631,7 +631,7 @@ namespace A2B
       {
         if (nodeID == -1)
         {
-          RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)0);
+          ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)0);
           uint masterAddress = (uint)master.oProperties.nMasterI2CAddress << 1;
           if (A2BRead(master, masterAddress, (uint)(regAddr), ref val))
           {
@@ -647,7 +647,7 @@ namespace A2B
         }
         else
         {
-          RALDAREN_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
+          ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
           bool isFlipped = false;
           uint chipAddress = slaveWritePrep(node, ref isFlipped);
           if (A2BRead(node, chipAddress, (uint)(regAddr), ref val))
@@ -680,7 +680,7 @@ namespace A2B
       discStatus = false;
       numDiscSlaves = 0;
       int discSlaves;
-      RALDAREN_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+      ADI_A2B_NODE master = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
 
       if (APISupportCheck(master))
       {

@@ -20,7 +20,7 @@ namespace A2B
             byte[] Data = null;
             // The lookup asks for the master type using the slave's node ID. It only serves the
             // support check, and the read itself goes through the bus address and node ID.
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, (ushort)nodeID);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
             if (this.APISupportCheck(aDI_A2B_NODE))
             {
                 // Bit 5 of register 0x29 is the active flag. For example 0x20 or 0x3F reads as
@@ -46,7 +46,7 @@ namespace A2B
         {
             byte data = 0x01;
             bool useHardwareAddress = false;
-            var slaveNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (ushort)nodeID);
+            var slaveNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
             // slaveWritePrep picks the I2C address used to reach this node and may set
             // useHardwareAddress by reference.
             var i2cAddress = this.slaveWritePrep(slaveNode, ref useHardwareAddress);
@@ -74,7 +74,7 @@ namespace A2B
             faultNodeType = -1;
             faultNodePosition = -1;
             Int64 val = 0L;
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 int branchIndex = GraphUtility.getBranchIndexByMstrI2CAddr(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
@@ -162,7 +162,7 @@ namespace A2B
             var Data = new byte[2];
             Int64 val = 0L;
 
-            var masterNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            var masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             var masterAddress = masterNode.oProperties.nMasterI2CAddress;
             var branchIndex = GraphUtility.getBranchIndexByMstrI2CAddr(ADI_A2B_SharedObjects.A2BGraph, (int)masterAddress);
             // Unlike the HResult overload, this one runs no support check. The register path reads
@@ -226,7 +226,7 @@ namespace A2B
             int faultCode = 0;
             int faultNodeType = 0;
             int faultNodePosition = 0;
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 // Comparing with 0 relies on S_OK being zero. Any failure from the code read is
@@ -383,7 +383,7 @@ namespace A2B
             faultCode = 0;
             faultNodeType = 0;
             faultNodePosition = 0;
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 if (A2BGetNetworkLineFaultCode(masterAddress, out faultCode, out faultNodeType, out faultNodePosition) == 0)
@@ -406,7 +406,7 @@ namespace A2B
 
         public HResult A2BStartBERTest(int masterAddress, int BERMode)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 try
@@ -435,7 +435,7 @@ namespace A2B
             {
                 // The master address comes from the graph's master node instead of from a
                 // parameter. Any failure, including a missing node, returns false.
-                var masterAddressByte = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0).oProperties.nMasterI2CAddress;
+                var masterAddressByte = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0).oProperties.nMasterI2CAddress;
                 var masterAddress = (int)masterAddressByte;
                 return this.BertTestStart(masterAddress, BERMode);
             }
@@ -447,7 +447,7 @@ namespace A2B
 
         public HResult A2BStopBERTest(int masterAddress, int BERMode)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 try
@@ -472,7 +472,7 @@ namespace A2B
         {
             try
             {
-                var masterAddressByte = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0).oProperties.nMasterI2CAddress;
+                var masterAddressByte = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0).oProperties.nMasterI2CAddress;
                 var masterAddress = (int)masterAddressByte;
                 // This calls the stop overload that takes no mode, unlike the HResult overload
                 // that passes BERMode.
@@ -486,7 +486,7 @@ namespace A2B
 
         public HResult A2BStopBERTest(int masterAddress)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 try
@@ -509,7 +509,7 @@ namespace A2B
 
         public HResult A2BGetBERCount(int masterAddress, int BERMode, out uint[] BERCount, out int nNodeCount)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 // This always returns S_OK. GetBitErrorCount sets both the node count and the
@@ -525,7 +525,7 @@ namespace A2B
 
         public Tuple<uint[], int> A2BGetBERCount243x(int BERMode)
         {
-            var masterAddressByte = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0).oProperties.nMasterI2CAddress;
+            var masterAddressByte = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0).oProperties.nMasterI2CAddress;
             var masterAddress = (int)masterAddressByte;
             try
             {
@@ -543,7 +543,7 @@ namespace A2B
 
         public HResult A2BGetBERCount(int masterAddress, out int[] BERCount)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 this.GetBitErrorCount(masterAddress, out BERCount);
@@ -556,7 +556,7 @@ namespace A2B
 
         public HResult A2BResetNetwork(int masterAddress)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 // Writing 4 to register 0x12 on the master resets the whole network. The value
@@ -574,7 +574,7 @@ namespace A2B
 
         public bool A2BResetNetwork243x()
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             // The stored 7-bit I2C address is shifted left by one into the 8-bit address form that
             // A2BWrite takes. For example 0x68 becomes 0xD0.
             uint i2cAddress = (uint)aDI_A2B_NODE.oProperties.nMasterI2CAddress << 1;
@@ -595,7 +595,7 @@ namespace A2B
 
         public HResult A2BResetSlaveNode(int masterAddress, int busAddress, int nodeID)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, (ushort)nodeID);
+            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
             if (APISupportCheck(aDI_A2B_NODE))
             {
                 // Register 1 is loaded with the node ID before the reset is written to the bus
@@ -631,7 +631,7 @@ namespace A2B
             var useHardwareAddress = false;
             // Masking with 0xFF00 keeps only the high byte of the node ID, so node IDs 0 to 255
             // all look up the same master entry.
-            ADI_A2B_NODE masterNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, (ushort)(nodeID & 0xFF00));
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)(nodeID & 0xFF00));
             uint masterI2C = (uint)masterNode.oProperties.nMasterI2CAddress << 1;
 
             try
@@ -642,7 +642,7 @@ namespace A2B
                 bool flag = this.A2BWrite(masterNode, masterI2C, 1, (Byte)nodeID);
                 if (flag)
                 {
-                    ADI_A2B_NODE slaveNode = GraphUtility.adi_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (ushort)nodeID);
+                    ADI_A2B_NODE slaveNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
                     uint slaveI2C = this.slaveWritePrep(slaveNode, ref useHardwareAddress);
                     // As in the older overload, the result of the slave reset write is ignored and
                     // only the register 1 and register 9 writes decide the outcome.

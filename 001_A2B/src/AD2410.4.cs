@@ -44,7 +44,7 @@ namespace A2B
 
 
 
-                    if (a2b_node_item.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (a2b_node_item.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         nMaster += 1;
                     }
@@ -94,7 +94,7 @@ namespace A2B
         /// </summary>
         private void ReadDiscoveryStatus(ArrayList A2BNetwrk, bool DisplayLineFaultMsg)
         {
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 SigmaMessageBox.Show("Target processor not selected!", "A2B Discovery", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -103,7 +103,7 @@ namespace A2B
 
             ADI_A2B_NODE a2b_node_item;
 
-            if (eReqActMethod == ADI_A2B_REQ_PROCESS_METHOD.ADI_A2B_REQ_FETCH)
+            if (eReqActMethod == RALDAREN_A2B_REQ_PROCESS_METHOD.ADI_A2B_REQ_FETCH)
             {
 
 
@@ -132,7 +132,7 @@ namespace A2B
 
                         // Other processors need time to settle before the request. PC_UNIFIED
                         // skips both this wait and the status wait after the write.
-                        if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                        if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                         {
 
                             System.Threading.Thread.Sleep(200);
@@ -140,7 +140,7 @@ namespace A2B
 
                         if (usb.Write(pu32Data) == true)
                         {
-                            if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                            if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                             {
 
                                 DealyBeforeStausRead();
@@ -210,7 +210,7 @@ namespace A2B
                                             int nMsterNodeIndex = 0;
                                             if (nMaster_Or_Slave == 0)//master
                                             {
-                                                nMsterNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(A2BNetwrk, nNodeID);
+                                                nMsterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BNetwrk, nNodeID);
                                                 // If the lookup resolves to the target-properties
                                                 // entry, the reported ID has no matching node in the
                                                 // design. The scan is abandoned, and the line-fault
@@ -251,7 +251,7 @@ namespace A2B
                                                     // target's own connections. On PC_UNIFIED, or for a
                                                     // master fed by another node, the words are skipped
                                                     // to keep the read position.
-                                                    if ((a2b_node_item.nA2BSrcNodeID == 255) && (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED))
+                                                    if ((a2b_node_item.nA2BSrcNodeID == 255) && (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED))
                                                     {
 
                                                         oTargetPro.nConnectedTo[nCount].bActive = (ushort)u32SysData32bit[u32DataIndex++];
@@ -282,7 +282,7 @@ namespace A2B
                                                 // Slaves are looked up by ID through a separate
                                                 // helper from masters, and the same
                                                 // abandon-on-target-entry rule applies.
-                                                a2bNodeIndex = GraphUtility.adi_a2b_getSlaveNodeIndex(A2BNetwrk, nNodeID);
+                                                a2bNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BNetwrk, nNodeID);
 
                                                 if (A2BNetwrk[a2bNodeIndex] is ADI_A2B_TARGET_PROPERTIES)
                                                 {
@@ -315,7 +315,7 @@ namespace A2B
                                                 CheckAuthenticationStatus(ref a2b_node_item);
                                                 for (int nCount = 0; nCount < 16; nCount++)
                                                 {
-                                                    if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                                                    if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                                                     {
                                                         // Only a slave whose active flag is exactly 1 takes
                                                         // its link states from the reply. Any other value
@@ -391,9 +391,9 @@ namespace A2B
                                             oLineFaultRes[fault_node_index].bConcealedFault = (byte)bConcealedFault;
                                             oLineFaultRes[fault_node_index].bDiagnosticMode = (byte)bDiagmode;
                                             oLineFaultRes[fault_node_index].bNodeID = (byte)bNodeID;
-                                            oLineFaultRes[fault_node_index].eNodeType = (bThisNode == 0) ? ADI_A2B_NODE_TYPE.ADI_A2B_MASTER : ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE;
+                                            oLineFaultRes[fault_node_index].eNodeType = (bThisNode == 0) ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
 
-                                            ADI_A2B_NODE_TYPE LastFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+                                            RALDAREN_A2B_NODE_TYPE LastFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
                                             string errorMessage = "";
                                             // CripeFaultArray accumulates critical faults but is
                                             // not consulted afterwards. FaultArray ORs the raw
@@ -409,12 +409,12 @@ namespace A2B
                                                 // carries the master index and the low byte carries
                                                 // the node number. For example, 0x0203 gives master
                                                 // part 2 and node 3.
-                                                int node_index = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)bNodeID);
+                                                int node_index = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)bNodeID);
 
 
                                                 ushort masterNode = ((ADI_A2B_NODE)A2BGraphNodes[node_index]).nA2BSrcNodeID;
 
-                                                string faultnodename = getNodeNameFromID((ushort)(bNodeID & 0xFF), ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                                                string faultnodename = getNodeNameFromID((ushort)(bNodeID & 0xFF), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                                                 // A high byte of 0 means the fault lies on the first
                                                 // master's chain, so no "Master n/" prefix is added
                                                 // to the path text.
@@ -429,15 +429,15 @@ namespace A2B
                                                 }
 
 
-                                                LastFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+                                                LastFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
                                             }
                                             else
                                             {
-                                                int node_index = GraphUtility.adi_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)bNodeID);
+                                                int node_index = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BGraphNodes, (ushort)bNodeID);
 
                                                 ushort masterNode = ((ADI_A2B_NODE)A2BGraphNodes[node_index]).nA2BSrcNodeID;
 
-                                                string faultnodename = getNodeNameFromID((ushort)(bNodeID & 0xFF), ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                                                string faultnodename = getNodeNameFromID((ushort)(bNodeID & 0xFF), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                                                 if (((bNodeID & 0xFF00) >> 8) == 0)
                                                 {
                                                     errorMessage += "Target -> Slave " + (bNodeID & 0xFF) + "/" + faultnodename + "'s";
@@ -449,7 +449,7 @@ namespace A2B
                                                 }
 
 
-                                                LastFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE;
+                                                LastFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
                                             }
 
 
@@ -538,7 +538,7 @@ namespace A2B
                 uint bCriticalFault1 = 0, bFault1 = 0, nFaultCode1 = 0;
                 uint bConcealedFault1 = 0, bDiagmode1 = 0, bNodeID1 = 0;
 
-                ADI_A2B_NODE_TYPE bThisNode1;
+                RALDAREN_A2B_NODE_TYPE bThisNode1;
                 uint CripeFaultArray = 0, FaultArray = 0;
 
                 for (int fault_node_index = 0; fault_node_index < 4; fault_node_index++)
@@ -556,11 +556,11 @@ namespace A2B
                     FaultArray |= bFault1;
 
 
-                    ADI_A2B_NODE_TYPE LastFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+                    RALDAREN_A2B_NODE_TYPE LastFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
                     string errorMessage = "";
-                    if (bThisNode1 == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (bThisNode1 == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
-                        int node_index = GraphUtility.adi_a2b_getMasterNodeIndex(A2BNetwrk, (ushort)bNodeID1);
+                        int node_index = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BNetwrk, (ushort)bNodeID1);
 
 
                         ushort masterNode;
@@ -576,7 +576,7 @@ namespace A2B
                         {
                             masterNode = 0;
                         }
-                        string faultnodename = getNodeNameFromID((ushort)(bNodeID1 & 0xFF), ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
+                        string faultnodename = getNodeNameFromID((ushort)(bNodeID1 & 0xFF), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                         if (((bNodeID1 & 0xFF00) >> 8) == 0)
                         {
                             errorMessage += "Target -> " + faultnodename + "'s";
@@ -588,17 +588,17 @@ namespace A2B
                         }
 
 
-                        LastFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+                        LastFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
                     }
                     else
                     {
                         // The slave branch has no such guard, so a stored slave record whose owner
                         // is missing will throw here.
-                        int node_index = GraphUtility.adi_a2b_getMasterNodeIndex(A2BNetwrk, (ushort)bNodeID1);
+                        int node_index = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BNetwrk, (ushort)bNodeID1);
 
                         ushort masterNode = ((ADI_A2B_NODE)A2BNetwrk[node_index]).nA2BSrcNodeID;
 
-                        string faultnodename = getNodeNameFromID((ushort)(bNodeID1 & 0xFF), ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                        string faultnodename = getNodeNameFromID((ushort)(bNodeID1 & 0xFF), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                         if (((bNodeID1 & 0xFF00) >> 8) == 0)
                         {
                             errorMessage += "Target -> Slave " + (bNodeID1 & 0xFF) + "/" + faultnodename + "'s";
@@ -612,7 +612,7 @@ namespace A2B
 
 
 
-                        LastFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE;
+                        LastFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
                     }
 
 

@@ -22,17 +22,17 @@ namespace A2B
         /// nA2BSrcNodeID. An entry that matches on only one or two of them is left alone. Entries
         /// that are not RALDAREN_A2B_NODE are skipped. nNodeId is not read.
         /// </summary>
-        private void SearchAndReplaceObject(uint nNodeId, ArrayList NodeArray, RALDAREN_A2B_NODE nNode)
+        private void SearchAndReplaceObject(uint nNodeId, ArrayList NodeArray, ADI_A2B_NODE nNode)
         {
             int i;
-            RALDAREN_A2B_NODE tNode;
+            ADI_A2B_NODE tNode;
             // The scan does not stop at the first match, so every matching entry is replaced, each
             // at its own index.
             for (i = 0; i < NodeArray.Count; i++)
             {
-                if (NodeArray[i] is RALDAREN_A2B_NODE)
+                if (NodeArray[i] is ADI_A2B_NODE)
                 {
-                    tNode = (RALDAREN_A2B_NODE)NodeArray[i];
+                    tNode = (ADI_A2B_NODE)NodeArray[i];
 
                     if (tNode.eType == nNode.eType)
                     {
@@ -59,14 +59,14 @@ namespace A2B
         public void SetActiveSlaveNodeIds(ArrayList NodeArr, ArrayList NodeIdArr)
         {
             int i,j;
-            RALDAREN_A2B_NODE tNode;
+            ADI_A2B_NODE tNode;
             for (i = 0; i < NodeIdArr.Count; i++)
             {
                 for (j = 0; j < NodeArr.Count; j++)
                 {
-                    if (NodeArr[j] is RALDAREN_A2B_NODE)
+                    if (NodeArr[j] is ADI_A2B_NODE)
                     {
-                        tNode = (RALDAREN_A2B_NODE)NodeArr[j];
+                        tNode = (ADI_A2B_NODE)NodeArr[j];
                         // Each element of NodeIdArr must be a boxed ushort. The unboxing cast
                         // throws InvalidCastException for any other boxed type, including int.
                         if (tNode.nID == (ushort)NodeIdArr[i])
@@ -86,12 +86,12 @@ namespace A2B
         public void GetActiveSlaveNodeIds(ArrayList NodeArr, ArrayList NodeIdArr)
         {
             int i;
-            RALDAREN_A2B_NODE tNode;
+            ADI_A2B_NODE tNode;
             for (i = 0; i < NodeArr.Count; i++)
             {
-                if (NodeArr[i] is RALDAREN_A2B_NODE)
+                if (NodeArr[i] is ADI_A2B_NODE)
                 {
-                    tNode = (RALDAREN_A2B_NODE)NodeArr[i];
+                    tNode = (ADI_A2B_NODE)NodeArr[i];
                     if (tNode.bActive == 0)
                     {
                         NodeIdArr.Add(tNode.nID);
@@ -105,7 +105,7 @@ namespace A2B
         /// refreshes that cell's control from the cell's own node, not from RefA2BNode. Does
         /// nothing while algorithmarrayCopy is null.
         /// </summary>
-        public static void UpdateA2BNodeCtrlPartNum(RALDAREN_A2B_NODE RefA2BNode)
+        public static void UpdateA2BNodeCtrlPartNum(ADI_A2B_NODE RefA2BNode)
         {
             int i;
             if (algorithmarrayCopy != null)
@@ -119,14 +119,14 @@ namespace A2B
                     UserControl c = (UserControl)t.algcontrols[0];
                     // The control type decides the cell type. A slave control is expected to sit
                     // on an a2b_slave_cell, and a master control on an a2b_master_cell.
-                    if ((c is A2B.raldaren_a2b_slave_Base_ctrl))
+                    if ((c is A2B.adi_a2b_slave_Base_ctrl))
                     {
                         a2b_slave_cell tmpCell = (a2b_slave_cell)t.Cell;
                         // Both nID and eType must match, because a slave and a master can share
                         // the same nID.
                         if ((RefA2BNode.nID == tmpCell.nNode.nID) && (RefA2BNode.eType == tmpCell.nNode.eType))
                         {
-                            var Ctrl = (A2B.raldaren_a2b_slave_Base_ctrl)tmpCell.controlarr[0];
+                            var Ctrl = (A2B.adi_a2b_slave_Base_ctrl)tmpCell.controlarr[0];
                             // The selected index is set from the part number before the pin labels
                             // are rebuilt, so both reflect the same ePartNum.
                             Ctrl.UpdateSelectedIndexfromPartNum(tmpCell.nNode.ePartNum);
@@ -137,12 +137,12 @@ namespace A2B
                             break;
                         }
                     }
-                    else if ((c is A2B.raldaren_a2b_master_Base_ctrl))
+                    else if ((c is A2B.adi_a2b_master_Base_ctrl))
                     {
                         a2b_master_cell tmpCell = (a2b_master_cell)t.Cell;
                         if ((RefA2BNode.nID == tmpCell.nNode.nID) && (RefA2BNode.eType == tmpCell.nNode.eType))
                         {
-                            var Ctrl = (A2B.raldaren_a2b_master_Base_ctrl)tmpCell.controlarr[0];
+                            var Ctrl = (A2B.adi_a2b_master_Base_ctrl)tmpCell.controlarr[0];
                             Ctrl.UpdateSelectedIndexfromPartNum(tmpCell.nNode.ePartNum);
                             Ctrl.PinLabelUpdateFromPartNum(ref tmpCell.nNode);
                             // Only master cells also refresh their I2S pin check boxes.
@@ -162,7 +162,7 @@ namespace A2B
         /// depends on the algorithm type. The src2 algorithm uses a master cell. All other
         /// algorithm types use a slave cell. Does nothing while algorithmarrayCopy is null.
         /// </summary>
-        public static void UpdateImportedDataToPeripherals(RALDAREN_A2B_NODE RefA2BNode)
+        public static void UpdateImportedDataToPeripherals(ADI_A2B_NODE RefA2BNode)
         {
             int  i, j;
             if (algorithmarrayCopy != null)
@@ -208,7 +208,7 @@ namespace A2B
                                         break;
                                     if (RefA2BNode.nID == sCell.nNode.nID)
                                     {
-                                        raldaren_a2b_slave_Base_ctrl tt = (raldaren_a2b_slave_Base_ctrl)sCell.controlarr[0];
+                                        adi_a2b_slave_Base_ctrl tt = (adi_a2b_slave_Base_ctrl)sCell.controlarr[0];
                                         // Pin labels are rebuilt from RefA2BNode itself, not from
                                         // the cell's stored node.
                                         tt.PinLabelUpdateFromPartNum(ref RefA2BNode);
@@ -289,7 +289,7 @@ namespace A2B
 
                                     if (RefA2BNode.nID == sCell.nNode.nID)
                                     {
-                                        raldaren_a2b_slave_Base_ctrl tt = (raldaren_a2b_slave_Base_ctrl)sCell.controlarr[0];
+                                        adi_a2b_slave_Base_ctrl tt = (adi_a2b_slave_Base_ctrl)sCell.controlarr[0];
                                         tt.PinLabelUpdateFromPartNum(ref RefA2BNode);
 
                                         for (int h = 0; h < sCell.nNode.nConnectedToCount; h++)
@@ -351,7 +351,7 @@ namespace A2B
 
                                     if (RefA2BNode.nID == inCell.nNode.nID)
                                     {
-                                        raldaren_a2b_master_Base_ctrl tt = (raldaren_a2b_master_Base_ctrl)inCell.controlarr[0];
+                                        adi_a2b_master_Base_ctrl tt = (adi_a2b_master_Base_ctrl)inCell.controlarr[0];
                                         // The master control's pin labels are rebuilt from
                                         // RefA2BNode.
                                         tt.PinLabelUpdateFromPartNum(ref RefA2BNode);
@@ -415,7 +415,7 @@ namespace A2B
                                             {
                                                 a2b_pd_snk_cell tempADDev = new a2b_pd_snk_cell();
                                                 tempADDev.nConnectedTo = RefA2BNode.nConnectedTo[h];
-                                                var s = (raldaren_a2b_peripheraldev_snk_ctrl)tCell.controlarr[0];
+                                                var s = (adi_a2b_peripheraldev_snk_ctrl)tCell.controlarr[0];
                                                 s.I2CAdr = "0x" + string.Format("{0:X}", tempADDev.nConnectedTo.nI2CAddress);
                                                 s.Rx0ChVal = tempADDev.nConnectedTo.nNumLocalRx0Chnls;
                                                 s.Rx1ChVal = tempADDev.nConnectedTo.nNumLocalRx1Chnls;
@@ -523,7 +523,7 @@ namespace A2B
                                             {
                                                 a2b_pd_i2c_cell tempADDev = new a2b_pd_i2c_cell();
                                                 tempADDev.nConnectedTo = RefA2BNode.nConnectedTo[h];
-                                                var s = (raldaren_a2b_peripheraldev_i2c_ctrl)tCell.controlarr[0];
+                                                var s = (adi_a2b_peripheraldev_i2c_ctrl)tCell.controlarr[0];
                                                 s.I2CAdr = "0x" + string.Format("{0:X}", tempADDev.nConnectedTo.nI2CAddress);
                                                 tCell.nConnectedTo.sProgrammingFile = tempADDev.nConnectedTo.sProgrammingFile;
                                                 break;

@@ -87,7 +87,7 @@ namespace A2B
                                 // An entry matches only when both the device type and the I2C
                                 // address agree. The first match wins because of the break that
                                 // follows.
-                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK &&
+                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK &&
                                     RefA2BNode.nConnectedTo[j].nI2CAddress == tempNode.nConnectedTo.nI2CAddress)
                                 {
                                     A2B.a2b_pd_ss_cell tempNode1 = new A2B.a2b_pd_ss_cell();
@@ -150,12 +150,12 @@ namespace A2B
                             {
                                 // Matches on both the A2B_AUDIO_SOURCE type and the I2C address.
                                 // The first match wins.
-                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE &&
+                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE &&
                                     RefA2BNode.nConnectedTo[j].nI2CAddress == tempNode.nConnectedTo.nI2CAddress)
                                 {
                                     A2B.a2b_pd_src_cell tempNode1 = new A2B.a2b_pd_src_cell();
                                     tempNode1.nConnectedTo = RefA2BNode.nConnectedTo[j];
-                                    ((adi_a2b_peripheraldev_src_ctrl)tempNode.controlarr[0]).I2CAdr = "0x" + string.Format("{0:X}", tempNode1.nConnectedTo.nI2CAddress);
+                                    ((raldaren_a2b_peripheraldev_src_ctrl)tempNode.controlarr[0]).I2CAdr = "0x" + string.Format("{0:X}", tempNode1.nConnectedTo.nI2CAddress);
                                     tempNode.nConnectedTo.sProgrammingFile = tempNode1.nConnectedTo.sProgrammingFile;
                                     break;
                                 }
@@ -208,7 +208,7 @@ namespace A2B
                             {
                                 // Matches on both the A2B_AUDIO_SINK type and the I2C address. The
                                 // first match wins.
-                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SINK &&
+                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK &&
                                     RefA2BNode.nConnectedTo[j].nI2CAddress == tempNode.nConnectedTo.nI2CAddress)
                                 {
                                     A2B.a2b_pd_snk_cell tempNode1 = new A2B.a2b_pd_snk_cell();
@@ -269,12 +269,12 @@ namespace A2B
                             {
                                 // Host peripherals are matched on A2B_AUDIO_HOST together with the
                                 // I2C address.
-                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST &&
+                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST &&
                                     RefA2BNode.nConnectedTo[j].nI2CAddress == tempNode.nConnectedTo.nI2CAddress)
                                 {
                                     A2B.a2b_pd_ahost_cell tempNode1 = new A2B.a2b_pd_ahost_cell();
                                     tempNode1.nConnectedTo = RefA2BNode.nConnectedTo[j];
-                                    ((adi_a2b_peripheraldev_ahost_ctrl)tempNode.controlarr[0]).I2CAdr = "0x" + string.Format("{0:X}", tempNode1.nConnectedTo.nI2CAddress);
+                                    ((raldaren_a2b_peripheraldev_ahost_ctrl)tempNode.controlarr[0]).I2CAdr = "0x" + string.Format("{0:X}", tempNode1.nConnectedTo.nI2CAddress);
                                     tempNode.nConnectedTo.sProgrammingFile = tempNode1.nConnectedTo.sProgrammingFile;
                                     break;
                                 }
@@ -323,7 +323,7 @@ namespace A2B
                             {
                                 // Generic I2C peripherals are matched on A2B_GENERIC_I2C_DEVICE
                                 // together with the I2C address.
-                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE &&
+                                if (RefA2BNode.nConnectedTo[j].eDeviceType == NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE &&
                                       RefA2BNode.nConnectedTo[j].nI2CAddress == tempNode.nConnectedTo.nI2CAddress)
                                 {
                                     A2B.a2b_pd_i2c_cell tempNode1 = new A2B.a2b_pd_i2c_cell();

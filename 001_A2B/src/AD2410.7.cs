@@ -17,7 +17,7 @@ namespace A2B
 
     using Northwoods.Go;
 
-    using RALDARENCtrls;
+    using ADICtrls;
 
     public partial class AD2410 : BaseIC, IProgramableIC, IA2BScripted
     {
@@ -110,9 +110,9 @@ namespace A2B
                                     if (current.ToNode is a2b_tp_cell && current.FromNode is a2b_master_cell)
                                     {
                                         _tpCell = _tpcell = (a2b_tp_cell)current.ToNode;
-                                        A2B.NodeProperties.RALDAREN_A2B_SharedObjects.StreamInfo = _tpcell.aStreamList;
-                                        A2B.NodeProperties.RALDAREN_A2B_SharedObjects.StreamSettings = _tpcell.aStreamSettings;
-                                        A2B.NodeProperties.RALDAREN_A2B_SharedObjects.tunnelList = _tpcell.tunnelList;
+                                        A2B.NodeProperties.ADI_A2B_SharedObjects.StreamInfo = _tpcell.aStreamList;
+                                        A2B.NodeProperties.ADI_A2B_SharedObjects.StreamSettings = _tpcell.aStreamSettings;
+                                        A2B.NodeProperties.ADI_A2B_SharedObjects.tunnelList = _tpcell.tunnelList;
                                         _tpcell.oTargetProperties.sTPName = _tpcell.Text;
                                         _master_cell = (a2b_master_cell)current.FromNode;
                                         // tpnodeadded keeps the host properties from being added
@@ -126,9 +126,9 @@ namespace A2B
                                     else if (current.FromNode is a2b_tp_cell && current.ToNode is a2b_master_cell)
                                     {
                                         _tpCell = _tpcell = (a2b_tp_cell)current.FromNode;
-                                        A2B.NodeProperties.RALDAREN_A2B_SharedObjects.StreamInfo = _tpcell.aStreamList;
-                                        A2B.NodeProperties.RALDAREN_A2B_SharedObjects.StreamSettings = _tpcell.aStreamSettings;
-                                        A2B.NodeProperties.RALDAREN_A2B_SharedObjects.tunnelList = _tpcell.tunnelList;
+                                        A2B.NodeProperties.ADI_A2B_SharedObjects.StreamInfo = _tpcell.aStreamList;
+                                        A2B.NodeProperties.ADI_A2B_SharedObjects.StreamSettings = _tpcell.aStreamSettings;
+                                        A2B.NodeProperties.ADI_A2B_SharedObjects.tunnelList = _tpcell.tunnelList;
                                         _tpcell.oTargetProperties.sTPName = _tpcell.Text;
                                         _master_cell = (a2b_master_cell)current.ToNode;
                                         if (!tpnodeadded)
@@ -184,7 +184,7 @@ namespace A2B
                                     // host. Later passes test for this value to tell root main
                                     // nodes from cascaded ones.
                                     _master_cell.nNode.nA2BSrcNodeID = 0xff;
-                                    (algo.algcontrols[0] as raldaren_a2b_master_Base_ctrl).UpdateSelectedIndexfromPartNum(_master_cell.nNode.ePartNum);
+                                    (algo.algcontrols[0] as adi_a2b_master_Base_ctrl).UpdateSelectedIndexfromPartNum(_master_cell.nNode.ePartNum);
                                     // The designer-level I2C addresses override the node's own
                                     // only when a channel exists and the override is nonzero. Zero
                                     // means keep the node's value.
@@ -219,7 +219,7 @@ namespace A2B
                                     _master_cell.nNode.nProcessorID = _slave_cell.nNode.nProcessorID;
                                     num++;
                                     _master_cell.nNode.nA2BSrcNodeID = _slave_cell.nNode.nID;
-                                    (algo.algcontrols[0] as raldaren_a2b_master_Base_ctrl).UpdateSelectedIndexfromPartNum(_master_cell.nNode.ePartNum);
+                                    (algo.algcontrols[0] as adi_a2b_master_Base_ctrl).UpdateSelectedIndexfromPartNum(_master_cell.nNode.ePartNum);
                                     if (_channel != null)
                                     {
                                         _master_cell.nNode.oProperties.nMasterI2CAddress = (ushort)((nA2BMasterI2CAddress != 0) ? nA2BMasterI2CAddress : _master_cell.nNode.oProperties.nMasterI2CAddress);
@@ -232,10 +232,10 @@ namespace A2B
                                     {
                                         _master_cell.nNode.bDisabled = true;
                                     }
-                                    (_master_cell.controlarr[0] as raldaren_a2b_master_Base_ctrl).Enabled = false;
+                                    (_master_cell.controlarr[0] as adi_a2b_master_Base_ctrl).Enabled = false;
                                     if (!_master_cell.nNode.bDisabled)
                                     {
-                                        (_master_cell.controlarr[0] as raldaren_a2b_master_Base_ctrl).Enabled = true;
+                                        (_master_cell.controlarr[0] as adi_a2b_master_Base_ctrl).Enabled = true;
                                         NodeArr.Add(_master_cell.nNode);
                                         _master_cell.UpdateAddonGraphProp();
                                     }
@@ -296,7 +296,7 @@ namespace A2B
                                     _slave_cell.nNode.NodeName = _slave_cell.Text;
                                     _slave_cell.nNode.nProcessorID = _master_cell.nNode.nProcessorID;
                                     _slave_cell.nNode.nA2BSrcNodeID = _master_cell.nNode.nID;
-                                    (algo.algcontrols[0] as raldaren_a2b_slave_Base_ctrl).UpdateSelectedIndexfromPartNum(_slave_cell.nNode.ePartNum);
+                                    (algo.algcontrols[0] as adi_a2b_slave_Base_ctrl).UpdateSelectedIndexfromPartNum(_slave_cell.nNode.ePartNum);
                                     // Sub nodes inherit the main node's I2C addresses and disabled
                                     // state.
                                     _slave_cell.nNode.oProperties.nMasterI2CAddress = _master_cell.nNode.oProperties.nMasterI2CAddress;
@@ -333,7 +333,7 @@ namespace A2B
                                         _slave_cell.nNode.NodeName = _slave_cell.Text;
                                         _slave_cell.nNode.nProcessorID = _slave_cell_prev.nNode.nProcessorID;
                                         _slave_cell.nNode.nA2BSrcNodeID = _slave_cell_prev.nNode.nID;
-                                        (algo.algcontrols[0] as raldaren_a2b_slave_Base_ctrl).UpdateSelectedIndexfromPartNum(_slave_cell.nNode.ePartNum);
+                                        (algo.algcontrols[0] as adi_a2b_slave_Base_ctrl).UpdateSelectedIndexfromPartNum(_slave_cell.nNode.ePartNum);
                                         _slave_cell.nNode.oProperties.nMasterI2CAddress = _slave_cell_prev.nNode.oProperties.nMasterI2CAddress;
                                         _slave_cell.nNode.oProperties.nBusI2CAddress = _slave_cell_prev.nNode.oProperties.nBusI2CAddress;
                                         // Disabled state runs down the chain from the predecessor.
@@ -358,7 +358,7 @@ namespace A2B
                                         _slave_cell.nNode.NodeName = _slave_cell.Text;
                                         _slave_cell.nNode.nProcessorID = _slave_cell_prev.nNode.nProcessorID;
                                         _slave_cell.nNode.nA2BSrcNodeID = _slave_cell_prev.nNode.nID;
-                                        (algo.algcontrols[0] as raldaren_a2b_slave_Base_ctrl).UpdateSelectedIndexfromPartNum(_slave_cell.nNode.ePartNum);
+                                        (algo.algcontrols[0] as adi_a2b_slave_Base_ctrl).UpdateSelectedIndexfromPartNum(_slave_cell.nNode.ePartNum);
                                         _slave_cell.nNode.oProperties.nMasterI2CAddress = _slave_cell_prev.nNode.oProperties.nMasterI2CAddress;
                                         _slave_cell.nNode.oProperties.nBusI2CAddress = _slave_cell_prev.nNode.oProperties.nBusI2CAddress;
                                         if (_slave_cell_prev.nNode.bDisabled)
@@ -474,7 +474,7 @@ namespace A2B
                                         {
                                             for (int i = 0; i < NodeArr.Count; i++)
                                             {
-                                                if (NodeArr[i] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                                                if (NodeArr[i] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                                                 {
                                                     NodeArr[i] = _tpcell.oTargetProperties;
                                                     break;
@@ -574,7 +574,7 @@ namespace A2B
                                         {
                                             for (int i = 0; i < NodeArr.Count; i++)
                                             {
-                                                if (NodeArr[i] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                                                if (NodeArr[i] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                                                 {
                                                     NodeArr[i] = _tpcell.oTargetProperties;
                                                     break;
@@ -659,10 +659,10 @@ namespace A2B
                                     // sub node it hangs off.
                                     if (_slave_cell.nNode.bDisabled)
                                     {
-                                        (_a2b_pd_base_cell.controlarr[0] as raldaren_a2b_peripheraldev_base_ctrl).Enabled = false;
+                                        (_a2b_pd_base_cell.controlarr[0] as adi_a2b_peripheraldev_base_ctrl).Enabled = false;
                                         break;
                                     }
-                                    (_a2b_pd_base_cell.controlarr[0] as raldaren_a2b_peripheraldev_base_ctrl).Enabled = true;
+                                    (_a2b_pd_base_cell.controlarr[0] as adi_a2b_peripheraldev_base_ctrl).Enabled = true;
                                     break;
                                 }
                                 _a2b_pd_base_cell.nInstNum = 0xff;
@@ -692,7 +692,7 @@ namespace A2B
                                     {
                                         for (int i = 0; i < NodeArr.Count; i++)
                                         {
-                                            if (NodeArr[i] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                                            if (NodeArr[i] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                                             {
                                                 NodeArr[i] = _tpcell.oTargetProperties;
                                                 break;
@@ -717,8 +717,8 @@ namespace A2B
             // last node back toward the first.
             try
             {
-                RALDAREN_A2B_NODE _node;
-                RALDAREN_A2B_NODE _nodesrc;
+                ADI_A2B_NODE _node;
+                ADI_A2B_NODE _nodesrc;
                 ushort maxBcastSlotNum = 0;
                 int index2 = 0;
                 while (true)
@@ -729,17 +729,17 @@ namespace A2B
                         // so each total already holds everything below it.
                         for (int i = NodeArr.Count - 1; i > 0; i--)
                         {
-                            if (NodeArr[i] is A2B.NodeProperties.RALDAREN_A2B_NODE)
+                            if (NodeArr[i] is A2B.NodeProperties.ADI_A2B_NODE)
                             {
-                                _node = (RALDAREN_A2B_NODE)NodeArr[i];
+                                _node = (ADI_A2B_NODE)NodeArr[i];
                                 // The source is searched only among earlier entries. This relies
                                 // on every node being listed after the node it gets its source ID
                                 // from.
                                 for (int j = i - 1; j >= 0; j--)
                                 {
-                                    if (NodeArr[j] is A2B.NodeProperties.RALDAREN_A2B_NODE)
+                                    if (NodeArr[j] is A2B.NodeProperties.ADI_A2B_NODE)
                                     {
-                                        _nodesrc = (RALDAREN_A2B_NODE)NodeArr[j];
+                                        _nodesrc = (ADI_A2B_NODE)NodeArr[j];
                                         if (_nodesrc.nID == _node.nA2BSrcNodeID)
                                         {
                                             // A cascaded main node under a sub node. Slots not
@@ -920,9 +920,9 @@ namespace A2B
                         }
                         break;
                     }
-                    else if (NodeArr[index2] is A2B.NodeProperties.RALDAREN_A2B_NODE)
+                    else if (NodeArr[index2] is A2B.NodeProperties.ADI_A2B_NODE)
                     {
-                        _node = (RALDAREN_A2B_NODE)NodeArr[index2];
+                        _node = (ADI_A2B_NODE)NodeArr[index2];
                         if (GraphUtility.CheckIfPartNumIsAD241x(_node.ePartNum))
                         {
                             _node.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = 0;
@@ -943,16 +943,16 @@ namespace A2B
             sProjectName = (Document as IDesignDoc).Location;
 
             // The shared graph objects must be set before the utility calls below read them.
-            A2B.NodeProperties.RALDAREN_A2B_SharedObjects.A2BGraph = A2BGraphNodes;
-            A2B.NodeProperties.RALDAREN_A2B_SharedObjects.CPRegGraph = A2BCPRegGraphNodes;
+            A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph = A2BGraphNodes;
+            A2B.NodeProperties.ADI_A2B_SharedObjects.CPRegGraph = A2BCPRegGraphNodes;
             try
             {
                 GraphUtility.UpdateSlavesConnectedToMaster(A2BGraphNodes, false);
-                GraphUtility.StreamGraphSync(ref A2B.NodeProperties.RALDAREN_A2B_SharedObjects.StreamInfo, ref A2BGraphNodes, ref A2B.NodeProperties.RALDAREN_A2B_SharedObjects.tunnelList);
-                GraphUtility.GraphUpdateFromStreamInfo(ref A2B.NodeProperties.RALDAREN_A2B_SharedObjects.StreamInfo, ref A2BGraphNodes, true);
+                GraphUtility.StreamGraphSync(ref A2B.NodeProperties.ADI_A2B_SharedObjects.StreamInfo, ref A2BGraphNodes, ref A2B.NodeProperties.ADI_A2B_SharedObjects.tunnelList);
+                GraphUtility.GraphUpdateFromStreamInfo(ref A2B.NodeProperties.ADI_A2B_SharedObjects.StreamInfo, ref A2BGraphNodes, true);
                 // Auto slot calculation from streams and tunnels applies only when the network has
                 // no AD241x nodes and auto calculation is on.
-                GraphUtility.GraphUpdateFromTunnelInfo(ref A2B.NodeProperties.RALDAREN_A2B_SharedObjects.tunnelList, ref A2BGraphNodes, (!GraphUtility.CheckIfNetworkHasAD241x() && bAutoSlotCalc));
+                GraphUtility.GraphUpdateFromTunnelInfo(ref A2B.NodeProperties.ADI_A2B_SharedObjects.tunnelList, ref A2BGraphNodes, (!GraphUtility.CheckIfNetworkHasAD241x() && bAutoSlotCalc));
             }
             catch
             {
@@ -968,13 +968,13 @@ namespace A2B
             int maxBcastSlots = 0;
             for (int i = 0; i < A2BGraphNodes.Count; i++)
             {
-                if (A2BGraphNodes[i] is A2B.NodeProperties.RALDAREN_A2B_NODE)
+                if (A2BGraphNodes[i] is A2B.NodeProperties.ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE _masterNode = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
-                    GraphUtility.UpdateSlavesConnectedToMaster(A2B.NodeProperties.RALDAREN_A2B_SharedObjects.A2BGraph, false);
+                    ADI_A2B_NODE _masterNode = (ADI_A2B_NODE)A2BGraphNodes[i];
+                    GraphUtility.UpdateSlavesConnectedToMaster(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, false);
                     ushort slaveNodeId;
                     int slaveNodeIndex;
-                    RALDAREN_A2B_NODE _slaveNode;
+                    ADI_A2B_NODE _slaveNode;
                     bool slotEnhance = CheckForNetworkSlotEnhance();
                     bool hasDataTunnels = GraphUtility.CheckIfNetworkHasDataTunnels() && bAutoSlotCalc;
                     if (_masterNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
@@ -988,7 +988,7 @@ namespace A2B
                             {
                                 slaveNodeId = (ushort)(_masterNode.nID + k);
                                 slaveNodeIndex = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, slaveNodeId);
-                                _slaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[slaveNodeIndex];
+                                _slaveNode = (ADI_A2B_NODE)A2BGraphNodes[slaveNodeIndex];
                                 if (maxBcastSlots < _slaveNode.oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS)
                                 {
                                     maxBcastSlots = _slaveNode.oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS;
@@ -998,7 +998,7 @@ namespace A2B
                             {
                                 slaveNodeId = _masterNode.nID;
                                 slaveNodeIndex = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, slaveNodeId);
-                                _slaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[slaveNodeIndex];
+                                _slaveNode = (ADI_A2B_NODE)A2BGraphNodes[slaveNodeIndex];
                                 _slaveNode.IsDemeter();
                                 int dnSlots = _slaveNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
                                 int upSlots = _slaveNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
@@ -1056,12 +1056,12 @@ namespace A2B
             // Each root main node (source 0xff) gets a deep copy of the device list from the host
             // properties listed before it. All earlier non-last nodes get SWCTL bit 0 set. The
             // walk stops at the first root main node.
-            RALDAREN_A2B_TARGET_PROPERTIES _getprops = null;
+            ADI_A2B_TARGET_PROPERTIES _getprops = null;
             for (int i = 0; i < A2BGraphNodes.Count; i++)
             {
-                if (A2BGraphNodes[i] is A2B.NodeProperties.RALDAREN_A2B_NODE)
+                if (A2BGraphNodes[i] is A2B.NodeProperties.ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE _node = (RALDAREN_A2B_NODE)A2BGraphNodes[i];
+                    ADI_A2B_NODE _node = (ADI_A2B_NODE)A2BGraphNodes[i];
                     if ((_node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) && (_node.nA2BSrcNodeID == 0xff))
                     {
                         if (_getprops != null)
@@ -1076,9 +1076,9 @@ namespace A2B
                         _node.oProperties.nCTLRegister.nREG_A2B_SWCTL |= 1;
                     }
                 }
-                else if (A2BGraphNodes[i] is A2B.NodeProperties.RALDAREN_A2B_TARGET_PROPERTIES)
+                else if (A2BGraphNodes[i] is A2B.NodeProperties.ADI_A2B_TARGET_PROPERTIES)
                 {
-                    _getprops = (RALDAREN_A2B_TARGET_PROPERTIES)A2BGraphNodes[i];
+                    _getprops = (ADI_A2B_TARGET_PROPERTIES)A2BGraphNodes[i];
                 }
             }
             GetOverridesForStack(A2BGraphNodes);

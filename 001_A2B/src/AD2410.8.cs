@@ -45,7 +45,7 @@ namespace A2B
             {
                 // The USB-SPI decoding warning appears at most once per instance, and only when
                 // command logging is off.
-                if (this.nCommInterface == ADI_A2B_PC_A2B_COMM_INTERFACE.COMM_INTERFACE_USBSPI && this.bLogCommand == false && USBiSpiWarningShown == false)
+                if (this.nCommInterface == RALDAREN_A2B_PC_A2B_COMM_INTERFACE.COMM_INTERFACE_USBSPI && this.bLogCommand == false && USBiSpiWarningShown == false)
                 {
                     USBiSpiWarningShown = true;
                     SigmaMessageBox.Show("SPI-to-I2C decoding should be disabled ONLY for Analyzer-based capturing functions. If you are trying to decode logged transactions, enable SPI-to-I2C decoding first before proceeding.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -58,7 +58,7 @@ namespace A2B
 
             // For the unified PC target the stack is prepared before any transfer; the matching
             // post-download or stop step is chosen by the result at the end.
-            if (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
                 Stack_PreDownload(A2BNetwrk, CPRegMap);
                 AfterHostPeripheralConfigXML(A2BNetwrk);
@@ -66,11 +66,11 @@ namespace A2B
 
             // An invalid processor only shows a warning; bRet stays false, so a unified stack is
             // never prepared on this path.
-            if (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 SigmaMessageBox.Show("No Peripheral Selected. So Please select atleast one peripheral for     INVALID Target Processor", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else if (this.eReqActMethod == ADI_A2B_REQ_PROCESS_METHOD.REQ_METHOD_PC_TO_SHARC)
+            else if (this.eReqActMethod == RALDAREN_A2B_REQ_PROCESS_METHOD.REQ_METHOD_PC_TO_SHARC)
             {
                 ADI_A2B_NODE A2BNode;
                 a2b_target_interface oTargetCh = new a2b_target_interface(this);
@@ -104,7 +104,7 @@ namespace A2B
                         // 2048 placeholder set above.
                         sWrData[1] = l;
                         // Adds a fixed 100 ms pause before each write for non-unified targets.
-                        if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                        if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                         {
                             // Delay for SHARC response for Verson Check Request
                             Thread.Sleep(100);
@@ -212,7 +212,7 @@ namespace A2B
                                     this.tLineFaultDbParams = id.oLineFaultDbSettings;
                                     sWrData[1] = l;
 
-                                    if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                                    if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                                     {
                                         // Delay for SHARC response
                                         Thread.Sleep(100);
@@ -233,7 +233,7 @@ namespace A2B
                             // The routing table is sent only to a SHARC target, and only when no
                             // node in the shared graph makes CheckPartTypeForSlotEnhance return
                             // true; one such node cancels the routing request entirely.
-                            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                             {
                                 bool IsEnhancedSlopt = true;
                                 // This scans the shared graph, not the A2BNetwrk list passed in,
@@ -263,7 +263,7 @@ namespace A2B
                                     }
 
                                     sWrData[1] = l;
-                                    if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                                    if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                                     {
                                         // Delay for SHARC response
                                         Thread.Sleep(100);
@@ -439,7 +439,7 @@ namespace A2B
 
                             // Same fixed pause as the other stages, so a non-unified target has
                             // time to handle the previous request.
-                            if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                            if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                             {
                                 // Delay for SHARC response
                                 Thread.Sleep(100);
@@ -500,7 +500,7 @@ namespace A2B
 
             // The unified stack is finished only on success; on any failure its application tick
             // is stopped instead.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
                 if (bRet)
                 {
@@ -534,7 +534,7 @@ namespace A2B
                 this.A2BNotifyBusEventsTh.Dispose();
             }
 
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
                 // The tick is stopped before the graph is cleared, so it does not run against an
                 // emptied graph.

@@ -183,11 +183,11 @@ namespace A2B
       nActiveNodes = this.getActiveA2BNodeCount();
       bool flag = true;
       int num = 0;
-      if (RALDAREN_A2B_SharedObjects.A2BGraph != null)
+      if (ADI_A2B_SharedObjects.A2BGraph != null)
       {
-        for (int index = 0; index < RALDAREN_A2B_SharedObjects.A2BGraph.Count; ++index)
+        for (int index = 0; index < ADI_A2B_SharedObjects.A2BGraph.Count; ++index)
         {
-          if (RALDAREN_A2B_SharedObjects.A2BGraph[index] is RALDAREN_A2B_NODE)
+          if (ADI_A2B_SharedObjects.A2BGraph[index] is ADI_A2B_NODE)
             ++num;
         }
       }
@@ -206,11 +206,11 @@ namespace A2B
       int num1 = 0;
       bool pass = true;
       uint num2 = 0;
-      if (RALDAREN_A2B_SharedObjects.A2BGraph != null)
+      if (ADI_A2B_SharedObjects.A2BGraph != null)
       {
-        for (int index1 = 0; index1 < RALDAREN_A2B_SharedObjects.A2BGraph.Count; ++index1)
+        for (int index1 = 0; index1 < ADI_A2B_SharedObjects.A2BGraph.Count; ++index1)
         {
-          if (RALDAREN_A2B_SharedObjects.A2BGraph[index1] is RALDAREN_A2B_NODE node1)
+          if (ADI_A2B_SharedObjects.A2BGraph[index1] is ADI_A2B_NODE node1)
           {
             Package package = new Package((object) this, (object) this, (string) null);
             package.RegisterByteLength = 1;
@@ -237,7 +237,7 @@ namespace A2B
                 // takes effect.
                 for (int index2 = 0; (long) index2 < (long) num2; ++index2)
                 {
-                  RALDAREN_A2B_NODE node2 = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, (ushort) index2)];
+                  ADI_A2B_NODE node2 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort) index2)];
                   node2.bActive = (byte) 0;
                   for (int index3 = 0; index3 < (int) node2.nConnectedToCount; ++index3)
                     node2.nConnectedTo[index3].bActive = (byte) 0;
@@ -267,7 +267,7 @@ namespace A2B
                 int nI2CAddress = (int) node1.nID & (int) byte.MaxValue;
                 while ((long) nI2CAddress < (long) num2)
                 {
-                  RALDAREN_A2B_NODE node2 = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, (ushort) nI2CAddress)];
+                  ADI_A2B_NODE node2 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort) nI2CAddress)];
                   node2.bActive = (byte) 0;
                   for (int index2 = 0; index2 < (int) node2.nConnectedToCount; ++index2)
                     node2.nConnectedTo[index2].bActive = (byte) 0;
@@ -319,8 +319,8 @@ namespace A2B
     /// </summary>
     private bool BertTestStop(int masterAddress, int nBERMode)
     {
-      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(RALDAREN_A2B_SharedObjects.A2BGraph, masterAddress);
-      RALDAREN_A2B_NODE masterNode = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[bus];
+      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
+      ADI_A2B_NODE masterNode = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
       return this.InitializeBERTest(masterAddress, masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL, masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE, false);
     }
 
@@ -330,11 +330,11 @@ namespace A2B
     /// </summary>
     private bool BertTestStop(int masterAddress)
     {
-      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(RALDAREN_A2B_SharedObjects.A2BGraph, masterAddress);
+      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
       bool flag = true;
       try
       {
-        RALDAREN_A2B_NODE masterNode = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[bus];
+        ADI_A2B_NODE masterNode = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
         flag = this.InitializeBERTest(masterAddress, masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL, masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE, false);
       }
       catch
@@ -351,9 +351,9 @@ namespace A2B
     /// </summary>
     private int GetBitErrorCount(int masterAddress, int BERMode, out uint[] BERCount)
     {
-      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(RALDAREN_A2B_SharedObjects.A2BGraph, masterAddress);
-      RALDAREN_A2B_NODE node = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[bus];
-      GraphUtility.UpdateSlavesConnectedToMaster(RALDAREN_A2B_SharedObjects.A2BGraph, true);
+      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
+      ADI_A2B_NODE node = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
+      GraphUtility.UpdateSlavesConnectedToMaster(ADI_A2B_SharedObjects.A2BGraph, true);
       int nNumSlaveNodesContdToMaster = (int) node.nNumSlaveNodesContdToMaster;
       byte MasterAddress = (byte) ((uint) node.oProperties.nMasterI2CAddress << 1);
       byte SlaveBusAddress = (byte) ((uint) node.oProperties.nBusI2CAddress << 1);
@@ -380,9 +380,9 @@ namespace A2B
 
     private int GetBitErrorCount(int masterAddress, out int[] BERCount)
     {
-      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(RALDAREN_A2B_SharedObjects.A2BGraph, masterAddress);
-      RALDAREN_A2B_NODE node = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[bus];
-      GraphUtility.UpdateSlavesConnectedToMaster(RALDAREN_A2B_SharedObjects.A2BGraph, true);
+      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
+      ADI_A2B_NODE node = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
+      GraphUtility.UpdateSlavesConnectedToMaster(ADI_A2B_SharedObjects.A2BGraph, true);
       int nNumSlaveNodesContdToMaster = (int) node.nNumSlaveNodesContdToMaster;
       // The mode is taken from the stored TESTMODE: if either low bit is set a PRBS test was
       // started, so PRBS counters are read.
@@ -428,8 +428,8 @@ namespace A2B
       bool pass = true;
       Package package = new Package((object) this, (object) this, (string) null);
       bool flag = false;
-      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(RALDAREN_A2B_SharedObjects.A2BGraph, nMasterAddr);
-      RALDAREN_A2B_NODE node1 = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[bus];
+      int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(ADI_A2B_SharedObjects.A2BGraph, nMasterAddr);
+      ADI_A2B_NODE node1 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
       string nodeNameFromId1 = this.getNodeNameFromID((ushort) node1.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
       string nodeNameFromId2 = this.getNodeNameFromID((ushort) node1.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
       byte address2 = (byte) (nMasterAddr << 1);
@@ -468,7 +468,7 @@ namespace A2B
         bool disableTunnel = true;
         // Only a start asks about data tunneling. Cancel returns before anything is broadcast, but
         // the master's data path has already been stopped by then.
-        if (bStart && this.CheckDataTunnelSettingsForBert(RALDAREN_A2B_SharedObjects.A2BGraph))
+        if (bStart && this.CheckDataTunnelSettingsForBert(ADI_A2B_SharedObjects.A2BGraph))
         {
           DialogResult dialogResult = SigmaMessageBox.Show("Data Tunneling enabled. Do you wish to disable data tunneling automatically? \r\n\r\nSelect 'Yes' to disable automatically, 'No' to stay enabled & CANCEL to abort BERT.", "A2B BERT Test", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
           if (dialogResult == DialogResult.Cancel)
@@ -478,12 +478,12 @@ namespace A2B
         }
         // Nodes are handled from last to first. For a PRBS start the low two bits of I2SCFG are
         // cleared; a stop writes the saved I2SCFG back.
-        for (int index = RALDAREN_A2B_SharedObjects.A2BGraph.Count - 1; index >= 0; --index)
+        for (int index = ADI_A2B_SharedObjects.A2BGraph.Count - 1; index >= 0; --index)
         {
-          if (RALDAREN_A2B_SharedObjects.A2BGraph[index] is RALDAREN_A2B_NODE)
+          if (ADI_A2B_SharedObjects.A2BGraph[index] is ADI_A2B_NODE)
           {
             pass = false;
-            RALDAREN_A2B_NODE node2 = (RALDAREN_A2B_NODE) RALDAREN_A2B_SharedObjects.A2BGraph[index];
+            ADI_A2B_NODE node2 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[index];
             if (node2.IsDemeter())
             {
               address3 = (byte) node2.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG;
@@ -555,9 +555,9 @@ namespace A2B
       bool divergedFlag = false;
       for (int index = A2BGraph.Count - 1; index >= 0; --index)
       {
-        if (A2BGraph[index] is RALDAREN_A2B_NODE)
+        if (A2BGraph[index] is ADI_A2B_NODE)
         {
-          RALDAREN_A2B_NODE node = A2BGraph[index] as RALDAREN_A2B_NODE;
+          ADI_A2B_NODE node = A2BGraph[index] as ADI_A2B_NODE;
           if (node.IsDemeter() && ((int) node.oProperties.nDataTunlRegister.nREG_A2B_DTCFG & 1) == 1)
             divergedFlag = true;
         }
@@ -572,11 +572,11 @@ namespace A2B
     public bool DropSlaveNodeFromNetwork(uint nNodeIdx)
     {
       bool flag = true;
-      for (int index = 0; index < RALDAREN_A2B_SharedObjects.A2BGraph.Count; ++index)
+      for (int index = 0; index < ADI_A2B_SharedObjects.A2BGraph.Count; ++index)
       {
-        if (RALDAREN_A2B_SharedObjects.A2BGraph[index] is RALDAREN_A2B_NODE && (RALDAREN_A2B_SharedObjects.A2BGraph[index] as RALDAREN_A2B_NODE).eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && (RALDAREN_A2B_SharedObjects.A2BGraph[index] as RALDAREN_A2B_NODE).nID == nNodeIdx)
+        if (ADI_A2B_SharedObjects.A2BGraph[index] is ADI_A2B_NODE && (ADI_A2B_SharedObjects.A2BGraph[index] as ADI_A2B_NODE).eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && (ADI_A2B_SharedObjects.A2BGraph[index] as ADI_A2B_NODE).nID == nNodeIdx)
         {
-          (RALDAREN_A2B_SharedObjects.A2BGraph[index] as RALDAREN_A2B_NODE).bActive = (byte) 0;
+          (ADI_A2B_SharedObjects.A2BGraph[index] as ADI_A2B_NODE).bActive = (byte) 0;
           break;
         }
       }
@@ -601,7 +601,7 @@ namespace A2B
       string nodeNameFromId1 = this.getNodeNameFromID((ushort) ((int) nNodeIdx & (int) ushort.MaxValue), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
       string nodeNameFromId2 = this.getNodeNameFromID((ushort) ((int) nNodeIdx & (int) ushort.MaxValue), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
       RALDAREN_A2B_NODE_TYPE type = bMasterNode ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
-      RALDAREN_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(this.A2BGraphNodes, type, (ushort) nNodeIdx);
+      ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(this.A2BGraphNodes, type, (ushort) nNodeIdx);
       if (pass)
         address1 = this.slaveWritePrep(node, ref pass);
       if (pass)
@@ -631,7 +631,7 @@ namespace A2B
       string nodeNameFromId1 = this.getNodeNameFromID((ushort) ((int) nNodeIdx & (int) ushort.MaxValue), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
       string nodeNameFromId2 = this.getNodeNameFromID((ushort) ((int) nNodeIdx & (int) ushort.MaxValue), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
       RALDAREN_A2B_NODE_TYPE type = bMasterNode ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
-      RALDAREN_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(this.A2BGraphNodes, type, (ushort) nNodeIdx);
+      ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(this.A2BGraphNodes, type, (ushort) nNodeIdx);
       if (pass)
         address1 = this.slaveWritePrep(node, ref pass);
       if (pass)
@@ -676,7 +676,7 @@ namespace A2B
       string[] ErrMsg = new string[0];
       // The project, version and index arguments that come in are not passed on, and the result is
       // always true, so errors are reported only through ErrMsg inside the utility.
-      ExportImportUtility.ExportBusConfigXMLFile(sProjectname, xmlFileName, sVersion, this.A2BGraphNodes, false, 0, 0, -1, ref ErrMsg, RALDAREN_A2B_SharedObjects.StreamInfo, this.a2bInterface, RALDAREN_A2B_SharedObjects.tunnelList);
+      ExportImportUtility.ExportBusConfigXMLFile(sProjectname, xmlFileName, sVersion, this.A2BGraphNodes, false, 0, 0, -1, ref ErrMsg, ADI_A2B_SharedObjects.StreamInfo, this.a2bInterface, ADI_A2B_SharedObjects.tunnelList);
       return flag;
     }
 
@@ -684,14 +684,14 @@ namespace A2B
     {
       // The import replaces the shared StreamInfo, and the new list is then handed to _tpCell so
       // both refer to the same streams.
-      bool flag = ExportImportUtility.ImportStreamConfigFile(xmlFilename, ref RALDAREN_A2B_SharedObjects.StreamInfo, RALDAREN_A2B_SharedObjects.A2BGraph, false, false);
-      this._tpCell.aStreamList = RALDAREN_A2B_SharedObjects.StreamInfo;
+      bool flag = ExportImportUtility.ImportStreamConfigFile(xmlFilename, ref ADI_A2B_SharedObjects.StreamInfo, ADI_A2B_SharedObjects.A2BGraph, false, false);
+      this._tpCell.aStreamList = ADI_A2B_SharedObjects.StreamInfo;
       return flag;
     }
 
     public bool ExportStreamConfigFile(string xmlFilename)
     {
-      return ExportImportUtility.ExportStreamConfigFile(xmlFilename, RALDAREN_A2B_SharedObjects.StreamInfo, ExportImportUtility.GetStreamSourceIdByName(this.A2BGraphNodes));
+      return ExportImportUtility.ExportStreamConfigFile(xmlFilename, ADI_A2B_SharedObjects.StreamInfo, ExportImportUtility.GetStreamSourceIdByName(this.A2BGraphNodes));
     }
   }
 }

@@ -29,24 +29,24 @@ namespace A2B
         public ArrayList A2BGraphNodes;
             public ArrayList A2BCPRegGraphNodes;
             public static ArrayList algorithmarrayCopy;
-            ADI_A2B_TARGET_PROCESSOR_ID nProcID;
+            RALDAREN_A2B_TARGET_PROCESSOR_ID nProcID;
             /// <summary>
             /// Setting the processor also picks how requests are processed. SHARC_864 uses direct
             /// action, and every other processor uses message format.
             /// </summary>
-            public ADI_A2B_TARGET_PROCESSOR_ID nProcessorID
+            public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID
             {
                 get { return this.nProcID; }
                 set
                 {
                     this.nProcID = value;
-                    if (nProcID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC_864)
+                    if (nProcID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC_864)
                     {
-                        this.eReqActMethod = ADI_A2B_REQ_PROCESS_METHOD.DIRECT_ACTION;
+                        this.eReqActMethod = RALDAREN_A2B_REQ_PROCESS_METHOD.DIRECT_ACTION;
                     }
                     else
                     {
-                        this.eReqActMethod = ADI_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT;
+                        this.eReqActMethod = RALDAREN_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT;
                     }
                 }
             }
@@ -69,11 +69,11 @@ namespace A2B
                 {
                 }
             }
-            ADI_A2B_DISCOVERY_MODE eDiscoveryMode;
+            RALDAREN_A2B_DISCOVERY_MODE eDiscoveryMode;
             public ADI_A2B_LINE_FAULT_SETTINGS tLineFaultDbParams;
             ADI_A2B_LINE_DIAG_RES[] oLineFaultRes;
             ADI_A2B_LINE_DIAG_STATUS oLineFaultStat;
-            ADI_A2B_REQ_PROCESS_METHOD eReqActMethod;
+            RALDAREN_A2B_REQ_PROCESS_METHOD eReqActMethod;
 
             ushort gDiscTimeOut;
             int DiscInterval;
@@ -82,7 +82,7 @@ namespace A2B
             private a2b_tp_cell _tpCell;
             a2b_target_interface usb;
             a2b_pc_interface oDirectCh;
-            public ADI_A2B_PC_A2B_COMM_INTERFACE nCommInterface;
+            public RALDAREN_A2B_PC_A2B_COMM_INTERFACE nCommInterface;
             public string sProjectName;
             public BwParams BwCalcParameters;
 
@@ -102,14 +102,14 @@ namespace A2B
             static bool USBiSpiWarningShown;
             string _a2binterface;
             string _currentInterface;
-            ADI_A2B_IC_TYPE _currentICType;
+            RALDAREN_A2B_IC_TYPE _currentICType;
             public System.Windows.Forms.Timer stackTick;
             public System.Timers.Timer sysTick;
             a2b_StackPal pal;
             a2b_Ecb ecb;
             a2b_AppEcbPal AppPal;
             ADI_A2B_STACK_DEBUG_SETTINGS StackSettings;
-            bdd_Network bdd_Graph;
+            bdd_t_Network bdd_Graph;
             byte useAllReg;
             uint nCurrentTime;
             long InitTime;
@@ -156,7 +156,7 @@ namespace A2B
                 oLineFaultStat.bCurrentFaultFound = 0;
                 oLineFaultStat.bPreviousFaultFound = 0;
                 oLineFaultStat.bCurrentFaultNonLoc = 0;
-                oLineFaultStat.bCurrentFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+                oLineFaultStat.bCurrentFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
                 oLineFaultStat.nCurrentFaultCode = 0;
 
                 // Every new instance resets this shared static UID value, so creating a part
@@ -193,16 +193,16 @@ namespace A2B
             oLineFaultStat.bCurrentFaultFound = 0;
             oLineFaultStat.bPreviousFaultFound = 0;
             oLineFaultStat.bCurrentFaultNonLoc = 0;
-            oLineFaultStat.bCurrentFaultNodeType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+            oLineFaultStat.bCurrentFaultNodeType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
             oLineFaultStat.nCurrentFaultCode = 0;
             // A file saved without this entry falls back to USBi instead of failing to load.
             try
             {
-                nCommInterface = (ADI_A2B_PC_A2B_COMM_INTERFACE)info.GetUInt16("ADI_A2B_COMM_INTERFACE");
+                nCommInterface = (RALDAREN_A2B_PC_A2B_COMM_INTERFACE)info.GetUInt16("ADI_A2B_COMM_INTERFACE");
             }
             catch
             {
-                nCommInterface = ADI_A2B_PC_A2B_COMM_INTERFACE.USBi;
+                nCommInterface = RALDAREN_A2B_PC_A2B_COMM_INTERFACE.USBi;
             }
 
             // A missing or unreadable entry falls back to default bandwidth parameters.
@@ -310,23 +310,23 @@ namespace A2B
                 // A2B PC Communication setup. Check Channel type to get the interface. 
                 if (_channel is USBA2BInterface)
                 {
-                    nCommInterface = ADI_A2B_PC_A2B_COMM_INTERFACE.USBi;
+                    nCommInterface = RALDAREN_A2B_PC_A2B_COMM_INTERFACE.USBi;
                 }
                 else if (_channel is A2BAardvarkInterface)
                 {
-                    nCommInterface = ADI_A2B_PC_A2B_COMM_INTERFACE.AARDVARK;
+                    nCommInterface = RALDAREN_A2B_PC_A2B_COMM_INTERFACE.AARDVARK;
                 }
                 else if (_channel is ADICtrls.USBGenInterface)
                 {
-                    nCommInterface = ADI_A2B_PC_A2B_COMM_INTERFACE.USBi;
+                    nCommInterface = RALDAREN_A2B_PC_A2B_COMM_INTERFACE.USBi;
                 }
                 else if(_channel is AArdvark.AArdvarkUSB)
                 {
-                    nCommInterface = ADI_A2B_PC_A2B_COMM_INTERFACE.AARDVARK;
+                    nCommInterface = RALDAREN_A2B_PC_A2B_COMM_INTERFACE.AARDVARK;
                 }
                 else
                 {
-                    nCommInterface = ADI_A2B_PC_A2B_COMM_INTERFACE.USBi;
+                    nCommInterface = RALDAREN_A2B_PC_A2B_COMM_INTERFACE.USBi;
                 }
 
                 if ((_channel is USBA2BInterface) || (_channel is A2BAardvarkInterface))
@@ -472,7 +472,7 @@ namespace A2B
                     if (this.A2BGraphNodes[i] is ADI_A2B_NODE)
                     {
                         ADI_A2B_NODE curr = (ADI_A2B_NODE)this.A2BGraphNodes[i];
-                        if (curr.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                        if (curr.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         {
                             bwCalculator.ComputeBw(this.A2BGraphNodes, curr);
                             break;

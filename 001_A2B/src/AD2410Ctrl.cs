@@ -8,7 +8,7 @@ using Analog.BaseLib.Algorithm;
 using System.Drawing.Design;
 using Analog.SStudioScripting;
 using Analog.Logging;
-using RALDARENCtrls;
+using ADICtrls;
 using A2B.NodeProperties;
 using Communications.ROMGenerate;
 
@@ -24,9 +24,9 @@ namespace A2B
         {
             for (int i = 0; i < A2BGraphNodes.Count; i++)
             {
-                if (A2BGraphNodes[i] is RALDAREN_A2B_NODE)
+                if (A2BGraphNodes[i] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE node = ((RALDAREN_A2B_NODE)(A2BGraphNodes[i]));
+                    ADI_A2B_NODE node = ((ADI_A2B_NODE)(A2BGraphNodes[i]));
                     if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         if (node.bAutoCalcMasterRespcycs)
@@ -58,11 +58,11 @@ namespace A2B
         /// </summary>
         private bool CheckForNetworkSlotEnhance()
         {
-            for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count; i++)
+            for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
             {
-                if (RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE)
+                if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE tNode = ((RALDAREN_A2B_NODE)(RALDAREN_A2B_SharedObjects.A2BGraph[i]));
+                    ADI_A2B_NODE tNode = ((ADI_A2B_NODE)(ADI_A2B_SharedObjects.A2BGraph[i]));
 
                     if (CheckPartTypeForSlotEnhance(tNode.eGen))
                         return true;
@@ -134,10 +134,10 @@ namespace A2B
         /// node's master is fed from another node's slave, which is the repeater case. The return
         /// value is always the upstream bus I2C address, also after a failed write.
         /// </summary>
-        public ushort SetSlaveAddressForDiscovery(ref RALDAREN_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
+        public ushort SetSlaveAddressForDiscovery(ref ADI_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
         {
             Analog.BaseLib.IC.Package pckt = new Analog.BaseLib.IC.Package(this, tAD2410, null);
-            RALDAREN_A2B_NODE pPreNode = null;
+            ADI_A2B_NODE pPreNode = null;
             ushort nSlaveI2CAddress = 0;
             ushort nSrcSlaveI2CAddress = 0;
             ushort nSrcBusI2CAddress = 0;
@@ -150,7 +150,7 @@ namespace A2B
                 // The upper byte of a node ID selects its master, so slave 0x0203 looks up master
                 // 0x0200.
                 int index = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, (ushort)(pNode.nID & 0xFF00));
-                var srcNode = ((RALDAREN_A2B_NODE)aA2BGraph[index]);
+                var srcNode = ((ADI_A2B_NODE)aA2BGraph[index]);
                 // A source ID of 0xFF marks a master that is not fed from another node. In that
                 // case the node's own addresses are used and no packets are sent.
                 if (srcNode.nA2BSrcNodeID == 0xFF)
@@ -164,7 +164,7 @@ namespace A2B
                     // In the repeater case the upstream slave supplies the addresses the packets
                     // go through, and this node supplies the bus address to be assigned.
                     var srcIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, srcNode.nA2BSrcNodeID);
-                    pPreNode = (RALDAREN_A2B_NODE)aA2BGraph[srcIndex];
+                    pPreNode = (ADI_A2B_NODE)aA2BGraph[srcIndex];
                     nSlaveI2CAddress = pPreNode.oProperties.nMasterI2CAddress;
                     nSrcSlaveI2CAddress = pPreNode.oProperties.nBusI2CAddress;
                     nSrcBusI2CAddress = pNode.oProperties.nBusI2CAddress;
@@ -182,7 +182,7 @@ namespace A2B
                 else
                 {
                     var srcIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
-                    pPreNode = (RALDAREN_A2B_NODE)aA2BGraph[srcIndex];
+                    pPreNode = (ADI_A2B_NODE)aA2BGraph[srcIndex];
                     nSlaveI2CAddress = pPreNode.oProperties.nMasterI2CAddress;
                     nSrcSlaveI2CAddress = pPreNode.oProperties.nBusI2CAddress;
                     nSrcBusI2CAddress = pNode.oProperties.nBusI2CAddress;
@@ -265,9 +265,9 @@ namespace A2B
         /// the repeater case it returns the upstream bus address, and that address is also what a
         /// failed write returns.
         /// </summary>
-        public ushort SetMasterAddressForDiscovery(ref RALDAREN_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
+        public ushort SetMasterAddressForDiscovery(ref ADI_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
         {
-            RALDAREN_A2B_NODE pPreNode = null;
+            ADI_A2B_NODE pPreNode = null;
             ushort nSlaveI2CAddress = 0;
             ushort nSrcSlaveI2CAddress = 0;
             ushort nSrcBusI2CAddress = 0;
@@ -287,7 +287,7 @@ namespace A2B
                     else
                     {
                         var srcIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
-                        pPreNode = (RALDAREN_A2B_NODE)aA2BGraph[srcIndex];
+                        pPreNode = (ADI_A2B_NODE)aA2BGraph[srcIndex];
                         nSlaveI2CAddress = pPreNode.oProperties.nMasterI2CAddress;
                         nSrcSlaveI2CAddress = pPreNode.oProperties.nBusI2CAddress;
                         // The master address of pNode is what gets written to the upstream node's
@@ -299,7 +299,7 @@ namespace A2B
                 else if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 {
                     int index = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, (ushort)(pNode.nID & 0xFF00));
-                    var srcNode = ((RALDAREN_A2B_NODE)aA2BGraph[index]);
+                    var srcNode = ((ADI_A2B_NODE)aA2BGraph[index]);
                     if (srcNode.nA2BSrcNodeID == 0xFF)
                     {
                         nSlaveI2CAddress = pNode.oProperties.nMasterI2CAddress;
@@ -309,7 +309,7 @@ namespace A2B
                     else
                     {
                         var srcIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, srcNode.nA2BSrcNodeID);
-                        pPreNode = (RALDAREN_A2B_NODE)aA2BGraph[srcIndex];
+                        pPreNode = (ADI_A2B_NODE)aA2BGraph[srcIndex];
                         nSlaveI2CAddress = pPreNode.oProperties.nMasterI2CAddress;
                         nSrcSlaveI2CAddress = pPreNode.oProperties.nBusI2CAddress;
                         nSrcBusI2CAddress = pNode.oProperties.nMasterI2CAddress;
@@ -378,7 +378,7 @@ namespace A2B
         /// For a repeater-fed node, clears register 1 on the upstream node back to 0. For a
         /// directly connected node, nothing is sent or recorded.
         /// </summary>
-        public void resetAddressing(ref RALDAREN_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
+        public void resetAddressing(ref ADI_A2B_NODE pNode, ArrayList aA2BGraph, AD2410 tAD2410)
         {
             Analog.BaseLib.IC.Package pckt = new Analog.BaseLib.IC.Package(this, tAD2410, null);
             ushort nSlaveI2CAddress = 0;
@@ -395,7 +395,7 @@ namespace A2B
                     else
                     {
                         var srcIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, pNode.nA2BSrcNodeID);
-                        var pPreNode = (RALDAREN_A2B_NODE)aA2BGraph[srcIndex];
+                        var pPreNode = (ADI_A2B_NODE)aA2BGraph[srcIndex];
                         nSlaveI2CAddress = pPreNode.oProperties.nMasterI2CAddress;
                         isRepeater = true;
                     }
@@ -403,7 +403,7 @@ namespace A2B
                 else if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 {
                     int index = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, (ushort)(pNode.nID & 0xFF00));
-                    var srcNode = ((RALDAREN_A2B_NODE)aA2BGraph[index]);
+                    var srcNode = ((ADI_A2B_NODE)aA2BGraph[index]);
                     if (srcNode.nA2BSrcNodeID == 0xFF)
                     {
                         nSlaveI2CAddress = pNode.oProperties.nMasterI2CAddress;
@@ -411,7 +411,7 @@ namespace A2B
                     else
                     {
                         var srcIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, srcNode.nA2BSrcNodeID);
-                        var pPreNode = (RALDAREN_A2B_NODE)aA2BGraph[srcIndex];
+                        var pPreNode = (ADI_A2B_NODE)aA2BGraph[srcIndex];
                         nSlaveI2CAddress = pPreNode.oProperties.nMasterI2CAddress;
                         isRepeater = true;
                     }
@@ -467,10 +467,10 @@ namespace A2B
         /// </summary>
         bool ad_a2b_graph_download(bool DisplayLineDiagMsg)
         {
-            RALDAREN_A2B_NODE pNode;
+            ADI_A2B_NODE pNode;
             bool bstatus = false;
             System.Collections.ArrayList pPreAddrArray = null;
-            RALDAREN_A2B_TARGET_PROPERTIES pTargetProperties = null;
+            ADI_A2B_TARGET_PROPERTIES pTargetProperties = null;
             // The one-time init flag is raised before any download so that the first packet sent
             // in this pass sees it set.
             bOneTimeInitFlag = true;
@@ -480,9 +480,9 @@ namespace A2B
             // overwrites numNodes: a Demeter node gives 17 and any other node gives 11.
             for (int preAddrIndex = 0; preAddrIndex < arrSize; preAddrIndex++)
             {
-                if (A2BGraphNodes[preAddrIndex] is RALDAREN_A2B_NODE)
+                if (A2BGraphNodes[preAddrIndex] is ADI_A2B_NODE)
                 {
-                    pNode = (RALDAREN_A2B_NODE)A2BGraphNodes[preAddrIndex];
+                    pNode = (ADI_A2B_NODE)A2BGraphNodes[preAddrIndex];
                     if (pNode.IsDemeter() == true)
                         numNodes = 17;
                     else
@@ -500,9 +500,9 @@ namespace A2B
             }
             for (int preAddrIndex = 0; preAddrIndex < arrSize; preAddrIndex++)
             {
-                if (A2BGraphNodes[preAddrIndex] is RALDAREN_A2B_NODE)
+                if (A2BGraphNodes[preAddrIndex] is ADI_A2B_NODE)
                 {
-                    pNode = (RALDAREN_A2B_NODE)A2BGraphNodes[preAddrIndex];
+                    pNode = (ADI_A2B_NODE)A2BGraphNodes[preAddrIndex];
                     if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         nA2BMasterI2CAddress = pNode.oProperties.nMasterI2CAddress;
@@ -519,9 +519,9 @@ namespace A2B
                             // Slave IDs are the master ID plus a counter starting at 0, so master
                             // 0x0100 with three slaves looks up 0x0100, 0x0101 and 0x0102.
                             UInt16 nSlaveNodeID = (UInt16)(pNode.nID + nSlaveCounter);
-                            RALDAREN_A2B_NODE pSlaveNode;
+                            ADI_A2B_NODE pSlaveNode;
                             byte byIndex = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveNodeID);
-                            pSlaveNode = (RALDAREN_A2B_NODE)A2BGraphNodes[byIndex];
+                            pSlaveNode = (ADI_A2B_NODE)A2BGraphNodes[byIndex];
                             pPreAddrArray.Add(pSlaveNode);
                         }
                         // Target properties are prepended only if they appeared earlier in the
@@ -530,7 +530,7 @@ namespace A2B
                         if (pTargetProperties != null)
                             pPreAddrArray.Insert(0, pTargetProperties);
 
-                        bstatus = a2b_download_graph(pPreAddrArray, RALDAREN_A2B_SharedObjects.CPRegGraph);
+                        bstatus = a2b_download_graph(pPreAddrArray, ADI_A2B_SharedObjects.CPRegGraph);
                         // In simulation, discovery status is read for the whole graph, and only
                         // the first master is downloaded.
                         if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SIMULATION)
@@ -549,11 +549,11 @@ namespace A2B
                         }
                     }
                 }
-                else if (A2BGraphNodes[preAddrIndex] is RALDAREN_A2B_TARGET_PROPERTIES)
+                else if (A2BGraphNodes[preAddrIndex] is ADI_A2B_TARGET_PROPERTIES)
                 {
                     // The target properties are remembered here and attached to each following
                     // master's download array.
-                    pTargetProperties = ((RALDAREN_A2B_TARGET_PROPERTIES)A2BGraphNodes[preAddrIndex]);
+                    pTargetProperties = ((ADI_A2B_TARGET_PROPERTIES)A2BGraphNodes[preAddrIndex]);
                 }
             }
             return bstatus;

@@ -28,7 +28,7 @@ namespace A2B
         // compared as exact, case-sensitive strings. Any missing key, short string or bad hex
         // number ends the import at that point and shows a warning. The method returns 1 whether
         // the import succeeded or failed.
-        public static int UpdateMasterNodeFromAD241x(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        public static int UpdateMasterNodeFromAD241x(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             // A fresh properties object replaces the old one, so nothing from a previous import or
             // edit survives. The many |= and &= steps below start from whatever this constructor

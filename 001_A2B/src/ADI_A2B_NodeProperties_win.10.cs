@@ -21,7 +21,7 @@ namespace A2B
         /// </summary>
         public static bool suspendTextChangedEvent = false;
 
-        public ADI_A2B_TARGET_PROCESSOR_ID nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+        public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
         private static string usbStatus = "";
         a2b_target_interface usb;
         AD2410 Ad2410IC;
@@ -214,7 +214,7 @@ namespace A2B
 
             // BF527 and SHARC go through the USB command protocol. ADUCM3029 and PC_UNIFIED go
             // through the AD2410 PC interface. Any other processor ID writes nothing here.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527|| nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527|| nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
             {
                 usbStatus = usb.Connection();
                 if (usbStatus == "Connection")
@@ -314,7 +314,7 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                     return;
                 }
             }
-            else if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.ADUCM3029 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            else if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.ADUCM3029 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
 				if (Ad2410IC.GetPCComStatus() == true)
 				{
@@ -397,7 +397,7 @@ Can not read node register properties.....", Application.ProductName, MessageBox
         private void btnGenRegRead_Click(object sender, EventArgs e)
         {
             // A register read needs a known processor ID to choose its transport path.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 SigmaMessageBox.Show(@"Error
 Can not read node register properties.....", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -405,8 +405,8 @@ Can not read node register properties.....", Application.ProductName, MessageBox
 
             }
 
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 ||
-                nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 ||
+                nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
             {
                 /* Interface Type and state is CyUSB */
                 try
@@ -563,15 +563,15 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                                 Analog.BaseLib.IC.Package package;
 
                                 AD2410 ic = new AD2410();
-                                string masterNodeName = ic.getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                                string slaveNodeName = ic.getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                                string masterNodeName = ic.getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                                string slaveNodeName = ic.getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
                                 if (retVal > 0)
                                 {
                                     //
                                     // Set VBUS address.
                                     //
-                                    if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                                    if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                     {
                                         // The 7-bit I2C address is shifted left by one into the
                                         // 8-bit form used for the transfer. For example, 0x68
@@ -587,7 +587,7 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                                         int nodeID = (int)lclNode.nID;
                                         // The upper byte of the node ID selects which master in
                                         // the graph this node belongs to.
-                                        master_nodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(nodeID & 0xFF00));
+                                        master_nodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(nodeID & 0xFF00));
                                         masterNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[master_nodeIndex];
                                         // A source node ID of 0xFF marks a master that is directly
                                         // upstream. In that case the slave is reached through the
@@ -635,7 +635,7 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                                             address = nGenTabRegAddrVal
                                         };
 
-                                        if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                                        if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                         {
                                             package.parameterName = UpdateRegisterNameforAddr(lclNode.eType, package.address) +" Address: "
                                                                          + masterNodeName

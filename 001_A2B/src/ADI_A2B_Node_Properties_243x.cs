@@ -106,7 +106,7 @@ namespace A2B
                 {
                     ADI_A2B_NODE lclnode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i];
 
-                    if (lclnode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    if (lclnode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         // The label is also the lookup key: CheckNodeSelectedForWrite and the
                         // ItemCheck handler rebuild this exact string, so all three formats must
@@ -186,7 +186,7 @@ namespace A2B
         private void cklBxApplyToOtherNodes_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             string sNodeSelectedToApply = "";
-            if(lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if(lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 sNodeSelectedToApply = "Master - ";
             }
@@ -227,10 +227,10 @@ namespace A2B
         /// populateOtherNodesList, is among the checked entries. Returns false for nodes that were
         /// never listed.
         /// </summary>
-        private bool CheckNodeSelectedForWrite(ADI_A2B_NODE_TYPE eNodeType, ushort nNodeId, string sNodeName)
+        private bool CheckNodeSelectedForWrite(RALDAREN_A2B_NODE_TYPE eNodeType, ushort nNodeId, string sNodeName)
         {
             string sNodeSelectedToApply = "";
-            if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 sNodeSelectedToApply += "Master - ";
             }

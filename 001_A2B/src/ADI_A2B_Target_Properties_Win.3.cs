@@ -110,7 +110,7 @@ namespace A2B
 
             // The stored clock source index is always overwritten here from the processor type, so
             // a saved choice has no effect: SHARC gets index 0 and every other processor gets 1.
-            if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+            if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
             {
                 bNwClkSrcIdx = 0;
                 chkBxBeep.Enabled = false;
@@ -130,7 +130,7 @@ namespace A2B
             {
                 // Only the matching clock source button stays enabled, so the user cannot select
                 // the other one.
-                lclTargetProperties.eNtwkClkSrc = NodeProperties.ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_CODEC;
+                lclTargetProperties.eNtwkClkSrc = NodeProperties.RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_CODEC;
                 rbMasterCodec.Checked = true;
                 rbMasterCodec.Enabled = true;
                 rbTargetProcessor.Checked = false;
@@ -138,7 +138,7 @@ namespace A2B
             }
             else
             {
-                lclTargetProperties.eNtwkClkSrc = NodeProperties.ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_TARGETPROCESSOR;
+                lclTargetProperties.eNtwkClkSrc = NodeProperties.RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_TARGETPROCESSOR;
                 rbTargetProcessor.Checked = true;
                 rbTargetProcessor.Enabled = true;
                 rbMasterCodec.Checked = false;
@@ -147,7 +147,7 @@ namespace A2B
 
             // Only BF527 keeps the stored USB link choice. For every other processor the index is
             // reset to 0 and bulk USB is disabled.
-            if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527)
+            if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527)
             {
                 if (bTargetCommIdx == 0)
                 {
@@ -268,7 +268,7 @@ namespace A2B
                 rbSimpleMode.Checked = true;
             }
 
-            if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+            if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
             {
                 bNwClkSrcIdx = 0;
                 chkBxBeep.Enabled = false;
@@ -285,7 +285,7 @@ namespace A2B
             // Set the clock source options
             if (bNwClkSrcIdx == 1)
             {
-                lclTargetProperties.eNtwkClkSrc = NodeProperties.ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_CODEC;
+                lclTargetProperties.eNtwkClkSrc = NodeProperties.RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_CODEC;
                 rbMasterCodec.Checked = true;
                 rbMasterCodec.Enabled = true;
                 rbTargetProcessor.Checked = false;
@@ -293,14 +293,14 @@ namespace A2B
             }
             else
             {
-                lclTargetProperties.eNtwkClkSrc = NodeProperties.ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_TARGETPROCESSOR;
+                lclTargetProperties.eNtwkClkSrc = NodeProperties.RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_TARGETPROCESSOR;
                 rbTargetProcessor.Checked = true;
                 rbTargetProcessor.Enabled = true;
                 rbMasterCodec.Checked = false;
                 rbMasterCodec.Enabled = false;
             }
 
-            if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527)
+            if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527)
             {
                 if (bTargetCommIdx == 0)
                 {

@@ -139,14 +139,14 @@ namespace A2B
         /// Inverse of cmbxPartNum_SelectedIndexChanged. Setting SelectedIndex raises that handler,
         /// so this also updates sPartNumber and notifies. Unknown part types select AD2435.
         /// </summary>
-        public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+        public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
             switch (ePartNum)
             {
-                case A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435:
+                case A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435:
                     cmbxPartNum.SelectedIndex = 0;
                     break;
-                case A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2433:
+                case A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433:
                     cmbxPartNum.SelectedIndex = 1;
                     break;
                 default:

@@ -34,7 +34,7 @@ namespace A2B
         private Label lblNcfCQmark;
         private Label lblNcfXmlQmark;
 
-        public raldaren_a2b_NodeExport_properties lclExportProps;
+        public adi_a2b_NodeExport_properties lclExportProps;
         protected GroupBox groupBox1;
         public TextBox textBoxExpNcf;
         protected Button btnBrowseExpNcf;
@@ -59,7 +59,7 @@ namespace A2B
             InitializeComponent();
         }
         
-        public NodeExportWin(RALDAREN_A2B_NODE_TYPE nNodeType, String sVersion, ref raldaren_a2b_NodeExport_properties NodeExportProps)
+        public NodeExportWin(RALDAREN_A2B_NODE_TYPE nNodeType, String sVersion, ref adi_a2b_NodeExport_properties NodeExportProps)
         {
             sSaveConfigCName = "";
             // initialize controls
@@ -599,7 +599,7 @@ namespace A2B
         /*
 		 * Generate Node configuration in *.c file
 		 */
-        public bool ExportStreamNodeConfigFileC(RALDAREN_A2B_NODE nNode, String cFileNameWithPath
+        public bool ExportStreamNodeConfigFileC(ADI_A2B_NODE nNode, String cFileNameWithPath
                                             , String sVersion)
         {
             // verify the target processor ID before exporting the stream

@@ -124,7 +124,7 @@ namespace A2B
                 }
                 else if (thisAlg is a2b_pdnode_src_algo)
                 {
-                    var src_ctrl = (adi_a2b_peripheraldev_src_ctrl)((a2b_pdnode_src_algo)thisAlg).algcontrols[0];
+                    var src_ctrl = (raldaren_a2b_peripheraldev_src_ctrl)((a2b_pdnode_src_algo)thisAlg).algcontrols[0];
 
                     src_ctrl.NumTxtBoxTx0Ch.Enabled = false;
                     src_ctrl.NumTxtBoxTx1Ch.Enabled = false;
@@ -150,7 +150,7 @@ namespace A2B
                 }
                 else if (thisAlg is a2b_pdnode_src_algo)
                 {
-                    var src_ctrl = (adi_a2b_peripheraldev_src_ctrl)((a2b_pdnode_src_algo)thisAlg).algcontrols[0];
+                    var src_ctrl = (raldaren_a2b_peripheraldev_src_ctrl)((a2b_pdnode_src_algo)thisAlg).algcontrols[0];
 
                     src_ctrl.NumTxtBoxTx0Ch.Enabled = true;
                     src_ctrl.NumTxtBoxTx1Ch.Enabled = true;

@@ -26,35 +26,35 @@ namespace A2B
             isUpdateComBoBox = true;
 
             #region Audio Routing for S2S Communication
-            nMaxCh = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh;
-            nCodecDACCh = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh;
-            nCodecADCCh = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh;
+            nMaxCh = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh;
+            nCodecDACCh = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh;
+            nCodecADCCh = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh;
             nPrevAdcCh = nCodecADCCh;
             nPrevDacCh = nCodecDACCh;
 
             // This array holds one more entry than nMaxCh, while the upstream array holds exactly
             // nMaxCh.
-            aChannelsDwnStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh + 1];
-            aChannelsUpStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh];
+            aChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh + 1];
+            aChannelsUpStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh];
             AUDIO_ROUTING_MAPPING = new string[nMaxCh + nCodecDACCh];
 
             // The master node supplies the slot registers and the count of nodes connected to it.
-            int idx = GraphUtility.raldaren_a2b_getMasterNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, 0);
-            pNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[idx];
+            int idx = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, 0);
+            pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[idx];
 
             nSlaveNodes = pNode.nNumSlaveNodesContdToMaster;
 
             // In this branch slots are numbered straight from the master's DNSLOTS/UPSLOTS
             // registers. Each slot becomes its own entry with ID -3.
-            if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm == true)
+            if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm == true)
             {
-                RALDAREN_A2B_AUDIO_CHANNEL_CONFIG oChannelsDwnStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
-                RALDAREN_A2B_AUDIO_CHANNEL_CONFIG oChannelsUpStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
+                ADI_A2B_AUDIO_CHANNEL_CONFIG oChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
+                ADI_A2B_AUDIO_CHANNEL_CONFIG oChannelsUpStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
                 // This is bounded by DNSLOTS, so aColorSlaves and aChannelsDwnStr must have at
                 // least that many entries.
                 for (int i = 0; i < pNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS; i++)
                 {
-                    oChannelsUpStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
+                    oChannelsUpStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
                     oChannelsUpStr.aSlots.Add(i);
                     oChannelsUpStr.nSlaveID = -3;
                     oChannelsUpStr.oSlaveColor = this.aColorSlaves[i];
@@ -65,7 +65,7 @@ namespace A2B
                 nTotalRxSlots = pNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
                 for (int i = 0; i < pNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS; i++)
                 {
-                    oChannelsDwnStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
+                    oChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
                     oChannelsDwnStr.aSlots.Add(i);
                     oChannelsDwnStr.nSlaveID = -3;
                     oChannelsDwnStr.oSlaveColor = this.aColorSlaves[i];
@@ -76,22 +76,22 @@ namespace A2B
 
                 // On the first build this makes nCodecDACCh codec rows sourced from -1 (Master),
                 // followed by one row per upstream slot sourced from -3.
-                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == false)
+                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == false)
                 {
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals = new List<RALDAREN_A2B_ROUTING_TABLE>();
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals = new List<ADI_A2B_ROUTING_TABLE>();
                     for (int i = 0; i < nCodecDACCh; i++)
                     {
-                        RALDAREN_A2B_ROUTING_TABLE aRoutes = new RALDAREN_A2B_ROUTING_TABLE();
+                        ADI_A2B_ROUTING_TABLE aRoutes = new ADI_A2B_ROUTING_TABLE();
                         aRoutes.nSrcSlaveID = -1;
                         aRoutes.nUpStrSlotNum = 0;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
                     }
                     for (int i = 0; i < nTotalTxSlots; i++)
                     {
-                        RALDAREN_A2B_ROUTING_TABLE aRoutes = new RALDAREN_A2B_ROUTING_TABLE();
+                        ADI_A2B_ROUTING_TABLE aRoutes = new ADI_A2B_ROUTING_TABLE();
                         aRoutes.nSrcSlaveID = aChannelsUpStr[i].nSlaveID;
                         aRoutes.nUpStrSlotNum = 0;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
                     }
                 }
                 else
@@ -99,16 +99,16 @@ namespace A2B
                     // The upstream slot is recomputed from aChannelMapping. Codec rows (sink -1)
                     // index it directly, and other rows are offset by nCodecDACCh. With
                     // nCodecDACCh 2, a node row with downstream slot 3 reads aChannelMapping[5].
-                    for (int i = 0; i < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; i++)
+                    for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; i++)
                     {
                         int nOffset = nCodecDACCh;
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID == -1)
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID == -1)
                             nOffset = 0;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum =
-                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum + nOffset];
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum =
+                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum + nOffset];
                         // Values of 240 or more are reduced by 240, so 243 becomes 3.
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum >= 240)
-                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum -= 240;
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum >= 240)
+                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum -= 240;
                     }
                 }
 
@@ -122,8 +122,8 @@ namespace A2B
 
                     aLabelCodecRxSlot.Text = "ADAU1761";
                     aLabelCodecTxSlot.Text = i.ToString();
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID = -1;
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum = i;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID = -1;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum = i;
                     aLabelCodecRxSlot.Visible = true;
                     aLabelCodecTxSlot.Visible = true;
                 }
@@ -136,8 +136,8 @@ namespace A2B
 
                     aLabelCodecRxSlot.Text = "CODEC";
                     aLabelCodecTxSlot.Text = i.ToString();
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idxOfSlave + nCodecDACCh].nSinkSlaveID = aChannelsDwnStr[i].nSlaveID;
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idxOfSlave + nCodecDACCh].nDwnStrSlotNum = (int)aChannelsDwnStr[i].aSlots[0];
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idxOfSlave + nCodecDACCh].nSinkSlaveID = aChannelsDwnStr[i].nSlaveID;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idxOfSlave + nCodecDACCh].nDwnStrSlotNum = (int)aChannelsDwnStr[i].aSlots[0];
                     idxOfSlave++;
                     aLabelCodecRxSlot.Visible = true;
                     aLabelCodecTxSlot.Visible = true;
@@ -172,31 +172,31 @@ namespace A2B
                     cmboSrcSlave.Items.Add("Master");
                     cmboSrcSlave.Items.Add("Slave");
 
-                    if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -2)
+                    if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -2)
                     {
                         cmboSrcSlave.SelectedItem = "ADAU1761";
                     }
                     else
                     {
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -1)
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -1)
                         {
                             cmboSrcSlave.SelectedItem = "Master";
                         }
                         else
                         {
 
-                            if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -3)
+                            if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -3)
                             {
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID = -3;
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID = -3;
                             }
                             cmboSrcSlave.SelectedItem = "Slave";
                         }
 
                         // The slot selection is restored only once the table has been built
                         // before. On the first build the slot combo is left unselected.
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == true)
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == true)
                         {
-                            cmboRxSlot.SelectedItem = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum;
+                            cmboRxSlot.SelectedItem = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum;
                         }
                     }
                 }
@@ -250,22 +250,22 @@ namespace A2B
                 Color_UpstreamSlots();
 
                 // This is set after the first full pass, so later calls take the update path.
-                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = true;
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = true;
             }
             else
             {
-                RALDAREN_A2B_AUDIO_CHANNEL_CONFIG oChannelsDwnStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
-                RALDAREN_A2B_AUDIO_CHANNEL_CONFIG oChannelsUpStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
+                ADI_A2B_AUDIO_CHANNEL_CONFIG oChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
+                ADI_A2B_AUDIO_CHANNEL_CONFIG oChannelsUpStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
 
                 // Nodes are walked from last to first, and slot numbers count on from the running
                 // totals plus one. The farther node therefore gets the lower numbers, and each
                 // lower node ID gets higher ones.
                 for (int i = nSlaveNodes - 1; i >= 0; i--)
                 {
-                    oChannelsDwnStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
-                    oChannelsUpStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG();
-                    int idx1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, (ushort)i);
-                    pNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[idx1];
+                    oChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
+                    oChannelsUpStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
+                    int idx1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)i);
+                    pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[idx1];
 
                     for (int j = 0; j < pNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS; j++)
                     {
@@ -308,55 +308,55 @@ namespace A2B
                 // equal to its index. Then nTotalRxSlots + 1 node rows all default to the first
                 // node in aNodesUpStr and its first slot. This needs at least one node with
                 // upstream slots.
-                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == false)
+                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == false)
                 {
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals = new List<RALDAREN_A2B_ROUTING_TABLE>();
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals = new List<ADI_A2B_ROUTING_TABLE>();
                     for (int i = 0; i < nCodecDACCh; i++)
                     {
-                        RALDAREN_A2B_ROUTING_TABLE aRoutes = new RALDAREN_A2B_ROUTING_TABLE();
+                        ADI_A2B_ROUTING_TABLE aRoutes = new ADI_A2B_ROUTING_TABLE();
                         aRoutes.nSrcSlaveID = -1;
                         aRoutes.nUpStrSlotNum = i;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
                     }
                     for (int i = 0; i < nTotalRxSlots + 1; i++)
                     {
-                        RALDAREN_A2B_ROUTING_TABLE aRoutes = new RALDAREN_A2B_ROUTING_TABLE();
+                        ADI_A2B_ROUTING_TABLE aRoutes = new ADI_A2B_ROUTING_TABLE();
                         aRoutes.nSrcSlaveID = (int)this.aNodesUpStr[0];
                         aRoutes.nUpStrSlotNum = (int)aChannelsUpStr[(int)this.aNodesUpStr[0]].aSlots[0];
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
                     }
                 }
                 else
                 {
-                    for (int i = 0; i < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; i++)
+                    for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; i++)
                     {
                         int nOffset = nCodecDACCh;
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID == -1)
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID == -1)
                             nOffset = 0;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum =
-                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum + nOffset];
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum >= 240)
-                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum -= 240;
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum =
+                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum + nOffset];
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum >= 240)
+                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum -= 240;
                     }
 
-                    if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved != null)
+                    if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved != null)
                     {
-                        for (int i = 0; i < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Count; i++)
+                        for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Count; i++)
                         {
                             // For a removed node, rows with that node as source and sink -3 are
                             // dropped. Sink IDs above it then move down by one, so the IDs stay
                             // contiguous.
-                            idx = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.FindIndex(x => x.nSrcSlaveID == (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i] && x.nSinkSlaveID == -3);
+                            idx = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.FindIndex(x => x.nSrcSlaveID == (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i] && x.nSinkSlaveID == -3);
                             while (idx != -1)
                             {
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.RemoveAt(idx);
-                                idx = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.FindIndex(x => x.nSrcSlaveID == (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i] && x.nSinkSlaveID == -3);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.RemoveAt(idx);
+                                idx = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.FindIndex(x => x.nSrcSlaveID == (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i] && x.nSinkSlaveID == -3);
                             }
-                            for (int j = 0; j < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
+                            for (int j = 0; j < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
                             {
-                                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID > (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i])
+                                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID > (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i])
                                 {
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID--;
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID--;
                                 }
                             }
                         }
@@ -366,85 +366,85 @@ namespace A2B
                         // non-negative sources lose the removed node's upstream slot count, since
                         // lower IDs are numbered above it. The stored count for that node is then
                         // cleared.
-                        for (int i = 0; i < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Count; i++)
+                        for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Count; i++)
                         {
-                            int nSlotsRemoved = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[(int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i]];
-                            for (int j = 0; j < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
+                            int nSlotsRemoved = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[(int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i]];
+                            for (int j = 0; j < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
                             {
-                                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID == (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i])
+                                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID == (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i])
                                 {
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID = (int)aNodesUpStr[0];
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum = (int)aChannelsUpStr[(int)aNodesUpStr[0]].aSlots[0];
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID = (int)aNodesUpStr[0];
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum = (int)aChannelsUpStr[(int)aNodesUpStr[0]].aSlots[0];
                                 }
-                                else if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID > (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i])
+                                else if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID > (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i])
                                 {
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID--;
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID--;
                                 }
-                                else if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= 0)
+                                else if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= 0)
                                 {   // It is upstream slave and if this slave is below it, it should just reduce
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum -= nSlotsRemoved;
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum -= nSlotsRemoved;
                                 }
                             }
-                            int ndx = (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i];
-                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[ndx] = 0;
+                            int ndx = (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved[i];
+                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[ndx] = 0;
                         }
 
                     }
-                    if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded != null)
+                    if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded != null)
                     {
-                        for (int i = 0; i < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Count; i++)
+                        for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Count; i++)
                         {
                             int nSlotsAdded;
                             // Each slot of an added node gets a placeholder row with source and
                             // sink -3. It is inserted before the first row whose source is above
                             // the added ID and whose sink is at or above it, or appended if there
                             // is none. Sinks above the added ID then move up by one.
-                            if (aChannelsDwnStr[(int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]] != null)
+                            if (aChannelsDwnStr[(int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]] != null)
                             {
-                                nSlotsAdded = aChannelsDwnStr[(int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]].aSlots.Count;
+                                nSlotsAdded = aChannelsDwnStr[(int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]].aSlots.Count;
                                 for (int j = 0; j < nSlotsAdded; j++)
                                 {
-                                    RALDAREN_A2B_ROUTING_TABLE oRALDAREN_A2B_ROUTING_TABLE = new RALDAREN_A2B_ROUTING_TABLE();
+                                    ADI_A2B_ROUTING_TABLE oRALDAREN_A2B_ROUTING_TABLE = new ADI_A2B_ROUTING_TABLE();
                                     oRALDAREN_A2B_ROUTING_TABLE.nSrcSlaveID = -3;
                                     oRALDAREN_A2B_ROUTING_TABLE.nSinkSlaveID = -3;
-                                    idx = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.FindIndex(x => x.nSrcSlaveID > (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i] && x.nSinkSlaveID > (int)((int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i] - 1));
+                                    idx = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.FindIndex(x => x.nSrcSlaveID > (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i] && x.nSinkSlaveID > (int)((int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i] - 1));
                                     if (idx != -1)
-                                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Insert(idx, oRALDAREN_A2B_ROUTING_TABLE);
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Insert(idx, oRALDAREN_A2B_ROUTING_TABLE);
                                     else
-                                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(oRALDAREN_A2B_ROUTING_TABLE);
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(oRALDAREN_A2B_ROUTING_TABLE);
                                 }
                             }
-                            for (int j = 0; j < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
+                            for (int j = 0; j < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
                             {
-                                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID > (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i])
+                                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID > (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i])
                                 {
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID++;
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSinkSlaveID++;
                                 }
                             }
                         }
                         idx = 0;
                         // Rows sourced from lower non-negative IDs gain the added node's upstream
                         // slot count. Then sources at or above the added ID move up by one.
-                        for (int i = 0; i < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Count; i++)
+                        for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Count; i++)
                         {
                             int nSlotsAdded;
-                            if (aChannelsUpStr[(int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]] != null)
+                            if (aChannelsUpStr[(int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]] != null)
                             {
-                                nSlotsAdded = aChannelsUpStr[(int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]].aSlots.Count;
-                                for (int j = 0; j < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
+                                nSlotsAdded = aChannelsUpStr[(int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]].aSlots.Count;
+                                for (int j = 0; j < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
                                 {
-                                    if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID < (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]
-                                    && RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= 0)
+                                    if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID < (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i]
+                                    && ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= 0)
                                     {
-                                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum += nSlotsAdded;
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum += nSlotsAdded;
                                     }
                                 }
                             }
-                            for (int j = 0; j < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
+                            for (int j = 0; j < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
                             {
-                                if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= (int)RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i])
+                                if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= (int)ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded[i])
                                 {
-                                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID++;
+                                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID++;
                                 }
                             }
                         }
@@ -459,17 +459,17 @@ namespace A2B
                     {
                         // Get the current rx slots 
                         int nPrevRXSlots = 0;
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded != null && RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Contains((int)aNodesDwnStr[i]))
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded != null && ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Contains((int)aNodesDwnStr[i]))
                         {
                             idx += aChannelsDwnStr[(int)aNodesDwnStr[i]].aSlots.Count;
                             continue;
                         }
-                        int idxCOde = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx].nSinkSlaveID;
-                        while (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx].nSinkSlaveID == idxCOde)
+                        int idxCOde = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx].nSinkSlaveID;
+                        while (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx].nSinkSlaveID == idxCOde)
                         {
                             nPrevRXSlots++;
                             idx++;
-                            if (idx >= RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count())
+                            if (idx >= ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count())
                             {
                                 break;
                             }
@@ -479,17 +479,17 @@ namespace A2B
                         {
                             if (diff > 0)
                             {
-                                RALDAREN_A2B_ROUTING_TABLE aRoutes = new RALDAREN_A2B_ROUTING_TABLE();
+                                ADI_A2B_ROUTING_TABLE aRoutes = new ADI_A2B_ROUTING_TABLE();
                                 aRoutes.nSrcSlaveID = (int)this.aNodesUpStr[0];
                                 aRoutes.nUpStrSlotNum = (int)aChannelsUpStr[(int)this.aNodesUpStr[0]].aSlots[0];
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Insert(idx, aRoutes);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Insert(idx, aRoutes);
                                 idx++;
                             }
                             else
                             {
                                 // Removal takes the row just before idx, which is the last row of
                                 // the node's run.
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.RemoveAt(idx - 1);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.RemoveAt(idx - 1);
                                 idx--;
                             }
                         }
@@ -503,9 +503,9 @@ namespace A2B
                         if (aChannelsUpStr[i] != null)
                         {
                             // If this node is added, we have already adjusted the upstream slot numbers
-                            if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved != null && RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Contains(idxOfSlave))
+                            if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved != null && ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Contains(idxOfSlave))
                                 idxOfSlave++;
-                            if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded != null && RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Contains(aChannelsUpStr[i].nSlaveID))
+                            if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded != null && ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Contains(aChannelsUpStr[i].nSlaveID))
                                 i++;
                             else
                             {
@@ -513,21 +513,21 @@ namespace A2B
                                 // lower nodes shift by the difference. Rows sourced from this node
                                 // whose slot is no longer in its list fall back to the default
                                 // source and slot.
-                                if (aChannelsUpStr[i].aSlots.Count != RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[idxOfSlave])
+                                if (aChannelsUpStr[i].aSlots.Count != ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[idxOfSlave])
                                 {
-                                    int nSlotDifference = aChannelsUpStr[i].aSlots.Count - RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[idxOfSlave];
-                                    for (int j = 0; j < RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
+                                    int nSlotDifference = aChannelsUpStr[i].aSlots.Count - ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[idxOfSlave];
+                                    for (int j = 0; j < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count; j++)
                                     {
-                                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID < aChannelsUpStr[i].nSlaveID &&
-                                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= 0)
+                                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID < aChannelsUpStr[i].nSlaveID &&
+                                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID >= 0)
                                         {
-                                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum += nSlotDifference;
+                                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum += nSlotDifference;
                                         }
-                                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID == aChannelsUpStr[i].nSlaveID &&
-                                            !aChannelsUpStr[i].aSlots.Contains(RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum))
+                                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID == aChannelsUpStr[i].nSlaveID &&
+                                            !aChannelsUpStr[i].aSlots.Contains(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum))
                                         {
-                                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID = (int)aNodesUpStr[0];
-                                            RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum = (int)aChannelsUpStr[(int)aNodesUpStr[0]].aSlots[0];
+                                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nSrcSlaveID = (int)aNodesUpStr[0];
+                                            ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[j].nUpStrSlotNum = (int)aChannelsUpStr[(int)aNodesUpStr[0]].aSlots[0];
                                         }
                                     }
                                 }
@@ -537,8 +537,8 @@ namespace A2B
                     }
                     // The pending added and removed lists are emptied so the next call does not
                     // apply them again.
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded = new ArrayList();
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved = new ArrayList();
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded = new ArrayList();
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved = new ArrayList();
                 }
 
                 // This stores the upstream counts for the next comparison. Entries for null nodes
@@ -547,7 +547,7 @@ namespace A2B
                 {
                     if (aChannelsUpStr[i] != null)
                     {
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[i] = aChannelsUpStr[i].aSlots.Count;
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream[i] = aChannelsUpStr[i].aSlots.Count;
                     }
                 }
                 idx = 0;
@@ -560,8 +560,8 @@ namespace A2B
                     aLabelCodecTxSlot.Text = i.ToString();
                     aLabelCodecRxSlot.Visible = true;
                     aLabelCodecTxSlot.Visible = true;
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID = -1;
-                    RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum = i;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSinkSlaveID = -1;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nDwnStrSlotNum = i;
                 }
 
                 // Node rows are labelled with the node and its slot, and the table's sink and
@@ -576,8 +576,8 @@ namespace A2B
                         aLabelCodecTxSlot.Text = aChannelsDwnStr[j].aSlots[k].ToString();
                         aLabelCodecRxSlot.Visible = true;
                         aLabelCodecTxSlot.Visible = true;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx + nCodecDACCh].nSinkSlaveID = aChannelsDwnStr[j].nSlaveID;
-                        RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx + nCodecDACCh].nDwnStrSlotNum = (int)aChannelsDwnStr[j].aSlots[k];
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx + nCodecDACCh].nSinkSlaveID = aChannelsDwnStr[j].nSlaveID;
+                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[idx + nCodecDACCh].nDwnStrSlotNum = (int)aChannelsDwnStr[j].aSlots[k];
                         idx++;
                     }
                 }
@@ -609,32 +609,32 @@ namespace A2B
                     cmboSrcSlave.Visible = true;
                     cmboRxSlot.Visible = true;
 
-                    if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -2)
+                    if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -2)
                     {
                         cmboSrcSlave.SelectedItem = "ADAU1761";
                     }
                     else
                     {
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -1)
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -1)
                         {
                             cmboSrcSlave.SelectedItem = "Master";
                         }
                         else
                         {
                             // Node got removed when assigned to the codec
-                            if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID <= -3)
+                            if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID <= -3)
                             {
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID = (int)aNodesUpStr[0];
-                                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum = (int)aChannelsUpStr[(int)aNodesUpStr[0]].aSlots[0];
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID = (int)aNodesUpStr[0];
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum = (int)aChannelsUpStr[(int)aNodesUpStr[0]].aSlots[0];
                             }
                             // A source ID not found in aNodesUpStr gives -1 here.
-                            int idxSlave = aNodesUpStr.IndexOf(RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID);
+                            int idxSlave = aNodesUpStr.IndexOf(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID);
                             cmboSrcSlave.SelectedItem = aNodesUpStrLbl[idxSlave];
                         }
 
-                        if (RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == true)
+                        if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == true)
                         {
-                            cmboRxSlot.SelectedItem = RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum;
+                            cmboRxSlot.SelectedItem = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum;
                         }
                     }
                 }
@@ -680,7 +680,7 @@ namespace A2B
                 }
                 Color_UpstreamSlots();
 
-                RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = true;
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = true;
             }
 
             isUpdateComBoBox = false;

@@ -45,7 +45,7 @@ namespace A2B
         /// The form is read-only here: the add button and the whole group are disabled, and channel
         /// skip is not loaded.
         /// </summary>
-        public StreamDef(A2B.NodeProperties.ADI_A2B_STREAM stream)
+        public StreamDef(A2B.NodeProperties.RALDAREN_A2B_STREAM stream)
         {
             tOperation = "";
             //
@@ -241,7 +241,7 @@ namespace A2B
                     }
                 }
 
-                ADI_A2B_STREAM streamobj = new ADI_A2B_STREAM();
+                RALDAREN_A2B_STREAM streamobj = new RALDAREN_A2B_STREAM();
                 try
                 {
                     // If parsing fails, for example on a value too large for int, the running

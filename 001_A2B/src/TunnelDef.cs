@@ -232,7 +232,7 @@ namespace A2B
                 TunnelDetails.tunnelName = name;
                 TunnelDetails.numUpSlots = (int) this.nupUpslots.Value;
                 TunnelDetails.numDwnSlots = (int)this.nupDwnslots.Value;
-                RALDAREN_A2B_SharedObjects.tunnelList.Add(TunnelDetails);
+                ADI_A2B_SharedObjects.tunnelList.Add(TunnelDetails);
                 // The dialog stays open after an add. The counter advances and the boxes are
                 // refilled so the next entry gets a fresh suggestion.
                 IDStartIndex = IDStartIndex + 1;
@@ -272,17 +272,17 @@ namespace A2B
                     // Grid row i is taken to be the row for tunnelList[i], so the shared list and
                     // the grid must stay in the same order for the grid update below to hit the
                     // right row.
-                    for (int i = 0; i < RALDAREN_A2B_SharedObjects.tunnelList.Count; i++)
+                    for (int i = 0; i < ADI_A2B_SharedObjects.tunnelList.Count; i++)
                     {
-                        if (RALDAREN_A2B_SharedObjects.tunnelList[i].tunnelID == val)
+                        if (ADI_A2B_SharedObjects.tunnelList[i].tunnelID == val)
                         {
-                            RALDAREN_A2B_SharedObjects.tunnelList[i].tunnelName = this.txtBxTunnelName.Text;
-                            RALDAREN_A2B_SharedObjects.tunnelList[i].numDwnSlots = (int) this.nupDwnslots.Value;
-                            RALDAREN_A2B_SharedObjects.tunnelList[i].numUpSlots = (int)this.nupUpslots.Value;
+                            ADI_A2B_SharedObjects.tunnelList[i].tunnelName = this.txtBxTunnelName.Text;
+                            ADI_A2B_SharedObjects.tunnelList[i].numDwnSlots = (int) this.nupDwnslots.Value;
+                            ADI_A2B_SharedObjects.tunnelList[i].numUpSlots = (int)this.nupUpslots.Value;
 
-                            tdgrid.Rows[i].Cells[1].Value = RALDAREN_A2B_SharedObjects.tunnelList[i].tunnelName;
-                            tdgrid.Rows[i].Cells[2].Value = RALDAREN_A2B_SharedObjects.tunnelList[i].numDwnSlots; ;
-                            tdgrid.Rows[i].Cells[3].Value = RALDAREN_A2B_SharedObjects.tunnelList[i].numUpSlots; ;
+                            tdgrid.Rows[i].Cells[1].Value = ADI_A2B_SharedObjects.tunnelList[i].tunnelName;
+                            tdgrid.Rows[i].Cells[2].Value = ADI_A2B_SharedObjects.tunnelList[i].numDwnSlots; ;
+                            tdgrid.Rows[i].Cells[3].Value = ADI_A2B_SharedObjects.tunnelList[i].numUpSlots; ;
                             break;
                         }
                     }

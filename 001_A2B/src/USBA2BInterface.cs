@@ -12,7 +12,7 @@ using A2B.WelriRio.A2BUSBi;
 
 using Analog.BaseLib;
 using Analog.BaseLib.IC;
-using RALDARENCtrls;
+using ADICtrls;
 using A2B.utility;
 
 

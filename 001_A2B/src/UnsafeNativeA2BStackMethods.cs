@@ -14,13 +14,13 @@ namespace A2B {
         /// application layer; returns an int status.
         /// </summary>
         [DllImport("A2BStack.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int a2b_stack_init([MarshalAs(UnmanagedType.LPStruct)] a2b_StackPal pal, [MarshalAs(UnmanagedType.LPStruct)] a2b_Ecb ecb, [MarshalAs(UnmanagedType.LPStruct)] bdd_Network bdd_Graph, [MarshalAs(UnmanagedType.LPStruct)] a2b_AppEcbPal Apppal);
+        public static extern int a2b_stack_init([MarshalAs(UnmanagedType.LPStruct)] a2b_StackPal pal, [MarshalAs(UnmanagedType.LPStruct)] a2b_Ecb ecb, [MarshalAs(UnmanagedType.LPStruct)] bdd_t_Network bdd_Graph, [MarshalAs(UnmanagedType.LPStruct)] a2b_AppEcbPal Apppal);
 
         /// <summary>
         /// Hands a changed network description to a stack that is already initialised.
         /// </summary>
         [DllImport("A2BStack.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int a2b_update_bdd([MarshalAs(UnmanagedType.LPStruct)] bdd_Network bdd_Graph);
+        public static extern int a2b_update_bdd([MarshalAs(UnmanagedType.LPStruct)] bdd_t_Network bdd_Graph);
 
         [DllImport("A2BStack.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern int a2bapp_StopStack();
@@ -58,14 +58,14 @@ namespace A2B {
         /// bytes.
         /// </summary>
         [DllImport("A2BStack.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern bool a2b_network_pb2_encode([MarshalAs(UnmanagedType.LPStruct)] bdd_Network bdd_Graph, byte[] enc_buffer, ref int enc_buffer_length);
+        public static extern bool a2b_network_pb2_encode([MarshalAs(UnmanagedType.LPStruct)] bdd_t_Network bdd_Graph, byte[] enc_buffer, ref int enc_buffer_length);
 
         /// <summary>
         /// The network object is marshalled in and out, so the decoded values are copied back into
         /// it.
         /// </summary>
         [DllImport("A2BStack.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern bool a2b_network_pb2_decode([In, Out] [MarshalAs(UnmanagedType.LPStruct)] bdd_Network bdd_Graph, byte[] dec_buffer, int dec_buffer_length);
+        public static extern bool a2b_network_pb2_decode([In, Out] [MarshalAs(UnmanagedType.LPStruct)] bdd_t_Network bdd_Graph, byte[] dec_buffer, int dec_buffer_length);
 
         /// <summary>
         /// Override options are passed together as one 32-bit flag word.

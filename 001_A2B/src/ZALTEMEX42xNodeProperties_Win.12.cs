@@ -404,8 +404,8 @@ namespace A2B
             }
             // Hardware writes are made only for these two processor targets. For any other target
             // nothing is written and false is returned.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.AD2428_PROCESSOR
-                || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.AD2428_PROCESSOR
+                || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
 
                 if (Ad2410IC.GetPCComStatus())
@@ -454,10 +454,10 @@ namespace A2B
         /// text is ticked in the list. n is the low byte of the node ID. The match is exact and
         /// case-sensitive, so the label format must stay the same as the text of the list items.
         /// </summary>
-        private bool CheckNodeSelectedForWrite(ADI_A2B_NODE_TYPE eNodeType, ushort nNodeId, string sNodeName)
+        private bool CheckNodeSelectedForWrite(RALDAREN_A2B_NODE_TYPE eNodeType, ushort nNodeId, string sNodeName)
         {
             string name_inModel = "";
-            if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_MASTER)
+            if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_MASTER)
             {
                 name_inModel += "MASTER - ";
             }

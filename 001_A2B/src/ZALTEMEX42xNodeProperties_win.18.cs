@@ -43,7 +43,7 @@ namespace A2B
                     case 2:
                         // Pin 2 only conflicts on a slave node; on any other node type its
                         // clock-out use raises no warning.
-                        if (selectedItem.ToString() != GPIO_UNUSED && lclNode.gpioMuxInfo.ClkOut2Mask == 1 && lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                        if (selectedItem.ToString() != GPIO_UNUSED && lclNode.gpioMuxInfo.ClkOut2Mask == 1 && lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         { lclConflictMessage = Sigmastudio_Resources.Strings.ADI_GPIO2_IN_USE; }
 
                         break;
@@ -228,7 +228,7 @@ namespace A2B
 
                 if (lclNode.NodeName != null)
                 { lclSaveFileDialog.FileName = lclNode.NodeName + Sigmastudio_Resources.Strings.ADI_A2B_REG_VIEW_FILE_TYPE; }
-                else if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                else if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 { lclSaveFileDialog.FileName = Sigmastudio_Resources.Strings.ADI_MASTER_NODE + Sigmastudio_Resources.Strings.ADI_A2B_REG_VIEW_FILE_TYPE; }
                 else
                 { lclSaveFileDialog.FileName = Sigmastudio_Resources.Strings.ADI_SLAVE_NODE + Sigmastudio_Resources.Strings.ADI_A2B_REG_VIEW_FILE_TYPE; }
@@ -245,12 +245,12 @@ namespace A2B
                     // A new properties object provides the default value of each register for the
                     // last column; product and version are copied from the node so the defaults
                     // are looked up for the same part.
-                    A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES lclNodeProps = new A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES();
+                    A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES lclNodeProps = new A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES();
                     lclNodeProps.nIDRegister.nREG_A2B_PRODUCT = lclNode.oProperties.nIDRegister.nREG_A2B_PRODUCT;
                     lclNodeProps.nIDRegister.nREG_A2B_VERSION = lclNode.oProperties.nIDRegister.nREG_A2B_VERSION;
 
                     System.IO.StreamWriter lclStreamWriter = new System.IO.StreamWriter(lclSaveFileDialog.FileName);
-                    string lclNodeType = (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER ? Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER : Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE);
+                    string lclNodeType = (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER : Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE);
                     // The first line holds node type and part number; the upload reads them back
                     // from this line to check the file.
                     lclStreamWriter.WriteLine(Sigmastudio_Resources.Strings.ADI_NODE_TYPE_HDR + lclNodeType + Sigmastudio_Resources.Strings.ADI_PART_NO_HDR + lclNode.ePartNum.ToString());
@@ -319,10 +319,10 @@ namespace A2B
 
                     // A type that matches neither string becomes ADI_A2B_UNKNOWN, which differs
                     // from the node's type and so always raises the prompt.
-                    A2B.NodeProperties.ADI_A2B_NODE_TYPE lclNodeType = (A2B.NodeProperties.ADI_A2B_NODE_TYPE)(lclNodeTypeStr == Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER ?
-                        A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER : (lclNodeTypeStr == Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE) ? A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE : A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_UNKNOWN);
+                    A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE lclNodeType = (A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE)(lclNodeTypeStr == Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER ?
+                        A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : (lclNodeTypeStr == Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE) ? A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_UNKNOWN);
 
-                    string lclCurNodeType = (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER ? Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER : Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE);
+                    string lclCurNodeType = (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER : Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE);
                     if (lclNode.eType != lclNodeType )
                     {
                         System.Windows.Forms.DialogResult lclMsgRes = Analog.Logging.SigmaMessageBox.Show( Sigmastudio_Resources.Strings.ADI_A2B_INVALID_REG_FILE_1 + lclNodeTypeStr + 
@@ -608,10 +608,10 @@ namespace A2B
                     lclAnlyzrWin.OnAnalyzerWinClosed += new System.EventHandler(Anlyzr_OnAnalyzerWinClosed);
 
                     lclNode.bAnlyzrWinOpenStat = true;
-                    if (this.lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    if (this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         // The high byte of the slave's nID selects its master node in the graph.
-                        int lclMasterNodeId = A2B.NodeProperties.GraphUtility.adi_a2b_getMasterNodeIndex(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)(this.lclNode.nID & 0xff00));
+                        int lclMasterNodeId = A2B.NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndex(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)(this.lclNode.nID & 0xff00));
 
                         A2B.NodeProperties.ADI_A2B_NODE lclMasterNode = (A2B.NodeProperties.ADI_A2B_NODE)A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph[lclMasterNodeId];
 
@@ -723,7 +723,7 @@ namespace A2B
                 {
                     // This local lclNode hides the form's field of the same name inside the loop.
                     A2B.NodeProperties.ADI_A2B_NODE lclNode = (A2B.NodeProperties.ADI_A2B_NODE)A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i];
-                    if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         // The low byte of a slave's nID is its slave number in the list text.
                         string lclStr = Sigmastudio_Resources.Strings.ADI_SLAVE_NODE_LIST_STR + (lclNode.nID & 0xff) + " - " + lclNode.NodeName;

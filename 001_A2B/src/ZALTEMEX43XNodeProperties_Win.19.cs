@@ -2,7 +2,7 @@ using Analog.Logging;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using RALDARENCtrls;
+using ADICtrls;
 using A2BAnalyzer;
 using A2B.NodeProperties;
 using A2B.prop_win;

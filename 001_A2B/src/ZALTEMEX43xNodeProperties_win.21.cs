@@ -1,4 +1,4 @@
-using RALDARENCtrls;
+using ADICtrls;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -80,17 +80,17 @@ namespace A2B
 
         public virtual void UpdatePartNumCtrl()
         {
-            ((raldaren_a2b_master_Base_ctrl)controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
+            ((adi_a2b_master_Base_ctrl)controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
         }
         #endregion BaseCell Functions overridden
 
         public bool SetNodeI2SPins(bool bTx0pin, bool bTx1pin, bool bRx0pin, bool bRx1pin)
         {
             bool bRet = true;
-            ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Rx0Checked = bRx0pin;
-            ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Rx1Checked = bRx1pin;
-            ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Tx0Checked = bTx0pin;
-            ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Tx1Checked = bTx1pin;
+            ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx0Checked = bRx0pin;
+            ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx1Checked = bRx1pin;
+            ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx0Checked = bTx0pin;
+            ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx1Checked = bTx1pin;
 
             // Always true, since nothing above changes bRet.
             return bRet;

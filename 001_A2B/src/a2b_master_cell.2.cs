@@ -239,7 +239,7 @@ namespace A2B
                 // The same pin name sets an I2SCFG bit or a PDMCTL bit, depending on the text
                 // shown in the control's Rx0 label. The cast needs algcontrols[0] to be an
                 // raldaren_a2b_master_ctrl, or it throws InvalidCastException.
-                if (((raldaren_a2b_master_ctrl)oNode.algcontrols[0]).lblRx0.Text == gz("\u9811\u7b62\u8250\u85ac\u604f"))
+                if (((adi_a2b_master_ctrl)oNode.algcontrols[0]).lblRx0.Text == gz("\u9811\u7b62\u8250\u85ac\u604f"))
                 {
                     nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= ((UInt32)0x10);
                 }
@@ -250,7 +250,7 @@ namespace A2B
             }
             else if (nodePin.GPToolTipName == gz("\u9809\u7b54\u8276\u85ec\u6040"))
             {
-                raldaren_a2b_master_ctrl oCtrl = ((raldaren_a2b_master_ctrl)oNode.algcontrols[0]);
+                adi_a2b_master_ctrl oCtrl = ((adi_a2b_master_ctrl)oNode.algcontrols[0]);
                 // Under this tooltip name the pin index chooses the target. Index 2 is the Rx1 pin
                 // and index 4 is the Tx1 pin, matching Pins[2] and Pins[4] in
                 // UpdatePinCheckedStatus. Any other index changes no register.
@@ -286,7 +286,7 @@ namespace A2B
             // only checks the control. A false flag deactivates the pin and drops its link.
             if (cell.bchkI2C_m)
             {
-                ((raldaren_a2b_master_Base_ctrl)(cell.controlarr[0])).I2CAdrChecked = cell.bchkI2C_m;
+                ((adi_a2b_master_Base_ctrl)(cell.controlarr[0])).I2CAdrChecked = cell.bchkI2C_m;
             }
             else
             {
@@ -304,7 +304,7 @@ namespace A2B
 
             if (cell.bchkBxRx0_m)
             {
-                ((raldaren_a2b_master_Base_ctrl)(cell.controlarr[0])).Rx0Checked = cell.bchkBxRx0_m;
+                ((adi_a2b_master_Base_ctrl)(cell.controlarr[0])).Rx0Checked = cell.bchkBxRx0_m;
             }
             else
             {
@@ -319,7 +319,7 @@ namespace A2B
             }
             if (cell.bchkBxRx1_m)
             {
-                ((raldaren_a2b_master_Base_ctrl)(cell.controlarr[0])).Rx1Checked = cell.bchkBxRx1_m;
+                ((adi_a2b_master_Base_ctrl)(cell.controlarr[0])).Rx1Checked = cell.bchkBxRx1_m;
             }
             else
             {
@@ -335,7 +335,7 @@ namespace A2B
 
             if (cell.bchkBxTx0_m)
             {
-                ((raldaren_a2b_master_Base_ctrl)(cell.controlarr[0])).Tx0Checked = cell.bchkBxTx0_m;
+                ((adi_a2b_master_Base_ctrl)(cell.controlarr[0])).Tx0Checked = cell.bchkBxTx0_m;
             }
             else
             {
@@ -350,7 +350,7 @@ namespace A2B
             }
             if (cell.bchkBxTx1_m)
             {
-                ((raldaren_a2b_master_Base_ctrl)(cell.controlarr[0])).Tx1Checked = cell.bchkBxTx1_m;
+                ((adi_a2b_master_Base_ctrl)(cell.controlarr[0])).Tx1Checked = cell.bchkBxTx1_m;
             }
             else
             {

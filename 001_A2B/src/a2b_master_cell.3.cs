@@ -29,7 +29,7 @@ namespace A2B
             // Pin active states are restored from the deserialized checkbox states before the
             // control is touched.
             UpdatePinCheckedStatus(this);
-            raldaren_a2b_master_Base_ctrl masterctrl = (raldaren_a2b_master_Base_ctrl)controlarr[0];
+            adi_a2b_master_Base_ctrl masterctrl = (adi_a2b_master_Base_ctrl)controlarr[0];
             // The handler is detached while the combo index is restored from the saved part
             // number. Without this, the restore would run m_PartNumValueChanged, which could reset
             // bActive and recolour the control on every load.
@@ -122,11 +122,11 @@ namespace A2B
                 // Checkbox states are taken from the first control in controlarr, which is cast to
                 // the master base control. FinishDeserialize relies on these values to restore the
                 // pin states.
-                info.AddValue("I2CAdrChecked", ((raldaren_a2b_master_Base_ctrl)controlarr[0]).I2CAdrChecked);
-                info.AddValue("Rx0Checked", ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Rx0Checked);//Rx0CheckBox
-                info.AddValue("Tx0Checked", ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Tx0Checked);// Tx0CheckBox
-                info.AddValue("Rx1Checked", ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Rx1Checked);
-                info.AddValue("Tx1Checked", ((raldaren_a2b_master_Base_ctrl)controlarr[0]).Tx1Checked);
+                info.AddValue("I2CAdrChecked", ((adi_a2b_master_Base_ctrl)controlarr[0]).I2CAdrChecked);
+                info.AddValue("Rx0Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx0Checked);//Rx0CheckBox
+                info.AddValue("Tx0Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx0Checked);// Tx0CheckBox
+                info.AddValue("Rx1Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx1Checked);
+                info.AddValue("Tx1Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx1Checked);
                 info.AddValue("nNode.sVersionNum", nNode.sVersionNum);
                 info.AddValue("nNode.bUpdateRespCycs", nNode.bUpdateRespCycs);
                 info.AddValue("nNode.RespCycsMulFactor", nNode.RespCycsMulFactor);
@@ -218,14 +218,14 @@ namespace A2B
                     {
                         nNode.NodeName = name_;
                     }
-                    GraphUtility.GraphUpdateFromStreamInfo(ref RALDAREN_A2B_SharedObjects.StreamInfo, ref RALDAREN_A2B_SharedObjects.A2BGraph, true);
-                    GraphUtility.GraphUpdateFromTunnelInfo(ref RALDAREN_A2B_SharedObjects.tunnelList, ref RALDAREN_A2B_SharedObjects.A2BGraph, false);
+                    GraphUtility.GraphUpdateFromStreamInfo(ref ADI_A2B_SharedObjects.StreamInfo, ref ADI_A2B_SharedObjects.A2BGraph, true);
+                    GraphUtility.GraphUpdateFromTunnelInfo(ref ADI_A2B_SharedObjects.tunnelList, ref ADI_A2B_SharedObjects.A2BGraph, false);
                 }
                 else
                 {
 
-                    GraphUtility.ReplaceNodeNameInStreamList(ref RALDAREN_A2B_SharedObjects.StreamInfo, newname, old);
-                    GraphUtility.ReplaceNodeNameInTunnelList(ref RALDAREN_A2B_SharedObjects.tunnelList, newname, old);
+                    GraphUtility.ReplaceNodeNameInStreamList(ref ADI_A2B_SharedObjects.StreamInfo, newname, old);
+                    GraphUtility.ReplaceNodeNameInTunnelList(ref ADI_A2B_SharedObjects.tunnelList, newname, old);
                 }
             }
             else
@@ -240,7 +240,7 @@ namespace A2B
         /// </summary>
         public override Control CreateAlgCtrl(int repcount)
         {
-            raldaren_a2b_master_ctrl masterctrl = new raldaren_a2b_master_ctrl();
+            adi_a2b_master_ctrl masterctrl = new adi_a2b_master_ctrl();
             masterctrl.PartNumValueChanged += new EventHandler(m_PartNumValueChanged);
             masterctrl.CheckBoxI2CCheckChanged += new EventHandler(m_CheckBoxI2CCheckChanged);
             masterctrl.CheckBoxRx0CheckChanged += new EventHandler(m_CheckBoxRx0CheckChanged);
@@ -256,7 +256,7 @@ namespace A2B
         /// </summary>
         public virtual void m_CheckBoxI2CCheckChanged(object sender, EventArgs e)
         {
-            ((raldaren_a2b_master_Base_ctrl)sender).I2CAdrChecked = true;
+            ((adi_a2b_master_Base_ctrl)sender).I2CAdrChecked = true;
             ((BasePin)((AlgStack[0] as BaseAlgorithm).Pins[0])).Active = true;
             ((BasePin)((AlgStack[0] as BaseAlgorithm).Pins[0])).Data = BasePin.PinData.Data_1D;
 
@@ -267,7 +267,7 @@ namespace A2B
         /// </summary>
         public virtual void m_CheckBoxRx0CheckChanged(object sender, EventArgs e)
         {
-            if (((raldaren_a2b_master_Base_ctrl)sender).Rx0Checked)
+            if (((adi_a2b_master_Base_ctrl)sender).Rx0Checked)
             {
                 ((BasePin)((AlgStack[0] as BaseAlgorithm).Pins[1])).Active = true;
                 this.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x10;
@@ -296,7 +296,7 @@ namespace A2B
         /// </summary>
         public virtual void m_CheckBoxRx1CheckChanged(object sender, EventArgs e)
         {
-            if (((raldaren_a2b_master_Base_ctrl)sender).Rx1Checked)
+            if (((adi_a2b_master_Base_ctrl)sender).Rx1Checked)
             {
                 ((BasePin)((AlgStack[0] as BaseAlgorithm).Pins[2])).Active = true;
                 this.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x20;
@@ -320,7 +320,7 @@ namespace A2B
         /// </summary>
         public virtual void m_CheckBoxTx0CheckChanged(object sender, EventArgs e)
         {
-            if (((raldaren_a2b_master_Base_ctrl)sender).Tx0Checked)
+            if (((adi_a2b_master_Base_ctrl)sender).Tx0Checked)
             {
                 ((BasePin)((AlgStack[0] as BaseAlgorithm).Pins[3])).Active = true;
                 this.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x1;
@@ -344,7 +344,7 @@ namespace A2B
         /// </summary>
         public virtual void m_CheckBoxTx1CheckChanged(object sender, EventArgs e)
         {
-            if (((raldaren_a2b_master_Base_ctrl)sender).Tx1Checked)
+            if (((adi_a2b_master_Base_ctrl)sender).Tx1Checked)
             {
                 ((BasePin)((AlgStack[0] as BaseAlgorithm).Pins[4])).Active = true;
                 this.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x2;
@@ -373,7 +373,7 @@ namespace A2B
             // The previous variant is captured so a real change can be told apart from a reselect
             // of the same item.
             RALDAREN_A2B_PART_NUM_TYPE __nPartNumBeforePartNumChange= this.nNode.ePartNum;
-            switch (((raldaren_a2b_master_ctrl)sender).cmbxPartNum.SelectedIndex)
+            switch (((adi_a2b_master_ctrl)sender).cmbxPartNum.SelectedIndex)
             {
                 case 0: this.nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410; break;
                 case 1: this.nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403; break;
@@ -384,7 +384,7 @@ namespace A2B
             if (__nPartNumBeforePartNumChange != nNode.ePartNum)
             {
                 nNode.bActive = 0;
-                ((raldaren_a2b_master_Base_ctrl)sender).BackColor = SystemColors.ControlDark;
+                ((adi_a2b_master_Base_ctrl)sender).BackColor = SystemColors.ControlDark;
             }
             // This runs on every selection, including when the variant is unchanged.
             DisableLinkDone();

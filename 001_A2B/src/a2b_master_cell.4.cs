@@ -286,7 +286,7 @@ namespace A2B
                 utility.SchematicInfo.LinkCurrentSchematic();
             }
 
-            if (this.nNode.nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (this.nNode.nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 item5.Enabled = true;
             }
@@ -359,7 +359,7 @@ namespace A2B
             {
                 // Export is refused while no processor is selected. AddCalculateA2BMenu disables
                 // its item on the same condition.
-                if (this.nNode.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (this.nNode.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
                     SigmaMessageBox.Show("Please select correct Master Node Part Number before exporting configuration",
                                         "ADI AD2410 Node",
@@ -367,7 +367,7 @@ namespace A2B
                 }
                 else
                 {
-                    NodeExportWin win = new NodeExportWin(ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, this.nNode.sVersionNum, ref MasterExportProperties);
+                    NodeExportWin win = new NodeExportWin(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, this.nNode.sVersionNum, ref MasterExportProperties);
 
                     DialogResult result = win.ShowDialog();
 
@@ -639,7 +639,7 @@ namespace A2B
             ( this.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG) &= 0xcc;
             // Sets bit 0 of SWCTL and leaves the other bits as they are.
             this.nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL |= 0x01; 
-            this.nNode.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+            this.nNode.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
             this.nNode.nConnectedToCount = 0;            
         }
     }

@@ -27,7 +27,7 @@ namespace A2B
             // that object's initial field values rather than from any earlier configuration.
             // Because of this, the "&=" clears only matter when an earlier step in this same
             // method set the bit.
-            nNode.oProperties = new A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES();
+            nNode.oProperties = new A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES();
 
 
             // The enum name is compared as text later, so renaming the enum member changes which

@@ -311,7 +311,7 @@ namespace A2B
                         // cmbxPartNum.
                         if (PartNumber == "ADAU1761A")
                         {
-                            ((raldaren_a2b_master_ctrl)this.controlarr[0]).cmbxPartNum.SelectedIndex = 0;
+                            ((adi_a2b_master_ctrl)this.controlarr[0]).cmbxPartNum.SelectedIndex = 0;
                             // The part type enum value differs from the part number string in the
                             // file. This mapping is the only place in the shown code that links
                             // the two.
@@ -320,7 +320,7 @@ namespace A2B
                         else if (PartNumber == "ADAU1962A")
                         {
                             nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403;
-                            ((raldaren_a2b_master_ctrl)this.controlarr[0]).cmbxPartNum.SelectedIndex = 1;
+                            ((adi_a2b_master_ctrl)this.controlarr[0]).cmbxPartNum.SelectedIndex = 1;
                         }
                         else
                         {

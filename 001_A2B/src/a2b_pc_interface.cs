@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using RALDARENCtrl;
+using ADICtrls;
 using Analog.BaseLib.Capture;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;

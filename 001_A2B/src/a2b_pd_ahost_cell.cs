@@ -58,8 +58,8 @@ namespace A2B
             // using that interface.
             bchkI2C_ahost = true;
             // Set defaults.
-            this.nConnectedTo.eDeviceID = NodeProperties.ADI_A2B_DEVICE_ID.GENERIC;
-            this.nConnectedTo.eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+            this.nConnectedTo.eDeviceID = NodeProperties.RALDAREN_A2B_DEVICE_ID.GENERIC;
+            this.nConnectedTo.eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
             this.nConnectedNodeId = 0xFFFF;
             this.nConnectedTo.bI2CInterfaceInUse = 1;
             nMasterI2CAddress = 0xFF;
@@ -80,8 +80,8 @@ namespace A2B
             try
             {
                 // Set defaults.
-               this.nConnectedTo.eDeviceID = NodeProperties.ADI_A2B_DEVICE_ID.GENERIC;
-               this.nConnectedTo.eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+               this.nConnectedTo.eDeviceID = NodeProperties.RALDAREN_A2B_DEVICE_ID.GENERIC;
+               this.nConnectedTo.eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
                this.nConnectedNodeId = 0xFFFF;
                this.nConnectedTo.bI2CInterfaceInUse = 1;
 
@@ -99,7 +99,7 @@ namespace A2B
                 // block, including device ID and programming file.
                 UInt16 uhex = Convert.ToUInt16(strHex, 16);
                 nConnectedTo.nI2CAddress = uhex;
-                nConnectedTo.eDeviceID = (NodeProperties.ADI_A2B_DEVICE_ID)info.GetUInt16("eDeviceID");
+                nConnectedTo.eDeviceID = (NodeProperties.RALDAREN_A2B_DEVICE_ID)info.GetUInt16("eDeviceID");
                 nConnectedTo.sProgrammingFile = info.GetString("sProgrammingFile");
                 // The schematic file entry may be absent from a saved design; when it is, the
                 // field keeps its existing value.
@@ -264,11 +264,11 @@ namespace A2B
 
         private void CopyContol(ref a2b_pd_ahost_cell AhostCtrl)
         {
-            (AhostCtrl.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
-            (AhostCtrl.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
-            (AhostCtrl.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx0ChVal = nConnectedTo.nNumLocalRx0Chnls;
-            (AhostCtrl.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx1ChVal = nConnectedTo.nNumLocalRx1Chnls;
-            (AhostCtrl.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).I2CAdr = ("0x" + string.Format("{0:X3}", nConnectedTo.nI2CAddress));
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal = nConnectedTo.nNumLocalRx0Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal = nConnectedTo.nNumLocalRx1Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).I2CAdr = ("0x" + string.Format("{0:X3}", nConnectedTo.nI2CAddress));
         }
         
         public override void LinkColorChanged(BasePin pin)
@@ -309,23 +309,23 @@ namespace A2B
         /// </summary>
         public void UpdateCntrls(a2b_pd_ahost_cell cell)
         {
-            (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
-            (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx0ChVal = nConnectedTo.nNumLocalRx0Chnls;
-            (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
-            (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx1ChVal = nConnectedTo.nNumLocalRx1Chnls;
-            (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).I2CAdr = ("0x" + string.Format("{0:X3}", nConnectedTo.nI2CAddress));
+            (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
+            (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal = nConnectedTo.nNumLocalRx0Chnls;
+            (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
+            (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal = nConnectedTo.nNumLocalRx1Chnls;
+            (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).I2CAdr = ("0x" + string.Format("{0:X3}", nConnectedTo.nI2CAddress));
             // When the checkbox is off, the control-bus pin is deactivated and its first link
             // removed from the document.
             if (bchkI2C_ahost == true)
             {
-                (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).chkBxI2C.Checked = bchkI2C_ahost;
-                (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).TextBoxI2CAdr.Enabled = true;
+                (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).chkBxI2C.Checked = bchkI2C_ahost;
+                (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).TextBoxI2CAdr.Enabled = true;
             }
             else
             {
                 //Set the HostAudio Signal I/O(I2C) pin as Inactive
                 (cell.AlgStack[0] as BaseAlgorithm).Pins[0].Active = false;
-                (cell.controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).TextBoxI2CAdr.Enabled = false;
+                (cell.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).TextBoxI2CAdr.Enabled = false;
 
                 if ((cell.AlgStack[0] as BaseAlgorithm).Pins[0].LinksCount > 0)
                 {
@@ -363,7 +363,7 @@ namespace A2B
                 info.AddValue("bProgDuringDiscovery", nConnectedTo.bProgDuringDiscovery);                
                 info.AddValue("nInstNum", this.nInstNum);
                 // The checkbox state is taken from the live control, not from the stored field.
-                info.AddValue("bchkI2C_ahost", (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).chkBxI2C.Checked);
+                info.AddValue("bchkI2C_ahost", (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).chkBxI2C.Checked);
                 info.AddValue("sSchematicFile", this.nConnectedTo.sSchematicFile);
             }
             catch {}
@@ -371,12 +371,12 @@ namespace A2B
 
         protected override void maybeUpdateImage()
         {
-            (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).lblInstNum.Text = nInstNum.ToString();
+            (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).lblInstNum.Text = nInstNum.ToString();
         }
 
         public override Control CreateAlgCtrl(int repcount)
         {
-           adi_a2b_peripheraldev_ahost_ctrl miscC = new adi_a2b_peripheraldev_ahost_ctrl();
+           raldaren_a2b_peripheraldev_ahost_ctrl miscC = new raldaren_a2b_peripheraldev_ahost_ctrl();
            miscC.Rx0ValueChanged += new EventHandler(pd_Rx0ValueChanged);
            miscC.Tx0ValueChanged += new EventHandler(pd_Tx0ValueChanged);
            miscC.Rx1ValueChanged += new EventHandler(pd_Rx1ValueChanged);
@@ -394,11 +394,11 @@ namespace A2B
         /// </summary>
         private void pd_CheckBoxI2CCheckChanged(object sender, EventArgs e)
         {
-           if ((sender as adi_a2b_peripheraldev_ahost_ctrl).I2CAdrChecked == true)
+           if ((sender as raldaren_a2b_peripheraldev_ahost_ctrl).I2CAdrChecked == true)
             {
                 (AlgStack[0] as BaseAlgorithm).Pins[0].Active = true;
                 (AlgStack[0] as BaseAlgorithm).Pins[0].Data = BasePin.PinData.Read_Write;
-                (sender as adi_a2b_peripheraldev_ahost_ctrl).Controls["TextBoxI2CAdr"].Enabled = true;
+                (sender as raldaren_a2b_peripheraldev_ahost_ctrl).Controls["TextBoxI2CAdr"].Enabled = true;
                 (AlgStack[0] as BaseAlgorithm).Pins[0].Visible = true;
                 nConnectedTo.bI2CInterfaceInUse = 1;
             }
@@ -406,7 +406,7 @@ namespace A2B
             {
                 (AlgStack[0] as BaseAlgorithm).Pins[0].Visible = false;
                 (AlgStack[0] as BaseAlgorithm).Pins[0].Active = false;
-                (sender as adi_a2b_peripheraldev_ahost_ctrl).Controls["TextBoxI2CAdr"].Enabled = false;
+                (sender as raldaren_a2b_peripheraldev_ahost_ctrl).Controls["TextBoxI2CAdr"].Enabled = false;
                 //Reset the programming file path
                 nConnectedTo.sProgrammingFile = "";
                 nConnectedTo.bProgDuringDiscovery = false;
@@ -424,16 +424,16 @@ namespace A2B
         private void pd_Rx0ValueChanged(object sender, EventArgs e)
         {
 
-            adi_a2b_peripheraldev_ahost_ctrl miscC = (adi_a2b_peripheraldev_ahost_ctrl)sender;
+            raldaren_a2b_peripheraldev_ahost_ctrl miscC = (raldaren_a2b_peripheraldev_ahost_ctrl)sender;
 
             // The value 99 is handled as "no value": the field is blanked and the stored count
             // becomes 0. Each handler also crosses direction, so the control's Rx value is stored
             // as the node's Tx count.
-            if ((controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx0ChVal != 99)
+            if ((controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal != 99)
             {
-                miscC.NumTxtBoxTx0Ch.Value = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx0ChVal;
-                miscC.NumTxtBoxTx0Ch.Text = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx0ChVal.ToString();
-                nConnectedTo.nNumLocalTx0Chnls = (UInt16)(controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx0ChVal;
+                miscC.NumTxtBoxTx0Ch.Value = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal;
+                miscC.NumTxtBoxTx0Ch.Text = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal.ToString();
+                nConnectedTo.nNumLocalTx0Chnls = (UInt16)(controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal;
             }
             else
             {
@@ -446,13 +446,13 @@ namespace A2B
         private void pd_Tx0ValueChanged(object sender, EventArgs e)
         {
 
-            adi_a2b_peripheraldev_ahost_ctrl miscC = (adi_a2b_peripheraldev_ahost_ctrl)sender;
+            raldaren_a2b_peripheraldev_ahost_ctrl miscC = (raldaren_a2b_peripheraldev_ahost_ctrl)sender;
 
-            if ((controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx0ChVal != 99)
+            if ((controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal != 99)
             {
-                miscC.NumTxtBoxRx0Ch.Value = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx0ChVal;
-                miscC.NumTxtBoxRx0Ch.Text = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx0ChVal.ToString();
-                nConnectedTo.nNumLocalRx0Chnls = (UInt16)(controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx0ChVal;
+                miscC.NumTxtBoxRx0Ch.Value = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal;
+                miscC.NumTxtBoxRx0Ch.Text = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal.ToString();
+                nConnectedTo.nNumLocalRx0Chnls = (UInt16)(controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal;
             }
             else
             {
@@ -465,13 +465,13 @@ namespace A2B
         private void pd_Rx1ValueChanged(object sender, EventArgs e)
         {
 
-            adi_a2b_peripheraldev_ahost_ctrl miscC = (adi_a2b_peripheraldev_ahost_ctrl)sender;
+            raldaren_a2b_peripheraldev_ahost_ctrl miscC = (raldaren_a2b_peripheraldev_ahost_ctrl)sender;
 
-            if ((controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx1ChVal != 99)
+            if ((controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal != 99)
             {
-                miscC.NumTxtBoxTx1Ch.Value = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx1ChVal;
-                miscC.NumTxtBoxTx1Ch.Text = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx1ChVal.ToString();
-                nConnectedTo.nNumLocalTx1Chnls = (UInt16)(controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Rx1ChVal;
+                miscC.NumTxtBoxTx1Ch.Value = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal;
+                miscC.NumTxtBoxTx1Ch.Text = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal.ToString();
+                nConnectedTo.nNumLocalTx1Chnls = (UInt16)(controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal;
             }
             else
             {
@@ -484,12 +484,12 @@ namespace A2B
         private void pd_Tx1ValueChanged(object sender, EventArgs e)
         {
 
-            adi_a2b_peripheraldev_ahost_ctrl miscC = (adi_a2b_peripheraldev_ahost_ctrl)sender;
-            if ((controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx1ChVal != 99)
+            raldaren_a2b_peripheraldev_ahost_ctrl miscC = (raldaren_a2b_peripheraldev_ahost_ctrl)sender;
+            if ((controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal != 99)
             {
-                miscC.NumTxtBoxRx1Ch.Value = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx1ChVal;
-                miscC.NumTxtBoxRx1Ch.Text = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx1ChVal.ToString();
-                nConnectedTo.nNumLocalRx1Chnls = (UInt16)(controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).Tx1ChVal;
+                miscC.NumTxtBoxRx1Ch.Value = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal;
+                miscC.NumTxtBoxRx1Ch.Text = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal.ToString();
+                nConnectedTo.nNumLocalRx1Chnls = (UInt16)(controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal;
             }
             else
             {
@@ -513,8 +513,8 @@ namespace A2B
         private void pd_I2CAddressChanged(object sender, EventArgs e)
         {
            
-            adi_a2b_peripheraldev_ahost_ctrl miscC = (adi_a2b_peripheraldev_ahost_ctrl)sender;
-            string s = (controlarr[0] as adi_a2b_peripheraldev_ahost_ctrl).I2CAdr;
+            raldaren_a2b_peripheraldev_ahost_ctrl miscC = (raldaren_a2b_peripheraldev_ahost_ctrl)sender;
+            string s = (controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).I2CAdr;
             if (a2b_pd_base_cell.suspendTextChangedEvent == false)
             {
                 // A single character typed into an empty box is prefixed with "0x" and the caret

@@ -27,8 +27,8 @@ namespace A2B
         protected IScripted mainForm;
         protected string Interface = "";
         #endregion variables
-        public RALDAREN_A2B_NODE nConnectedNode = null;
-        protected raldaren_a2b_peripheralproperties_win periPropWin = null;
+        public ADI_A2B_NODE nConnectedNode = null;
+        protected adi_a2b_peripheralproperties_win periPropWin = null;
         public a2b_pd_base_cell() : base()
         {
             nConnectedTo = new NodeProperties.RALDAREN_A2B_CONNECTED_DEVICE();
@@ -74,7 +74,7 @@ namespace A2B
         }
         public override Control CreateAlgCtrl(Int32 repcount)
         {
-            raldaren_a2b_peripheraldev_base_ctrl ad242x_peri_ctrl = new raldaren_a2b_peripheraldev_base_ctrl();
+            adi_a2b_peripheraldev_base_ctrl ad242x_peri_ctrl = new adi_a2b_peripheraldev_base_ctrl();
             ad242x_peri_ctrl.InterfaceChanged += pd_SPI_I2C_Changed;
             return ad242x_peri_ctrl;
         }
@@ -84,14 +84,14 @@ namespace A2B
         /// </summary>
         public override void FinishDeserialize()
         {
-            (((Control[])controlarr)[0] as raldaren_a2b_peripheraldev_base_ctrl).PeriInterface = Interface;
+            (((Control[])controlarr)[0] as adi_a2b_peripheraldev_base_ctrl).PeriInterface = Interface;
         }
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
             // The interface is saved from the control rather than the Interface field, so the
             // value on screen is what gets stored.
-            info.AddValue("Interface", (((Control[])controlarr)[0] as raldaren_a2b_peripheraldev_base_ctrl).PeriInterface);
+            info.AddValue("Interface", (((Control[])controlarr)[0] as adi_a2b_peripheraldev_base_ctrl).PeriInterface);
             info.AddValue("progMode", nConnectedTo.progMode);
             info.AddValue("cfgAfterBusSetup", nConnectedTo.cfgAfterBusSetup);
         }
@@ -100,7 +100,7 @@ namespace A2B
         {
             // Copying the control's interface text onto the pin tooltip comes first, because the
             // link check below compares tooltips to decide whether the interface still matches.
-            string selectedInterface = ((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[0]).GPToolTipName = (((Control[])controlarr)[0] as raldaren_a2b_peripheraldev_base_ctrl).PeriInterface;
+            string selectedInterface = ((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[0]).GPToolTipName = (((Control[])controlarr)[0] as adi_a2b_peripheraldev_base_ctrl).PeriInterface;
             nConnectedTo.ePeriDevInterface = (selectedInterface.Contains("SPI")) ?
                 RALDAREN_A2B_PERI_DEVICE_INTERFACE.RALDAREN_A2B_PERI_DEVICE_INTERFACE_SPI :
                 RALDAREN_A2B_PERI_DEVICE_INTERFACE.RALDAREN_A2B_PERI_DEVICE_INTERFACE_I2C;
@@ -136,7 +136,7 @@ namespace A2B
                 mainForm = (IScripted)Application.OpenForms[0];
                 string schemPath = SchematicInfo.GetSchematicFullPath(Document.Name, (Document as IDesignDoc).Location);
                 SchematicInfo.LinkCurrentSchematic();
-                periPropWin = new raldaren_a2b_peripheralproperties_win(
+                periPropWin = new adi_a2b_peripheralproperties_win(
                  nConnectedNode, (uint)nConnectedNodeId, ref nConnectedTo, nProcessorID,
                  nMasterI2CAddress, dsp, mainForm, schemPath);
                 periPropWin.FormClosed += new FormClosedEventHandler(PeriPropWin_FormClosed);

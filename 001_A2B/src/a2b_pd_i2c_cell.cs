@@ -203,7 +203,7 @@ namespace A2B
         }
         void CopyContol(ref a2b_pd_i2c_cell i2CCtrl)
         {
-            ((raldaren_a2b_peripheraldev_i2c_ctrl)i2CCtrl.controlarr[0]).I2CAdr = "0x" + String.Format("{0:X}",nConnectedTo.nI2CAddress);
+            ((adi_a2b_peripheraldev_i2c_ctrl)i2CCtrl.controlarr[0]).I2CAdr = "0x" + String.Format("{0:X}",nConnectedTo.nI2CAddress);
         }
         public void SyncViewCntrlParm()
         {
@@ -214,7 +214,7 @@ namespace A2B
         {
             base.FinishDeserialize();
 
-            ((raldaren_a2b_peripheraldev_i2c_ctrl)controlarr[0]).I2CAdr = "0x" + String.Format("{0:X}",nConnectedTo.nI2CAddress);
+            ((adi_a2b_peripheraldev_i2c_ctrl)controlarr[0]).I2CAdr = "0x" + String.Format("{0:X}",nConnectedTo.nI2CAddress);
         }
         // Writes the I2C address as uppercase hex without prefix, e.g. 0x50 becomes "50", matching
         // the base-16 parse in the deserializing constructor; any exception while saving is
@@ -242,7 +242,7 @@ namespace A2B
         }
         protected override void maybeUpdateImage()
         {
-            ((raldaren_a2b_peripheraldev_i2c_ctrl)controlarr[0]).lblInstNum.Text = nInstNum.ToString();
+            ((adi_a2b_peripheraldev_i2c_ctrl)controlarr[0]).lblInstNum.Text = nInstNum.ToString();
         }
         /*
 		 * does the following:
@@ -252,7 +252,7 @@ namespace A2B
 		 */
         public override System.Windows.Forms.Control CreateAlgCtrl(int repcount)
         {
-            var control = new raldaren_a2b_peripheraldev_i2c_ctrl();
+            var control = new adi_a2b_peripheraldev_i2c_ctrl();
 			
             control.I2CAddressChanged += new EventHandler(pd_I2CAddressChanged);
             control.InterfaceChanged += new EventHandler(pd_SPI_I2C_Changed);
@@ -268,8 +268,8 @@ namespace A2B
         // text of length 0 or 2 is reset to "0x".
         private void pd_I2CAddressChanged(object sender, EventArgs e)
         {
-            raldaren_a2b_peripheraldev_i2c_ctrl ctrl = (raldaren_a2b_peripheraldev_i2c_ctrl)sender;
-            string sControlI2CAddress = ((raldaren_a2b_peripheraldev_i2c_ctrl)controlarr[0]).I2CAdr;
+            adi_a2b_peripheraldev_i2c_ctrl ctrl = (adi_a2b_peripheraldev_i2c_ctrl)sender;
+            string sControlI2CAddress = ((adi_a2b_peripheraldev_i2c_ctrl)controlarr[0]).I2CAdr;
             if (!suspendTextChangedEvent)
             {
                 if (sControlI2CAddress.Length > 2 || (sControlI2CAddress.Length == 1 && sControlI2CAddress != ""))

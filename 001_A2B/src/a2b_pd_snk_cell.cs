@@ -248,11 +248,11 @@ namespace A2B
             //!
             //Set peripheral data to sinkController.
             //!
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).Rx0ChVal = this.nConnectedTo.nNumLocalRx0Chnls;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).Rx1ChVal = this.nConnectedTo.nNumLocalRx1Chnls;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).I2CAdr = @"0x" + String.Format("{0:X2}", this.nConnectedTo.nI2CAddress);
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).chkBxI2C.Checked = ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxI2C.Checked;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).TextBoxI2CAdr.Enabled = ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).TextBoxI2CAdr.Enabled;
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).Rx0ChVal = this.nConnectedTo.nNumLocalRx0Chnls;
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).Rx1ChVal = this.nConnectedTo.nNumLocalRx1Chnls;
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).I2CAdr = @"0x" + String.Format("{0:X2}", this.nConnectedTo.nI2CAddress);
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).chkBxI2C.Checked = ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxI2C.Checked;
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).TextBoxI2CAdr.Enabled = ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).TextBoxI2CAdr.Enabled;
             
             ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(SnkCtrl.AlgStack[0])).Pins[0]).Active = ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[0]).Active;
             // Pin data is copied only for an active control-bus pin; an inactive pin keeps
@@ -262,18 +262,18 @@ namespace A2B
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(SnkCtrl.AlgStack[0])).Pins[0]).Data = ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[0]).Data;
             }
             
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).TextBoxI2CAdr.Enabled = ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).TextBoxI2CAdr.Enabled;
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).TextBoxI2CAdr.Enabled = ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).TextBoxI2CAdr.Enabled;
             
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).chkBxRx0Pin.Checked = ((raldaren_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxRx0Pin.Checked;
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).chkBxRx0Pin.Checked = ((adi_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxRx0Pin.Checked;
             
-            ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx0Ch).Enabled = ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx0Ch).Enabled;
+            ((Control)((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx0Ch).Enabled = ((Control)((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx0Ch).Enabled;
             ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(SnkCtrl.AlgStack[0])).Pins[1]).Active = ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[1]).Active;
-            ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx0Ch).Enabled = ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx0Ch).Enabled;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).chkBxRx1Pin.Checked = ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxRx1Pin.Checked;
-            ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx1Ch).Enabled = ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx1Ch).Enabled;
+            ((Control)((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx0Ch).Enabled = ((Control)((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx0Ch).Enabled;
+            ((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).chkBxRx1Pin.Checked = ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxRx1Pin.Checked;
+            ((Control)((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx1Ch).Enabled = ((Control)((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx1Ch).Enabled;
 
             ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(SnkCtrl.AlgStack[0])).Pins[2]).Active = ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[2]).Active;
-            ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx1Ch).Enabled = ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx1Ch).Enabled;
+            ((Control)((adi_a2b_peripheraldev_snk_ctrl)(SnkCtrl.controlarr[0])).NumTextBoxRx1Ch).Enabled = ((Control)((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).NumTextBoxRx1Ch).Enabled;
         }
 
         // Rebuilds the check flags from the in-use counters of the connected-device record, where
@@ -306,21 +306,21 @@ namespace A2B
             //!
             //Update the controls after de-serialization.
             //!
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).Rx0ChVal = this.nConnectedTo.nNumLocalRx0Chnls;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).Rx1ChVal = this.nConnectedTo.nNumLocalRx1Chnls;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).I2CAdr = @"0x" + String.Format("{0:X2}", this.nConnectedTo.nI2CAddress);
+            ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).Rx0ChVal = this.nConnectedTo.nNumLocalRx0Chnls;
+            ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).Rx1ChVal = this.nConnectedTo.nNumLocalRx1Chnls;
+            ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).I2CAdr = @"0x" + String.Format("{0:X2}", this.nConnectedTo.nI2CAddress);
 
             // A checked flag only ticks the box; it does not reactivate the pin, so pin activity
             // comes from elsewhere when the flag is true.
             if (bchkI2C_snk)
             {
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).chkBxI2C.Checked = bchkI2C_snk; ;
-                 ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).TextBoxI2CAdr.Enabled = true;
+                ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).chkBxI2C.Checked = bchkI2C_snk; ;
+                 ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).TextBoxI2CAdr.Enabled = true;
             }
             else
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(cell.AlgStack[0])).Pins[0]).Active = false;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).TextBoxI2CAdr.Enabled = false;
+                ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).TextBoxI2CAdr.Enabled = false;
 
                 // Only the first link on a disabled pin is removed; any further links stay in the
                 // document.
@@ -335,13 +335,13 @@ namespace A2B
 
             if (bchkBxRx0_snk)
             {
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).chkBxRx0Pin.Checked = bchkBxRx0_snk; ;
-                ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx0Ch).Enabled = true;
+                ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).chkBxRx0Pin.Checked = bchkBxRx0_snk; ;
+                ((Control)((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx0Ch).Enabled = true;
             }
             else
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(cell.AlgStack[0])).Pins[1]).Active = false;
-                ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx0Ch).Enabled = false;
+                ((Control)((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx0Ch).Enabled = false;
                 if (cell.AlgStack[0].Pins[1].LinksCount > 0)
                 {
                     GoPortLinkEnumerator enumPin = cell.AlgStack[0].Pins[1].Links;
@@ -353,13 +353,13 @@ namespace A2B
 
             if (bchkBxRx1_snk)
             {
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).chkBxRx1Pin.Checked = bchkBxRx1_snk; ;
-                ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx1Ch).Enabled = true;
+                ((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).chkBxRx1Pin.Checked = bchkBxRx1_snk; ;
+                ((Control)((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx1Ch).Enabled = true;
             }
             else
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(cell.AlgStack[0])).Pins[2]).Active = false;
-                ((Control)((raldaren_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx1Ch).Enabled = false;
+                ((Control)((adi_a2b_peripheraldev_snk_ctrl)(cell.controlarr[0])).NumTextBoxRx1Ch).Enabled = false;
 
                 if (cell.AlgStack[0].Pins[2].LinksCount > 0)
                 {
@@ -395,9 +395,9 @@ namespace A2B
                 info.AddValue(@"eInstNum", this.nInstNum);
                 // The pin flags are saved from the check boxes, not from the bchk fields, so the
                 // boxes must be current when saving.
-                info.AddValue(@"bchkI2C_snk", ((raldaren_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxI2C.Checked);
-                info.AddValue(@"bchkBxTx0_snk", ((raldaren_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxRx0Pin.Checked);
-                info.AddValue(@"bchkBxTx1_snk", ((raldaren_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxRx1Pin.Checked);
+                info.AddValue(@"bchkI2C_snk", ((adi_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxI2C.Checked);
+                info.AddValue(@"bchkBxTx0_snk", ((adi_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxRx0Pin.Checked);
+                info.AddValue(@"bchkBxTx1_snk", ((adi_a2b_peripheraldev_snk_ctrl)controlarr[0]).chkBxRx1Pin.Checked);
                 info.AddValue(@"sSchematicFile", (string)this.nConnectedTo.sSchematicFile);
             }
             catch { }
@@ -405,13 +405,13 @@ namespace A2B
         }
 
         protected override void maybeUpdateImage() {
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).lblInstNum.Text = nInstNum.ToString();
+            ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).lblInstNum.Text = nInstNum.ToString();
         }
 
         // Every control created for this cell routes its value, address and check box events back
         // to this cell's handlers.
         public override Control CreateAlgCtrl(int repcount) {
-            raldaren_a2b_peripheraldev_snk_ctrl ctrl = new raldaren_a2b_peripheraldev_snk_ctrl();
+            adi_a2b_peripheraldev_snk_ctrl ctrl = new adi_a2b_peripheraldev_snk_ctrl();
 
             ctrl.Tx0ValueChanged +=new  System.EventHandler(pd_Tx0ValueChanged);
             ctrl.Tx1ValueChanged += new System.EventHandler(pd_Tx1ValueChanged);
@@ -425,17 +425,17 @@ namespace A2B
         }
         private void pd_CheckBoxI2CCheckChanged(Object sender, System.EventArgs e)
         {
-            if(((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).I2CAdrChecked)
+            if(((adi_a2b_peripheraldev_snk_ctrl)(sender)).I2CAdrChecked)
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[0]).Active = true;
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[0]).Data = Analog.BaseLib.Pin.BasePin.PinData.BUS_GROUND;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["TextBoxI2CAdr"].Enabled = true;
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["TextBoxI2CAdr"].Enabled = true;
                 nConnectedTo.bI2CInterfaceInUse = 1;
             }
             else
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[0]).Active = false;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["TextBoxI2CAdr"].Enabled = false;
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["TextBoxI2CAdr"].Enabled = false;
                 // Disabling the control bus also drops the programming file and turns off
                 // programming during discovery, so re-enabling does not restore them.
                 nConnectedTo.sProgrammingFile = "";
@@ -454,17 +454,17 @@ namespace A2B
 
         private void pd_CheckBoxTx0CheckChanged(Object sender, System.EventArgs e)
         {
-            if (((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Rx0Checked)
+            if (((adi_a2b_peripheraldev_snk_ctrl)(sender)).Rx0Checked)
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[1]).Active = true;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx0Ch"].Enabled = true;
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx0Ch"].Enabled = true;
                 nConnectedTo.bRx0PinInUse = 1;
             }
             else
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[1]).Active = false;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx0Ch"].Enabled = false;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx0Ch"].Text = "";
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx0Ch"].Enabled = false;
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx0Ch"].Text = "";
                 nConnectedTo.bRx0PinInUse = 0;
                 if (this.AlgStack[0].Pins[1].LinksCount > 0)
                 {
@@ -478,17 +478,17 @@ namespace A2B
 
         private void pd_CheckBoxTx1CheckChanged(Object sender, System.EventArgs e)
         {
-            if (((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Rx1Checked)
+            if (((adi_a2b_peripheraldev_snk_ctrl)(sender)).Rx1Checked)
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[2]).Active = true;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx1Ch"].Enabled = true;
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx1Ch"].Enabled = true;
                 nConnectedTo.bRx1PinInUse = 1;
             }
             else
             {
                 ((Analog.BaseLib.Pin.BasePin)((Analog.BaseLib.Algorithm.BaseAlgorithm)(this.AlgStack[0])).Pins[2]).Active = false;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx1Ch"].Enabled = false;
-                ((raldaren_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx1Ch"].Text = "";
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx1Ch"].Enabled = false;
+                ((adi_a2b_peripheraldev_snk_ctrl)(sender)).Controls["NumTextBoxRx1Ch"].Text = "";
                 nConnectedTo.bRx1PinInUse = 0;
                 if (this.AlgStack[0].Pins[2].LinksCount > 0)
                 {
@@ -502,14 +502,14 @@ namespace A2B
 
         private void pd_Tx0ValueChanged(object sender,System.EventArgs e)
         {
-            raldaren_a2b_peripheraldev_snk_ctrl ctrl = (raldaren_a2b_peripheraldev_snk_ctrl)sender;
+            adi_a2b_peripheraldev_snk_ctrl ctrl = (adi_a2b_peripheraldev_snk_ctrl)sender;
             // A value of 99 from the control is treated as no entry: the box is cleared and the
             // channel count stored as 0.
-            if (((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal != 99)
+            if (((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal != 99)
             {
-                ctrl.NumTextBoxRx0Ch.Value = ((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal;
-                ctrl.NumTextBoxRx0Ch.Text = ((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal.ToString();
-                nConnectedTo.nNumLocalRx0Chnls = ((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal;
+                ctrl.NumTextBoxRx0Ch.Value = ((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal;
+                ctrl.NumTextBoxRx0Ch.Text = ((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal.ToString();
+                nConnectedTo.nNumLocalRx0Chnls = ((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx0ChVal;
             }
             else
             {
@@ -522,12 +522,12 @@ namespace A2B
 
         private void pd_Tx1ValueChanged(object sender, System.EventArgs e)
         {
-            raldaren_a2b_peripheraldev_snk_ctrl ctrl = (raldaren_a2b_peripheraldev_snk_ctrl)sender;
-            if (((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal != 99)
+            adi_a2b_peripheraldev_snk_ctrl ctrl = (adi_a2b_peripheraldev_snk_ctrl)sender;
+            if (((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal != 99)
             {
-                ctrl.NumTextBoxRx1Ch.Value = ((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal;
-                ctrl.NumTextBoxRx1Ch.Text = ((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal.ToString(); 
-                nConnectedTo.nNumLocalRx1Chnls = ((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal; 
+                ctrl.NumTextBoxRx1Ch.Value = ((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal;
+                ctrl.NumTextBoxRx1Ch.Text = ((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal.ToString(); 
+                nConnectedTo.nNumLocalRx1Chnls = ((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).Rx1ChVal; 
             }
             else
             {
@@ -546,8 +546,8 @@ namespace A2B
 
         void pd_I2CAddressChanged(object sender, EventArgs e)
         {
-            raldaren_a2b_peripheraldev_snk_ctrl ctrl = (raldaren_a2b_peripheraldev_snk_ctrl)sender;            
-            string address = ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).I2CAdr;
+            adi_a2b_peripheraldev_snk_ctrl ctrl = (adi_a2b_peripheraldev_snk_ctrl)sender;            
+            string address = ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).I2CAdr;
             // The guard keeps the handler from reacting to the text it writes itself below.
             if (!suspendTextChangedEvent)
             {
@@ -636,7 +636,7 @@ namespace A2B
         public void OpenProps(object sender, EventArgs e)
         {
             // The properties editor opens only while the control-bus check box is ticked.
-            if (((raldaren_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).chkBxI2C.Checked == true)
+            if (((adi_a2b_peripheraldev_snk_ctrl)(this.controlarr[0])).chkBxI2C.Checked == true)
             {
                 OpenPropWin();
             }
@@ -675,9 +675,9 @@ namespace A2B
         public bool SetSinkPeripheralPins(bool bI2CPin, bool bRx0pin, bool bRx1pin)
         {
             bool bRetVal = true;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxI2C.Checked = bI2CPin;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxRx0Pin.Checked = bRx0pin;
-            ((raldaren_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxRx1Pin.Checked = bRx1pin;
+            ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxI2C.Checked = bI2CPin;
+            ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxRx0Pin.Checked = bRx0pin;
+            ((adi_a2b_peripheraldev_snk_ctrl)(controlarr[0])).chkBxRx1Pin.Checked = bRx1pin;
             return bRetVal;
         }
 

@@ -44,8 +44,8 @@ namespace A2B
         public a2b_pd_src_cell()
             : base()
         {
-            nConnectedTo.eDeviceID = ADI_A2B_DEVICE_ID.GENERIC;
-            nConnectedTo.eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+            nConnectedTo.eDeviceID = RALDAREN_A2B_DEVICE_ID.GENERIC;
+            nConnectedTo.eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
             nConnectedNodeId = 0xffff;     /* Default Connected Node Id */
 
 
@@ -64,8 +64,8 @@ namespace A2B
         {
             try
             {
-                nConnectedTo.eDeviceID = ADI_A2B_DEVICE_ID.GENERIC; 
-                nConnectedTo.eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+                nConnectedTo.eDeviceID = RALDAREN_A2B_DEVICE_ID.GENERIC; 
+                nConnectedTo.eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
                 nConnectedNodeId = 0xffff;     /* Default Connected Node Id */
                 nConnectedTo.nNumLocalTx0Chnls = (ushort)info.GetUInt16("NumLocalTx0Channels");
                 nConnectedTo.nNumLocalTx1Chnls = (ushort)info.GetUInt16("NumLocalTx1Channels");
@@ -73,7 +73,7 @@ namespace A2B
                 // so it is parsed in base 16. For example, "50" becomes 0x50, which is 80.
                 UInt16 i2cadd = Convert.ToUInt16(info.GetString("I2CAddress"), 16);
                 nConnectedTo.nI2CAddress = (ushort)i2cadd;
-                nConnectedTo.eDeviceID = (ADI_A2B_DEVICE_ID)info.GetUInt16("DevID");
+                nConnectedTo.eDeviceID = (RALDAREN_A2B_DEVICE_ID)info.GetUInt16("DevID");
                 nConnectedTo.sProgrammingFile = info.GetString("ProgFile");
                 try
                 {
@@ -229,29 +229,29 @@ namespace A2B
         /// </summary>
         private void CopyContol(ref a2b_pd_src_cell SrcCtrl)
         {
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).I2CAdr = "0x" + String.Format("{0,2:X2}", nConnectedTo.nI2CAddress);
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).I2CAdr = "0x" + String.Format("{0,2:X2}", nConnectedTo.nI2CAddress);
 
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).chkBxI2C.Checked = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).TextBoxI2CAdr.Enabled = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).TextBoxI2CAdr.Enabled;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).chkBxI2C.Checked = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).TextBoxI2CAdr.Enabled = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).TextBoxI2CAdr.Enabled;
             ((BasePin)((BaseAlgorithm)SrcCtrl.AlgStack[0]).Pins[0]).Active = ((BasePin)((BaseAlgorithm)base.AlgStack[0]).Pins[0]).Active;
             // Pin data for pin 0 is copied only when the pin is active.
             if (((BasePin)((BaseAlgorithm)SrcCtrl.AlgStack[0]).Pins[0]).Active)
             {
                 ((BasePin)((BaseAlgorithm)SrcCtrl.AlgStack[0]).Pins[0]).Data = ((BasePin)((BaseAlgorithm)base.AlgStack[0]).Pins[0]).Data;
             }
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).TextBoxI2CAdr.Enabled = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).TextBoxI2CAdr.Enabled;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).TextBoxI2CAdr.Enabled = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).TextBoxI2CAdr.Enabled;
 
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).chkBxTx0Pin.Checked = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Checked;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx0Ch.Enabled = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx0Ch.Enabled;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).chkBxTx0Pin.Checked = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Checked;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx0Ch.Enabled = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx0Ch.Enabled;
             ((BasePin)((BaseAlgorithm)SrcCtrl.AlgStack[0]).Pins[1]).Active = ((BasePin)((BaseAlgorithm)base.AlgStack[0]).Pins[1]).Active;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx0Ch.Enabled = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx0Ch.Enabled;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).chkBxTx1Pin.Checked = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Checked;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx1Ch.Enabled = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx1Ch.Enabled;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx0Ch.Enabled = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx0Ch.Enabled;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).chkBxTx1Pin.Checked = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Checked;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx1Ch.Enabled = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx1Ch.Enabled;
 
             ((BasePin)((BaseAlgorithm)SrcCtrl.AlgStack[0]).Pins[2]).Active = ((BasePin)((BaseAlgorithm)base.AlgStack[0]).Pins[2]).Active;
-            ((adi_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx1Ch.Enabled = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx1Ch.Enabled;
+            ((raldaren_a2b_peripheraldev_src_ctrl)SrcCtrl.controlarr[0]).NumTxtBoxTx1Ch.Enabled = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx1Ch.Enabled;
 
         }
 
@@ -284,19 +284,19 @@ namespace A2B
         {
             if (cell.AlgStack[0] is a2b_pdnode_src_algo)
             {
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).I2CAdr = "0x" + String.Format("{0,2:X2}", nConnectedTo.nI2CAddress);
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).I2CAdr = "0x" + String.Format("{0,2:X2}", nConnectedTo.nI2CAddress);
 
                 if (bchkI2C_src)
                 {
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxI2C.Checked = bchkI2C_src;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = true;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxI2C.Checked = bchkI2C_src;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = true;
                 }
                 else
                 {
                     ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[0]).Active = false;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = false;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = false;
                     // An unchecked pin must not stay wired. Only the first link is removed, so any
                     // further links on the pin are kept.
                     if (((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[0]).LinksCount > 0)
@@ -309,13 +309,13 @@ namespace A2B
                 }
                 if (bchkBxTx0_src)
                 {
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx0Pin.Checked = bchkBxTx0_src;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx0Ch.Enabled = true;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx0Pin.Checked = bchkBxTx0_src;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx0Ch.Enabled = true;
                 }
                 else
                 {
                     ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[1]).Active = false;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx0Ch.Enabled = false;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx0Ch.Enabled = false;
                     if (((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[1]).LinksCount > 0)
                     {
                         GoPortLinkEnumerator i2clinks = ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[1]).Links;
@@ -326,13 +326,13 @@ namespace A2B
                 }
                 if (bchkBxTx1_src)
                 {
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx1Pin.Checked = bchkBxTx1_src;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx1Ch.Enabled = true;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx1Pin.Checked = bchkBxTx1_src;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx1Ch.Enabled = true;
                 }
                 else
                 {
                     ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[2]).Active = false;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx1Ch.Enabled = false;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx1Ch.Enabled = false;
                     if (((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[2]).LinksCount > 0)
                     {
                         GoPortLinkEnumerator i2clinks = ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[2]).Links;
@@ -344,19 +344,19 @@ namespace A2B
             }
             else if (cell.AlgStack[0] is a2b_pdnode_src2_algo)
             {
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).I2CAdr = "0x" + String.Format("{0,2:X2}", nConnectedTo.nI2CAddress);
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).I2CAdr = "0x" + String.Format("{0,2:X2}", nConnectedTo.nI2CAddress);
 
                 if (bchkI2C_src)
                 {
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxI2C.Checked = bchkI2C_src;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = true;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxI2C.Checked = bchkI2C_src;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = true;
                 }
                 else
                 {
                     ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[0]).Active = false;
-                    ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = false;
+                    ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).TextBoxI2CAdr.Enabled = false;
                     if (((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[0]).LinksCount > 0)
                     {
                         GoPortLinkEnumerator i2clinks = ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[0]).Links;
@@ -365,11 +365,11 @@ namespace A2B
                         cell.Document.Remove((GoObject)link);
                     }
                 }
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx0Pin.Visible = false;
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx1Pin.Visible = false;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx0Pin.Visible = false;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).chkBxTx1Pin.Visible = false;
                 ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[1]).Active = true;
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx0Ch.Enabled = true;
-                ((adi_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx1Ch.Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx0Ch.Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)cell.controlarr[0]).NumTxtBoxTx1Ch.Enabled = true;
                 ((BasePin)((BaseAlgorithm)cell.AlgStack[0]).Pins[2]).Active = true;
             }
         }
@@ -397,21 +397,21 @@ namespace A2B
                 info.AddValue("ProgFile", this.nConnectedTo.sProgrammingFile);
                 info.AddValue("ProgDuringDiscovery", this.nConnectedTo.bProgDuringDiscovery);
                 info.AddValue("InstNum", this.nInstNum);
-                info.AddValue("I2C_bool", ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked);
-                info.AddValue("Tx0_bool", ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Checked);
-                info.AddValue("Tx1_bool", ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Checked);
+                info.AddValue("I2C_bool", ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked);
+                info.AddValue("Tx0_bool", ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Checked);
+                info.AddValue("Tx1_bool", ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Checked);
                 info.AddValue("SchematicFile", this.nConnectedTo.sSchematicFile);
             }
             catch { }
         }
         protected override void maybeUpdateImage()
         {
-            ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).lblInstNum.Text = nInstNum.ToString();
+            ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).lblInstNum.Text = nInstNum.ToString();
         }
         public override Control CreateAlgCtrl(int repcount)
         {
             
-            adi_a2b_peripheraldev_src_ctrl ctrl = new adi_a2b_peripheraldev_src_ctrl();
+            raldaren_a2b_peripheraldev_src_ctrl ctrl = new raldaren_a2b_peripheraldev_src_ctrl();
             
             ctrl.Rx0ValueChanged += pd_Rx0ValueChanged;
             ctrl.Rx1ValueChanged += pd_Rx1ValueChanged;
@@ -427,19 +427,19 @@ namespace A2B
         /// </summary>
         private void pd_CheckBoxI2CCheckChanged(object sender, EventArgs e)
         {
-            if (((adi_a2b_peripheraldev_src_ctrl)sender).I2CAdrChecked)
+            if (((raldaren_a2b_peripheraldev_src_ctrl)sender).I2CAdrChecked)
             {
                 //enable i2c pin
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[0]).Active = true;
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[0]).Data = BasePin.PinData.Ports;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["TextBoxI2CAdr"].Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["TextBoxI2CAdr"].Enabled = true;
                 nConnectedTo.bI2CInterfaceInUse = 1;
             }
             else
             {
                 //Disable i2c pin
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[0]).Active = false;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["TextBoxI2CAdr"].Enabled = false;//disable the i2c address text box
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["TextBoxI2CAdr"].Enabled = false;//disable the i2c address text box
                 nConnectedTo.sProgrammingFile = "";
                 nConnectedTo.bProgDuringDiscovery = false;
                 nConnectedTo.bI2CInterfaceInUse = 0;
@@ -460,17 +460,17 @@ namespace A2B
         /// </summary>
         private void pd_CheckBoxRx0CheckChanged(object sender, EventArgs e)
         {
-            if (((adi_a2b_peripheraldev_src_ctrl)sender).Tx0Checked)
+            if (((raldaren_a2b_peripheraldev_src_ctrl)sender).Tx0Checked)
             {
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[1]).Active = true;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx0Ch"].Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx0Ch"].Enabled = true;
                 nConnectedTo.bTx0PinInUse = 1;
             }
             else
             {
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[1]).Active = false;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx0Ch"].Enabled = false;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx0Ch"].Text = "";//clear the number of Tx0 channels
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx0Ch"].Enabled = false;
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx0Ch"].Text = "";//clear the number of Tx0 channels
                 nConnectedTo.bTx0PinInUse = 0;
                 //remove the existing Tx0 link
                 if (((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[1]).LinksCount > 0)
@@ -485,17 +485,17 @@ namespace A2B
 
         private void pd_CheckBoxRx1CheckChanged(object sender, EventArgs e)
         {
-            if (((adi_a2b_peripheraldev_src_ctrl)sender).Tx1Checked)
+            if (((raldaren_a2b_peripheraldev_src_ctrl)sender).Tx1Checked)
             {
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[2]).Active = true;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx1Ch"].Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx1Ch"].Enabled = true;
                 nConnectedTo.bTx1PinInUse = 1;
             }
             else
             {
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[2]).Active = false;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx1Ch"].Enabled = false;
-                ((adi_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx1Ch"].Text = "";//clear the number of Tx1 channels
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx1Ch"].Enabled = false;
+                ((raldaren_a2b_peripheraldev_src_ctrl)sender).Controls["NumTxtBoxTx1Ch"].Text = "";//clear the number of Tx1 channels
                 nConnectedTo.bTx1PinInUse = 0;
                 //remove the existing Tx1 link
                 if (((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[2]).LinksCount > 0)
@@ -510,15 +510,15 @@ namespace A2B
 
         private void pd_Rx0ValueChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_src_ctrl ctl = ((adi_a2b_peripheraldev_src_ctrl)sender);
+            raldaren_a2b_peripheraldev_src_ctrl ctl = ((raldaren_a2b_peripheraldev_src_ctrl)sender);
 
             // The value 99 is handled as "no value": the box is blanked and the channel count is
             // set to 0.
-            if (((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal != 99)
+            if (((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal != 99)
             {
-                ctl.NumTxtBoxTx0Ch.Value = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal;
-                ctl.NumTxtBoxTx0Ch.Text = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal.ToString();
-                nConnectedTo.nNumLocalTx0Chnls = (ushort)((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal;
+                ctl.NumTxtBoxTx0Ch.Value = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal;
+                ctl.NumTxtBoxTx0Ch.Text = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal.ToString();
+                nConnectedTo.nNumLocalTx0Chnls = (ushort)((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx0ChVal;
             }
             else
             {
@@ -530,13 +530,13 @@ namespace A2B
 
         private void pd_Rx1ValueChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_src_ctrl ctl = ((adi_a2b_peripheraldev_src_ctrl)sender);
+            raldaren_a2b_peripheraldev_src_ctrl ctl = ((raldaren_a2b_peripheraldev_src_ctrl)sender);
 
-            if (((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal != 99)
+            if (((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal != 99)
             {
-                ctl.NumTxtBoxTx1Ch.Value = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal;
-                ctl.NumTxtBoxTx1Ch.Text = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal.ToString();
-                nConnectedTo.nNumLocalTx1Chnls = (ushort)((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal;
+                ctl.NumTxtBoxTx1Ch.Value = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal;
+                ctl.NumTxtBoxTx1Ch.Text = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal.ToString();
+                nConnectedTo.nNumLocalTx1Chnls = (ushort)((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).Tx1ChVal;
             }
             else
             {
@@ -560,9 +560,9 @@ namespace A2B
         /// </summary>
         private void pd_I2CAddressChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_src_ctrl ctl = ((adi_a2b_peripheraldev_src_ctrl)sender);
+            raldaren_a2b_peripheraldev_src_ctrl ctl = ((raldaren_a2b_peripheraldev_src_ctrl)sender);
 
-            string i2c = ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).I2CAdr;
+            string i2c = ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).I2CAdr;
             if (!suspendTextChangedEvent)
             {
                 // A single typed character gets the "0x" prefix and the caret is placed after it.
@@ -658,7 +658,7 @@ namespace A2B
         {
 
             // The properties window opens only when the control-bus check box is checked.
-            if (((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked)
+            if (((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked)
             {
                 OpenPropWin();
             }
@@ -702,14 +702,14 @@ namespace A2B
             {
                 //peripheral device is a generator
                 this.AddAlgorithm(typeof(a2b_pdnode_src2_algo), addev.Name);
-                ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Visible = false;
-                ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Visible = false;
-                ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).I2CAdrChecked = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Visible = false;
+                ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Visible = false;
+                ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).I2CAdrChecked = true;
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[0]).Active = true;
                 ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[0]).Data = BasePin.PinData.Ports;
-                ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Enabled = false;
-                ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx0Ch.Enabled = true;
-                ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx1Ch.Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Enabled = false;
+                ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx0Ch.Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).NumTxtBoxTx1Ch.Enabled = true;
                 // In the generator layout the control-bus pin is forced on and its check box is
                 // locked.
                 nConnectedTo.bI2CInterfaceInUse = 1;
@@ -718,7 +718,7 @@ namespace A2B
             {
                 //peripheral device is not a generator
                 this.AddAlgorithm(typeof(a2b_pdnode_src_algo), addev.Name);
-                ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Enabled = true;
+                ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Enabled = true;
 
             }
             this.Location = p;
@@ -739,9 +739,9 @@ namespace A2B
         {
             bool EnableTheseConnectors = true;
 
-            ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked = bI2CPin;
-            ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Checked = bTx0pin;
-            ((adi_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Checked = bTx1pin;
+            ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxI2C.Checked = bI2CPin;
+            ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx0Pin.Checked = bTx0pin;
+            ((raldaren_a2b_peripheraldev_src_ctrl)controlarr[0]).chkBxTx1Pin.Checked = bTx1pin;
             return EnableTheseConnectors;
         }
     }

@@ -45,9 +45,9 @@ namespace A2B
 
         public a2b_pd_ss_cell()
         {
-            nConnectedTo = new NodeProperties.ADI_A2B_CONNECTED_DEVICE();
-            nConnectedTo.eDeviceID = NodeProperties.ADI_A2B_DEVICE_ID.GENERIC;
-            nConnectedTo.eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+            nConnectedTo = new NodeProperties.RALDAREN_A2B_CONNECTED_DEVICE();
+            nConnectedTo.eDeviceID = NodeProperties.RALDAREN_A2B_DEVICE_ID.GENERIC;
+            nConnectedTo.eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
             nConnectedNodeId = 65535;
             
             nMasterI2CAddress = 255;
@@ -62,8 +62,8 @@ namespace A2B
             // empty string, and the values read before the failure stay as they are.
             try
             {
-                nConnectedTo.eDeviceID = NodeProperties.ADI_A2B_DEVICE_ID.GENERIC;
-                nConnectedTo.eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+                nConnectedTo.eDeviceID = NodeProperties.RALDAREN_A2B_DEVICE_ID.GENERIC;
+                nConnectedTo.eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
                 nConnectedNodeId = 65535;
                 nConnectedTo.nNumLocalTx0Chnls = (ushort)info.GetUInt16("nNumLocalTx0Chnls");
                 nConnectedTo.nNumLocalRx0Chnls = (ushort)info.GetUInt16("nNumLocalRx0Chnls");
@@ -73,7 +73,7 @@ namespace A2B
                 // gives 60. Convert.ToUInt16 with base 16 also accepts a leading "0x".
                 ushort dec = Convert.ToUInt16(info.GetString("nI2CAddress"), 16);
                 nConnectedTo.nI2CAddress = (ushort)(dec);
-                nConnectedTo.eDeviceID = (NodeProperties.ADI_A2B_DEVICE_ID)(info.GetUInt16("eDeviceID"));
+                nConnectedTo.eDeviceID = (NodeProperties.RALDAREN_A2B_DEVICE_ID)(info.GetUInt16("eDeviceID"));
                 nConnectedTo.sProgrammingFile = info.GetString("sProgrammingFile");
                 // sSchematicFile is optional. When the key is absent, the value set by the base
                 // class or the defaults is kept.

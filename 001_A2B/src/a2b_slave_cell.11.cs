@@ -33,7 +33,7 @@ namespace A2B
     /// already in the list is cleared, so the caller owns the list and decides where this block
     /// sits among other nodes' blocks.
     /// </summary>
-    public static void FormatSlaveNCD(ref List<string> data, ref NodeProperties.RALDAREN_A2B_SLAVE_NCD gView)
+    public static void FormatSlaveNCD(ref List<string> data, ref NodeProperties.ADI_A2B_SLAVE_NCD gView)
     {
 
         // The opening tag uses one tab and each field uses two. This method writes no matching

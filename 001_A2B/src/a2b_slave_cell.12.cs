@@ -28,7 +28,7 @@ namespace A2B
     {
         public virtual bool ExportSlaveNodeConfigFile(string xmlfile,string sVersion)//xmlfile = "D:\\Test.xml";
         {
-            A2B.NodeProperties.RALDAREN_A2B_SLAVE_NCD nodeInfo = new A2B.NodeProperties.RALDAREN_A2B_SLAVE_NCD();
+            A2B.NodeProperties.ADI_A2B_SLAVE_NCD nodeInfo = new A2B.NodeProperties.ADI_A2B_SLAVE_NCD();
             XmlTextWriter w = null;
 
             try
@@ -100,7 +100,7 @@ namespace A2B
             }
         }
 
-        public virtual bool ExportSlaveNodeConfigFileC(A2B.NodeProperties.RALDAREN_A2B_NODE nNode, string cFileNameWithPath, string sVersion, bool bOptimizeForMem)//xmlfile = "D:\\Test.xml";
+        public virtual bool ExportSlaveNodeConfigFileC(A2B.NodeProperties.ADI_A2B_NODE nNode, string cFileNameWithPath, string sVersion, bool bOptimizeForMem)//xmlfile = "D:\\Test.xml";
         {
             string strCData = null;
             string strGUIVersion = "";

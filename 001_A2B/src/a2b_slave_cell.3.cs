@@ -148,13 +148,13 @@ namespace A2B
                     // The stream update passes true and the tunnel update passes false for the
                     // same flag, so the order of these two calls and their flags are kept as they
                     // are.
-                    GraphUtility.GraphUpdateFromStreamInfo(ref RALDAREN_A2B_SharedObjects.StreamInfo, ref RALDAREN_A2B_SharedObjects.A2BGraph, true);
-                    GraphUtility.GraphUpdateFromTunnelInfo(ref RALDAREN_A2B_SharedObjects.tunnelList, ref RALDAREN_A2B_SharedObjects.A2BGraph, false);
+                    GraphUtility.GraphUpdateFromStreamInfo(ref ADI_A2B_SharedObjects.StreamInfo, ref ADI_A2B_SharedObjects.A2BGraph, true);
+                    GraphUtility.GraphUpdateFromTunnelInfo(ref ADI_A2B_SharedObjects.tunnelList, ref ADI_A2B_SharedObjects.A2BGraph, false);
                 }
                 else
                 {
-                    GraphUtility.ReplaceNodeNameInStreamList(ref RALDAREN_A2B_SharedObjects.StreamInfo, strOldName, strNewName);
-                    GraphUtility.ReplaceNodeNameInTunnelList(ref RALDAREN_A2B_SharedObjects.tunnelList, strOldName, strNewName);
+                    GraphUtility.ReplaceNodeNameInStreamList(ref ADI_A2B_SharedObjects.StreamInfo, strOldName, strNewName);
+                    GraphUtility.ReplaceNodeNameInTunnelList(ref ADI_A2B_SharedObjects.tunnelList, strOldName, strNewName);
                 }
             }
             else
@@ -171,7 +171,7 @@ namespace A2B
         {
             try
             {
-                raldaren_a2b_slave_Base_ctrl oBase_ctrlSlave = (raldaren_a2b_slave_Base_ctrl)controlarr[0];
+                adi_a2b_slave_Base_ctrl oBase_ctrlSlave = (adi_a2b_slave_Base_ctrl)controlarr[0];
 
                 // The handler is detached while the part-number index is restored, so setting the
                 // selection does not fire the part-number change logic during load. It is attached
@@ -289,14 +289,14 @@ namespace A2B
                 // still keeps all the register values written above.
                 try
                 {
-                    raldaren_a2b_slave_Base_ctrl oBase_ctrlSlave = (raldaren_a2b_slave_Base_ctrl)controlarr[0];
+                    adi_a2b_slave_Base_ctrl oBase_ctrlSlave = (adi_a2b_slave_Base_ctrl)controlarr[0];
                     // Any Rx0 pin function other than "Rx0" is saved as PDM use; the same rule
                     // applies to Rx1 below.
                     if (oBase_ctrlSlave.Rx0PinFunc == "Rx0")
                         bRx0AsPDM0 = false;
                     else
                         bRx0AsPDM0 = true;
-                    if (((raldaren_a2b_slave_Base_ctrl)controlarr[0]).Rx1PinFunc == "Rx1")
+                    if (((adi_a2b_slave_Base_ctrl)controlarr[0]).Rx1PinFunc == "Rx1")
                         bRx1AsPDM1 = false;
                     else
                         bRx1AsPDM1 = true;

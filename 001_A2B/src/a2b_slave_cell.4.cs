@@ -399,7 +399,7 @@ namespace A2B
 
                     // The bandwidth is recalculated only when the shared graph exists; otherwise
                     // the window shows the BWInfo values that are already there.
-                    if (RALDAREN_A2B_SharedObjects.A2BGraph != null)
+                    if (ADI_A2B_SharedObjects.A2BGraph != null)
                     {
                         CalcBandwidth();
                     }
@@ -493,7 +493,7 @@ namespace A2B
         
         protected void ImportNCF(string fileName)
         {
-            RALDAREN_A2B_NODE nTempNode = new RALDAREN_A2B_NODE();
+            ADI_A2B_NODE nTempNode = new ADI_A2B_NODE();
             A2b243xRegModel regModelHandle = new A2b243xRegModel(ref nTempNode.aA2BAddrRegValMap);
 
             // The loop is bounded by the count of the live node's map but reads keys from the
@@ -650,7 +650,7 @@ namespace A2B
                 return;
             }
 
-            RALDAREN_A2B_NODE tmpNode = Clipboard.GetData("NodeProp") as RALDAREN_A2B_NODE;
+            ADI_A2B_NODE tmpNode = Clipboard.GetData("NodeProp") as ADI_A2B_NODE;
             if (tmpNode == null)
             {
                 MenuItemPaste.Enabled = false;

@@ -39,8 +39,8 @@ namespace A2B
                     // confirms it. The registers are copied only when the node type also matches.
                     if (nSlaveNode.ePartNum != nNode.ePartNum)
                     {
-                        string strSlavePartNumber = nSlaveNode.ePartNum.ToString().Replace("ADI_A2B_", "");
-                        string strMasterParNumber = nNode.ePartNum.ToString().Replace("ADI_A2B_", "");
+                        string strSlavePartNumber = nSlaveNode.ePartNum.ToString().Replace("RALDAREN_A2B_", "");
+                        string strMasterParNumber = nNode.ePartNum.ToString().Replace("RALDAREN_A2B_", "");
                         DialogResult past_pop_res = SigmaMessageBox.Show("Applying dumped configuration of " + strSlavePartNumber + " node to " + strMasterParNumber +
                             " node will lead to unpredicatble behaviour. \nAre you sure you want to paste the properties?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
     
@@ -166,9 +166,9 @@ namespace A2B
             int nCRCRunningByte;
             int	nSelectedModelIndex = 0;
 
-            if (nNode.nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nNode.nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if (nNode.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nNode.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC) //Atleast one master node has to be connected
+                if (nNode.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nNode.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC) //Atleast one master node has to be connected
                 {
                     a2b_target_interface ComPort = new a2b_target_interface(Ad2410IC);
 
@@ -317,7 +317,7 @@ namespace A2B
 
                         // AD2401 and AD2402 parts get zeros in place of their I2S settings, which
                         // keeps the block length the same for every part.
-                        if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401 || nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
+                        if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401 || nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
                         {
                             EpromData[nSection1Start++] = 0x00;
                             EpromData[nSection1Start++] = 0x00;
@@ -336,7 +336,7 @@ namespace A2B
                             EpromData[nSection1Start++] = nNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET;
                         }
                         // AD2403 gets zero for PDMCTL, which keeps the register count unchanged.
-                        if (nNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+                        if (nNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
                         {
                             EpromData[nSection1Start++] = nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL;
                         }
@@ -414,10 +414,10 @@ namespace A2B
                             // The high byte of the node ID identifies the master, and the low byte
                             // is the slave index.
                             ushort masterAddress = (ushort)(nNode.nID & 0xFF00);
-                            int masterNodeIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
+                            int masterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
                             ADI_A2B_NODE nMasterParent = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[masterNodeIndex];
-                            string NodeName = oAD241X.getNodeNameFromID(nNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                            string SlaveNodeName = oAD241X.getNodeNameFromID(nNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                            string NodeName = oAD241X.getNodeNameFromID(nNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                            string SlaveNodeName = oAD241X.getNodeNameFromID(nNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                             Package pkg = new Package(this, Ad2410IC, null);
                             pkg.SplitDelay = 50;
 
@@ -598,7 +598,7 @@ namespace A2B
                             }
                             else configByteData[nNodeIndexOffset].Add((byte)0x41); //Leave just end of config
 
-                            if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401 || nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
+                            if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401 || nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
                             {
                                 configByteData[nNodeIndexOffset].Add((byte)0x00);
                                 configByteData[nNodeIndexOffset].Add((byte)0x00);
@@ -616,7 +616,7 @@ namespace A2B
                                 configByteData[nNodeIndexOffset].Add((byte)0x00);
                                 configByteData[nNodeIndexOffset].Add((byte)nNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET);
                             }
-                            if (nNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+                            if (nNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
                             {
                                 configByteData[nNodeIndexOffset].Add((byte)nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL);
                             }

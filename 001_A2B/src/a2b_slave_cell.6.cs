@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using Northwoods.Go;
 using Analog.BaseLib;
 using Analog.BaseLib.Scan;
-using Analog.RALDARENCtrls;
+using ADICtrls;
 using Analog.Schematic;
 using Analog.Logging;
 using Analog.BaseLib.Cell;
@@ -155,9 +155,9 @@ namespace A2B
             if (bPasting)
             {
                 // First initialize cellnew 'node' data structure, then initialize required variables.
-                t_cellNew.nNode = (A2B.utility.DeepCopier.Duplicate<A2B.NodeProperties.RALDAREN_A2B_NODE>(nNode));
-                ((raldaren_a2b_slave_Base_ctrl)cellNew.controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
-                ((raldaren_a2b_slave_Base_ctrl)cellNew.controlarr[0]).PinLabelUpdateFromPartNum(ref nNode);
+                t_cellNew.nNode = (A2B.utility.DeepCopier.Duplicate<A2B.NodeProperties.ADI_A2B_NODE>(nNode));
+                ((adi_a2b_slave_Base_ctrl)cellNew.controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
+                ((adi_a2b_slave_Base_ctrl)cellNew.controlarr[0]).PinLabelUpdateFromPartNum(ref nNode);
 
                 // The warning shows only when the node connects to more than one peripheral and
                 // the schematic is not already flagged as "Error".
@@ -177,7 +177,7 @@ namespace A2B
                 }
 
                 t_cellNew.nNode.nProcessorID = nNode.nProcessorID;
-                t_cellNew.nNode = (A2B.utility.DeepCopier.Duplicate<A2B.NodeProperties.RALDAREN_A2B_NODE>(nNode));
+                t_cellNew.nNode = (A2B.utility.DeepCopier.Duplicate<A2B.NodeProperties.ADI_A2B_NODE>(nNode));
             }
             return true;
         }

@@ -31,7 +31,7 @@ namespace A2B
             // Properties are replaced before any register is touched. The |= and &= steps below
             // all build on the values this new object starts with, so this assignment must stay
             // first.
-            nNode.oProperties = new ADI_A2B_NODE_PROPERTIES();
+            nNode.oProperties = new RALDAREN_A2B_NODE_PROPERTIES();
             // The part number is compared as its enum name, so these string literals must match
             // the enum member names exactly.
             string strPartNumber = nNode.ePartNum.ToString();
@@ -814,27 +814,27 @@ namespace A2B
                 // to the generic I2C device type.
                 if (ExportNodeParam["Connected to #" + count1 + " Device type"] == "AUDIO_SOURCE")
                 {
-                    nNode.nConnectedTo[count1].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+                    nNode.nConnectedTo[count1].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
                 }
                 else if (ExportNodeParam["Connected to #" + count1 + " Device type"] == "AUDIO_SINK")
                 {
-                    nNode.nConnectedTo[count1].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
+                    nNode.nConnectedTo[count1].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
                 }
                 else if (ExportNodeParam["Connected to #" + count1 + " Device type"] == "AUDIO_UNKNOWN")
                 {
-                    nNode.nConnectedTo[count1].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
+                    nNode.nConnectedTo[count1].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                 }
                 else if (ExportNodeParam["Connected to #" + count1 + " Device type"] == "AUDIO_SOURCE_SINK")
                 {
-                    nNode.nConnectedTo[count1].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+                    nNode.nConnectedTo[count1].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
                 }
                 else if (ExportNodeParam["Connected to #" + count1 + " Device type"] == "AUDIO_HOST")
                 {
-                    nNode.nConnectedTo[count1].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+                    nNode.nConnectedTo[count1].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
                 }
                 else
                 {
-                    nNode.nConnectedTo[count1].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
+                    nNode.nConnectedTo[count1].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
                 }
                 // Each pin flag becomes 1 for "Yes" and 0 for anything else.
                 nNode.nConnectedTo[count1].bTx0PinInUse = (byte)(ExportNodeParam["Connected to #" + count1 + " Tx0 pin in use"] == "Yes" ? 1 : 0);

@@ -38,7 +38,7 @@ namespace A2B
         /// <param name="xmlfile">string type for passing the file name for importing configuration data</param>
         /// <param name="nNode">RALDAREN_A2B_NODE type to refer the configuration data </param>
         /// <returns>return status after validation. TRUE if correct </returns>
-        public virtual bool ImportSlaveConfigFile(String xmlfile, ref RALDAREN_A2B_NODE nNode)
+        public virtual bool ImportSlaveConfigFile(String xmlfile, ref ADI_A2B_NODE nNode)
         {
             // Only the first schema element is read for header fields; the loop then stops and the
             // rest of the file is parsed from the current reader position.
@@ -85,7 +85,7 @@ namespace A2B
                             Analog.Logging.SigmaMessageBox.Show("Incorrect selection of part number in the configurator", "Import", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return false;
                         }
-                        ((raldaren_a2b_slave_Base_ctrl)this.controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
+                        ((adi_a2b_slave_Base_ctrl)this.controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
 
 
                         // When the powered attribute is absent, bLocalPowered keeps its previous

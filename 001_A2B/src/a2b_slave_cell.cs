@@ -56,8 +56,8 @@ namespace A2B
             ExportNodeParam =  new Dictionary<string,string>();
 
             nNode = new ADI_A2B_NODE();
-            nNode.eType = ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE;
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+            nNode.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
             // Non-zero defaults for a new node; the restore constructor sets the same values
             // before reading the file.
             nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = 0x80;
@@ -83,8 +83,8 @@ namespace A2B
             // Defaults set before reading so any field the saved file lacks keeps a known value.
             ExportNodeParam = new Dictionary<string, string>();
             nNode = new ADI_A2B_NODE();
-            nNode.eType = ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE;
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+            nNode.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
             nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = 0x80;
             nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG = 0x81;
             nNode.sVersionNum = "";
@@ -93,7 +93,7 @@ namespace A2B
 			try
 			{
                 nNode.nID = 0xFFFF ;
-                nNode.eType = (ADI_A2B_NODE_TYPE)info.GetUInt16("eType");
+                nNode.eType = (RALDAREN_A2B_NODE_TYPE)info.GetUInt16("eType");
                 nNode.oProperties.nMasterI2CAddress = info.GetUInt16("nMasterI2CAddress");
                 nNode.oProperties.nBusI2CAddress = info.GetUInt16("nBusI2CAddress");
                 nNode.oProperties.nCTLRegister.nREG_A2B_NODEADR = info.GetUInt16("nREG_A2B_NODEADR");
@@ -184,8 +184,8 @@ namespace A2B
                     for (i = 0; i < 16; i++)
                     {
                         nNode.nConnectedTo[i].nI2CAddress = info.GetUInt16("ConnectedTo_nI2CAddress" + i);
-                        nNode.nConnectedTo[i].eDeviceID = (ADI_A2B_DEVICE_ID)info.GetUInt16("ConnectedTo_eDeviceID" + i);
-                        nNode.nConnectedTo[i].eDeviceType = (ADI_A2B_DEVICE_TYPE)info.GetUInt16("ConnectedTo_eDeviceType" + i);
+                        nNode.nConnectedTo[i].eDeviceID = (RALDAREN_A2B_DEVICE_ID)info.GetUInt16("ConnectedTo_eDeviceID" + i);
+                        nNode.nConnectedTo[i].eDeviceType = (RALDAREN_A2B_DEVICE_TYPE)info.GetUInt16("ConnectedTo_eDeviceType" + i);
                         nNode.nConnectedTo[i].nNumLocalTx0Chnls = info.GetUInt16("ConnectedTo_nNumLocalTx0Chnls" + i);
                         nNode.nConnectedTo[i].nNumLocalTx1Chnls = info.GetUInt16("ConnectedTo_nNumLocalTx1Chnls" + i);
                         nNode.nConnectedTo[i].nNumLocalRx0Chnls = info.GetUInt16("ConnectedTo_nNumLocalRx0Chnls" + i);
@@ -204,8 +204,8 @@ namespace A2B
                         nNode.nConnectedTo[i].bActive = 0;
                         nNode.nConnectedTo[i].sProgrammingFile = "";
                         nNode.nConnectedTo[i].nI2CAddress = 0x50;
-                        nNode.nConnectedTo[i].eDeviceID = ADI_A2B_DEVICE_ID.UNKNOWN;
-                        nNode.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
+                        nNode.nConnectedTo[i].eDeviceID = RALDAREN_A2B_DEVICE_ID.UNKNOWN;
+                        nNode.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                         nNode.nConnectedTo[i].nNumLocalTx0Chnls = 0;
                         nNode.nConnectedTo[i].nNumLocalTx1Chnls = 0;
                         nNode.nConnectedTo[i].nNumLocalRx0Chnls = 0;
@@ -250,12 +250,12 @@ namespace A2B
 
                 try
                 {
-                    nNode.ePartNum = (ADI_A2B_PART_NUM_TYPE)info.GetUInt16("PartNum");
+                    nNode.ePartNum = (RALDAREN_A2B_PART_NUM_TYPE)info.GetUInt16("PartNum");
                 }
                 catch
                 {
                     // Files without a part number are treated as the AD2410.
-                    nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410;
+                    nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410;
                 }
 
                 try
@@ -282,31 +282,31 @@ namespace A2B
 
                 try
                 {
-                    nNode.oCustomNodeID = (ADI_A2B_NODE_SUPP_ID)info.GetValue("oCustomNodeID", typeof(ADI_A2B_NODE_SUPP_ID));
+                    nNode.oCustomNodeID = (RALDAREN_A2B_NODE_SUPP_ID)info.GetValue("oCustomNodeID", typeof(RALDAREN_A2B_NODE_SUPP_ID));
 
                     // A saved node ID object without aGpioVal is replaced whole by a default
                     // object rather than patched.
                     if (nNode.oCustomNodeID.aGpioVal == null) // Old build may not have added aGpioVal
                     {
-                        nNode.oCustomNodeID = new ADI_A2B_NODE_SUPP_ID();
+                        nNode.oCustomNodeID = new RALDAREN_A2B_NODE_SUPP_ID();
                     }
                     // If none of the three read sources is set, the saved object is discarded and
                     // a default one used instead.
                     if (!(nNode.oCustomNodeID.bReadFromGpio || nNode.oCustomNodeID.bReadFromMem || nNode.oCustomNodeID.bReadFromMailbox)) //For backward compatibility uncheck Node ID for subnodes 
                     {
-                        nNode.oCustomNodeID = new ADI_A2B_NODE_SUPP_ID();
+                        nNode.oCustomNodeID = new RALDAREN_A2B_NODE_SUPP_ID();
                     }
                     // Reading from memory with a zero ID length is treated as invalid and reset to
                     // the default object.
                     if (nNode.oCustomNodeID.bReadFromMem && (nNode.oCustomNodeID.nNodeIdLen == 0)) //For improper string uncheck Node id
                     {
-                        nNode.oCustomNodeID = new ADI_A2B_NODE_SUPP_ID();
+                        nNode.oCustomNodeID = new RALDAREN_A2B_NODE_SUPP_ID();
                     }
 
                 }
                 catch
                 {
-                    nNode.oCustomNodeID = new ADI_A2B_NODE_SUPP_ID();
+                    nNode.oCustomNodeID = new RALDAREN_A2B_NODE_SUPP_ID();
                 }
 
                 // If any of these three keys is missing, only bIgnoreNodeAuthentication is reset;

@@ -3,7 +3,7 @@ using System;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Device;
-using RALDARENCtrl;
+using ADICtrls;
 using A2B.NodeProperties;
 using Analog.Logging;
 

@@ -58,11 +58,11 @@ namespace A2B
 		private System.ComponentModel.BackgroundWorker backgroundWorker1;
 
 		private adi_a2b_target_properties_win SettingsWindow;
-		public adi_a2b_stream_config aStreamForm;
-        public List<ADI_A2B_STREAM> aStreamList; 
-        public List<ADI_A2B_TUNNEL_STREAM> tunnelList;
+		public rennobex_stream_config aStreamForm;
+        public List<RALDAREN_A2B_STREAM> aStreamList; 
+        public List<RALDAREN_A2B_TUNNEL_STREAM> tunnelList;
 
-		public ADI_A2B_STREAM_SETTINGS aStreamSettings;
+		public RALDAREN_A2B_STREAM_SETTINGS aStreamSettings;
 		#endregion
  
 		#region Initializing Constructor
@@ -73,7 +73,7 @@ namespace A2B
 		public a2b_tp_cell()
 		{
 			oTargetProperties = new ADI_A2B_TARGET_PROPERTIES();
-            oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
+            oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
             // Every per-channel array is sized for DAC channels plus the maximum channel count;
             // the mapping fill below steps by two, so an odd size would index one past the end.
             int arraysize =  ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh+ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh;
@@ -106,8 +106,8 @@ namespace A2B
             {
                 oTargetProperties.oStackDebug.FilePath = null;
             }
-            aStreamList = new List<ADI_A2B_STREAM>();
-            aStreamSettings = new ADI_A2B_STREAM_SETTINGS();
+            aStreamList = new List<RALDAREN_A2B_STREAM>();
+            aStreamSettings = new RALDAREN_A2B_STREAM_SETTINGS();
             exportProperties = new utility.adi_a2b_export_properties();            
 		}
 
@@ -157,10 +157,10 @@ namespace A2B
 			    oTargetProperties = new ADI_A2B_TARGET_PROPERTIES();
                 // Enum fields are read back as UInt32 to match how GetObjectData stores them
                 // through AddValue.
-                oTargetProperties.nProcessorID = (ADI_A2B_TARGET_PROCESSOR_ID)info.GetUInt32("PROCESSOR_NAME");
-                oTargetProperties.eDsvryMode = (ADI_A2B_DISCOVERY_MODE)info.GetUInt32("DISCOVERY_MODE");
-                oTargetProperties.eNtwkClkSrc = (ADI_A2B_NETWORK_CLK_SOURCE)info.GetUInt32("NETWORK_CLK_SOURCE");
-                oTargetProperties.eCommInterface = (ADI_A2B_TARGET_COMM_INTERFACE)info.GetUInt32("TARGET_COMM_INTERFACE");
+                oTargetProperties.nProcessorID = (RALDAREN_A2B_TARGET_PROCESSOR_ID)info.GetUInt32("PROCESSOR_NAME");
+                oTargetProperties.eDsvryMode = (RALDAREN_A2B_DISCOVERY_MODE)info.GetUInt32("DISCOVERY_MODE");
+                oTargetProperties.eNtwkClkSrc = (RALDAREN_A2B_NETWORK_CLK_SOURCE)info.GetUInt32("NETWORK_CLK_SOURCE");
+                oTargetProperties.eCommInterface = (RALDAREN_A2B_TARGET_COMM_INTERFACE)info.GetUInt32("TARGET_COMM_INTERFACE");
                 //SystemSettings
                 oTargetProperties.oSysDbSettings.bBeepOnError = info.GetBoolean("BEEP_ON_ERROR");
                 oTargetProperties.oSysDbSettings.bToggleOpticalSig = info.GetBoolean("TOGGLE_OPTICAL_SIG");
@@ -216,7 +216,7 @@ namespace A2B
                 // value read from PROCESSOR_NAME above.
                 try
                 {
-                    oTargetProperties.eStackInterface = (ADI_A2B_STACK_INTERFACE)info.GetUInt32("STACK_INTERFACE");
+                    oTargetProperties.eStackInterface = (RALDAREN_A2B_STACK_INTERFACE)info.GetUInt32("STACK_INTERFACE");
                     oTargetProperties.oStackDebug = (ADI_A2B_STACK_DEBUG_SETTINGS)info.GetValue("STACK_DEBUG", typeof(ADI_A2B_STACK_DEBUG_SETTINGS));
 
                     //setting default stack debug properties                                       
@@ -229,8 +229,8 @@ namespace A2B
                 }
                 catch (Exception e)
                 {
-                    oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
-                    oTargetProperties.eStackInterface = ADI_A2B_STACK_INTERFACE.UNIFIED;
+                    oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
+                    oTargetProperties.eStackInterface = RALDAREN_A2B_STACK_INTERFACE.UNIFIED;
                     oTargetProperties.oStackDebug = new ADI_A2B_STACK_DEBUG_SETTINGS();
                 }
                 try
@@ -244,9 +244,9 @@ namespace A2B
 			}
 			catch
 			{
-			    oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
-                oTargetProperties.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
-                oTargetProperties.eNtwkClkSrc = ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_CODEC;
+			    oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
+                oTargetProperties.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
+                oTargetProperties.eNtwkClkSrc = RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_CODEC;
                 //SystemSettings
                 oTargetProperties.oSysDbSettings.bBeepOnError = false;
                 oTargetProperties.oSysDbSettings.bToggleOpticalSig = false;
@@ -261,7 +261,7 @@ namespace A2B
                 oTargetProperties.oLineFaultDbSettings.RediscoveryInterval = 100;
                 oTargetProperties.bEnPartialDisc = false;
                 oTargetProperties.sProgrammingFile = "";
-                oTargetProperties.eStackInterface = ADI_A2B_STACK_INTERFACE.UNIFIED;
+                oTargetProperties.eStackInterface = RALDAREN_A2B_STACK_INTERFACE.UNIFIED;
                 oTargetProperties.oStackDebug = new ADI_A2B_STACK_DEBUG_SETTINGS();
 
 			}
@@ -362,10 +362,10 @@ namespace A2B
             try
             {
                 int nStreamCount = info.GetInt32("STREAM_LIST_COUNT"); //Stream list count
-                aStreamList = new List<ADI_A2B_STREAM>();
+                aStreamList = new List<RALDAREN_A2B_STREAM>();
                 for (int i = 0; i < nStreamCount; i++)
                 {
-                    ADI_A2B_STREAM info2 = (ADI_A2B_STREAM)info.GetValue("STREAM_INFO"+i.ToString(), typeof(ADI_A2B_STREAM));
+                    RALDAREN_A2B_STREAM info2 = (RALDAREN_A2B_STREAM)info.GetValue("STREAM_INFO"+i.ToString(), typeof(RALDAREN_A2B_STREAM));
                     // Streams saved without destinations get an empty list so later code can add
                     // to DestID without a null check.
                     if(info2.DestID==null)
@@ -374,11 +374,11 @@ namespace A2B
                     }
                     aStreamList.Add(info2);
                 }
-                aStreamSettings = (ADI_A2B_STREAM_SETTINGS)info.GetValue("STREAM_SETTINGS", typeof(ADI_A2B_STREAM_SETTINGS));
+                aStreamSettings = (RALDAREN_A2B_STREAM_SETTINGS)info.GetValue("STREAM_SETTINGS", typeof(RALDAREN_A2B_STREAM_SETTINGS));
             }
             catch
             {
-                aStreamSettings = new ADI_A2B_STREAM_SETTINGS();
+                aStreamSettings = new RALDAREN_A2B_STREAM_SETTINGS();
             }
             // The settings are shared through a static, so the last cell deserialized wins.
             ADI_A2B_SharedObjects.StreamSettings = aStreamSettings;
@@ -387,11 +387,11 @@ namespace A2B
                 // The cell and the shared objects hold the same list instance, so edits through
                 // either are seen by both.
                 tunnelList = ADI_A2B_SharedObjects.tunnelList =
-                                (List<ADI_A2B_TUNNEL_STREAM>)info.GetValue("TUNNEL_LIST", typeof(List<ADI_A2B_TUNNEL_STREAM>));
+                                (List<RALDAREN_A2B_TUNNEL_STREAM>)info.GetValue("TUNNEL_LIST", typeof(List<RALDAREN_A2B_TUNNEL_STREAM>));
             }
             catch 
             {
-                tunnelList = ADI_A2B_SharedObjects.tunnelList = new List<ADI_A2B_TUNNEL_STREAM>();
+                tunnelList = ADI_A2B_SharedObjects.tunnelList = new List<RALDAREN_A2B_TUNNEL_STREAM>();
             }
 
             try
@@ -535,7 +535,7 @@ namespace A2B
 		/// </summary>
 		public override void FinishDeserialize()
 		{
-            (controlarr[0] as adi_a2b_targetproc_ctrl).TargetProcessorName = (int)oTargetProperties.nProcessorID;
+            (controlarr[0] as raldaren_a2b_targetproc_ctrl).TargetProcessorName = (int)oTargetProperties.nProcessorID;
             UpdateStackDebugPath();
             // Cells saved with only one pin gain the Stream_Config output pin so older projects
             // match newly created ones.
@@ -597,7 +597,7 @@ namespace A2B
 
                 // Only a SHARC target saves the routing table; every other processor reloads with
                 // the default mapping.
-                if ((oTargetProperties.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC) && (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals != null))
+                if ((oTargetProperties.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC) && (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals != null))
                 {
                     // The routing rows are copied into fixed-size arrays, so more rows than DAC
                     // plus maximum channels would throw and abort the save of every later key.
@@ -664,7 +664,7 @@ namespace A2B
 		/// <returns></returns>
 		public override System.Windows.Forms.Control CreateAlgCtrl(int repcount)
 		{
-            adi_a2b_targetproc_ctrl  ctrl = new adi_a2b_targetproc_ctrl();
+            raldaren_a2b_targetproc_ctrl  ctrl = new raldaren_a2b_targetproc_ctrl();
             ctrl.TargetProcessorChanged += new System.EventHandler(this.m_TargetProcessorChanged);
             return ctrl;
 		}		
@@ -675,30 +675,30 @@ namespace A2B
 		/// </summary>
 		private void m_TargetProcessorChanged(object sender, System.EventArgs e)
 		{
-            adi_a2b_targetproc_ctrl trx_ctrl = (adi_a2b_targetproc_ctrl)sender;
-            trx_ctrl.cmbxTargetProcessorName.SelectedIndex = (controlarr[0] as adi_a2b_targetproc_ctrl).TargetProcessorName;
+            raldaren_a2b_targetproc_ctrl trx_ctrl = (raldaren_a2b_targetproc_ctrl)sender;
+            trx_ctrl.cmbxTargetProcessorName.SelectedIndex = (controlarr[0] as raldaren_a2b_targetproc_ctrl).TargetProcessorName;
             if(trx_ctrl.cmbxTargetProcessorName.SelectedIndex ==0 )
             {
-                if(oTargetProperties.eStackInterface == ADI_A2B_STACK_INTERFACE.LEGACY)
+                if(oTargetProperties.eStackInterface == RALDAREN_A2B_STACK_INTERFACE.LEGACY)
                 {
-                    oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+                    oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
                 }
                 else
                 {
-                    oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
+                    oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
                 }
             }
             else if(trx_ctrl.cmbxTargetProcessorName.SelectedIndex == 1) 
             {
-                oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.BF527; 
+                oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527; 
             }            
             else if (trx_ctrl.cmbxTargetProcessorName.SelectedIndex == 2)
             {                
-               oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.SHARC; 
+               oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC; 
             }          
 			else
             {
-                oTargetProperties.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
+                oTargetProperties.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
             }
 
 		}
@@ -1145,7 +1145,7 @@ namespace A2B
             try
             {
                 // Audio routing needs a SHARC target and a completed link.
-                if(oTargetProperties.nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                if(oTargetProperties.nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     SigmaMessageBox.Show("SHARC Should be selected as 'Target Processor Name'", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -1329,7 +1329,7 @@ namespace A2B
 			// new a2b tab
 			MenuItem miAudioRoutingMap = new MenuItem("Audio Routing", new EventHandler(OpenAudioRoutingTab));			
 			// Enabled only for a linked SHARC target whose nodes are all AD241x parts.
-			if (oTargetProperties.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC && ((a2b_tpnode_algo)this.AlgStack[0]).bLinkDone == true)
+			if (oTargetProperties.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC && ((a2b_tpnode_algo)this.AlgStack[0]).bLinkDone == true)
 			{
                 miAudioRoutingMap.Enabled = true;
                 for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
@@ -1370,7 +1370,7 @@ namespace A2B
 				// builds a new one.
 				if (aStreamForm == null)
 				{
-					aStreamForm = new adi_a2b_stream_config(ref aStreamList, ref tunnelList, ref ADI_A2B_SharedObjects.A2BGraph, (this.AlgStack[0] as BaseAlgorithm).Dsp as AD2410);
+					aStreamForm = new rennobex_stream_config(ref aStreamList, ref tunnelList, ref ADI_A2B_SharedObjects.A2BGraph, (this.AlgStack[0] as BaseAlgorithm).Dsp as AD2410);
 					aStreamForm.eStreamConfigModifiedEvent += new System.EventHandler(StreamConfigModified_Event);
 					aStreamForm.Activated += new System.EventHandler(aStreamForm_Activated);
 					aStreamForm.Closed += new System.EventHandler(aStreamForm_Closed);
@@ -1405,19 +1405,19 @@ namespace A2B
 			MenuItem miStreams = new MenuItem("Stream Configuration", new EventHandler(OpenStreamProps));
 			if (this.aStreamList == null)
 			{
-				this.aStreamList = new List<ADI_A2B_STREAM>();
+				this.aStreamList = new List<RALDAREN_A2B_STREAM>();
 			}
 
             if (this.tunnelList == null)
             {
-                tunnelList = new List<ADI_A2B_TUNNEL_STREAM>();
+                tunnelList = new List<RALDAREN_A2B_TUNNEL_STREAM>();
             }
 
 			// The shared stream list is then pointed at this cell's list, so the stream window and
 			// the import share one instance.
 			if (ADI_A2B_SharedObjects.StreamInfo == null)
 			{
-				ADI_A2B_SharedObjects.StreamInfo = new List<ADI_A2B_STREAM>();
+				ADI_A2B_SharedObjects.StreamInfo = new List<RALDAREN_A2B_STREAM>();
 			}
 			ADI_A2B_SharedObjects.StreamInfo = aStreamList;
             ADI_A2B_SharedObjects.tunnelList = tunnelList;

@@ -21,7 +21,7 @@ namespace A2B
 		/// order; existing entries are kept, so clear the list first for a fresh dump. data must
 		/// not be null. Neither ref argument is reassigned here, only read or appended to.
 		/// </summary>
-		public static void FormatMasterNCD(ref List<string> data, ref RALDAREN_A2B_MASTER_NCD gView)
+		public static void FormatMasterNCD(ref List<string> data, ref ADI_A2B_MASTER_NCD gView)
 		{
 #pragma warning disable CS0168
 #pragma warning disable CS0219

@@ -27,7 +27,7 @@ namespace A2B
                 string sGUIV = VersionInfo.sGUIVersion;
                 string getEXEVersion = GraphUtility.GetProductVersion(qZdWvqGMnV(16712));
                 string getDLLVersion = GraphUtility.GetFileVersion(qZdWvqGMnV(16740));
-                NodeProperties.RALDAREN_A2B_MASTER_NCD m_ncd = new NodeProperties.RALDAREN_A2B_MASTER_NCD();
+                NodeProperties.ADI_A2B_MASTER_NCD m_ncd = new NodeProperties.ADI_A2B_MASTER_NCD();
                 List<string> streamErrors = new List<string>();
 
                 // Fills m_ncd and ExportNodeParam from node nNode; ExportNodeParam is what gets

@@ -134,35 +134,35 @@ namespace A2B
         /// <param name="e"></param>
         protected override void m_PartNumValueChanged(object sender, EventArgs e)
         {
-            NodeProperties.ADI_A2B_PART_NUM_TYPE currentPartType = nNode.ePartNum;
+            NodeProperties.RALDAREN_A2B_PART_NUM_TYPE currentPartType = nNode.ePartNum;
             // The combo index maps to a part: 0 is AD2425 with product 0x25 and version 0x02, 1 is
             // AD2428, and 2 is AD2429. Any other index falls back to AD2425.
             switch (((adi_a2b_masterAd242x_ctrl)sender).cmbxPartNum.SelectedIndex)
             {
                 case 0:
                     {
-                        nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425;
+                        nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
                         nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x25;
                         nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x02;
                         break;
                     }
                 case 1:
                     {
-                        nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428;
+                        nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
                         nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x28;
                         nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x00;
                         break;
                     }
                 case 2:
                     {
-                        nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429;
+                        nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429;
                         nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x29;
                         nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x00;
                         break;
                     }
                 default:
                     {
-                        nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425;
+                        nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
                         nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x25;
                         nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x02;
                         break;
@@ -175,8 +175,8 @@ namespace A2B
                 // configure it again.
                 nNode.bActive = 0;
                 ((adi_a2b_masterAd242x_ctrl)sender).BackColor = System.Drawing.SystemColors.ControlDark;
-                if (currentPartType == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 ||
-                    currentPartType == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                if (currentPartType == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 ||
+                    currentPartType == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                 {
                     ((Analog.BaseLib.Pin.BasePin)base.AlgStack[0].Pins[4]).GPToolTipName = "TX1";
                     // Pin 4 is first reset to TX1 so that the Tx handler drops any link whose far
@@ -410,8 +410,8 @@ namespace A2B
                     // cancels the paste with no message.
                     if (target_node.ePartNum != nNode.ePartNum)
                     {
-                        var copyPartString = target_node.ePartNum.ToString().Replace("ADI_A2B_AD", "");
-                        var currentPartString = nNode.ePartNum.ToString().Replace("ADI_A2B_AD", "");
+                        var copyPartString = target_node.ePartNum.ToString().Replace("RALDAREN_A2B_AD", "");
+                        var currentPartString = nNode.ePartNum.ToString().Replace("RALDAREN_A2B_AD", "");
                         var result = SigmaMessageBox.Show("Paste " + copyPartString + " Properties to " + currentPartString + " Node, Do you want to continue?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (result == DialogResult.No) return;
                     }
@@ -526,14 +526,14 @@ namespace A2B
             nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL &= 0xFA;
             nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG &= 0xF7;
             nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL |= 0x01;
-            nNode.nProcessorID = NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+            nNode.nProcessorID = NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
             nNode.nConnectedToCount = 0;
         }
 
         /// <summary>
         /// Update the master node ctrl part num information
         /// </summary>
-        public void UpdateMasterCtrlPartNumber(NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+        public void UpdateMasterCtrlPartNumber(NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
             ((adi_a2b_masterAd242x_ctrl)controlarr[0]).cmbxPartNum.SelectedIndex = (int)nNode.ePartNum;
         }

@@ -46,7 +46,7 @@ namespace A2B
 			// A fresh properties object is created first, so every |= and &= below builds on that
 			// object's initial values and not on an earlier conversion. Moving this line lower
 			// would discard the bits already set.
-			nNode.oProperties = new A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES();
+			nNode.oProperties = new A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES();
 			try
 			{
 				// The part name is compared below as an exact, case-sensitive string to choose

@@ -36,7 +36,7 @@ public partial class ad242x_master_cell : a2b_master_cell
         // This replaces any existing properties object, so nothing from an earlier state of nNode
         // survives. The |= and &= edits below therefore start from the defaults of a new
         // ADI_A2B_NODE_PROPERTIES.
-        nNode.oProperties = new ADI_A2B_NODE_PROPERTIES();
+        nNode.oProperties = new RALDAREN_A2B_NODE_PROPERTIES();
 
         try
         {

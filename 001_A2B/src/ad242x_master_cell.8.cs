@@ -78,22 +78,22 @@ namespace A2B
 
                         if (ePartNum == "AD2425W")
                         {
-                            nNode.ePartNum = A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425;
+                            nNode.ePartNum = A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
                         }
                         else if (ePartNum == "AD2428")
                         {
-                            nNode.ePartNum = A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428;
+                            nNode.ePartNum = A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
                         }
                         else if (ePartNum == "AD2428W")
                         {
                             // The AD2428W chip ID maps to the AD2429 part number, not to AD2428.
-                            nNode.ePartNum = A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429;
+                            nNode.ePartNum = A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429;
                         }
                         else if ((ePartNum == "AD241X") || (ePartNum =="AD2426"))
                         {
                             // AD241X and AD2426 files are both treated as an AD2425 node. AD241X
                             // is also converted below.
-                            nNode.ePartNum = A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425;
+                            nNode.ePartNum = A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
                         }
                         else
                         {

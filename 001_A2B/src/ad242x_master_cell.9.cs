@@ -15,7 +15,7 @@ namespace A2B
 		/// overwritten rather than duplicated, and a second call on the same dictionary replaces
 		/// the earlier values. ExportNodeParam must already exist, because nothing here creates it.
 		/// </summary>
-		public static void GetMasterNCD(ref A2B.NodeProperties.RALDAREN_A2B_MASTER_NCD gView, A2B.NodeProperties.RALDAREN_A2B_NODE nNode, ref Dictionary<string, string> ExportNodeParam)
+		public static void GetMasterNCD(ref A2B.NodeProperties.ADI_A2B_MASTER_NCD gView, A2B.NodeProperties.ADI_A2B_NODE nNode, ref Dictionary<string, string> ExportNodeParam)
 		{
 			ExportNodeParam["MasterSetting_NodeType"] = "Master";
 			gView.nNodeID = nNode.nID;

@@ -1719,23 +1719,23 @@ namespace A2B
                 // Any device type not among the five listed exports as "AD242x_DEVICE", including
                 // values outside the enum.
                 gView.apPeriConfig[nCnt].eDeviceType = (byte)nNode.nConnectedTo[nCnt].eDeviceType;
-                if (gView.apPeriConfig[nCnt].eDeviceType == (byte)ADI_A2B_DEVICE_TYPE.MEMORY_DEVICE)
+                if (gView.apPeriConfig[nCnt].eDeviceType == (byte)RALDAREN_A2B_DEVICE_TYPE.MEMORY_DEVICE)
                 {
                     ExportNodeParam["PeriphDev" + nCnt + "_DeviceType"] = "MEMORY_DEVICE";
                 }
-                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)ADI_A2B_DEVICE_TYPE.CODEC_DEVICE)
+                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)RALDAREN_A2B_DEVICE_TYPE.CODEC_DEVICE)
                 {
                     ExportNodeParam["PeriphDev" + nCnt + "_DeviceType"] = "CODEC_DEVICE";
                 }
-                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)ADI_A2B_DEVICE_TYPE.FPGA_DEVICE)
+                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)RALDAREN_A2B_DEVICE_TYPE.FPGA_DEVICE)
                 {
                     ExportNodeParam["PeriphDev" + nCnt + "_DeviceType"] = "FPGA_DEVICE";
                 }
-                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)ADI_A2B_DEVICE_TYPE.GPIO_DEVICE)
+                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)RALDAREN_A2B_DEVICE_TYPE.GPIO_DEVICE)
                 {
                     ExportNodeParam["PeriphDev" + nCnt + "_DeviceType"] = "GPIO_DEVICE";
                 }
-                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)ADI_A2B_DEVICE_TYPE.MIC_DEVICE)
+                else if (gView.apPeriConfig[nCnt].eDeviceType == (byte)RALDAREN_A2B_DEVICE_TYPE.MIC_DEVICE)
                 {
                     ExportNodeParam["PeriphDev" + nCnt + "_DeviceType"] = "MIC_DEVICE";
                 }

@@ -32,7 +32,7 @@ namespace A2B
         /// text, so a setting is identified only by its position in the list. Adding, removing or
         /// reordering any step shifts every line after it.
         /// </summary>
-        public static void FormatSlaveNCD(ref List<string> data, ref A2B.NodeProperties.RALDAREN_A2B_SLAVE_NCD gView)
+        public static void FormatSlaveNCD(ref List<string> data, ref A2B.NodeProperties.ADI_A2B_SLAVE_NCD gView)
         {
             data.Add("<NCD version = \"0.2\" xmlns=\"http://www.vendor.example/NCD\">");
             // Numeric fields are written in lowercase hexadecimal without a prefix or padding. For

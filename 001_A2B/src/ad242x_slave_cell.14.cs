@@ -132,7 +132,7 @@ namespace A2B
 
             // Either condition disables the item: an INVALID processor ID, or bActive set to any
             // value other than 1.
-            if (nNode.nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID || nNode.bActive != 1)
+            if (nNode.nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID || nNode.bActive != 1)
             {
                 saveInEepromMenuItem.Enabled = false;
             }

@@ -113,11 +113,11 @@ namespace A2B
             {
                 // bTx1AsRx1 is refreshed from the control label and written only for AD2428. Other
                 // parts have no such entry in the saved data.
-                if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+                if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
                 {
                     // The label text is the source of truth for the Tx1 and Rx2 swap, so the
                     // string must match the one in m_TxPinChanged exactly.
-                    if (((adi_a2b_slave_ctrl)controlarr[0]).lblTx1.Text == "RxP2/RxN2")
+                    if (((raldaren_a2b_slave_ctrl)controlarr[0]).lblTx1.Text == "RxP2/RxN2")
                         bTx1AsRx1 = true;
                     else
                         bTx1AsRx1 = false;
@@ -137,58 +137,58 @@ namespace A2B
         {
             // The part number is saved before the switch overwrites it, so the reset at the end
             // can see which family the node left.
-            NodeProperties.ADI_A2B_PART_NUM_TYPE ePrevPartNum = nNode.ePartNum;
+            NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePrevPartNum = nNode.ePartNum;
 
             // The combo index maps to a fixed part, product ID and version. Reordering the combo
             // items means changing these cases too.
-            switch (((adi_a2b_slave242x_ctrl)sender).cmbxPartNum.SelectedIndex)
+            switch (((raldaren_a2b_slave242x_ctrl)sender).cmbxPartNum.SelectedIndex)
             {
                 case 0:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x25;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x2;
                     break;
                 case 1:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421;
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x21;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x2;
                     break;
                 case 2:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422;
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x22;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x2;
                     break;
                 case 3:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x28;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x0;
                     break;
                 case 4:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426;
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x26;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x0;
                     break;
                 case 5:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427;
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x27;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x0;
                     break;
                 case 6:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420;
                     // For AD2420 the product register is set to 0x29, not 0x20. Keep it as
                     // written.
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x29;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x0;
                     break;
                 case 7:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423;
                     nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x23;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x2;
                     break;
                 // Out-of-range indexes fall back to AD2425 and version 0x2. The product register
                 // is left at its previous value.
                 default:
-                    nNode.ePartNum = NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425;
+                    nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425;
                     nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x2;
                     break;
             }
@@ -201,8 +201,8 @@ namespace A2B
             BasePin pinVddExt = (BasePin)((BaseAlgorithm)AlgStack[0]).Pins[6];
 
             //Hide the vdd ext pin for the part numbers listed below.
-            if (((adi_a2b_slave242x_ctrl)sender).sPartNumber == "AD2424" || ((adi_a2b_slave242x_ctrl)sender).sPartNumber == "AD2425" ||
-                ((adi_a2b_slave242x_ctrl)sender).sPartNumber == "AD2428H" || ((adi_a2b_slave242x_ctrl)sender).sPartNumber == "AD2428")
+            if (((raldaren_a2b_slave242x_ctrl)sender).sPartNumber == "AD2424" || ((raldaren_a2b_slave242x_ctrl)sender).sPartNumber == "AD2425" ||
+                ((raldaren_a2b_slave242x_ctrl)sender).sPartNumber == "AD2428H" || ((raldaren_a2b_slave242x_ctrl)sender).sPartNumber == "AD2428")
             {
                 pinVddExt.Active = false;
                 ((GoObject)pinVddExt).Visible = false;
@@ -225,11 +225,11 @@ namespace A2B
 
             // For these parts Tx1 and Rx are hidden and unlinked. AD2420 also loses the
             // boost-enable pin.
-            if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 ||
-                nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421 ||
-                nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427 ||
-                nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426 ||
-                nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420)
+            if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 ||
+                nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421 ||
+                nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427 ||
+                nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426 ||
+                nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
             {
                 pinTx1.Active = false;
                 ((GoObject)pinTx1).Visible = false;
@@ -252,7 +252,7 @@ namespace A2B
                     IGoLink Link = LinkEnum.Current;
                     Document.Remove((GoObject)(object)Link);
                 }
-                if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420)
+                if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
                 {
                     pinBoostEn.Active = false;
                     ((GoObject)pinBoostEn).Visible = false;
@@ -279,7 +279,7 @@ namespace A2B
                 pinRx.Active = true;
                 ((GoObject)pinRx).Visible = true;
                 // ePartNum cannot be AD2420 in this branch, so the boost pin is always shown here.
-                if (nNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420)
+                if (nNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
                 {
                     pinBoostEn.Active = true;
                     ((GoObject)pinBoostEn).Visible = true;
@@ -292,14 +292,14 @@ namespace A2B
                 // The node is marked inactive and the control is greyed whenever the part type
                 // changes.
                 nNode.bActive = 0;
-                ((adi_a2b_slave242x_ctrl)sender).BackColor = System.Drawing.SystemColors.ControlLight;
+                ((raldaren_a2b_slave242x_ctrl)sender).BackColor = System.Drawing.SystemColors.ControlLight;
 
                 // This reset runs only when the part leaves AD2428, AD2426 or AD2427. Pin 5 gets
                 // its default name back and the link check runs again before the register bits are
                 // cleared.
-                if(ePrevPartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        ePrevPartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426 || 
-                        ePrevPartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)
+                if(ePrevPartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        ePrevPartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426 || 
+                        ePrevPartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)
                 {
                     ((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[5]).GPToolTipName = "TxP1/TxN1";
                     
@@ -334,9 +334,9 @@ namespace A2B
         protected virtual void m_TxPinChanged(object sender, EventArgs e)
         {
             // Only an AD2428 node switches the pin 5 name between TxP1/TxN1 and RxP2/RxN2.
-            if (((adi_a2b_slave242x_ctrl)sender).sPartNumber == "AD2428")
+            if (((raldaren_a2b_slave242x_ctrl)sender).sPartNumber == "AD2428")
             {
-                if (((adi_a2b_slave242x_ctrl)sender).lblTx1.Text == "RxP2/RxN2")
+                if (((raldaren_a2b_slave242x_ctrl)sender).lblTx1.Text == "RxP2/RxN2")
                 {
                     ((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[5]).GPToolTipName = "RxP2/RxN2";
                 }
@@ -371,7 +371,7 @@ namespace A2B
         // the pins will no longer follow the control.
         public override System.Windows.Forms.Control CreateAlgCtrl(int repcount)
         {
-            adi_a2b_slave242x_ctrl ctrl = new adi_a2b_slave242x_ctrl();
+            raldaren_a2b_slave242x_ctrl ctrl = new raldaren_a2b_slave242x_ctrl();
             ctrl.PartNumValueChanged += new System.EventHandler(this.m_PartNumValueChanged);
             ctrl.RxPinChanged += new EventHandler(m_RxPinChanged);
             ctrl.TxPinChanged += new EventHandler(m_TxPinChanged);

@@ -34,7 +34,7 @@ namespace A2B
             // Every register below starts from the defaults of this new properties object, so any
             // settings the node held before the import are discarded. The `|=` steps later in the
             // method build on those defaults rather than on earlier values.
-            nNode.oProperties = new ADI_A2B_NODE_PROPERTIES();
+            nNode.oProperties = new RALDAREN_A2B_NODE_PROPERTIES();
 
             string adi_slave_partnumber = nNode.ePartNum.ToString();
 
@@ -865,17 +865,17 @@ namespace A2B
                 nNode.nConnectedTo[i].nI2CAddress = UInt16.Parse(ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "devifaddress_name"].Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 if (ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "deviftype_name"] == "A2B_AUDIO_SOURCE")
-                    nNode.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+                    nNode.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
                 else if (ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "deviftype_name"] == "A2B_AUDIO_SINK")
-                    nNode.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
+                    nNode.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
                 else if (ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "deviftype_name"] == "A2B_AUDIO_UNKNOWN")
-                    nNode.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
+                    nNode.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                 else if (ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "deviftype_name"] == "A2B_AUDIO_SOURCE_SINK")
-                    nNode.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+                    nNode.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
                 else if (ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "deviftype_name"] == "A2B_AUDIO_HOST")
-                    nNode.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+                    nNode.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
                 else
-                    nNode.nConnectedTo[i].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
+                    nNode.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
 
                 nNode.nConnectedTo[i].bTx0PinInUse = ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "cin_tx_name"] == "True" ? (byte)1 : (byte)0;
                 nNode.nConnectedTo[i].bRx0PinInUse = ExportNodeParam["Slave_Eport1TabConnectedI2C_" + i + "cin_rx_name"] == "True" ? (byte)1 : (byte)0;
@@ -913,7 +913,7 @@ namespace A2B
                 {
                     try
                     {
-                        ADI_A2B_STREAM streamInfo = new ADI_A2B_STREAM();
+                        RALDAREN_A2B_STREAM streamInfo = new RALDAREN_A2B_STREAM();
                         streamInfo.StreamID = Int32.Parse(ExportNodeParam["Slave_Eport1TabSourceStreams_Dwn" + chan + "StreamID_name"]);
                         streamInfo.StreamName = ExportNodeParam["Slave_Eport1TabSourceStreams_Dwn" + chan + "Name_name"];
                         streamInfo.nNumCh = Int32.Parse(ExportNodeParam["Slave_Eport1TabSourceStreams_Dwn" + chan + "L_name"]);
@@ -931,7 +931,7 @@ namespace A2B
                     catch (Exception ) { }
                     try
                     {
-                        ADI_A2B_STREAM streamInfo = new ADI_A2B_STREAM();
+                        RALDAREN_A2B_STREAM streamInfo = new RALDAREN_A2B_STREAM();
                         streamInfo.StreamID = Int32.Parse(ExportNodeParam["Slave_Eport1TabSourceStreams_Up" + chan + "StreamID_name"]);
                         streamInfo.StreamName = ExportNodeParam["Slave_Eport1TabSourceStreams_Up" + chan + "Name_name"];
                         streamInfo.nNumCh = Int32.Parse(ExportNodeParam["Slave_Eport1TabSourceStreams_Up" + chan + "L_name"]);
@@ -957,7 +957,7 @@ namespace A2B
                     try
                     {
 
-                        ADI_A2B_STREAM streamInfo = new ADI_A2B_STREAM();
+                        RALDAREN_A2B_STREAM streamInfo = new RALDAREN_A2B_STREAM();
                         streamInfo.StreamID = Int32.Parse(ExportNodeParam["Slave_Eport1TabSinkStreams_Dwn" + chan + "StreamID_name"]);
                         streamInfo.StreamName = ExportNodeParam["Slave_Eport1TabSinkStreams_Dwn" + chan + "Name_name"];
                         streamInfo.nNumCh = Int32.Parse(ExportNodeParam["Slave_Eport1TabSinkStreams_Dwn" + chan + "L_name"]);
@@ -975,7 +975,7 @@ namespace A2B
                     catch (Exception ) { }
                     try
                     {
-                        ADI_A2B_STREAM streamInfo = new ADI_A2B_STREAM();
+                        RALDAREN_A2B_STREAM streamInfo = new RALDAREN_A2B_STREAM();
                         streamInfo.StreamID = Int32.Parse(ExportNodeParam["Slave_Eport1TabSinkStreams_Up" + chan + "StreamID_name"]);
                         streamInfo.StreamName = ExportNodeParam["Slave_Eport1TabSinkStreams_Up" + chan + "Name_name"];
                         streamInfo.nNumCh = Int32.Parse(ExportNodeParam["Slave_Eport1TabSinkStreams_Up" + chan + "L_name"]);
@@ -1000,7 +1000,7 @@ namespace A2B
                 {
                     try
                     {
-                        ADI_A2B_STREAM streamInfo = new ADI_A2B_STREAM();
+                        RALDAREN_A2B_STREAM streamInfo = new RALDAREN_A2B_STREAM();
                         streamInfo.StreamID = Int32.Parse(ExportNodeParam["Slave_Eport1TabPassThroughStreams_Dwn" + chan + "StreamID_name"]);
                         streamInfo.StreamName = ExportNodeParam["Slave_Eport1TabPassThroughStreams_Dwn" + chan + "Name_name"];
                         streamInfo.nNumCh = Int32.Parse(ExportNodeParam["Slave_Eport1TabPassThroughStreams_Dwn" + chan + "L_name"]);
@@ -1018,7 +1018,7 @@ namespace A2B
                     catch (Exception ) { }
                     try
                     {
-                        ADI_A2B_STREAM streamInfo = new ADI_A2B_STREAM();
+                        RALDAREN_A2B_STREAM streamInfo = new RALDAREN_A2B_STREAM();
                         streamInfo.StreamID = Int32.Parse(ExportNodeParam["Slave_Eport1TabPassThroughStreams_Up" + chan + "StreamID_name"]);
                         streamInfo.StreamName = ExportNodeParam["Slave_Eport1TabPassThroughStreams_Up" + chan + "Name_name"];
                         streamInfo.nNumCh = Int32.Parse(ExportNodeParam["Slave_Eport1TabPassThroughStreams_Up" + chan + "L_name"]);

@@ -26,7 +26,7 @@ namespace A2B
 	    // Every key read outside the product-number branches must be present, or the indexer
 	    // throws KeyNotFoundException. Each register field is merged with |= or &= into whatever
 	    // value it already holds, so a bit this method never clears keeps its earlier state.
-	    public static new void WriteSlaveToGraphNodesFromAD241x(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+	    public static new void WriteSlaveToGraphNodesFromAD241x(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
 			// write node level data
             nNode.oProperties = new RALDAREN_A2B_NODE_PROPERTIES();

@@ -8,7 +8,7 @@ using A2BAnalyzer;
 
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
-using Analog.RALDARENCtrls;
+using ADICtrls;
 using Analog.Data;
 using Analog.Logging;
 using System.Xml;
@@ -24,7 +24,7 @@ namespace A2B
         /// step throws, or extraction reports errors. Errors raised while applying the settings are
         /// shown but still return true.
         /// </summary>
-        public override bool ImportSlaveConfigFile(string xmlfile, ref RALDAREN_A2B_NODE nNode)
+        public override bool ImportSlaveConfigFile(string xmlfile, ref ADI_A2B_NODE nNode)
         {
             List<string> SlaveInfo = new List<string>();
             XmlTextReader reader = new XmlTextReader(xmlfile);
@@ -94,7 +94,7 @@ namespace A2B
                             return false;
                         }
 
-                        ((raldaren_a2b_slave_Base_ctrl)controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
+                        ((adi_a2b_slave_Base_ctrl)controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
 
                         //Get the local power settings
                         if (reader.GetAttribute("LOCAL_POWER") != null)

@@ -40,12 +40,12 @@ namespace A2B
 		// dictionary, so the dictionary is created from these values.
 		public ad242x_slave_cell()
 		{
-			this.nNode.ePartNum = global::A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428;
+			this.nNode.ePartNum = global::A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
 			this.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0;
 			// Product register 40 and version 0 are the defaults paired here with the AD2428 part
 			// number.
 			this.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 40;
-			this.nNode.eGen = global::A2B.NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES;
+			this.nNode.eGen = global::A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 			// High-power switch configuration starts at 0.
 			this.nNode.nHighPwrSwitchCfg = 0;
 			this.CreateDictionary(ref this.ExportNodeParam);
@@ -106,7 +106,7 @@ namespace A2B
 				// comes last there: a missing key for any earlier register makes GetUInt16 throw,
 				// the catch swallows it, and every later read in the block, including this flag,
 				// is skipped and keeps its prior value.
-				if (this.nNode.ePartNum == global::A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+				if (this.nNode.ePartNum == global::A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
 				{
 					// Read only when the part number is AD2428; for any other part the field keeps
 					// its default.
@@ -130,7 +130,7 @@ namespace A2B
 			// The generation is forced after the base deserializing constructor and the register
 			// reads, so a restored node always reports the AD242x series whatever the base
 			// constructor left in it.
-			this.nNode.eGen = global::A2B.NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES;
+			this.nNode.eGen = global::A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 			// The export dictionary is rebuilt only after the generation is set, matching the
 			// order in the default constructor.
 			this.CreateDictionary(ref this.ExportNodeParam);

@@ -29,7 +29,7 @@ namespace A2B
 		// so data must not be null and several nodes can share one list. Many lines have the same
 		// text, so a reader can only tell which setting a line belongs to by its position. Adding,
 		// removing or reordering a step shifts every line after it.
-		public static void FormatMasterNCD(ref List<string> data, ref RALDAREN_A2B_MASTER_NCD gView)
+		public static void FormatMasterNCD(ref List<string> data, ref ADI_A2B_MASTER_NCD gView)
 		{
 			// The separator comes first so that one node's block can be told apart from the one
 			// before it in a shared list.

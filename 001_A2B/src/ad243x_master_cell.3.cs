@@ -26,7 +26,7 @@ namespace A2B
 
 			// controlarr[0] is assumed to be the 243x control created in CreateAlgCtrl. Any other
 			// control type makes this cast throw.
-			raldaren_a2b_masterAd243x_ctrl c = (raldaren_a2b_masterAd243x_ctrl)controlarr[0];
+			adi_a2b_masterAd243x_ctrl c = (adi_a2b_masterAd243x_ctrl)controlarr[0];
 			// The SIO4 pin state is saved under its own key so the pin can be restored after load.
 			// Key names must stay stable for saved files to read back.
 			info.AddValue("blnSIO4Pin", c.SIO4Checked);
@@ -51,7 +51,7 @@ namespace A2B
 
 		protected override void m_PartNumValueChanged(object sender, EventArgs e)
 		{
-			string sPartNum = ((raldaren_a2b_masterAd243x_ctrl)sender).cmbxPartNum.SelectedItem.ToString();
+			string sPartNum = ((adi_a2b_masterAd243x_ctrl)sender).cmbxPartNum.SelectedItem.ToString();
 
 			switch (sPartNum)
 			{
@@ -103,7 +103,7 @@ namespace A2B
 			// Pin states are restored before the control is synchronised, so links on disabled
 			// pins are already removed when the labels are refreshed.
 			UpdatePinCheckedStatus(this);
-			raldaren_a2b_masterAd243x_ctrl c = (raldaren_a2b_masterAd243x_ctrl)controlarr[0];
+			adi_a2b_masterAd243x_ctrl c = (adi_a2b_masterAd243x_ctrl)controlarr[0];
 			// The combo box is re-selected from the loaded part number, and the pin labels then
 			// follow that part.
 			c.UpdateSelectedIndexfromPartNum(nNode.ePartNum);
@@ -172,7 +172,7 @@ namespace A2B
 			// stays on an inactive pin.
 			if (pCell.bchkBxSIO4_m)
 			{
-				((raldaren_a2b_masterAd243x_ctrl)cell.controlarr[0]).SIO4Checked = true;
+				((adi_a2b_masterAd243x_ctrl)cell.controlarr[0]).SIO4Checked = true;
 			}
 			else
 			{
@@ -194,12 +194,12 @@ namespace A2B
 			AD2410 dsp = (cell.AlgStack[0] as BaseAlgorithm).Dsp as AD2410;
 			// Update A2B master interface
 			dsp.a2bInterface = cell.a2bInterface;
-			((raldaren_a2b_masterAd243x_ctrl)cell.controlarr[0]).a2bInterface = dsp.a2bInterface;
+			((adi_a2b_masterAd243x_ctrl)cell.controlarr[0]).a2bInterface = dsp.a2bInterface;
 		}
 
 		public override Control CreateAlgCtrl(int repcount)
 		{
-			raldaren_a2b_masterAd243x_ctrl raldaren_a2b_ctrl = new raldaren_a2b_masterAd243x_ctrl();
+			adi_a2b_masterAd243x_ctrl raldaren_a2b_ctrl = new adi_a2b_masterAd243x_ctrl();
 
 			// Each pin checkbox on the control drives one schematic pin: Rx0 to pin 1, Rx1 to pin
 			// 2, Tx0 to pin 3, Tx1 to pin 4 and SIO4 to pin 5.
@@ -247,7 +247,7 @@ namespace A2B
 
 		public override void m_CheckBoxRx0CheckChanged(object sender, EventArgs e)
 		{
-			raldaren_a2b_masterAd243x_ctrl ctrl = (raldaren_a2b_masterAd243x_ctrl)sender;
+			adi_a2b_masterAd243x_ctrl ctrl = (adi_a2b_masterAd243x_ctrl)sender;
 
 			if (ctrl.Rx0Checked)
 			{
@@ -271,7 +271,7 @@ namespace A2B
 
 		public override void m_CheckBoxRx1CheckChanged(object sender, EventArgs e)
 		{
-			raldaren_a2b_masterAd243x_ctrl ctrl = (raldaren_a2b_masterAd243x_ctrl)sender;
+			adi_a2b_masterAd243x_ctrl ctrl = (adi_a2b_masterAd243x_ctrl)sender;
 
 			if (ctrl.Rx1Checked)
 			{
@@ -295,7 +295,7 @@ namespace A2B
 
 		public override void m_CheckBoxTx0CheckChanged(object sender, EventArgs e)
 		{
-			raldaren_a2b_masterAd243x_ctrl ctrl = (raldaren_a2b_masterAd243x_ctrl)sender;
+			adi_a2b_masterAd243x_ctrl ctrl = (adi_a2b_masterAd243x_ctrl)sender;
 
 			if (ctrl.Tx0Checked)
 			{
@@ -319,7 +319,7 @@ namespace A2B
 
 		public override void m_CheckBoxTx1CheckChanged(object sender, EventArgs e)
 		{
-			raldaren_a2b_masterAd243x_ctrl ctrl = (raldaren_a2b_masterAd243x_ctrl)sender;
+			adi_a2b_masterAd243x_ctrl ctrl = (adi_a2b_masterAd243x_ctrl)sender;
 
 			if (ctrl.Tx1Checked)
 			{
@@ -345,9 +345,9 @@ namespace A2B
 		{
 			// Pin 0 is the bus interface pin, and its tooltip carries the interface name.
 			BasePin port = AlgStack[0].Pins[0] as BasePin;
-			port.GPToolTipName = ((raldaren_a2b_master_Base_ctrl)controlarr[0]).a2bInterface;
+			port.GPToolTipName = ((adi_a2b_master_Base_ctrl)controlarr[0]).a2bInterface;
 			AD2410 dsp = (AlgStack[0] as BaseAlgorithm).Dsp as AD2410;
-			a2bInterface = dsp.a2bInterface = ((raldaren_a2b_master_Base_ctrl)controlarr[0]).a2bInterface;
+			a2bInterface = dsp.a2bInterface = ((adi_a2b_master_Base_ctrl)controlarr[0]).a2bInterface;
 
 			// A link is kept only while both ends name the same interface. A mismatch drops the
 			// first link on the pin.
@@ -373,7 +373,7 @@ namespace A2B
 
 		private void m_CheckBoxSIO4CheckChanged(object sender, EventArgs e)
 		{
-			raldaren_a2b_masterAd243x_ctrl ctrl = (raldaren_a2b_masterAd243x_ctrl)sender;
+			adi_a2b_masterAd243x_ctrl ctrl = (adi_a2b_masterAd243x_ctrl)sender;
 
 			if (ctrl.SIO4Checked)
 			{
@@ -401,7 +401,7 @@ namespace A2B
 			string strNodeProps = (Document as IDesignDoc).Location + this.Text;
 			string strAddress = this.Text + " [HW Address: AUTO]";
 			string strAddrwithVer = strAddress + " Ver: " + nNode.sVersionNum;
-			((raldaren_a2b_masterAd243x_ctrl)controlarr[0]).Enabled = false;
+			((adi_a2b_masterAd243x_ctrl)controlarr[0]).Enabled = false;
 			AD2410 dsp = (AlgStack[0] as Analog.BaseLib.Algorithm.BaseAlgorithm).Dsp as AD2410;
 
 			if (!WindowAlreadyOpen)
@@ -415,11 +415,11 @@ namespace A2B
 				}
 				if (result)
 				{
-					((raldaren_a2b_masterAd243x_ctrl)controlarr[0]).Enabled = false;
+					((adi_a2b_masterAd243x_ctrl)controlarr[0]).Enabled = false;
 
 					// Bandwidth is recalculated only when a bus graph exists, so the window shows
 					// current figures.
-					if (RALDAREN_A2B_SharedObjects.A2BGraph != null)
+					if (ADI_A2B_SharedObjects.A2BGraph != null)
 					{
 						CalcBandwidth();
 					}
@@ -447,7 +447,7 @@ namespace A2B
 				{
 					string s = "A2B network discovery returned error. Please re-run the 'Calc A2B' function to fix the schematic errors. Master node cannot be opened without a valid schematic.";
 					SigmaMessageBox.Show(s,"Error -",MessageBoxButtons.OK,MessageBoxIcon.Hand);
-					((raldaren_a2b_masterAd243x_ctrl)controlarr[0]).Enabled = true;
+					((adi_a2b_masterAd243x_ctrl)controlarr[0]).Enabled = true;
 				}
 			}
 			else
@@ -468,7 +468,7 @@ namespace A2B
 			nNode.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
 			nNode.nConnectedToCount = 0;
 
-			raldaren_a2b_masterAd243x_ctrl ctrl = (raldaren_a2b_masterAd243x_ctrl)controlarr[0];
+			adi_a2b_masterAd243x_ctrl ctrl = (adi_a2b_masterAd243x_ctrl)controlarr[0];
 
 			if (ctrl.a2bInterface == "Parallel")
 			{
@@ -508,7 +508,7 @@ namespace A2B
 			{
 				if (Clipboard.ContainsData("A2bNode"))
 				{
-					RALDAREN_A2B_NODE nodeBuffer = Clipboard.GetData("A2bNode") as RALDAREN_A2B_NODE;
+					ADI_A2B_NODE nodeBuffer = Clipboard.GetData("A2bNode") as ADI_A2B_NODE;
 					// A differing part number asks the user first, and answering No leaves every
 					// register untouched.
 					if(nodeBuffer.ePartNum != nNode.ePartNum)

@@ -20,7 +20,7 @@ namespace A2B
         /// a message box. Fields assigned before the failing key keep their new values, so on
         /// failure the node is left partly imported.
         /// </summary>
-        public static int UpdateMasterNode(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        public static int UpdateMasterNode(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             // The properties object is replaced before any parsing. Every |= and &= below
             // therefore works on the values this constructor sets, never on a previous import. A

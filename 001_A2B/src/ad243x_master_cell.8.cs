@@ -22,10 +22,10 @@ using Analog.BaseLib.Windowing;
 using Analog.BaseLib.Xml;
 using Analog.BaseLib.M2MMsgQ;
 using Analog.ArdvarkUsb;
-using RALDARENCtrls;
-using RALDARENCtrls.CustomAttributes;
-using RALDARENCtrls.Control;
-using RALDARENCtrls.CustomExceptions;
+using ADICtrls;
+using ADICtrls.CustomAttributes;
+using ADICtrls.Control;
+using ADICtrls.CustomExceptions;
 using A2B;
 using A2B.NodeProperties;
 
@@ -411,10 +411,10 @@ using A2B.NodeProperties;
                         switch (nNode.ePartNum)
                         {
                             case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435:
-                                ((raldaren_a2b_masterAd243x_ctrl)controlarr[0]).cmbxPartNum.SelectedIndex = 0;
+                                ((adi_a2b_masterAd243x_ctrl)controlarr[0]).cmbxPartNum.SelectedIndex = 0;
                                 break;
                             case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433:
-                                ((raldaren_a2b_masterAd243x_ctrl)controlarr[0]).cmbxPartNum.SelectedIndex = 1;
+                                ((adi_a2b_masterAd243x_ctrl)controlarr[0]).cmbxPartNum.SelectedIndex = 1;
                                 break;
                             default:
                                 break;

@@ -50,12 +50,12 @@ namespace A2B
                 nNode.a2b_LoadResetValuesFromDbToNode(address);
             }
 
-            nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435;
+            nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435;
             nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x11;
             nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x35;
             nNode.nHighPwrSwitchCfg =  4; /* Default current settings for AD243x */
             nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL5 = 1;
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
             nNode.bAccessPrivateReg = false;
             bchkBxSIO4_m = false;
             a2bInterface = "I2C";
@@ -69,7 +69,7 @@ namespace A2B
         public ad243x_master_cell(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
             nNode.bAccessPrivateReg = false;
             // The register model is rebuilt over the node's address map because it is not part of
             // the serialized data.
@@ -94,17 +94,17 @@ namespace A2B
             // left.
             try
             {
-                nNode.oProperties.nSpiRegister = (ADI_A2B_SPI_REGISTERS)info.GetValue("oSpiRegister", typeof(ADI_A2B_SPI_REGISTERS));
-                nNode.oProperties.nTxXbarRegister = (ADI_A2B_TXXBAR_REGISTERS)info.GetValue("oTxXbarRegister", typeof(ADI_A2B_TXXBAR_REGISTERS));
-                nNode.oProperties.nRxXbarRegister = (ADI_A2B_RXXBAR_REGISTERS)info.GetValue("oRxXbarRegister", typeof(ADI_A2B_RXXBAR_REGISTERS));
-                nNode.oProperties.nVmtrRegister = (ADI_A2B_VMTR_REGISTERS)info.GetValue("oVmtrRegister", typeof(ADI_A2B_VMTR_REGISTERS));
-                nNode.oProperties.nDataTunlRegister = (ADI_A2B_DATATUNL_REGISTERS)info.GetValue("oDataTunlRegister", typeof(ADI_A2B_DATATUNL_REGISTERS));
-                nNode.oProperties.nPwmRegister = (ADI_A2B_PWM_REGISTERS)info.GetValue("oPwmRegister", typeof(ADI_A2B_PWM_REGISTERS));
-                nNode.oProperties.nCTLRegister = (ADI_A2B_CTL_REGISTERS)info.GetValue("oCTLRegister", typeof(ADI_A2B_CTL_REGISTERS));
-                nNode.oProperties.nTUNINGRegister = (ADI_A2B_TUNING_REGISTERS)info.GetValue("oTUNINGRegister", typeof(ADI_A2B_TUNING_REGISTERS));
-                nNode.oProperties.nSTATRegister = (ADI_A2B_STAT_REGISTERS)info.GetValue("oSTATRegister", typeof(ADI_A2B_STAT_REGISTERS));
-                nNode.oProperties.nKeyRegister = (ADI_A2B_KEY_REGISTERS)info.GetValue("oKeyRegister", typeof(ADI_A2B_KEY_REGISTERS));
-                nNode.oProperties.nMiscRegister = (ADI_A2B_MISC_REGISTERS)info.GetValue("oMiscRegister", typeof(ADI_A2B_MISC_REGISTERS));
+                nNode.oProperties.nSpiRegister = (RALDAREN_A2B_SPI_REGISTERS)info.GetValue("oSpiRegister", typeof(RALDAREN_A2B_SPI_REGISTERS));
+                nNode.oProperties.nTxXbarRegister = (RALDAREN_A2B_TXXBAR_REGISTERS)info.GetValue("oTxXbarRegister", typeof(RALDAREN_A2B_TXXBAR_REGISTERS));
+                nNode.oProperties.nRxXbarRegister = (RALDAREN_A2B_RXXBAR_REGISTERS)info.GetValue("oRxXbarRegister", typeof(RALDAREN_A2B_RXXBAR_REGISTERS));
+                nNode.oProperties.nVmtrRegister = (RALDAREN_A2B_VMTR_REGISTERS)info.GetValue("oVmtrRegister", typeof(RALDAREN_A2B_VMTR_REGISTERS));
+                nNode.oProperties.nDataTunlRegister = (RALDAREN_A2B_DATATUNL_REGISTERS)info.GetValue("oDataTunlRegister", typeof(RALDAREN_A2B_DATATUNL_REGISTERS));
+                nNode.oProperties.nPwmRegister = (RALDAREN_A2B_PWM_REGISTERS)info.GetValue("oPwmRegister", typeof(RALDAREN_A2B_PWM_REGISTERS));
+                nNode.oProperties.nCTLRegister = (RALDAREN_A2B_CTL_REGISTERS)info.GetValue("oCTLRegister", typeof(RALDAREN_A2B_CTL_REGISTERS));
+                nNode.oProperties.nTUNINGRegister = (RALDAREN_A2B_TUNING_REGISTERS)info.GetValue("oTUNINGRegister", typeof(RALDAREN_A2B_TUNING_REGISTERS));
+                nNode.oProperties.nSTATRegister = (RALDAREN_A2B_STAT_REGISTERS)info.GetValue("oSTATRegister", typeof(RALDAREN_A2B_STAT_REGISTERS));
+                nNode.oProperties.nKeyRegister = (RALDAREN_A2B_KEY_REGISTERS)info.GetValue("oKeyRegister", typeof(RALDAREN_A2B_KEY_REGISTERS));
+                nNode.oProperties.nMiscRegister = (RALDAREN_A2B_MISC_REGISTERS)info.GetValue("oMiscRegister", typeof(RALDAREN_A2B_MISC_REGISTERS));
                 nNode.oAssignInfo = (FuncAssignInfo)info.GetValue("oAssignInfo", typeof(FuncAssignInfo));
 
                 // nHighPwrSwitchCfg comes from the base deserializer here; 4 is the AD243x default

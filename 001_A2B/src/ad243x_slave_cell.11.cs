@@ -26,7 +26,7 @@ namespace A2B
         /// <summary>
         /// Converts a C# Node into corresponding C vector format for the aARM function BusSetup() to use.
         /// </summary>
-        public static void GetSlaveNCD(ref NodeProperties.RALDAREN_A2B_SLAVE_NCD gView, NodeProperties.RALDAREN_A2B_NODE nNode,
+        public static void GetSlaveNCD(ref NodeProperties.ADI_A2B_SLAVE_NCD gView, NodeProperties.ADI_A2B_NODE nNode,
                     ref Dictionary<string, string> ExportNodeParam)
         {
             //
@@ -262,7 +262,7 @@ namespace A2B
             }
             // Interleave is reported only when all three bits of the field are set (value 7). A
             // partial value such as 3 reports FALSE.
-            if (NodeProperties.RALDAREN_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x07, 0) == 0x07)
+            if (NodeProperties.ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x07, 0) == 0x07)
             {
                 gView.sI2SSettings.bTXInterleave = 0x01;
                 ExportNodeParam["AD243X_TXINTERLEAVE"] = "TRUE";
@@ -275,7 +275,7 @@ namespace A2B
 
             // This checks I2SCFG bits 6:4, shifted down, against 7 in the same way as the TX
             // check.
-            if (NodeProperties.RALDAREN_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x70, 4) == 0x07)
+            if (NodeProperties.ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x70, 4) == 0x07)
             {
                 gView.sI2SSettings.bRXInterleave = 0x01;
                 ExportNodeParam["AD243X_RXINTERLEAVE"] = "TRUE";
@@ -315,7 +315,7 @@ namespace A2B
                 ExportNodeParam["AD243X_BRXPOLARITY"] = "TRUE";
             }
             
-            if (NodeProperties.RALDAREN_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x07, 0) == 0x07)
+            if (NodeProperties.ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x07, 0) == 0x07)
             {
                 gView.sI2SSettings.bTXInterleave = 0x01;
                 ExportNodeParam["AD243X_TXINTERLEAVE"] = "TRUE";
@@ -326,7 +326,7 @@ namespace A2B
                 ExportNodeParam["AD243X_TXINTERLEAVE"] = "FALSE";
             }
 
-            if (NodeProperties.RALDAREN_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x70, 4) == 0x07)
+            if (NodeProperties.ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x70, 4) == 0x07)
             {
                 gView.sI2SSettings.bRXInterleave = 0x01;
                 ExportNodeParam["AD243X_RXINTERLEAVE"] = "TRUE";
@@ -814,7 +814,7 @@ namespace A2B
             // bare number if no member has that value.
             gView.sPDMSettings.
                ePDMHpfCorner =
-                  (NodeProperties.A2B_PDMCTL_HPF_CORNERFREQ)NodeProperties.RALDAREN_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, 0xC0, 6);
+                  (NodeProperties.A2B_PDMCTL_HPF_CORNERFREQ)NodeProperties.ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, 0xC0, 6);
             ExportNodeParam["AD243X_PDM_HPFCORNER_FREQ"] = gView.sPDMSettings.ePDMHpfCorner.ToString();
            
 
@@ -1336,7 +1336,7 @@ namespace A2B
             // because they read the pin functions from that structure.
             NodeProperties.ExportImportUtility.PopulateFuncAssignToNCD(nNode, ref gView.oPinAssignSettings, ref ExportNodeParam, "AD242X_A2B_PINFUNC");
 
-            int registerValue = NodeProperties.RALDAREN_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG,
+            int registerValue = NodeProperties.ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG,
                                                                             0xC0, 6);
             // PINCFG bits 7:6 give a value from 0 to 3. It is turned into a zero-based index with
             // 0 and 1 sharing index 0: register 0 gives 0, 1 gives 0, 2 gives 1 and 3 gives 2. The

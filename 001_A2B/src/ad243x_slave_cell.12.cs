@@ -39,7 +39,7 @@ namespace A2B
         // starting with the separator line. data must not be null. The number of lines is not
         // fixed: it depends on pin usage and on nNumPeriDevice, so anything reading the output has
         // to follow the same branching.
-        public static void FormatSlaveNCD(ref List<String> data, ref A2B.NodeProperties.RALDAREN_A2B_SLAVE_NCD gView)
+        public static void FormatSlaveNCD(ref List<String> data, ref A2B.NodeProperties.ADI_A2B_SLAVE_NCD gView)
         {
             // The separator line comes first so concatenated node blocks can be told apart.
             data.Add("#----------------------------------------------------------------------\n");

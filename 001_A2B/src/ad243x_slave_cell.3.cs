@@ -49,11 +49,11 @@ namespace A2B
         /// </summary>
         protected override void m_PartNumValueChanged(object sender, EventArgs e)
         {
-            ADI_A2B_PART_NUM_TYPE eOldPartNum = nNode.ePartNum;
+            RALDAREN_A2B_PART_NUM_TYPE eOldPartNum = nNode.ePartNum;
             string sPartNum = ((adi_a2b_slave243x_ctrl)sender).cmbxPartNum.SelectedItem.ToString();
             if (sPartNum == TK(13666))
             {
-                nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431;
+                nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431;
                 nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 49;
                 nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 16;
                 // Clears the low two bits of SPICFG before setting bit 1, so the two-bit field
@@ -64,7 +64,7 @@ namespace A2B
             }
             else if (sPartNum == TK(13682))
             {
-                nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432;
+                nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432;
                 nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 50;
                 nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 16;
                 nNode.oProperties.nSpiRegister.nREG_A2B_SPICFG &= 0xFFFC;
@@ -72,7 +72,7 @@ namespace A2B
             }
             else if (sPartNum == TK(13698))
             {
-                nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2433;
+                nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433;
                 nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 51;
                 nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 16;
                 // Choosing this variant also resets the high-power switch setting to zero, which
@@ -81,13 +81,13 @@ namespace A2B
             }
             else if (sPartNum == TK(13714))
             {
-                nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435;
+                nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435;
                 nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 53;
                 nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 16;
             }
             else
             {
-                nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435;
+                nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435;
                 nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 53;
                 nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 16;
             }
@@ -123,7 +123,7 @@ namespace A2B
             }
             // These variants hide pins 7, 6, 5 and 2 and drop the first link on each. Any other
             // variant shows them again, and only pin 2 has its data type reset to synchronous.
-            if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432 || nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431)
+            if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432 || nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431)
             {
                 ((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[7]).Active = false;
                 ((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[7]).Visible = false;
@@ -482,7 +482,7 @@ namespace A2B
             // SWCTL is set without touching the other bits.
             nNode.nID = 65535;
             nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL |= 0x01;
-            nNode.nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+            nNode.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
             nNode.nConnectedToCount = 0;
         }
     }

@@ -33,7 +33,7 @@ namespace A2B
             // steps both set and clear their bit, so the result does not depend on that start
             // value. Steps that only OR a field in, such as the drive strength, the rates and the
             // PDM fields, build on the constructor's value.
-            nNode.oProperties = new A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES(); 
+            nNode.oProperties = new A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES(); 
             // The part-number text is kept so the generation check can gate the bits that exist
             // only on the 242x series.
             string sNodeType = nNode.ePartNum.ToString();
@@ -216,7 +216,7 @@ namespace A2B
             }
             // The clock-mode bit 3 is only touched for 242x-series parts. On other parts it keeps
             // the value from the start value and the drive-strength step.
-            if (A2B.NodeProperties.GraphUtility.GetGenFromPartString(sNodeType) == A2B.NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if (A2B.NodeProperties.GraphUtility.GetGenFromPartString(sNodeType) == A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
             {
                 //Clk Mode 
                 if (ExportNodeParam["dll_clk1_48k_1x"] == "48kHz")
@@ -249,7 +249,7 @@ namespace A2B
             }
             // The crystal bit 2 and the RX2PINTL bit 6 exist only in this branch. The same
             // generation test is repeated rather than merged with the one above.
-            if (A2B.NodeProperties.GraphUtility.GetGenFromPartString(sNodeType) == A2B.NodeProperties.ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES)
+            if (A2B.NodeProperties.GraphUtility.GetGenFromPartString(sNodeType) == A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
             {
                 if (ExportNodeParam["Xtal"] == "24.576MHz/25.088MHz MCLK")
                 {
@@ -1237,13 +1237,13 @@ namespace A2B
                 if (ExportNodeParam["NodeCon" + i + "GUIANType"] == "I2C")
                 {
                     nNode.nConnectedTo[i].bI2CInterfaceInUse = 1;
-                    nNode.nConnectedTo[i].ePeriDevInterface = NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.I2C;
+                    nNode.nConnectedTo[i].ePeriDevInterface = NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
                     nNode.nConnectedTo[i].nI2CAddress = System.UInt16.Parse(ExportNodeParam["NodeCon" + i + "GUII2CAddress"].Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
                 }
                 else if (ExportNodeParam["NodeCon" + i + "GUISPIType"] == "SPI")
                 {
                     nNode.nConnectedTo[i].bI2CInterfaceInUse = 1;
-                    nNode.nConnectedTo[i].ePeriDevInterface = NodeProperties.ADI_A2B_PERI_DEVICE_INTERFACE.SPI;
+                    nNode.nConnectedTo[i].ePeriDevInterface = NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI;
                     nNode.nConnectedTo[i].nI2CAddress = System.UInt16.Parse(ExportNodeParam["NodeCon" + i + "GUISPIStart"].Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
                 }
                 else
@@ -1256,29 +1256,29 @@ namespace A2B
                 //connected node type
                 if (ExportNodeParam["NodeCon" + i + "GUIDeviceType"] == "A2B Audio Source")
                 {
-                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
                 }
                 else if (ExportNodeParam["NodeCon" + i + "GUIDeviceType"] == "A2B Audio Sink")
                 {
-                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
+                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
                 }
                 else if (ExportNodeParam["NodeCon" + i + "GUIDeviceType"] == "A2B Audio Unknown")
                 {
-                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
+                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                 }
                 else if (ExportNodeParam["NodeCon" + i + "GUIDeviceType"] == "A2B Audio Source and Sink")
                 {
-                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
                 }
                 else if (ExportNodeParam["NodeCon" + i + "GUIDeviceType"] == "A2B Audio Host")
                 {
-                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
                 }
                 else
                 {
                     // Any device-type text not listed above, including an empty string, becomes a
                     // generic I2C device.
-                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.ADI_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
+                    nNode.nConnectedTo[i].eDeviceType = NodeProperties.RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
                 }
                 //connected node pin config
                 nNode.nConnectedTo[i].bTx0PinInUse = (byte)(ExportNodeParam["NodeCon" + i + "TX0"] == "Enabled" ? 1 : 0);

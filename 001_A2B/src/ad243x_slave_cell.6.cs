@@ -28,7 +28,7 @@ namespace A2B
     [ToolboxItem(false)]
     public class ad243x_slave_cell : ad242x_slave_cell
     {
-        public static new void WriteSlaveToGraphNodesFromAD241x(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        public static new void WriteSlaveToGraphNodesFromAD241x(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             // A fresh properties object is created first, so every |= and &= below starts from
             // that object's initial register values and never mixes in settings from an earlier

@@ -27,7 +27,7 @@ namespace A2B
         /// not in the AD243x family, if reading the settings reports errors, or if an exception is
         /// thrown.
         /// </summary>
-        public override bool ImportSlaveConfigFile(string xmlfile, ref RALDAREN_A2B_NODE nNode)
+        public override bool ImportSlaveConfigFile(string xmlfile, ref ADI_A2B_NODE nNode)
         {
             XmlDocument xmld = new XmlDocument();
             // Loading sits outside the try, so a missing or malformed file throws to the caller
@@ -57,7 +57,7 @@ namespace A2B
                         return false;
                     }
                     // update UI
-                    ((raldaren_a2b_slave_Base_ctrl)this.controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
+                    ((adi_a2b_slave_Base_ctrl)this.controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
 
                     // fecth version number
                     nNode.sVersionNum = nodearray.Attributes["sVersionNum"].Value;

@@ -38,12 +38,12 @@ namespace A2B
                uint nLoc = nNode.aA2BAddrRegValMap.ElementAt(i).Key;
                nNode.a2b_LoadResetValuesFromDbToNode(nLoc);
             }
-            nNode.ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435;
+            nNode.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435;
             nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 17;
             nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 53;
             nNode.nHighPwrSwitchCfg = 4;
             nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL5 = 1;
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
             CreateDictionary(ref ExportNodeParam);
         }
 
@@ -59,17 +59,17 @@ namespace A2B
             // corrections below are skipped; earlier groups keep their restored values.
             try
             {
-                nNode.oProperties.nSpiRegister = (ADI_A2B_SPI_REGISTERS)info.GetValue("dataSPIRegisters", typeof(ADI_A2B_SPI_REGISTERS));
-                nNode.oProperties.nTxXbarRegister = (ADI_A2B_TXXBAR_REGISTERS)info.GetValue("dataTxXBARRegisters", typeof(ADI_A2B_TXXBAR_REGISTERS));
-                nNode.oProperties.nRxXbarRegister = (ADI_A2B_RXXBAR_REGISTERS)info.GetValue("dataRxXBARRegisters", typeof(ADI_A2B_RXXBAR_REGISTERS));
-                nNode.oProperties.nVmtrRegister = (ADI_A2B_VMTR_REGISTERS)info.GetValue("dataVmtrRegisters", typeof(ADI_A2B_VMTR_REGISTERS));
-                nNode.oProperties.nDataTunlRegister = (ADI_A2B_DATATUNL_REGISTERS)info.GetValue("dataDataTunlRegisters", typeof(ADI_A2B_DATATUNL_REGISTERS));
-                nNode.oProperties.nPwmRegister = (ADI_A2B_PWM_REGISTERS)info.GetValue("dataPWMRegisters", typeof(ADI_A2B_PWM_REGISTERS));
-                nNode.oProperties.nCTLRegister = (ADI_A2B_CTL_REGISTERS)info.GetValue("dataCTLRegisters", typeof(ADI_A2B_CTL_REGISTERS));
-                nNode.oProperties.nTUNINGRegister = (ADI_A2B_TUNING_REGISTERS)info.GetValue("dataTUNINGRegisters", typeof(ADI_A2B_TUNING_REGISTERS));
-                nNode.oProperties.nSTATRegister = (ADI_A2B_STAT_REGISTERS)info.GetValue("dataSTATRegisters", typeof(ADI_A2B_STAT_REGISTERS));
-                nNode.oProperties.nKeyRegister = (ADI_A2B_KEY_REGISTERS)info.GetValue("dataKEYRegisters", typeof(ADI_A2B_KEY_REGISTERS));
-                nNode.oProperties.nMiscRegister = (ADI_A2B_MISC_REGISTERS)info.GetValue("dataMISCRegisters", typeof(ADI_A2B_MISC_REGISTERS));
+                nNode.oProperties.nSpiRegister = (RALDAREN_A2B_SPI_REGISTERS)info.GetValue("dataSPIRegisters", typeof(RALDAREN_A2B_SPI_REGISTERS));
+                nNode.oProperties.nTxXbarRegister = (RALDAREN_A2B_TXXBAR_REGISTERS)info.GetValue("dataTxXBARRegisters", typeof(RALDAREN_A2B_TXXBAR_REGISTERS));
+                nNode.oProperties.nRxXbarRegister = (RALDAREN_A2B_RXXBAR_REGISTERS)info.GetValue("dataRxXBARRegisters", typeof(RALDAREN_A2B_RXXBAR_REGISTERS));
+                nNode.oProperties.nVmtrRegister = (RALDAREN_A2B_VMTR_REGISTERS)info.GetValue("dataVmtrRegisters", typeof(RALDAREN_A2B_VMTR_REGISTERS));
+                nNode.oProperties.nDataTunlRegister = (RALDAREN_A2B_DATATUNL_REGISTERS)info.GetValue("dataDataTunlRegisters", typeof(RALDAREN_A2B_DATATUNL_REGISTERS));
+                nNode.oProperties.nPwmRegister = (RALDAREN_A2B_PWM_REGISTERS)info.GetValue("dataPWMRegisters", typeof(RALDAREN_A2B_PWM_REGISTERS));
+                nNode.oProperties.nCTLRegister = (RALDAREN_A2B_CTL_REGISTERS)info.GetValue("dataCTLRegisters", typeof(RALDAREN_A2B_CTL_REGISTERS));
+                nNode.oProperties.nTUNINGRegister = (RALDAREN_A2B_TUNING_REGISTERS)info.GetValue("dataTUNINGRegisters", typeof(RALDAREN_A2B_TUNING_REGISTERS));
+                nNode.oProperties.nSTATRegister = (RALDAREN_A2B_STAT_REGISTERS)info.GetValue("dataSTATRegisters", typeof(RALDAREN_A2B_STAT_REGISTERS));
+                nNode.oProperties.nKeyRegister = (RALDAREN_A2B_KEY_REGISTERS)info.GetValue("dataKEYRegisters", typeof(RALDAREN_A2B_KEY_REGISTERS));
+                nNode.oProperties.nMiscRegister = (RALDAREN_A2B_MISC_REGISTERS)info.GetValue("dataMISCRegisters", typeof(RALDAREN_A2B_MISC_REGISTERS));
                 // This is the same rule the new-node constructor applies: a switch config of 4
                 // forces SWCTL5 to 1.
                 if(nNode.nHighPwrSwitchCfg == 4)
@@ -88,7 +88,7 @@ namespace A2B
 
             // The generation is set outside the try block, so it is assigned even when reading the
             // register groups fails.
-            nNode.eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES;
+            nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
             try
             {
                 nNode.oAssignInfo = (FuncAssignInfo)info.GetValue("dataFunc_Assignements", typeof(FuncAssignInfo));

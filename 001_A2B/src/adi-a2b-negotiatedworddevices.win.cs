@@ -8,7 +8,7 @@ namespace A2B
 {
 	public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
 	{
-		private string UpdateRegisterNameforAddr(A2B.NodeProperties.ADI_A2B_NODE_TYPE nodetype, uint address)
+		private string UpdateRegisterNameforAddr(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE nodetype, uint address)
 		{
 			// This stays true unless one of the node-type switches below falls through to its
 			// default case. A false value means no name was found for the address on that path.
@@ -39,44 +39,44 @@ namespace A2B
 				{
                     // Register 9 has a name only on AD2422, AD2425, AD2427, AD2428 and AD2429.
                     // Every other part shows "INVALID ADDRESS".
-                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 						this.comboBxRegisterName.SelectedItem = "2A2BUCM:DATA_3"; 
 						else this.comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 					break;
 				}
 				case 13:
 				{
-                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 						this.comboBxRegisterName.SelectedItem = "A2B_PERIPHERAL_CONFIG"; 
 						else this.comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 					break;
 				}
 				case 14:
 				{
-                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 						this.comboBxRegisterName.SelectedItem = "WORD_RCLK_CFG";
 						else this.comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 					break;
 				}
 				case 20:
 				{
-                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                     {
 						this.comboBxRegisterName.SelectedItem = "WORD_RCLK_STATUS";
  
@@ -105,20 +105,20 @@ namespace A2B
 				{
                     // Registers 65, 66 and 83 share this part list: AD2423, AD2425, AD2428 and
                     // AD2429.
-                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 						this.comboBxRegisterName.SelectedItem = "SPORT_CTL_B_BLOCKA2B"; 
 						else this.comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 					break;
 				}
 				case 66:
 				{
-                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 						this.comboBxRegisterName.SelectedItem = "SPORT_STAT_BLOCKA2B"; 
 						else this.comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 					break;
@@ -126,7 +126,7 @@ namespace A2B
 				case 71:
 				{
                     // Register 71 is valid on every part except AD2423.
-                    if (lclNode.ePartNum != ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+                    if (lclNode.ePartNum != RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
 						this.comboBxRegisterName.SelectedItem = "DNEXTRA_SLOT_FORMAT"; 
 						else this.comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 					break;
@@ -138,10 +138,10 @@ namespace A2B
 				}
 				case 83:
 				{
-                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || 
-                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || 
+                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 						this.comboBxRegisterName.SelectedItem = "RXI2S_SAMDLY"; 
 						else this.comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 					break;
@@ -468,7 +468,7 @@ namespace A2B
 				{
 					// Addresses that are not common to both node types are looked up by node type:
 					// one table for ADI_A2B_NODE and another for every other type.
-					if ((int) nodetype == (int) A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_NODE)
+					if ((int) nodetype == (int) A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE)
 					{
 						switch (address)
 						{
@@ -573,18 +573,18 @@ namespace A2B
 							{
                                     // SPORT_CTL_A and SPORT_STAT_A use a narrower list than the
                                     // common cases: AD2423, AD2425 and AD2428.
-                                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 || 
-                                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+                                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || 
+                                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
 									comboBxRegisterName.SelectedItem = "SPORT_CTL_A"; 
 									else comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 								break;
 							}
 							case 70:
 							{
-                                    if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 || 
-                                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || 
-                                        lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+                                    if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || 
+                                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || 
+                                        lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
 									comboBxRegisterName.SelectedItem = "SPORT_STAT_A"; 
 									else comboBxRegisterName.SelectedItem = "INVALID ADDRESS";
 								break;
@@ -966,7 +966,7 @@ namespace A2B
 							{
 								// Address 42 is named only for ADI_A2B_NODE. It is reached only
 								// when the debug table has no entry for the address.
-								if ( (int) nodetype == (int) A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_NODE && address == (uint) 42 )
+								if ( (int) nodetype == (int) A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE && address == (uint) 42 )
 								{
 									comboBxRegisterName.SelectedItem = "INJ_STAT";
 									this.btnGenRegWrite.Enabled = false;

@@ -29,7 +29,7 @@ namespace A2B
         public static bool suspendTextChangedEvent = false;
         private static string usbStatus = "";
         private A2B.a2b_target_interface usb;
-        public NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID nProcessorID = NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+        public NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID = NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
         BERGraph.BERTGraph berGraph = null;
         Form BERT_graph = null;
 
@@ -154,7 +154,7 @@ namespace A2B
             // appear in the SLAVE numbering.
             for (uint nCount = 0; nCount < nNumSlaveNodes; nCount++)
             {
-                int iNodeIndex = NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)nCurrID);
+                int iNodeIndex = NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (ushort)nCurrID);
                 NodeProperties.ADI_A2B_NODE ndTmpLcl = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[iNodeIndex];
                 nCurrID = nCurrID + 1;
                 if (ndTmpLcl.bActive == 1)
@@ -175,11 +175,11 @@ namespace A2B
             adi_a2b_updateCalcPropertiesWin();
 
             nProcessorID = lclNode.nProcessorID;
-            if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 // BF527 and SHARC targets are reached through the USB target interface. Every
                 // other valid processor goes through the PC communication status of the IC object.
-                if ((nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                if ((nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                 {
                     usb = new a2b_target_interface(Ad2410IC);
                     usbStatus = usb.Connection();
@@ -313,8 +313,8 @@ namespace A2B
         private bool InitBERTCalculation(bool bStart)
         {
             Analog.BaseLib.IC.Package pack = new Analog.BaseLib.IC.Package(this, Ad2410IC, null);
-            Ad2410IC.getNodeNameFromID((int)lclNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            Ad2410IC.getNodeNameFromID((int)lclNode.nID, NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            Ad2410IC.getNodeNameFromID((int)lclNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            Ad2410IC.getNodeNameFromID((int)lclNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             byte PRBS = 0;
             byte DDERR = (byte)(chkBxDDERR.Checked ? 1 : 0);
@@ -393,9 +393,9 @@ namespace A2B
                 {
                     Ad2410IC.A2BBecntLineFault(false);
                 }
-                if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
-                    if ((nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                    if ((nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         usbStatus = usb.Connection();
                         if (usbStatus == "Connected")
@@ -429,10 +429,10 @@ namespace A2B
             }
             else if (btnBERTRun.Text == "Stop")
             {
-                if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
 
-                    if ((nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                    if ((nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         usbStatus = usb.Connection();
                         // bUSBTransInProgress keeps a second stop request from writing while one
@@ -833,10 +833,10 @@ namespace A2B
             byte nBECCTL = GetBERTriggerSettings();
 
             // The 8-bit address is shifted right to the 7-bit form before the graph lookup.
-            int iNodeIndex = A2B.NodeProperties.GraphUtility.adi_a2b_getMasterNodeIndexByI2CAddr(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (byte)(nMasterAddr >> 1));
+            int iNodeIndex = A2B.NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (byte)(nMasterAddr >> 1));
             A2B.NodeProperties.ADI_A2B_NODE ndTmpLcl = (A2B.NodeProperties.ADI_A2B_NODE)A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph[iNodeIndex];
-            Ad2410IC.getNodeNameFromID((int)ndTmpLcl.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-            Ad2410IC.getNodeNameFromID((int)ndTmpLcl.nID, A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+            Ad2410IC.getNodeNameFromID((int)ndTmpLcl.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            Ad2410IC.getNodeNameFromID((int)ndTmpLcl.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             bool bEnableBroadCast = false;
             bool bEnableMasterOnly = false;
@@ -873,7 +873,7 @@ namespace A2B
                 }
                 for (int nLpCnt = 0; nLpCnt < nSlaveCnt; nLpCnt++)
                 {
-                    Ad2410IC.A2BWrite(A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nTmpSlaveAddr, nLocalWtI2CAddr,
+                    Ad2410IC.A2BWrite(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nTmpSlaveAddr, nLocalWtI2CAddr,
                         0x55, nBECCTL);
                     nTmpSlaveAddr++;
                 }
@@ -911,9 +911,9 @@ namespace A2B
             if (tabCtrlCalculate.SelectedTab == tabCtrlCalculate.TabPages["tabBERT"])
             {
 
-                if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
-                    if ((nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) && (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                    if ((nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) && (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         if (Ad2410IC.GetPCComStatus())
                         {
@@ -1137,9 +1137,9 @@ namespace A2B
         {
             bool bResult = true;
 
-            if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if ((nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) && (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                if ((nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) && (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                 {
                     bResult = CheckForBertSelection();
                     if (bResult)
@@ -1204,9 +1204,9 @@ namespace A2B
                 nBERTAnalyseCnt[nCount].nAnalysedBitsPRBSDwnstream = 0;
             }
 
-            if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if ((nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) && (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                if ((nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) && (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                 {
                     timer1.Enabled = false;
                     btnBERTRun.Text = "Start";

@@ -71,20 +71,20 @@ namespace A2B
 			// Raised for every selection, including the one made from the constructor.
 			OnPartNumValueChanged();
 		}
-		public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+		public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
 		{
-			if (ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
+			if (ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
 			{
 				cmbxPartNum.SelectedIndex = 0;
 			}
-			else if (ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428)
+			else if (ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
 			{
 				// The count checks keep SelectedIndex inside the item list; when it is too short
 				// the current selection stays unchanged.
 				if (cmbxPartNum.Items.Count > 1)
 					cmbxPartNum.SelectedIndex = 1;
 			}
-			else if (ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+			else if (ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 			{
 				if (cmbxPartNum.Items.Count > 2)
 					cmbxPartNum.SelectedIndex = 2;
@@ -185,8 +185,8 @@ namespace A2B
 		public override void PinLabelUpdateFromPartNum(ref A2B.NodeProperties.ADI_A2B_NODE RefA2BNode)
 		{
 			//Required for AD2428 and AD2429
-			if (RefA2BNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 ||
-				RefA2BNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+			if (RefA2BNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 ||
+				RefA2BNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
 			{
 				//PDMCTL 0 - Rx 0 Clock A2B or SYNC_OUT0, PDMRBCK0
 				//PDMCTL 0 - Rx 0 Clock A2B            , PDMTCK

@@ -47,7 +47,7 @@ namespace A2B
         /// once the values are read from the node
         /// </summary>
         /// <param name="ePartNum"> </param>
-        public virtual void UpdateSelectedIndexfromPartNum(NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+        public virtual void UpdateSelectedIndexfromPartNum(NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
         }
 

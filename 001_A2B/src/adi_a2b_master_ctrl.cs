@@ -169,11 +169,11 @@ namespace A2B {
         /// Setting SelectedIndex raises the selection handler when the index changes, which updates
         /// sPartNumber and raises OnPartNumValueChanged.
         /// </summary>
-        public override void UpdateSelectedIndexfromPartNum(NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+        public override void UpdateSelectedIndexfromPartNum(NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
             switch (ePartNum)
             {
-                case NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_STR_ADAU_1772:
+                case NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_STR_ADAU_1772:
                     this.cmbxPartNum.SelectedIndex = 0;
                     break;
 

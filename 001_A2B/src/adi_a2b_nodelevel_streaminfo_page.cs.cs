@@ -115,7 +115,7 @@ namespace A2B
                 }
             }
 
-            ADI_A2B_STREAM item = null;
+            RALDAREN_A2B_STREAM item = null;
             SearchStreamName = "";
             SearchStreamId = 0xfffff;
             // Only the first selected row is used. With no selection, the search keeps the 0xfffff
@@ -181,7 +181,7 @@ namespace A2B
         public void loadNodeLevelStreamView(ADI_A2B_NODE pNode)
         {
             dgNodeLevelStreamView.Rows.Clear();
-            var isMaster = pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+            var isMaster = pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
 
             // With no stream settings, the grid stays cleared and the slot and bandwidth boxes
             // keep whatever an earlier load wrote.
@@ -302,7 +302,7 @@ namespace A2B
 
                 // Pass-thru rows are listed only for slave nodes. A master never shows them, even
                 // if its pass lists are filled.
-                if (pNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 {
                     if (pNode.PassDNStreamList != null)
                     {
@@ -457,7 +457,7 @@ namespace A2B
         /// Appends one row for a stream and fills it through the last row index. Because of this,
         /// Rows.Add must come before the cell writes.
         /// </summary>
-        private void UpdateStreamInfo(ADI_A2B_STREAM CurrStream, Color ColorInfo, string Action, string SlotInfo, string FlowInfo, bool Master = false)
+        private void UpdateStreamInfo(RALDAREN_A2B_STREAM CurrStream, Color ColorInfo, string Action, string SlotInfo, string FlowInfo, bool Master = false)
         {
             //  For Streams list, update streams list and view selected..
             dgNodeLevelStreamView.Rows.Add();

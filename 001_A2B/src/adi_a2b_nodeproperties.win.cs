@@ -162,7 +162,7 @@ namespace A2B
           }
           break;
         case 2:
-          if (obj.ToString() != "No Function" && str1 == "" && (this.lclNode.gpioMuxInfo.ClkOut2Mask == 1 && this.lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE))
+          if (obj.ToString() != "No Function" && str1 == "" && (this.lclNode.gpioMuxInfo.ClkOut2Mask == 1 && this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE))
           {
             str1 = "Changing " + obj.ToString() + " to a different function " + "will modify the settings for Clkout2.\n";
             break;
@@ -285,14 +285,14 @@ namespace A2B
         if (this.lclNode.NodeName != null)
           saveFileDialog.FileName = this.lclNode.NodeName + ".ANF";
         else
-          saveFileDialog.FileName = this.lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER ? "Master Node.ANF" : "Slave Node.ANF";
+          saveFileDialog.FileName = this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? "Master Node.ANF" : "Slave Node.ANF";
         if (saveFileDialog.ShowDialog() != DialogResult.OK)
           return;
         if (this.comboBxRegisterName.Items.Count == 0)
           this.UpdateRegViewGenericTab(this.lclNode.eType);
-        A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES oProperty = new A2B.NodeProperties.ADI_A2B_NODE_PROPERTIES();
+        A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES oProperty = new A2B.NodeProperties.RALDAREN_A2B_NODE_PROPERTIES();
         StreamWriter streamWriter = new StreamWriter(saveFileDialog.FileName);
-        string str1 = this.lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER ? "M" : "S";
+        string str1 = this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? "M" : "S";
         streamWriter.WriteLine("\"Type\",\"" + str1 + "\",\"Part ID\",\"" + this.lclNode.ePartNum.ToString());
         streamWriter.WriteLine("\"Addr\",\"Register\",\"Value A\",\"Value B\"");
         Dictionary<string, uint> dictionary = new Dictionary<string, uint>();
@@ -335,8 +335,8 @@ namespace A2B
         string[] strArray = regex.Split(input1);
         string str1 = strArray[1];
         string str2 = strArray[3];
-        A2B.NodeProperties.ADI_A2B_NODE_TYPE adiA2bNodeType = !("M" == str1) ? ("S" == str1 ? A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE : A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_UNKNOWN) : A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
-        string str3 = this.lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER ? "M" : "S";
+        A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE adiA2bNodeType = !("M" == str1) ? ("S" == str1 ? A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_UNKNOWN) : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
+        string str3 = this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? "M" : "S";
         if (this.lclNode.eType != adiA2bNodeType)
         {
           if (SigmaMessageBox.Show("Attempting to load the file for a device type of: " + str1 + " to a " + str3 + " node.\n" + "Unpredictable behavior may result.\n Are you sure you want to continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)

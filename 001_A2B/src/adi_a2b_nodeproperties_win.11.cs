@@ -8,12 +8,12 @@ namespace A2B
 		/// USB link. nodetype must be master or slave; any other value adds nothing and the
 		/// Items[0] read below throws.
 		/// </summary>
-		private void UpdateRegViewGenericTab(A2B.NodeProperties.ADI_A2B_NODE_TYPE nodetype)
+		private void UpdateRegViewGenericTab(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE nodetype)
 		{
 			// Clearing first lets the method be called again without piling up duplicate entries
 			// from an earlier role or mode.
 			this.comboBxRegisterName.Items.Clear();
-			if ((A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER == nodetype) && (this.bDebug == true))
+			if ((A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == nodetype) && (this.bDebug == true))
 			{
 				// The array order is the order the user sees in the drop-down. The role string
 				// must stay first because the final step selects Items[0].
@@ -97,7 +97,7 @@ namespace A2B
 					MyConstants.GenericTab_DebugItem12,
 					MyConstants.GenericTab_CROSSCONTROL});
 			}
-			else if ((nodetype == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE) && (this.bDebug == true))
+			else if ((nodetype == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) && (this.bDebug == true))
 			{
 				// Unlike the master list, the slave list has no MCTL, NI, BUCKSTS, BUCKCNFG or
 				// BUCKTHRSH01 entries. It adds SlaveItem1-3, BUCKCHKEN1 and BUCKTHRSH45.
@@ -175,7 +175,7 @@ namespace A2B
 					MyConstants.GenericTab_DebugItem12,
 					MyConstants.GenericTab_CROSSCONTROL});
 			}
-			else if ((A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER == nodetype) && (this.bDebug == false))
+			else if ((A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == nodetype) && (this.bDebug == false))
 			{
 				// Same as the debug master list but without the BUCKCHK, BUCKLIM and DebugItem
 				// entries. The remaining entries keep their relative order.
@@ -235,7 +235,7 @@ namespace A2B
 					MyConstants.GenericTab_Cable_DC_Resistance1,
 					MyConstants.GenericTab_CROSSCONTROL});
 			}
-			else if ((nodetype == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE) && (this.bDebug == false))
+			else if ((nodetype == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) && (this.bDebug == false))
 			{
 				// Same as the debug slave list but without the BUCKCHK, BUCKLIM and DebugItem
 				// entries.
@@ -292,19 +292,19 @@ namespace A2B
 
 			// Pruning by chip model must run after the lists are filled and before the first entry
 			// is selected. A HARDWARE part number skips it and keeps the full list.
-			if(this.lclNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_HARDWARE)
+			if(this.lclNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_HARDWARE)
 			{
 				// Only the slave list loses the GPIO and interrupt-mask entries for this model.
 				// The master list loses DISCOVERY alone.
-				if(this.lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+				if(this.lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
 				{
-					if(nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+					if(nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 					{
 						// Remove compares by Equals and takes out only the first match. An entry
 						// that is not in the list is ignored without error.
 						this.comboBxRegisterName.Items.Remove(MyConstants.GenericTab_DISCOVERY);
 					}
-					else if(nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					else if(nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						// These five entries are present in both the debug and non-debug slave
 						// lists, so each call removes one item.
@@ -315,11 +315,11 @@ namespace A2B
 						this.comboBxRegisterName.Items.Remove(MyConstants.GenericTab_INT_MASK0_EN);
 					}
 				}
-				else if(this.lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
+				else if(this.lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
 				{	
 					// A master of this model keeps its full list. Only the buck-related slave
 					// entries are dropped.
-					if(nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					if(nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						// BUCKTHRSH23 is removed here too, even though the master lists also carry
 						// it. The master lists are untouched on this path.
@@ -334,7 +334,7 @@ namespace A2B
 				{
 					// Any model other than HARDWARE, AD2403 or AD2402 lands here. It drops the
 					// union of the AD2403 slave and AD2402 slave removals, except DISCOVERY.
-					if(nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					if(nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						// For a master node of such a model nothing is removed, so the list
 						// matches the unpruned master list.
@@ -357,12 +357,12 @@ namespace A2B
 			this.comboBxRegisterName.SelectedItem = this.comboBxRegisterName.Items[0];
 			// The link is opened only once a target processor has been chosen. INVALID skips the
 			// connection and leaves usbStatus as it was.
-			if(nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+			if(nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 			{
 				// Only these two target processors open the link here. Any other valid ID leaves
 				// usbStatus unchanged.
-				if(	(nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) ||
-					(nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+				if(	(nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) ||
+					(nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
 					)
 				{
 					// This runs on every call, so rebuilding the list for a BF527 or SHARC target

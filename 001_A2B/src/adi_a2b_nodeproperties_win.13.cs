@@ -11,7 +11,7 @@ namespace A2B
 {
     public partial class adi_a2b_nodeproperties_win : System.Windows.Forms.Form
     {
-        private string UpdateRegisterNameforAddr(ADI_A2B_NODE_TYPE nodetype, uint address)
+        private string UpdateRegisterNameforAddr(RALDAREN_A2B_NODE_TYPE nodetype, uint address)
         {
             // Starts true and is cleared only by the default branches of the node-type switches.
             // The debug and fallback paths below use it to tell whether some branch already named
@@ -36,7 +36,7 @@ namespace A2B
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_REG_DISCVRY:
                     // The part-specific name is shown for AD2402 and also when no part is set. Any
                     // other part gets the fallback label.
-                    if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                    if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(212510);
                     }
@@ -46,7 +46,7 @@ namespace A2B
                     }
                     break;
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_REG_LDDETECT:
-                    if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                    if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(215758);
                     }
@@ -56,7 +56,7 @@ namespace A2B
                     }
                     break;
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_REG_IODATA0_36:
-                    if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                    if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(215816);
                     }
@@ -66,7 +66,7 @@ namespace A2B
                     }
                     break;
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_REG_SWCTL:
-                    if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                    if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(215898);
                         // SWCTL on these parts can only be read, so only the read button stays
@@ -90,7 +90,7 @@ namespace A2B
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_GPIO_DATA:
                     // GPIO registers follow the reverse rule: the name is shown for AD2403 or no
                     // part set, and other parts get the fallback label.
-                    if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                    if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(213116);
                     }
@@ -100,7 +100,7 @@ namespace A2B
                     }
                     break;
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_GPIO_OEN:
-                    if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                    if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(211772);
                     }
@@ -112,7 +112,7 @@ namespace A2B
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_IRQMODE:
                     // IRQMODE is named for every part except AD2403, including when no part is
                     // set.
-                    if (lclNode.ePartNum != A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+                    if (lclNode.ePartNum != A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(211826);
                     }
@@ -125,7 +125,7 @@ namespace A2B
                     comboBxRegisterName.SelectedItem = FormMain.GetLangString(211946);
                     break;
                 case (uint)ADI_A2B_I2C_REG_TYPES.ADI_A2B_GENCTL:
-                    if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                    if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                     {
                         comboBxRegisterName.SelectedItem = FormMain.GetLangString(226226);
                     }
@@ -235,7 +235,7 @@ namespace A2B
                 default:
                     // Master-only registers. The same address on a slave node is resolved by the
                     // slave switch instead.
-                    if (nodetype == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (nodetype == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         switch (address)
                         {
@@ -304,7 +304,7 @@ namespace A2B
                             case 0x43:
                                 // Addresses 0x43 and 0x46 are named only for AD2403 or when no
                                 // part is set.
-                                if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                                if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                                 {
                                     comboBxRegisterName.SelectedItem = FormMain.GetLangString(213174);
                                 }
@@ -314,7 +314,7 @@ namespace A2B
                                 }
                                 break;
                             case 0x46:
-                                if (lclNode.ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
+                                if (lclNode.ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_NONE)
                                 {
                                     comboBxRegisterName.SelectedItem = FormMain.GetLangString(213052);
                                 }
@@ -417,7 +417,7 @@ namespace A2B
                                 comboBxRegisterName.SelectedItem = FormMain.GetLangString(226318);
                                 break;
                             default:
-                                if (nodetype == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                                if (nodetype == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                                 {
                                     switch (address)
                                     {
@@ -497,7 +497,7 @@ namespace A2B
             nupRespMulFactor.Enabled = !chkBxUpdateRESPtoAllSlaves.Checked;
             // Auto-calculation runs only when the box is checked and a valid target processor is
             // selected. Unchecking keeps the values calculated earlier.
-            if ((chkBxUpdateRESPtoAllSlaves.CheckState == CheckState.Checked)  && (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID))
+            if ((chkBxUpdateRESPtoAllSlaves.CheckState == CheckState.Checked)  && (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID))
                 {
                     GraphUtility.AutoCalculateSlaveRespCycs(lclNode);
                 }
@@ -506,7 +506,7 @@ namespace A2B
         {
             // Store the multiplier first, so the recalculation below uses the new value.
             lclNode.RespCycsMulFactor = (UInt16)nupRespMulFactor.Value;
-            if ((chkBxUpdateRESPtoAllSlaves.CheckState == CheckState.Checked) && (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID))
+            if ((chkBxUpdateRESPtoAllSlaves.CheckState == CheckState.Checked) && (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID))
             {
                 GraphUtility.AutoCalculateSlaveRespCycs(lclNode);
             }
@@ -516,7 +516,7 @@ namespace A2B
             lclNode.bAutoCalcMasterRespcycs = chkBxAutoCalcMasterRespCycs.Checked;            
             // The manual response-cycle box is editable only while auto-calculation is off.
             txtBxMasterRespCycs.Enabled = !chkBxAutoCalcMasterRespCycs.Checked;
-            if ((chkBxAutoCalcMasterRespCycs.CheckState == CheckState.Checked) && (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID))
+            if ((chkBxAutoCalcMasterRespCycs.CheckState == CheckState.Checked) && (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID))
                 {
                     // A false result marks the field red. The register value is written into the
                     // text box either way, so a failed calculation still shows whatever value the

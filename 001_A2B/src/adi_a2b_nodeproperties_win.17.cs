@@ -34,7 +34,7 @@ namespace A2B
             // The parameter only decides which branch runs and feeds a few fields. Most register
             // reads below go through lclNode, so this method relies on lclNode already being the
             // same node that was passed in.
-            if (nNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // Bit 2 of PLLCTL gives the PLL time-base index, 0 or 1. For example 0x06 & 0x04 =
                 // 0x04, and shifting right by 2 gives index 1.
@@ -119,7 +119,7 @@ namespace A2B
                     bt_downstreamConpression.BackColor = Color.LightCoral;
                 }
             }
-            else if (nNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 // I2c Bus Configuration
                 if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 0x01) == 0)
@@ -169,7 +169,7 @@ namespace A2B
             txtBxMasterRespCycs.Text = "0x" + string.Format("{0:X2}", nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
 
             // Masters and Slaves Register
-            if (nNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // I2S configs
                 trackBar_TxOffset.Value = (int)(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET & 0x3F);
@@ -607,7 +607,7 @@ namespace A2B
             }
 
             //REG_A2B_INTMSK2
-            if (nNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // Only a master shows the INTMSK2 bits 0..3: discovery done, I2C error,
                 // interrupt-frame CRC and slave interrupt.
@@ -739,7 +739,7 @@ namespace A2B
             //PinInterruptsAOutputs Panel
             // GPIO Pins configurations 0-6
 
-            if (nNode.eType != ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (nNode.eType != RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
 
                 // The pin role is chosen by priority. An output enable in GPIOOEN wins and shows
@@ -815,8 +815,8 @@ namespace A2B
             }
 
             // GPIO Pins configurations 3 through 6
-            if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2409
-                || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_AD2409
+                || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
             {
 
                 if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x01) == 0)
@@ -900,7 +900,7 @@ namespace A2B
             }
             // On this part GPIO5 and GPIO6 are resolved in priority order: the PDM enable first,
             // then the RX enable, then output, interrupt and none.
-            if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2409)
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_AD2409)
             {
                 if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL & 0x01) == 0)
                 {
@@ -961,7 +961,7 @@ namespace A2B
                     this.CmbBx_GPIO6.SelectedIndex = this.CmbBx_GPIO6.Items.IndexOf("PDM1");
                 }
             }
-            else if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+            else if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
             {
                 // On this part only the RX enables can take over GPIO5 and GPIO6; the PDM bits are
                 // not checked.
@@ -1595,7 +1595,7 @@ namespace A2B
             }
 
             // Properties Panel
-            if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401)
+            if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401)
             {
                 // The part number sets the product text and also the cable-length Maximum. This
                 // happens after the clamp above, so the clamp used the Maximum left from the
@@ -1603,12 +1603,12 @@ namespace A2B
                 txtBx_Product.Text = "ADAU1767";
                 this.nup_CableLen.Maximum = (decimal)10;
             }
-            else if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
+            else if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
             {
                 txtBx_Product.Text = "ADAU1772";
                 this.nup_CableLen.Maximum = (decimal)10;
             }
-            else if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+            else if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
             {
                 txtBx_Product.Text = "ADAU1778";
                 // This part allows a cable length of only 1. Switching to it lowers Maximum, and

@@ -31,7 +31,7 @@ namespace A2B
             bool block2 = false;
             bool block3 = false;
             bool flag = false;
-            if ((int)nNode.eType == (int)NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_NODE)
+            if ((int)nNode.eType == (int)NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE)
             {
                 chkBxAutoConfigNode.Visible = false;
                 CmbBx_GPIO0.Enabled = false;
@@ -186,7 +186,7 @@ namespace A2B
                 lblI2srxoffsetAddr.Location = new Point(lblI2stxoffsetAddr.Location.X, lblI2stxoffsetAddr.Location.Y + nHeight);
                 chkBxI2srxoffset.Location = new Point(chkBxI2stxoffset.Location.X, chkBxI2stxoffset.Location.Y + nHeight);
                 textBoxRegI2srxoffset.Location = new Point(textBoxRegI2stxoffset.Location.X, textBoxRegI2stxoffset.Location.Y + nHeight);
-                if ((int)nNode.ePartNum == (int)NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401)
+                if ((int)nNode.ePartNum == (int)NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401)
                 {
                     lblPdmctlAddr.Location = new Point(lblI2srxoffsetAddr.Location.X, lblI2srxoffsetAddr.Location.Y + nHeight);
                     chkBxPdmctl.Location = new Point(chkBxI2srxoffset.Location.X, chkBxI2srxoffset.Location.Y + nHeight);
@@ -288,7 +288,7 @@ namespace A2B
                 BtnRead.TabIndex = nTabindex++;
                 BtnWrite.TabIndex = nTabindex++;
 
-                if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+                if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
                 {
                     CmbBx_GPIO5.Items.Clear();
                     CmbBx_GPIO6.Items.Clear();
@@ -339,12 +339,12 @@ namespace A2B
                 txtBx_TxOffsetValue.Visible = (txtBx_RxOffsetValue.Visible = (trackBar_RxOffset.Visible = (trackBar_TxOffset.Visible = false)));
                 lb_TXTristateAfter.Visible = (lb_TXTristateBefore.Visible = (lb_RxOffset.Visible = (lb_TxOffset.Visible = false)));
                 bt_TXTristateAfter.Visible = (bt_TXTristateBefore.Visible = false);
-                if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+                if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
                 {
                     gp_PDM.Visible = false;
                     gp_I2S.Height = (int)(this.CurrentAutoScaleDimensions.Height * 457 / 96);
                 }
-                else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401 || nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
+                else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401 || nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
                 {
                     gp_I2S.Visible = false;
                     gp_PDM.Size = new Size(utility.ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(484, 139)));
@@ -382,7 +382,7 @@ namespace A2B
                 lblMminus.Visible = (nupRespMulFactor.Visible = (lblxN.Visible = (block = (lblMasterRespLegend.Visible = (flag = (lblSlaveNodeIdxLegend.Visible = false))))));
 
                 gp_ConfigCommon.Visible = false;
-                if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402 || nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401)
+                if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402 || nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401)
                 {
                     CmbBx_GPIO4.Items.Clear();
                     CmbBx_GPIO3.Items.Clear();
@@ -407,7 +407,7 @@ namespace A2B
                             "SWITCH",
                             "NMU CLK"});
                 }
-                else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+                else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
                 {
                     CmbBx_GPIO4.Items.Clear();
                     CmbBx_GPIO3.Items.Clear();
@@ -520,7 +520,7 @@ namespace A2B
                 chkBxI2srxoffset.Enabled = false;
                 lblI2srxoffsetAddr.Visible = false;
                 textBoxAdiA2bMasterI2C.Enabled = (textBoxAdiA2bBusI2C.Enabled = false);
-                if ((int)nNode.ePartNum == (int)NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401 || nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402)
+                if ((int)nNode.ePartNum == (int)NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401 || nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402)
                 {
                     lblSwctlAddr.Location = utility.ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(225, 47));
                     chkBxSwctl.Location = utility.ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(51, 45));
@@ -660,7 +660,7 @@ namespace A2B
                 chkBxPllctl.Location = new Point(chkBxI2ccfg.Location.X, chkBxI2ccfg.Location.Y + nHeight);
                 textBoxRegPllctl.Location = new Point(textBoxRegConfig.Location.X, textBoxRegConfig.Location.Y + nHeight);
 
-                if ((int)nNode.ePartNum == (int)NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401)
+                if ((int)nNode.ePartNum == (int)NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401)
                 {
                     lblI2sgcfgAddr.Location = new Point(lblPllctlAddr.Location.X, lblPllctlAddr.Location.Y + nHeight);
                     chkBxI2sgcfg.Location = new Point(chkBxPllctl.Location.X, chkBxPllctl.Location.Y + nHeight);
@@ -684,7 +684,7 @@ namespace A2B
                     chkBxI2stest.Location = new Point(chkBxErrmgmt.Location.X, chkBxErrmgmt.Location.Y + nHeight);
                     textBoxRegI2stest.Location = new Point(textBoxRegErrmgmt.Location.X, textBoxRegErrmgmt.Location.Y + nHeight);
                 }
-                else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403)
+                else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403)
                 {
                     lblI2sgcfgAddr.Location = new Point(lblPllctlAddr.Location.X, lblPllctlAddr.Location.Y + nHeight);
                     chkBxI2sgcfg.Location = new Point(chkBxPllctl.Location.X, chkBxPllctl.Location.Y + nHeight);

@@ -42,7 +42,7 @@ namespace A2B
 
         public adi_a2b_nodeproperties_win()
         {
-            this.nProcessorID = A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+            this.nProcessorID = A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
             this.displayBanner = true;
             InitializeComponent();
             base.CenterToScreen();
@@ -52,7 +52,7 @@ namespace A2B
 
         public adi_a2b_nodeproperties_win(ref A2B.NodeProperties.ADI_A2B_NODE nNode, AD2410 ad2410)
         {
-            this.nProcessorID = A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+            this.nProcessorID = A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
             this.displayBanner = true;
             InitializeComponent();
             base.CenterToScreen();
@@ -62,9 +62,9 @@ namespace A2B
             // Only BF527 and SHARC targets open a USB interface here; other targets report their
             // status from the PC link. When the ID is INVALID, usbStatus is not set in this
             // constructor and keeps its prior value.
-            if (this.nProcessorID != A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (this.nProcessorID != A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if (this.nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527 || this.nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                if (this.nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || this.nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     this.usb = new a2b_target_interface(this.Ad2410IC);
                     usbStatus = this.usb.Connection();
@@ -80,7 +80,7 @@ namespace A2B
             }
             // Response-cycle controls are enabled only for the master node. Each manual field is
             // disabled while its matching auto or update-all box is checked.
-            if (this.lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+            if (this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
             {
                 this.chkBxUpdateRESPtoAllSlaves.Enabled = true;
                 this.chkBxAutoCalcMasterRespCycs.Enabled = true;
@@ -91,7 +91,7 @@ namespace A2B
                 this.nupRespMulFactor.Enabled = !this.chkBxUpdateRESPtoAllSlaves.Checked;
             }
             this.chkBxAutoConfigNode.Checked = this.lclNode.bEnableAutoConfig != 0;
-            prop_win.adi_a2b_nodePropUtility.UpdateChkBxLclPwrdBasedOnA2BNodeType(this.lclNode, this.chkBxLclPwrd);
+            prop_win.raldaren_a2b_nodePropUtility.UpdateChkBxLclPwrdBasedOnA2BNodeType(this.lclNode, this.chkBxLclPwrd);
             this.UpdateUSBconnectionStatus(usbStatus);
             this.UpdateDevicePropertiesWin(ref nNode);
             this.UpdateGeneralViewRegisters(ref this.lclNode);
@@ -111,9 +111,9 @@ namespace A2B
             // Cleared first so a stale icon never remains. Any status other than the connected one
             // ends on the disconnected icon, whatever the processor.
             this.pictureBox1.Image = null;
-            if (this.nProcessorID != A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (this.nProcessorID != A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if (this.nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527 || this.nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                if (this.nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || this.nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     if (sUsbStatus == EncodedStrings.Get(24206))
                     {

@@ -471,12 +471,12 @@ namespace A2B
         private void BtnWrite_Click(object sender, EventArgs e)
         {
             // Writing is refused until a target processor has been chosen.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 SigmaMessageBox.Show(Warnings.sWRONG_INPUT, Warnings.sTITLE_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            else if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+            else if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
             {
                 // The BF527 and SHARC targets go through the USB evaluation board. All other valid
                 // targets use the bridge chip below.

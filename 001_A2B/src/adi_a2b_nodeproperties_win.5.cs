@@ -349,13 +349,13 @@ namespace A2B
 		{
 			// With no target processor there is nothing to talk to, so the user is told and
 			// nothing is sent.
-			if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+			if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 			{
 				SigmaMessageBox.Show(ADI_SigmaStudio.NoNodeAttached, ADI_SigmaStudio.DortaTor, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 
-			if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+			if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
 			{
 
                 try
@@ -576,7 +576,7 @@ namespace A2B
         /// Returns the stored setting for a register address from the given node properties, or 0
         /// for any address not matched below.
         /// </summary>
-        public static UInt16 GetRegisterValue(NodeProperties.ADI_A2B_NODE_PROPERTIES pProperties, UInt32 RegAddress)
+        public static UInt16 GetRegisterValue(NodeProperties.RALDAREN_A2B_NODE_PROPERTIES pProperties, UInt32 RegAddress)
 		{
 			UInt16 value = 0;
 

@@ -243,7 +243,7 @@ namespace A2B
                     // starting from lclNode.nID.
                     for (int cnt = 0x00; cnt < nNumSlvsContiguous; cnt++)
                     {
-                        index = NodeProperties.GraphUtility.adi_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, nNodeID);
+                        index = NodeProperties.GraphUtility.raldaren_a2b_getSlaveNodeIndex(NodeProperties.ADI_A2B_SharedObjects.A2BGraph, nNodeID);
 
                         (NodeProperties.ADI_A2B_SharedObjects.A2BGraph[index] as NodeProperties.ADI_A2B_NODE).oProperties.nCTLRegister.nREG_A2B_RESPCYCS = (UInt16)(RespVal - (nRespFactor * (nNodeID & 0xFF)));
 
@@ -293,7 +293,7 @@ namespace A2B
 
                     // The response cycles are recalculated for all slaves only when the box is
                     // checked and a target processor has been chosen.
-                    if (chkBxUpdateRESPtoAllSlaves.CheckState == CheckState.Checked && nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                    if (chkBxUpdateRESPtoAllSlaves.CheckState == CheckState.Checked && nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                     {
                         NodeProperties.GraphUtility.AutoCalculateSlaveRespCycs(lclNode);
                     }
@@ -403,7 +403,7 @@ namespace A2B
                     if ((NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i] is NodeProperties.ADI_A2B_NODE) == true)
                     {
                         NodeProperties.ADI_A2B_NODE oNode = (NodeProperties.ADI_A2B_NODE)NodeProperties.ADI_A2B_SharedObjects.A2BGraph[i];
-                        if (oNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                        if (oNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         {
                             len += oNode.nAsideCableLen;
                             if (len > 40)

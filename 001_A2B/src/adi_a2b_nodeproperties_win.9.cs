@@ -293,7 +293,7 @@ namespace A2B
 			// order of the TDM items in the list must match their register encoding. An index
 			// above 7 would spill into bit 3.
 			lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG = (ushort)((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 0xF8) | cmBx_TDMMode.SelectedIndex);
-			if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+			if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 			{
 				// On a slave node, TDM1, TDM2 and TDM4 are shown grey and all other modes white.
 				// The register value is written whatever the colour.

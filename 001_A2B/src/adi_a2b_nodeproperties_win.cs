@@ -39,7 +39,7 @@ namespace A2B
         /// Public, so code outside this form can read or replace the processor identity directly.
         /// Nothing in this class guards against that.
         /// </summary>
-        public A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID nProcessorID;
+        public A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID;
         /// <summary>
         /// Static, so it holds one status string for the whole process, shared by every node window
         /// rather than kept per window.

@@ -56,9 +56,9 @@ namespace A2B
         private a2b_target_interface usb;
         ROMGenerate.ROMInfo i2cPeriResultsCommandInfo;
         ROMGenerate.ROMInfo i2cPeriXMLCommandInfo;
-        public ADI_A2B_TARGET_PROCESSOR_ID nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+        public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
 
-        private ADI_A2B_CONNECTED_DEVICE lclConnectedDev;
+        private RALDAREN_A2B_CONNECTED_DEVICE lclConnectedDev;
         private ADI_A2B_NODE lclA2BNode;
 
         private bool Peripheral_displayBanner = true;
@@ -141,7 +141,7 @@ namespace A2B
         /// Copies node, device and addresses into the form, sets up paths and flags, then probes
         /// the link for the target. nA2BBusI2CAddr is taken as the master address + 1.
         /// </summary>
-        public adi_a2b_peripheralproperties_win(ADI_A2B_NODE nNode, uint nNodeID, ref ADI_A2B_CONNECTED_DEVICE nConnectedDev, ADI_A2B_TARGET_PROCESSOR_ID nProcId,
+        public adi_a2b_peripheralproperties_win(ADI_A2B_NODE nNode, uint nNodeID, ref RALDAREN_A2B_CONNECTED_DEVICE nConnectedDev, RALDAREN_A2B_TARGET_PROCESSOR_ID nProcId,
                                                     uint nMasterI2CAddr, AD2410 ad2410, IScripted _app, string A2BPath)
         {
             InitializeComponent();
@@ -195,7 +195,7 @@ namespace A2B
             // The timing panel is hidden whatever the discovery setting. bProgrmDuringDscvry only
             // enables or disables it.
             pnlCfgTiming.Visible = false;
-            if (nConnectedDev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.I2C)
+            if (nConnectedDev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 lblSpiPrmMode.Visible = false;
                 cmbBxSpiPrmMode.Visible = false;
@@ -217,11 +217,11 @@ namespace A2B
             UpdateSchematicFilePath();
 
 
-            if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 // BF527 and SHARC get an adapter connection. Other processors take the PC link
                 // status, and results are only collected when the link is up.
-                if ((nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                if ((nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                 {
                     usb = new a2b_target_interface(Ad2410IC);
                     usbStatus = usb.Connection();
@@ -251,7 +251,7 @@ namespace A2B
                 cmbBxSpiPrmMode.SelectedIndexChanged -= cmbBxSpiPrmMode_SelectedIndexChanged;
                 // The SPI mode applies only to an SPI peripheral on a known node. Otherwise the
                 // combo shows "N/A".
-                if ((lclConnectedDev.ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI) && lclA2BNode != null)
+                if ((lclConnectedDev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI) && lclA2BNode != null)
                 {
                     cmbBxSpiPrmMode.SelectedIndex = (int)lclConnectedDev.progMode;
                     ContrlUpdateForPrgMode();
@@ -277,30 +277,30 @@ namespace A2B
         {
             switch (lclConnectedDev.progMode)
             {
-                case ADI_A2B_PERI_PRM_MODE.ATOMIC:
+                case RALDAREN_A2B_PERI_PRM_MODE.ATOMIC:
                     {
                         btnBlockRegProgram.Enabled = true;
                         btnGenRegRead.Enabled = true;
                         btnGenRegWrite.Enabled = true;
                         break;
                     }
-                case ADI_A2B_PERI_PRM_MODE.BULK:
-                case ADI_A2B_PERI_PRM_MODE.BULK_EXTENDED:
+                case RALDAREN_A2B_PERI_PRM_MODE.BULK:
+                case RALDAREN_A2B_PERI_PRM_MODE.BULK_EXTENDED:
                     {
                         btnBlockRegProgram.Enabled = true;
                         btnGenRegRead.Enabled = false;
                         btnGenRegWrite.Enabled = true;
                         break;
                     }
-                case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
-                case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
+                case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD:
+                case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_CMD_EXTENDED:
                     {
                         btnBlockRegProgram.Enabled = true;
                         btnGenRegRead.Enabled = false;
                         btnGenRegWrite.Enabled = true;
                         break;
                     }
-                case ADI_A2B_PERI_PRM_MODE.FULL_DUPLEX_REG:
+                case RALDAREN_A2B_PERI_PRM_MODE.FULL_DUPLEX_REG:
                     {
                         btnBlockRegProgram.Enabled = false;
                         btnGenRegRead.Enabled = false;
@@ -1052,7 +1052,7 @@ namespace A2B
             if (this.nConnectedNodeID != 0xFFFF)
             {
                 #region BF527 or Sharc device I2C operation
-                if (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
                     SigmaMessageBox.Show("What processor connected to No de? BF527 or SHARC?", "Error!",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1061,8 +1061,8 @@ namespace A2B
                 {
                     // BF527 and SHARC targets talk to the adapter through framed commands. Other
                     // processors go through the chip object over the PC link.
-                    if ((this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527) ||
-                        (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                    if ((this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) ||
+                        (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         // The connection is re-checked on every click, since the adapter may have
                         // been unplugged since the window opened.
@@ -1161,7 +1161,7 @@ namespace A2B
                                 if (nConnectedNodeID == 255)
                                 {
                                     nCnt = nReplyPayload[7];
-                                    ADI_A2B_TARGET_PROCESSOR_ID nProcId = (ADI_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
+                                    RALDAREN_A2B_TARGET_PROCESSOR_ID nProcId = (RALDAREN_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
                                     // A reply is accepted only when its code matches the command
                                     // sent (0x300B expects 0x400B) and it comes from this
                                     // processor. Otherwise SetPeripheralOpStatus keeps its
@@ -1279,7 +1279,7 @@ namespace A2B
                                 pkForCommandRead.parameterName = "ReadResults";
 
                                 bStatus = Ad2410IC.A2BPeriRead(pkForCommandRead, lclConnectedDev.ePeriDevInterface, this.nConnectedNodeID, (byte)lclConnectedDev.nI2CAddress,
-                                                                ADI_A2B_PERI_PRM_MODE.ATOMIC, null);
+                                                                RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, null);
 
                                 if (bStatus)
                                 {
@@ -1390,15 +1390,15 @@ namespace A2B
             if (this.nConnectedNodeID != 0xFFFF)
             {
                 #region Processor I2C operation
-                if (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
                     SigmaMessageBox.Show("What processor connected to No de? BF527 or SHARC?", "Error!",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
-                    if ((this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527) ||
-                        (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                    if ((this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) ||
+                        (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         usbStatus = usb.Connection();
                         if (usbStatus == SigmaStudioFW.Msg.MsgGenerator.OblFinishingPacketNew)
@@ -1543,7 +1543,7 @@ namespace A2B
 
                                                 if (this.nConnectedNodeID == 255)
                                                 {
-                                                    ADI_A2B_TARGET_PROCESSOR_ID nProcId = (ADI_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
+                                                    RALDAREN_A2B_TARGET_PROCESSOR_ID nProcId = (RALDAREN_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
                                                     if (nProcID == 0x400C && nProcId == this.nProcessorID)
                                                     {
                                                         uint nRetVal = nReplyPayload[(nLen - 1)];
@@ -1743,7 +1743,7 @@ namespace A2B
 
                                                     if (this.nConnectedNodeID == 255)
                                                     {
-                                                        ADI_A2B_TARGET_PROCESSOR_ID nProcId = (ADI_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
+                                                        RALDAREN_A2B_TARGET_PROCESSOR_ID nProcId = (RALDAREN_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
                                                         if (nProcID == 0x400B && nProcId == this.nProcessorID)
                                                         {
                                                             uint nRetVal = nReplyPayload[(nLen - 1)];
@@ -1938,7 +1938,7 @@ namespace A2B
                             // master entry in the graph. The low byte is the node number on that
                             // master.
                             ushort nMasterNodeID = (ushort)(this.nConnectedNodeID & 0xFF00);
-                            int nMasterNodeIdx = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nMasterNodeID);
+                            int nMasterNodeIdx = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nMasterNodeID);
                             ADI_A2B_NODE oMasterNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nMasterNodeIdx];
                             Package PreparePackageInfo = new Package(this,Ad2410IC,null);
 
@@ -2092,15 +2092,15 @@ namespace A2B
             if (this.nConnectedNodeID != 0xFFFF)
             {
                 #region BF527 or Sharc device I2C operation
-                if (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
                     SigmaMessageBox.Show("What processor connected to No de? BF527 or SHARC?", "Error!",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
-                    if ((this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527) ||
-                        (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                    if ((this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) ||
+                        (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         usbStatus = usb.Connection();
 
@@ -2172,7 +2172,7 @@ namespace A2B
                                 if (this.nConnectedNodeID == 255)
                                 {
                                     nCnt = nCmd4PrgmPeripheral[7];
-                                    ADI_A2B_TARGET_PROCESSOR_ID nProcId = (ADI_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
+                                    RALDAREN_A2B_TARGET_PROCESSOR_ID nProcId = (RALDAREN_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
                                     if (nProcID == 0x400C && nProcId == nProcessorID)
                                     {
                                         uint nAdrsOf = nReplyPayload[(nLen - 1)];
@@ -2587,15 +2587,15 @@ namespace A2B
             if (this.nConnectedNodeID != 0xFFFF)
             {
                 #region BF527 or Sharc device I2C operation
-                if (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
                     SigmaMessageBox.Show("What processor connected to No de? BF527 or SHARC?", "Error!",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
-                    if ((this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527) ||
-                        (this.nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+                    if ((this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) ||
+                        (this.nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         usbStatus = usb.Connection();
                         if (usbStatus == SigmaStudioFW.Msg.MsgGenerator.OblFinishingPacketNew)
@@ -2750,7 +2750,7 @@ namespace A2B
 
                                                     if (this.nConnectedNodeID == 255)
                                                     {
-                                                        ADI_A2B_TARGET_PROCESSOR_ID nProcId = (ADI_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
+                                                        RALDAREN_A2B_TARGET_PROCESSOR_ID nProcId = (RALDAREN_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
                                                         if (nProcID == 0x400C && nProcId == nProcessorID)
                                                         {
                                                             uint nRetVal = nReplyPayload[(nLen - 1)];
@@ -2935,7 +2935,7 @@ namespace A2B
 
                                                         if (this.nConnectedNodeID == 255)
                                                         {
-                                                            ADI_A2B_TARGET_PROCESSOR_ID nProcId = (ADI_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
+                                                            RALDAREN_A2B_TARGET_PROCESSOR_ID nProcId = (RALDAREN_A2B_TARGET_PROCESSOR_ID)(int)nASnrsp;
                                                             if (nProcID == 0x400B && nProcId == this.nProcessorID)
                                                             {
                                                                 uint nRetVal = nReplyPayload[(nLen - 1)];
@@ -3152,7 +3152,7 @@ namespace A2B
                             else
                             {
                                 Ad2410IC.currentInterface = lclConnectedDev.ePeriDevInterface.ToString();
-                                romInfo = Ad2410IC.GetInterfaceSpecificCmdList(fd, (this.nPeripheralI2CAddr << 1), -1, ADI_A2B_PERI_PRM_MODE.ATOMIC,
+                                romInfo = Ad2410IC.GetInterfaceSpecificCmdList(fd, (this.nPeripheralI2CAddr << 1), -1, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC,
                                                                     (byte)lclConnectedDev.nI2CAddress);
                             }
 
@@ -3590,7 +3590,7 @@ namespace A2B
         {
             // Combo indexes map directly to ADI_A2B_PERI_PRM_MODE values, so the item order must
             // match the enum.
-            lclConnectedDev.progMode = (ADI_A2B_PERI_PRM_MODE)cmbBxSpiPrmMode.SelectedIndex;
+            lclConnectedDev.progMode = (RALDAREN_A2B_PERI_PRM_MODE)cmbBxSpiPrmMode.SelectedIndex;
             ContrlUpdateForPrgMode();
         }
 

@@ -73,7 +73,7 @@ namespace A2B
         {
         }
 
-        public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+        public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
             // An index outside the list makes ComboBox throw ArgumentOutOfRangeException. The
             // catch falls back to the first item, AD2435.
@@ -84,16 +84,16 @@ namespace A2B
                 // AD2435.
                 switch (ePartNum)
                 {
-                    case A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435:
+                    case A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435:
                         cmbxPartNum.SelectedIndex = 0;
                         break;
-                    case A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2433:
+                    case A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433:
                         cmbxPartNum.SelectedIndex = 1;
                         break;
-                    case A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431:
+                    case A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431:
                         cmbxPartNum.SelectedIndex = 2;
                         break;
-                    case A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432:
+                    case A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432:
                         cmbxPartNum.SelectedIndex = 3;
                         break;
                     default:

@@ -27,7 +27,7 @@ namespace A2B
         {
         }
 
-        public virtual void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+        public virtual void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
         }
 

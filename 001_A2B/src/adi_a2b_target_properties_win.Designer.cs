@@ -8,7 +8,7 @@ namespace A2B
     {
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 Analog.Logging.SigmaMessageBox.Show(Strings_en_US.t_InvalidProcessor,
                     Strings_en_US.Information, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -20,8 +20,8 @@ namespace A2B
                 //Build commands array and send  to board
                 //The processor takes care of write; so Host gets no error or response
                 //So display the register written value, always						
-                if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527 ||
-                     nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 ||
+                     nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     //Ensure USB connection to the evaluation SW board
                     usbStatus = usb.Connection();
@@ -68,7 +68,7 @@ namespace A2B
                                 System.Buffer.BlockCopy(buffer, 0, A2B_RESPONSE, 0, buffer.Length);
                                 uint wPktType = A2B_RESPONSE[0];
                                 uint MxStatCnt = A2B_RESPONSE[1];
-                                NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID MxPrcsr = (NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID)A2B_RESPONSE[2];
+                                NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID MxPrcsr = (NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID)A2B_RESPONSE[2];
                                 uint MxAddr = A2B_RESPONSE[4];
                                 string OutAddr_stat = string.Format("{0:X" + nRegAddrWidth.ToString() + "}", A2B_RESPONSE[5]);
                                 nBytesRead = A2B_RESPONSE[6];
@@ -247,7 +247,7 @@ namespace A2B
             if (rbSimpleMode.Checked)
             {
                 bDscvryIdx = 0;
-                lclTargetProperties.eDsvryMode = NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
+                lclTargetProperties.eDsvryMode = NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
                 if (PropertiesChanged != null)
                     PropertiesChanged(null, null);
             }
@@ -259,7 +259,7 @@ namespace A2B
             if (rbModifiedMode.Checked)
             {
                 bDscvryIdx = 1;
-                lclTargetProperties.eDsvryMode = NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY;
+                lclTargetProperties.eDsvryMode = NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY;
                 if (PropertiesChanged != null)
                     PropertiesChanged(null, null);
             }
@@ -271,7 +271,7 @@ namespace A2B
             if (rbOptimizedMode.Checked)
             {
                 bDscvryIdx = 2;
-                lclTargetProperties.eDsvryMode = NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY;
+                lclTargetProperties.eDsvryMode = NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY;
                 if (PropertiesChanged != null)
                     PropertiesChanged(null, null);
             }
@@ -282,7 +282,7 @@ namespace A2B
             if (rbLegacy.Checked)
             {
                 bStackInterface = 1;
-                lclTargetProperties.eStackInterface = NodeProperties.ADI_A2B_STACK_INTERFACE.LEGACY;
+                lclTargetProperties.eStackInterface = NodeProperties.RALDAREN_A2B_STACK_INTERFACE.LEGACY;
             }
         }
 
@@ -291,7 +291,7 @@ namespace A2B
             if (rbUnified.Checked)
             {
                 bStackInterface = 0;
-                lclTargetProperties.eStackInterface = NodeProperties.ADI_A2B_STACK_INTERFACE.UNIFIED;
+                lclTargetProperties.eStackInterface = NodeProperties.RALDAREN_A2B_STACK_INTERFACE.UNIFIED;
             }
         }
 
@@ -301,7 +301,7 @@ namespace A2B
             if (rbAdvancedMode.Checked)
             {
                 bDscvryIdx = 3;
-                lclTargetProperties.eDsvryMode = NodeProperties.ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
+                lclTargetProperties.eDsvryMode = NodeProperties.RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
                 if (PropertiesChanged != null)
                     PropertiesChanged(null, null);
             }
@@ -312,7 +312,7 @@ namespace A2B
             if (rbTargetProcessor.Checked)
             {
                 bNwClkSrcIdx = 0;
-                lclTargetProperties.eNtwkClkSrc = NodeProperties.ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_TARGETPROCESSOR;
+                lclTargetProperties.eNtwkClkSrc = NodeProperties.RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_TARGETPROCESSOR;
             }
         }
 
@@ -321,7 +321,7 @@ namespace A2B
             if (rbMasterCodec.Checked)
             {
                 bNwClkSrcIdx = 1;
-                lclTargetProperties.eNtwkClkSrc = NodeProperties.ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_CODEC;
+                lclTargetProperties.eNtwkClkSrc = NodeProperties.RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_CODEC;
             }
         }
 
@@ -330,7 +330,7 @@ namespace A2B
             if (rbBulkUsb.Checked)
             {
                 bTargetCommIdx = 1;
-                lclTargetProperties.eCommInterface = NodeProperties.ADI_A2B_TARGET_COMM_INTERFACE.BULKUSB;
+                lclTargetProperties.eCommInterface = NodeProperties.RALDAREN_A2B_TARGET_COMM_INTERFACE.BULKUSB;
             }
         }
 
@@ -339,7 +339,7 @@ namespace A2B
             if (rbUsbi.Checked)
             {
                 bTargetCommIdx = 0;
-                lclTargetProperties.eCommInterface = NodeProperties.ADI_A2B_TARGET_COMM_INTERFACE.USBi;
+                lclTargetProperties.eCommInterface = NodeProperties.RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi;
             }
         }
 
@@ -355,11 +355,11 @@ namespace A2B
                 }
             }
             catch (Exception) { }
-            if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527 ||
-                    nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC ||
-                    nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 ||
+                    nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC ||
+                    nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                 {
                     //Ensure USB connection to the evaluation SW board
                     usbStatus = usb.Connection();
@@ -399,7 +399,7 @@ namespace A2B
         {
             bBeepChkStatus = chkBxBeep.Checked;
             lclTargetProperties.oSysDbSettings.bBeepOnError = bBeepChkStatus;
-            if (lclTargetProperties.nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
+            if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
             {
                 //download the above to targetProcessor.
                 downloadTargetProperties();
@@ -410,7 +410,7 @@ namespace A2B
         {
             bOpticalChkStatus = chkBxOptical.Checked;
             lclTargetProperties.oSysDbSettings.bToggleOpticalSig = bOpticalChkStatus;
-            if (lclTargetProperties.nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
+            if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
             {
                 //download the above to targetProcessor.
                 downloadTargetProperties();
@@ -421,7 +421,7 @@ namespace A2B
         {
             bLED9ChkStatus = chkBxLED9.Checked;
             lclTargetProperties.oSysDbSettings.bLED9 = bLED9ChkStatus;
-            if (lclTargetProperties.nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
+            if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
             {
                 //download the above to targetProcessor.
                 downloadTargetProperties();
@@ -432,7 +432,7 @@ namespace A2B
         {
             bEEPROMChkStatus = chkBxSaveInEEPROM.Checked;
             lclTargetProperties.oSysDbSettings.bSaveInEEPROM = bEEPROMChkStatus;
-            if (lclTargetProperties.nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
+            if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
             {
                 //download the above to targetProcessor.
                 downloadTargetProperties();
@@ -447,7 +447,7 @@ namespace A2B
         private void cmbxI2CRate_SelectedIndexChanged(object sender, EventArgs e)
         {
             lclTargetProperties.oSysDbSettings.nI2CRate = cmbxI2CRate.SelectedIndex;
-            if (lclTargetProperties.nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID  && usbStatus == Strings_en_US.Connection)
+            if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID  && usbStatus == Strings_en_US.Connection)
             {
                 //download the above to targetProcessor.
                 downloadTargetProperties();
@@ -470,7 +470,7 @@ namespace A2B
                 chkBxAutoApplyRegSettings.Enabled = true;
 
             }
-            if (lclTargetProperties.nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
+            if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
             {
                 //download the above to targetProcessor.
                 downloadTargetProperties();
@@ -504,7 +504,7 @@ namespace A2B
             }
 
 
-            if (lclTargetProperties.nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
+            if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
             {
                 //download the above to targetProcessor.
                 downloadTargetProperties();

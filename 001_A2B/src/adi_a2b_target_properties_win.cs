@@ -54,7 +54,7 @@ namespace A2B
 		/// <summary>
 		/// The processor ID on the A2B bus.
 		/// </summary>
-		public A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID nProcessorID = A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+		public A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID = A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
 
 		/// <summary>
 		/// The Auto Discovery index
@@ -337,7 +337,7 @@ namespace A2B
 		{
 			// With the processor ID left INVALID, btnRead_Click refuses every read made from a
 			// dialog built by this constructor.
-			nProcessorID = A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+			nProcessorID = A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
 			SetTargetOpMode = "";
 
 			//
@@ -398,12 +398,12 @@ namespace A2B
 			//
 			// Check for a specific processor ID
 			//
-			if (nProcessorID != A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+			if (nProcessorID != A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 			{
 				// Only BF527 and SHARC get a fresh target interface and the debug checkboxes.
 				// Every other valid ID relies on the PC connection status reported by Ad2410IC.
-				if ((nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) ||
-					(nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+				if ((nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) ||
+					(nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
 				{
 					// If the processor is a Blackfin or SHARC
 					//
@@ -458,7 +458,7 @@ namespace A2B
             //
             // Check for a specific processor ID; "USB specific, it's PC connection
             //
-            if (nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
                     // PC_UNIFIED also passes through the else branch above, so the enable states
                     // are set twice. This block additionally creates a target interface.
@@ -712,14 +712,14 @@ namespace A2B
 		private void btnRead_Click(object sender, System.EventArgs e)
 		{
 			// With no valid processor, nothing is sent and no command is recorded.
-			if (nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID) 
+			if (nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID) 
 			{
 				Analog.Logging.SigmaMessageBox.Show("Cannot read until a valid processor has been selected.", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 				return;
 			}
 
-			if ((nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527) ||
-				(nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+			if ((nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) ||
+				(nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
 			{
 				// The connection is re-queried on every read, so a dropped link is noticed before
 				// the request is built.
@@ -797,8 +797,8 @@ namespace A2B
 						// Word 1 of the reply holds its length in words, and the last word
 						// (nLength - 1) carries the success flag.
 						uint nLength = nRbuf[1];
-						A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID nProcID =
-							(A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID) nRbuf[2];
+						A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID nProcID =
+							(A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID) nRbuf[2];
 
 						// Decode the datagram.
 						uint nOpcode = nRbuf[0];

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RALDARENCtrls;
+using ADICtrls;
 using A2BAnalyzer;
 using Aardvark.Base;
 using PicoControllerTypeNS;

@@ -31,7 +31,7 @@ namespace A2B
         /// Downstream and upstream channel configs are held in separate arrays whose lengths differ
         /// by one, as set in the AD2410 constructor.
         /// </summary>
-        RALDAREN_A2B_AUDIO_CHANNEL_CONFIG[] aChannelsDwnStr, aChannelsUpStr;
+        ADI_A2B_AUDIO_CHANNEL_CONFIG[] aChannelsDwnStr, aChannelsUpStr;
         ArrayList aNodesDwnStr = new ArrayList(), aNodesUpStr = new ArrayList(), aNodesDwnStrLbl = new ArrayList(), aNodesUpStrLbl = new ArrayList();
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace A2B
         /// parameterless constructor is used.
         /// </summary>
         AD2410 tAd2410;
-        A2B.NodeProperties.RALDAREN_A2B_NODE pNode;
+        A2B.NodeProperties.ADI_A2B_NODE pNode;
 
         System.ComponentModel.IContainer components;
         SaveFileDialog saveFileDialog1;
@@ -384,14 +384,14 @@ namespace A2B
             // Channel and codec counts are copied from the shared routing-table properties once,
             // at construction. Later changes to those properties do not resize the arrays
             // allocated below. All three reads must stay ahead of the allocations that use them.
-            nMaxCh = A2B.NodeProperties.RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh;
-            nCodecDACCh = A2B.NodeProperties.RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh;
-            nCodecADCCh = A2B.NodeProperties.RALDAREN_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh;
+            nMaxCh = A2B.NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh;
+            nCodecDACCh = A2B.NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh;
+            nCodecADCCh = A2B.NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh;
             // The downstream array gets one more element than the upstream one. With nMaxCh = 32
             // that is 33 downstream and 32 upstream entries. Any loop over both arrays has to
             // bound each by its own Length rather than a shared nMaxCh.
-            aChannelsDwnStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh + 1];
-            aChannelsUpStr = new RALDAREN_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh];
+            aChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh + 1];
+            aChannelsUpStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh];
             // One mapping string per bus channel plus one per codec DAC channel. With nMaxCh = 32
             // and nDACCh = 8 this gives 40 entries, so nCodecDACCh must already hold its value
             // when this line runs.

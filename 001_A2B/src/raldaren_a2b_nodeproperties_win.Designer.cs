@@ -417,7 +417,7 @@ namespace A2B
         }
 
 
-        private A2B.NodeProperties.RALDAREN_A2B_NODE lclNode;
+        private A2B.NodeProperties.ADI_A2B_NODE lclNode;
 
         private System.Windows.Forms.Button Btn_GPIO6_interrupt;
         private System.Windows.Forms.Button Btn_GPIO5_interrupt;

@@ -5,7 +5,7 @@ using Analog.Logging;
 using Analog.BaseLib.IC;
 
 using A2B.NodeProperties;
-using static A2B.NodeProperties.RALDAREN_A2B_SharedObjects;
+using static A2B.NodeProperties.ADI_A2B_SharedObjects;
 using static A2B.NodeProperties.GraphUtility;
 using static SigmaStudioFW.UIConstants;
 
@@ -197,7 +197,7 @@ namespace A2B
                                 // this node's ID into the master's node-address register (address
                                 // 1). The node is then reached through its bus I2C address without
                                 // running slave discovery.
-                                if (((RALDAREN_A2B_NODE)A2BGraph[indexMaster]).nA2BSrcNodeID == 255)
+                                if (((ADI_A2B_NODE)A2BGraph[indexMaster]).nA2BSrcNodeID == 255)
                                 {
                                     bISWriteSuccess = true;
                                     deviceAddres = (ushort)(lclNode.oProperties.nBusI2CAddress << 1);

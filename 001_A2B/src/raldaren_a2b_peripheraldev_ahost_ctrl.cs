@@ -11,7 +11,7 @@ using Label = System.Windows.Forms.Label;
 namespace A2B
 {
 
-    public class raldaren_a2b_peripheraldev_ahost_ctrl : raldaren_a2b_peripheraldev_base_ctrl
+    public class raldaren_a2b_peripheraldev_ahost_ctrl : adi_a2b_peripheraldev_base_ctrl
     {
         public static bool suspendTextChangedEvent;
 

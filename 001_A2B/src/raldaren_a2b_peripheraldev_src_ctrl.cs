@@ -8,7 +8,7 @@ using Analog.Logging;
 
 namespace A2B
 {
-    public class raldaren_a2b_peripheraldev_src_ctrl : raldaren_a2b_peripheraldev_base_ctrl
+    public class raldaren_a2b_peripheraldev_src_ctrl : adi_a2b_peripheraldev_base_ctrl
     {
         /// <summary>
         /// Shared by every instance of this panel, not per control. While one panel rewrites its

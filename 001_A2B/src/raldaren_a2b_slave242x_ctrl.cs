@@ -315,7 +315,7 @@ namespace A2B
         /// Sets the RX and TX1 labels from the node's register bits: PDMCTL bit 0 drives RX0,
         /// PDMCTL bit 2 drives RX1, and I2SGCFG bit 3 drives TX1.
         /// </summary>
-        public override void PinLabelUpdateFromPartNum(ref RALDAREN_A2B_NODE RefA2BNode)
+        public override void PinLabelUpdateFromPartNum(ref ADI_A2B_NODE RefA2BNode)
         {
             // When PDMCTL bit 0 is set, RX0 is labelled Data at x=57 whatever the part.
             if ((RefA2BNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL & 0x01) == 0x01)

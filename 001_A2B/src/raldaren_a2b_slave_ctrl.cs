@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Slavebase = A2B.raldaren_a2b_slave_Base_ctrl;
+using Slavebase = A2B.adi_a2b_slave_Base_ctrl;
 using A2B.NodeProperties;
 using A2B.utility;
 using System.Drawing;
@@ -231,7 +231,7 @@ namespace A2B
                 this.cmbxPartNum.SelectedIndex = 0; // Default from CB Selection
             }
         }
-        public override void PinLabelUpdateFromPartNum(ref RALDAREN_A2B_NODE RefA2BNode)
+        public override void PinLabelUpdateFromPartNum(ref ADI_A2B_NODE RefA2BNode)
         {
             #region "Update Rx pin function"
             if ((RefA2BNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL & 1) == 1)

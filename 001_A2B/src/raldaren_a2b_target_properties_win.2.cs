@@ -104,11 +104,11 @@ namespace A2B
                 {
                     // The grid rows are taken to line up one to one with fieldsToMonitor, which
                     // loadFieldsMonitorView adds in the same order.
-                    RALDAREN_A2B_SharedObjects.fieldsToMonitor[e.RowIndex].bFieldReadActive = true;
+                    ADI_A2B_SharedObjects.fieldsToMonitor[e.RowIndex].bFieldReadActive = true;
                 }
                 else
                 {
-                    RALDAREN_A2B_SharedObjects.fieldsToMonitor[e.RowIndex].bFieldReadActive = false;
+                    ADI_A2B_SharedObjects.fieldsToMonitor[e.RowIndex].bFieldReadActive = false;
                 }
             }
         }
@@ -123,14 +123,14 @@ namespace A2B
         /// </summary>
         private bool CheckForActiveDevices()
         {
-            if ((RALDAREN_A2B_SharedObjects.fieldsToMonitor == null) || (RALDAREN_A2B_SharedObjects.fieldsToMonitor.Count == 0))
+            if ((ADI_A2B_SharedObjects.fieldsToMonitor == null) || (ADI_A2B_SharedObjects.fieldsToMonitor.Count == 0))
             {
                 return false;
             }
 
             // There is no graph of discovered nodes to check the devices against, so the run is
             // refused with an error message.
-            if ((RALDAREN_A2B_SharedObjects.A2BGraph == null) || (RALDAREN_A2B_SharedObjects.A2BGraph.Count == 0))
+            if ((ADI_A2B_SharedObjects.A2BGraph == null) || (ADI_A2B_SharedObjects.A2BGraph.Count == 0))
             {
                 SigmaMessageBox.Show(Resources.Monitor_DVDOverHead, Resources.Error_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -141,12 +141,12 @@ namespace A2B
             FieldMonitorDef.loadActiveDevices(activeDeviceList);
 
             // For the fields monitored, set the appropriate device active flag.
-            for (int fi = 0; fi < RALDAREN_A2B_SharedObjects.fieldsToMonitor.Count; fi++)
+            for (int fi = 0; fi < ADI_A2B_SharedObjects.fieldsToMonitor.Count; fi++)
             {
-                string fieldMonitorDeviceName = RALDAREN_A2B_SharedObjects.fieldsToMonitor[fi].aDeviceInfo.sDeviceName;
+                string fieldMonitorDeviceName = ADI_A2B_SharedObjects.fieldsToMonitor[fi].aDeviceInfo.sDeviceName;
 
                 // Reset active flag.
-                RALDAREN_A2B_SharedObjects.fieldsToMonitor[fi].aDeviceInfo.bIsActive = false;
+                ADI_A2B_SharedObjects.fieldsToMonitor[fi].aDeviceInfo.bIsActive = false;
 
                 for (int ai = 0; ai < activeDeviceList.Count; ai++)
                 {
@@ -154,7 +154,7 @@ namespace A2B
 
                     if (fieldMonitorDeviceName == activeDeviceName)
                     {
-                        RALDAREN_A2B_SharedObjects.fieldsToMonitor[fi].aDeviceInfo.bIsActive = true;
+                        ADI_A2B_SharedObjects.fieldsToMonitor[fi].aDeviceInfo.bIsActive = true;
                     }
                 }
             }
@@ -219,9 +219,9 @@ namespace A2B
         {
             // Marks every field as unread, so stale values from a stopped run are not shown as
             // data.
-            for (int i = 0; i < RALDAREN_A2B_SharedObjects.fieldsToMonitor.Count; i++)
+            for (int i = 0; i < ADI_A2B_SharedObjects.fieldsToMonitor.Count; i++)
             {
-                RALDAREN_A2B_SharedObjects.fieldsToMonitor[i].nFieldDataValue = 0xF0F0F0F0;
+                ADI_A2B_SharedObjects.fieldsToMonitor[i].nFieldDataValue = 0xF0F0F0F0;
             }
         }
 
@@ -253,9 +253,9 @@ namespace A2B
                 deviceName = "";
                 lastDeviceName = "";
 
-                for (int fi = 0; fi < RALDAREN_A2B_SharedObjects.fieldsToMonitor.Count; fi++)
+                for (int fi = 0; fi < ADI_A2B_SharedObjects.fieldsToMonitor.Count; fi++)
                 {
-                    FieldMonitor thisField = RALDAREN_A2B_SharedObjects.fieldsToMonitor[fi];
+                    FieldMonitor thisField = ADI_A2B_SharedObjects.fieldsToMonitor[fi];
                     if ((thisField.aDeviceInfo.bIsActive) &&
                         (thisField.bFieldReadActive) &&
                         ((nSecondCounter % thisField.nFieldReadInterval) == 0)) // Sample log at a predefined time interval
@@ -303,8 +303,8 @@ namespace A2B
 
                                     // You want to avoid this while loop unless it's for a high priority event.
                                     // This blocks it from executing for potentially several seconds potentially.
-                                    while (RALDAREN_A2B_SharedObjects.I2Clock) { };
-                                    RALDAREN_A2B_SharedObjects.I2Clock = true;
+                                    while (ADI_A2B_SharedObjects.I2Clock) { };
+                                    ADI_A2B_SharedObjects.I2Clock = true;
 
                                     // The node number is written to register 0x01 first so that
                                     // the following write to the base + 1 address reaches the
@@ -358,7 +358,7 @@ namespace A2B
                                     // Released only on the normal path. An exception from a Write
                                     // between the set and this line leaves the lock held for
                                     // everyone.
-                                    RALDAREN_A2B_SharedObjects.I2Clock = false;
+                                    ADI_A2B_SharedObjects.I2Clock = false;
                                     ////////////////////////////////////////////////////
                                     // Critical section end (Changing active device) //
                                     //////////////////////////////////////////////////
@@ -577,9 +577,9 @@ namespace A2B
             this.rchTxMonitorResults.SelectedText = currLine;
             string s = DateTime.Now.ToString(Resources.MM_dd_yyyy_HH_mm_ss);
 
-            for (int i = 0; i < RALDAREN_A2B_SharedObjects.fieldsToMonitor.Count; i++)
+            for (int i = 0; i < ADI_A2B_SharedObjects.fieldsToMonitor.Count; i++)
             {
-                FieldMonitor thisField = RALDAREN_A2B_SharedObjects.fieldsToMonitor[i];
+                FieldMonitor thisField = ADI_A2B_SharedObjects.fieldsToMonitor[i];
                 // Uses the same condition as the polling loop, so only the fields read in this
                 // sweep are printed. The gray branch below can never run.
                 if ((thisField.aDeviceInfo.bIsActive) &&

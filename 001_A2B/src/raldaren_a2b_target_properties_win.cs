@@ -473,19 +473,19 @@ namespace A2B
       // The grid is rebuilt only when the Field Monitor tab is clicked, and grid row i always
       // mirrors fieldsToMonitor[i]. The Remove, Move Up and Move Down handlers rely on that
       // matching order.
-      if (!(this.tabControl1.SelectedTab.Text == "Field Monitor") || NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor == null)
+      if (!(this.tabControl1.SelectedTab.Text == "Field Monitor") || NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor == null)
         return;
       this.dgvFieldMonitor.Rows.Clear();
-      for (int index = 0; index < NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor.Count; ++index)
+      for (int index = 0; index < NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor.Count; ++index)
       {
         this.dgvFieldMonitor.Rows.Add();
-        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[0].Value = (object) NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor[index].bFieldReadActive;
-        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[1].Value = (object) NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor[index].sFieldName;
-        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[2].Value = (object) NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor[index].aDeviceInfo.sDeviceName;
+        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[0].Value = (object) NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor[index].bFieldReadActive;
+        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[1].Value = (object) NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor[index].sFieldName;
+        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[2].Value = (object) NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor[index].aDeviceInfo.sDeviceName;
         // The address is formatted as hex with at least two digits, for example 10 becomes "0x0A"
         // and 300 becomes "0x12C".
-        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[3].Value = (object) ("0x" + NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor[index].nFieldAddress.ToString("X2"));
-        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[4].Value = (object) NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor[index].nFieldReadInterval;
+        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[3].Value = (object) ("0x" + NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor[index].nFieldAddress.ToString("X2"));
+        this.dgvFieldMonitor.Rows[this.dgvFieldMonitor.Rows.Count - 1].Cells[4].Value = (object) NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor[index].nFieldReadInterval;
         this.dgvFieldMonitor.ClearSelection();
       }
     }
@@ -500,7 +500,7 @@ namespace A2B
           // visited unchanged. The grid row and the shared fieldsToMonitor entry are removed at
           // the same index, which keeps the two lists in step.
           this.dgvFieldMonitor.Rows.RemoveAt(index);
-          NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor.RemoveAt(index);
+          NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor.RemoveAt(index);
         }
       }
       this.dgvFieldMonitor.ClearSelection();
@@ -560,10 +560,10 @@ namespace A2B
         {
           DataGridViewRow row = this.dgvFieldMonitor.Rows[index];
           this.dgvFieldMonitor.Rows.Remove(row);
-          FieldMonitor fieldMonitor = NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor[index];
-          NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor.RemoveAt(index);
+          FieldMonitor fieldMonitor = NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor[index];
+          NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor.RemoveAt(index);
           this.dgvFieldMonitor.Rows.Insert(index - 1, row);
-          NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor.Insert(index - 1, fieldMonitor);
+          NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor.Insert(index - 1, fieldMonitor);
           this.dgvFieldMonitor.ClearSelection();
           this.dgvFieldMonitor.Rows[index - 1].Selected = true;
           break;
@@ -581,10 +581,10 @@ namespace A2B
         {
           DataGridViewRow row = this.dgvFieldMonitor.Rows[index];
           this.dgvFieldMonitor.Rows.Remove(row);
-          FieldMonitor fieldMonitor = NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor[index];
-          NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor.RemoveAt(index);
+          FieldMonitor fieldMonitor = NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor[index];
+          NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor.RemoveAt(index);
           this.dgvFieldMonitor.Rows.Insert(index + 1, row);
-          NodeProperties.RALDAREN_A2B_SharedObjects.fieldsToMonitor.Insert(index + 1, fieldMonitor);
+          NodeProperties.ADI_A2B_SharedObjects.fieldsToMonitor.Insert(index + 1, fieldMonitor);
           this.dgvFieldMonitor.ClearSelection();
           this.dgvFieldMonitor.Rows[index + 1].Selected = true;
           break;

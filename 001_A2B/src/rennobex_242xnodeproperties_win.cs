@@ -27,7 +27,7 @@ namespace A2B
         private void tb_GviewGPIOD_Click()
         {
             // GPIO 0
-            if (lclNode.eType == RENNOBEX_NODE_TYPE.RENNOBEX_NODE_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RENNOBEX_NODE_MASTER)
                 txtGPIOPinCfg[0].Text = "<pin: master node>";
             else if ((lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x01) != 0)
                 txtGPIOPinCfg[0].Text = "<pin: gpio output>";
@@ -67,10 +67,10 @@ namespace A2B
             }
 
             // GPIO 3 and 4
-            if (lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2425 ||
-                lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2423 ||
-                lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2428 ||
-                lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2429)
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 ||
+                lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 ||
+                lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 ||
+                lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
             {
                 // On these four parts, I2SCFG bit 0 takes pin 3 ahead of its GPIO output bit.
                 if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x01) != 0)
@@ -115,9 +115,9 @@ namespace A2B
             }
 
             // GPIO 5 and 6
-            if (lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2425 ||
-                lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2428 ||
-                lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2429)
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 ||
+                lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 ||
+                lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
             {
                 // The PDM bits are tested before the I2S bits, so with both set, pins 5 and 6
                 // report PDM.
@@ -139,7 +139,7 @@ namespace A2B
                 else
                     txtGPIOPinCfg[6].Text = "<pin: gpio>";
             }
-            else if (lclNode.ePartNum == RENNOBEX_PART_NUM_TYPE.RENNOBEX_AD2423)
+            else if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
             {
                 // For the AD2423 only the I2S bits are tested on pins 5 and 6; PDMCTL is not
                 // consulted.
@@ -218,7 +218,7 @@ namespace A2B
             usbStatus = usb.Connection();
         }
 
-        public rennobex_242xnodeproperties_win(ref RENNOBEX_NODE nNode, AD2410 ad2410)
+        public rennobex_242xnodeproperties_win(ref ADI_A2B_NODE nNode, AD2410 ad2410)
         {
             node_displayBanner = true;
             sCurrentOpenXMLFileName = "";
@@ -236,9 +236,9 @@ namespace A2B
 
             // With an INVALID processor ID, no target interface is created and usbStatus is left
             // unset. UpdateUSBconnectionStatus then shows the disconnected image.
-            if (nProcessorID != RENNOBEX_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if (nProcessorID == RENNOBEX_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RENNOBEX_TARGET_PROCESSOR_ID.SHARC)
+                if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     usb = new a2b_target_interface(Ad2410IC);
                     usbStatus = usb.Connection();
@@ -257,7 +257,7 @@ namespace A2B
 
             // The response-cycle box is disabled and the analyzer checkbox is hidden only for the
             // master node.
-            if (lclNode.eType == RENNOBEX_NODE_TYPE.RENNOBEX_NODE_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RENNOBEX_NODE_MASTER)
             {
 
                 txtBxMasterRespCycs.Enabled = false;
@@ -271,7 +271,7 @@ namespace A2B
 
             chkBxAutoConfigNode.Checked = (lclNode.bEnableAutoConfig != 0);
 
-            rennobex_nodePropUtility.UpdateChkBxLclPwrdBasedOnA2BNodeType(lclNode, chkBxLclPwrd);
+            raldaren_a2b_nodePropUtility.UpdateChkBxLclPwrdBasedOnA2BNodeType(lclNode, chkBxLclPwrd);
 
             UpdateUSBconnectionStatus(usbStatus);
             UpdateComponent();
@@ -290,7 +290,7 @@ namespace A2B
                 BtnRead.Enabled = true;
             }
 
-            node_stream_info = new rennobex_nodelevel_streaminfo_page(
+            node_stream_info = new adi_a2b_nodelevel_streaminfo_page(
                 CurrentAutoScaleDimensions,
                 nNode
                 );
@@ -416,9 +416,9 @@ namespace A2B
         {
             pictureBox1.Image = null;
 
-            if (nProcessorID != RENNOBEX_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                if (nProcessorID == RENNOBEX_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RENNOBEX_TARGET_PROCESSOR_ID.SHARC)
+                if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     if (sUsbStatus == "ok")
                         pictureBox1.Image = global::A2B.Properties.Resources.usb_35x35_1;

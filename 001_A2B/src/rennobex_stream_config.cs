@@ -50,9 +50,9 @@ namespace A2B
         /// insertion order.
         /// </summary>
         private Dictionary<string, int> _SourceIDByName;
-        private List<RENNOBEX_STREAM> _StreamList;
+        private List<RALDAREN_A2B_STREAM> _StreamList;
         
-        private List<RENNOBEX_TUNNEL_STREAM> _tunnellist;
+        private List<RALDAREN_A2B_TUNNEL_STREAM> _tunnellist;
 
         /// <summary>
         /// Graph indexes of the masters. Only element 0 is ever used, because nNumMasterNode is
@@ -137,7 +137,7 @@ namespace A2B
         /// The lists are held by reference, so every edit made in the dialog changes the caller's
         /// stream and tunnel lists directly.
         /// </summary>
-        public rennobex_stream_config(ref List<RENNOBEX_STREAM> StreamList, ref List<RENNOBEX_TUNNEL_STREAM> TunnelList, ref ArrayList A2BGraph, AD2410 Ad2410Ic)
+        public rennobex_stream_config(ref List<RALDAREN_A2B_STREAM> StreamList, ref List<RALDAREN_A2B_TUNNEL_STREAM> TunnelList, ref ArrayList A2BGraph, AD2410 Ad2410Ic)
             {
             aMasterNodeIndex = new UInt32[4];
             aSourceList = new List<String>();
@@ -358,31 +358,31 @@ namespace A2B
             // PDM0 are enabled together.
             for(int iA2BNODE = 0; iA2BNODE < _A2BGraph.Count; iA2BNODE++)
             {
-                if(_A2BGraph[iA2BNODE] is RENNOBEX_NODE)
+                if(_A2BGraph[iA2BNODE] is ADI_A2B_NODE)
                 { 
                
-                    RENNOBEX_NODE A2bNode = (RENNOBEX_NODE)_A2BGraph[iA2BNODE];
+                    ADI_A2B_NODE A2bNode = (ADI_A2B_NODE)_A2BGraph[iA2BNODE];
                     int i2sRxEn;
                     int i2sTxEn = 0;
 
                     if (A2bNode.IsDemeter())
                     {
                         // On Demeter parts, RX enable is read from a single field at mask 0x70.
-                        i2sRxEn = RENNOBEX_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x70, 4);
+                        i2sRxEn = ADI_A2B_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x70, 4);
                     }
                     else
                     {
                         // On other parts, two RX bits (0x10 and 0x20) are added. Chiron parts also
                         // count the TX enable in the global I2S config.
-                        i2sRxEn = RENNOBEX_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x10, 4) + RENNOBEX_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x20, 5);
+                        i2sRxEn = ADI_A2B_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x10, 4) + ADI_A2B_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG, 0x20, 5);
 
                         if (A2bNode.IsChiron())
                         {
-                            i2sTxEn = RENNOBEX_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG, 0x08, 3);
+                            i2sTxEn = ADI_A2B_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG, 0x08, 3);
                         }
                     }
-                    int pdmIfEn = RENNOBEX_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL, 0x01, 0x00);
-                    int pdm0En = RENNOBEX_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL, 0x04, 0x02);
+                    int pdmIfEn = ADI_A2B_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL, 0x01, 0x00);
+                    int pdm0En = ADI_A2B_REG_UTILITY.GetRegfield(A2bNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL, 0x04, 0x02);
                     if ((i2sRxEn + i2sTxEn + pdmIfEn + pdm0En) > 1)
                     {
                         bShowMessage = true;
@@ -405,12 +405,12 @@ namespace A2B
         /// lies between them, or when measuring both orders with BwCalc shows the swap uses
         /// strictly less bandwidth.
         /// </summary>
-        private void StreamOptimizationSecondlevel(ref List<RENNOBEX_STREAM> StreamList, Object sender, EventArgs e)
+        private void StreamOptimizationSecondlevel(ref List<RALDAREN_A2B_STREAM> StreamList, Object sender, EventArgs e)
             {
            //optimization second level
             BwCalc BwCalc = new BwCalc();
             // Assumes graph index 1 holds the master node. The cast throws if it does not.
-            RENNOBEX_NODE MasterNode = (RENNOBEX_NODE) _A2BGraph[1];
+            ADI_A2B_NODE MasterNode = (ADI_A2B_NODE) _A2BGraph[1];
 
         // Per source node: the highest sink ID it feeds.
         Dictionary<int, int> MaxStreamIDUp = new Dictionary<int, int>();
@@ -423,7 +423,7 @@ namespace A2B
             
         for (int a = 0; a < StreamList.Count; a++)
             {
-                RENNOBEX_STREAM Strm = StreamList[a];
+                RALDAREN_A2B_STREAM Strm = StreamList[a];
                 // Streams with no sinks are skipped, because Max() would throw on an empty list.
                 if (Strm.DestID.Count > 0)
                 { 
@@ -462,8 +462,8 @@ namespace A2B
                 {
                     for (int j = i + 1; j <= LastStrmUp[source]; j++)
                     {
-                        RENNOBEX_STREAM strm_x = StreamList[i];
-                        RENNOBEX_STREAM strm_y = StreamList[j];
+                        RALDAREN_A2B_STREAM strm_x = StreamList[i];
+                        RALDAREN_A2B_STREAM strm_y = StreamList[j];
 
                         // A pair qualifies only when both streams have a sink below their own
                         // source, and the later stream's lowest sink is lower than the earlier
@@ -491,11 +491,11 @@ namespace A2B
                                 btSlotCalc_Click(sender, e);
                                 for (int ctrl = 0; ctrl < _A2BGraph.Count; ctrl++)
                                 {
-                                    if (_A2BGraph[ctrl] is RENNOBEX_NODE)
+                                    if (_A2BGraph[ctrl] is ADI_A2B_NODE)
                                     {
-                                        RENNOBEX_NODE mstNode;
-                                        mstNode = (RENNOBEX_NODE)_A2BGraph[ctrl];
-                                        if (mstNode.eType == RENNOBEX_NODE_TYPE.RENNOBEX_MASTER)
+                                        ADI_A2B_NODE mstNode;
+                                        mstNode = (ADI_A2B_NODE)_A2BGraph[ctrl];
+                                        if (mstNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                         {
                                             if (mstNode.bAutoCalcMasterRespcycs == true)
                                             {
@@ -531,11 +531,11 @@ namespace A2B
 
                                 for (int ctrl = 0; ctrl < _A2BGraph.Count; ctrl++)
                                 {
-                                    if (_A2BGraph[ctrl] is RENNOBEX_NODE)
+                                    if (_A2BGraph[ctrl] is ADI_A2B_NODE)
                                     {
-                                        RENNOBEX_NODE mstNode;
-                                        mstNode = (RENNOBEX_NODE)_A2BGraph[ctrl];
-                                        if (mstNode.eType == RENNOBEX_NODE_TYPE.RENNOBEX_MASTER)
+                                        ADI_A2B_NODE mstNode;
+                                        mstNode = (ADI_A2B_NODE)_A2BGraph[ctrl];
+                                        if (mstNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                         {
                                             if (mstNode.bAutoCalcMasterRespcycs == true)
                                             {
@@ -607,11 +607,11 @@ namespace A2B
             {
             get
                 {
-                return RENNOBEX_SharedObjects.StreamSettings.bAudAssignViewByName;
+                return ADI_A2B_SharedObjects.StreamSettings.bAudAssignViewByName;
                 }
             set
                 {
-                    RENNOBEX_SharedObjects.StreamSettings.bAudAssignViewByName = value;
+                    ADI_A2B_SharedObjects.StreamSettings.bAudAssignViewByName = value;
                 }
             }
 
@@ -619,11 +619,11 @@ namespace A2B
         {
             get
             {
-                return RENNOBEX_SharedObjects.StreamSettings.bTunnelAssignViewByName;
+                return ADI_A2B_SharedObjects.StreamSettings.bTunnelAssignViewByName;
             }
             set
             {
-                RENNOBEX_SharedObjects.StreamSettings.bTunnelAssignViewByName = value;
+                ADI_A2B_SharedObjects.StreamSettings.bTunnelAssignViewByName = value;
             }
         }
 
@@ -635,11 +635,11 @@ namespace A2B
             {
             get
                 {
-                return (RENNOBEX_SharedObjects.StreamSettings != null) && RENNOBEX_SharedObjects.StreamSettings.bAutoSlotCalc;
+                return (ADI_A2B_SharedObjects.StreamSettings != null) && ADI_A2B_SharedObjects.StreamSettings.bAutoSlotCalc;
                 }
             set
                 {
-                RENNOBEX_SharedObjects.StreamSettings.bAutoSlotCalc = value;
+                ADI_A2B_SharedObjects.StreamSettings.bAutoSlotCalc = value;
                 btSlotCalc.Enabled = value;
                 btStreamDownload.Enabled = value;
                 // Called last so that the online/offline status can disable buttons the line above
@@ -656,11 +656,11 @@ namespace A2B
             {
             get
                 {
-                return (RENNOBEX_SharedObjects.StreamSettings != null) && !RENNOBEX_SharedObjects.StreamSettings.bApplyTunnelWorkAround;
+                return (ADI_A2B_SharedObjects.StreamSettings != null) && !ADI_A2B_SharedObjects.StreamSettings.bApplyTunnelWorkAround;
                 }
             set
                 {
-                RENNOBEX_SharedObjects.StreamSettings.bApplyTunnelWorkAround = !(value);
+                ADI_A2B_SharedObjects.StreamSettings.bApplyTunnelWorkAround = !(value);
                 }
             }
 
@@ -669,11 +669,11 @@ namespace A2B
         /// columns (name, source, master). Sink column 3+n stands for slave n, so a DestID value d
         /// is shown in column 3+d, and the master column (2) corresponds to ID -1.
         /// </summary>
-        private void loadStreamAssignmentView(ref List<RENNOBEX_STREAM> StreamList, ref ArrayList A2BGraph)
+        private void loadStreamAssignmentView(ref List<RALDAREN_A2B_STREAM> StreamList, ref ArrayList A2BGraph)
             {
             DataGridStreamAssign.AutoGenerateColumns = false;
 
-            RENNOBEX_NODE a2bNode = null;
+            ADI_A2B_NODE a2bNode = null;
             List<string> sourceTitleList = null;
             // Only when the fixed three columns are the sole columns. Later calls skip this and
             // reuse the sink columns already built.
@@ -711,7 +711,7 @@ namespace A2B
                 for (int nMasterNode = 0; nMasterNode < nNumMasterNode; nMasterNode++)
                     {
                     UInt32 masterID = aMasterNodeIndex[nMasterNode];
-                    a2bNode = (RENNOBEX_NODE)A2BGraph[(int)masterID];
+                    a2bNode = (ADI_A2B_NODE)A2BGraph[(int)masterID];
 
                     for (int nAddr = 0; nAddr < a2bNode.nNumSlaveNodesContdToMaster; nAddr++)
                         {
@@ -817,7 +817,7 @@ namespace A2B
         /// Refills every row from the list. Handlers are detached while cells are set, so these
         /// writes do not feed back into the list.
         /// </summary>
-        public void UpdateAssignment(ref List<RENNOBEX_STREAM> StreamList)
+        public void UpdateAssignment(ref List<RALDAREN_A2B_STREAM> StreamList)
             {
             StreamAssign_EventClear();
 
@@ -882,12 +882,12 @@ namespace A2B
             UInt16 slvID;
             int graphIndex;
 
-            RENNOBEX_NODE a2bNode = null;
+            ADI_A2B_NODE a2bNode = null;
             _SourceIDByName.Clear();
             for (int nMasterNode = 0; nMasterNode < nNumMasterNode; nMasterNode++)
                 {
                 UInt32 masterID = aMasterNodeIndex[nMasterNode];
-                a2bNode = (RENNOBEX_NODE)_A2BGraph[(int)masterID];
+                a2bNode = (ADI_A2B_NODE)_A2BGraph[(int)masterID];
                 // aSourceList is not cleared first, so each rebuild appends another set of labels.
                 aSourceList.Add(/*"Node  None"*/ Strings.rennobex_stream_config_NodeNone);
                 // The master goes in first with ID -1. Lookups at ElementAt(0) rely on this being
@@ -897,8 +897,8 @@ namespace A2B
                     {
                     aSourceList.Add(Strings.rennobex_stream_config_Node + nAddr);
                     slvID = (UInt16)(a2bNode.nID + (UInt16)nAddr);
-                    graphIndex = GraphUtility.rennobex_getSlaveNodeIndex(_A2BGraph, slvID);
-                    RENNOBEX_NODE slaveNode = (RENNOBEX_NODE)_A2BGraph[graphIndex];
+                    graphIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(_A2BGraph, slvID);
+                    ADI_A2B_NODE slaveNode = (ADI_A2B_NODE)_A2BGraph[graphIndex];
                     _SourceIDByName.Add(slaveNode.NodeName, slvID);
                     }
                 }
@@ -919,7 +919,7 @@ namespace A2B
         /// Sets row i's source cell from the stream. It does nothing when the row does not exist
         /// yet.
         /// </summary>
-        private void StreamAssign_InitStreamSource(ref List<RENNOBEX_STREAM> StreamList, int i)
+        private void StreamAssign_InitStreamSource(ref List<RALDAREN_A2B_STREAM> StreamList, int i)
             {
             if (i < DataGridStreamAssign.Rows.Count)
                 {
@@ -1248,7 +1248,7 @@ namespace A2B
         //--------------------------------------Definition Tab View Contol-------------------------------
         //----------------------------------------------------------------------------------------------------------
 
-        private void loadStreamDefinitionView(ref List<RENNOBEX_STREAM> StreamList)
+        private void loadStreamDefinitionView(ref List<RALDAREN_A2B_STREAM> StreamList)
             {
             // Detaches handlers so that refilling the grid does not trigger the resize and
             // modified events in RowsAdded.
@@ -1257,7 +1257,7 @@ namespace A2B
 
             for (int i = 0; i < StreamList.Count; i++)
                 {
-                RENNOBEX_STREAM strm = StreamList[i];
+                RALDAREN_A2B_STREAM strm = StreamList[i];
                 string id = strm.StreamID.ToString();
                 string name = strm.StreamName;
                 int numChannels = strm.nNumCh;
@@ -1408,12 +1408,12 @@ namespace A2B
                     // The row is taken out and inserted again, not swapped, so the row object and
                     // its cell values move together.
                     dgStreamDefinition.Rows.Remove(currRow);
-                    RENNOBEX_STREAM streamtmp = RENNOBEX_SharedObjects.StreamInfo[row];
+                    RALDAREN_A2B_STREAM streamtmp = ADI_A2B_SharedObjects.StreamInfo[row];
 
-                    RENNOBEX_SharedObjects.StreamInfo.RemoveAt(row);
+                    ADI_A2B_SharedObjects.StreamInfo.RemoveAt(row);
                     dgStreamDefinition.Rows.Insert(row - 1, currRow);
 
-                    RENNOBEX_SharedObjects.StreamInfo.Insert(row - 1, streamtmp);
+                    ADI_A2B_SharedObjects.StreamInfo.Insert(row - 1, streamtmp);
                     dgStreamDefinition.ClearSelection();
                     dgStreamDefinition.Rows[row - 1].Selected = true;
                     if (hs != null)
@@ -1433,11 +1433,11 @@ namespace A2B
                     {
                     DataGridViewRow currRow = dgStreamDefinition.Rows[row];
                     dgStreamDefinition.Rows.Remove(currRow);
-                    RENNOBEX_STREAM streamtmp = RENNOBEX_SharedObjects.StreamInfo[row];
+                    RALDAREN_A2B_STREAM streamtmp = ADI_A2B_SharedObjects.StreamInfo[row];
 
-                    RENNOBEX_SharedObjects.StreamInfo.RemoveAt(row);
+                    ADI_A2B_SharedObjects.StreamInfo.RemoveAt(row);
                     dgStreamDefinition.Rows.Insert(row + 1, currRow);
-                    RENNOBEX_SharedObjects.StreamInfo.Insert(row + 1, streamtmp);
+                    ADI_A2B_SharedObjects.StreamInfo.Insert(row + 1, streamtmp);
                     dgStreamDefinition.ClearSelection();
                     dgStreamDefinition.Rows[row + 1].Selected = true;
 
@@ -1480,7 +1480,7 @@ namespace A2B
                 if (dgStreamDefinition.Rows[row].Selected)
                     {
                     dgStreamDefinition.Rows.RemoveAt(row);
-                    RENNOBEX_SharedObjects.StreamInfo.RemoveAt(row);
+                    ADI_A2B_SharedObjects.StreamInfo.RemoveAt(row);
                    
 
                     
@@ -1537,14 +1537,14 @@ namespace A2B
        //--------------------------------------Data Tunnel Tab View -------------------------------
  //----------------------------------------------------------------------------------------------------------
 
-        private void loadTunnelConfigView(ref List<RENNOBEX_TUNNEL_STREAM> tunnelList, ref ArrayList A2BGraph)
+        private void loadTunnelConfigView(ref List<RALDAREN_A2B_TUNNEL_STREAM> tunnelList, ref ArrayList A2BGraph)
 
         {
             // Same scheme as the assignment view, with five fixed columns: ID, name, down, up,
             // master. Slave n is column 5+n.
             dataGridTunnel.AutoGenerateColumns = false;
 
-            RENNOBEX_NODE a2bNode = null;
+            ADI_A2B_NODE a2bNode = null;
             List<string> sourceTitleList = null;
             // Builds the slave columns only once, while just the five designer columns are
             // present.
@@ -1576,7 +1576,7 @@ namespace A2B
                 for (int nMasterNode = 0; nMasterNode < nNumMasterNode; nMasterNode++)
                 {
                     UInt32 masterID = aMasterNodeIndex[nMasterNode];
-                    a2bNode = (RENNOBEX_NODE)A2BGraph[(int)masterID];
+                    a2bNode = (ADI_A2B_NODE)A2BGraph[(int)masterID];
 
                     for (int nAddr = 0; nAddr < a2bNode.nNumSlaveNodesContdToMaster; nAddr++)
                     {
@@ -1606,7 +1606,7 @@ namespace A2B
                             sinkHeader.HeaderText = sourceTitleList[nAddr + 1];
                         }
                         UInt16 slvID = (UInt16)(a2bNode.nID + (UInt16)nAddr);
-                        RENNOBEX_NODE slaveNode = GraphUtility.rennobexGetNode(A2BGraph, RENNOBEX_NODE_TYPE.RENNOBEX_SLAVE, slvID);
+                        ADI_A2B_NODE slaveNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slvID);
 
                         // Columns for non-Demeter slaves are locked and greyed, so only Demeter
                         // slaves can join a tunnel.
@@ -1639,7 +1639,7 @@ namespace A2B
         /// <summary>
         /// Refills the tunnel rows from the list and then reapplies which cells may be edited.
         /// </summary>
-        public void UpdateTunnelAssign(List<RENNOBEX_TUNNEL_STREAM> TunnelList)
+        public void UpdateTunnelAssign(List<RALDAREN_A2B_TUNNEL_STREAM> TunnelList)
         {
             TunnelConfig_EventRemove();
             dataGridTunnel.Rows.Clear();
@@ -1665,11 +1665,11 @@ namespace A2B
         /// checked and painted blue. memberNodeID must be kept sorted, because First() and Last()
         /// are used as its lowest and highest IDs.
         /// </summary>
-        public void updateTunnelConstraint(List<RENNOBEX_TUNNEL_STREAM> TunnelList)
+        public void updateTunnelConstraint(List<RALDAREN_A2B_TUNNEL_STREAM> TunnelList)
         {
 
             UInt32 masterID = aMasterNodeIndex[0];
-            RENNOBEX_NODE masterNode = (RENNOBEX_NODE)RENNOBEX_SharedObjects.A2BGraph[(int)masterID];
+            ADI_A2B_NODE masterNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[(int)masterID];
 
             foreach (DataGridViewRow row in dataGridTunnel.Rows)
             {
@@ -1685,7 +1685,7 @@ namespace A2B
                     int columnIndex = nCol - 5;
 
                     UInt16 slvID = (UInt16)(masterNode.nID + (UInt16)columnIndex);
-                    RENNOBEX_NODE slaveNode = GraphUtility.rennobexGetNode(RENNOBEX_SharedObjects.A2BGraph, RENNOBEX_NODE_TYPE.RENNOBEX_SLAVE, slvID);
+                    ADI_A2B_NODE slaveNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slvID);
 
                     string curval = slaveNode.IsDemeter() ? "true" : "false";
                     UpdateTunnelDgvChkBox(row.Cells[nCol] as DataGridViewCheckBoxCell, curval);

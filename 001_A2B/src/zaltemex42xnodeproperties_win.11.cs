@@ -15,7 +15,7 @@ namespace A2B
         {
             // The helper maps the item text to a value for bits 0 to 2. The value has to fit in
             // those bits, because the write only sends mask 0x07.
-            int bifield = prop_win.adi_a2b_nodePropUtility.TdmBitBifeldForSelectedItem((string)cmBx_TDMMode.SelectedItem);
+            int bifield = prop_win.raldaren_a2b_nodePropUtility.TdmBitBifeldForSelectedItem((string)cmBx_TDMMode.SelectedItem);
             lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG &= 0xF8;
             lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG |= (byte)bifield;
             // Each write passes the register address, the mask of the bits changed above and the

@@ -25,12 +25,12 @@ namespace A2B
                 bool bRetVal = false;
                 int nMasterIndex;
 
-                if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
                     SigmaMessageBox.Show("Target device not set", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     try
                     {
@@ -180,11 +180,11 @@ namespace A2B
                             ushort nMAddr = 0;
                             bool bAdr = false;
                             AD2410 gShAD2410IC = new AD2410();
-                            string strWriteNodeName = gShAD2410IC.getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                            string strNode = gShAD2410IC.getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
+                            string strWriteNodeName = gShAD2410IC.getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                            string strNode = gShAD2410IC.getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                             if (trials > 0)
                             {
-                                if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                                if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                 {
                                     // The shift turns a 7-bit I2C address into the 8-bit form with
                                     // the R/W bit clear. For example, 0x68 becomes 0xD0.
@@ -195,7 +195,7 @@ namespace A2B
                                 {
                                     // The high byte of the node ID selects the master that owns
                                     // this node. For example, 0x0102 looks up master 0x0100.
-                                    nMasterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(lclNode.nID & 0xFF00));
+                                    nMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(lclNode.nID & 0xFF00));
                                     // When the master's source node ID is 0xFF, the slave is
                                     // reached by writing its low ID byte into register 0x1 of the
                                     // master, at the master's own I2C address. Later accesses then
@@ -225,7 +225,7 @@ namespace A2B
                                     Analog.BaseLib.IC.Package pkg = new Analog.BaseLib.IC.Package(this, Ad2410IC);
                                     pkg.deviceAddress = nMAddr;
                                     pkg.RegisterByteLength = 1; pkg.address = nGenTabRegAddrVal;
-                                    if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                                    if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                     {
                                         pkg.parameterName = UpdateRegisterNameforAddr(lclNode.eType, pkg.address) + "-MASTER-" + strWriteNodeName + "-Discovery";
                                     }
@@ -283,12 +283,12 @@ namespace A2B
             {
                 int nMasterIndex; ;
 
-                if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+                if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
                 {
                     SigmaMessageBox.Show("Target device not set", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     usbStatus = usb.Connection();
                     if (usbStatus == "Connected")
@@ -410,9 +410,9 @@ namespace A2B
 
                             if (trials > 0)
                             {
-                                string strWriteNodeName = gShAD2410IC.getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER);
-                                string strNode = gShAD2410IC.getNodeNameFromID(lclNode.nID, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE);
-                                if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                                string strWriteNodeName = gShAD2410IC.getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                                string strNode = gShAD2410IC.getNodeNameFromID(lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+                                if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                 {
                                     nMAddr = (ushort)(gShAD2410IC.SetMasterAddressForDiscovery(ref lclNode, ADI_A2B_SharedObjects.A2BGraph, Ad2410IC) << 1);
                                     bAdr = true;
@@ -422,7 +422,7 @@ namespace A2B
                                     // Same master lookup and slave selection as in the read path.
                                     // The node must be selected before the register write goes to
                                     // the bus I2C address.
-                                    nMasterIndex = GraphUtility.adi_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(lclNode.nID & 0xFF00));
+                                    nMasterIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(lclNode.nID & 0xFF00));
                                     if (((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nMasterIndex]).nA2BSrcNodeID == 0xFF)
                                     {
                                         bAdr = true; nMAddr = (ushort)(lclNode.oProperties.nBusI2CAddress << 1);
@@ -450,7 +450,7 @@ namespace A2B
                                     // 0x1FF is written as 0xFF.
                                     pkg.values = new byte[1]; pkg.values[0] = (byte)nGenTabRegDataVal;
                                     pkg.mode = 0;
-                                    if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                                    if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                     {
                                         pkg.parameterName = UpdateRegisterNameforAddr(lclNode.eType, pkg.address) + "-MASTER-" + strWriteNodeName + "-Discovery";
                                     }

@@ -18,7 +18,7 @@ namespace A2B
         /// When a BF527 or SHARC processor is set, it also opens the USB link. The result depends
         /// on bDebug, lclNode and nProcessorID as well as on nodetype.
         /// </summary>
-        private void UpdateRegViewGenericTab(NodeProperties.ADI_A2B_NODE_TYPE nodetype)
+        private void UpdateRegViewGenericTab(NodeProperties.RALDAREN_A2B_NODE_TYPE nodetype)
 		{
 			// The list is cleared first so that calling this again for a different role, mode or
 			// part starts from nothing. Without it, entries would pile up and the Contains checks
@@ -27,7 +27,7 @@ namespace A2B
 			// The four branches cover master and slave, each with and without debug. Any other
 			// node type adds nothing here, and only the Chiron additions below can fill the list
 			// in that case.
-			if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER && bDebug)
+			if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER && bDebug)
 			{
 				// First master debug block: the general register names. It shares most entries
 				// with the non-debug master block but carries extra names that the non-debug list
@@ -158,7 +158,7 @@ namespace A2B
 					l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(226670)
 				});
 			}
-			else if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE && bDebug)
+			else if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && bDebug)
 			{
 				// First slave debug block. It starts with a slave-specific name instead of the
 				// master one and adds names that the master list lacks. Several of those are later
@@ -308,7 +308,7 @@ namespace A2B
 					l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(226670)
 				});
 			}
-			else if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER && !bDebug)
+			else if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER && !bDebug)
 			{
 				// Non-debug master list: a subset of the debug master block, without the third
 				// debug-only block.
@@ -387,7 +387,7 @@ namespace A2B
 					l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(214708)
 				});
 			}
-			else if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE && !bDebug)
+			else if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && !bDebug)
 			{
 				// Non-debug slave list: a subset of the debug slave block. Some entries that the
 				// part filter removes may be present here, and removing an absent one is harmless.
@@ -488,19 +488,19 @@ namespace A2B
 			// Part filtering runs after all role blocks are added, because Remove can only drop
 			// entries that are already in the list. AD2425 keeps the full role list with nothing
 			// removed.
-			if (lclNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
+			if (lclNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
 			{
 				// For AD2423, a master loses one entry while a slave loses five.
-				if (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+				if (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
 				{
-					if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+					if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 					{
 						// Remove matches by string equality and drops only the first match.
 						// Removing a string that is not in the list does nothing, so these calls
 						// do not depend on which block supplied the entry.
 						comboBxRegisterName.Items.Remove(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(211826));
 					}
-					else if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					else if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						// Duplicates in a list would survive a single Remove. The role blocks
 						// shown contain each of these names at most once, so one call per name is
@@ -512,11 +512,11 @@ namespace A2B
 						comboBxRegisterName.Items.Remove(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(215816));
 					}
 				}
-				else if (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 || lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)
+				else if (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 || lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)
 				{
 					// For AD2422 and AD2427, only slave lists are trimmed, and master lists stay
 					// whole.
-					if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						// The last of these removals, 226226, is present in both debug and
 						// non-debug slave lists. The others also occur in both.
@@ -527,12 +527,12 @@ namespace A2B
 						comboBxRegisterName.Items.Remove(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(226226));
 					}
 				}
-				else if (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421 || lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426 || lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420)
+				else if (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421 || lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426 || lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
 				{
 					// For AD2421, AD2426 and AD2420, the slave removals combine the two sets above
 					// except for the shared first entry, giving nine removals in all. Master lists
 					// are not trimmed for these parts.
-					if (nodetype == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+					if (nodetype == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
 					{
 						// These are the AD2423 slave removals other than the first shared one,
 						// plus the AD2422 and AD2427 slave removals.
@@ -589,9 +589,9 @@ namespace A2B
 			UpdateAddrForRegisterName((string)comboBxRegisterName.SelectedItem);
 			// USB is touched only when a processor is set. Among valid IDs, only BF527 and SHARC
 			// open a connection here, and any other ID leaves usbStatus unchanged.
-			if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+			if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 			{
-				if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+				if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
 				{
 					// The connection is attempted on every call that reaches this line, not once
 					// per dialog. The outcome is kept in usbStatus for later use.

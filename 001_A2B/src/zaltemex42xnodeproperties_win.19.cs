@@ -50,7 +50,7 @@ namespace A2B
 		private void cklBxApplyToOtherNodes_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
 			string text = "";
-			if (lclNode.eType == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SELF)
+			if (lclNode.eType == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SELF)
 			{
 				text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(224910);
 			}
@@ -160,7 +160,7 @@ namespace A2B
 			uint num = 104u;
 			// Both branches read the same bus I2C address, so the node type does not change what
 			// is passed.
-			num = ((lclNode.eType != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SELF) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
+			num = ((lclNode.eType != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SELF) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
 			sequence_window.setPeriperheralI2CAddress(num);
 			sequence_window.setDefaultCommandParams(1, 1);
 			sequence_window.setPeripheralProgrammngWinRef(2, this);
@@ -397,7 +397,7 @@ namespace A2B
 					}
 				}
 				text = text.TrimStart(' ');
-				if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+				if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 				{
 					SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(63904), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
@@ -405,7 +405,7 @@ namespace A2B
 				{
 					// Programming from here runs only for target processors other than BF527 and
 					// SHARC; for those two the click does nothing.
-					if (nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527 && nProcessorID != NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+					if (nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 && nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
 					{
 						if (Ad2410IC.GetPCComStatus())
 						{

@@ -18,7 +18,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
         this.RemoveCustomEvents_GeneralView();
 
         // Update page specific to Slaves
-        if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+        if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
         {
             // Each slave programming flag counts as set only when it equals exactly 1. Any other
             // nonzero value shows unchecked.
@@ -59,7 +59,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
             }
         }
 
-        if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+        if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
         {
             // For a master, I2CCFG bit 1 is shown as early acknowledge. For a slave, bits 0 and 2
             // are read instead, as the I2C frequency and the superframe rate.
@@ -138,7 +138,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
             }
         }
         // Update page specific to Slaves
-        else if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+        else if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
         {
             if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 1) == 0)
             {
@@ -410,7 +410,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
             this.txtBxDownSlotsTxAtB.Text = (lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS + (lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 0x7F)).ToString();
         }
 
-        if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+        if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
         {
             // Offsets are masked to six bits (0..63). Each track bar Maximum must be at least 63,
             // or setting Value throws.
@@ -532,19 +532,19 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
         }
 
         // Only the low three bits of I2SGCFG select the TDM mode string.
-        string stringSelected = prop_win.adi_a2b_nodePropUtility.SelectedItemForTDMMode(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 0x7);
+        string stringSelected = prop_win.raldaren_a2b_nodePropUtility.SelectedItemForTDMMode(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 0x7);
 
         // A slave cannot keep TDM16, TDM8 or TDM2. The user is warned, TDM4 is selected, and its
         // bit field is written back into I2SGCFG. Filling the view can therefore change the
         // register.
-        if (lclNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+        if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
         {
             if ((stringSelected == global::A2B.Resources.TDM16) || (stringSelected == global::A2B.Resources.TDM8) || (stringSelected == global::A2B.Resources.TDM2))
             {
                 Analog.Logging.SigmaMessageBox.Show(global::A2B.Resources.TDMMode + stringSelected + global::A2B.Resources.Can_t_be_read_into_Node_0__as_TDM_Mode_drop_down_selection__Selecting_TDM4_as_default, global::A2B.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.cmBx_TDMMode.SelectedItem = global::A2B.Resources.TDM4;
 
-                int ns = prop_win.adi_a2b_nodePropUtility.TdmBitBifeldForSelectedItem((string)this.cmBx_TDMMode.SelectedItem);
+                int ns = prop_win.raldaren_a2b_nodePropUtility.TdmBitBifeldForSelectedItem((string)this.cmBx_TDMMode.SelectedItem);
                 // Masking with 0xF8 keeps bits 3..7 and replaces the low three bits with the TDM4
                 // field. The mask also clears any bits above bit 7.
                 lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG = (UInt16)((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 0xF8) | ns);
@@ -941,7 +941,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
 
         // Discovery, I2C, interrupt-frame CRC and slave interrupt masks come from INTMSK2 and are
         // shown for a master only. A non-master shows INTMSK0 bit 7 and INTMSK1 bit 0 instead.
-        if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+        if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
         {
             if ((nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2 & 0x01) != 0)
             {
@@ -1090,7 +1090,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
         }
         //End Interrupt
         //GPIO0
-        if (nNode.eType != NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+        if (nNode.eType != NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
         {
             if ((lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x01) == 0)
             {
@@ -1199,10 +1199,10 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
         //GPIO 7.
 
         //GPIO3 & GPIO4
-        if ((lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425) ||
-            (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423) ||
-            (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-            (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+        if ((lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425) ||
+            (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423) ||
+            (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+            (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
             )
         {
             if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x01) == 0)
@@ -1299,9 +1299,9 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
         //End GPIO3 & 4.
 
         //GPIO5 & GPIO6
-        if ((lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425) ||
-            (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-            (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429))
+        if ((lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425) ||
+            (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+            (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429))
         {
             if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL & 0x01) == 0)
             {
@@ -1365,7 +1365,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
                 this.CmbBx_GPIO6.SelectedIndex = CmbBx_GPIO6.Items.IndexOf(global::A2B.Resources.Clock_PDM);
             }
         }
-        else if (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+        else if (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
         {
             if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x10) == 0)
             {
@@ -2174,42 +2174,42 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
         // The part number sets the product text and the cable-length Maximum. AD2420 and AD2429
         // get 5; every other part, including any part not listed, gets 15. The cable-length clamp
         // above ran before this, so it used the Maximum the control held beforehand.
-        if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421)
+        if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2421;
             this.nup_CableLen.Maximum = 15;
         }
-        else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422)
+        else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2422;
             this.nup_CableLen.Maximum = 15;
         }
-        else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+        else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2423;
             this.nup_CableLen.Maximum = 15;
         }
-        else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
+        else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2425;
             this.nup_CableLen.Maximum = 15;
         }
-        else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426)
+        else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2426;
             this.nup_CableLen.Maximum = 15;
         }
-        else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)
+        else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2427;
             this.nup_CableLen.Maximum = 15;
         }
-        else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420)
+        else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2420;
             this.nup_CableLen.Maximum = 5;
         }
-        else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+        else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2429;
             this.nup_CableLen.Maximum = 5;

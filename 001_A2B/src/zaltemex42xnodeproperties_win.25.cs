@@ -251,7 +251,7 @@ namespace A2B
             // This is one register row height, 26 at 96 DPI, scaled to the current DPI. For
             // example, at 144 DPI it is 144 * 26 / 96 = 39 pixels.
             int nTabPageItemHeight = (int)(CurrentAutoScaleDimensions.Height * 26f/96);
-            if (lclNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 grpBox_SpreadSpectrum.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new System.Drawing.Point(9, 182));
             }
@@ -285,7 +285,7 @@ namespace A2B
 
             //GUI location changes for PDMCTL2 register where we have to move the label and 2 fields below
             //next register (I2SRRCTL or SUSCFG) by 26 (converted to screen locations for high dpi)
-            if (lclNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 // The three PDMCTL2 controls are placed one row below SUSCFG on a slave node and
                 // one row below I2SRRCTL otherwise. The anchor controls must already be
@@ -352,7 +352,7 @@ namespace A2B
 
             chkBxAltPdmClock.Visible = true;
             //the invert pdm clk is at different location for master node because of crowding in GUI
-            if (lclNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 // Only a slave node shows the invert checkbox here. The master node places it
                 // elsewhere because this area is crowded in the GUI.
@@ -400,7 +400,7 @@ namespace A2B
             //analog tuning tabpage common to master and slave, at the only allowed position after bitrate padding tabpage
             if (!tabControl2.TabPages.Contains(tbPg_AnalogTuning))
             {
-                if (lclNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 {
                     // The index is the position after the bitrate padding tab, which is 10 on a
                     // slave and 8 on a master. Insert throws if the index is past the current tab

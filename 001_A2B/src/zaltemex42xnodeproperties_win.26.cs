@@ -36,7 +36,7 @@ namespace A2B
             yData = (Int32)(CurrentAutoScaleDimensions.Height * 36f / 96);
 
             /* Updates the Device fields per selected node */
-            if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+            if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
             {
                 /* Disable mailbox for Master node */
                 tabControl2.Controls.Remove(tbPg_MailBox);
@@ -71,8 +71,8 @@ namespace A2B
 
                 // The PDM group is shown on the master only for the AD2428 and AD2429. Both
                 // branches assign it, so switching nodes never leaves a stale visibility.
-                if (((nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                    (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)))
+                if (((nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                    (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)))
                 {
                     gp_PDM.Visible = true;
                 } else {
@@ -302,9 +302,9 @@ namespace A2B
 
                 // Pdmctl is shown only for these parts. For the others it is hidden and Errmgmt
                 // moves up into its place.
-                if (((nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425) ||
-                     (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                     (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)))
+                if (((nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425) ||
+                     (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                     (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)))
                 {
                     lblPdmctlAddr.Location = new System.Drawing.Point(lblI2srxoffsetAddr.Location.X, lblI2srxoffsetAddr.Location.Y + y);
                     chkBxPdmctl.Location = new System.Drawing.Point(chkBxI2srxoffset.Location.X, chkBxI2srxoffset.Location.Y + y);
@@ -433,7 +433,7 @@ namespace A2B
 
                 // The AD2423 master offers one clock option fewer on GPIO5 and GPIO6. The lists
                 // are cleared first, so repeated calls don't append duplicates.
-                if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+                if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
                 {
                     CmbBx_GPIO5.Items.Clear();
                     CmbBx_GPIO6.Items.Clear();
@@ -496,16 +496,16 @@ namespace A2B
 
                 // The AD2423 keeps the I2S group and drops PDM. The parts listed next get the
                 // reverse: the PDM group takes the I2S position and the same scaled height.
-                if ((nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423))
+                if ((nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423))
                 {
                     gp_PDM.Visible = false;
                     gp_I2S.Height = (int)(CurrentAutoScaleDimensions.Height * 457 / 96);
                 }
-                else if (((nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421) ||
-                    (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422) ||
-                    (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426) ||
-                    (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427) ||
-                    (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420)))
+                else if (((nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421) ||
+                    (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422) ||
+                    (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426) ||
+                    (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427) ||
+                    (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)))
                 {
                     gp_I2S.Visible = false;
                     // The group size is scaled from 484×139 at 96 dpi. The height is then
@@ -542,10 +542,10 @@ namespace A2B
                 gp_SlotRate.Visible = false;
 
                 /* temp update to eliminate sig fault */
-                if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 ||
-                    nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421 ||
-                    nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427 ||
-                    nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426)
+                if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 ||
+                    nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421 ||
+                    nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427 ||
+                    nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426)
                 {
                     CmbBx_GPIO4.Items.Clear();
                     CmbBx_GPIO3.Items.Clear();
@@ -556,7 +556,7 @@ namespace A2B
                     CmbBx_GPIO3.Items.AddRange(new object[] { "IRQ0EN0", "IRQ1EN0", "DATA" });
                     CmbBx_GPIO5.Items.AddRange(new object[] { "IRQ0EN0", "IRQ1EN0", "DATA", "PDM_CLK" });
                     CmbBx_GPIO6.Items.AddRange(new object[] { "IRQ0EN0", "IRQ1EN0", "DATA", "PC_CLK" });
-                } else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423) {
+                } else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423) {
 
                     CmbBx_GPIO4.Items.Clear();
                     CmbBx_GPIO3.Items.Clear();
@@ -675,10 +675,10 @@ namespace A2B
                 /*
                  *  Slave specific fields are moved to the top position.
                  */
-                if (((nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425) ||
-                     (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422) ||
-                     (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                     (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)))
+                if (((nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425) ||
+                     (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422) ||
+                     (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                     (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)))
                 {
                     lblSwctlAddr.Location = utility.ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(225, 47));
                     chkBxSwctl.Location = utility.ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(51, 45));
@@ -925,12 +925,12 @@ namespace A2B
 
                 // The AD2425 and AD2428 show the full I2S register set. Pllctl is inserted after
                 // I2ccfg only for the AD2428, and I2srrate is hidden.
-                if ((nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425) ||
-                     (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428))
+                if ((nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425) ||
+                     (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428))
                 {
                     if (
-                            (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                            (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                            (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                            (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                        )
                     {
                         lblPllctlAddr.Location = new System.Drawing.Point(lblI2ccfgAddr.Location.X, lblI2ccfgAddr.Location.Y + y);
@@ -989,7 +989,7 @@ namespace A2B
                     chkBoxSusCfg.Location = new System.Drawing.Point(chkBoxI2srrsoffs.Location.X, chkBoxI2srrsoffs.Location.Y + y);
                     textBoxRegSusCfg.Location = new System.Drawing.Point(textBoxRegI2srrsoffs.Location.X, textBoxRegI2srrsoffs.Location.Y + y);
 
-                } else if (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423) {
+                } else if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423) {
                     // The AD2423 has the I2S rows but no PDM control, so Errmgmt follows
                     // Syncoffset directly.
                     lblI2sgcfgAddr.Location = new System.Drawing.Point(lblI2ccfgAddr.Location.X, lblI2ccfgAddr.Location.Y + y);
@@ -1038,15 +1038,15 @@ namespace A2B
                     chkBoxSusCfg.Location = new System.Drawing.Point(chkBoxI2srrsoffs.Location.X, chkBoxI2srrsoffs.Location.Y + y);
                     textBoxRegSusCfg.Location = new System.Drawing.Point(textBoxRegI2srrsoffs.Location.X, textBoxRegI2srrsoffs.Location.Y + y);
 
-                } else if ((nNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422) ||
-                     (nNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421) ||
-                     (nNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427) ||
-                     (nNode.ePartNum != NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426))
+                } else if ((nNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422) ||
+                     (nNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421) ||
+                     (nNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427) ||
+                     (nNode.ePartNum != NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426))
                 {
                     if (
-                        (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427) ||
-                        (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426) ||
-                        (nNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420)
+                        (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427) ||
+                        (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426) ||
+                        (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
                     )
                     {
                         // The AD2427, AD2426 and AD2420 get a Pllctl row before Pdmctl. The other
@@ -1216,8 +1216,8 @@ namespace A2B
 
 
             /* Enable digital audio registers for AD2428 and related parts */
-            if (lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426
-                || lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427 || lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || lclNode.ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420) {
+            if (lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426
+                || lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427 || lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || lclNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420) {
 
                 // This runs after the generic layout, so any field it changes overrides the
                 // placement and visibility set above.

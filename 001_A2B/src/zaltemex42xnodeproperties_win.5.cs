@@ -518,7 +518,7 @@ namespace A2B
         private void BtnWrite_Click(object sender, EventArgs e)
         {
             // A target must be chosen before anything is sent.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 SigmaMessageBox.Show(onSelectDevice, strProgramTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -526,7 +526,7 @@ namespace A2B
 
             // These targets use the USB command protocol below; every other target goes through
             // the PC interface path further down.
-            if ((nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+            if ((nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
             {
                 usbStatus = usb.Connection();
                 if (usbStatus == strSuccessfull)

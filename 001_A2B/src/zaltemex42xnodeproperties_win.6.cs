@@ -477,15 +477,15 @@ namespace A2B
         {
             // A node with no target processor cannot be read, so the handler stops before touching
             // USB.
-            if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 SigmaMessageBox.Show(NodeProperties_A2B.NodeProperties_A2B_Msgs.ParticularDevice, NodeProperties_A2B.NodeProperties_A2B_Msgs.MessageBoxErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
             // BF527 and SHARC targets take a framed request through usb.Write and usb.Read. Every
             // other target goes through ReadAllSelectedRegisters in the else branch.
-            if (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527
-                || nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC
+            if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527
+                || nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC
                 )
             {
                 try

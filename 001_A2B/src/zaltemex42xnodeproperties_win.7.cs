@@ -240,7 +240,7 @@ namespace A2B
 
                 // Responder response cycles are recalculated only when a target processor has been
                 // chosen.
-                if (this.nProcessorID!=ADI_A2B_TARGET_PROCESSOR_ID.INVALID )
+                if (this.nProcessorID!=RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID )
                 {
                     GraphUtility.AutoCalculateSlaveRespCycs(this.lclNode);
                 }
@@ -380,7 +380,7 @@ namespace A2B
                     {
                         ADI_A2B_NODE eA2bNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nLoop];
 
-                        if (eA2bNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                        if (eA2bNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         {
                             fTotalCableLen += eA2bNode.nAsideCableLen;
                             // The warning comes up for every slave visited once the running sum
@@ -396,9 +396,9 @@ namespace A2B
                                 }
                             }
                         }
-                        else if (eA2bNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_CONTROLLER)
+                        else if (eA2bNode.eType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_CONTROLLER)
                         {
-                            if (eA2bNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                            if (eA2bNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                             {
                                 // An AD2429 controller caps the spinner at 5 and pulls back both
                                 // the shown and stored length of this node if they go over it.

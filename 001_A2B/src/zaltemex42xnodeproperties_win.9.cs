@@ -1,4 +1,4 @@
-using RALDARENCtrls;
+using ADICtrls;
 using Aga.Controls.Tree;
 using RALDAREN.A2B.Analyzer;
 using System;

@@ -30,7 +30,7 @@ namespace A2B
 
             // The four slave-programming checkboxes are set only for a slave node. For any other
             // node type they keep whatever state they already had.
-            if (nNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 // Only the value 1 checks a box. Zero, or any other number, unchecks it.
                 if (this.lclNode.oSlvPrgRegSettings.nI2SReg == 1)
@@ -140,7 +140,7 @@ namespace A2B
             // INTMSK2 sources are shown only for the master node. Bit 0x80 of INTMSK0 is shown
             // only for the other node types, so each node type leaves the other group's buttons
             // unchanged.
-            if (nNode.eType==ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (nNode.eType==RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 /* minutiae - update interrupt registers - mask registers
                //A2B_REG_INTMSK2 - Read register value*/
@@ -302,7 +302,7 @@ namespace A2B
              * AD2433-N1 and AD2431-N1 
              */
             cmBx_Version.Items.Remove(ADI_A2B_Analyzer.Constsettings.A2B_REG_VERSIONS[0]);
-            if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431)
+            if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431)
             {
                 txtBx_Product.Text = ADI_A2B_Analyzer.Constsettings.A2B_PART_NUM[ADI_A2B_Analyzer.Constsettings.AD2431_N0_OFFSET];
                 // Every part branch sets the cable length limit to 15.
@@ -311,13 +311,13 @@ namespace A2B
                 cmBx_Version.Items.Remove(ADI_A2B_Analyzer.Constsettings.A2B_REG_VERSIONS[3]);
             }
 
-            else if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432)
+            else if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432)
             {
                 txtBx_Product.Text = ADI_A2B_Analyzer.Constsettings.A2B_PART_NUM[ADI_A2B_Analyzer.Constsettings.AD2432_OFFSET];
                 this.nup_CableLen.Maximum = 15;
                 //Currently AD2432-N0/AD2432-N1 has same version numbers -No need to hide it.
             }
-            else if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2433)
+            else if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433)
             {
                 txtBx_Product.Text = ADI_A2B_Analyzer.Constsettings.A2B_PART_NUM[ADI_A2B_Analyzer.Constsettings.AD2433_N0_OFFSET];
                 this.nup_CableLen.Maximum = 15;
@@ -355,7 +355,7 @@ namespace A2B
             }
             // AD2431 and AD2432 always show capability "0". All other parts show entry 1 of the
             // capability table.
-            if (nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 || nNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432)
+            if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 || nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432)
             {
                 txtBx_Capability.Text = "0";
             }
@@ -366,7 +366,7 @@ namespace A2B
             chkBox_IgnoreTranscvrAuth.Checked = this.lclNode.bIgnoreNodeAuthentication;
             // The high-power switch options depend on the silicon revision in cmBx_Version, so
             // this call must come after the version selection above.
-            A2B.prop_win.adi_a2b_nodePropUtility.UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev(lclNode, this.cmBx_Version, this.cmbBoxExpHpSwCfg);
+            A2B.prop_win.raldaren_a2b_nodePropUtility.UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev(lclNode, this.cmBx_Version, this.cmbBoxExpHpSwCfg);
             UpdateCustomNodeIdFields();
             UpdateRRCTLClkOutGV();
             // The GPIOD view is refreshed only when its tab is the one currently selected.

@@ -17,7 +17,7 @@ namespace A2B
             // example, a height of 192 gives 72 pixels.
             int gpBoxEnableControlsoffset = (int)(CurrentAutoScaleDimensions.Height * (36.0F / 96.0F));
 
-            if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // Data sniff/tunnel is added
 
@@ -119,7 +119,7 @@ namespace A2B
             }
             else
             {
-                if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 {
                     // In this branch the group is relabelled, resized, and has its rows shown or
                     // hidden. The Height set a few lines below replaces the height given here.

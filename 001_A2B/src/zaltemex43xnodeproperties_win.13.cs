@@ -25,7 +25,7 @@ namespace A2B
             trackBar_SyncOffset.Minimum = syncOffsetArray[0];
             trackBar_SyncOffset.Maximum = syncOffsetArray[1];
 
-            if (nNode.eType == NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 //---------------------------------------------------------
                 //Update the following controls for AD2433 Master
@@ -161,10 +161,10 @@ namespace A2B
             // filled even for the main node, where it is hidden.
             cmbBxI2SInterface.SelectedIndex = (int)this.GetRegfield(lclNode.oProperties.nCTLRegister.nREG_A2B_CONTROL, 0x00000020, 5);
 
-            string tdmSelectedItem = A2B.prop_win.adi_a2b_nodePropUtility.SelectedItemForTDMMode(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 7);
+            string tdmSelectedItem = A2B.prop_win.raldaren_a2b_nodePropUtility.SelectedItemForTDMMode(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 7);
             
 
-            if (lclNode.eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 // The Custom, PDM and PDMx2 entries are removed from the sub-node combo box in
                 // CustomizeLayoutGview. Selecting one of them here would not match any item.
@@ -174,7 +174,7 @@ namespace A2B
                 {
                     A2B.Analog.Logging.SigmaMessageBox.Show("Slave can not support the TDM mode "+ tdmSelectedItem + ", Set the TDM mode to default mode", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     cmBx_TDMMode.SelectedItem = "Default Mode";
-                    int TDMMode = A2B.prop_win.adi_a2b_nodePropUtility.TdmBitBifeldForSelectedItem((string)cmBx_TDMMode.SelectedItem);
+                    int TDMMode = A2B.prop_win.raldaren_a2b_nodePropUtility.TdmBitBifeldForSelectedItem((string)cmBx_TDMMode.SelectedItem);
                     // The mask 0xF8 keeps bits 3 to 7 of I2SGCFG (sync disable, slot size, sync
                     // mode, early sync and polarity) and replaces only the TDM mode field.
                     lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG = (ushort)((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 0xF8) | TDMMode);
@@ -512,7 +512,7 @@ namespace A2B
         /// or moved in place, and nothing restores them, so calling this twice on one form
         /// compounds the changes, such as item removals and relocations.
         /// </summary>
-        private void CustomizeLayoutGview(NodeProperties.ADI_A2B_NODE_TYPE eType, A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE ePartNum)
+        private void CustomizeLayoutGview(NodeProperties.RALDAREN_A2B_NODE_TYPE eType, A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
             int nTabIndexCntr = 0;
             BtnRead.TabStop = true;
@@ -524,7 +524,7 @@ namespace A2B
             // becomes 571.
             int nVertSpace = (int)(CurrentAutoScaleDimensions.Height * 36 / 96);
 
-            if (eType == A2B.NodeProperties.ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // The slot enhancement tab page is taken out of the tab control for the main node.
                 // Its controls still exist and are adjusted later in this method.
@@ -538,7 +538,7 @@ namespace A2B
                 this.chkBxAutoConfigNode.Visible = false;
 
                 this.gp_I2S.Height = (int)(CurrentAutoScaleDimensions.Height * 457 / 96);
-                if (ePartNum == A2B.NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435)
+                if (ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435)
                     this.gp_PDM.Visible = true;
                 else
                     this.gp_PDM.Visible = false;
@@ -610,12 +610,12 @@ namespace A2B
 
 
 
-                if (ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423)
+                if (ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)
                 {
                     this.gp_PDM.Visible = false;
                     this.gp_I2S.Height = (int)(CurrentAutoScaleDimensions.Height * 457 / 96);
                 }
-                else if (ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 || ePartNum == NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432)
+                else if (ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 || ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432)
                 {
                     this.gp_I2S.Visible = false;
                     this.gp_PDM.Size = new Size(A2B.utility.ScaleCoordinates.ScaleLocCoordinates(CurrentAutoScaleDimensions, new Point(484, 139)));
@@ -638,9 +638,9 @@ namespace A2B
                 // All other parts also lock the downstream slot offset.
                 switch (ePartNum)
                 {
-                    case NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2433: 
-                    case NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432:
-                    case NodeProperties.ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435:
+                    case NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433: 
+                    case NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432:
+                    case NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435:
 
                         this.chklbxUpslotsToConsume.Enabled = true;
                         this.chklbxUpslotsToConsume.BackColor = System.Drawing.Color.White;

@@ -555,7 +555,7 @@ namespace A2B
                         {
                             maxAsideCableLen = 40f;
                         }
-                        if (a2bnode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                        if (a2bnode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         {
                             cumulativeAsideCableLen += a2bnode.nAsideCableLen;
                             if (cumulativeAsideCableLen > maxAsideCableLen)
@@ -569,9 +569,9 @@ namespace A2B
                                 }
                             }
                         }
-                        else if (a2bnode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                        else if (a2bnode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         {
-                            if (a2bnode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429)
+                            if (a2bnode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                             {
                                 // This decimal constructor with {5, 0, 0, 0} makes 5, so an AD2429
                                 // master caps this control at 5 m. A larger stored length is

@@ -159,7 +159,7 @@ namespace A2B
             }
             // This runs after VERSION is set, so the switch config follows the new silicon
             // revision.
-            prop_win.adi_a2b_nodePropUtility.UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev(lclNode, cmBx_Version, cmbBoxExpHpSwCfg);
+            prop_win.raldaren_a2b_nodePropUtility.UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev(lclNode, cmBx_Version, cmbBoxExpHpSwCfg);
         }
 
         private void cmbBx_Capability_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -480,7 +480,7 @@ namespace A2B
                         break;
                     case 2:
                         // This clock-out clash only applies when the node is a slave.
-                        if ((currCboBoxSelctdObj.ToString() != "None") && (lclNode.gpioMuxInfo.ClkOut2Mask == 1) && (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE))
+                        if ((currCboBoxSelctdObj.ToString() != "None") && (lclNode.gpioMuxInfo.ClkOut2Mask == 1) && (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE))
                         {
                             strMsg = "GPIO1 to ClkOut Capability will not be available as the following mux setting is active: " + System.Environment.NewLine + System.Environment.NewLine +
                                         "ClkMuxControl2, U:ClkOut2:0" + System.Environment.NewLine + System.Environment.NewLine;

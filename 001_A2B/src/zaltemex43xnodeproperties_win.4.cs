@@ -89,15 +89,15 @@ namespace A2B
 			// existence check below rejects it.
 			file_name = file_name.TrimStart(' ');
 
-			if (nProcessorID == A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+			if (nProcessorID == A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 			{
 				SigmaMessageBox.Show("Please select the target platform from the NODE Properties window", "Program ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 
 			// BF527 and SHARC targets skip programming entirely with no message.
-			if ((nProcessorID != A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.BF527)
-				&& (nProcessorID != A2B.NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+			if ((nProcessorID != A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527)
+				&& (nProcessorID != A2B.NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
 			{
 				if (this.Ad2410IC.GetPCComStatus() == true)
 				{
@@ -400,7 +400,7 @@ namespace A2B
 		/// Fills the combo with register names in address order and adds USER_DEFINED last. A
 		/// repeated name makes Dictionary.Add throw.
 		/// </summary>
-		private void UpdateRegViewGenericTab(ADI_A2B_NODE_TYPE nodetype)
+		private void UpdateRegViewGenericTab(RALDAREN_A2B_NODE_TYPE nodetype)
 		{
 			comboBxRegisterName.Items.Clear();
 			List<uint> regAddrList = RegsCntrl.GetAllRegistersAddr();
@@ -470,10 +470,10 @@ namespace A2B
 		private void UpdateUSBconnectionStatus(string sUsbStatus)
         {
 			picBxUsbConnection.Image = null;
-			if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+			if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 			{
-				if ((nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527)
-					|| (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC))
+				if ((nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527)
+					|| (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
 				{
 					if (sUsbStatus == "OK")
 					{
@@ -644,13 +644,13 @@ namespace A2B
 			int globalIdx = 0;
 			if (lclNode.DwnSinkStreamList == null || lclNode.UpSinkStreamList == null)
 				return;
-			foreach (ADI_A2B_STREAM streamInfo in lclNode.DwnSinkStreamList)
+			foreach (RALDAREN_A2B_STREAM streamInfo in lclNode.DwnSinkStreamList)
 			{
 				for (int ch = 0; ch < streamInfo.nNumSlots; ch++)
 					crossbarData.FrameBufferData.Add(new ChData(streamInfo, globalIdx, globalIdx++, ch.ToString()));
 			}
 
-			foreach (ADI_A2B_STREAM streamInfo in lclNode.UpSinkStreamList)
+			foreach (RALDAREN_A2B_STREAM streamInfo in lclNode.UpSinkStreamList)
 			{
 				for (int ch = 0; ch < streamInfo.nNumSlots; ch++)
 					crossbarData.FrameBufferData.Add(new ChData(streamInfo, globalIdx, globalIdx++, ch.ToString()));
@@ -662,7 +662,7 @@ namespace A2B
 			// Writes item i to REG_A2B_CONTROL_SRC_i, so data must hold int values and no more
 			// entries than there are such registers.
 			for (int i = 0; i < data.Count; i++)
-				SetReg((uint)ADI_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}"),
+				SetReg((uint)RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}"),
 					(int)data[i], true);
 		}
 
@@ -674,7 +674,7 @@ namespace A2B
 		{
 			ArrayList list = new ArrayList();
 			for (var i = 0; i < 8; ++i)
-				list.Add((int)lclNode.a2b_getRegval((uint)ADI_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}")));
+				list.Add((int)lclNode.a2b_getRegval((uint)RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}")));
 			return list;
 		}
 

@@ -70,7 +70,7 @@ namespace A2B
             fa.pinNumber = "3.2.5.7.9.11.13.14";
             // AD2431 and AD2432 parts get shorter option lists on the DATA pins. Every other part
             // number falls through to the longer list.
-            if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432) {
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432) {
                 fa.Options = new List<string>(new string[] { "PDM1 Data 1", "Off" });
             } else {
                 fa.Options = new List<string>(new string[] { "PDM1 Data", "PDM2 Data", "PDM1 Data 1", "Off" });
@@ -80,7 +80,7 @@ namespace A2B
             fa = new FuncAssign();
             fa.pinname = "DATA2P";
             fa.pinNumber = "3.2.5.7.9.12.13.14";
-            if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432) {
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432) {
                 fa.Options = new List<string>(new string[] { "PDM3 Clk", "Off" });
             } else {
                 fa.Options = new List<string>(new string[] { "PDM1 Data", "PDM2 Data", "PDM3 Clk", "Off" });
@@ -90,7 +90,7 @@ namespace A2B
             fa = new FuncAssign();
             fa.pinname = "DATA2N";
             fa.pinNumber = "3.2.5.7.9.12.13.15";
-            if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432) {
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432) {
                 fa.Options = new List<string>(new string[] { "PDM3 Data 1", "Off" });
             } else {
                 fa.Options = new List<string>(new string[] { "PDM1 Data", "PDM2 Data", "PDM3 Data 1", "Off" });
@@ -100,7 +100,7 @@ namespace A2B
             fa = new FuncAssign();
             fa.pinname = "DATA3P";
             fa.pinNumber = "3.2.5.7.9.12.14.15";
-            if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432) {
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432) {
                 fa.Options = new List<string>(new string[] { "PDM1 Data", "PDM1 Data 1", "PDM2 Data", "Off" });
             } else {
                 fa.Options = new List<string>(new string[] { "PDM1 Data", "PDM1 Data 1", "PDM2 Data", "PDM3 Data", "Off" });
@@ -110,7 +110,7 @@ namespace A2B
             fa = new FuncAssign();            
             fa.pinname = "DATA3N";
             fa.pinNumber = "3.2.5.8.10.11.13.14";
-            if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 || lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432) {
+            if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 || lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432) {
                 fa.Options = new List<string>(new string[] { "PDM1 Clk", "PDM2 Clk", "PDM3 Clk", "Off" });
             } else {
                 fa.Options = new List<string>(new string[] { "PDM1 Clk", "PDM2 Clk", "PDM3 Clk", "PDM3 Data", "Off" });

@@ -338,7 +338,7 @@ namespace A2B
             // the model changes.
             if (pNode.bActive == 1)
             {
-                if ((nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.PC_PROCESSOR) || (nProcessorID == NodeProperties.ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED))
+                if ((nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_PROCESSOR) || (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED))
                 {
                     if (Ad2410IC.GetPCComStatus())
                         usbStatus = "OPENED";
@@ -452,7 +452,7 @@ namespace A2B
             return nAddress;
         }
 
-        private string UpdateRegisterNameforAddr(NodeProperties.ADI_A2B_NODE_TYPE nodetype, UInt32 address)
+        private string UpdateRegisterNameforAddr(NodeProperties.RALDAREN_A2B_NODE_TYPE nodetype, UInt32 address)
         {
             btnGenRegRead.Enabled = true;
             btnGenRegWrite.Enabled = true;

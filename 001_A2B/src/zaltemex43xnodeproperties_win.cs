@@ -32,7 +32,7 @@ namespace A2B
         {
             // The processor ID is set to INVALID until UpdateConnectionStatus reads it from the
             // node.
-            nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
+            nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
             
             InitializeComponent();
             CenterToScreen();
@@ -105,9 +105,9 @@ namespace A2B
                     uint maxTabs = 0;
                     sSubTabPageText = RegsCntrl.RegViewCtrl.SelectedIndex.ToString();
 
-                    if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         maxTabs = RegsCntrl.RegModel.MaxTabsMaster;
-                    else if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         maxTabs = RegsCntrl.RegModel.MaxTabsSlave;
 
                     // The saved register subtab is a group name, not an index. An index beyond the
@@ -167,10 +167,10 @@ namespace A2B
             // valid processor uses the debugger as the interface, and the status then depends on
             // the PC COM link. With INVALID the status is left as it was.
             nProcessorID = lclNode.nProcessorID;
-            if (nProcessorID != ADI_A2B_TARGET_PROCESSOR_ID.INVALID)
+            if (nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
                 /* check if target interface windows needs to be opened */
-                if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.SHARC)
+                if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
                 {
                     usb = new a2b_target_interface(Ad2410IC);
                     usbStatus = usb.Connection();
@@ -215,7 +215,7 @@ namespace A2B
                 lclNode.nAsideCableLen = (float)nup_CableLen.Maximum;
             }
 
-            if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // The cable length controls are hidden for the master node.
                 lbCableLength.Visible = nup_CableLen.Visible = false;
@@ -430,12 +430,12 @@ namespace A2B
             /* Configure A2B registers for Master or Slave */
             RegModel = new A2b243xRegModel(ref lclNode.aA2BAddrRegValMap);
             string sHWType = ""; // reset hardware type
-            if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 RegModel.Configure_Master_Reg();
                 sHWType = "AD2430";
             }
-            else if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 RegModel.Configure_Slave_Reg();
                 sHWType = "AD2433";
@@ -455,12 +455,12 @@ namespace A2B
             RegsCntrl.RegviewSetup(ref lclNode, ref RegModel);
 
             //for a slave, if we are AD2431 or AD2432, disable the spi tab
-            if (this.lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (this.lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 // For AD2431 and AD2432 slaves, the SPI config tab and the SPI group tab are
                 // disabled; other slave parts get them enabled. The master is not touched here.
-                if (lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431 ||
-                    lclNode.ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432)
+                if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431 ||
+                    lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432)
                 {
                     //slave has tabs, search for SPI tab
                     foreach (TabPage tabPg in RegsCntrl.Tabs)
@@ -500,20 +500,20 @@ namespace A2B
             chkbxPrgmDuringDscvry.Checked = (lclNode.sProgrammingFile != "" ? lclNode.bProgDuringDiscovery : false);
 
             /* Initialize tab selection */
-            if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 // The remembered group name is turned back into a tab index, bounded by this node
                 // type's tab count.
                 RegsCntrl.nCurrSelTab = (int)(GetRegViewFuncGrpTabIdx(sSubTabPageText, RegModel.MaxTabsMaster));
             }
-            else if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 RegsCntrl.nCurrSelTab = (int)(GetRegViewFuncGrpTabIdx(sSubTabPageText, RegModel.MaxTabsSlave));
             }
 
             ChkBxLoadMaxValueForAllReg.Visible = false;
 
-            adi_a2b_nodePropUtility.UpdateChkBxLclPwrdBasedOnA2BNodeType(lclNode, this.chkBxLclPwrd);
+            raldaren_a2b_nodePropUtility.UpdateChkBxLclPwrdBasedOnA2BNodeType(lclNode, this.chkBxLclPwrd);
         }
 
         private void chkBoxOneGrpRegSelect_CheckedChanged(System.Object sender, System.EventArgs e)

@@ -4,7 +4,7 @@ using System.Drawing;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Algorithm;
 using A2B;
-using RALDARENCtrls;
+using ADICtrls;
 using Analog.Data;
 
 namespace A2B_BF
@@ -82,7 +82,7 @@ internal class BF71x_ad242x_mnode_algo : a2b_mnode_basealgo, IA2BBF_242x_Master_
         // panel is refreshed for the BF71x part before the cell is returned.
         public override BaseCell AlgorithmImplementationFinished()
         {
-            ((raldaren_a2b_masterAd242x_ctrl)Cell.controlarr[0]).raldaren_a2b_updateForBF71x();
+            ((adi_a2b_masterAd242x_ctrl)Cell.controlarr[0]).raldaren_a2b_updateForBF71x();
             return Cell;
         }
     }

@@ -823,7 +823,7 @@ namespace Communications
                     // cast to. Values other than 0 to 2 send nothing.
                     if (0 == bConnectedWinRef)
                     {
-                        ((A2B.raldaren_a2b_peripheralproperties_win)aPeriProgWindow).DownloadSequencerCommand(romInfo);
+                        ((A2B.adi_a2b_peripheralproperties_win)aPeriProgWindow).DownloadSequencerCommand(romInfo);
                     }
                     else if (1 == bConnectedWinRef)
                     {

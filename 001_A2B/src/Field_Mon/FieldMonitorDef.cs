@@ -235,7 +235,7 @@ namespace A2B.Field_Mon
                 {
                     if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE node)
                     {
-                        if (node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER && node.bActive == 1)
+                        if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER && node.bActive == 1)
                         {
                             DeviceInfo deviceInfo = new DeviceInfo();
                             deviceInfo.sDeviceName = node.NodeName;
@@ -248,7 +248,7 @@ namespace A2B.Field_Mon
                             deviceInfo.bIsActive = true;
                             aDeviceLst.Add(deviceInfo);
                         }
-                        else if (node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE && node.bActive == 1)
+                        else if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && node.bActive == 1)
                         {
                             DeviceInfo deviceInfo2 = new DeviceInfo();
                             deviceInfo2.sDeviceName = node.NodeName;
@@ -265,7 +265,7 @@ namespace A2B.Field_Mon
                         // Devices connected to a slave are listed whether or not the slave itself
                         // is active. Each connected device needs a non-empty name and bActive ==
                         // 1.
-                        if (node.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                        if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                         {
                             for (int j = 0; j < node.nConnectedToCount; j++)
                             {

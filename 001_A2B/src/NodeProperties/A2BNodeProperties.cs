@@ -15,16 +15,16 @@ namespace A2B.NodeProperties
     {
         public ushort nID;                               // Node ID
         public ushort nNumSlaveNodesContdToMaster;       // Number of devices connected to Master
-        public ADI_A2B_TARGET_PROCESSOR_ID nProcessorID; // Id of the processor where the node controller resides.
+        public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID; // Id of the processor where the node controller resides.
 
-        public ADI_A2B_NODE_TYPE eType;     // Type ofdevice (Master, Slave or Bus)
+        public RALDAREN_A2B_NODE_TYPE eType;     // Type ofdevice (Master, Slave or Bus)
         public A2B_SLAVE_PROGRAMMABLE oSlvPrgRegSettings;
-        public ADI_A2B_NODE_PROPERTIES oProperties;   // Node related properties 
-        public ADI_A2B_NODE_SUPP_ID oCustomNodeID;
+        public RALDAREN_A2B_NODE_PROPERTIES oProperties;   // Node related properties 
+        public RALDAREN_A2B_NODE_SUPP_ID oCustomNodeID;
 
         public ushort bActive;
         public ushort nA2BSrcNodeID;                // node selected by user from dropoff list. This is simplified in net.c.
-        public ADI_A2B_CONNECTED_DEVICE[] nConnectedTo;
+        public RALDAREN_A2B_CONNECTED_DEVICE[] nConnectedTo;
 
         public ushort nConnectedToCount;
         public string sVersionNum;
@@ -42,23 +42,23 @@ namespace A2B.NodeProperties
         public ushort bLocalPowered;
         public ushort nHighPwrSwitchCfg;
         public float nAsideCableLen;
-        public ADI_A2B_PART_NUM_TYPE eCPPartNumePartNum;  // mapped minium CP part num
-        public ADI_A2B_CP_PART_NUM_TYPE eCPPartNum;
-        public ADI_A2B_PART_NUM_TYPE ePartNum;
+        public RALDAREN_A2B_PART_NUM_TYPE eCPPartNumePartNum;  // mapped minium CP part num
+        public RALDAREN_A2B_CP_PART_NUM_TYPE eCPPartNum;
+        public RALDAREN_A2B_PART_NUM_TYPE ePartNum;
         public bool CPEnabled;
         public ushort nUID;
         public bool bAccessPrivateReg;
-        public ADI_A2B_PRODUCT_GEN eGen;
+        public RALDAREN_A2B_PRODUCT_GEN eGen;
 
         public string NodeName; // this info is given to node controller for audioweaver amp.
-        public List<ADI_A2B_STREAM> SinkStreamList;     // this contains both upstream and downsream sink streams
-        public List<ADI_A2B_STREAM> DwnSinkStreamList;
-        public List<ADI_A2B_STREAM> UpSinkStreamList;
-        public List<ADI_A2B_STREAM> SourceStreamList;   // this contains both upstream and downsream source streams
-        public List<ADI_A2B_STREAM> DwnSourceStreamList;
-        public List<ADI_A2B_STREAM> UpSourceStreamList;
-        public List<ADI_A2B_STREAM> PassDNStreamList;
-        public List<ADI_A2B_STREAM> PassUPStreamList;
+        public List<RALDAREN_A2B_STREAM> SinkStreamList;     // this contains both upstream and downsream sink streams
+        public List<RALDAREN_A2B_STREAM> DwnSinkStreamList;
+        public List<RALDAREN_A2B_STREAM> UpSinkStreamList;
+        public List<RALDAREN_A2B_STREAM> SourceStreamList;   // this contains both upstream and downsream source streams
+        public List<RALDAREN_A2B_STREAM> DwnSourceStreamList;
+        public List<RALDAREN_A2B_STREAM> UpSourceStreamList;
+        public List<RALDAREN_A2B_STREAM> PassDNStreamList;
+        public List<RALDAREN_A2B_STREAM> PassUPStreamList;
 
         //This structure has slots in both the directions for tunnel 0 and tunnel 1 and also no tunnel
         //nNoTunnelDnSlots : This is the slot count for the non tunnel path in the down direction
@@ -67,7 +67,7 @@ namespace A2B.NodeProperties
         //nTunnel0UpSlots  : This is the slot count for the Tunnel 0 path in the up direction
         //nTunnel1DnSlots  : This is the slot count for the Tunnel 1 path in the down direction
         //nTunnel1UpSlots  : This is the slot count for the Tunnel 1 path in the up direction
-        public ADI_A2B_NODELVL_TUNNEL_INFO TunnelInfo;
+        public RALDAREN_A2B_NODELVL_TUNNEL_INFO TunnelInfo;
 
         //This structure has the info about all the bandwidth related pareametrs like max bandwidth within the node. max passthru data bandwidth
         //AssignedPassUpBW : Cumulative PassThrough Upstream data.
@@ -103,14 +103,14 @@ namespace A2B.NodeProperties
             nID = (ushort)0xFFFF;
             nNumSlaveNodesContdToMaster = 0;
             nAsideCableLen = 4; // 4mtrs.
-            nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
-            eType = ADI_A2B_NODE_TYPE.ADI_A2B_INVALID;
-            oProperties = new ADI_A2B_NODE_PROPERTIES();
-            oCustomNodeID = new ADI_A2B_NODE_SUPP_ID();
+            nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
+            eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID;
+            oProperties = new RALDAREN_A2B_NODE_PROPERTIES();
+            oCustomNodeID = new RALDAREN_A2B_NODE_SUPP_ID();
             bActive = 0;
             CPEnabled = false;
             nA2BSrcNodeID = 0xFFFF;
-            nConnectedTo = new ADI_A2B_CONNECTED_DEVICE[16];
+            nConnectedTo = new RALDAREN_A2B_CONNECTED_DEVICE[16];
             nConnectedToCount = 0;
             bAccessPrivateReg = false;
 
@@ -118,7 +118,7 @@ namespace A2B.NodeProperties
             // null check.
             for (int i = 0; i < 16; i++)
             {
-                nConnectedTo[i] = new ADI_A2B_CONNECTED_DEVICE();
+                nConnectedTo[i] = new RALDAREN_A2B_CONNECTED_DEVICE();
             }
 
             sVersionNum = "";
@@ -134,17 +134,17 @@ namespace A2B.NodeProperties
             bEnableAutoConfig = 0;
             bLocalPowered = 0;
             nHighPwrSwitchCfg = 1;
-            ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410;   // default value is AD2410 ( 16 bit A2B ).
-            eGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+            ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410;   // default value is AD2410 ( 16 bit A2B ).
+            eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
 
-            SinkStreamList = new List<ADI_A2B_STREAM>();
-            SourceStreamList = new List<ADI_A2B_STREAM>();
-            DwnSourceStreamList = new List<ADI_A2B_STREAM>();
-            UpSourceStreamList = new List<ADI_A2B_STREAM>();
-            DwnSinkStreamList = new List<ADI_A2B_STREAM>();
-            UpSinkStreamList = new List<ADI_A2B_STREAM>();
-            PassDNStreamList = new List<ADI_A2B_STREAM>();
-            PassUPStreamList = new List<ADI_A2B_STREAM>();
+            SinkStreamList = new List<RALDAREN_A2B_STREAM>();
+            SourceStreamList = new List<RALDAREN_A2B_STREAM>();
+            DwnSourceStreamList = new List<RALDAREN_A2B_STREAM>();
+            UpSourceStreamList = new List<RALDAREN_A2B_STREAM>();
+            DwnSinkStreamList = new List<RALDAREN_A2B_STREAM>();
+            UpSinkStreamList = new List<RALDAREN_A2B_STREAM>();
+            PassDNStreamList = new List<RALDAREN_A2B_STREAM>();
+            PassUPStreamList = new List<RALDAREN_A2B_STREAM>();
             DwnConsumeSlotIndexByName = new Dictionary<string, int>();
             UpConsumeSlotIndexByName = new Dictionary<string, int>();
             PassUpSlotIndexByName = new Dictionary<string, int>();
@@ -155,7 +155,7 @@ namespace A2B.NodeProperties
             BWInfo = new BW_Info();
             oAssignInfo = new FuncAssignInfo();
 
-            TunnelInfo = new ADI_A2B_NODELVL_TUNNEL_INFO();
+            TunnelInfo = new RALDAREN_A2B_NODELVL_TUNNEL_INFO();
 
             gpioMuxInfo = new GPIOMuxInfo();
             bCommnSpreadSpectSettings = false;
@@ -170,15 +170,15 @@ namespace A2B.NodeProperties
         /// <summary>
         /// id is not stored. nID stays 0xFFFF from the default constructor.
         /// </summary>
-        public ADI_A2B_NODE(UInt32 id, ADI_A2B_NODE_TYPE type): this()
+        public ADI_A2B_NODE(UInt32 id, RALDAREN_A2B_NODE_TYPE type): this()
         {
             eType = type;
         }
 
         public bool IsBalius()
         {
-            if (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422 ||
-                ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425)
+            if (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422 ||
+                ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)
             {
                 return true;
             }
@@ -187,8 +187,8 @@ namespace A2B.NodeProperties
 
         public bool IsAD241x()
         {
-            if (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403 ||
-                ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401)
+            if (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 ||
+                ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401)
             {
                 return true;
             }
@@ -197,9 +197,9 @@ namespace A2B.NodeProperties
 
         public bool IsChiron()
         {
-            if (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426 ||
-                ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420 || 
-                ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427)
+            if (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426 ||
+                ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420 || 
+                ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427)
             {
                 return true;
             }
@@ -426,7 +426,7 @@ namespace A2B.NodeProperties
         /// </summary>
         public void GetTxSlotCount(out int DNCount, out int UPCount)
         {
-            if (eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 DNCount = 0;
                 UPCount = 0;
@@ -469,7 +469,7 @@ namespace A2B.NodeProperties
         /// </summary>
         public int GetRxSlotTotalCount()
         {
-            if (eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 return (oProperties.nCTLRegister.nREG_A2B_LUPSLOTS + (oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 0x7F));
             }
@@ -481,7 +481,7 @@ namespace A2B.NodeProperties
 
         public int GetRxSlotCountFromFrameBuffer()
         {
-            if (eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            if (eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
                 // Offsets are added so the count reaches the highest slot used in the frame. For
                 // example, LUPSLOTS 2 with UPOFFSET 3 gives 5.

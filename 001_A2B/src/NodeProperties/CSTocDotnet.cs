@@ -12,38 +12,38 @@ namespace A2B.NodeProperties
     [Serializable]
 	public class ADI_A2B_TARGET_PROPERTIES
 	{
-		public ADI_A2B_TARGET_PROCESSOR_ID nProcessorID;
-        public ADI_A2B_DISCOVERY_MODE eDsvryMode;
-        public ADI_A2B_NETWORK_CLK_SOURCE eNtwkClkSrc;
-        public ADI_A2B_TARGET_COMM_INTERFACE eCommInterface;
+		public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID;
+        public RALDAREN_A2B_DISCOVERY_MODE eDsvryMode;
+        public RALDAREN_A2B_NETWORK_CLK_SOURCE eNtwkClkSrc;
+        public RALDAREN_A2B_TARGET_COMM_INTERFACE eCommInterface;
         public ADI_A2B_SYSTEM_DEBUG_SETTINGS oSysDbSettings;
         public ADI_A2B_LINE_FAULT_SETTINGS oLineFaultDbSettings;
-        public ADI_A2B_CONNECTED_DEVICE[] nConnectedTo;
+        public RALDAREN_A2B_CONNECTED_DEVICE[] nConnectedTo;
 		public uint nConnectedToCount;
 		public string sProgrammingFile;
         public bool bProgDuringDiscovery;
-        private ADI_A2B_STACK_INTERFACE eStackInt;
+        private RALDAREN_A2B_STACK_INTERFACE eStackInt;
         /// <summary>
         /// Setting this can also change nProcessorID: only INVALID or PC_UNIFIED is switched, to
         /// PC_LEGACY for LEGACY or to PC_UNIFIED for any other interface. Any other processor ID is
         /// left as it is.
         /// </summary>
-        public ADI_A2B_STACK_INTERFACE eStackInterface{
+        public RALDAREN_A2B_STACK_INTERFACE eStackInterface{
             get{
                 return eStackInt;
             }
             set{
                 eStackInt = value;
-                if (eStackInt == ADI_A2B_STACK_INTERFACE.LEGACY)
+                if (eStackInt == RALDAREN_A2B_STACK_INTERFACE.LEGACY)
                 {
-                    if(nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                    if(nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                     { 
-                        nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+                        nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
                     } 
                 }
-                else if(nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.INVALID || nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                else if(nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                 {
-                    nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
+                    nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED;
                 }
             }
         }
@@ -59,27 +59,27 @@ namespace A2B.NodeProperties
     
         public ADI_A2B_TARGET_PROPERTIES()
 		{
-            nProcessorID = ADI_A2B_TARGET_PROCESSOR_ID.INVALID;
-            eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
-            eNtwkClkSrc = ADI_A2B_NETWORK_CLK_SOURCE.ADI_A2B_CODEC;
-            eCommInterface = ADI_A2B_TARGET_COMM_INTERFACE.USBi;
+            nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
+            eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
+            eNtwkClkSrc = RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_CODEC;
+            eCommInterface = RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi;
              
             oSysDbSettings = new ADI_A2B_SYSTEM_DEBUG_SETTINGS();
             oLineFaultDbSettings = new ADI_A2B_LINE_FAULT_SETTINGS();
             // Assigned through the property rather than the field so the processor ID goes from
             // INVALID to PC_UNIFIED here. nProcessorID must be set before this line, or the check
             // would see the default value instead of INVALID.
-            eStackInterface = ADI_A2B_STACK_INTERFACE.UNIFIED;
+            eStackInterface = RALDAREN_A2B_STACK_INTERFACE.UNIFIED;
             oStackDebug = new ADI_A2B_STACK_DEBUG_SETTINGS();
             // Fixed at 16 entries, each filled below so no slot is null. nConnectedToCount tells
             // how many are in use and starts at 0.
-            nConnectedTo = new ADI_A2B_CONNECTED_DEVICE[16];
+            nConnectedTo = new RALDAREN_A2B_CONNECTED_DEVICE[16];
 			nConnectedToCount = 0;
 			sProgrammingFile = "";
             bProgDuringDiscovery = false;
             for (int i=0; i < 16; i++)
 			{
-				nConnectedTo[i] = new ADI_A2B_CONNECTED_DEVICE();
+				nConnectedTo[i] = new RALDAREN_A2B_CONNECTED_DEVICE();
 			}
             sTPName = "";
             nDiscoveryStartDelay = 25;
@@ -98,7 +98,7 @@ namespace A2B.NodeProperties
     {
         public byte bFaultFound;
         public UInt16 bNodeID;
-        public ADI_A2B_NODE_TYPE eNodeType;
+        public RALDAREN_A2B_NODE_TYPE eNodeType;
         public byte bConcealedFault, bCriticalFault, nFaultCode, bDiagnosticMode;
         /// <summary>
         /// With false nothing is set, so every field keeps the zero default of its type. With true
@@ -119,7 +119,7 @@ namespace A2B.NodeProperties
     {
         public byte nCurrentFaultCode;
         public byte bCurrrentFaultNodeID;
-        public ADI_A2B_NODE_TYPE bCurrentFaultNodeType;
+        public RALDAREN_A2B_NODE_TYPE bCurrentFaultNodeType;
         public byte bCurrentFaultNonLoc;
         public byte bCurrentFaultFound;
         public byte bPreviousFaultFound;
@@ -139,9 +139,9 @@ namespace A2B.NodeProperties
         /// </summary>
         public static ArrayList A2BGraph;
         public static ArrayList CPRegGraph;
-        public static List<ADI_A2B_STREAM> StreamInfo;
-        public static List<ADI_A2B_TUNNEL_STREAM> tunnelList;
-        public static ADI_A2B_STREAM_SETTINGS StreamSettings;
+        public static List<RALDAREN_A2B_STREAM> StreamInfo;
+        public static List<RALDAREN_A2B_TUNNEL_STREAM> tunnelList;
+        public static RALDAREN_A2B_STREAM_SETTINGS StreamSettings;
         public static List<FieldMonitor> fieldsToMonitor;
         public static A2B.utility.MSReportGen report;
         public static bool linkPopUpReport = true;
@@ -151,9 +151,9 @@ namespace A2B.NodeProperties
         {
             A2BGraph = new ArrayList();
             CPRegGraph = new ArrayList();
-            StreamInfo = new List<ADI_A2B_STREAM>();
-            tunnelList = new List<ADI_A2B_TUNNEL_STREAM>();
-            StreamSettings = new ADI_A2B_STREAM_SETTINGS();
+            StreamInfo = new List<RALDAREN_A2B_STREAM>();
+            tunnelList = new List<RALDAREN_A2B_TUNNEL_STREAM>();
+            StreamSettings = new RALDAREN_A2B_STREAM_SETTINGS();
             fieldsToMonitor = null;
             I2Clock = false;
             linkPopUpReport = true;
@@ -167,7 +167,7 @@ namespace A2B.NodeProperties
         {
             if (report == null)
             {
-                ADI_A2B_NODE masterNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_MASTER, 0);
+                ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
                 if (masterNode != null)
                 {
                     report = new A2B.utility.MSReportGen(masterNode, schematicName, showFailedCaseOnly);
@@ -259,7 +259,7 @@ namespace A2B.NodeProperties
     {
         public ushort nNodeID;
         public ushort nSrcNodeID;
-        public ADI_A2B_PART_NUM_TYPE ePartNum;
+        public RALDAREN_A2B_PART_NUM_TYPE ePartNum;
         public ushort bEnableAutoConfig;
         public ushort bLocalPowered;
         public ushort nHighPwrSwitchCfg;
@@ -276,7 +276,7 @@ namespace A2B.NodeProperties
         public byte nNumPeriDevice;
         public A2B_PERIPHERAL_DEVICE_CONFIG[] apPeriConfig;
         public float nAsideCableLen;
-        public ADI_A2B_STREAM_SETTINGS sStreamSettings;
+        public RALDAREN_A2B_STREAM_SETTINGS sStreamSettings;
         public A2B_SPI_SETTINGS oSpiSettings;
         /// <summary>
         /// Both crossbar lists start empty rather than null, so callers can add to them at once.
@@ -299,7 +299,7 @@ namespace A2B.NodeProperties
     {
         public ushort nNodeID;
         public ushort nSrcNodeID;
-        public ADI_A2B_PART_NUM_TYPE ePartNum;
+        public RALDAREN_A2B_PART_NUM_TYPE ePartNum;
         public ushort bLocalPowered;
         public ushort nHighPwrSwitchCfg;
         public A2B_NODE_AUTHENTICATION sAuthSettings;
@@ -311,7 +311,7 @@ namespace A2B.NodeProperties
         public A2B_MASTER_GPIOD_SETTINGS sGPIODSettings;
         public A2B_AD242x_CLKOUT_CONFIG sClkOutSettings;
         public A2B_MASTER_REGISTER_SETTINGS sRegSettings;
-        public ADI_A2B_STREAM_SETTINGS sStreamSettings;
+        public RALDAREN_A2B_STREAM_SETTINGS sStreamSettings;
         public A2B_SPI_SETTINGS oSpiSettings;
         public List<byte> anTxXbarSettings;
         public List<byte> anRxXbarSettings;

@@ -567,7 +567,7 @@ namespace A2B.NodeProperties
                 // big-endian length followed by the bytes.
                 byte[] pb_chunk = new byte[4096];
                 int pcnt = 0;
-                bdd_Network nw = new bdd_Network();
+                bdd_t_Network nw = new bdd_t_Network();
 
                 GraphUtility.PopulateBDD(ref nw, ADI_A2B_SharedObjects.A2BGraph, (int)masternodeindex, ProjProp, tAd2410.a2bInterface);
                 UnsafeNativeA2BStackMethods.a2b_network_pb2_encode(nw, pb_chunk, ref pcnt);
@@ -628,7 +628,7 @@ namespace A2B.NodeProperties
                     // Sub-nodes are looked up by consecutive IDs counted from the main node's ID.
                     ushort tSlaveRelNodeAddr = (ushort)(tMasNode.nID + j);
 
-                    int iSlaveNodeInx = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, tSlaveRelNodeAddr);
+                    int iSlaveNodeInx = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, tSlaveRelNodeAddr);
                     ADI_A2B_NODE tSlaveRelNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[iSlaveNodeInx];
 
                     nPeriBlkIndex = 0;
@@ -652,7 +652,7 @@ namespace A2B.NodeProperties
                             try
                             {
                                 ushort i2cAddressToPass;
-                                if (tSlaveRelNode.nConnectedTo[k].ePeriDevInterface == ADI_A2B_PERI_DEVICE_INTERFACE.SPI)
+                                if (tSlaveRelNode.nConnectedTo[k].ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI)
                                 {
                                     ushort peripheralProgrammingMode = (ushort)tSlaveRelNode.nConnectedTo[k].progMode;
 
@@ -827,7 +827,7 @@ namespace A2B.NodeProperties
 
                     for (int j = 0; j < nMaxStreamCount; j++)
                     {
-                        ADI_A2B_STREAM tStreamInfo = ADI_A2B_SharedObjects.StreamInfo[j];
+                        RALDAREN_A2B_STREAM tStreamInfo = ADI_A2B_SharedObjects.StreamInfo[j];
                         // Dictionary.Add throws on a repeated key. These maps span all main nodes,
                         // so a second main node adds the same stream IDs again and throws.
                         SNALnOffsetMap.Add(tStreamInfo.StreamID, nPackValuesMasterNodeTable[i].Count);
@@ -876,7 +876,7 @@ namespace A2B.NodeProperties
 
                     for (int t = 0; t < nMaxTunnelCount; t++)
                     {
-                        ADI_A2B_TUNNEL_STREAM tunnelInfo = ADI_A2B_SharedObjects.tunnelList[t];
+                        RALDAREN_A2B_TUNNEL_STREAM tunnelInfo = ADI_A2B_SharedObjects.tunnelList[t];
                         tunnelPerBlockOffsetMap.Add(tunnelInfo.tunnelID, nPackValuesMasterNodeTable[i].Count);
 
                         nPackValuesMasterNodeTable[i].Add((Byte)0xAB);
@@ -921,7 +921,7 @@ namespace A2B.NodeProperties
 
                     for (int j = 0; j < tMasNode.DwnSinkStreamList.Count; j++)
                     {
-                        ADI_A2B_STREAM tSinkStream = tMasNode.DwnSinkStreamList[j];
+                        RALDAREN_A2B_STREAM tSinkStream = tMasNode.DwnSinkStreamList[j];
 
                         byte[] nSnOff = new byte[2];
                         // Stream references are absolute EEPROM addresses: the table's start plus
@@ -940,7 +940,7 @@ namespace A2B.NodeProperties
 
                     for (int j = 0; j < tMasNode.UpSinkStreamList.Count; j++)
                     {
-                        ADI_A2B_STREAM tSinkStream = tMasNode.UpSinkStreamList[j];
+                        RALDAREN_A2B_STREAM tSinkStream = tMasNode.UpSinkStreamList[j];
 
                         byte[] nSnOff = new byte[2];
                         nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -957,7 +957,7 @@ namespace A2B.NodeProperties
 
                     for (int j = 0; j < tMasNode.DwnSourceStreamList.Count; j++)
                     {
-                        ADI_A2B_STREAM tSinkStream = tMasNode.DwnSourceStreamList[j];
+                        RALDAREN_A2B_STREAM tSinkStream = tMasNode.DwnSourceStreamList[j];
                         byte[] nSnOff = new byte[2];
                         nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
                         nSnOff[1] = (byte)((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff);
@@ -971,7 +971,7 @@ namespace A2B.NodeProperties
 
                     for (int j = 0; j < tMasNode.UpSourceStreamList.Count; j++)
                     {
-                        ADI_A2B_STREAM tSinkStream = tMasNode.UpSourceStreamList[j];
+                        RALDAREN_A2B_STREAM tSinkStream = tMasNode.UpSourceStreamList[j];
                         byte[] nSnOff = new byte[2];
                         nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
                         nSnOff[1] = (byte)((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff);
@@ -988,7 +988,7 @@ namespace A2B.NodeProperties
 
                     for (int j = 0; j < tMasNode.PassDNStreamList.Count; j++)
                     {
-                        ADI_A2B_STREAM tSinkStream = tMasNode.PassDNStreamList[j];
+                        RALDAREN_A2B_STREAM tSinkStream = tMasNode.PassDNStreamList[j];
 
                         byte[] nSnOff = new byte[2];
                         nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -1008,7 +1008,7 @@ namespace A2B.NodeProperties
                     {
                         ushort tSlaveRelNodeAddr = (ushort)(tMasNode.nID + j);
 
-                        int iSlaveNodeInx = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, tSlaveRelNodeAddr);
+                        int iSlaveNodeInx = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, tSlaveRelNodeAddr);
                         ADI_A2B_NODE tSlaveRelNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[iSlaveNodeInx];
 
                         nodePerBlockOffset.Add(tSlaveRelNode.nID, nPackValuesMasterNodeTable[i].Count);
@@ -1033,7 +1033,7 @@ namespace A2B.NodeProperties
 
                         for (int j1 = 0; j1 < tSlaveRelNode.DwnSinkStreamList.Count; j1++)
                         {
-                            ADI_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSinkStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSinkStreamList[j1];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -1049,7 +1049,7 @@ namespace A2B.NodeProperties
 
                         for (int j1 = 0; j1 < tSlaveRelNode.UpSinkStreamList.Count; j1++)
                         {
-                            ADI_A2B_STREAM tSinkStream = tSlaveRelNode.UpSinkStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.UpSinkStreamList[j1];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -1066,7 +1066,7 @@ namespace A2B.NodeProperties
 
                         for (int j1 = 0; j1 < tSlaveRelNode.DwnSourceStreamList.Count; j1++)
                         {
-                            ADI_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSourceStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSourceStreamList[j1];
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
                             nSnOff[1] = (byte)((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff);
@@ -1080,7 +1080,7 @@ namespace A2B.NodeProperties
 
                         for (int j1 = 0; j1 < tSlaveRelNode.UpSourceStreamList.Count; j1++)
                         {
-                            ADI_A2B_STREAM tSinkStream = tSlaveRelNode.UpSourceStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.UpSourceStreamList[j1];
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
                             nSnOff[1] = (byte)((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff);
@@ -1096,7 +1096,7 @@ namespace A2B.NodeProperties
 
                         for (int j1 = 0; j1 < tSlaveRelNode.PassDNStreamList.Count; j1++)
                         {
-                            ADI_A2B_STREAM tSinkStream = tSlaveRelNode.PassDNStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.PassDNStreamList[j1];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -1111,7 +1111,7 @@ namespace A2B.NodeProperties
 
                         for (int j1 = 0; j1 < tSlaveRelNode.PassUPStreamList.Count; j1++)
                         {
-                            ADI_A2B_STREAM tSinkStream = tSlaveRelNode.PassUPStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.PassUPStreamList[j1];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);

@@ -127,7 +127,7 @@ namespace A2B.NodeProperties
         /// indexer, so a missing key throws KeyNotFoundException and leaves the registers written
         /// before it already changed.
         /// </summary>
-        public static void PopulateDemeterRegFromDic(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        public static void PopulateDemeterRegFromDic(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             // A2B_I2SGCFG Register
             if (ExportNodeParam["A2B_I2S/TDM"] == "TDM")
@@ -135,14 +135,14 @@ namespace A2B.NodeProperties
                 // TDM writes 0x00 into this field and every other value, not only "I2S", writes
                 // 0x01. Both calls pass the same 8u and 3u, so they differ only in the field
                 // value.
-                RALDAREN_A2B_REG_UTILITY.SetRegField(
+                ADI_A2B_REG_UTILITY.SetRegField(
                             ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG,
                             0x00, 8u, 3u);
             }
             else
             {
                 // I2S mode
-                RALDAREN_A2B_REG_UTILITY.SetRegField(
+                ADI_A2B_REG_UTILITY.SetRegField(
                             ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG,
                             0x01, 8u, 3u);
             }

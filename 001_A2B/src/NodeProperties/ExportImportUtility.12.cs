@@ -15,7 +15,7 @@ namespace A2B.NodeProperties
         /// Each helper reads its tags with the dictionary indexer, so a missing tag throws
         /// KeyNotFoundException.
         /// </summary>
-        private static void ParseNonSioPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        private static void ParseNonSioPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             ParseGPIO7PinCfgFromDic(ExportNodeParam, ref nNode);
             ParseI2CPinCfgFromDic(ExportNodeParam, ref nNode);
@@ -23,42 +23,42 @@ namespace A2B.NodeProperties
             ParseADRPinCfgFromDic(ExportNodeParam, ref nNode);
         }
 
-        private static void ParseGPIO7PinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        private static void ParseGPIO7PinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             // Control-bus and PDM-data modes are mutually exclusive. Each case sets one bit 4
             // field and clears the other, and any other value clears both.
             switch (ExportNodeParam[NodeExportTags.GPIO7_PIN])
             {
                 case NodeExportTags.Tag_Control_Bus:
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL, (ushort)1, 16, 4);
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, (ushort)0, 16, 4);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL, (ushort)1, 16, 4);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, (ushort)0, 16, 4);
                     break;
                 case NodeExportTags.Tag_PDM_Data:
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL, (ushort)0, 16, 4);
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, (ushort)1, 16, 4);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL, (ushort)0, 16, 4);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, (ushort)1, 16, 4);
                     break;
                 default:
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL, (ushort)0, 16, 4);
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, (ushort)0, 16, 4);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL, (ushort)0, 16, 4);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, (ushort)0, 16, 4);
                     break;
             }
         }
 
-        private static void ParseI2CPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        private static void ParseI2CPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             // Any value other than the "no" tag, including unknown values, sets the I2C config bit
             // 7.
             if (ExportNodeParam[NodeExportTags.I2C_PIN] == NodeExportTags.Tag_No)
             {
-                RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG, (ushort)0, 128, 7);
+                ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG, (ushort)0, 128, 7);
             }
             else
             {
-                RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG, (ushort)1, 128, 7);
+                ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG, (ushort)1, 128, 7);
             }
         }
 
-        private static void ParseSPIPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        private static void ParseSPIPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             // The starting value 2 is never written. Only the yes and no cases set the SPICFG
             // field, so other values leave it unchanged.
@@ -67,67 +67,67 @@ namespace A2B.NodeProperties
             {
                 case NodeExportTags.Tag_Yes:
                     ss_ext_val = 0;
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPICFG, ss_ext_val, (ushort)3, 0);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPICFG, ss_ext_val, (ushort)3, 0);
                     // Choosing SPI also clears the CLK1CFG bit 7 and the PWMCFG bit 3. These same
                     // bits are set by the ADR0 options, which run after this and can set them
                     // again.
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG, (ushort)0, 128, (ushort)7);
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, (ushort)0, 8, (ushort)3);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG, (ushort)0, 128, (ushort)7);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, (ushort)0, 8, (ushort)3);
                     break;
                 case NodeExportTags.Tag_SPI_No:
                     ss_ext_val = 1;
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPICFG, ss_ext_val, (ushort)3, 0);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPICFG, ss_ext_val, (ushort)3, 0);
                     break;
                 default:
                     // Here the pin acts as PWM. Bits 0, 1 and 2 each follow their own SPI pin tag,
                     // and bit 0 is set only for the downstream-clock value.
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, ExportNodeParam[NodeExportTags.SPI_PIN] == NodeExportTags.Tag_DsClock ? (ushort)1 : (ushort)0, 1, 0);
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, ExportNodeParam[NodeExportTags.SPI_PIN2] == NodeExportTags.Tag_UsDataOut ? (ushort)1 : (ushort)0, 2, 1);
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, ExportNodeParam[NodeExportTags.SPI_PIN3] == NodeExportTags.Tag_CDCode ? (ushort)1 : (ushort)0, 4, 2);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, ExportNodeParam[NodeExportTags.SPI_PIN] == NodeExportTags.Tag_DsClock ? (ushort)1 : (ushort)0, 1, 0);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, ExportNodeParam[NodeExportTags.SPI_PIN2] == NodeExportTags.Tag_UsDataOut ? (ushort)1 : (ushort)0, 2, 1);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, ExportNodeParam[NodeExportTags.SPI_PIN3] == NodeExportTags.Tag_CDCode ? (ushort)1 : (ushort)0, 4, 2);
                     break;
             }
         }
 
-        private static void ParseADRPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref RALDAREN_A2B_NODE nNode)
+        private static void ParseADRPinCfgFromDic(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {
             switch (ExportNodeParam[NodeExportTags.ADR0_PIN])
             {
                 case NodeExportTags.Tag_Control_Clock:
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG, (ushort)1, 128, (ushort)7);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG, (ushort)1, 128, (ushort)7);
                     break;
                 case NodeExportTags.Tag_GPIO4:
                     // The low-power bit is set only when that option is enabled and is never
                     // cleared here, so a value already in the register stays.
                     if (ExportNodeParam[NodeExportTags.A242_LowPowerPin] == NodeExportTags.Tag_Enabled)
                     {
-                        RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, (ushort)1, 16, 4);
+                        ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, (ushort)1, 16, 4);
                     }
                     break;
                 case NodeExportTags.Tag_MuxIn_1:
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, (ushort)1, 8, 3);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, (ushort)1, 8, 3);
                     break;
                 default:
                     // The default clears PWMCFG bit 3 but leaves CLK1CFG as it was. Any ADR0 value
                     // other than the three handled tags ends up here.
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, (ushort)0, 8, 3);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, (ushort)0, 8, 3);
                     break;
             }
 
             switch (ExportNodeParam[NodeExportTags.ADR1_PIN])
             {
                 case NodeExportTags.Tag_Control_Clock2:
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG, (ushort)1, 128, (ushort)7);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG, (ushort)1, 128, (ushort)7);
                     break;
                 case NodeExportTags.Tag_GPIO6:
                     if (ExportNodeParam[NodeExportTags.A242_LowPowerPin] == NodeExportTags.Tag_Enabled)
                     {
-                        RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, (ushort)1, 64, 6);
+                        ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, (ushort)1, 64, 6);
                     }
                     break;
                 default:
                     // Only the default clears SPIPINCFG bit 6. The clock option leaves it
                     // unchanged.
-                    RALDAREN_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, (ushort)0, 64, 6);
+                    ADI_A2B_REG_UTILITY.SetRegField(ref nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, (ushort)0, 64, 6);
                     break;
             }
         }
@@ -340,8 +340,8 @@ namespace A2B.NodeProperties
                 Dictionary<int, string> nodeNames = new Dictionary<int, string>();
                 for (int i = 0; i < A2bGraph.Count; i++)
                 {
-                    if (!(A2bGraph[i] is RALDAREN_A2B_NODE)) continue;
-                    RALDAREN_A2B_NODE nNode = (RALDAREN_A2B_NODE)(A2bGraph[i]);
+                    if (!(A2bGraph[i] is ADI_A2B_NODE)) continue;
+                    ADI_A2B_NODE nNode = (ADI_A2B_NODE)(A2bGraph[i]);
                     // Nodes without a name are left out, so streams that point at them lose their
                     // source or destination link.
                     if (nNode.NodeName == null) continue;
@@ -450,9 +450,9 @@ namespace A2B.NodeProperties
             Dictionary<string, int> SourceIDbyName = new Dictionary<string, int>();
             for (int i = 0; i < A2BGraph.Count; i++)
             {
-                if (A2BGraph[i] is RALDAREN_A2B_NODE)
+                if (A2BGraph[i] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE nNode = (RALDAREN_A2B_NODE)(A2BGraph[i]);
+                    ADI_A2B_NODE nNode = (ADI_A2B_NODE)(A2BGraph[i]);
                     if (nNode.eType == RALDAREN_A2B_MODE.MASTER)
                         SourceIDbyName[nNode.NodeName] = -1;
                     else

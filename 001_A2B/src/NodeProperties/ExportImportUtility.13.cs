@@ -30,7 +30,7 @@ namespace A2B.NodeProperties
         /// <param name="xmlFilename">The XML filename.</param>
         /// <param name="TunnelList">The tunnel list.</param>
         /// <returns></returns>
-        public static bool ExportTunnelConfigFile(string xmlFilename, List<ADI_A2B_TUNNEL_STREAM> TunnelList)
+        public static bool ExportTunnelConfigFile(string xmlFilename, List<RALDAREN_A2B_TUNNEL_STREAM> TunnelList)
         {
             // The file is built in two passes. This writer creates the file with the declaration
             // and an empty root, and XmlDocument then reloads it to add the version header and the
@@ -104,11 +104,11 @@ namespace A2B.NodeProperties
         /// <param name="xmlFilename">The XML filename.</param>
         /// <param name="TunnelList">The tunnel list.</param>
         /// <returns>True or false depending on success or failure of the import operation</returns>
-        public static bool ImportTunnelConfigFile(string xmlFilename, ref List<ADI_A2B_TUNNEL_STREAM> TunnelList, ArrayList A2bGraph, bool popUp, bool bClear = true)
+        public static bool ImportTunnelConfigFile(string xmlFilename, ref List<RALDAREN_A2B_TUNNEL_STREAM> TunnelList, ArrayList A2bGraph, bool popUp, bool bClear = true)
         {
             // Parsed streams go into this separate list first. The caller's list is changed only
             // after the whole file has been read without an exception.
-            List<ADI_A2B_TUNNEL_STREAM> importedTunnelStreamsList = new List<ADI_A2B_TUNNEL_STREAM>();
+            List<RALDAREN_A2B_TUNNEL_STREAM> importedTunnelStreamsList = new List<RALDAREN_A2B_TUNNEL_STREAM>();
 
             // This stays false unless at least one tunnel element is found, so a readable file
             // with no tunnels returns false.
@@ -188,7 +188,7 @@ namespace A2B.NodeProperties
                     if (reader.Name == Constants.A2BTUNNELXmlNode)
                     {
                         //Generate the tunnel stream instance
-                        ADI_A2B_TUNNEL_STREAM importedData = new ADI_A2B_TUNNEL_STREAM();
+                        RALDAREN_A2B_TUNNEL_STREAM importedData = new RALDAREN_A2B_TUNNEL_STREAM();
                         retFile = true;
 
                         // Convert.ToInt32 turns a missing attribute (null) into 0. A non-numeric
@@ -291,7 +291,7 @@ namespace A2B.NodeProperties
         /// <param name="BCFFileList">The BCF file list.</param>
         /// <param name="xmlDoc">The XML document.</param>
         /// <param name="root">The root.</param>
-        private static void WriteBCFListToXML(List<ADI_A2B_BCF_LIST_ELEMENT> BCFFileList, ref XmlDocument xmlDoc, XmlNode root)
+        private static void WriteBCFListToXML(List<RALDAREN_A2B_BCF_LIST_ELEMENT> BCFFileList, ref XmlDocument xmlDoc, XmlNode root)
         {
             // All BCF file entries go under one list element, after the version header that the
             // export writes.
@@ -318,7 +318,7 @@ namespace A2B.NodeProperties
         /// <param name="xmlFilename">The XML filename.</param>
         /// <param name="BCFFileList">The BCF file list.</param>
         /// <returns></returns>
-        public static bool ExportBCFListFile(string xmlFilename, List<ADI_A2B_BCF_LIST_ELEMENT> BCFFileList)
+        public static bool ExportBCFListFile(string xmlFilename, List<RALDAREN_A2B_BCF_LIST_ELEMENT> BCFFileList)
         {
             XmlTextWriter writer = null;
             try
@@ -382,7 +382,7 @@ namespace A2B.NodeProperties
         /// <param name="xmlFilename">The XML filename.</param>
         /// <param name="BCFFileList">The BCF file list.</param>
         /// <returns></returns>
-        public static bool ImportBCFListFile(string xmlFilename, ref List<ADI_A2B_BCF_LIST_ELEMENT> BCFFileList)
+        public static bool ImportBCFListFile(string xmlFilename, ref List<RALDAREN_A2B_BCF_LIST_ELEMENT> BCFFileList)
         {
             // This starts as true, so a readable file with no BCF entries still counts as success.
             bool retFile = true;
@@ -430,7 +430,7 @@ namespace A2B.NodeProperties
                         if (reader.Name == Constants.BCFFileNodeString)
                         {
                             //Generate the BCF list element instance
-                            ADI_A2B_BCF_LIST_ELEMENT importedData = new ADI_A2B_BCF_LIST_ELEMENT();
+                            RALDAREN_A2B_BCF_LIST_ELEMENT importedData = new RALDAREN_A2B_BCF_LIST_ELEMENT();
                             importedData.FileName = reader.GetAttribute(A2B.HelperClasses.Constants.FileNameNodeString);
                             // A missing IsDefault attribute gives null, which Convert.ToBoolean
                             // turns into false. Any text other than "True"/"False"
@@ -461,7 +461,7 @@ namespace A2B.NodeProperties
         /// <param name="CLFFileList">The CLF file list.</param>
         /// <param name="xmlDoc">The XML document.</param>
         /// <param name="root">The root.</param>
-        private static void WriteCLFListToXML(List<ADI_A2B_CLF_LIST_ELEMENT> CLFFileList, ref XmlDocument xmlDoc, XmlNode root)
+        private static void WriteCLFListToXML(List<RALDAREN_A2B_CLF_LIST_ELEMENT> CLFFileList, ref XmlDocument xmlDoc, XmlNode root)
         {
             // All CLF file entries go under one list element, the same way as the BCF list.
             XmlElement subroot = xmlDoc.CreateElement(Constants.CLFListNodeString);
@@ -485,7 +485,7 @@ namespace A2B.NodeProperties
         /// <param name="xmlFilename">The XML filename.</param>
         /// <param name="CLFFileList">The CLF file list.</param>
         /// <returns></returns>
-        public static bool ExportCLFListFile(string xmlFilename, List<ADI_A2B_CLF_LIST_ELEMENT> CLFFileList)
+        public static bool ExportCLFListFile(string xmlFilename, List<RALDAREN_A2B_CLF_LIST_ELEMENT> CLFFileList)
         {
             XmlTextWriter writer = null;
             try
@@ -549,7 +549,7 @@ namespace A2B.NodeProperties
         /// <param name="xmlFilename">The XML filename.</param>
         /// <param name="CLFFileList">The CLF file list.</param>
         /// <returns></returns>
-        public static bool ImportCLFListFile(string xmlFilename, ref List<ADI_A2B_CLF_LIST_ELEMENT> CLFFileList)
+        public static bool ImportCLFListFile(string xmlFilename, ref List<RALDAREN_A2B_CLF_LIST_ELEMENT> CLFFileList)
         {
             // This starts as true, so a readable file with no CLF entries still counts as success.
             bool retFile = true;
@@ -597,7 +597,7 @@ namespace A2B.NodeProperties
                         if (reader.Name == Constants.CLFFileNodeString)
                         {
                             //Generate the CLF list element instance
-                            ADI_A2B_CLF_LIST_ELEMENT importedData = new ADI_A2B_CLF_LIST_ELEMENT();
+                            RALDAREN_A2B_CLF_LIST_ELEMENT importedData = new RALDAREN_A2B_CLF_LIST_ELEMENT();
                             importedData.FileName = reader.GetAttribute(A2B.HelperClasses.Constants.FileNameNodeString);
                             // A missing IsDefault attribute gives null, which Convert.ToBoolean
                             // turns into false.

@@ -40,9 +40,9 @@ namespace A2B.NodeProperties
             String sPorts = "";
             sPorts += "[";
 
-            RALDAREN_A2B_NODE NodeX;
+            ADI_A2B_NODE NodeX;
             uint[] nMasterTablePosition = new uint[4];
-            RALDAREN_A2B_TARGET_PROPERTIES oTargetProperties = null;
+            ADI_A2B_TARGET_PROPERTIES oTargetProperties = null;
             int nTargetPropertiesIndex = 0;
             int bTimeStamp = 0;
             XmlTextWriter textWriter = null;
@@ -92,11 +92,11 @@ namespace A2B.NodeProperties
                     // Any entry that is not a node is taken out of the graph, so the position scan
                     // and the casts below see only RALDAREN_A2B_NODE objects. The target properties
                     // entry is kept and its position recorded so it can be put back later.
-                    if (!(A2BGraph[i] is RALDAREN_A2B_NODE))
+                    if (!(A2BGraph[i] is ADI_A2B_NODE))
                     {
-                        if(A2BGraph[i] is RALDAREN_A2B_TARGET_PROPERTIES)
+                        if(A2BGraph[i] is ADI_A2B_TARGET_PROPERTIES)
                         {
-                            oTargetProperties = (RALDAREN_A2B_TARGET_PROPERTIES)A2BGraph[i];
+                            oTargetProperties = (ADI_A2B_TARGET_PROPERTIES)A2BGraph[i];
                         }
                         nTargetPropertiesIndex = i;
                         // The entry is removed from the caller's list itself, so the list stays
@@ -117,9 +117,9 @@ namespace A2B.NodeProperties
                 for (int i = 0; i < nCount; i++)
                 {
                     if (i < A2BGraph.Count)
-                        NodeX = (RALDAREN_A2B_NODE)A2BGraph[i];
+                        NodeX = (ADI_A2B_NODE)A2BGraph[i];
                     else
-                        NodeX = new RALDAREN_A2B_NODE();
+                        NodeX = new ADI_A2B_NODE();
 
                     // print def is the master, number of slaves , individual slave star/end information
                     if (NodeX.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
@@ -223,9 +223,9 @@ namespace A2B.NodeProperties
                     uint nTablePosition = nMasterTablePosition[i];
                     // The master is looked up by the position stored during the scan, which relies
                     // on the graph being unchanged since then.
-                    NodeX = (RALDAREN_A2B_NODE)A2BGraph[(int)nTablePosition];
-                    RALDAREN_A2B_MASTER_NCD MasterNCD = new RALDAREN_A2B_MASTER_NCD();
-                    RALDAREN_A2B_SLAVE_NCD SlaveNCD = new RALDAREN_A2B_SLAVE_NCD();
+                    NodeX = (ADI_A2B_NODE)A2BGraph[(int)nTablePosition];
+                    ADI_A2B_MASTER_NCD MasterNCD = new ADI_A2B_MASTER_NCD();
+                    ADI_A2B_SLAVE_NCD SlaveNCD = new ADI_A2B_SLAVE_NCD();
                     // The same dictionary is passed to every CreateDictionary call in this
                     // master's loop, both for the master and for each of its slaves.
                     Dictionary<string, string> A2BSectionsInfo = new Dictionary<string, string>();
@@ -271,7 +271,7 @@ namespace A2B.NodeProperties
                         int nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nID);
 
                         // Save the Slave register info
-                        RALDAREN_A2B_NODE SlaveNode = (RALDAREN_A2B_NODE)A2BGraph[(int)nSlaveNodeIndex];
+                        ADI_A2B_NODE SlaveNode = (ADI_A2B_NODE)A2BGraph[(int)nSlaveNodeIndex];
 
                         if (GraphUtility.CheckIfPartNumIsAD241x(SlaveNode.ePartNum))
                         {

@@ -36,7 +36,7 @@ namespace A2B.NodeProperties
         /// <param name="a2bInterface">Used to pass back the fields from the files that application needs to know.  Currently just the A2B interface used</param>
         /// <returns>string "" on success, if any failure it returns an error message saying the reason of the failure</returns>
         public static string ImportBusConfigFile(string xmlFilename, ref ArrayList A2BGraph,
-                                                    ref List<ADI_A2B_STREAM> StreamList, bool bFreshImport, ref string a2bInterface, ref List<ADI_A2B_TUNNEL_STREAM> TunnelList)
+                                                    ref List<RALDAREN_A2B_STREAM> StreamList, bool bFreshImport, ref string a2bInterface, ref List<RALDAREN_A2B_TUNNEL_STREAM> TunnelList)
         {
             // Holds the result of the whole import: it stays empty on success, collects mismatch
             // text, and is returned as is. Several early exits show a message box and return this
@@ -77,7 +77,7 @@ namespace A2B.NodeProperties
                 // The graph holds mixed object types, so each entry is type-checked before the
                 // cast. Only nodes of controller type are recorded, and they are recorded in graph
                 // order.
-                if (A2BGraph[i] is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[i]).eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                if (A2BGraph[i] is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[i]).eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     i32NodeIndex[nMasterCount++] = i;
                 }
@@ -215,7 +215,7 @@ namespace A2B.NodeProperties
                     if (bFreshImport)
                     {
                         n0 = new ADI_A2B_NODE();
-                        n0.eType = ADI_A2B_NODE_TYPE.ADI_A2B_MASTER;
+                        n0.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
                         n0.NodeName = "MASTER";
                     }
 
@@ -225,7 +225,7 @@ namespace A2B.NodeProperties
                         if (xmlReader.Name == XML_NODE_ELEMENT && xmlReader.NodeType == XmlNodeType.Element)
                         {
                             List<string> lSwapList = new List<string>();
-                            ADI_A2B_PRODUCT_GEN eGeneration;
+                            RALDAREN_A2B_PRODUCT_GEN eGeneration;
 
                             if (bFreshImport == false)
                             {
@@ -320,7 +320,7 @@ namespace A2B.NodeProperties
                                 n0.nNumSlaveNodesContdToMaster = nSlaveCountLocal;
                                 switch (eGeneration)
                                 {
-                                    case ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES:
+                                    case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES:
                                         {
                                             a2b_master_cell.exceptions = "";
                                             a2b_master_cell.CreateDictionary(ref Mnemonics);
@@ -339,7 +339,7 @@ namespace A2B.NodeProperties
                                             break;
                                         }
 
-                                    case ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES:
+                                    case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES:
                                         {
                                             ad242x_master_cell.exceptions = "";
                                             ad242x_master_cell.CreateDictionary(ref Mnemonics);
@@ -354,7 +354,7 @@ namespace A2B.NodeProperties
                                             break;
                                         }
 
-                                    case ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES:
+                                    case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES:
                                         {
                                             // The model is built over the node's register map but
                                             // is not used again in this case.
@@ -404,7 +404,7 @@ namespace A2B.NodeProperties
                         if (bFreshImport)
                         {
                             ic = new ADI_A2B_NODE();
-                            ic.eType = ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE;
+                            ic.eType = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
                             ic.NodeName = SLAVENODE + x;
                         }
 
@@ -423,7 +423,7 @@ namespace A2B.NodeProperties
                                     // The session node is looked up by its bus ID and not by
                                     // position. The returned index is cast to UInt16 and used
                                     // without checking it.
-                                    nSlaveNodeid = (UInt16)adi_a2b_getSlaveNodeIndex(A2BGraph, nNodeid);
+                                    nSlaveNodeid = (UInt16)raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeid);
                                     ic = (ADI_A2B_NODE)A2BGraph[nSlaveNodeid];
                                 }
                                 else
@@ -461,7 +461,7 @@ namespace A2B.NodeProperties
                                 try
                                 {
                                     ic.ePartNum = GetPartFromString(ns_partno);
-                                    ADI_A2B_PRODUCT_GEN eGeneration;
+                                    RALDAREN_A2B_PRODUCT_GEN eGeneration;
                                     if (bFreshImport)
                                     {
                                         eGeneration = GetGenFromPartString(ns_partno);
@@ -484,7 +484,7 @@ namespace A2B.NodeProperties
 
                                     switch (eGeneration)
                                     {
-                                        case ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES:
+                                        case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES:
                                             {
                                                 a2b_slave_cell.exceptions = "";
                                                 a2b_slave_cell.CreateDictionary(ref Mnemonics);
@@ -497,7 +497,7 @@ namespace A2B.NodeProperties
                                                 a2b_slave_cell.WriteSlaveToGraphNodes(Mnemonics, ref ic, bFreshImport);
                                                 break;
                                             }
-                                        case ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES:
+                                        case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES:
                                             {
                                                 ad242x_slave_cell.exceptions = "";
                                                 ad242x_slave_cell.CreateDictionary(ref Mnemonics);
@@ -509,7 +509,7 @@ namespace A2B.NodeProperties
                                                 ad242x_slave_cell.WriteSlaveToGraphNodes(Mnemonics, ref ic, bFreshImport);
                                                 break;
                                             }
-                                        case ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES:
+                                        case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES:
                                             {
                                                 A2b243xRegModel model = new A2b243xRegModel(ref ic.aA2BAddrRegValMap);
 
@@ -741,19 +741,19 @@ namespace A2B.NodeProperties
                                 // changes how every existing file is read back.
                                 if (ns100Value == SIMPLE_DISCOVERY_MODE)
                                 {
-                                    t0.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
+                                    t0.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
                                 }
                                 else if (ns100Value == MODIFIED_DISCOVERY_MODE)
                                 {
-                                    t0.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY;
+                                    t0.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY;
                                 }
                                 else if (ns100Value == MAILBOX_DISCOVERY_MODE)
                                 {
-                                    t0.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY;
+                                    t0.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY;
                                 }
                                 else
                                 {
-                                    t0.eDsvryMode = ADI_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
+                                    t0.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
                                 }
                             }
                             else if ((ns100Value = xmlReader.GetAttribute(DETECT_START_DELAY_ATTRIB)) != null)
@@ -870,7 +870,7 @@ namespace A2B.NodeProperties
                                     if (ns100Value == XML_TRUE)
                                     {
                                         t0.nConnectedTo[idx].bI2CInterfaceInUse = 0x01;
-                                        t0.nConnectedTo[idx].ePeriDevInterface = ADI_A2B_PERI_DEVICE_INTERFACE.I2C;
+                                        t0.nConnectedTo[idx].ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
                                     }
                                     else
                                     {
@@ -886,7 +886,7 @@ namespace A2B.NodeProperties
                                     if (ns100Value == XML_TRUE)
                                     {
                                         t0.nConnectedTo[idx].bI2CInterfaceInUse = 0x01;
-                                        t0.nConnectedTo[idx].ePeriDevInterface = ADI_A2B_PERI_DEVICE_INTERFACE.SPI;
+                                        t0.nConnectedTo[idx].ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI;
                                     }
                                     else
                                     {
@@ -904,27 +904,27 @@ namespace A2B.NodeProperties
                                     byte nUninitialized = (byte)t0.nConnectedTo[idx].eDeviceType;
                                     if (ns100Value == HOST_PERI_DEV_TYPE)
                                     {
-                                        t0.nConnectedTo[idx].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
+                                        t0.nConnectedTo[idx].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
                                     }
                                     else if (ns100Value == SOURCE_PERI_DEV_TYPE)
                                     {
-                                        t0.nConnectedTo[idx].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
+                                        t0.nConnectedTo[idx].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
                                     }
                                     else if (ns100Value == SINK_PERI_DEV_TYPE)
                                     {
-                                        t0.nConnectedTo[idx].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
+                                        t0.nConnectedTo[idx].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
                                     }
                                     else if (ns100Value == SOURCESINK_PERI_DEV_TYPE)
                                     {
-                                        t0.nConnectedTo[idx].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
+                                        t0.nConnectedTo[idx].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
                                     }
                                     else if (ns100Value == UNSUPPORTED_PERI_DEV_TYPE)
                                     {
-                                        t0.nConnectedTo[idx].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
+                                        t0.nConnectedTo[idx].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                                     }
                                     else
                                     {
-                                        t0.nConnectedTo[idx].eDeviceType = ADI_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
+                                        t0.nConnectedTo[idx].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
                                     }
                                     if (bFreshImport == false)
                                     {

@@ -35,7 +35,7 @@ namespace A2B.NodeProperties
 				ushort nNodeID = (ushort)(Master.nID + i);
 				// The graph index is truncated to a byte, so this lookup only reaches positions 0
 				// to 255.
-				int nSlaveIndexAtGraph = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
+				int nSlaveIndexAtGraph = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
 				ADI_A2B_NODE Slave = (ADI_A2B_NODE)A2BGraph[nSlaveIndexAtGraph];
 
 				// The chain number goes in the high byte and the node's own ID stays in the low
@@ -47,7 +47,7 @@ namespace A2B.NodeProperties
 				Slave.nA2BSrcNodeID = (ushort)(Slave.nID - 1);
 			}
 			ushort nLastSlaveNodeID = Master.nID;
-			int nLastSlaveIndexAtGraph = (byte)GraphUtility.adi_a2b_getSlaveNodeIndex(A2BGraph, nLastSlaveNodeID);
+			int nLastSlaveIndexAtGraph = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nLastSlaveNodeID);
 			ADI_A2B_NODE LastSlave = (ADI_A2B_NODE)A2BGraph[nLastSlaveIndexAtGraph];
 			// An OR keeps whatever high bits the ID already holds, so the IDs must not already
 			// carry a chain number.

@@ -43,7 +43,7 @@ namespace A2B.NodeProperties
         var current = A2BGraph[id] as ADI_A2B_NODE;
         if (current != null)
         {
-          if (current.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+          if (current.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
           {
             masterIDList[masterCount] = (uint)id;
             masterCount++;
@@ -102,7 +102,7 @@ namespace A2B.NodeProperties
             // Slave IDs are taken as masterNode.nID plus the position along the chain, so position
             // i is the slave i hops below the master.
             slaveNodeID = (UInt16)(masterNode.nID + i);
-            slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
+            slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
             itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
 
             //Calculate dn/up sink/src slots
@@ -128,7 +128,7 @@ namespace A2B.NodeProperties
 
           //Calculating PASSDN , PASSUP , DnOffset & UpOffset and FLAGS for Master-Slave
           slaveNodeID = masterNode.nID;
-          slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
+          slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
           itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
           itemConstraint.pSlaveNode.PassDNStreamList = masterNode.DwnSourceStreamList.Duplicate();
           // Each prune call appends one entry to passDNMask, so entry i matches slave i, which the
@@ -142,11 +142,11 @@ namespace A2B.NodeProperties
             var nodeUtilitySlaveGraph = new GraphUtility.PassDownFilter();
 
             slaveNodeID = (UInt16)(masterNode.nID + i);
-            slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
+            slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
             itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
 
             slaveNodeID = (UInt16)(masterNode.nID + i - 1);
-            slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
+            slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
             nodeUtilitySlaveGraph.pSlaveNodeUp = (ADI_A2B_NODE)A2BGraph[slaveIndex];
 
             itemConstraint.pSlaveNode.PassDNStreamList = nodeUtilitySlaveGraph.pSlaveNodeUp.PassDNStreamList.Duplicate();
@@ -164,7 +164,7 @@ namespace A2B.NodeProperties
 
           lastslaveNodeIndex = masterNode.nNumSlaveNodesContdToMaster - 1;
           lastslaveNodeID = (UInt16)(masterNode.nID + lastslaveNodeIndex);
-          slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, lastslaveNodeID);
+          slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, lastslaveNodeID);
           itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
           itemConstraint.pSlaveNode.PassUPStreamList.Clear();
 
@@ -175,11 +175,11 @@ namespace A2B.NodeProperties
             var nodeUtilitySlaveGraph = new GraphUtility.PassUpFilter();
 
             slaveNodeID = (UInt16)(masterNode.nID + i);
-            slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
+            slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
             itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
 
             slaveNodeID = (UInt16)(masterNode.nID + i + 1);
-            slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
+            slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
             nodeUtilitySlaveGraph.pSlaveNodeDN = (ADI_A2B_NODE)A2BGraph[slaveIndex];
 
             itemConstraint.pSlaveNode.PassUPStreamList = nodeUtilitySlaveGraph.pSlaveNodeDN.PassUPStreamList.Duplicate();
@@ -197,7 +197,7 @@ namespace A2B.NodeProperties
           for (int i = 0; i < masterNode.nNumSlaveNodesContdToMaster; i++)
           {
             slaveNodeID = (UInt16)(masterNode.nID + i);
-            slaveIndex = adi_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
+            slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
             itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
             DNSlotIndex.Add(itemConstraint.pSlaveNode.PassDNStreamList.Sum(e => e.NumChannel));
             UPSlotIndex.Add(itemConstraint.pSlaveNode.PassUPStreamList.Sum(e => e.NumChannel));
@@ -206,7 +206,7 @@ namespace A2B.NodeProperties
           for (int i = 0; i < masterNode.nNumSlaveNodesContdToMaster; i++)
           {
             slaveNodeID = (UInt16)(masterNode.nID + i);
-            slaveIndex = adi_a2b_getSlaveNodeIndex((ArrayList)A2BGraph, slaveNodeID);
+            slaveIndex = raldaren_a2b_getSlaveNodeIndex((ArrayList)A2BGraph, slaveNodeID);
             itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
 
             itemConstraint.pSlaveNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = (UInt16)DNSlotIndex[i];
@@ -342,7 +342,7 @@ namespace A2B.NodeProperties
                 else
                 {
                   slaveNodeID = (UInt16)(masterNode.nID + firstNodeIndex);
-                  firstNode = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, slaveNodeID);
+                  firstNode = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slaveNodeID);
                   totalDwnSlot.Add((int)firstNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
                   totalupSlot.Add((int)firstNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
 
@@ -357,11 +357,11 @@ namespace A2B.NodeProperties
                 for (int activeNodeIndex = firstNodeIndex + 1; activeNodeIndex < lastNodeIndex; activeNodeIndex++)
                 {
                   slaveNodeID = (UInt16)(masterNode.nID + activeNodeIndex);
-                  itemConstraint.pSlaveNode = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, slaveNodeID);
+                  itemConstraint.pSlaveNode = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slaveNodeID);
 
                   // A passive node only limits room. Any other node adds zero slots and gives two
                   // room limits, one for each of its B and A sides.
-                  if (itemConstraint.pSlaveNode.TunnelInfo.role == ADI_A2B_TUNNEL_PARICIPENT.PASSIVE)
+                  if (itemConstraint.pSlaveNode.TunnelInfo.role == RALDAREN_A2B_TUNNEL_PARICIPENT.PASSIVE)
                   {
                     totalupRoom.Add(itemConstraint.pSlaveNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
                     totalDwnRoom.Add(itemConstraint.pSlaveNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
@@ -386,7 +386,7 @@ namespace A2B.NodeProperties
 
                 //Last Node
                 slaveNodeID = (UInt16)(masterNode.nID + lastNodeIndex);
-                lastnode = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, slaveNodeID);
+                lastnode = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slaveNodeID);
 
                 totalDwnSlot.Add((int)lastnode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
                 totalupSlot.Add((int)lastnode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
@@ -488,7 +488,7 @@ namespace A2B.NodeProperties
                   for (int activeNodeIndex = firstNodeIndex + 1; activeNodeIndex < lastNodeIndex; activeNodeIndex++)
                   {
                     slaveNodeID = (UInt16)(masterNode.nID + activeNodeIndex);
-                    itemConstraint.pSlaveNode = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, slaveNodeID);
+                    itemConstraint.pSlaveNode = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slaveNodeID);
                     a2b_UpdateMaskForDataTunnel(itemConstraint.pSlaveNode, decidedDwnSlot, decidedUpSlot, "MiddleNode");
                   }
                   //Update mask for lastNode
@@ -501,7 +501,7 @@ namespace A2B.NodeProperties
                   for (int activeNodeIndex = lastNodeIndex + 1; activeNodeIndex < masterNode.nNumSlaveNodesContdToMaster; activeNodeIndex++)
                   {
                     slaveNodeID = (UInt16)(masterNode.nID + activeNodeIndex);
-                    itemConstraint.pSlaveNode = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, slaveNodeID);
+                    itemConstraint.pSlaveNode = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slaveNodeID);
                     itemConstraint.pSlaveNode.TunnelInfo.dwnstreamLeak.Add(lastnode.TunnelInfo.tunnelstream);
 
                     if (a2b_UpdateMaskForDataTunnelWADwn(itemConstraint.pSlaveNode, decidedDwnSlot, lastnode.TunnelInfo.tunnelstream))
@@ -519,7 +519,7 @@ namespace A2B.NodeProperties
                   for (int activeNodeIndex = firstNodeIndex - 1; activeNodeIndex > 0; activeNodeIndex--)
                   {
                     slaveNodeID = (UInt16)(masterNode.nID + activeNodeIndex);
-                    itemConstraint.pSlaveNode = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, slaveNodeID);
+                    itemConstraint.pSlaveNode = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slaveNodeID);
                     itemConstraint.pSlaveNode.TunnelInfo.UpstreamLeak.Add(lastnode.TunnelInfo.tunnelstream);
 
                     flag = a2b_UpdateMaskForDataTunnelWAUp(itemConstraint.pSlaveNode, decidedUpSlot, lastnode.TunnelInfo.tunnelstream);

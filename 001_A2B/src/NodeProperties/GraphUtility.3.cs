@@ -15,7 +15,7 @@ namespace A2B.NodeProperties
         /// Downstream slot count at this node's B side. A master counts only its DNSLOTS, and a
         /// slave adds the low seven bits of LDNSLOTS.
         /// </summary>
-        private static int getCurrNodeDwnStreaminB(RALDAREN_A2B_NODE currNode, ArrayList A2BGraph)
+        private static int getCurrNodeDwnStreaminB(ADI_A2B_NODE currNode, ArrayList A2BGraph)
         {
             int offset;
             if (currNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
@@ -29,7 +29,7 @@ namespace A2B.NodeProperties
         /// Downstream slot count arriving at this node's A side. For slave 0 it comes from the
         /// master, and for other slaves from the slave with the previous ID.
         /// </summary>
-        private static int getCurrNodeDwnStreaminA(RALDAREN_A2B_NODE currNode, ArrayList A2BGraph)
+        private static int getCurrNodeDwnStreaminA(ADI_A2B_NODE currNode, ArrayList A2BGraph)
         {
             int offset;
             if (currNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
@@ -39,12 +39,12 @@ namespace A2B.NodeProperties
                 ushort nNodeID = currNode.nID;
                 if (nNodeID == 0)
                 {
-                    RALDAREN_A2B_NODE previousNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, nNodeID);
+                    ADI_A2B_NODE previousNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, nNodeID);
                     offset = previousNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
                 }
                 else
                 {
-                    RALDAREN_A2B_NODE previousNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)(nNodeID - 1));
+                    ADI_A2B_NODE previousNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)(nNodeID - 1));
                     offset = previousNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS + (previousNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 0x7f);
                 }
             }
@@ -52,7 +52,7 @@ namespace A2B.NodeProperties
             return offset;
         }
 
-        private static int getCurrNodeUpStreaminA(RALDAREN_A2B_NODE currNode, ArrayList A2BGraph)
+        private static int getCurrNodeUpStreaminA(ADI_A2B_NODE currNode, ArrayList A2BGraph)
         {
             if (currNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 return 0;
@@ -63,13 +63,13 @@ namespace A2B.NodeProperties
         /// Upstream slot count arriving at the B side from the slave with the next ID. The last
         /// slave gets 0.
         /// </summary>
-        private static int getCurrNodeUpStreaminB(RALDAREN_A2B_NODE currNode, ArrayList A2BGraph)
+        private static int getCurrNodeUpStreaminB(ADI_A2B_NODE currNode, ArrayList A2BGraph)
         {
             int offset;
             ushort nNodeID = currNode.nID;
             if (!CheckForLastSlave(nNodeID))
             {
-                RALDAREN_A2B_NODE nextNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)(nNodeID + 1));
+                ADI_A2B_NODE nextNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)(nNodeID + 1));
                 offset = nextNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS + nextNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS;
             }
             else
@@ -83,7 +83,7 @@ namespace A2B.NodeProperties
         /// decides which direction is touched: "PASSTHRU" leaves the down mask alone and
         /// "PASSTHRUSRC" leaves the up mask alone.
         /// </summary>
-        private static void a2b_UpdateMaskForDataTunnel(RALDAREN_A2B_NODE pNode, int DtDownOffSetOpt, int DtUpOffSetOpt, string position)
+        private static void a2b_UpdateMaskForDataTunnel(ADI_A2B_NODE pNode, int DtDownOffSetOpt, int DtUpOffSetOpt, string position)
         {
             int Mask = 0;
             pNode.TunnelInfo.tunnelstream.dwnOffset = DtDownOffSetOpt;
@@ -172,7 +172,7 @@ namespace A2B.NodeProperties
         /// the node's DNSLOTS do not reach past the offset, and false when the tunnel was inserted
         /// into its pass and contribute slots.
         /// </summary>
-        private static bool a2b_UpdateMaskForDataTunnelWADwn(RALDAREN_A2B_NODE pNode, int DtDownOffSetOpt, RALDAREN_A2B_TUNNEL_STREAM PassTunnel)
+        private static bool a2b_UpdateMaskForDataTunnelWADwn(ADI_A2B_NODE pNode, int DtDownOffSetOpt, RALDAREN_A2B_TUNNEL_STREAM PassTunnel)
         {
             int Mask = 0;
             int maxDwnSlots = 0;
@@ -211,7 +211,7 @@ namespace A2B.NodeProperties
         /// Upstream counterpart of the downstream insertion. It returns true when UPSLOTS do not
         /// reach past the offset.
         /// </summary>
-        private static bool a2b_UpdateMaskForDataTunnelWAUp(RALDAREN_A2B_NODE pNode, int DtUpOffSetOpt, RALDAREN_A2B_TUNNEL_STREAM PassTunnel)
+        private static bool a2b_UpdateMaskForDataTunnelWAUp(ADI_A2B_NODE pNode, int DtUpOffSetOpt, RALDAREN_A2B_TUNNEL_STREAM PassTunnel)
         {
             int offsetdn;
             int maxDwnSlots = 0;
@@ -265,7 +265,7 @@ namespace A2B.NodeProperties
             }
         }
         //new graph stream offset calculation from stream list.
-        public static void CalculateSlotIndexForMaster(RALDAREN_A2B_NODE pNodeMaster)
+        public static void CalculateSlotIndexForMaster(ADI_A2B_NODE pNodeMaster)
         {
             // Both dictionaries are cleared or created together, based only on whether the
             // downstream one exists.
@@ -326,7 +326,7 @@ namespace A2B.NodeProperties
         public static void AutoSlotCalcFromStreamAD241x(ArrayList A2BGraph)
         {
             uint[] aMasterNodeIndex = new uint[4];
-            RALDAREN_A2B_NODE currNode, pNodeMaster;
+            ADI_A2B_NODE currNode, pNodeMaster;
             RALDAREN_A2B_NODE_TYPE type;
             int i = 0, j = 0;
             byte nNumMasterNodes = 0;
@@ -338,9 +338,9 @@ namespace A2B.NodeProperties
             for (i = 0; i < 24; i++)
             {
                 if (i < A2BGraph.Count)
-                    currNode = (RALDAREN_A2B_NODE)A2BGraph[i];
+                    currNode = (ADI_A2B_NODE)A2BGraph[i];
                 else
-                    currNode = new RALDAREN_A2B_NODE();
+                    currNode = new ADI_A2B_NODE();
                 type = currNode.eType;
                 if (type == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
@@ -353,7 +353,7 @@ namespace A2B.NodeProperties
                 uint nMasterNodeIndex;
 
                 nMasterNodeIndex = aMasterNodeIndex[j];
-                currNode = (RALDAREN_A2B_NODE)A2BGraph[(int)nMasterNodeIndex];
+                currNode = (ADI_A2B_NODE)A2BGraph[(int)nMasterNodeIndex];
                 int SrcPortsCNT = currNode.SourceStreamList.Sum(item => item.nNumSlots);
                 int SnkPortsCNT = currNode.SinkStreamList.Sum(item => item.nNumSlots);
                 List<int> NodeSrcChNUMList = new List<int>();
@@ -366,7 +366,7 @@ namespace A2B.NodeProperties
                 {
                     nNodeID = (ushort)(currNode.nID + (ushort)a);
                     nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    pNodeMaster = (RALDAREN_A2B_NODE)A2BGraph[nSlaveNodeIndex];
+                    pNodeMaster = (ADI_A2B_NODE)A2BGraph[nSlaveNodeIndex];
 
                     NodeSrcChNUMList.Add(pNodeMaster.SinkStreamList.Sum(item => item.nNumSlots));
                     NodeSimChNUMList.Add(pNodeMaster.SourceStreamList.Sum(item => item.nNumSlots));
@@ -377,11 +377,11 @@ namespace A2B.NodeProperties
                 {
                     nNodeID = (ushort)(currNode.nID + (ushort)T1);
                     nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    pNodeMaster = (RALDAREN_A2B_NODE)A2BGraph[nSlaveNodeIndex];
+                    pNodeMaster = (ADI_A2B_NODE)A2BGraph[nSlaveNodeIndex];
 
                     nNodeID = (ushort)(currNode.nID + (ushort)T1 + 1);
                     nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    RALDAREN_A2B_NODE nextNode = (RALDAREN_A2B_NODE)A2BGraph[nSlaveNodeIndex];
+                    ADI_A2B_NODE nextNode = (ADI_A2B_NODE)A2BGraph[nSlaveNodeIndex];
 
                     // Duplicate gives this node its own list, so the AddRange below does not
                     // change the next node's list.
@@ -391,7 +391,7 @@ namespace A2B.NodeProperties
 
                 nNodeID = currNode.nID;
                 nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                pNodeMaster = (RALDAREN_A2B_NODE)A2BGraph[nSlaveNodeIndex];
+                pNodeMaster = (ADI_A2B_NODE)A2BGraph[nSlaveNodeIndex];
                 // The first slave starts its pass-down list from the master's source streams.
                 pNodeMaster.PassDNStreamList = currNode.SourceStreamList.Duplicate();
 
@@ -402,12 +402,12 @@ namespace A2B.NodeProperties
 
                     nNodeID = (ushort)(currNode.nID + (ushort)T1);
                     nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    pNodeMaster = (RALDAREN_A2B_NODE)A2BGraph[nSlaveNodeIndex];
+                    pNodeMaster = (ADI_A2B_NODE)A2BGraph[nSlaveNodeIndex];
 
 
                     nNodeID = (ushort)(currNode.nID + (ushort)T1 - 1);
                     nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    RALDAREN_A2B_NODE previousNode = (RALDAREN_A2B_NODE)A2BGraph[nSlaveNodeIndex];
+                    ADI_A2B_NODE previousNode = (ADI_A2B_NODE)A2BGraph[nSlaveNodeIndex];
 
                     // Each later slave inherits the previous slave's pass-down list before
                     // pruning, so the order of this loop matters.
@@ -422,7 +422,7 @@ namespace A2B.NodeProperties
                 {
                     nNodeID = (ushort)(currNode.nID + (ushort)T2);
                     nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    pNodeMaster = (RALDAREN_A2B_NODE)A2BGraph[nSlaveNodeIndex];
+                    pNodeMaster = (ADI_A2B_NODE)A2BGraph[nSlaveNodeIndex];
 
                     ModifiedNodeSrcChNUMList.Add(pNodeMaster.PassDNStreamList.Sum(item => item.nNumSlots));
                     ModifiedNodeSimChNUMList.Add(pNodeMaster.PassUPStreamList.Sum(item => item.nNumSlots));
@@ -437,7 +437,7 @@ namespace A2B.NodeProperties
         /// pass-down entries that are addressed only to this node, and indexes what is left as
         /// pass-through.
         /// </summary>
-        private static void a2b_PrunePassDNList(RALDAREN_A2B_NODE pSlaveNode, ref List<int> MaskDN)
+        private static void a2b_PrunePassDNList(ADI_A2B_NODE pSlaveNode, ref List<int> MaskDN)
         {
             int MaskVDNTmp = 0;
             if (pSlaveNode.DwnConsumeSlotIndexByName != null)
@@ -506,7 +506,7 @@ namespace A2B.NodeProperties
             }     
         }
         
-        private static void a2b_PrunePassUPList(RALDAREN_A2B_NODE pSlaveNode, ref List<int> MaskUP)
+        private static void a2b_PrunePassUPList(ADI_A2B_NODE pSlaveNode, ref List<int> MaskUP)
         {
             int MaskVUPTmp = 0;
             if (pSlaveNode.UpConsumeSlotIndexByName != null)
@@ -569,7 +569,7 @@ namespace A2B.NodeProperties
             }
         }
         
-        private static void a2b_PrunePassDNListAD241x(RALDAREN_A2B_NODE pSlaveNode)
+        private static void a2b_PrunePassDNListAD241x(ADI_A2B_NODE pSlaveNode)
         {
         }
 
@@ -581,15 +581,15 @@ namespace A2B.NodeProperties
         private static bool CalcSlotFromChannel(ref ArrayList A2BGraph, ref uint[] aMasterNodeIndex, ref byte nNumMasterNode)
         {
             uint nMasterNodeIndex;
-            RALDAREN_A2B_NODE pNodeMaster;
-            RALDAREN_A2B_NODE pSlaveNode;
+            ADI_A2B_NODE pNodeMaster;
+            ADI_A2B_NODE pSlaveNode;
             int k;
             bool bI2SRateExceedsBCLKRate = false;
 
             for (int j = 0; j < nNumMasterNode; j++)
             {
                 nMasterNodeIndex = aMasterNodeIndex[j];
-                pNodeMaster = (RALDAREN_A2B_NODE)A2BGraph[(int)nMasterNodeIndex];
+                pNodeMaster = (ADI_A2B_NODE)A2BGraph[(int)nMasterNodeIndex];
                 //max local channels are 8, but 2 or 3 can be DWONSTREAM and remaning UPSTREAM, but there
                 //is no transit information available in masterproperties, so we have to loop through all local
                 // SRC streams
@@ -612,7 +612,7 @@ namespace A2B.NodeProperties
                 {
                     ushort nNodeID = (ushort)(pNodeMaster.nID + (ushort)i);
                     k = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    pSlaveNode = (RALDAREN_A2B_NODE)A2BGraph[k];
+                    pSlaveNode = (ADI_A2B_NODE)A2BGraph[k];
                     //Every slave node can accodmodate up to 8 local channels and 2 Src and 2 Sink Streams.
                     //A Node unless is DDRC Source, all SRC channel must have same rate
                     for (int a = 0; a < pSlaveNode.SourceStreamList.Count; a++)
@@ -662,12 +662,12 @@ namespace A2B.NodeProperties
         public static int raldaren_a2b_getSlaveNodeIndex(ArrayList A2BGraph, ushort nNodeID)
         {
             int nNodeIndex = 0;
-            RALDAREN_A2B_NODE node = null;
+            ADI_A2B_NODE node = null;
             for (int i = 0; i < A2BGraph.Count; i++)
             {
-                if (A2BGraph[i] is RALDAREN_A2B_NODE)
+                if (A2BGraph[i] is ADI_A2B_NODE)
                 {
-                    node = (RALDAREN_A2B_NODE)A2BGraph[i];
+                    node = (ADI_A2B_NODE)A2BGraph[i];
                     if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && nNodeID == node.nID)
                     {
                         nNodeIndex = i;
@@ -681,12 +681,12 @@ namespace A2B.NodeProperties
         public static int raldaren_a2b_getMasterNodeIndex(ArrayList A2BGraph, ushort nNodeID)
         {
             int nNodeIndex = 0;
-            RALDAREN_A2B_NODE node = null;
+            ADI_A2B_NODE node = null;
             for (int i = 0; i < A2BGraph.Count; i++)
             {
-                if (A2BGraph[i] is RALDAREN_A2B_NODE)
+                if (A2BGraph[i] is ADI_A2B_NODE)
                 {
-                    node = (RALDAREN_A2B_NODE)A2BGraph[i];
+                    node = (ADI_A2B_NODE)A2BGraph[i];
                     // A master matches when the upper byte of the requested ID equals the master's
                     // nID.
                     if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER && ((nNodeID & 0xFF00) == node.nID))
@@ -702,21 +702,21 @@ namespace A2B.NodeProperties
         /// <summary>
         /// Any exception during the lookup or the cast is swallowed, and null is returned.
         /// </summary>
-        public static RALDAREN_A2B_NODE raldaren_a2bGetNode(ArrayList A2BGraph, RALDAREN_A2B_NODE_TYPE eType, ushort nNodeID)
+        public static ADI_A2B_NODE raldaren_a2bGetNode(ArrayList A2BGraph, RALDAREN_A2B_NODE_TYPE eType, ushort nNodeID)
         {
-            RALDAREN_A2B_NODE node = null;
+            ADI_A2B_NODE node = null;
 
             try
             {
                 if (eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     int nNodeIndex = raldaren_a2b_getMasterNodeIndex(A2BGraph, nNodeID);
-                    node = (RALDAREN_A2B_NODE)A2BGraph[nNodeIndex];
+                    node = (ADI_A2B_NODE)A2BGraph[nNodeIndex];
                 }
                 else
                 {
                     int nNodeIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
-                    node = (RALDAREN_A2B_NODE)A2BGraph[nNodeIndex];
+                    node = (ADI_A2B_NODE)A2BGraph[nNodeIndex];
                 }
             }
             catch (Exception)

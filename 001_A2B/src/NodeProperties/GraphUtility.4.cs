@@ -16,12 +16,12 @@ namespace A2B.NodeProperties
             // index 0.
             int nNodeIndex = 0;
 
-            RALDAREN_A2B_NODE tmp = null;
+            ADI_A2B_NODE tmp = null;
             for (int i = 0; i < A2BGraph.Count; ++i)
             {
-                if (A2BGraph[i] is RALDAREN_A2B_NODE)
+                if (A2BGraph[i] is ADI_A2B_NODE)
                 {
-                    tmp = (RALDAREN_A2B_NODE)A2BGraph[i];
+                    tmp = (ADI_A2B_NODE)A2BGraph[i];
 
                     if (tmp.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER &&
                         tmp.oProperties.nMasterI2CAddress == nMasterI2CAddr)
@@ -44,12 +44,12 @@ namespace A2B.NodeProperties
 
             // iterate through the graph and find a master node which matches the i2c address 
             // calculate the branch index by shifting out the device index from the node ID.
-            RALDAREN_A2B_NODE tmp = null;
+            ADI_A2B_NODE tmp = null;
             for (int i = 0; i < A2BGraph.Count; ++i)
             {
-                if (A2BGraph[i] is RALDAREN_A2B_NODE)
+                if (A2BGraph[i] is ADI_A2B_NODE)
                 {
-                    tmp = (RALDAREN_A2B_NODE)A2BGraph[i];
+                    tmp = (ADI_A2B_NODE)A2BGraph[i];
 
                     if (tmp.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER &&
                         tmp.oProperties.nMasterI2CAddress == nMasterI2CAddr)
@@ -121,10 +121,10 @@ namespace A2B.NodeProperties
         {
             try
             {
-                for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count; i++)
+                for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
                 {
-                    if ((RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE) &&
-                        (CheckIfPartNumIsAD241x(((RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i]).ePartNum)))
+                    if ((ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE) &&
+                        (CheckIfPartNumIsAD241x(((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]).ePartNum)))
                     {
                         return true;
                     }
@@ -139,10 +139,10 @@ namespace A2B.NodeProperties
         {
             try
             {
-                for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count; i++)
+                for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
                 {
-                    if ((RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE) &&
-                        (CheckIfPartNumIsAD243x(((RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i]).ePartNum)))
+                    if ((ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE) &&
+                        (CheckIfPartNumIsAD243x(((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]).ePartNum)))
                     {
                         return true;
                     }
@@ -159,11 +159,11 @@ namespace A2B.NodeProperties
 
             try
             {
-                for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count; i++)
+                for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
                 {
-                    if (RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE)
+                    if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE)
                     {
-                        RALDAREN_A2B_NODE lclNode = ((RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i]);
+                        ADI_A2B_NODE lclNode = ((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]);
                         if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER && CheckIfPartNumIsAD243x(lclNode.ePartNum))
                         {
                             retval = true;
@@ -182,12 +182,12 @@ namespace A2B.NodeProperties
         {
             bool retval = false;
 
-            for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count - 1; i++)
+            for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count - 1; i++)
             {
-                if (RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE)
+                if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE tmpNode = ((RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i]);
-                    RALDAREN_A2B_NODE nextNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i + 1];
+                    ADI_A2B_NODE tmpNode = ((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]);
+                    ADI_A2B_NODE nextNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i + 1];
 
                     // This relies on graph order: the element right after a powering node is the
                     // one it feeds. The last element is never checked as the powering node.
@@ -211,10 +211,10 @@ namespace A2B.NodeProperties
             try
             {
 
-                for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count; i++)
+                for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
                 {
-                    if (RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE &&
-                        (((RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i]).CPEnabled))
+                    if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE &&
+                        (((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]).CPEnabled))
                     {
                         return true;
                     }
@@ -233,11 +233,11 @@ namespace A2B.NodeProperties
         {
             try
             {
-                for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count; i++)
+                for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
                 {
-                    if (RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE)
+                    if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE)
                     {
-                        RALDAREN_A2B_NODE tempnode = ((RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i]);
+                        ADI_A2B_NODE tempnode = ((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]);
                         // Bit 0 of DTCFG marks the data tunnel as enabled.
                         if (tempnode.IsDemeter() &&
                             (tempnode.oProperties.nDataTunlRegister.nREG_A2B_DTCFG & 1) != 0)
@@ -258,14 +258,14 @@ namespace A2B.NodeProperties
         /// </summary>
         public static void UpdateSlavesConnectedToMaster(ArrayList NodeArr, bool bCheckActiveSlaves)
         {
-            RALDAREN_A2B_NODE mstrNode, slvNode;
+            ADI_A2B_NODE mstrNode, slvNode;
             ushort nNumConctdSlvs = 0;
 
             for (int i = 0; i < NodeArr.Count; i++)
             {
-                if (NodeArr[i] is RALDAREN_A2B_NODE)
+                if (NodeArr[i] is ADI_A2B_NODE)
                 {
-                    mstrNode = ((RALDAREN_A2B_NODE)NodeArr[i]);
+                    mstrNode = ((ADI_A2B_NODE)NodeArr[i]);
                     // Every node's count is reset, so slaves also end with 0 and only masters get
                     // a total.
                     mstrNode.nNumSlaveNodesContdToMaster = 0;
@@ -278,9 +278,9 @@ namespace A2B.NodeProperties
 
                         for (int j = 0; j < NodeArr.Count; j++)
                         {
-                            if (NodeArr[j] is RALDAREN_A2B_NODE)
+                            if (NodeArr[j] is ADI_A2B_NODE)
                             {
-                                slvNode = ((RALDAREN_A2B_NODE)NodeArr[j]);
+                                slvNode = ((ADI_A2B_NODE)NodeArr[j]);
                                 if (slvNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                                 {
                                     //get the branch ID
@@ -317,7 +317,7 @@ namespace A2B.NodeProperties
             {
                 //if the returned index is zero, then node ID does not exist in the next posn,
                 //in other words, this node is last connected slave
-                if (GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, (ushort)(nNodeID + 1)) == 0)
+                if (GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)(nNodeID + 1)) == 0)
                 {
                     return true;
                 }
@@ -333,10 +333,10 @@ namespace A2B.NodeProperties
 
         public static bool HasXTalkFixApplyNodeInNetwork()
         {
-            for (int i = 0; i < RALDAREN_A2B_SharedObjects.A2BGraph.Count; i++)
+            for (int i = 0; i < ADI_A2B_SharedObjects.A2BGraph.Count; i++)
             {
-                if (RALDAREN_A2B_SharedObjects.A2BGraph[i] is RALDAREN_A2B_NODE &&
-                    ((RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[i]).IsXTalkFixApply())
+                if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE &&
+                    ((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]).IsXTalkFixApply())
                 {
                     return true;
                 }
@@ -345,7 +345,7 @@ namespace A2B.NodeProperties
             return false;
         }
 
-        public static bool AutoCalcMasterRespCycs_242x(RALDAREN_A2B_NODE lclNode, bool conservative)
+        public static bool AutoCalcMasterRespCycs_242x(ADI_A2B_NODE lclNode, bool conservative)
         {
             int masterDataSlots = 0;
             int upStreamSlots = 0;
@@ -356,7 +356,7 @@ namespace A2B.NodeProperties
             upStreamSlots = GetUpStreamDataWidth();
             // The response offsets must be set before BWInfo offsets are read below.
             lclNode.SetRespOffset();
-            UpdateSlavesConnectedToMaster(RALDAREN_A2B_SharedObjects.A2BGraph, false);
+            UpdateSlavesConnectedToMaster(ADI_A2B_SharedObjects.A2BGraph, false);
 
             if (lclNode.nNumSlaveNodesContdToMaster == 0)
             {
@@ -371,10 +371,10 @@ namespace A2B.NodeProperties
                 // calculate lower bound and upper bound limits for this slave
                 ushort lclNodeId = (ushort)(lclNode.nID + j);
                 byte lclNodeIndex = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(
-                    RALDAREN_A2B_SharedObjects.A2BGraph,
+                    ADI_A2B_SharedObjects.A2BGraph,
                     lclNodeId
                 );
-                RALDAREN_A2B_NODE lclSlaveNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[lclNodeIndex];
+                ADI_A2B_NODE lclSlaveNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[lclNodeIndex];
                 lclSlaveNode.SetRespOffset();
                 int lclDataSlotsDn = Math.Max(lclSlaveNode.BWInfo.nTotalDN_A, lclSlaveNode.BWInfo.nTotalDN_B) * masterDataSlots;
                 int lclDataSlotsUp = Math.Max(lclSlaveNode.BWInfo.nTotalUP_A, lclSlaveNode.BWInfo.nTotalUP_B) * upStreamSlots;
@@ -409,7 +409,7 @@ namespace A2B.NodeProperties
         /// <summary>
         /// This function is used to calculate the response cycles for master
         /// </summary>
-        public static bool AutoCalcMasterRespCycs_241x(RALDAREN_A2B_NODE lclNode)
+        public static bool AutoCalcMasterRespCycs_241x(ADI_A2B_NODE lclNode)
         {
             int nRespCycMaster = 0;
             int masterDataSlots = 0;
@@ -440,7 +440,7 @@ namespace A2B.NodeProperties
             //Calculate the master RespCycs
             nRespCycMaster = (int)(((nTimingBudget - (downBits + upBits)) / 2) + downBits + 3) / 4;
 
-            UpdateSlavesConnectedToMaster(RALDAREN_A2B_SharedObjects.A2BGraph, false);
+            UpdateSlavesConnectedToMaster(ADI_A2B_SharedObjects.A2BGraph, false);
 
             // The lower limit sits past the master's downstream window plus 4 cycles for each
             // further slave. Example: downBits 128 and 3 slaves give 32 + 1 + 8 = 41, and the next
@@ -524,9 +524,9 @@ namespace A2B.NodeProperties
         /// <summary>
         /// This function is used to calculate the response cycles for direct slaves of Master
         /// </summary>
-        public static void AutoCalculateSlaveRespCycs(RALDAREN_A2B_NODE lclNode)
+        public static void AutoCalculateSlaveRespCycs(ADI_A2B_NODE lclNode)
         {
-            RALDAREN_A2B_NODE tmpSlvNode;
+            ADI_A2B_NODE tmpSlvNode;
             int nIndxFound = 0, nCycDecrSlave = 4;
 
             //Gets the number of connected slaves to masternode from left to right
@@ -534,7 +534,7 @@ namespace A2B.NodeProperties
 
             AD2410 AD241Graph = new AD2410();
             // The recount includes inactive slaves, so every slave on the branch gets a value.
-            UpdateSlavesConnectedToMaster(RALDAREN_A2B_SharedObjects.A2BGraph, false);
+            UpdateSlavesConnectedToMaster(ADI_A2B_SharedObjects.A2BGraph, false);
 
             int nSlvCnct = lclNode.nNumSlaveNodesContdToMaster;
 
@@ -556,8 +556,8 @@ namespace A2B.NodeProperties
                     //How many slaves are connected to master node currently we are reading from right to left
                     for (int slvCnt = 0; slvCnt < nSlvCnct; slvCnt++)
                     {
-                        nIndxFound = GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, lclSlvID);
-                        tmpSlvNode = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[nIndxFound];
+                        nIndxFound = GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, lclSlvID);
+                        tmpSlvNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nIndxFound];
 
                         //calculate the delta. It depends upon the length
 

@@ -19,7 +19,7 @@ namespace A2B.NodeProperties
         /// again, a later pass wins for any address it names. pProperties is dereferenced without a
         /// check, so passing null throws when a matching address is reached.
         /// </summary>
-        public static ushort GetRegisterValue(ADI_A2B_NODE_PROPERTIES pProperties, uint RegAddress)
+        public static ushort GetRegisterValue(RALDAREN_A2B_NODE_PROPERTIES pProperties, uint RegAddress)
         {
             // Starting at zero is what makes unknown, unlisted or out-of-range addresses return 0.
             // Addresses above 155, and gaps such as 6 to 8, 37 to 40, 42, 44 to 45, 47, 49 to 61,

@@ -11,7 +11,7 @@ namespace A2B.NodeProperties
         /// written only when UpdateRdOnly is true. Any address without a case is ignored without
         /// error.
         /// </summary>
-        public static void AssignValueToRegister(RALDAREN_A2B_NODE pNode, uint RegAddress, uint RegValue, bool UpdateRdOnly)
+        public static void AssignValueToRegister(ADI_A2B_NODE pNode, uint RegAddress, uint RegValue, bool UpdateRdOnly)
         {
             // Case order does not matter here, since each address is a distinct constant. Several
             // cases (0x5D, 0x3E, 0x53 to 0x58) sit outside numeric order and can be moved freely.

@@ -57,7 +57,7 @@ namespace A2B.NodeProperties
         /// here keep their low 8 bits. inDebugMode widens some masks to expose extra bits.
         /// ePartType is never read here.
         /// </summary>
-        public static ushort ApplyMasksToAD241xRegister(uint nRegAddress, int nRegValue, ADI_A2B_PART_NUM_TYPE ePartType, ADI_A2B_NODE_TYPE eNodeType, bool inDebugMode)
+        public static ushort ApplyMasksToAD241xRegister(uint nRegAddress, int nRegValue, RALDAREN_A2B_PART_NUM_TYPE ePartType, RALDAREN_A2B_NODE_TYPE eNodeType, bool inDebugMode)
         {
             // Low byte as the fallback. Every case below sets result again, so this only matters
             // if a case is added without an assignment.
@@ -169,7 +169,7 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.I2SRXOFFS:    //0x19:
                     // On the master node bit 0 is cleared as well as bit 7. The same split applies
                     // to ERRMGMT below.
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x7E);
                     }
@@ -185,7 +185,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0x7F);
                     break;
                 case (uint)REG_INDEX.ERRMGMT:    //0x1C:
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x7E);
                     }
@@ -246,7 +246,7 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.PINCFG:    //0x2B:
                     // Only the master node has a mask here. Any other node type keeps the low-byte
                     // default set at the top, so PINCFG is unmasked for it.
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x8F);
                     }
@@ -304,7 +304,7 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.ERRCNT:   //0x3F:
                     // Master and non-master nodes keep different bits: bit 1 on the master, and
                     // bits 0 and 2 on the others.
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x02);
                     }
@@ -448,7 +448,7 @@ namespace A2B.NodeProperties
         /// or are new, get their own masks here. Some cases also depend on the part number or on
         /// the master node type.
         /// </summary>
-        public static ushort ApplyMasksToAD242xRegister(uint nRegAddress, int nRegValue, ADI_A2B_PART_NUM_TYPE ePartNum, ADI_A2B_NODE_TYPE eNodeType)
+        public static ushort ApplyMasksToAD242xRegister(uint nRegAddress, int nRegValue, RALDAREN_A2B_PART_NUM_TYPE ePartNum, RALDAREN_A2B_NODE_TYPE eNodeType)
         {
             ushort result = 0;
             int n;
@@ -479,11 +479,11 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.MSTRSLAVE:    //0x09:
                     // On these five parts the wider channel-count field is allowed (bits 3 to 6).
                     // Other parts fall back to the AD241x mask, 0x38.
-                    if ((ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||  //all maximum channels
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427))
+                    if ((ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||  //all maximum channels
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427))
                     {
                         result = (ushort)(nRegValue & 0x78);  //allow 4-bit transmit/receive channel count
                     }
@@ -520,11 +520,11 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.CLKCFG:    //0x12:                  
                     // The same part list as MSTRSLAVE uses a completely different set of bits. For
                     // example, 0xFF becomes 0x18 on these parts and 0x87 on the others.
-                    if ((ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427))
+                    if ((ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427))
                     {
                         result = (ushort)(nRegValue & 0x18);
                     }
@@ -552,7 +552,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0xFF);  //from 7f to ff
                     break;
                 case (uint)REG_INDEX.I2SRXOFFS:    //0x19:
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         result = (ushort)(nRegValue & 0xFE);
                     }
@@ -568,7 +568,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0xFF);
                     break;
                 case (uint)REG_INDEX.ERRMGMT:    //0x1C:
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         result = (ushort)(nRegValue & 0xFE);
                     }
@@ -589,11 +589,11 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.GPIODAT:    //0x20:             
                     // These parts keep bits 0 to 2 and 4 to 5. Other parts use the AD241x
                     // non-debug mask, 0x07.
-                    if ((ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427))
+                    if ((ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427))
                     {
                         result = (ushort)(nRegValue & 0x37);
                     }
@@ -633,7 +633,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0xFF);
                     break;
                 case (uint)REG_INDEX.ERRCNT:   //0x3F:
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x02);
                     }
@@ -646,20 +646,20 @@ namespace A2B.NodeProperties
                     // Only the listed parts get a mask. For any other part, result stays at its
                     // initial 0, so the register is cleared. MASK1R below includes AD2420 in its
                     // part list, but this list leaves AD2420 out.
-                    if ((ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427))
+                    if ((ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427))
                     {
                         result = (ushort)(nRegValue & 0xCB);
                     }
                     break;
                 case (uint)REG_INDEX.MASK1R:   //0x41:
-                    if ((ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426) ||
-                        (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427))
+                    if ((ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426) ||
+                        (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427))
                     {
                         result = (ushort)(nRegValue & 0xFF);
                     }

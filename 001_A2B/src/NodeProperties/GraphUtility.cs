@@ -16,7 +16,7 @@ namespace A2B.NodeProperties
         public static bool BAutoSaveWarningsEnabled = false;
         public static bool IsRegValueChanged;
 
-        public static void GraphUpdateFromStreamInfo(ref List<ADI_A2B_STREAM> StreamList, ref ArrayList A2BGraph, bool bClrDstNodes = true)
+        public static void GraphUpdateFromStreamInfo(ref List<RALDAREN_A2B_STREAM> StreamList, ref ArrayList A2BGraph, bool bClrDstNodes = true)
         {
             // Counts main nodes in the graph; capped to 1 below.
             byte newnegNodeCnt = 0;                            // negotiated node count -not gonna be more than 1
@@ -37,7 +37,7 @@ namespace A2B.NodeProperties
                 if (A2BGraph[i] is ADI_A2B_NODE)
                 {
                     lclNode = (ADI_A2B_NODE)A2BGraph[i];
-                    if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         arrNegNodeIdx[newnegNodeCnt] = i;
                         newnegNodeCnt++;
@@ -65,7 +65,7 @@ namespace A2B.NodeProperties
                 for (int j = 0; j < lclNode.nNumSlaveNodesContdToMaster; j++)
                 {
                     cnt = (ushort)(lclNode.nID + (ushort)j);
-                    idx = adi_a2b_getSlaveNodeIndex(A2BGraph, cnt);
+                    idx = raldaren_a2b_getSlaveNodeIndex(A2BGraph, cnt);
                     lclNodeSlave = (ADI_A2B_NODE)A2BGraph[idx];
                     LocalNodeDict.Add(lclNodeSlave.nID, lclNodeSlave.NodeName);
                     lclNodeSlave.SourceStreamList.Clear();
@@ -84,7 +84,7 @@ namespace A2B.NodeProperties
                         // itself, 0 and up are sub-nodes found at main nID + ID. The & 0xFF keeps
                         // the offset in one byte before the ushort sum.
                         cnt = (ushort)(lclNode.nID + (ushort)(StreamList[j].StreamSourceNodeID & 0xFF));
-                        idx = adi_a2b_getSlaveNodeIndex(A2BGraph, cnt);
+                        idx = raldaren_a2b_getSlaveNodeIndex(A2BGraph, cnt);
                         lclNodeSlave = (ADI_A2B_NODE)A2BGraph[idx];
                         lclNodeSlave.SourceStreamList.Add(StreamList[j]);
                     }
@@ -111,7 +111,7 @@ namespace A2B.NodeProperties
                         else
                         {
                             cnt = (ushort)(lclNode.nID + (ushort)(StreamList[j].DestID[k] & 0xFF));
-                            idx = adi_a2b_getSlaveNodeIndex(A2BGraph, cnt);
+                            idx = raldaren_a2b_getSlaveNodeIndex(A2BGraph, cnt);
                             lclNodeSlave = (ADI_A2B_NODE)A2BGraph[idx];
                             lclNodeSlave.SinkStreamList.Add(StreamList[j]);
                         }
@@ -128,7 +128,7 @@ namespace A2B.NodeProperties
     
         }
 
-        public static void OptimizeStream(ref List<ADI_A2B_STREAM> StreamList)
+        public static void OptimizeStream(ref List<RALDAREN_A2B_STREAM> StreamList)
         {
             // Orders by source node, then by first destination ascending; DestID must hold at
             // least one entry or First throws.
@@ -137,7 +137,7 @@ namespace A2B.NodeProperties
                 return value != 0 ? value : stream1.DestID.First().CompareTo(stream2.DestID.First());
             });
         }
-        public static void DefaultStream(ref List<ADI_A2B_STREAM> StreamList)
+        public static void DefaultStream(ref List<RALDAREN_A2B_STREAM> StreamList)
         {
             StreamList.Sort((stream1, stream2) => {
                 var value = stream1.StreamSourceNodeID.CompareTo(stream2.StreamSourceNodeID);
@@ -284,7 +284,7 @@ namespace A2B.NodeProperties
                 lclNode.oProperties.nCTLRegister.nREG_A2B_SLOTFMT |= (ushort)(_downstreamSlotIndex);
             }
         }
-        public static void GraphUpdateFromTunnelInfo(ref List<ADI_A2B_TUNNEL_STREAM> tunnelList, ref ArrayList A2BGraph, bool bAutoSlotCalc)
+        public static void GraphUpdateFromTunnelInfo(ref List<RALDAREN_A2B_TUNNEL_STREAM> tunnelList, ref ArrayList A2BGraph, bool bAutoSlotCalc)
         {
             uint[] arrNegNodeIdx = new uint[4];  //indexes of master nodes
             // Masters are taken from the shared graph, while nodes are read from the passed-in
@@ -311,7 +311,7 @@ namespace A2B.NodeProperties
 
                 LocalNodeDict.Add(lclNode.nID - 1, lclNode.NodeName);
                 lclNode.TunnelInfo.tunnelstream = null;
-                lclNode.TunnelInfo.role = ADI_A2B_TUNNEL_PARICIPENT.NON_PARTICIPATION;
+                lclNode.TunnelInfo.role = RALDAREN_A2B_TUNNEL_PARICIPENT.NON_PARTICIPATION;
                 lclNode.TunnelInfo.dwnstreamLeak.Clear();
                 lclNode.TunnelInfo.UpstreamLeak.Clear();
                 if (bAutoSlotCalc == true)
@@ -326,7 +326,7 @@ namespace A2B.NodeProperties
                 for (int j = 0; j < lclNode.nNumSlaveNodesContdToMaster; j++)
                 {
                     cnt = (ushort)(lclNode.nID + (ushort)j);
-                    idx = adi_a2b_getSlaveNodeIndex(A2BGraph, cnt);
+                    idx = raldaren_a2b_getSlaveNodeIndex(A2BGraph, cnt);
                     lclNodeSlave = (ADI_A2B_NODE)A2BGraph[idx];
                     if (bAutoSlotCalc == true)
                     {
@@ -337,7 +337,7 @@ namespace A2B.NodeProperties
                     }
                     LocalNodeDict.Add(lclNodeSlave.nID, lclNodeSlave.NodeName);
                     lclNodeSlave.TunnelInfo.tunnelstream = null;
-                    lclNodeSlave.TunnelInfo.role = ADI_A2B_TUNNEL_PARICIPENT.NON_PARTICIPATION;
+                    lclNodeSlave.TunnelInfo.role = RALDAREN_A2B_TUNNEL_PARICIPENT.NON_PARTICIPATION;
                     lclNodeSlave.TunnelInfo.dwnstreamLeak.Clear();
                     lclNodeSlave.TunnelInfo.UpstreamLeak.Clear();
                 }
@@ -370,7 +370,7 @@ namespace A2B.NodeProperties
                     if (tunnelList[j].memberNodeID.Contains(k) && k == -1)
                     {
                         lclNode.TunnelInfo.tunnelstream = tunnelList[j];
-                        lclNode.TunnelInfo.role = ADI_A2B_TUNNEL_PARICIPENT.ACTIVE;
+                        lclNode.TunnelInfo.role = RALDAREN_A2B_TUNNEL_PARICIPENT.ACTIVE;
 
                         string nodeName1 = LocalNodeDict[k];
                         tunnelList[j].memberNode.Add(nodeName1, k);
@@ -378,25 +378,25 @@ namespace A2B.NodeProperties
                     else  if  (tunnelList[j].memberNodeID.Contains(k))
                     {
                         cnt = (ushort)(lclNode.nID + (ushort)k);
-                        lclNodeSlave = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, cnt);
+                        lclNodeSlave = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, cnt);
                         lclNodeSlave.TunnelInfo.tunnelstream = tunnelList[j];
-                        lclNodeSlave.TunnelInfo.role = ADI_A2B_TUNNEL_PARICIPENT.ACTIVE;
+                        lclNodeSlave.TunnelInfo.role = RALDAREN_A2B_TUNNEL_PARICIPENT.ACTIVE;
                         string nodeName = LocalNodeDict[k];
                         tunnelList[j].memberNode.Add(nodeName, k);
                     }
                     else
                     {
                         cnt = (ushort)(lclNode.nID + (ushort)k);
-                        lclNodeSlave = adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, cnt);
+                        lclNodeSlave = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, cnt);
                         lclNodeSlave.TunnelInfo.tunnelstream = tunnelList[j];
-                        lclNodeSlave.TunnelInfo.role = ADI_A2B_TUNNEL_PARICIPENT.PASSIVE;
+                        lclNodeSlave.TunnelInfo.role = RALDAREN_A2B_TUNNEL_PARICIPENT.PASSIVE;
 
                     }
                 }
             }
         }
     
-        public static void ReplaceNodeNameInStreamList(ref List<ADI_A2B_STREAM> StreamList, string oldName, string newName)
+        public static void ReplaceNodeNameInStreamList(ref List<RALDAREN_A2B_STREAM> StreamList, string oldName, string newName)
         {
             if (StreamList == null)
             {
@@ -416,7 +416,7 @@ namespace A2B.NodeProperties
                 }
             }
         }
-        public static void ReplaceNodeNameInTunnelList(ref List<ADI_A2B_TUNNEL_STREAM> tunnelList, string oldName, string newName)
+        public static void ReplaceNodeNameInTunnelList(ref List<RALDAREN_A2B_TUNNEL_STREAM> tunnelList, string oldName, string newName)
         {
             if (tunnelList == null||oldName==""||newName=="")
             {
@@ -432,7 +432,7 @@ namespace A2B.NodeProperties
                 }
             }
         }
-        public static void StreamGraphSync(ref List<ADI_A2B_STREAM> StreamList, ref ArrayList A2BGraph, ref List<ADI_A2B_TUNNEL_STREAM> tunnelList)
+        public static void StreamGraphSync(ref List<RALDAREN_A2B_STREAM> StreamList, ref ArrayList A2BGraph, ref List<RALDAREN_A2B_TUNNEL_STREAM> tunnelList)
         {           
             byte newnegNodeCnt = 0;                            // negotiated node count -not gonna be more than 1
             uint[] arrNegNodeIdx = new uint[4];    //indexes of master nodes
@@ -452,7 +452,7 @@ namespace A2B.NodeProperties
                 if (A2BGraph[i] is ADI_A2B_NODE)
                 {
                     lclNode = (ADI_A2B_NODE)A2BGraph[i];
-                    if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         arrNegNodeIdx[newnegNodeCnt] = i;
                         newnegNodeCnt++;
@@ -476,7 +476,7 @@ namespace A2B.NodeProperties
                 for (int j = 0; j < lclNode.nNumSlaveNodesContdToMaster; j++)
                 {
                     cnt = (ushort)(lclNode.nID + (ushort)j);
-                    idx = adi_a2b_getSlaveNodeIndex(A2BGraph, cnt);
+                    idx = raldaren_a2b_getSlaveNodeIndex(A2BGraph, cnt);
                     lclNodeSlave = (ADI_A2B_NODE)A2BGraph[idx];
                     LocalNodeDict.Add(lclNodeSlave.NodeName, lclNodeSlave.nID);
                 }
@@ -510,7 +510,7 @@ namespace A2B.NodeProperties
             }
             if (tunnelList != null)
             {
-                List<ADI_A2B_TUNNEL_STREAM> aTunnelRemove = new List<ADI_A2B_TUNNEL_STREAM>();
+                List<RALDAREN_A2B_TUNNEL_STREAM> aTunnelRemove = new List<RALDAREN_A2B_TUNNEL_STREAM>();
                 for (int j = 0; j < tunnelList.Count; j++)
                 {
                     if (tunnelList[j].memberNodeID.Count >= 1)

@@ -81,12 +81,12 @@ namespace A2B.NodeProperties
         /// <summary>
         /// A2B Master node definition details.
         /// </summary>
-        public RALDAREN_A2B_MASTER_NCD pMasterConfig;
+        public ADI_A2B_MASTER_NCD pMasterConfig;
 
         /// <summary>
         /// A2B Slave node definition details.
         /// </summary>
-        public RALDAREN_A2B_SLAVE_NCD[] aSlaveConfig;
+        public ADI_A2B_SLAVE_NCD[] aSlaveConfig;
 
         /// <summary>
         /// Common definitions under this all A2B master and associated slaves.

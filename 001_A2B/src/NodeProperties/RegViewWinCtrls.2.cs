@@ -110,9 +110,9 @@ namespace A2B.NodeProperties
             // updated.
             uint nNumOfFuncGrpTabs = 0;
 
-            if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 nNumOfFuncGrpTabs = RegModel.MaxTabsMaster;
-            else if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 nNumOfFuncGrpTabs = RegModel.MaxTabsSlave;
 
             // Tabs past the function-group tabs are custom views. They skip the register refresh,
@@ -130,9 +130,9 @@ namespace A2B.NodeProperties
         {
             uint nNumOfFuncGrpTabs = 0;
 
-            if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 nNumOfFuncGrpTabs = RegModel.MaxTabsMaster;
-            else if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 nNumOfFuncGrpTabs = RegModel.MaxTabsSlave;
 
             // Do not circumnavigate the array boundary given the length of the 
@@ -213,9 +213,9 @@ namespace A2B.NodeProperties
 
             uint nNumOfFuncGrpTabs = 0;
 
-            if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 nNumOfFuncGrpTabs = RegModel.MaxTabsMaster;
-            else if (lclNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+            else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                 nNumOfFuncGrpTabs = RegModel.MaxTabsSlave;
 
             if (nTabIdx < nNumOfFuncGrpTabs)

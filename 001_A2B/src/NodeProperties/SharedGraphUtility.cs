@@ -14,7 +14,7 @@ namespace A2B.NodeProperties
             Int32 inodeCount = 0;
             // The count is cast to UInt16, so graphs above 65535 entries are scanned only partly.
             for (int j = 0; j < (UInt16)A2BGraph.Count; j++)
-            { if(((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+            { if(((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                 { aMasterNodeIndex[inodeCount] = (UInt32)j; inodeCount++; }
             }
             return inodeCount;
@@ -25,21 +25,21 @@ namespace A2B.NodeProperties
             Int32 inodenum = 0;
             for (int j = 0; j < (UInt16)A2BGraph.Count; j++)
             {
-                if (((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == ADI_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                if (((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
                 { inodenum++;}
             }
             return inodenum;
         }
-        public static int[] getSyncOffsetRange(int nSlaveNodeIndex, ADI_A2B_PRODUCT_GEN eGen, ADI_A2B_PART_NUM_TYPE ePartNum, UInt16 nVersion)
+        public static int[] getSyncOffsetRange(int nSlaveNodeIndex, RALDAREN_A2B_PRODUCT_GEN eGen, RALDAREN_A2B_PART_NUM_TYPE ePartNum, UInt16 nVersion)
         {
             int[] offsetRange = { -128, 127 }; //default
             // Early silicon (revision below 2) of these three parts keeps the full signed 8-bit
             // window regardless of generation.
-            if( (ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421 || ePartNum == ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422) && nVersion<2)
+            if( (ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421 || ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422) && nVersion<2)
             {
                 offsetRange[0] = -128; offsetRange[1] = 127;
             }
-            else  if (eGen == ADI_A2B_PRODUCT_GEN.ADI_A2B_GEN1)
+            else  if (eGen == RALDAREN_A2B_PRODUCT_GEN.ADI_A2B_GEN1)
             {
                 offsetRange[0] = -128; offsetRange[1] = 127;
             }

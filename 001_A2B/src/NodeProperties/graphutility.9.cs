@@ -29,7 +29,7 @@ namespace A2B.NodeProperties
         /// <summary>
         /// Mask Registers for which certain bits are Reserved (or) are not Writeable
         /// </summary>
-        public static ushort ApplyMasksToAD243xRegister(UInt32 nRegAddress, int nRegValue, ADI_A2B_PART_NUM_TYPE ePartNum, ADI_A2B_NODE_TYPE eNodeType)
+        public static ushort ApplyMasksToAD243xRegister(UInt32 nRegAddress, int nRegValue, RALDAREN_A2B_PART_NUM_TYPE ePartNum, RALDAREN_A2B_NODE_TYPE eNodeType)
         {
             ushort nMaskedRegValue = 0;
 
@@ -111,7 +111,7 @@ namespace A2B.NodeProperties
                     // Register 0x3F has a different writable set depending on role. A master keeps
                     // bits 7 and 1 (0x82), and any other node type keeps bits 7, 3, 2 and 0
                     // (0x8D). For example 0xFF gives 0x82 on a master and 0x8D on a slave.
-                    if (eNodeType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         nMaskedRegValue = (ushort)(nRegValue & 0x82);
                     }
@@ -248,7 +248,7 @@ namespace A2B.NodeProperties
         /// consecutive node IDs that follow the master's nID. The nodes array must hold at least
         /// nNumSlaveNodesContdToMaster + 1 entries, or the writes run out of range.
         /// </summary>
-        public static bool PopulateBDD(ref bdd_Network bdd_Graph, ArrayList A2BNodes, int Index, ADI_A2B_TARGET_PROPERTIES targtProp, string a2bInterface)
+        public static bool PopulateBDD(ref bdd_t_Network bdd_Graph, ArrayList A2BNodes, int Index, ADI_A2B_TARGET_PROPERTIES targtProp, string a2bInterface)
         {
             bool ret = true;
             ADI_A2B_NODE a2bNode, a2bSubNode;
@@ -294,7 +294,7 @@ namespace A2B.NodeProperties
                 ushort nodeID = (ushort)(a2bNode.nID + i);
                 // The returned index is used directly to read the list, so a lookup that fails is
                 // not caught here.
-                int index = adi_a2b_getSlaveNodeIndex(A2BNodes, nodeID);
+                int index = raldaren_a2b_getSlaveNodeIndex(A2BNodes, nodeID);
 
                 a2bSubNode = (ADI_A2B_NODE)A2BNodes[index];
                 bdd_Graph.nodes[count].nodeType = bdd_NodeType.bdd_NODE_TYPE_SLAVE;
@@ -311,7 +311,7 @@ namespace A2B.NodeProperties
         /// master and the target properties. The second writes the master and slaves in list order,
         /// so the order of the bus description follows the order of A2BNodes.
         /// </summary>
-        public static bool PopulateBDD(ref bdd_Network bdd_Graph, ArrayList A2BNodes, string a2bInterface, byte useAll = 0)
+        public static bool PopulateBDD(ref bdd_t_Network bdd_Graph, ArrayList A2BNodes, string a2bInterface, byte useAll = 0)
         {
             bool ret = true;
             ADI_A2B_NODE a2bNode;
@@ -324,7 +324,7 @@ namespace A2B.NodeProperties
                 if (A2BNodes[i] is ADI_A2B_NODE)
                 {
                     a2bNode = (ADI_A2B_NODE)A2BNodes[i];
-                    if (a2bNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (a2bNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         // If there is more than one master, the last one in the list sets the
                         // count and address.
@@ -359,7 +359,7 @@ namespace A2B.NodeProperties
 
                     // Node types other than master or slave are skipped and do not take up a slot,
                     // so count only goes up for the nodes that are written.
-                    if (a2bNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_MASTER)
+                    if (a2bNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         bdd_Graph.nodes[count].nodeType = bdd_NodeType.bdd_NODE_TYPE_MASTER;
                         if (a2bNode.bCommnSpreadSpectSettings) { bdd_Graph.policy.has_common_SSSettings = 1; }
@@ -370,7 +370,7 @@ namespace A2B.NodeProperties
 
                         count++;
                     }
-                    else if (a2bNode.eType == ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE)
+                    else if (a2bNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
                     {
                         bdd_Graph.nodes[count].nodeType = bdd_NodeType.bdd_NODE_TYPE_SLAVE;
                         PopulateBddNode(ref bdd_Graph.nodes[count], a2bNode, useAll);
@@ -486,52 +486,52 @@ namespace A2B.NodeProperties
         }
 
 
-        public static ADI_A2B_PART_NUM_TYPE GetPartFromString(string sPartNum)
+        public static RALDAREN_A2B_PART_NUM_TYPE GetPartFromString(string sPartNum)
         {
             // Enum.TryParse sets the out value to the default on failure, so this initial value is
             // overwritten. An unparseable string gives the enum's zero value. A numeric string
             // parses even when it matches no named member.
-            ADI_A2B_PART_NUM_TYPE ePartNum = ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428;
+            RALDAREN_A2B_PART_NUM_TYPE ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
 
-            Enum.TryParse<ADI_A2B_PART_NUM_TYPE>(sPartNum, out ePartNum);
+            Enum.TryParse<RALDAREN_A2B_PART_NUM_TYPE>(sPartNum, out ePartNum);
             return ePartNum;
         }
 
-        public static ADI_A2B_PRODUCT_GEN GetGenFromPartNum(ADI_A2B_PART_NUM_TYPE ePartNum)
+        public static RALDAREN_A2B_PRODUCT_GEN GetGenFromPartNum(RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
-            ADI_A2B_PRODUCT_GEN eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+            RALDAREN_A2B_PRODUCT_GEN eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
 
             switch(ePartNum)
             {
                 //AD241x series
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2410:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2401:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2402:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2403:
-                    eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2402:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403:
+                    eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
                     break;
 
                 //AD242x series
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2425:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2421:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2422:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2428:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2422:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428:
 
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2426:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2427:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2426:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2427:
 
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2429:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2420:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2423:
-                    eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES;
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423:
+                    eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
                     break;
 
                 // AD243x series
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2435:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2433:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2431:
-                case ADI_A2B_PART_NUM_TYPE.ADI_A2B_AD2432:
-                    eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES;
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2431:
+                case RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2432:
+                    eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
                     break;
 
                 // Parts that are not listed here throw instead of falling back to a series. A new
@@ -549,25 +549,25 @@ namespace A2B.NodeProperties
         /// or 2436 are accepted. For example "AD2425" throws. A null string throws
         /// NullReferenceException from Contains.
         /// </summary>
-        public static ADI_A2B_PRODUCT_GEN GetGenFromPartString(string sPartNum)
+        public static RALDAREN_A2B_PRODUCT_GEN GetGenFromPartString(string sPartNum)
         {
-            ADI_A2B_PRODUCT_GEN eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+            RALDAREN_A2B_PRODUCT_GEN eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
 
             if (sPartNum.Contains("2410"))
             {
-                eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD241X_SERIES;
+                eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES;
             }
             else if (sPartNum.Contains("2420"))
             {
-                eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD242X_SERIES;
+                eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
             }
             else if (sPartNum.Contains("2431"))
             {
-                eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD243X_SERIES;
+                eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
             }
             else if (sPartNum.Contains("2436"))  // NSPA Feature 11.8.2
             {
-                eProdGen = ADI_A2B_PRODUCT_GEN.ADI_A2B_AD244X_SERIES;
+                eProdGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD244X_SERIES;
             }
             else
             {

@@ -137,7 +137,7 @@ namespace A2B.calc
             UInt16 nNodeID = pNodeMaster.nID;
             int nUSMarginAStart;
 
-            ADI_A2B_NODE pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+            ADI_A2B_NODE pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
             //Compute Margin at Trailing edge of DSPayloadB of Master
             pNodeMaster.BWInfo.nDSMarginB = pNode.BWInfo.CableDelayBwBits
                                            + (pNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS *
@@ -154,7 +154,7 @@ namespace A2B.calc
             // otherwise the id falls below the master's id.
             nNodeID = (UInt16)(pNodeMaster.nID + pNodeMaster.nNumSlaveNodesContdToMaster - 1);
             //Get the last node id in B to master, this would be a node on port A of its node object
-            pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+            pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
 
             //Compute Margin at Leading edge of ResponseCycle of Last node
             nUSMarginAStart = System.Linq.Enumerable.Sum(nCableDelay) +
@@ -191,7 +191,7 @@ namespace A2B.calc
             for (nIndex = 0; nIndex < pNodeMaster.nNumSlaveNodesContdToMaster - 1; nIndex++)
             {
                 nNodeID = (UInt16)(pNodeMaster.nID + nIndex);
-                pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+                pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
 
                 //Delay at first node is 0, hence a constant has to be added
                 nDSDelayAAcc1 = nDSDelayAAcc + pNode.BWInfo.CableDelayBwBits;
@@ -227,14 +227,14 @@ namespace A2B.calc
                 //Get margin at trailing edge of DSPayloadB using the next node
                 nNodeID = (UInt16)(pNodeMaster.nID + nIndex + 1);
                 // nIndex+1 is at most N-1, so the next node always exists inside this loop.
-                pNode_Temp = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+                pNode_Temp = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
 
                 pNode.BWInfo.nDSMarginB = nDSDelayAAcc + pNode_Temp.BWInfo.CableDelayBwBits + (pNode_Temp.oProperties.nCTLRegister.nREG_A2B_RESPCYCS * BwCalcConsts.nbitRESPCYC + BwCalcConsts.ofsTRXRESCYC) +
                                             pNode_Temp.BWInfo.CableDelayBwBits - nDSDataBEnd - BwCalcConsts.TT - 1;
 
                 //Compute US Margin: nodes are walked in reverse order, from the end of the chain towards the master
                 nNodeID = (UInt16)(pNodeMaster.nID + pNodeMaster.nNumSlaveNodesContdToMaster - (nIndex + 2));
-                pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+                pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
                 nUSMarginBStart = nUSDataAEnd + nPrevCableDelay;
 
                 // Port B upstream idle is the frame minus AccurateRespOffset response-cycle units
@@ -271,7 +271,7 @@ namespace A2B.calc
 
             //Manage the remaining Master's info
             nNodeID = pNodeMaster.nID;
-            pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+            pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
 
             //===== Compute the Upstream data for master ====
 
@@ -287,7 +287,7 @@ namespace A2B.calc
 
             //Compute the downstream data for the last node
             nNodeID = (UInt16)(pNodeMaster.nID + pNodeMaster.nNumSlaveNodesContdToMaster - 1);
-            pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+            pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
             // After the loop, nDSDelayAAcc and nDSDataBEnd hold the values reached at the last
             // node.
             nDSDelayAAcc1 = nDSDelayAAcc + pNode.BWInfo.CableDelayBwBits;
@@ -315,7 +315,7 @@ namespace A2B.calc
             for (int i = 0; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
             {
                 UInt16 nNodeID = (UInt16)(pNodeMaster.nID + i);
-                ADI_A2B_NODE pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, nNodeID);
+                ADI_A2B_NODE pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
                 NodeInfoA.Add(GetBwSplit(pNode, "A"));
 
                 //Add B only for the first N-1 nodes as there is no Port B data for the final node.
@@ -373,7 +373,7 @@ namespace A2B.calc
             for (int i = 0; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
             {
                 // Nodes are fetched here by id i.
-                ADI_A2B_NODE pNode = GraphUtility.adi_a2bGetNode(A2BGraph, ADI_A2B_NODE_TYPE.ADI_A2B_SLAVE, (UInt16)i);
+                ADI_A2B_NODE pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (UInt16)i);
 
                 //Use a formula 
                 pNode.BWInfo.CableDelayBwBits =

@@ -23,7 +23,7 @@ namespace A2B.calc
         /// <param name="A2BGraph">Graph contains all association of nodes in network</param>
         /// <param name="lclNode">Target node</param>
         /// <param name="PowerCalcSettings">Array of powercalculation related setting for all the node</param>
-        public void ComputeNwPwr(ArrayList A2BGraph, RALDAREN_A2B_NODE lclNode, 
+        public void ComputeNwPwr(ArrayList A2BGraph, ADI_A2B_NODE lclNode, 
                                  List<PowerCalcParams> PowerCalcSettings, bool bStandby)
         {
             int nSlaves = lclNode.nNumSlaveNodesContdToMaster;
@@ -38,7 +38,7 @@ namespace A2B.calc
             // Collect all slave node settings
             for (byte i = 1; i < nSlaves + 1; i++)
             {
-                RALDAREN_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (UInt16)(i - 1)); ;
+                ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (UInt16)(i - 1)); ;
                 // Only the highest index is the last slave; with zero slaves the loop does not run
                 // and the list holds just the master.
                 A2BNodePos pos = i == nSlaves ? A2BNodePos.LastSlave : A2BNodePos.MiddleSlave;

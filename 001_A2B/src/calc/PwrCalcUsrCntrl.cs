@@ -18,9 +18,9 @@ namespace A2B.calc
 
         ArrayList _a2bGraphNodes;
 
-        RENNOBEX_NODE lclNode;
+        ADI_A2B_NODE lclNode;
         PwrCalc _pwrCalc;
-        List<RENNOBEX_NODE> _a2bNodes;
+        List<ADI_A2B_NODE> _a2bNodes;
 
         PwrResDetails _pwrDetails;
 
@@ -53,7 +53,7 @@ namespace A2B.calc
             }
         }
 
-        public PwrCalcUsrCntrl(ArrayList A2BGraph, RENNOBEX_NODE pNodeMaster)
+        public PwrCalcUsrCntrl(ArrayList A2BGraph, ADI_A2B_NODE pNodeMaster)
         {
             InitializeComponent();
             this._a2bGraphNodes = A2BGraph;
@@ -64,14 +64,14 @@ namespace A2B.calc
 
             // The master goes in at index 0 and the slaves follow in order. _powerCalcSettings and
             // the tab pages use the same index, so index i means the same node in all three.
-            _a2bNodes = new List<RENNOBEX_NODE>();
+            _a2bNodes = new List<ADI_A2B_NODE>();
             _a2bNodes.Add(lclNode);
 
             // Populate the node list
             for (int i = 0; i < nNumSlaveNodes; i++)
             {
                 // The slave index is 0-based, so slave i lands at list index i + 1.
-                _a2bNodes.Add(GraphUtility.rennobexGetNode(A2BGraph, RENNOBEX_NODE_TYPE.RENNOBEX_SLAVE, (ushort)i));
+                _a2bNodes.Add(GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)i));
             }
 
             // Populate the power settings for each node

@@ -9,7 +9,7 @@ namespace A2B.prop_win
     /// </summary>
     internal static class raldaren_a2b_nodePropUtility
     {
-        public static void UpdateChkBxLclPwrdBasedOnA2BNodeType(RALDAREN_A2B_NODE lclNode, CheckBox chkBxLclPwrd)
+        public static void UpdateChkBxLclPwrdBasedOnA2BNodeType(ADI_A2B_NODE lclNode, CheckBox chkBxLclPwrd)
         {
             // Master nodes lock the checkbox and slave nodes unlock it. Any other type leaves
             // Enabled as it was.
@@ -34,7 +34,7 @@ namespace A2B.prop_win
         /// revision, then selects the entry that matches the node's stored setting. SelectedItem
         /// must not be null, or the revision comparisons throw.
         /// </summary>
-        public static void UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev(RALDAREN_A2B_NODE lclNode, ComboBox cmbBoxVersion, ComboBox cmbBoxExpHpSwCfg)
+        public static void UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev(ADI_A2B_NODE lclNode, ComboBox cmbBoxVersion, ComboBox cmbBoxExpHpSwCfg)
         {
             // Clears the list from the end so the remaining indices stay valid while items are
             // removed.
@@ -107,7 +107,7 @@ namespace A2B.prop_win
         /// Offers only the "00" option. A stored value of 4 is rewritten to 1 on the node itself,
         /// so this method changes the model as well as the UI.
         /// </summary>
-        public static void AddCfgForRev10(RALDAREN_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
+        public static void AddCfgForRev10(ADI_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
         {
             cmbBoxExpHpSwCfg.Items.Add(@"00 - High-Power Switch pins unconnected (11V)");
 
@@ -120,12 +120,12 @@ namespace A2B.prop_win
         /// Offers only the "11" option and selects it right away. The later switch in the caller
         /// can then override this selection.
         /// </summary>
-        public static void AddCfgForRev11(RALDAREN_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
+        public static void AddCfgForRev11(ADI_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
         {
             cmbBoxExpHpSwCfg.Items.Add(@"11 - LGP and SWDN_B are used");
             cmbBoxExpHpSwCfg.SelectedItem = @"11 - LGP and SWDN_B are used";
         }
-        public static void AddCfgForRev12(RALDAREN_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
+        public static void AddCfgForRev12(ADI_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
         {
             cmbBoxExpHpSwCfg.Items.Add(@"00 - High-Power Switch pins unconnected (11V)");
 
@@ -134,7 +134,7 @@ namespace A2B.prop_win
                 lclNode.nHighPwrSwitchCfg = 1;
             }
         }
-        public static void AddCfgForRev13(RALDAREN_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
+        public static void AddCfgForRev13(ADI_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
         {
             cmbBoxExpHpSwCfg.Items.Add(@"11 - LGP and SWDN_B are used");
             cmbBoxExpHpSwCfg.SelectedItem = @"11 - LGP and SWDN_B are used";
@@ -142,7 +142,7 @@ namespace A2B.prop_win
         /// <summary>
         /// Offers all three options and leaves the node's stored value unchanged.
         /// </summary>
-        public static void AddCfgForRev00(RALDAREN_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
+        public static void AddCfgForRev00(ADI_A2B_NODE lclNode, ComboBox cmbBoxExpHpSwCfg)
         {
             cmbBoxExpHpSwCfg.Items.Add(@"00 - High-Power Switch pins unconnected (11V)");
             cmbBoxExpHpSwCfg.Items.Add(@"01 - LGP output pin unused");

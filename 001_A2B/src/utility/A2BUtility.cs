@@ -282,7 +282,7 @@ namespace A2B.utility
             }
             else
             {
-                GraphUtility.UpdateSlavesConnectedToMaster(RALDAREN_A2B_SharedObjects.A2BGraph, false);
+                GraphUtility.UpdateSlavesConnectedToMaster(ADI_A2B_SharedObjects.A2BGraph, false);
             }
 
         }

@@ -217,13 +217,13 @@ namespace A2B.utility
         /// </summary>
         public static void DrawAndConnectA2BTrx(ArrayList a2bGraphCurrent, ArrayList a2bGraphTgt, ArrayList algNodes, string a2bTrxInterface)
         {
-            RALDAREN_A2B_NODE TgtMaster = (RALDAREN_A2B_NODE)a2bGraphTgt[GraphUtility.raldaren_a2b_getMasterNodeIndex(a2bGraphTgt, 0)];
+            ADI_A2B_NODE TgtMaster = (ADI_A2B_NODE)a2bGraphTgt[GraphUtility.raldaren_a2b_getMasterNodeIndex(a2bGraphTgt, 0)];
             List<a2b_slave_cell> AddedSlvWithTgtIdx = new List<a2b_slave_cell>();
             List<a2b_slave_cell> PreservedSlvWithTgtIdx = new List<a2b_slave_cell>();
 
             int xPos = 0;
             int yPos = 0;
-            RALDAREN_A2B_NODE CurrentMaster = null;
+            ADI_A2B_NODE CurrentMaster = null;
             a2b_master_cell mstrCell = null;
 
             a2b_tp_cell cell = GetTpCell(algNodes);
@@ -235,7 +235,7 @@ namespace A2B.utility
             if (SharedGraphUtility.getNumMaster(a2bGraphCurrent) > 0)
             {
 
-                CurrentMaster = (RALDAREN_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getMasterNodeIndex(a2bGraphCurrent, 0)];
+                CurrentMaster = (ADI_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getMasterNodeIndex(a2bGraphCurrent, 0)];
                 mstrCell = GetMstrCell(algNodes, CurrentMaster.NodeName);
 
                 // A change of generation means a different cell type. The master cell is removed,
@@ -247,7 +247,7 @@ namespace A2B.utility
                     ToolBoxReflection.RemoveItem(mstrCell.Text);
                     for (int i = 0; i < CurrentMaster.nNumSlaveNodesContdToMaster; i++)
                     {
-                        RALDAREN_A2B_NODE n = (RALDAREN_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, (ushort)i)];
+                        ADI_A2B_NODE n = (ADI_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, (ushort)i)];
                         //Delete the slaves
                         DeleteCellAndConnectedPeripheral(GetSlvCell(algNodes, n.NodeName));
                     }
@@ -281,7 +281,7 @@ namespace A2B.utility
             {   //Create a new master
                 // A fresh node with zero slaves makes the slave comparison loop below skip
                 // entirely. All target slaves are then added as new and chained from the master.
-                CurrentMaster = new RALDAREN_A2B_NODE();
+                CurrentMaster = new ADI_A2B_NODE();
                 CurrentMaster.nNumSlaveNodesContdToMaster = 0;
                 // The new master is placed one step right of the TP cell.
                 mstrCell = ToolBoxReflection.AddMasterDevice(TrxMstrTypeStringByGenEnum[TgtMaster.eGen], xPos + _interCellDistX, yPos);
@@ -307,11 +307,11 @@ namespace A2B.utility
             {
                 //Compare current and target
 
-                RALDAREN_A2B_NODE CurrentNode = (RALDAREN_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, (ushort)k)];
-                RALDAREN_A2B_NODE TargetNode;
+                ADI_A2B_NODE CurrentNode = (ADI_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, (ushort)k)];
+                ADI_A2B_NODE TargetNode;
                 if (k < TgtMaster.nNumSlaveNodesContdToMaster)
                 {
-                    TargetNode = (RALDAREN_A2B_NODE)a2bGraphTgt[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphTgt, (ushort)k)];
+                    TargetNode = (ADI_A2B_NODE)a2bGraphTgt[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphTgt, (ushort)k)];
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace A2B.utility
                     for (int m = k + 1; m < CurrentMaster.nNumSlaveNodesContdToMaster; m++)
                     {
                         ushort index = (ushort)m;
-                        RALDAREN_A2B_NODE Node = (RALDAREN_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, index)];
+                        ADI_A2B_NODE Node = (ADI_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, index)];
                         slvCell = GetSlvCell(algNodes, Node.NodeName);
                         DeleteCellAndConnectedPeripheral(slvCell);
                     }
@@ -365,7 +365,7 @@ namespace A2B.utility
                 for (int n = 0; n < TgtMaster.nNumSlaveNodesContdToMaster - PreservedSlvWithTgtIdx.Count; n++)
                 {
                     ushort index = (ushort)(PreservedSlvWithTgtIdx.Count + n);
-                    RALDAREN_A2B_NODE TargetNode = (RALDAREN_A2B_NODE)a2bGraphTgt[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphTgt, index)];
+                    ADI_A2B_NODE TargetNode = (ADI_A2B_NODE)a2bGraphTgt[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphTgt, index)];
                     a2b_slave_cell slvCell = ToolBoxReflection.AddSlaveDevice(TrxSlvTypeStringByGenEnum[TargetNode.eGen], xPos + (n + 1) * _interCellDistX, yPos);
                     slvCell.Text = TargetNode.NodeName;
                     AddedSlvWithTgtIdx.Add(slvCell);
@@ -405,11 +405,11 @@ namespace A2B.utility
             {
                 return;
             }
-            RALDAREN_A2B_NODE Master = (RALDAREN_A2B_NODE)a2bGraph[GraphUtility.raldaren_a2b_getMasterNodeIndex(a2bGraph, 0)];
+            ADI_A2B_NODE Master = (ADI_A2B_NODE)a2bGraph[GraphUtility.raldaren_a2b_getMasterNodeIndex(a2bGraph, 0)];
             //Draw peripherals to the slaves first
             for (int i = 0; i < Master.nNumSlaveNodesContdToMaster; i++)
             {
-                RALDAREN_A2B_NODE Node = (RALDAREN_A2B_NODE)a2bGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraph, (ushort)i)];
+                ADI_A2B_NODE Node = (ADI_A2B_NODE)a2bGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraph, (ushort)i)];
                 a2b_slave_cell SlvCell = GetSlvCell(algNodes, Node.NodeName);
                 ToolBoxReflection.FormPinLUT(SlvCell);
                 DrawAndConnectPeripheralForNode(SlvCell, SlvCell.nNode.nConnectedTo, SlvCell.nNode.nConnectedToCount);
@@ -589,7 +589,7 @@ namespace A2B.utility
             mstrCell.a2bInterface = a2bInterface;
             AD2410 dsp = (mstrCell.AlgStack[0] as BaseAlgorithm).Dsp as AD2410;
             dsp.a2bInterface = a2bInterface;
-            (mstrCell.controlarr[0] as raldaren_a2b_master_Base_ctrl).a2bInterface = dsp.a2bInterface;
+            (mstrCell.controlarr[0] as adi_a2b_master_Base_ctrl).a2bInterface = dsp.a2bInterface;
         }
         #endregion
     }

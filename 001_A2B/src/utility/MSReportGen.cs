@@ -10,7 +10,7 @@ namespace A2B.utility
 {
     public class MSReportGen : Form
     {
-        private RALDAREN_A2B_NODE pNode;//This is to hold the node selected to be updated in the report
+        private ADI_A2B_NODE pNode;//This is to hold the node selected to be updated in the report
         List<string> NodeIDs;//This keeps the Node IDs (Master- 0 , Slave-node)
         List<string> NodeNames;//This keeps the Node Names (Master- 0 , Slave-node)
         
@@ -38,7 +38,7 @@ namespace A2B.utility
             InitializeComponent();
         }
 
-        public MSReportGen(RALDAREN_A2B_NODE pNode,string sigmaschematicName,Boolean showFailedcaseonly)
+        public MSReportGen(ADI_A2B_NODE pNode,string sigmaschematicName,Boolean showFailedcaseonly)
         {
                 schematicName = "";
                 this.pNode = pNode;
@@ -54,7 +54,7 @@ namespace A2B.utility
                 for (int index = 0; index < pNode.nNumSlaveNodesContdToMaster; ++index)
                 {
                    NodeIDs.Add("Slave-"+index);
-                   NodeNames.Add(GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)index).NodeName);
+                   NodeNames.Add(GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)index).NodeName);
                 }
                 // Binding the list selects the first item, which raises SelectedIndexChanged and
                 // refreshes the report with the master node before the form is shown.
@@ -67,7 +67,7 @@ namespace A2B.utility
                 chkBxShowOnlyFail.Checked = showFailedcaseonly;
                 // The box is the inverse of the shared flag: checked means the report should not
                 // pop up, so a true linkPopUpReport shows as unchecked.
-                ChkBxLinkPop.Checked = !RALDAREN_A2B_SharedObjects.linkPopUpReport;
+                ChkBxLinkPop.Checked = !ADI_A2B_SharedObjects.linkPopUpReport;
                 chkBxShowOnlyFail.CheckedChanged += new EventHandler(chkBxShowOnlyFail_CheckedChanged);
                 ChkBxLinkPop.CheckedChanged += new EventHandler(ChkBxLinkPop_CheckedChanged);
         }
@@ -85,11 +85,11 @@ namespace A2B.utility
             // 2.
             if (cmbBxNodes.SelectedIndex == 0)
             {
-                pNode = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+                pNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             }
             else
             {
-                pNode = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)(cmbBxNodes.SelectedIndex-1));
+                pNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)(cmbBxNodes.SelectedIndex-1));
             }
             ReportDataRefresh();
         }
@@ -115,7 +115,7 @@ namespace A2B.utility
         {
             // Clear the shared reference on close so the rest of the program does not reuse a
             // disposed form.
-            RALDAREN_A2B_SharedObjects.report = null;
+            ADI_A2B_SharedObjects.report = null;
         }
 
         private void chkBxShowOnlyFail_CheckedChanged(object sender, EventArgs e)
@@ -156,10 +156,10 @@ namespace A2B.utility
                 }
             }
             //Take the master node into the report first
-            RALDAREN_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             NwcompSummary.Add(new IndicatorRepr(masterNode, ViewByName));
             //Capture the stream definition here, this will be the same for the Master or Slave nodes
-            foreach (RALDAREN_A2B_STREAM item in RALDAREN_A2B_SharedObjects.StreamInfo)
+            foreach (RALDAREN_A2B_STREAM item in ADI_A2B_SharedObjects.StreamInfo)
             {
                 streamDef.Add(new StreamDefinitionInfo(item));
                 streamAssg.Add(new StreamAssignmentInfo(item, masterNode.nNumSlaveNodesContdToMaster));
@@ -176,7 +176,7 @@ namespace A2B.utility
             //Take the slave nodes into the report
             for (int nodeIndex = 0; nodeIndex < masterNode.nNumSlaveNodesContdToMaster; nodeIndex++)
             {
-                RALDAREN_A2B_NODE slaveNode = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeIndex);
+                ADI_A2B_NODE slaveNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeIndex);
                 NwcompSummary.Add(new IndicatorRepr(slaveNode, ViewByName));
                 //Capture the node stream information here
                 reportRecs = listStreamInfo(slaveNode, NodeIDs[nodeIndex+1]);
@@ -219,7 +219,7 @@ namespace A2B.utility
         {
             // Store the inverse of the box in the shared flag, matching how the constructor read
             // it.
-            RALDAREN_A2B_SharedObjects.linkPopUpReport=!ChkBxLinkPop.Checked;
+            ADI_A2B_SharedObjects.linkPopUpReport=!ChkBxLinkPop.Checked;
         }
 
        
@@ -227,7 +227,7 @@ namespace A2B.utility
         /* Lists the stream connections related to the node. node is the node around which the 
         * streams are listed, nodeName is the name shown for it in the report.
         */
-        private List<NodeStreamviewInfo> listStreamInfo(RALDAREN_A2B_NODE node,string nodeName)
+        private List<NodeStreamviewInfo> listStreamInfo(ADI_A2B_NODE node,string nodeName)
         {
             List<NodeStreamviewInfo> reportRecs = new List<NodeStreamviewInfo>();
             // If any one of the four sink or source lists is null, nothing is listed for the node,

@@ -140,7 +140,7 @@ public class NodeStreamviewInfo
             int slotIndex = 0;
             // index must be valid for the chosen list, and the stream's name must be a key of the
             // matching slot map, or this throws.
-            A2B.NodeProperties.ADI_A2B_STREAM currStream = pNode.DwnSinkStreamList[index];
+            A2B.NodeProperties.RALDAREN_A2B_STREAM currStream = pNode.DwnSinkStreamList[index];
             action = "Consumed By";
             string streamName = currStream.StreamName;
             slotIndex = pNode.DwnConsumeSlotIndexByName[streamName];
@@ -153,7 +153,7 @@ public class NodeStreamviewInfo
             string action2 = "";
             string SlotInfo2 = "";
             int slotIndex2 = 0;
-            A2B.NodeProperties.ADI_A2B_STREAM currStream2 = pNode.UpSinkStreamList[index];
+            A2B.NodeProperties.RALDAREN_A2B_STREAM currStream2 = pNode.UpSinkStreamList[index];
             action2 = "Consumed By";
             string streamName2 = currStream2.StreamName;
             slotIndex2 = pNode.UpConsumeSlotIndexByName[streamName2];
@@ -165,7 +165,7 @@ public class NodeStreamviewInfo
             string action3 = "";
             int SlotIndex = 0;
             string SlotInfo3 = "";
-            A2B.NodeProperties.ADI_A2B_STREAM sourceStream = pNode.DwnSourceStreamList[index];
+            A2B.NodeProperties.RALDAREN_A2B_STREAM sourceStream = pNode.DwnSourceStreamList[index];
             SlotIndex = pNode.DwnContributeSlotIndexByName[sourceStream.StreamName];
             action3 = "Contributed From";
             NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo3, sourceStream.nNumSlots, SlotIndex, "At Downstream");
@@ -176,7 +176,7 @@ public class NodeStreamviewInfo
             string action4 = "";
             int SlotIndex2 = 0;
             string SlotInfo4 = "";
-            A2B.NodeProperties.ADI_A2B_STREAM sourceStream2 = pNode.UpSourceStreamList[index];
+            A2B.NodeProperties.RALDAREN_A2B_STREAM sourceStream2 = pNode.UpSourceStreamList[index];
             action4 = "Contributed From";
             SlotIndex2 = pNode.UpContributeSlotIndexByName[sourceStream2.StreamName];
             NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo4, sourceStream2.nNumSlots, SlotIndex2, "At Upstream");
@@ -187,7 +187,7 @@ public class NodeStreamviewInfo
             string action5 = "";
             int passSlotIndex = 0;
             string SlotInfo5 = "";
-            A2B.NodeProperties.ADI_A2B_STREAM passStream = pNode.PassDNStreamList[index];
+            A2B.NodeProperties.RALDAREN_A2B_STREAM passStream = pNode.PassDNStreamList[index];
             action5 = "Passed Through";
             passSlotIndex = pNode.PassDwnSlotIndexByName[passStream.StreamName];
             NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo5, passStream.nNumSlots, passSlotIndex, "At Downstream");
@@ -200,7 +200,7 @@ public class NodeStreamviewInfo
             string action6 = "";
             int passSlotIndex2 = 0;
             string SlotInfo6 = "";
-            A2B.NodeProperties.ADI_A2B_STREAM passStream2 = pNode.PassUPStreamList[index];
+            A2B.NodeProperties.RALDAREN_A2B_STREAM passStream2 = pNode.PassUPStreamList[index];
             action6 = "Passed Through";
             passSlotIndex2 = pNode.PassUpSlotIndexByName[passStream2.StreamName];
             NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo6, passStream2.nNumSlots, passSlotIndex2, "At Upstream");
@@ -229,7 +229,7 @@ public class NodeStreamviewInfo
     /// StreamType is always "Stream". StreamDirection is the "[]-&gt;[]" or "{}&lt;-{}" marker
     /// passed in by the caller.
     /// </summary>
-    private void DisplayNodeStreamInfo(A2B.NodeProperties.ADI_A2B_STREAM CurrStream, Color ColorInfo, string Action, string SlotInfo, string FlowInfo, string NodeName)
+    private void DisplayNodeStreamInfo(A2B.NodeProperties.RALDAREN_A2B_STREAM CurrStream, Color ColorInfo, string Action, string SlotInfo, string FlowInfo, string NodeName)
     {
         StreamNodeName = NodeName;
         StreamID = CurrStream.StreamID.ToString();

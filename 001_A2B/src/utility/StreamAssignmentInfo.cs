@@ -99,7 +99,7 @@ namespace A2B.utility
         /// Node IDs run from -1 for the master to 9; any other ID is left out, so at most the
         /// master and ten slaves can be shown.
         /// </summary>
-        public StreamAssignmentInfo(A2B.NodeProperties.ADI_A2B_STREAM streamItem, int nSlavesConnected)
+        public StreamAssignmentInfo(A2B.NodeProperties.RALDAREN_A2B_STREAM streamItem, int nSlavesConnected)
         {
             StreamName = streamItem.StreamName;
             // Starts as the stream's own source text and is replaced below only when the source

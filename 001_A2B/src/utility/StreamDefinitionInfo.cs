@@ -82,7 +82,7 @@ public class StreamDefinitionInfo
     /// streamItem must not be null. The values are copied once, so later edits to the stream are
     /// not reflected here.
     /// </summary>
-    public StreamDefinitionInfo(A2B.NodeProperties.ADI_A2B_STREAM streamItem)
+    public StreamDefinitionInfo(A2B.NodeProperties.RALDAREN_A2B_STREAM streamItem)
     {
         StreamID = streamItem.StreamID;
         StreamName = streamItem.StreamName;

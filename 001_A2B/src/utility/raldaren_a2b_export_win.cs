@@ -555,7 +555,7 @@ namespace A2B.utility
                             // A new dictionary is already empty. The Clear has no effect.
                             dictConfigDataNameArray.Clear();
                             export_busconfig_params BusCfgprms = new export_busconfig_params();
-                            BusCfgprms.A2BGraph = RALDAREN_A2B_SharedObjects.A2BGraph;
+                            BusCfgprms.A2BGraph = ADI_A2B_SharedObjects.A2BGraph;
                             BusCfgprms.bCompressionEnable = this.chkBxBdd.Checked;
                             // A single configuration, so the Super BCF mode is off.
                             BusCfgprms.bSuperBCFEnable = false;
@@ -580,9 +580,9 @@ namespace A2B.utility
                             lDefaultBCFIdx = lsubsysId = -1;
 
                             ExportImportUtility.ExportBusConfigXMLFile(Ad2410IC.sProjectName, this.lclExportProps.sBCF_XML_file,
-                                this.lclExportProps.sBCFVersionNumber, RALDAREN_A2B_SharedObjects.A2BGraph,
+                                this.lclExportProps.sBCFVersionNumber, ADI_A2B_SharedObjects.A2BGraph,
                                 false, lAddingA2Bnodes, lXMLnumNodes, lDefaultBCFIdx, ref array,
-                                RALDAREN_A2B_SharedObjects.StreamInfo, Ad2410IC.a2bInterface, RALDAREN_A2B_SharedObjects.tunnelList);
+                                ADI_A2B_SharedObjects.StreamInfo, Ad2410IC.a2bInterface, ADI_A2B_SharedObjects.tunnelList);
                         }
                         if (this.lclExportProps.sBCF_Dat_file != "") {
                             ArrayList arrBuff = new ArrayList();
@@ -620,7 +620,7 @@ namespace A2B.utility
                         this.lclExportProps.sI2ClistVersionNumber = this.textBoxVersion.Text;
                         // Writes the command list from the current graph. The file paths and flags
                         // are all taken from lclExportProps.
-                        this.Ad2410IC.GenerateI2CCommandList(RALDAREN_A2B_SharedObjects.A2BGraph, this.lclExportProps);
+                        this.Ad2410IC.GenerateI2CCommandList(ADI_A2B_SharedObjects.A2BGraph, this.lclExportProps);
                     }
                     else {
                         this.lclExportProps.sMergedI2CList_H_file = this.textBoxMergedCmdLstH.Text;
@@ -633,13 +633,13 @@ namespace A2B.utility
                     this.lclExportProps.sGraphData_C_file = this.textBoxExpGraphC.Text;
                     this.lclExportProps.sGraphData_H_file = this.textBoxExpGraphH.Text;
                     this.lclExportProps.sGraphDataVersionNumber = this.textBoxVersion.Text;
-                    this.Ad2410IC.WriteSchematicFile(RALDAREN_A2B_SharedObjects.A2BGraph, this.lclExportProps.sGraphData_C_file, this.lclExportProps.sGraphData_H_file, this.lclExportProps.sGraphDataVersionNumber);
+                    this.Ad2410IC.WriteSchematicFile(ADI_A2B_SharedObjects.A2BGraph, this.lclExportProps.sGraphData_C_file, this.lclExportProps.sGraphData_H_file, this.lclExportProps.sGraphDataVersionNumber);
                 }
                 else if (this.tbCtrlA2BConfigExport.SelectedTab == this.tbCtrlA2BConfigExport.TabPages["tbPageCPConfig"]) {
                     this.lclExportProps.sCPRegConfig_C_file = this.textBoxExpCPRegC.Text;
                     this.lclExportProps.sCPRegConfig_H_file = this.textBoxExpCPRegH.Text;
                     this.lclExportProps.sCPRegConfigVersionNumber = this.textBoxVersion.Text;
-                    this.Ad2410IC.ExportCPConfigCFile(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_SharedObjects.CPRegGraph, this.lclExportProps.sCPRegConfig_C_file, this.lclExportProps.sCPRegConfig_H_file, this.lclExportProps.sCPRegConfigVersionNumber);
+                    this.Ad2410IC.ExportCPConfigCFile(ADI_A2B_SharedObjects.A2BGraph, ADI_A2B_SharedObjects.CPRegGraph, this.lclExportProps.sCPRegConfig_C_file, this.lclExportProps.sCPRegConfig_H_file, this.lclExportProps.sCPRegConfigVersionNumber);
                 }
             }
             catch (Exception ex) {
@@ -851,8 +851,8 @@ namespace A2B.utility
                             ExportImportUtility.ExportBusConfigXMLFile(Ad2410IC.sProjectName, ExportProps.sSBCF_XML_file,
                                 ExportProps.sSBCFVersionNumber, arrayList,
                                 false, 0, 0, -1,
-                                ref BCFs, RALDAREN_A2B_SharedObjects.StreamInfo, Ad2410IC.a2bInterface,
-                                RALDAREN_A2B_SharedObjects.tunnelList);
+                                ref BCFs, ADI_A2B_SharedObjects.StreamInfo, Ad2410IC.a2bInterface,
+                                ADI_A2B_SharedObjects.tunnelList);
 
                         }
                     }

@@ -32,10 +32,10 @@ namespace A2B.utility
                 // if it is not an RALDAREN_A2B_NODE. The loop stops one short of the end so that i
                 // + 1 stays in range. Graphs with zero or one entries return true without asking
                 // anything.
-                if (graphNodes[i] is RALDAREN_A2B_NODE)
+                if (graphNodes[i] is ADI_A2B_NODE)
                 {
-                    RALDAREN_A2B_NODE _srcNode = ((RALDAREN_A2B_NODE)graphNodes[i]);      // Get the source node device.
-                    RALDAREN_A2B_NODE _destNode = ((RALDAREN_A2B_NODE)graphNodes[i + 1]); // Get the destination node device.
+                    ADI_A2B_NODE _srcNode = ((ADI_A2B_NODE)graphNodes[i]);      // Get the source node device.
+                    ADI_A2B_NODE _destNode = ((ADI_A2B_NODE)graphNodes[i + 1]); // Get the destination node device.
 
                     // Check if the source node is HP
                     if (_srcNode.nHighPwrSwitchCfg == 4)
@@ -102,10 +102,10 @@ namespace A2B.utility
             UInt32[] author = new UInt32[4];
             byte num;
             int ind;
-            RALDAREN_A2B_NODE pNodeMaster = null;
+            ADI_A2B_NODE pNodeMaster = null;
             bool valid;
 
-            RALDAREN_A2B_TARGET_PROPERTIES targProp = null;
+            ADI_A2B_TARGET_PROPERTIES targProp = null;
             ValidationDB.ValidationDBInit();
 
             num = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
@@ -117,7 +117,7 @@ namespace A2B.utility
             if (num > 0)
             {
                 ind = (int)author[0];
-                pNodeMaster = (RALDAREN_A2B_NODE)A2BGraph[ind];
+                pNodeMaster = (ADI_A2B_NODE)A2BGraph[ind];
             }
             else
             {
@@ -133,7 +133,7 @@ namespace A2B.utility
             for (int i = 0; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
             {
                 ushort id = (ushort)(pNodeMaster.nID + i);
-                GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE,
+                GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE,
                      id).validationRes.Clear();
             }
 
@@ -163,7 +163,7 @@ namespace A2B.utility
                 for (int i = 1; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
                 {
                     ushort id = (ushort)(pNodeMaster.nID + i);
-                    RALDAREN_A2B_NODE pNodeSlave = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, id);
+                    ADI_A2B_NODE pNodeSlave = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, id);
 
                     // The Balius crosstalk block applies only to slaves whose version register is
                     // not 2, and only while the target enables the crosstalk fix.
@@ -199,7 +199,7 @@ namespace A2B.utility
             {
                 ushort id = (ushort)(pNodeMaster.nID + i);
 
-                CheckStreamValidatyForNode(GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph,
+                CheckStreamValidatyForNode(GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph,
                       RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, id), id);
             }
 
@@ -211,15 +211,15 @@ namespace A2B.utility
         /// tunnelling and SPI mode are set. It may fix the SPI mode after asking. Then it checks
         /// that the master can reach SPI nodes from the data tunnel.
         /// </summary>
-        public static void CheckForDT(RALDAREN_A2B_NODE pNodeMaster)
+        public static void CheckForDT(ADI_A2B_NODE pNodeMaster)
         {
-            string ruleIDbase = ValidationDB.ruleIDDictionary[RALDAREN_A2B_SharedObjects.RULE_ID_DT_1];
+            string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_DT_1];
 
             for (int i = 0; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
             {
                 ushort id = (ushort)(pNodeMaster.nID + i);
 
-                RALDAREN_A2B_NODE pNodeSlave = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph,
+                ADI_A2B_NODE pNodeSlave = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph,
                      RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, id);
 
                 if (pNodeSlave.nConnectedTo.Any(x => x.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI && x.sProgrammingFile != ""))
@@ -227,7 +227,7 @@ namespace A2B.utility
                     nodevalidationRes resultData = new nodevalidationRes();
 
                     resultData.compliance = true;
-                    resultData.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_1;
+                    resultData.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_1;
 
                     pNodeSlave.validationRes.Add(resultData);
 
@@ -244,7 +244,7 @@ namespace A2B.utility
 
                     nodevalidationRes validationRule = new nodevalidationRes();
                     validationRule.compliance = true;
-                    validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_2;
+                    validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2;
                     pNodeSlave.validationRes.Add(validationRule);
 
                     if ((pNodeSlave.oProperties.nSpiRegister.nREG_A2B_SPICFG & 0x3) != (int)(RALDAREN_A2B_BOOL_TYPE.RALDAREN_A2B_BOOL_TRUE))
@@ -276,7 +276,7 @@ namespace A2B.utility
                 nodevalidationRes validationRule = new nodevalidationRes();
 
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_8;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_8;
 
                 pNodeMaster.validationRes.Add(validationRule);
 
@@ -304,10 +304,10 @@ namespace A2B.utility
             bool retVal = false;
             byte num;
             UInt32[] author = new UInt32[4];
-            RALDAREN_A2B_NODE pNode = null;
-            RALDAREN_A2B_NODE pNodeSlave;
-            RALDAREN_A2B_TARGET_PROPERTIES pTarInfo = null;
-            string ruleIDbase = ValidationDB.ruleIDDictionary[RALDAREN_A2B_SharedObjects.RULE_ID_DT_1];
+            ADI_A2B_NODE pNode = null;
+            ADI_A2B_NODE pNodeSlave;
+            ADI_A2B_TARGET_PROPERTIES pTarInfo = null;
+            string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_DT_1];
 
             num = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
             ref author);
@@ -318,7 +318,7 @@ namespace A2B.utility
             for (int j = 0; j < num; j++)
             {
                 UInt32 index = author[j];
-                pNode = (RALDAREN_A2B_NODE)A2BGraph[(int)index];
+                pNode = (ADI_A2B_NODE)A2BGraph[(int)index];
                 // In consolidated stack mode, the interrupt bit that the BOOL TRUE value masks in
                 // INTMSK2 is forced on when it is clear. Other stack modes leave the register
                 // untouched.
@@ -361,7 +361,7 @@ namespace A2B.utility
                     nCurrentNodeID = (ushort)(pNode.nID + i);
                     nCurrentNodeIndex = (ushort)(GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nCurrentNodeID));
 
-                    pNodeSlave = (RALDAREN_A2B_NODE)A2BGraph[(int)nCurrentNodeIndex];
+                    pNodeSlave = (ADI_A2B_NODE)A2BGraph[(int)nCurrentNodeIndex];
 
                     if (pTarInfo.oLineFaultDbSettings.bEnableLineFaultDiag == true)
                     {
@@ -414,7 +414,7 @@ namespace A2B.utility
                         nCurrentNodeID = (ushort)(pNode.nID + i);
                         nCurrentNodeIndex = (ushort)(GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nCurrentNodeID));
 
-                        pNodeSlave = (RALDAREN_A2B_NODE)A2BGraph[(int)nCurrentNodeIndex];
+                        pNodeSlave = (ADI_A2B_NODE)A2BGraph[(int)nCurrentNodeIndex];
 
                         pNodeSlave.bCommnSpreadSpectSettings = issame;
 
@@ -444,7 +444,7 @@ namespace A2B.utility
                                     {
                                         nodevalidationRes ruleno2 = new nodevalidationRes();
                                         ruleno2.compliance = false;
-                                        ruleno2.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_9;
+                                        ruleno2.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_9;
                                         pNodeSlave.validationRes.Add(ruleno2);
                                         // A true return means the user refused a spread-spectrum
                                         // fix. The caller then stops the whole validation and
@@ -478,7 +478,7 @@ namespace A2B.utility
                                             {
                                                 nodevalidationRes ruleno2 = new nodevalidationRes();
                                                 ruleno2.compliance = false;
-                                                ruleno2.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_9;
+                                                ruleno2.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_9;
                                                 pNodeSlave.validationRes.Add(ruleno2);
                                                 retVal = true;
                                             }
@@ -514,9 +514,9 @@ namespace A2B.utility
         {
             byte num;
             UInt32[] author = new UInt32[4];
-            RALDAREN_A2B_NODE pNodeSlave;
-            RALDAREN_A2B_NODE pNode = null;
-            RALDAREN_A2B_TARGET_PROPERTIES pTarInfo = null;
+            ADI_A2B_NODE pNodeSlave;
+            ADI_A2B_NODE pNode = null;
+            ADI_A2B_TARGET_PROPERTIES pTarInfo = null;
             num = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
           ref author);
 
@@ -535,12 +535,12 @@ namespace A2B.utility
             // Einhorn specific changes
             float nMinimumCableLength = 15;
 
-            string ruleIDbase = ValidationDB.ruleIDDictionary[RALDAREN_A2B_SharedObjects.RULE_ID_DT_1];
+            string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_DT_1];
 
             for (int j = 0; j < num; j++)
             {
                 UInt32 index = author[j];
-                pNode = (RALDAREN_A2B_NODE)A2BGraph[(int)index];
+                pNode = (ADI_A2B_NODE)A2BGraph[(int)index];
 
                 if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                 {
@@ -559,14 +559,14 @@ namespace A2B.utility
                     nodevalidationRes ruleList = new nodevalidationRes();
 
                     ruleList.compliance = true;
-                    ruleList.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_1;
+                    ruleList.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_1;
 
                     ushort nCurrentNodeID = (ushort)(pNode.nID + (ushort)i);
 
                     ushort nCurrentNodeIndex = (ushort)(GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph,
                         nCurrentNodeID));
 
-                    pNodeSlave = (RALDAREN_A2B_NODE)A2BGraph[(int)nCurrentNodeIndex];
+                    pNodeSlave = (ADI_A2B_NODE)A2BGraph[(int)nCurrentNodeIndex];
 
                     if(pNodeSlave.eGen == RALDAREN_A2B_PART_VERSION.RALDAREN_A2B_PART_VERSION_REV_0_3_0)
                     {
@@ -600,7 +600,7 @@ namespace A2B.utility
                 nodevalidationRes ruleList2 = new nodevalidationRes();
 
                 ruleList2.compliance = true;
-                ruleList2.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_2;
+                ruleList2.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2;
 
                 // For example, slaves of 12 and 20 m give 32 m, which passes the 40 m limit but
                 // fails an AD2429's 10 m.
@@ -627,9 +627,9 @@ namespace A2B.utility
         /// <param name="pNode"></param>
         /// <param name="nNodeId"></param>
         /// Valid source and sink.
-        public static void CheckStreamValidatyForNode(RALDAREN_A2B_NODE pNode, ushort nNodeId)
+        public static void CheckStreamValidatyForNode(ADI_A2B_NODE pNode, ushort nNodeId)
         {
-            string ruleIDbase = ValidationDB.ruleIDDictionary[RALDAREN_A2B_SharedObjects.RULE_ID_DATA_STREAM];
+            string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_DATA_STREAM];
             string nodeName;
 
             if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
@@ -646,7 +646,7 @@ namespace A2B.utility
                 nodevalidationRes validationRule = new nodevalidationRes();
 
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_1;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_1;
                 // Source streams need at least one of I2SCFG bits 5-4 or PDMCTL bits 0 or 2 set.
                 if (((pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x30) == 0) &&
                     ((pNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL & 0x05) == 0))
@@ -658,7 +658,7 @@ namespace A2B.utility
                 validationRule = new nodevalidationRes();
 
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_8;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_8;
 
                 if (pNode.GetRxSlotCountFromFrameBuffer() > pNode.GetRxMaxSlotsToFrameBuffer())
                 {
@@ -668,7 +668,7 @@ namespace A2B.utility
 
                 validationRule = new nodevalidationRes();
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_RXSRC_TX_STRM_WIDTH;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_RXSRC_TX_STRM_WIDTH;
 
                 // Check if the stream width is not greater than the Tx Width.
                 if (pNode.SourceStreamList.Any(y => y.nWidth > pNode.GetTDMWidth()))
@@ -680,7 +680,7 @@ namespace A2B.utility
 
                 validationRule = new nodevalidationRes();
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_RXSRC_TX_STRM_SMPRT;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_RXSRC_TX_STRM_SMPRT;
                 // All source streams must share the first stream's sampling rate. The Count check
                 // above guarantees index 0 exists.
                 if (pNode.SourceStreamList.Any(y => y.SamplingRate != pNode.SourceStreamList[0].SamplingRate))
@@ -695,7 +695,7 @@ namespace A2B.utility
                 nodevalidationRes validationRule = new nodevalidationRes();
 
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_2;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2;
 
                 // Sink streams need one of I2SCFG bits 1-0 set.
                 if ((pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x03) == 0)
@@ -707,7 +707,7 @@ namespace A2B.utility
                 validationRule = new nodevalidationRes();
 
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_9;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_9;
                 // Check for the sink mask bits in Frame buffer 0x5A for check each slot is only once here.
                 int nTotAvailableSlotCount = 0, nTotSlotCount = 0, nTotMaxAvailSlots = 0;
                 pNode.GetTxSlotCount(out nTotSlotCount, out nTotAvailableSlotCount);
@@ -724,7 +724,7 @@ namespace A2B.utility
                 validationRule = new nodevalidationRes();
 
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_3;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_3;
                 // Check the Transmission stream width with the Node current TX width
                 if (pNode.SinkStreamList.Any(y => y.nWidth > pNode.GetTDMWidth()))
                 {
@@ -734,7 +734,7 @@ namespace A2B.utility
 
                 validationRule = new nodevalidationRes();
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_RXSINK_TX_STRM_SMPRT;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_RXSINK_TX_STRM_SMPRT;
                 if (pNode.SinkStreamList.Any(y => y.SamplingRate != pNode.SinkStreamList[0].SamplingRate))
                 {
                     validationRule.compliance = false;
@@ -762,17 +762,17 @@ namespace A2B.utility
         /// </summary>
         /// <param name="pNodeMaster"></param>
         /// <returns></returns>
-        public static bool CheckConstraintsLCC(RALDAREN_A2B_NODE pNodeMaster)
+        public static bool CheckConstraintsLCC(ADI_A2B_NODE pNodeMaster)
         {
             nodevalidationRes validationRule = new nodevalidationRes();
-            string ruleIDbase = ValidationDB.ruleIDDictionary[RALDAREN_A2B_SharedObjects.RULE_ID_LINK_CONSTARINT_1];
+            string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_LINK_CONSTARINT_1];
 
             if (pNodeMaster.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
             {
                 // Einhorn specific changes
 
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_1;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_1;
 
                 if (pNodeMaster.nNumSlaveNodesContdToMaster > 2)
                 {
@@ -782,7 +782,7 @@ namespace A2B.utility
 
                 validationRule = new nodevalidationRes();
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_2;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2;
 
                 if ((pNodeMaster.oProperties.nCTLRegister.nREG_A2B_UPSLOTS > 4))
                 {
@@ -792,7 +792,7 @@ namespace A2B.utility
 
                 validationRule = new nodevalidationRes();
                 validationRule.compliance = true;
-                validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_8;
+                validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_8;
 
                 if ((pNodeMaster.oProperties.nCTLRegister.nREG_A2B_DNSLOTS > 2))
                 {
@@ -818,16 +818,16 @@ namespace A2B.utility
                 ushort nSlaveID = (ushort)(pNodeMaster.nID + (ushort)i);
                 // The slave index is cut to a byte, so an index above 255 wraps around to a wrong
                 // entry.
-                int nSlaveInd = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, nSlaveID);
+                int nSlaveInd = (byte)GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, nSlaveID);
 
-                RALDAREN_A2B_NODE pNodeSlave = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[nSlaveInd];
+                ADI_A2B_NODE pNodeSlave = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nSlaveInd];
 
                 if (pNodeMaster.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                 {
                     validationRule = new nodevalidationRes();
 
                     validationRule.compliance = pNodeSlave.IsChiron(); // Behriner/Words/Sonata are not supported as slave for 2429
-                    validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_SLV_ATTCH;
+                    validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_SLV_ATTCH;
                     pNodeSlave.validationRes.Add(validationRule);
                 }
 
@@ -838,7 +838,7 @@ namespace A2B.utility
                 {
                     validationRule = new nodevalidationRes();
                     validationRule.compliance = true;
-                    validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_SLV_ATTCH;
+                    validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_SLV_ATTCH;
 
                     if (pNodeSlave.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
                     {
@@ -852,7 +852,7 @@ namespace A2B.utility
                 {
                     validationRule = new nodevalidationRes();
                     validationRule.compliance = true;
-                    validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_2429_DS_UPLINK_CANCEL;
+                    validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2429_DS_UPLINK_CANCEL;
 
                     if (pNodeSlave.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS > 2)
                     {
@@ -862,7 +862,7 @@ namespace A2B.utility
 
                     validationRule = new nodevalidationRes();
                     validationRule.compliance = true;
-                    validationRule.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_2429_DS_DHOST_CANCEL;
+                    validationRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2429_DS_DHOST_CANCEL;
 
                     // An AD2420 slave must have LDNSLOTS bits 6-0 clear. When bit 7 is set, all
                     // four DNMASK registers must also be zero, or the same rule fails.
@@ -916,9 +916,9 @@ namespace A2B.utility
         {
             bool nRetVal = true;
 
-            string ruleIDbase = ValidationDB.ruleIDDictionary[RALDAREN_A2B_SharedObjects.RULE_ID_DT_1];
+            string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_DT_1];
 
-            ArrayList alist = RALDAREN_A2B_SharedObjects.A2BGraph;
+            ArrayList alist = ADI_A2B_SharedObjects.A2BGraph;
 
             string msgTruthy = "";
             string msg = "";
@@ -927,13 +927,13 @@ namespace A2B.utility
 
             for (int i = 0; i < alist.Count; i++)
             {
-                if (alist[i] is RALDAREN_A2B_NODE)
+                if (alist[i] is ADI_A2B_NODE)
                 {
                     // For every node ... grab i2C address...
-                    RALDAREN_A2B_NODE aNode = (RALDAREN_A2B_NODE)alist[i];
+                    ADI_A2B_NODE aNode = (ADI_A2B_NODE)alist[i];
                     nodevalidationRes i2cValidatn = new nodevalidationRes();
                     i2cValidatn.compliance = true;
-                    i2cValidatn.ruleKey = ruleIDbase + RALDAREN_A2B_SharedObjects.RULE_ID_8;
+                    i2cValidatn.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_8;
 
                     // Only the first nConnectedToCount entries count, and only those with the I2C
                     // interface in use. For example, addresses 0x50, 0x50 and 0x51 give the list
@@ -966,7 +966,7 @@ namespace A2B.utility
                         {
                             int masterInd = GraphUtility.raldaren_a2b_getMasterNodeIndex(alist, aNode.nID);
 
-                            ushort nMasterId = ((RALDAREN_A2B_NODE)alist[masterInd]).nA2BSrcNodeID;
+                            ushort nMasterId = ((ADI_A2B_NODE)alist[masterInd]).nA2BSrcNodeID;
                             if (((aNode.nID & 0xFF00) >> 8) == 0)
                             {
                                 msg += Analog.A2B.Common.Language.Resources.BIT_ADDR_ + (aNode.nID & 0xFF) + " ";
@@ -1013,19 +1013,19 @@ namespace A2B.utility
         {
             bool valRes = alwaysDisplay;
 
-            if (SharedGraphUtility.getNumMaster(RALDAREN_A2B_SharedObjects.A2BGraph) == 0)
+            if (SharedGraphUtility.getNumMaster(ADI_A2B_SharedObjects.A2BGraph) == 0)
             {
                 valRes = false;
                 return;
             }
 
-            if (RALDAREN_A2B_SharedObjects.linkPopUpReport == false)
+            if (ADI_A2B_SharedObjects.linkPopUpReport == false)
             {
                 valRes = false;
                 return;
             }
             // Lets traverse here till we discover the last slave and then we will do the soring for the Links
-            RALDAREN_A2B_NODE pNode = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph,
+            ADI_A2B_NODE pNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph,
                     RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
 
             valRes = valRes | pNode.validationRes.Any(x => x.compliance == false);
@@ -1034,7 +1034,7 @@ namespace A2B.utility
             {
                 ushort nNodeID = (ushort)(pNode.nID + (ushort)i);
 
-                RALDAREN_A2B_NODE pSlNode = GraphUtility.raldaren_a2bGetNode(RALDAREN_A2B_SharedObjects.A2BGraph,
+                ADI_A2B_NODE pSlNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph,
                     RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nNodeID);
 
                 valRes = valRes | pSlNode.validationRes.Any(x => x.compliance == false);
@@ -1042,7 +1042,7 @@ namespace A2B.utility
 
             if (valRes)
             {
-                RALDAREN_A2B_SharedObjects.showValidationReport(schematicName, true);
+                ADI_A2B_SharedObjects.showValidationReport(schematicName, true);
             }
 
         }
