@@ -14,28 +14,28 @@ namespace A2BConfigUtils
     {
         /// <summary>
         /// I2C address of the master node; commands sent to this or the bus address count as A2B
-        /// register commands when their parameter name also names an A2B part.
+        /// register commands when their parameter name names an A2B part or their register.
         /// </summary>
         public UInt32 nA2BMasterI2CAddress;
         public UInt32 nA2BBusI2CAddress;
         public ROMInfo i2cCommandInfo = new ROMInfo();
-        private ADI_A2B_REQ_PROCESS_METHOD eReqActMethod = new ADI_A2B_REQ_PROCESS_METHOD();
-        private ADI_A2B_TARGET_PROCESSOR_ID nProcID = new ADI_A2B_TARGET_PROCESSOR_ID();
+        private RALDAREN_A2B_REQ_PROCESS_METHOD eReqActMethod = new RALDAREN_A2B_REQ_PROCESS_METHOD();
+        private RALDAREN_A2B_TARGET_PROCESSOR_ID nProcID = new RALDAREN_A2B_TARGET_PROCESSOR_ID();
 
         /// <summary>
         /// Setting the processor ID also picks the request method: the enum's default value selects
         /// direct action, any other value selects message format.
         /// </summary>
-        public ADI_A2B_TARGET_PROCESSOR_ID nProcessorID
+        public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID
         {
             get { return nProcID; }
             set
             {
                 nProcID = value;
-                if (nProcID == default(ADI_A2B_TARGET_PROCESSOR_ID))
-                    eReqActMethod = ADI_A2B_REQ_PROCESS_METHOD.DIRECT_ACTION;
+                if (nProcID == default(RALDAREN_A2B_TARGET_PROCESSOR_ID))
+                    eReqActMethod = RALDAREN_A2B_REQ_PROCESS_METHOD.DIRECT_ACTION;
                 else
-                    eReqActMethod = ADI_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT;
+                    eReqActMethod = RALDAREN_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT;
             }
         }
         /// <summary>
@@ -62,7 +62,10 @@ namespace A2BConfigUtils
                 {
                     st2 = Regex.Replace(cmd.ParamName, @"\s+", "");
                 }
-                if (st2.Contains("AD243X") || st2.Contains("A2B") || st2.Contains("AD242X"))
+                // Short register names ("CONTROL", "INTPND2") match the register-name table at
+                // the command's address, digits aside.
+                if (st2.Contains("AD243X") || st2.Contains("A2B") || st2.Contains("AD242X")
+                    || (st2 != "" && Regex.Replace(RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)cmd.Address), "\\d", "").Contains(Regex.Replace(st2, "\\d", ""))))
                 {
                     return true;
                 }
@@ -119,7 +122,7 @@ namespace A2BConfigUtils
                 }
             }
         }
-        public void saveI2ClistAsXMLandHfile(adi_a2b_export_properties exportProps)
+        public void saveI2ClistAsXMLandHfile(raldaren_a2b_export_properties exportProps)
         {
             string XMLFile = exportProps.sI2CList_XML_file;
             string hFile = exportProps.sI2CList_H_file;
@@ -148,14 +151,14 @@ namespace A2BConfigUtils
         }
 
 
-        private void saveI2ClistAsHfile1(adi_a2b_export_properties ExportProps)
+        private void saveI2ClistAsHfile1(raldaren_a2b_export_properties ExportProps)
         {
             string sHfile = ExportProps.sI2CList_H_file;
             string sVersion = ExportProps.sI2ClistVersionNumber;
             bool bAddPeri;
             // PC_UNIFIED targets always get the full peripheral layout, ignoring the export
             // setting.
-            if (nProcessorID == ADI_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                 bAddPeri = true;
             else
                 bAddPeri = ExportProps.bI2CAddPeriI2Ccmmds;
