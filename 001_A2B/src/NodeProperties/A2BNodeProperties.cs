@@ -167,11 +167,9 @@ namespace A2B.NodeProperties
             PwrCalcParams = new PowerCalcParams();
         }
 
-        /// <summary>
-        /// id is not stored. nID stays 0xFFFF from the default constructor.
-        /// </summary>
         public ADI_A2B_NODE(UInt32 id, RALDAREN_A2B_NODE_TYPE type): this()
         {
+            nID = (ushort)id;
             eType = type;
         }
 
@@ -218,9 +216,8 @@ namespace A2B.NodeProperties
 
         public bool IsDemeter()
         {
-            // The part is matched on its enum name text, so any part whose name contains
-            // DEMETERISM counts.
-            if (ePartNum.ToString().Contains("DEMETERISM"))
+            // The part is matched on its enum name text: the AD243x parts.
+            if (ePartNum.ToString().Contains("AD243"))
             {
                 return true;
             }

@@ -224,9 +224,8 @@ namespace A2B.NodeProperties
             catch (Exception ex)
             {
                 SigmaMessageBox.Show(NodeExportUtility.SCANNING_FILE_ERR_STREAM + ex.Message);
+                return false;
             }
-            // Returns true even when an exception was caught and shown, so callers cannot tell
-            // from the result whether the export failed.
             return true;
         }
 

@@ -102,6 +102,7 @@ namespace A2B.NodeProperties
                         // The entry is removed from the caller's list itself, so the list stays
                         // altered until the insert after the master loop.
                         A2BGraph.RemoveAt(i);
+                        i--;
                     }
                 }
 

@@ -99,11 +99,12 @@ namespace A2B.NodeProperties
 
 
         /// <summary>
-        /// Only the AD2401 and AD2403 strings, with or without a W suffix, return true.
+        /// The AD241x part strings, with or without a W suffix, as CheckIfPartNumIsAD241x.
         /// </summary>
         public static bool CheckIfPartStringIsAD241x(string sPartNum)
         {
-            if(sPartNum == "AD2401" || sPartNum == "AD2401W" || sPartNum == "AD2403" || sPartNum == "AD2403W")
+            if(sPartNum == "AD2401" || sPartNum == "AD2401W" || sPartNum == "AD2403" || sPartNum == "AD2403W" ||
+               sPartNum == "AD2402" || sPartNum == "AD2402W" || sPartNum == "AD2410" || sPartNum == "AD2410W")
                 return true;
 
             return false;
