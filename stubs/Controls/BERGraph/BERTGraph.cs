@@ -29,9 +29,9 @@ namespace BERGraph
         private bool rateMode;
 
         /// <summary>A graph with a line for the master and one for each of numSlaveNodes slaves.</summary>
-        public BERTGraph(int numSlaveNodes)
+        public BERTGraph(uint numSlaveNodes)
         {
-            int count = Math.Max(0, numSlaveNodes) + 1;
+            int count = (int)numSlaveNodes + 1;
             lines = new List<PointF>[count];
             labels = new List<string>[count];
             names = new string[count];
