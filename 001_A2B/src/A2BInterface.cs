@@ -12,7 +12,6 @@ namespace A2B
     using A2B.calc;
     using Analog.Analyzers.UI;
     using Analog.UI.Common;
-    using A2BGUI.Common.Utility;
 
     public partial class AD2410 : BaseIC, IProgramableIC, IA2BScripted
     {

@@ -24,7 +24,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinTabControl;
 using static System.Net.Mime.MediaTypeNames;
-using A2B.Graph;
 using System.Runtime.InteropServices.ComTypes;
 using Analog.SStudioScripting;
 

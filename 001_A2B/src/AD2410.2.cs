@@ -12,11 +12,10 @@ using Analog.BaseLib.Channel;
 using Analog.CVB;
 using Analog.Logging;
 using Aga.Controls.Tree;
-using A2Banalyzer;
+using A2BAnalyzer;
 using Analog.SStudioScripting;
 
 using A2B.NodeProperties;
-using A2B.Algorithm;
 using A2B.utility;
 using Analog.BaseLib.Hardware;
 

@@ -3,14 +3,12 @@ using ADICtrls;
 using A2B.NodeProperties;
 using System.Collections;
 using System.Windows.Forms;
-using A2B.Registers.AD2410;
 using Analog.BaseLib.HelperFunctions;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Connect;
 using Analog.BaseLib.Component;
 using Analog.SStudioScripting;
-using CComParseSState;
 using ADICtrls.BitFieldCtrl;
 namespace A2B
 {

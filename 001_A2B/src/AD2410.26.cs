@@ -4,15 +4,13 @@ using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.DataConversion;
-using A2B.I2C;
 using A2B.NodeProperties;
 using ADICtrls;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using DataLib;
 using FixIntLib;
 using System.Windows.Forms;
 
-using A2B.Graph;
 
 namespace A2B
 {

@@ -7,7 +7,6 @@ using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 
 using ADICtrls;
-using ADIDeviceSim;
 //Messages for errors
 using static A2B.msgerrlogs;
 using Analog.SStudioScripting;

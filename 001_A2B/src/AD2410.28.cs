@@ -3,7 +3,7 @@ using A2B.NodeProperties;
 using ADICtrls;
 using Analog.BaseLib.IC;
 using Analog.SStudioScripting;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using Analog.BaseLib.Channel;
 namespace A2B
 {

@@ -1,12 +1,10 @@
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
-using RALDAREN.A2B.Controller;
 using ADICtrls;
-using DortaTor.IEEE1149_1_2001;
 using Analog.BaseLib;
 using Analog.SStudioScripting;
 using A2B.NodeProperties;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 
 namespace A2B
 {

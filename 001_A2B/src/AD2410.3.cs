@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win;
 using System.Collections.Generic;
-using ADIUSBi;
 using A2B;
 using A2B.NodeProperties;
 using Northwoods.Go;

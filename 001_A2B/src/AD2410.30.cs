@@ -1,12 +1,11 @@
 using System;
 using A2B.NodeProperties;
-using A2B.ADI_Registers;
 using Analog.SStudioScripting;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
 using System.Drawing;
 using System.ComponentModel;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using ADICtrls;
 
 namespace A2B

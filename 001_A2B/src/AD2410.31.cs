@@ -7,17 +7,11 @@ using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.PeripheralSpecLib;
 using Analog.SStudioScripting;
-using JalnoRen.VerificationTool.Core;
-using JalnoRen.VerificationTool.Instruction_Patch_Handler;
-using JalnoRen.VerificationTool.Register;
-using JalnoRen.Verification_Tools.Register;
-using DortaTor.A2BAnalyzer;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Northwoods.Go;
 using Northwoods.Go.Layout;
-using PowWrapNetLib;
 using A2B.NodeProperties;
 
 namespace A2B

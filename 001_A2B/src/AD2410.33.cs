@@ -3,12 +3,11 @@ using System.Windows.Forms;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.Comm;
 using Analog.BaseLib.IC;
-using UtilityLib;
 using System.Security;
 using System.Linq;
 using ADICtrls;
 using Analog.SStudioScripting;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using A2B.NodeProperties;
 
 namespace A2B

@@ -8,7 +8,7 @@ using Analog.BaseLib.Channel;
 using ADICtrls;
 
 using A2B.NodeProperties;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 
 namespace A2B
 {

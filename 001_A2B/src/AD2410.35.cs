@@ -1,4 +1,4 @@
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using ADICtrls;
 using CustomControls;
 using System.Data.OleDb;

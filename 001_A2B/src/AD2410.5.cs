@@ -11,7 +11,7 @@ using Analog.BaseLib.Pin;
 using Analog.SStudioScripting;
 using Infragistics.Win;
 using Northwoods.Go;
-using static A2B.NodeProperties;
+using A2B.NodeProperties;
 
 namespace A2B
 {

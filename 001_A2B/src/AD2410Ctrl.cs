@@ -10,7 +10,7 @@ using Analog.SStudioScripting;
 using Analog.Logging;
 using ADICtrls;
 using A2B.NodeProperties;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 
 namespace A2B
 {

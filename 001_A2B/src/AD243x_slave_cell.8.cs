@@ -4,7 +4,6 @@ using System.Xml;
 using Analog.UI.Controls;
 using Analog.Logging;
 
-using RALDAREN.A2B;
 using Analog.BaseLib.Cell;
 
 namespace A2B

@@ -1,6 +1,5 @@
 using Analog.Logging;
 using Analog.ADINoInstaller.CyUSBDriver;
-using CustomForm;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using Analog.BaseLib;
 using Analog.FixPtLib;
 using Analog.ADinChipTool;
 using Analog.ADIUSBi.Inerfaces.CustomControl;
-using A2B.GUI;
 using A2B.NodeProperties;
 
 namespace A2B 

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using Analog.Logging;
 
-using ADI.ADuCM350.JET;
 using A2B.NodeProperties;
 using A2B.utility;
-using A2B.BaseStationObject;
 
-using ADI.ADuCM350.A2B;
 using System.Resources;
 
 namespace A2B

@@ -8,7 +8,6 @@ using System.IO;
 using Analog.Logging;
 using A2B.NodeProperties;
 using A2B.utility;
-using RALDAREN.Analog;
 
 
 namespace A2B

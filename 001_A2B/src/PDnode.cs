@@ -3,7 +3,6 @@ using System.Collections;
 using System.Runtime.Serialization;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Pin;
-using a2b.Common;
 using ADICtrls;
 using System.Linq;
 using System.Windows.Forms;

@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 using Northwoods.Go;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.Pin;
-using A2B.WelriRio.A2BUSBi;
+using static A2B.WelriRio.A2BUSBi;
 
 using Analog.BaseLib;
 using Analog.BaseLib.IC;

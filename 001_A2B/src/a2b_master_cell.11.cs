@@ -1,7 +1,6 @@
 using System.Linq;
 using A2B.NodeProperties;
 using System.Drawing.Design;
-using RALDAREN_A2B_Compiler.GUI;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Pin;

@@ -6,11 +6,9 @@ namespace A2B
 	using Analog.BaseLib.Cell;
 	using Analog.Data;
 	using BaseType = System.Object;
-	using ADI;
-	using ADI.ADIUSBi;
 	using Microsoft.Win32;
     using A2B;
-    using static A2B.NodeProperties;
+    using A2B.NodeProperties;
 
     public partial class a2b_master_cell : BaseCell, IA2BCell
     {

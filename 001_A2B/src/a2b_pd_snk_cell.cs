@@ -5,16 +5,13 @@ using System.Drawing;
 using System.Runtime.Serialization;
 using System.Globalization;
 using System.ComponentModel;
-using A2B.Messages;
 using Northwoods.Go;
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
 using Analog.Data;
 using Analog.Caldevik;
 using Analog.Logging;
-using A2B.proxys;
 using A2B.NodeProperties;
-using A2B.Base;
 using A2B.utility;
 using A2B;
 

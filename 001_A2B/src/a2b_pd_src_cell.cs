@@ -10,15 +10,10 @@ using Analog.BaseLib.Cell;
 using Analog.BaseLib.ContextMenu;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ADSuper.UI.Design;
 using Analog.Data;
 using Analog.Data.CommonTerms;
-using A2B_App;
-using A2B.Log;
-using A2B.ManagementDataFileHandling;
-using A2B.ScanChain;
 using A2B.utility;
-using static A2B.NodeProperties;
+using A2B.NodeProperties;
 
 namespace A2B
 

@@ -1,9 +1,4 @@
-using Analog_Common;
-using RALDAREN.A2BCommon;
-using Analog = RALDAREN.Analog;
 using System.Media;
-using QuickGraph.Collections;
-using RALDAREN.CyUsbDotNet;
 using CyUSB;
 
 namespace A2B
@@ -21,8 +16,6 @@ namespace A2B
     using Analog.Data.Common;
     using Analog.Data.Enums;
     using Analog.BaseLib.Cell;
-    using RALDAREN.A2BCommon;
-    using RALDAREN.A2BCommon.UI;
 
     public partial class a2b_slave_cell : BaseCell, IA2BCell
     {

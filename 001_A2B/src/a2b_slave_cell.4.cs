@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using Northwoods.Go;
 using System.Drawing;
-using A2Bslb.Nodes;
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Algorithm;

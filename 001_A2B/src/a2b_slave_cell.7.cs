@@ -5,8 +5,6 @@ using BaseLib;
 using Analog.Cell;
 using Analog.DeviceMgmt;
 using Analog.AppGlobals;
-using ADI.Workspace.DesignObjects;
-using ADI.Workspace.EngineInterface;
 
 
 using Analog.Controls;

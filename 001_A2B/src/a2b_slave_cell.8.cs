@@ -8,7 +8,6 @@ using System.Xml;
 using A2B;
 using Analog.Data;
 using A2B.NodeProperties;
-using UsbStart;
 using System.Linq;
 
 

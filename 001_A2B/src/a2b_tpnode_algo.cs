@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Pin;
 using ADICtrls;
-using a2b.Common;
 
 namespace A2B
 {

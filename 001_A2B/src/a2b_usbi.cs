@@ -1,5 +1,5 @@
 using Analog.BaseLib;
-using A2B.WelriRio.A2BUSBi;
+using static A2B.WelriRio.A2BUSBi;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.Data;

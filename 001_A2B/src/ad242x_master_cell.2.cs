@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Analog.Data;
 using Analog.BaseLib.Cell;
-using RALDAREN.A2B;
-using A2BHWContent;
 
 namespace A2B
 {

@@ -11,12 +11,9 @@ using Analog.BaseLib.Equipment;
 using Analog.BaseLib.Capture;
 using Analog.Data.DigitalScope;
 using Analog.Logging;
-using FixInt;
-using Go;
 using Analog.Data;
 
 using A2BAnalyzer;
-using ADIUSBi;
 using ADICtrls;
 using A2B.NodeProperties;
 

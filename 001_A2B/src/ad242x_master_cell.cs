@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using RALDAREN.A2BAnalyzer;
-using RALDAREN.A2BAnalyzer.SharedAllEnums;
 
 namespace  A2B
 {

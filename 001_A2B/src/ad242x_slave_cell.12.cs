@@ -12,7 +12,6 @@ using Analog.BaseLib.Misc;
 using System.Xml.Serialization;
 using A2B.utility;
 using A2B.Properties;
-using static A2B.frmMain;
 
 namespace A2B
 {

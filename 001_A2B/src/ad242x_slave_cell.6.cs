@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Analog.BaseLib;
 using A2B.NodeProperties;
-using A2B.PropertyPageSupport;
-using A2B.UITypeEditorSupport;
-using A2B.ControlSupport;
 
 namespace A2B
 {

@@ -8,7 +8,6 @@ using Analog.Controls.SA_CallBack;
 using Analog.Data;
 using Analog.Forms;
 using Analog.Win;
-using CustomSATControls;
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.ComponentModel;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-using Node_EEPROM.Node_GPIO_Base;
-using Node_EEPROM.Node_SPI;
-using A2B.Utility;
+using A2B.utility;
 
 using System.Xml;
 using System.Windows.Forms;

@@ -1,9 +1,3 @@
-using A2B.AD242X;
-using A2B.AD243X;
-using A2B.BaseLibAPIInterface;
-using A2B.ExportGenerator;
-using A2B.HelperClasses;
-using A2B.Interface;
 using A2B.NodeProperties;
 using Analog.BaseLib.AD2425CustomIO;
 using Analog.BaseLib.Cell;

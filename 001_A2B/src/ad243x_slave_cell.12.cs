@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using Analog.BaseLib;
 using Analog.Algorithms;
-using RALDAREN.Comm;
 using Analog.EZADI;
 using Analog.Data;
 using Analog.Data.UI;
 using Analog.Data.UI.DataSource;
 using System.ComponentModel;
-using static A2B.NodeProperties;
+using A2B.NodeProperties;
 
 
 namespace A2B 

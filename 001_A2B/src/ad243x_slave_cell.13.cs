@@ -6,8 +6,6 @@ namespace A2B
     using System.ComponentModel;
     using System.Drawing;
     using System.Xml;
-    using A2B.Analyzer;
-    using A2B.AnalyzerProject;
     using A2B.NodeProperties;
     using Analog.Data;
     using Analog.BaseLib.Cell;

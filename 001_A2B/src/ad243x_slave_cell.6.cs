@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Xml.Serialization;
-using A2B.UI;
 using System.Collections.Generic;
 
 namespace A2B

@@ -6,7 +6,6 @@ using Analog.Data;
 using System.Drawing;
 using System.ComponentModel;
 using A2B.NodeProperties;
-using A2B.ToolboxNameSpace;
 
 namespace A2B
 {

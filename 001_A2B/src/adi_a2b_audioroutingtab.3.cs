@@ -13,8 +13,6 @@ using Infragistics.Win.UltraWinTree;
 using Node = System.Windows.Forms.TreeNode;
 using StateNode = System.Windows.Forms.TreeNode;
 
-using ADI.FixPt;
-using ADI.DataTable;
 
 
 

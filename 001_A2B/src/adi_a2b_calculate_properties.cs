@@ -12,7 +12,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.IC;
 
 using NodeProperties = A2B.NodeProperties;
-using NodeCommands = A2BCommands;
 using Logging = Analog.Logging;
 using A2BAnalyzer;
 using A2B.calc;

@@ -1,11 +1,9 @@
 using Aga.Controls.Tree;
-using BitFieldViewer;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using A2B.NodeProperties;
-using DevAdvantage.Measurement;
 
 namespace A2B
 {

@@ -6,14 +6,10 @@ using Analog.MixedSignalTest;
 using A2B.NodeProperties;
 using Analog.Logging;
 using BaseLib;
-using ADIUSBi;
 using A2B.Properties;
 using Microsoft.Win32;
 using ADICtrls;
-using ADIGraphLib;
 
-using ADI.A2B.FormatReportGen.Library;
-using ADI.A2B.FormatReportGen.Library.Model;
 
 namespace A2B
 {

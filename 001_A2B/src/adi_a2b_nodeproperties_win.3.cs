@@ -6,7 +6,6 @@ using ADICtrls;
 using Analog.Logging;
 using A2B.NodeProperties;
 
-using A2B.Loaders;
 
 namespace A2B {
     public partial class adi_a2b_nodeproperties_win : Form {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Northwoods.Go;
-using ADIUSBi;
 using CyUSB;
 using Aga.Controls.Tree;
 using System.Timers;

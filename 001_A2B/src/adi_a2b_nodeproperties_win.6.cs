@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ADICtrls;
-using ADIUSBi;
-using ADI.CheckModules;
 
 namespace A2B
 {

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SigmaStudioFW;
-using AD2410;
-using A2B_Config_Setup;
 using System.Diagnostics;
-using adi_a2b_peripheralproperties_win;
 
 namespace A2B
 {

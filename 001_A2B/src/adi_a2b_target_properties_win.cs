@@ -358,7 +358,7 @@ namespace A2B
 			usbStatus = usb.Connection();
 
 			// Build up the initial state.
-			DirectI2CCommandInfo = new A2B.Communications.ROMGenerate.ROMInfo();
+			DirectI2CCommandInfo = new Communications.ROMGenerate.ROMInfo();
 			// Starts an empty command list with no mode type. Reads append to it, and the list is
 			// later written out as XML.
 			DirectI2CCommandInfo.ModeType = Analog.BaseLib.IC.INFO_TYPE.NONE;
@@ -411,7 +411,7 @@ namespace A2B
 					usbStatus = usb.Connection();
 
 					// Build up the initial state.
-					DirectI2CCommandInfo = new A2B.Communications.ROMGenerate.ROMInfo();
+					DirectI2CCommandInfo = new Communications.ROMGenerate.ROMInfo();
 					DirectI2CCommandInfo.ModeType = Analog.BaseLib.IC.INFO_TYPE.NONE;
 
 					// Note the modified state.
@@ -435,7 +435,7 @@ namespace A2B
 						usbStatus = "UP";
 
 						// Build up the initial state.
-						DirectI2CCommandInfo = new A2B.Communications.ROMGenerate.ROMInfo();
+						DirectI2CCommandInfo = new Communications.ROMGenerate.ROMInfo();
 						DirectI2CCommandInfo.ModeType = Analog.BaseLib.IC.INFO_TYPE.NONE;
 					}
 					else
@@ -466,7 +466,7 @@ namespace A2B
                     usbStatus = usb.Connection();
 
                     // Build up the initial state.
-                    DirectI2CCommandInfo = new A2B.Communications.ROMGenerate.ROMInfo();
+                    DirectI2CCommandInfo = new Communications.ROMGenerate.ROMInfo();
                     DirectI2CCommandInfo.ModeType = Analog.BaseLib.IC.INFO_TYPE.NONE;
 
                 // If the processor is a PC_UNIFIED
@@ -475,7 +475,7 @@ namespace A2B
                     usbStatus = "UP";
 
                     // Build up the initial state.
-                    DirectI2CCommandInfo = new A2B.Communications.ROMGenerate.ROMInfo();
+                    DirectI2CCommandInfo = new Communications.ROMGenerate.ROMInfo();
                     DirectI2CCommandInfo.ModeType = Analog.BaseLib.IC.INFO_TYPE.NONE;
                 }
                 else
@@ -987,8 +987,8 @@ namespace A2B
 					// generator is constructed from.
 					SharcI2CCommandInfo.Add(DirectI2CCommandInfo);
 
-					A2B.Communications.ROMGenerate sharcROMGenerate =
-						new A2B.Communications.ROMGenerate(SharcI2CCommandInfo);
+					Communications.ROMGenerate sharcROMGenerate =
+						new Communications.ROMGenerate(SharcI2CCommandInfo);
 
 					// Write the XML File(s)
 					sharcROMGenerate.WriteXmlFile(sCurrentFileName);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ADICtrls;
 using A2BAnalyzer;
 using Aardvark.Base;
-using PicoControllerTypeNS;
 
 namespace A2B
 {

@@ -1,13 +1,8 @@
 using System.Collections;
 using System.Windows.Forms;
-using RALDAREN.Cy7c65642;
-using RALDAREN.FX3Mgr;
 using Northwoods.Go;
-using RALDAREN.BLI2Cfx;
-using RALDAREN.FX3Mgr.Reporting;
 using Infragistics.Win.UltraWinExplorerBar;
 using System.Drawing;
-using RALDAREN.HIF.Common;
 
 namespace A2B
 {

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Threading;
 
-using RALDAREN.A2BAnalyzer;
-using RALDAREN.AArdvarkUSB;
-using RALDAREN.CustomControls;
 
 using System.IO;
 
@@ -22,7 +19,6 @@ using Analog.BaseLib.Convert;
 using Analog.BaseLib.IC;
 using A2B.NodeProperties;
 using A2B.Field_Mon;
-using A2B.Field_Addr_Def;
 using System.Runtime.CompilerServices;
 
 namespace A2B

@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using A2B.NodeProperties;
 using A2B.prop_win;
 using A2B.utility;
-using A2B.re_main;
 
 namespace A2B
 {

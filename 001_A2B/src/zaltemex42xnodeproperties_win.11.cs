@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Analog.Logging;
 using Analog.Hardware;
 using Analog.Hardware.DSP;
-using adi.a2bUtility;
 
 namespace A2B
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using RALDAREN.A2B;
 
-using RALDAREN.a2b;
-using RALDAREN.A2B.Debug;
 
 
 namespace A2B

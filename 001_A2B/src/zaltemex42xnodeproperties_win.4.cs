@@ -6,8 +6,6 @@ using System.Timers;
 using A2B;
 using A2B.NodeProperties;
 using A2BAnalyzer;
-using ADIUSBi;
-using FormUtil;
 using Analog.Logging;
 #endregion
 

@@ -2,10 +2,8 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using Analog.USBI.DeviceTypes;
-using DelegateCollection;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
-using ADIUSBi;
 using Analog.Source.Block_Views;
 using Analog.Source.ADI_IC;
 using System.Runtime.Remoting;
@@ -15,14 +13,8 @@ using System.Linq;
 using Analog.Logging;
 using Analog.Source.NodeControl;
 using A2B.NodeProperties;
-using Ad2410GUI;
-using A2B.Source.ADI_IC;
-using A2B.Source.NodeControl;
 using static Analog.Source.NodeControl.A2B_Node;
-using DynamicPowerConfiguration;
-using A2B.NodeManagement;
 using System.Security.Cryptography;
-using A2BTransceivers;
 
 namespace A2B
 {

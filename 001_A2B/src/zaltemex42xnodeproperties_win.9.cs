@@ -1,12 +1,10 @@
 using ADICtrls;
 using Aga.Controls.Tree;
-using RALDAREN.A2B.Analyzer;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Infragistics.Win.UltraWinTree;
-using RALDAREN.A2B;
 using Northwoods.Go;
 using AardvarkDrivers;
 

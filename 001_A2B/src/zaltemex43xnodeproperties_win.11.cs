@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ADICUSB;
 namespace A2B
 {
     public partial class zaltemex43xnodeproperties_win : Form

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ADI.TestLoader;
 using System.Drawing.Drawing2D;
 
 namespace A2B
@@ -103,7 +102,7 @@ namespace A2B
                     // code-to-index mapping is not in numeric order. Any other 3-bit code (4 or 7)
                     // falls back to index 0 after a warning, and the register itself is left
                     // unchanged.
-                    A2B.Analog.Logging.SigmaMessageBox.Show("I2S Rate is not corrected, Set Sample Rate as SR48", "Analog.Logging.SigmaMessageBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    Analog.Logging.SigmaMessageBox.Show("I2S Rate is not corrected, Set Sample Rate as SR48", "Analog.Logging.SigmaMessageBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cmBx_I2SRate.SelectedIndex = 0;
                 }
 
@@ -172,7 +171,7 @@ namespace A2B
                 // I2SGCFG are rewritten, so the node data is changed by opening the dialog.
                 if(tdmSelectedItem == "Custom Mode" || tdmSelectedItem == "PDM Mode" || tdmSelectedItem == "PDMx2 Mode")
                 {
-                    A2B.Analog.Logging.SigmaMessageBox.Show("Slave can not support the TDM mode "+ tdmSelectedItem + ", Set the TDM mode to default mode", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Analog.Logging.SigmaMessageBox.Show("Slave can not support the TDM mode "+ tdmSelectedItem + ", Set the TDM mode to default mode", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     cmBx_TDMMode.SelectedItem = "Default Mode";
                     int TDMMode = A2B.prop_win.raldaren_a2b_nodePropUtility.TdmBitBifeldForSelectedItem((string)cmBx_TDMMode.SelectedItem);
                     // The mask 0xF8 keeps bits 3 to 7 of I2SGCFG (sync disable, slot size, sync
@@ -330,7 +329,7 @@ namespace A2B
                 // indices 0 to 2.
                 if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL & 0x60) > 0x40)
                 {
-                    A2B.Analog.Logging.SigmaMessageBox.Show("AD2435 only supports PDMRATE1 and PDMRATE2, Set the PDMRATE to PDMrate 1", "Error-AD2435", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    Analog.Logging.SigmaMessageBox.Show("AD2435 only supports PDMRATE1 and PDMRATE2, Set the PDMRATE to PDMrate 1", "Error-AD2435", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cmBx_PDMRate.SelectedIndex = 0;
                 }
                 else

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Communications;
 using A2BAnalyzer;
 using A2B.NodeProperties;
-using A2B.PeripheralProperties;
-using A2B.childWindows;
 using A2B.utility;
 using Analog.Logging;
 

@@ -15,7 +15,6 @@ using A2B.utility;
 using A2B.NodeProperties;
 
 using A2B.prop_win;
-using A2B.NodeGraph;
 
 namespace A2B
 {

@@ -1,7 +1,6 @@
 using A2BAnalyzer;
 using System.Windows.Forms;
 using Analog.AardvarkInterface;
-using LibUSBInfo;
 
 namespace Communications
 {

@@ -4,10 +4,9 @@ using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
-using ROMGenerate;
-using ROMGenerate.ROMInfo;
+using static Communications.ROMGenerate;
+using static Communications.ROMGenerate.ROMInfo;
 using Communications;
-using ROMGenerate.ExportInfo;
 using System.IO.Ports;
 
 namespace Communications

@@ -1,6 +1,5 @@
 namespace Communications {
 	using Aga.Controls.Tree;
-	using ADIUSBi;
 	using System;
 	using System.CodeDom.Compiler;
 	using System.Collections;

@@ -7,12 +7,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using A2B.HelperClasses;
-using A2B.ProjectClasses;
-using ADI.A2B.Discovery;
 using Analog.Logging;
 using System.Resources;
 using static DataLib.DisplayFeaturesDataClasses;
-using ADIUSBi;
 using A2B.Properties;
 
 namespace A2B.NodeProperties

@@ -12,7 +12,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 using DataLib;
 
-using AD2425;
 
 namespace A2B.NodeProperties
 {

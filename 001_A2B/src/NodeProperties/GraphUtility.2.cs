@@ -12,8 +12,7 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using A2B;
-using A2B.HardwareInfo;
-using A2B.NodeProperties.Properties;
+using A2B.Properties;
 using A2B.utility;
 using A2BAnalyzer.Properties;
 

@@ -1,4 +1,3 @@
-using modelA2B.ApplicationUtility;
 using A2B.utility;
 using System;
 using System.Collections;

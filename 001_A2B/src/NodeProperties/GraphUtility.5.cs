@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Northwoods.Go;
-using A2B.BusGraph;
 
 namespace A2B.NodeProperties
 {

@@ -1,5 +1,4 @@
 using A2BAnalyzer;
-using ADI;
 using Analog.Eval.Registers;
 using Analog.Eval.SigmaStudio;
 using System;

@@ -4,7 +4,6 @@ using System;
 
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using A2B.A2BBusSystem;
 
 
 

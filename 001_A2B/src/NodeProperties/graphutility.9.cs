@@ -11,7 +11,6 @@ using Microsoft.Win32;
 
 using A2B;
 using A2B.utility;
-using A2BNodeData;
 
 using Analog.BaseLib;
 using Analog.ADILink;

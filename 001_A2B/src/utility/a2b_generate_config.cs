@@ -6,7 +6,7 @@ using A2B;
 using A2BAnalyzer;
 using FixIntLib;
 
-namespace A2B.Utility
+namespace A2B.utility
 {
     /// <summary>
     /// Being a struct, assigning or passing this copies every field, but A2BGraph and

@@ -12,7 +12,7 @@ using System.Linq;
 using A2B.NodeProperties;
 
 
-namespace A2B.Utility
+namespace A2B.utility
 {
     /// <summary>
     /// Summary description for adi_a2b_export_win.
