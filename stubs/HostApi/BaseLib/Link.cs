@@ -1,0 +1,44 @@
+// Stand-in for the host's Analog.BaseLib.Link namespace: the link drawn between two pins of the
+// schematic. Written from the plug-in's calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Northwoods.Go;
+
+namespace Analog.BaseLib.Link
+{
+    /// <summary>A link between two pins; cells may set its pens.</summary>
+    [Serializable]
+    public class BaseLink : GoLink
+    {
+        public BaseLink()
+        {
+            Pen = new Pen(Color.Black, 1);
+            HighlightPen = new Pen(Color.Orange, 3);
+        }
+
+        /// <summary>The text shown as the link's tooltip.</summary>
+        public string CustomToolTip { get; set; }
+
+        /// <summary>The connections this link makes: itself once both its ends are joined.</summary>
+        public List<IGoLink> Links
+        {
+            get
+            {
+                List<IGoLink> l = new List<IGoLink>();
+                if (FromPort != null && ToPort != null) l.Add(this);
+                return l;
+            }
+        }
+
+        public override void Paint(Graphics g, GoView view)
+        {
+            CalculateStroke();
+            if (PointsCount < 2) return;
+            PointF[] pts = new PointF[PointsCount];
+            for (int i = 0; i < pts.Length; i++) pts[i] = GetPoint(i);
+            if (HighlightPen != null) g.DrawLines(HighlightPen, pts);
+            g.DrawLines(Pen ?? Pens.Black, pts);
+        }
+    }
+}
