@@ -684,9 +684,27 @@ namespace Analog.BaseLib.Channel
             return hwManager.AddToQueue(packs);
         }
 
+        [NonSerialized] private bool _capture;
+
+        /// <summary>Whether transfers are shown in the capture window.</summary>
+        public bool CaptureEnabled
+        {
+            get { return _capture; }
+            set { _capture = value; }
+        }
+
+        /// <summary>Menu handler: switches the capture of transfers on or off.</summary>
+        protected void CaptureData(object sender, EventArgs e)
+        {
+            _capture = !_capture;
+            MenuItem item = sender as MenuItem;
+            if (item != null) item.Checked = _capture;
+        }
+
         /// <summary>Shows the package in the capture window of the IC's document.</summary>
         protected void WriteToCaptureWindow(Package pack)
         {
+            if (!_capture) return;
             BaseIC ic = pack.chip as BaseIC;
             ICaptureOutput output = ic == null ? null : ic.Document as ICaptureOutput;
             if (output == null || !pack.capture) return;

@@ -43,6 +43,18 @@ namespace Analog.BaseLib
         void SetPasteOffset(Point pt);
     }
 
+    /// <summary>A schematic view the user can paste into: remembers where the paste goes.</summary>
+    public class BaseDesignView : GoView, IDesignView
+    {
+        /// <summary>Where the next paste goes, in document coordinates.</summary>
+        public Point PasteOffset { get; private set; }
+
+        public void SetPasteOffset(Point pt)
+        {
+            PasteOffset = pt;
+        }
+    }
+
     /// <summary>Reports errors: in a message box in debug builds, on the console otherwise.</summary>
     public static class ShowError
     {

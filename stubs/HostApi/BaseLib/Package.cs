@@ -291,10 +291,11 @@ namespace Analog.BaseLib.IC
         }
     }
 
-    /// <summary>What a command list records an entry as.</summary>
-    public enum INFO_TYPE
+    /// <summary>The mode types a command list can be recorded under.</summary>
+    public static class INFO_TYPE
     {
-        NONE
+        /// <summary>No mode: the commands are not grouped under a mode.</summary>
+        public const string NONE = "";
     }
 
     /// <summary>Device-level values.</summary>

@@ -114,6 +114,12 @@ namespace Northwoods.Go
             else obj.Remove();
         }
 
+        /// <summary>Removes a link.</summary>
+        public void Remove(IGoLink link)
+        {
+            if (link != null) Remove(link.GoObject);
+        }
+
         public bool Contains(GoObject obj)
         {
             return DefaultLayer.Contains(obj) || LinksLayer.Contains(obj);
