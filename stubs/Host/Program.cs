@@ -1,28 +1,30 @@
 // Stand-in of the host program (the graphical audio-DSP design tool) that loads the A2B plug-in.
 // It is the program's start: it creates the plug-in's own classes and plays the host's part, no more.
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Analog.Host
 {
     public static class Program
     {
+        /// <summary>Starts the host; the optional argument is a project file to open.</summary>
         [STAThread]
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            Application.Run(new HostForm());
+            HostForm form = new HostForm(PluginFolder);
+            if (args.Length > 0)
+            {
+                form.Shown += delegate { form.OpenProject(args[0]); };
+            }
+            Application.Run(form);
         }
-    }
 
-    /// <summary>The host's main window.</summary>
-    public class HostForm : Form
-    {
-        public HostForm()
+        /// <summary>The folder the plug-ins are loaded from: the program's own.</summary>
+        public static string PluginFolder
         {
-            Text = "A2B host stand-in";
-            Width = 1000;
-            Height = 700;
+            get { return Path.GetDirectoryName(typeof(Program).Assembly.Location); }
         }
     }
 }

@@ -32,6 +32,9 @@ namespace Analog.SStudioScripting
 
         HResult ProjectSave();
 
+        /// <summary>Saves the project at the path.</summary>
+        HResult ProjectSave(string path);
+
         HResult ProjectSaveAs(string path);
 
         HResult ProjectOpen(string path);
