@@ -28,11 +28,16 @@ namespace Analog.Host
         private int _placed;
 
         public HostForm(string pluginFolder)
+            : this(new PluginCatalog(pluginFolder))
+        {
+        }
+
+        public HostForm(PluginCatalog catalog)
         {
             Text = "A2B host stand-in";
             Width = 1200;
             Height = 800;
-            _catalog = new PluginCatalog(pluginFolder);
+            _catalog = catalog;
             BuildMenu();
             BuildLayout();
             BuildToolbox();

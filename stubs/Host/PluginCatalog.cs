@@ -44,14 +44,15 @@ namespace Analog.Host
 
         /// <summary>Loads the plug-ins found in a folder; missing ones are skipped.</summary>
         public PluginCatalog(string folder)
+            : this(PluginFiles.Select(f => System.IO.Path.Combine(folder, f)).Where(File.Exists).Select(Load))
         {
-            foreach (string file in PluginFiles)
+        }
+
+        /// <summary>Takes the given plug-in assemblies.</summary>
+        public PluginCatalog(IEnumerable<Assembly> assemblies)
+        {
+            foreach (Assembly asm in assemblies)
             {
-                string path = System.IO.Path.Combine(folder, file);
-                if (!File.Exists(path)) continue;
-                Assembly asm = AppDomain.CurrentDomain.GetAssemblies()
-                    .FirstOrDefault(a => string.Equals(a.GetName().Name, System.IO.Path.GetFileNameWithoutExtension(file), StringComparison.OrdinalIgnoreCase))
-                    ?? Assembly.Load(AssemblyName.GetAssemblyName(path));
                 _assemblies.Add(asm);
                 _types.AddRange(LoadableTypes(asm));
             }
@@ -62,6 +63,15 @@ namespace Analog.Host
                 .Select(x => new ToolboxEntry(x.t, x.tree.Path, FriendlyName(x.t)))
                 .OrderBy(e => e.Path).ThenBy(e => e.Name)
                 .ToList();
+        }
+
+        /// <summary>The plug-in at a path, from the assemblies already loaded when it is there.</summary>
+        private static Assembly Load(string path)
+        {
+            string name = System.IO.Path.GetFileNameWithoutExtension(path);
+            return AppDomain.CurrentDomain.GetAssemblies()
+                       .FirstOrDefault(a => string.Equals(a.GetName().Name, name, StringComparison.OrdinalIgnoreCase))
+                   ?? Assembly.Load(AssemblyName.GetAssemblyName(path));
         }
 
         private static IEnumerable<Type> LoadableTypes(Assembly asm)

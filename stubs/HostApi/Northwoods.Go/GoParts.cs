@@ -85,7 +85,7 @@ namespace Northwoods.Go
     {
         public static float DefaultFontSize = 10f;
 
-        private string _text = "";
+        private string _text;
 
         public GoText()
         {
@@ -95,6 +95,7 @@ namespace Northwoods.Go
             Alignment = TopLeft;
             Wrapping = false;
             Editable = false;
+            Text = "";
         }
 
         public string Text
@@ -107,9 +108,39 @@ namespace Northwoods.Go
             }
         }
 
-        public float FontSize { get; set; }
-        public string FamilyName { get; set; }
-        public bool Bold { get; set; }
+        private float _fontSize;
+        private string _familyName;
+        private bool _bold;
+
+        public float FontSize
+        {
+            get { return _fontSize; }
+            set
+            {
+                _fontSize = value;
+                Measure();
+            }
+        }
+
+        public string FamilyName
+        {
+            get { return _familyName; }
+            set
+            {
+                _familyName = value;
+                Measure();
+            }
+        }
+
+        public bool Bold
+        {
+            get { return _bold; }
+            set
+            {
+                _bold = value;
+                Measure();
+            }
+        }
         public Color TextColor { get; set; }
         public bool Editable { get; set; }
         public bool Wrapping { get; set; }
@@ -134,6 +165,7 @@ namespace Northwoods.Go
         private void Measure()
         {
             PointF anchor = Location;
+            if (_text == null) return;
             SizeF size;
             using (Bitmap bmp = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(bmp))
