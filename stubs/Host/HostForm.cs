@@ -129,7 +129,7 @@ namespace Analog.Host
                 Point p = _schematicView.PointToClient(new Point(e.X, e.Y));
                 if (entry != null) Place(entry, _schematicView.ConvertViewToDoc(p));
             };
-            _schematicView.NewLinkFactory = (f, t) => new Analog.BaseLib.Link.BaseLink();
+            _schematicView.NewLinkFactory = (f, t) => new Analog.BaseLib.BaseLink();
             _schematicView.LinkCreated += delegate(object s, GoLinkEventArgs e) { _project.Linked(e.Link); };
             _hardwareView.Dock = DockStyle.Fill;
             _hardwareView.LinkCreated += delegate(object s, GoLinkEventArgs e) { _project.HardwareLinked(e.Link); };

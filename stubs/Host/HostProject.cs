@@ -16,7 +16,7 @@ using Analog.BaseLib.Capture;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
-using Analog.BaseLib.Link;
+
 using Analog.BaseLib.Pin;
 using Northwoods.Go;
 

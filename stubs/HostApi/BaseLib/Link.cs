@@ -1,11 +1,11 @@
-// Stand-in for the host's Analog.BaseLib.Link namespace: the link drawn between two pins of the
-// schematic. Written from the plug-in's calls.
+// Stand-in for the host's schematic link (Analog.BaseLib): the link drawn between two pins, and
+// the cell label text. Written from the plug-in's calls.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Northwoods.Go;
 
-namespace Analog.BaseLib.Link
+namespace Analog.BaseLib
 {
     /// <summary>A link between two pins; cells may set its pens.</summary>
     [Serializable]
@@ -39,6 +39,16 @@ namespace Analog.BaseLib.Link
             for (int i = 0; i < pts.Length; i++) pts[i] = GetPoint(i);
             if (HighlightPen != null) g.DrawLines(HighlightPen, pts);
             g.DrawLines(Pen ?? Pens.Black, pts);
+        }
+    }
+
+    /// <summary>A cell's label that keeps the size its first text gave it.</summary>
+    [Serializable]
+    public class BaseCellText : GoText
+    {
+        protected override bool AutoResizes
+        {
+            get { return false; }
         }
     }
 }

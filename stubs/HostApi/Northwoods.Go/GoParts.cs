@@ -162,10 +162,20 @@ namespace Northwoods.Go
             return new Font(FamilyName ?? "Microsoft Sans Serif", FontSize > 0 ? FontSize : DefaultFontSize, Bold ? FontStyle.Bold : FontStyle.Regular);
         }
 
+        /// <summary>Whether the text object takes the size of its text whenever that changes.</summary>
+        protected virtual bool AutoResizes
+        {
+            get { return true; }
+        }
+
+        private bool _measured;
+
         private void Measure()
         {
-            PointF anchor = Location;
             if (_text == null) return;
+            if (!AutoResizes && _measured) return;
+            _measured = _text.Length > 0;
+            PointF anchor = Location;
             SizeF size;
             using (Bitmap bmp = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(bmp))
