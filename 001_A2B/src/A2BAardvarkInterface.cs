@@ -14,7 +14,6 @@ using A2B.utility;
 using TotalPhase;
 using Ext = TotalPhase.AardvarkApi;
 using ADICtrls;
-using AArdvark.aardvarkUSB;
 
 namespace A2B
 {

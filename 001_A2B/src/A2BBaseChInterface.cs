@@ -3,7 +3,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Pin;
-using Analog.Hardware.ADIUSB;
 using Analog.Logging;
 using Northwoods.Go;
 using System;

@@ -8,7 +8,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.Logging;
-using Analog.StringTranslator;
 using Analog.SStudioScripting;
 using ADICtrls;
 using A2B.NodeProperties;

@@ -6,12 +6,9 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using Analog.BaseLib;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.Communications;
 using Analog.BaseLib.IC;
 using ADICtrls;
-using Analog.A2BAnalyzer;
 
-using CustomControls;
 using Infragistics.Win.UltraWinExplorerBar;
 
 namespace A2B

@@ -3,17 +3,9 @@ using System.Windows.Forms;
 using System.Linq;
 using Analog.SigmaStudioFW;
 using Analog.SStudioScripting;
-using Analog.SigmaStudioServer;
-using Analog.Schema;
-using Analog.DspProgLib;
-using Analog.DataCache;
-using Analog.Architecture;
 using Analog.BaseLib;
-using Analog.BaseLib.Tree;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.ICControl;
-using Analog.DspManager.Entities;
 
 namespace A2B
 {

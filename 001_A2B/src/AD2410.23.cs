@@ -1,7 +1,6 @@
 using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.SStudioScripting;
-using Analog.USBInstrument;
 using System;
 using System.Windows.Forms;
 using StringTable = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto;

@@ -3,13 +3,9 @@ using ADICtrls;
 using A2B.NodeProperties;
 using System.Collections;
 using System.Windows.Forms;
-using Analog.BaseLib.HelperFunctions;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
-using Analog.BaseLib.Connect;
-using Analog.BaseLib.Component;
 using Analog.SStudioScripting;
-using ADICtrls.BitFieldCtrl;
 namespace A2B
 {
 	public partial class AD2410 : global::Analog.BaseLib.IC.BaseIC, global::Analog.BaseLib.IC.IProgramableIC, global::Analog.SStudioScripting.IA2BScripted

@@ -3,7 +3,6 @@ using Analog.SStudioScripting;
 using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.DataConversion;
 using A2B.NodeProperties;
 using ADICtrls;
 using static Communications.ROMGenerate;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.Comm;
 using Analog.BaseLib.IC;
 using System.Security;
 using System.Linq;

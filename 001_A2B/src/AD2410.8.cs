@@ -11,7 +11,6 @@ using Analog.SStudioScripting;
 using A2B.NodeProperties;
 using A2BAnalyzer;
 using Analog.Logging;
-using AardvarkUSB;
 using ADICtrls;
 
 #pragma warning disable 1591

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Xml;
 
-using Analog.UI.Controls;
 using Analog.Logging;
 
 using Analog.BaseLib.Cell;

@@ -1,13 +1,9 @@
 using Analog.Logging;
-using Analog.ADINoInstaller.CyUSBDriver;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using Analog.BaseLib;
-using Analog.FixPtLib;
-using Analog.ADinChipTool;
-using Analog.ADIUSBi.Inerfaces.CustomControl;
 using A2B.NodeProperties;
 
 namespace A2B 

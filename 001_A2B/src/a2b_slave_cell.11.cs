@@ -3,25 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
-using Analog.Device;
-using Analog.Device.Net.ADAU1452;
 
 using Analog.Data;
-using Analog.Device.Net.ADAU1452.Eeprom;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using A2B.NodeProperties;
-using Analog.EzDsp;
-using Analog.Device.Net.ADAU1452.BlockType;
-using Analog.Device.Net.ADAU1452.Upload;
-using Analog.Device.Net.ADAU1452.PPort;
-using Analog.Device.Net.ADAU1452.Data;
 using System.Windows.Forms.Design;
 using Northwoods.Go;
-using Analog.Device.Net.AD242x.PPort;
-using Analog.Device.Net.AD242x.BlockType;
 using A2BAnalyzer;
-using Analog.IO;
 using System.Drawing.Imaging;
 
 namespace A2B

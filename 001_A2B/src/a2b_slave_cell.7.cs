@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseLib;
-using Analog.Cell;
-using Analog.DeviceMgmt;
-using Analog.AppGlobals;
 
 
 using Analog.Controls;

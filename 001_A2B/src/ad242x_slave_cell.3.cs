@@ -8,7 +8,6 @@ using Northwoods.Go;
 
 using Analog.Utility;
 
-using Analog.ADIDLL;
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Cell;

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using Analog.BaseLib;
 using Analog.Algorithms;
-using Analog.EZADI;
 using Analog.Data;
-using Analog.Data.UI;
-using Analog.Data.UI.DataSource;
 using System.ComponentModel;
 using A2B.NodeProperties;
 

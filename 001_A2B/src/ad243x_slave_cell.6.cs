@@ -1,5 +1,4 @@
 using A2B.NodeProperties;
-using Analog.Legacy;
 using System;
 using System.CodeDom;
 using System.ComponentModel;

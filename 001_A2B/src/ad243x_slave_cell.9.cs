@@ -13,7 +13,6 @@ using System.Resources;
 using Analog.FixInt;
 using Analog.Data;
 using Analog.BaseLib;
-using Analog.Modeling;
 using Analog.Logging;
 
 namespace A2B

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using Analog.MixedSignalTest;
 using A2B.NodeProperties;
 using Analog.Logging;
 using BaseLib;

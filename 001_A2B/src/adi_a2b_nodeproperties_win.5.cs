@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Analog.ScreenUtilities;
 using Analog.SigmaStudioFW;
-using Analog.HWInterfaces;
 using Analog.Utility;
 using Analog.Logging;
 

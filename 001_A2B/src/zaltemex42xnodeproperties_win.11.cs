@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Analog.Logging;
-using Analog.Hardware;
-using Analog.Hardware.DSP;
 
 namespace A2B
 {

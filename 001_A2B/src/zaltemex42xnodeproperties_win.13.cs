@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using Analog.BaseLib.IC;
 
-using Infragistics.Win.UltraWinTabControl;
-using Analog.BaseLib.TestLib;
 using Analog.Logging;
 using A2B.NodeProperties;
 

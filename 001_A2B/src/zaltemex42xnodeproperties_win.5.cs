@@ -1,17 +1,11 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Analog.USBI.DeviceTypes;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
-using Analog.Source.Block_Views;
-using Analog.Source.ADI_IC;
 using System.Runtime.Remoting;
-using Analog.Source.ImportExport;
-using Analog.Source.DebugTools;
 using System.Linq;
 using Analog.Logging;
-using Analog.Source.NodeControl;
 using A2B.NodeProperties;
 using static Analog.Source.NodeControl.A2B_Node;
 using System.Security.Cryptography;

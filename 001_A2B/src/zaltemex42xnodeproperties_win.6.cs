@@ -2,7 +2,6 @@ using Analog.Logging;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using NodeProperties_A2B;
 
 namespace A2B
 {

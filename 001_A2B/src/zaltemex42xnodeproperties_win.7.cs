@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Analog.Logging;
-using Analog.SigmaStudio.BaseLib;
 using A2B.NodeProperties;
 
 namespace A2B

@@ -4,9 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using Infragistics.Win.UltraWinTree;
 using Northwoods.Go;
-using AardvarkDrivers;
 
 
 namespace A2B

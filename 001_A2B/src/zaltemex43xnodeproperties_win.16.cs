@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.AppStyling;
 using A2B.NodeProperties;
 
 namespace A2B

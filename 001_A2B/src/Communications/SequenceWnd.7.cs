@@ -8,7 +8,6 @@ using DataLib;
 using Aga.Controls.Tree;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinExplorerBar;
-using AardvarkServices;
 using A2B.Capture;
 
 

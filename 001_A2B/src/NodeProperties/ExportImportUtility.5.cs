@@ -1,5 +1,4 @@
 using A2BAnalyzer;
-using AardvarkUSBI2SA2BAnalyzerDemo;
 using BaseLib;
 using DataLib;
 using FixIntLib;

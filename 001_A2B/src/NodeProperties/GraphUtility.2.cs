@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using A2B;
 using A2B.Properties;
 using A2B.utility;
-using A2BAnalyzer.Properties;
 
 namespace A2B.NodeProperties
 {

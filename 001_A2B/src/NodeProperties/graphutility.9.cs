@@ -13,11 +13,7 @@ using A2B;
 using A2B.utility;
 
 using Analog.BaseLib;
-using Analog.ADILink;
-using Analog.ADILink.ApplicationTemplate;
-using Analog.NetLib.Tests;
 using Analog.Utility;
-using Analog.Document;
 using Analog.Logging;
 
 namespace A2B.NodeProperties

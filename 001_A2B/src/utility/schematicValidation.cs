@@ -1,4 +1,3 @@
-using Analog.A2B.Common.Logging;
 using A2B.NodeProperties;
 using Analog.Logging;
 using System;
