@@ -326,7 +326,7 @@ namespace Analog.Host
                     ArrayList mine = new ArrayList(algs.Where(a => a.Dsp == ic || a.Dsp == null).ToList());
                     ic.GenerateSchematicCfile(mine);
                 }
-                foreach (BaseCell cell in Cells) cell.UpdateImage();
+                foreach (BaseCell cell in Cells) cell.UpDateImage();
                 Status = "Up To Date";
                 CompilationStatus = "Completed";
                 return true;

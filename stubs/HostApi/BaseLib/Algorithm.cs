@@ -64,6 +64,11 @@ namespace Analog.BaseLib.Algorithm
         public string[] Outputs { get; private set; }
     }
 
+    /// <summary>Marks an algorithm that feeds data into the design (an input block).</summary>
+    public interface IInput
+    {
+    }
+
     /// <summary>
     /// An algorithm: the model of one block on the schematic. The host makes its pins from its
     /// <see cref="PinsAttribute"/> through <see cref="MakePin"/>, places it in a cell, and collects

@@ -386,7 +386,7 @@ namespace Analog.BaseLib.Cell
         }
 
         /// <summary>The host's refresh of the cell's picture.</summary>
-        public void UpdateImage()
+        public void UpDateImage()
         {
             maybeUpdateImage();
             InvalidateViews();

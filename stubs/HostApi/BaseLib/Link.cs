@@ -17,8 +17,15 @@ namespace Analog.BaseLib
             HighlightPen = new Pen(Color.Orange, 3);
         }
 
-        /// <summary>The text shown as the link's tooltip.</summary>
+        /// <summary>The text shown as the link's tooltip when <see cref="CustomToolTipEnabled"/>.</summary>
         public string CustomToolTip { get; set; }
+
+        public bool CustomToolTipEnabled { get; set; }
+
+        public override string GetToolTip(GoView view)
+        {
+            return CustomToolTipEnabled ? CustomToolTip : null;
+        }
 
         /// <summary>The connections this link makes: itself once both its ends are joined.</summary>
         public List<IGoLink> Links

@@ -192,6 +192,11 @@ namespace Analog.BaseLib.Pin
             return other != null && other != this && Active && other.Active && other.Direction != Direction;
         }
 
+        public override string GetToolTip(GoView view)
+        {
+            return _toolTipName.Length > 0 ? _toolTipName : (_gpToolTipName.Length > 0 ? _gpToolTipName : null);
+        }
+
         public override void Paint(Graphics g, GoView view)
         {
             RectangleF r = Bounds;

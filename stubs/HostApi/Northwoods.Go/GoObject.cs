@@ -222,6 +222,12 @@ namespace Northwoods.Go
         {
         }
 
+        /// <summary>The tooltip the view shows over the object, or null for none.</summary>
+        public virtual string GetToolTip(GoView view)
+        {
+            return null;
+        }
+
         public virtual bool OnContextClick(GoInputEventArgs evt, GoView view)
         {
             return false;

@@ -112,6 +112,8 @@ namespace Northwoods.Go
         private PointF _dragStart;
         private PointF _dragNow;
         private readonly List<GoObject> _selection = new List<GoObject>();
+        private readonly ToolTip _toolTip = new ToolTip();
+        private string _toolTipText;
 
         public GoView()
         {
@@ -294,6 +296,14 @@ namespace Northwoods.Go
         {
             base.OnMouseMove(e);
             PointF p = ConvertViewToDoc(e.Location);
+            GoObject over = PickObject(p);
+            string tip = null;
+            for (GoObject o = over; o != null && tip == null; o = o.Parent) tip = o.GetToolTip(this);
+            if (tip != _toolTipText)
+            {
+                _toolTipText = tip;
+                _toolTip.SetToolTip(this, tip ?? "");
+            }
             if (_linkFrom != null)
             {
                 _dragNow = p;
