@@ -609,6 +609,7 @@ namespace Analog.BaseLib.Channel
             ic.SetChannel(this, key);
             BaseHWdriver driver = DefineHWDriverDefault(pcProtocol, pin);
             SetHWDriverAndIC(key, driver, ic);
+            ic.OnDriverInit();
         }
 
         /// <summary>Registers the driver and the IC of a key.</summary>

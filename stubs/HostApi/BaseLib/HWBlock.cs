@@ -40,6 +40,7 @@ namespace Analog.BaseLib
         {
             _labeltext = info.GetString("Label");
             Init();
+            Text = _labeltext;
             Position = new PointF(info.GetSingle("X"), info.GetSingle("Y"));
         }
 

@@ -150,7 +150,6 @@ namespace Analog.BaseLib.IC
         {
             _channel = channel;
             _hwDriver = key ?? HWdriverKey.Empty;
-            if (channel != null) OnDriverInit();
         }
 
         protected override void DefinePins(int pinCount)
