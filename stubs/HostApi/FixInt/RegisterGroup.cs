@@ -1,17 +1,32 @@
-// Stand-in for the host's Analog.FixInt namespace: the register group of an IC, handed to a
-// driver's protocol set-up.
+// Stand-in for the host's Analog.FixInt namespace: an IC's registers, handed to a driver's
+// protocol set-up and to register reads.
 using System.Collections.Generic;
 
 namespace Analog.FixInt
 {
-    /// <summary>The named registers of an IC.</summary>
-    public class RegisterGroup
+    /// <summary>One register of an IC.</summary>
+    public class Register
     {
-        private readonly Dictionary<string, uint> _values = new Dictionary<string, uint>();
-
-        public IDictionary<string, uint> Values
+        public Register(string name, uint address, int byteLength)
         {
-            get { return _values; }
+            Name = name;
+            Address = address;
+            ByteLength = byteLength;
+        }
+
+        public string Name { get; private set; }
+        public uint Address { get; private set; }
+        public int ByteLength { get; private set; }
+        public uint Value { get; set; }
+    }
+
+    /// <summary>The registers of an IC.</summary>
+    public class RegisterGroup : List<Register>
+    {
+        /// <summary>The register of a name, or null.</summary>
+        public Register this[string name]
+        {
+            get { return Find(r => r.Name == name); }
         }
     }
 }
