@@ -12,10 +12,17 @@ namespace Analog.BaseLib.Pin
     [Serializable]
     public class BasePin : GoPort, ISerializable
     {
+        /// <summary>A pin's direction; the plug-in names each of the two under several names.</summary>
         public enum PinDirection
         {
-            In,
-            Out
+            In = 0,
+            Out = 1,
+            Input = In,
+            Output = Out,
+            in_PIN = In,
+            out_PIN = Out,
+            ePinDirInput = In,
+            ePinDirOutput = Out
         }
 
         public enum PinSignal
