@@ -13,6 +13,7 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Analog.BaseLib.Capture;
 using Analog.BaseLib.IC;
+using Analog.Data;
 using Analog.FixInt;
 using Northwoods.Go;
 
@@ -221,28 +222,6 @@ namespace Analog.BaseLib.Channel
     {
         void WriteCrossChip(int csSender, params Package[] packs);
         bool ReadCrossChip(int csSender, params Package[] packs);
-    }
-
-    /// <summary>A memory area of a part, as seen over SPI.</summary>
-    public class MemoryField
-    {
-        public MemoryField(uint start, uint size, int bytesWrite, bool readable)
-        {
-            Start = start;
-            Size = size;
-            BytesWrite = bytesWrite;
-            IsReadable = readable;
-        }
-
-        public uint Start { get; private set; }
-        public uint Size { get; private set; }
-        public int BytesWrite { get; private set; }
-        public bool IsReadable { get; private set; }
-
-        public bool Contain(uint address)
-        {
-            return address >= Start && address < Start + Size;
-        }
     }
 
     /// <summary>The memory map of a part over SPI.</summary>
