@@ -12,10 +12,17 @@ namespace Analog.BaseLib.Pin
     [Serializable]
     public class BasePin : GoPort, ISerializable
     {
+        /// <summary>A pin's direction; the plug-in names each of the two under several names.</summary>
         public enum PinDirection
         {
-            In,
-            Out
+            In = 0,
+            Out = 1,
+            Input = In,
+            Output = Out,
+            in_PIN = In,
+            out_PIN = Out,
+            ePinDirInput = In,
+            ePinDirOutput = Out
         }
 
         public enum PinSignal
@@ -190,6 +197,11 @@ namespace Analog.BaseLib.Pin
         {
             BasePin other = to as BasePin;
             return other != null && other != this && Active && other.Active && other.Direction != Direction;
+        }
+
+        public override string GetToolTip(GoView view)
+        {
+            return _toolTipName.Length > 0 ? _toolTipName : (_gpToolTipName.Length > 0 ? _gpToolTipName : null);
         }
 
         public override void Paint(Graphics g, GoView view)
