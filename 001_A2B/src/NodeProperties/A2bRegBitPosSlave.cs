@@ -900,6 +900,23 @@ namespace A2B.NodeProperties
 		public const uint BITP_A2B_GENERR_GENHCERR	= 0x00;
 		public const uint BITM_A2B_GENERR_GENHCERR	= 0x01;
 		public const uint REG_A2B0_GENERR_RESET  	= 0x00;
+		// Reset values of the registers the node model starts from (GraphProperties).
+		public const uint REG_A2B0_SEED0_RESET	= 0x79;
+		public const uint REG_A2B0_SEED1_RESET	= 0x00;
+		public const uint REG_A2B0_SEED2_RESET	= 0x00;
+		public const uint REG_A2B0_SEED3_RESET	= 0x00;
+		public const uint REG_A2B0_VREGCTL_RESET	= 0x00;
+		public const uint REG_A2B0_TXACTL_RESET	= 0x00;
+		public const uint REG_A2B0_RXACTL_RESET	= 0x00;
+		public const uint REG_A2B0_TXBCTL_RESET	= 0x00;
+		public const uint REG_A2B0_RXBCTL_RESET	= 0x00;
+		public const uint REG_A2B0_TXCTL_RESET	= 0x00;
+		public const uint REG_A2B0_RXCTL_RESET	= 0x00;
+		public const uint REG_A2B0_TRANSTAT_RESET	= 0x00;
+		public const uint REG_A2B0_NSCURCNT_RESET	= 0x00;
+		public const uint REG_A2B0_SWSTAT2_RESET	= 0x00;
+		public const uint REG_A2B0_SWSTAT3_RESET	= 0x00;
+		public const uint REG_A2B0_BSDSTAT_RESET	= 0x00;
 
 	}
 }

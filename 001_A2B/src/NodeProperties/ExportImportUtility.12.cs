@@ -2,6 +2,7 @@ using Analog.Logging;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using A2B.HelperClasses;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -344,7 +345,7 @@ namespace A2B.NodeProperties
                     // Nodes without a name are left out, so streams that point at them lose their
                     // source or destination link.
                     if (nNode.NodeName == null) continue;
-                    if (nNode.eType == RALDAREN_A2B_MODE.MASTER)
+                    if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         nodeNames[-1] = nNode.NodeName;
                     else
                         nodeNames[nNode.nID] = nNode.NodeName;
@@ -452,7 +453,7 @@ namespace A2B.NodeProperties
                 if (A2BGraph[i] is ADI_A2B_NODE)
                 {
                     ADI_A2B_NODE nNode = (ADI_A2B_NODE)(A2BGraph[i]);
-                    if (nNode.eType == RALDAREN_A2B_MODE.MASTER)
+                    if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         SourceIDbyName[nNode.NodeName] = -1;
                     else
                         SourceIDbyName[nNode.NodeName] = nNode.nID;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using A2B.HelperClasses;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 

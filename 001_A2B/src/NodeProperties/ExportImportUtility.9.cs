@@ -3,7 +3,7 @@ using System.Reflection;
 
 namespace A2B.NodeProperties
 {
-    public static class ExportImportUtility
+    public static partial class ExportImportUtility
     {
         /// <summary>
         /// Appends one C initializer for A2B_SPI_SETTINGS to the caller's text, so earlier content

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 
@@ -12,7 +13,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 using DataLib;
 
-using AD2425;
 
 namespace A2B.NodeProperties
 {
@@ -312,6 +312,8 @@ namespace A2B.NodeProperties
         public Dictionary<string, int> DestNode;
         public Color StreamColor;
         public int nNumSlots;
+        public bool bEnable;
+        public MessageType msgType;
         #region public_functions
         public String StreamName
         {
@@ -346,8 +348,29 @@ namespace A2B.NodeProperties
             this.StreamSourceNodeID = -1;
             this.StreamID = 0;
             this.StreamColor = Color.Transparent;
+            this.bEnable = true;
+            this.msgType = MessageType.Audio;
+        }
+
+        // Node IDs are relative to the master, which is -1: a destination with a lower ID than the
+        // source lies toward the master (upstream), one with a higher ID away from it (downstream).
+        public bool IsUpstreamSource()
+        {
+            return DestID.Any(d => d < StreamSourceNodeID);
+        }
+
+        public bool IsDwnstreamSource()
+        {
+            return DestID.Any(d => d > StreamSourceNodeID);
         }
         #endregion
+    }
+
+    /// <summary>What a stream carries: audio, or I2C messages.</summary>
+    public enum MessageType
+    {
+        Audio,
+        I2C
     }
 
     /// <summary>
@@ -514,7 +537,7 @@ namespace A2B.NodeProperties
     #region RALDAREN_A2B_ID_REGISTERS
     /// <summary>
     /// Identification register defaults. Vendor, product, version and capability come from the
-    /// AD2425 enums. All six chip-ID bytes start at 0.
+    /// reset constants of A2bRegBitPos. All six chip-ID bytes start at 0.
     /// </summary>
     [Serializable]
     public class RALDAREN_A2B_ID_REGISTERS
@@ -532,10 +555,10 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_ID_REGISTERS()
         {
-            nREG_A2B_VENDOR = (ushort)E_A2B_VENDOR_ID.AD2425_Vendor;
-            nREG_A2B_PRODUCT = (ushort)E_A2B_PRODUCT_ID.AD2425_AD2427_Product;
-            nREG_A2B_VERSION = (ushort)E_A2B_VERSION.AD2425_AD2427_Version1p1;
-            nREG_A2B_CAPABILITY = (ushort)E_A2B_CAPABILITY.AD2425_AD2427_Primary_BMWDthMon_Boost;
+            nREG_A2B_VENDOR = (ushort)A2bRegBitPos.REG_A2B0_VENDOR_RESET;
+            nREG_A2B_PRODUCT = (ushort)A2bRegBitPos.REG_A2B0_PRODUCT_RESET;
+            nREG_A2B_VERSION = (ushort)A2bRegBitPos.REG_A2B0_VERSION_RESET;
+            nREG_A2B_CAPABILITY = (ushort)A2bRegBitPos.REG_A2B0_CAPABILITY_RESET;
             nREG_A2B_CHIPID0 = 0;
             nREG_A2B_CHIPID1 = 0;
             nREG_A2B_CHIPID2 = 0;
@@ -592,7 +615,7 @@ namespace A2B.NodeProperties
     }
 
     /// <summary>
-    /// Control register defaults. Most come from each register enum's DEFVAL. The up and down mask
+    /// Control register defaults. Most come from each register's reset constant. The up and down mask
     /// registers start at 0.
     /// </summary>
     [Serializable]
@@ -629,18 +652,18 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_CTL_REGISTERS()
         {
-            nREG_A2B_NODEADR = (ushort)E_A2B_NODEADR.DEFVAL;
-            nREG_A2B_SWCTL = (ushort)E_A2B_SWCTL.DEFVAL;
-            nREG_A2B_BCDNSLOTS = (ushort)E_A2B_BCDNSLOTS.DEFVAL;
-            nREG_A2B_LDNSLOTS = (ushort)E_A2B_LDNSLOTS.DEFVAL;
-            nREG_A2B_LUPSLOTS = (ushort)E_A2B_LUPSLOTS.DEFVAL;
-            nREG_A2B_DNSLOTS = (ushort)E_A2B_DNSLOTS.DEFVAL;
-            nREG_A2B_UPSLOTS = (ushort)E_A2B_UPSLOTS.DEFVAL;
-            nREG_A2B_RESPCYCS = (ushort)E_A2B_RESPCYCS.DEFVAL;
-            nREG_A2B_SLOTFMT = (ushort)E_A2B_SLOTFMT.DEFVAL;
-            nREG_A2B_DATCTL = (ushort)E_A2B_DATCTL.DEFVAL;
-            nREG_A2B_CONTROL = (ushort)E_A2B_CONTROL.DEFVAL;
-            nREG_A2B_DISCVRY = (ushort)E_A2B_DISCVRY.DEFVAL;
+            nREG_A2B_NODEADR = (ushort)A2bRegBitPos.REG_A2B0_NODEADR_RESET;
+            nREG_A2B_SWCTL = (ushort)A2bRegBitPos.REG_A2B0_SWCTL_RESET;
+            nREG_A2B_BCDNSLOTS = (ushort)A2bRegBitPos.REG_A2B0_BCDNSLOTS_RESET;
+            nREG_A2B_LDNSLOTS = (ushort)A2bRegBitPos.REG_A2B0_LDNSLOTS_RESET;
+            nREG_A2B_LUPSLOTS = (ushort)A2bRegBitPos.REG_A2B0_LUPSLOTS_RESET;
+            nREG_A2B_DNSLOTS = (ushort)A2bRegBitPos.REG_A2B0_DNSLOTS_RESET;
+            nREG_A2B_UPSLOTS = (ushort)A2bRegBitPos.REG_A2B0_UPSLOTS_RESET;
+            nREG_A2B_RESPCYCS = (ushort)A2bRegBitPos.REG_A2B0_RESPCYCS_RESET;
+            nREG_A2B_SLOTFMT = (ushort)A2bRegBitPos.REG_A2B0_SLOTFMT_RESET;
+            nREG_A2B_DATCTL = (ushort)A2bRegBitPos.REG_A2B0_DATCTL_RESET;
+            nREG_A2B_CONTROL = (ushort)A2bRegBitPos.REG_A2B0_CONTROL_RESET;
+            nREG_A2B_DISCVRY = (ushort)A2bRegBitPos.REG_A2B0_DISCVRY_RESET;
             nREG_AD242X0_UPMASK0 = 0;
             nREG_AD242X0_UPMASK1 = 0;
             nREG_AD242X0_UPMASK2 = 0;
@@ -649,20 +672,20 @@ namespace A2B.NodeProperties
             nREG_AD242X0_DNMASK1 = 0;
             nREG_AD242X0_DNMASK2 = 0;
             nREG_AD242X0_DNMASK3 = 0;
-            nREG_AD242X0_UPOFFSET = (ushort)E_AD242X0_UPOFFSET.DEFVAL;
-            nREG_AD242X0_DNOFFSET = (ushort)E_AD242X0_DNOFFSET.DEFVAL;
-            nREG_AD242X0_BMMCFG = (ushort)E_AD242X0_BMMCFG.DEFVAL;
-            nREG_A2B_SWCTL2 = (ushort)E_AD242X0_SWCTL2.DEFVAL;
-            nREG_A2B_SWCTL3 = (ushort)E_AD242X0_SWCTL3.DEFVAL;
-            nREG_A2B_SWCTL5 = (ushort)E_AD242X0_SWCTL5.DEFVAL;
-            nREG_A2B_SWCTL6 = (ushort)E_AD242X0_SWCTL6.DEFVAL;
+            nREG_AD242X0_UPOFFSET = (ushort)ad242xRegBitPos.REG_AD242X0_UPOFFSET_RESET;
+            nREG_AD242X0_DNOFFSET = (ushort)ad242xRegBitPos.REG_AD242X0_DNOFFSET_RESET;
+            nREG_AD242X0_BMMCFG = (ushort)ad242xRegBitPos.REG_AD242X0_BMMCFG_RESET;
+            nREG_A2B_SWCTL2 = (ushort)ad242xRegBitPos.REG_AD242X0_SWCTL2_RESET;
+            nREG_A2B_SWCTL3 = (ushort)ad242xRegBitPos.REG_AD242X0_SWCTL3_RESET;
+            nREG_A2B_SWCTL5 = (ushort)ad242xRegBitPos.REG_AD242X0_SWCTL5_RESET;
+            nREG_A2B_SWCTL6 = (ushort)ad242xRegBitPos.REG_AD242X0_SWCTL6_RESET;
         }
     }
     #endregion RALDAREN_A2B_CTL_REGISTERS
 
     #region RALDAREN_A2B_INT_REGISTERS
     /// <summary>
-    /// Interrupt register defaults, each taken from its enum's DEFVAL.
+    /// Interrupt register defaults, each taken from its reset constant.
     /// </summary>
     [Serializable]
     public class RALDAREN_A2B_INT_REGISTERS
@@ -684,20 +707,20 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_INT_REGISTERS()
         {
-            nREG_A2B_INTSTAT = (ushort)E_A2B_INTSTAT.DEFVAL;
-            nREG_A2B_INTSRC = (ushort)E_A2B_INTSRC.DEFVAL;
-            nREG_A2B_INTTYPE = (ushort)E_A2B_INTTYPE.DEFVAL;
-            nREG_A2B_INTPND0 = (ushort)E_A2B_INTPND0.DEFVAL;
-            nREG_A2B_INTPND1 = (ushort)E_A2B_INTPND1.DEFVAL;
-            nREG_A2B_INTPND2 = (ushort)E_A2B_INTPND2.DEFVAL;
-            nREG_A2B_INTMSK0 = (ushort)E_A2B_INTMSK0.DEFVAL;
-            nREG_A2B_INTMSK1 = (ushort)E_A2B_INTMSK1.DEFVAL;
-            nREG_A2B_INTMSK2 = (ushort)E_A2B_INTMSK2.DEFVAL;
-            nREG_A2B_BECCTL = (ushort)E_A2B_BECCTL.DEFVAL;
-            nREG_A2B_BECNT = (ushort)E_A2B_BECNT.DEFVAL;
-            nREG_A2B_RAISE = (ushort)E_A2B_RAISE.DEFVAL;
-            nREG_A2B_GENERR = (ushort)E_A2B_GENERR.DEFVAL;
-            nREG_AD242X0_LINTTYPE = (ushort)E_AD242X0_LINTTYPE.DEFVAL;
+            nREG_A2B_INTSTAT = (ushort)A2bRegBitPos.REG_A2B0_INTSTAT_RESET;
+            nREG_A2B_INTSRC = (ushort)A2bRegBitPos.REG_A2B0_INTSRC_RESET;
+            nREG_A2B_INTTYPE = (ushort)A2bRegBitPos.REG_A2B0_INTTYPE_RESET;
+            nREG_A2B_INTPND0 = (ushort)A2bRegBitPos.REG_A2B0_INTPND0_RESET;
+            nREG_A2B_INTPND1 = (ushort)A2bRegBitPos.REG_A2B0_INTPND1_RESET;
+            nREG_A2B_INTPND2 = (ushort)A2bRegBitPos.REG_A2B0_INTPND2_RESET;
+            nREG_A2B_INTMSK0 = (ushort)A2bRegBitPos.REG_A2B0_INTMSK0_RESET;
+            nREG_A2B_INTMSK1 = (ushort)A2bRegBitPos.REG_A2B0_INTMSK1_RESET;
+            nREG_A2B_INTMSK2 = (ushort)A2bRegBitPos.REG_A2B0_INTMSK2_RESET;
+            nREG_A2B_BECCTL = (ushort)A2bRegBitPos.REG_A2B0_BECCTL_RESET;
+            nREG_A2B_BECNT = (ushort)A2bRegBitPos.REG_A2B0_BECNT_RESET;
+            nREG_A2B_RAISE = (ushort)A2bRegBitPos.REG_A2B0_RAISE_RESET;
+            nREG_A2B_GENERR = (ushort)A2bRegBitPos.REG_A2B0_GENERR_RESET;
+            nREG_AD242X0_LINTTYPE = (ushort)ad242xRegBitPos.REG_AD242X0_LINTTYPE_RESET;
         }
     }
     #endregion RALDAREN_A2B_INT_REGISTERS
@@ -723,17 +746,17 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_GPIOD_REGISTERS()
         {
-            nREG_AD242X0_GPIODEN = (ushort)E_AD242X0_GPIODEN.DEFVAL;
-            nREG_AD242X0_GPIOD0MSK = (ushort)E_AD242X0_GPIOD0MSK.DEFVAL;
-            nREG_AD242X0_GPIOD1MSK = (ushort)E_AD242X0_GPIOD1MSK.DEFVAL;
-            nREG_AD242X0_GPIOD2MSK = (ushort)E_AD242X0_GPIOD2MSK.DEFVAL;
-            nREG_AD242X0_GPIOD3MSK = (ushort)E_AD242X0_GPIOD3MSK.DEFVAL;
-            nREG_AD242X0_GPIOD4MSK = (ushort)E_AD242X0_GPIOD4MSK.DEFVAL;
-            nREG_AD242X0_GPIOD5MSK = (ushort)E_AD242X0_GPIOD5MSK.DEFVAL;
-            nREG_AD242X0_GPIOD6MSK = (ushort)E_AD242X0_GPIOD6MSK.DEFVAL;
-            nREG_AD242X0_GPIOD7MSK = (ushort)E_AD242X0_GPIOD7MSK.DEFVAL;
-            nREG_AD242X0_GPIODDAT = (ushort)E_AD242X0_GPIODDAT.DEFVAL;
-            nREG_AD242X0_GPIODINV = (ushort)E_AD242X0_GPIODINV.DEFVAL;
+            nREG_AD242X0_GPIODEN = (ushort)ad242xRegBitPos.REG_AD242X0_GPIODEN_RESET;
+            nREG_AD242X0_GPIOD0MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD0MSK_RESET;
+            nREG_AD242X0_GPIOD1MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD1MSK_RESET;
+            nREG_AD242X0_GPIOD2MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD2MSK_RESET;
+            nREG_AD242X0_GPIOD3MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD3MSK_RESET;
+            nREG_AD242X0_GPIOD4MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD4MSK_RESET;
+            nREG_AD242X0_GPIOD5MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD5MSK_RESET;
+            nREG_AD242X0_GPIOD6MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD6MSK_RESET;
+            nREG_AD242X0_GPIOD7MSK = (ushort)ad242xRegBitPos.REG_AD242X0_GPIOD7MSK_RESET;
+            nREG_AD242X0_GPIODDAT = (ushort)ad242xRegBitPos.REG_AD242X0_GPIODDAT_RESET;
+            nREG_AD242X0_GPIODINV = (ushort)ad242xRegBitPos.REG_AD242X0_GPIODINV_RESET;
         }
     }
     #endregion RALDAREN_A2B_GPIOD_REGISTERS
@@ -760,18 +783,18 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_MAILBOX_REGISTERS()
         {
-            nREG_AD242X0_MBOX0CTL = (ushort)E_AD242X0_MBOX0CTL.DEFVAL;
-            nREG_AD242X0_MBOX0STAT = (ushort)E_AD242X0_MBOX0STAT.DEFVAL;
-            nREG_AD242X0_MBOX0B0 = (ushort)E_AD242X0_MBOX0B0.DEFVAL;
-            nREG_AD242X0_MBOX0B1 = (ushort)E_AD242X0_MBOX0B1.DEFVAL;
-            nREG_AD242X0_MBOX0B2 = (ushort)E_AD242X0_MBOX0B2.DEFVAL;
-            nREG_AD242X0_MBOX0B3 = (ushort)E_AD242X0_MBOX0B3.DEFVAL;
-            nREG_AD242X0_MBOX1CTL = (ushort)E_AD242X0_MBOX1CTL.DEFVAL;
-            nREG_AD242X0_MBOX1STAT = (ushort)E_AD242X0_MBOX1STAT.DEFVAL;
-            nREG_AD242X0_MBOX1B0 = (ushort)E_AD242X0_MBOX1B0.DEFVAL;
-            nREG_AD242X0_MBOX1B1 = (ushort)E_AD242X0_MBOX1B1.DEFVAL;
-            nREG_AD242X0_MBOX1B2 = (ushort)E_AD242X0_MBOX1B2.DEFVAL;
-            nREG_AD242X0_MBOX1B3 = (ushort)E_AD242X0_MBOX1B3.DEFVAL;
+            nREG_AD242X0_MBOX0CTL = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX0CTL_RESET;
+            nREG_AD242X0_MBOX0STAT = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX0STAT_RESET;
+            nREG_AD242X0_MBOX0B0 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX0B0_RESET;
+            nREG_AD242X0_MBOX0B1 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX0B1_RESET;
+            nREG_AD242X0_MBOX0B2 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX0B2_RESET;
+            nREG_AD242X0_MBOX0B3 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX0B3_RESET;
+            nREG_AD242X0_MBOX1CTL = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX1CTL_RESET;
+            nREG_AD242X0_MBOX1STAT = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX1STAT_RESET;
+            nREG_AD242X0_MBOX1B0 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX1B0_RESET;
+            nREG_AD242X0_MBOX1B1 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX1B1_RESET;
+            nREG_AD242X0_MBOX1B2 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX1B2_RESET;
+            nREG_AD242X0_MBOX1B3 = (ushort)ad242xRegBitPos.REG_AD242X0_MBOX1B3_RESET;
         }
     }
     #endregion RALDAREN_A2B_MAILBOX_REGISTERS
@@ -796,15 +819,15 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_PRBS_REGISTERS()
         {
-            nREG_A2B_TESTMODE = (ushort)E_A2B_TESTMODE.DEFVAL;
-            nREG_A2B_ERRCNT0 = (ushort)E_A2B_ERRCNT0.DEFVAL;
-            nREG_A2B_ERRCNT1 = (ushort)E_A2B_ERRCNT1.DEFVAL;
-            nREG_A2B_ERRCNT2 = (ushort)E_A2B_ERRCNT2.DEFVAL;
-            nREG_A2B_ERRCNT3 = (ushort)E_A2B_ERRCNT3.DEFVAL;
-            nREG_A2B_SEED0 = (ushort)E_A2B_SEED0.DEFVAL;
-            nREG_A2B_SEED1 = (ushort)E_A2B_SEED1.DEFVAL;
-            nREG_A2B_SEED2 = (ushort)E_A2B_SEED2.DEFVAL;
-            nREG_A2B_SEED3 = (ushort)E_A2B_SEED3.DEFVAL;
+            nREG_A2B_TESTMODE = (ushort)A2bRegBitPos.REG_A2B0_TESTMODE_RESET;
+            nREG_A2B_ERRCNT0 = (ushort)A2bRegBitPos.REG_A2B0_ERRCNT0_RESET;
+            nREG_A2B_ERRCNT1 = (ushort)A2bRegBitPos.REG_A2B0_ERRCNT1_RESET;
+            nREG_A2B_ERRCNT2 = (ushort)A2bRegBitPos.REG_A2B0_ERRCNT2_RESET;
+            nREG_A2B_ERRCNT3 = (ushort)A2bRegBitPos.REG_A2B0_ERRCNT3_RESET;
+            nREG_A2B_SEED0 = (ushort)A2bRegBitPos.REG_A2B0_SEED0_RESET;
+            nREG_A2B_SEED1 = (ushort)A2bRegBitPos.REG_A2B0_SEED1_RESET;
+            nREG_A2B_SEED2 = (ushort)A2bRegBitPos.REG_A2B0_SEED2_RESET;
+            nREG_A2B_SEED3 = (ushort)A2bRegBitPos.REG_A2B0_SEED3_RESET;
         }
     }
     #endregion RALDAREN_A2B_PRBS_REGISTERS
@@ -826,13 +849,13 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_TUNING_REGISTERS()
         {
-            nREG_A2B_VREGCTL = (ushort)E_A2B_VREGCTL.DEFVAL;
-            nREG_A2B_TXACTL = (ushort)E_A2B_TXACTL.DEFVAL;
-            nREG_A2B_RXACTL = (ushort)E_A2B_RXACTL.DEFVAL;
-            nREG_A2B_TXBCTL = (ushort)E_A2B_TXBCTL.DEFVAL;
-            nREG_A2B_RXBCTL = (ushort)E_A2B_RXBCTL.DEFVAL;
-            nREG_A2B_TXCTL = (ushort)E_A2B_TXCTL.DEFVAL;
-            nREG_A2B_RXCTL = (ushort)E_A2B_RXCTL.DEFVAL;
+            nREG_A2B_VREGCTL = (ushort)A2bRegBitPos.REG_A2B0_VREGCTL_RESET;
+            nREG_A2B_TXACTL = (ushort)A2bRegBitPos.REG_A2B0_TXACTL_RESET;
+            nREG_A2B_RXACTL = (ushort)A2bRegBitPos.REG_A2B0_RXACTL_RESET;
+            nREG_A2B_TXBCTL = (ushort)A2bRegBitPos.REG_A2B0_TXBCTL_RESET;
+            nREG_A2B_RXBCTL = (ushort)A2bRegBitPos.REG_A2B0_RXBCTL_RESET;
+            nREG_A2B_TXCTL = (ushort)A2bRegBitPos.REG_A2B0_TXCTL_RESET;
+            nREG_A2B_RXCTL = (ushort)A2bRegBitPos.REG_A2B0_RXCTL_RESET;
         }
     }
     #endregion RALDAREN_A2B_TUNING_REGISTERS
@@ -856,14 +879,14 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_STAT_REGISTERS()
         {
-            nREG_A2B_SWSTAT = (ushort)E_A2B_SWSTAT.DEFVAL;
-            nREG_A2B_NODE = (ushort)E_A2B_NODE.DEFVAL;
-            nREG_A2B_TRANSTAT = (ushort)E_A2B_TRANSTAT.DEFVAL;
-            nREG_A2B_DISCSTAT = (ushort)E_A2B_DISCSTAT.DEFVAL;
-            nREG_A2B_NSCURCNT = (ushort)E_A2B_NSCURCNT.DEFVAL;
-            nREG_A2B_SWSTAT2= (ushort)E_A2B_SWSTAT2.DEFVAL;
-            nREG_A2B_SWSTAT3 = (ushort)E_A2B_SWSTAT3.DEFVAL;
-            nREG_A2B_BSDSTAT = (ushort)E_A2B_BSDSTAT.DEFVAL;
+            nREG_A2B_SWSTAT = (ushort)A2bRegBitPos.REG_A2B0_SWSTAT_RESET;
+            nREG_A2B_NODE = (ushort)A2bRegBitPos.REG_A2B0_NODE_RESET;
+            nREG_A2B_TRANSTAT = (ushort)A2bRegBitPos.REG_A2B0_TRANSTAT_RESET;
+            nREG_A2B_DISCSTAT = (ushort)A2bRegBitPos.REG_A2B0_DISCSTAT_RESET;
+            nREG_A2B_NSCURCNT = (ushort)A2bRegBitPos.REG_A2B0_NSCURCNT_RESET;
+            nREG_A2B_SWSTAT2= (ushort)A2bRegBitPos.REG_A2B0_SWSTAT2_RESET;
+            nREG_A2B_SWSTAT3 = (ushort)A2bRegBitPos.REG_A2B0_SWSTAT3_RESET;
+            nREG_A2B_BSDSTAT = (ushort)A2bRegBitPos.REG_A2B0_BSDSTAT_RESET;
 
         }
     }
@@ -872,7 +895,7 @@ namespace A2B.NodeProperties
     #region RALDAREN_A2B_I2CI2S_REGISTERS
     /// <summary>
     /// Defaults for the chip, I2C, I2S, PLL and PDM configuration registers, each taken from its
-    /// enum's DEFVAL.
+    /// reset constant.
     /// </summary>
     [Serializable]
     public class RALDAREN_A2B_I2CI2S_REGISTERS
@@ -897,23 +920,23 @@ namespace A2B.NodeProperties
 
         public RALDAREN_A2B_I2CI2S_REGISTERS()
         {
-            nREG_A2B_CHIP = (ushort)E_A2B_CHIP.DEFVAL;
-            nREG_A2B_I2CCFG = (ushort)E_A2B_I2CCFG.DEFVAL;
-            nREG_A2B_PLLCTL = (ushort)E_A2B_PLLCTL.DEFVAL;
-            nREG_A2B_I2SGCFG = (ushort)E_A2B_I2SGCFG.DEFVAL;
-            nREG_A2B_I2SCFG = (ushort)E_A2B_I2SCFG.DEFVAL;
-            nREG_A2B_I2SRATE = (ushort)E_A2B_I2SRATE.DEFVAL;
-            nREG_A2B_I2STXOFFSET = (ushort)E_A2B_I2STXOFFSET.DEFVAL;
-            nREG_A2B_I2SRXOFFSET = (ushort)E_A2B_I2SRXOFFSET.DEFVAL;
-            nREG_A2B_SYNCOFFSET = (ushort)E_A2B_SYNCOFFSET.DEFVAL;
-            nREG_A2B_PDMCTL = (ushort)E_A2B_PDMCTL.DEFVAL;
-            nREG_A2B_ERRMGMT = (ushort)E_A2B_ERRMGMT.DEFVAL;
-            nREG_A2B_I2STEST = (ushort)E_A2B_I2STEST.DEFVAL;
-            nREG_AD242X0_SUSCFG = (ushort)E_AD242X0_SUSCFG.DEFVAL;
-            nREG_AD242X0_I2SRRSOFFS = (ushort)E_AD242X0_I2SRRSOFFS.DEFVAL;
-            nREG_AD242X0_I2SRRCTL = (ushort)E_AD242X0_I2SRRCTL.DEFVAL;
-            nREG_AD242X0_I2SRRATE = (ushort)E_AD242X0_I2SRRATE.DEFVAL;
-            nREG_A2B_PDMCTL2 = (ushort)E_AD242X0_PDMCTL2.DEFVAL;
+            nREG_A2B_CHIP = (ushort)A2bRegBitPos.REG_A2B0_CHIP_RESET;
+            nREG_A2B_I2CCFG = (ushort)A2bRegBitPos.REG_A2B0_I2CCFG_RESET;
+            nREG_A2B_PLLCTL = (ushort)A2bRegBitPos.REG_A2B0_PLLCTL_RESET;
+            nREG_A2B_I2SGCFG = (ushort)A2bRegBitPos.REG_A2B0_I2SGCFG_RESET;
+            nREG_A2B_I2SCFG = (ushort)A2bRegBitPos.REG_A2B0_I2SCFG_RESET;
+            nREG_A2B_I2SRATE = (ushort)A2bRegBitPos.REG_A2B0_I2SRATE_RESET;
+            nREG_A2B_I2STXOFFSET = (ushort)A2bRegBitPos.REG_A2B0_I2STXOFFSET_RESET;
+            nREG_A2B_I2SRXOFFSET = (ushort)A2bRegBitPos.REG_A2B0_I2SRXOFFSET_RESET;
+            nREG_A2B_SYNCOFFSET = (ushort)A2bRegBitPos.REG_A2B0_SYNCOFFSET_RESET;
+            nREG_A2B_PDMCTL = (ushort)A2bRegBitPos.REG_A2B0_PDMCTL_RESET;
+            nREG_A2B_ERRMGMT = (ushort)A2bRegBitPos.REG_A2B0_ERRMGMT_RESET;
+            nREG_A2B_I2STEST = (ushort)A2bRegBitPos.REG_A2B0_I2STEST_RESET;
+            nREG_AD242X0_SUSCFG = (ushort)ad242xRegBitPos.REG_AD242X0_SUSCFG_RESET;
+            nREG_AD242X0_I2SRRSOFFS = (ushort)ad242xRegBitPos.REG_AD242X0_I2SRRSOFFS_RESET;
+            nREG_AD242X0_I2SRRCTL = (ushort)ad242xRegBitPos.REG_AD242X0_I2SRRCTL_RESET;
+            nREG_AD242X0_I2SRRATE = (ushort)ad242xRegBitPos.REG_AD242X0_I2SRRATE_RESET;
+            nREG_A2B_PDMCTL2 = (ushort)ad242xRegBitPos.REG_AD242X0_PDMCTL2_RESET;
            
         }
     }

@@ -12,10 +12,7 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using A2B;
-using A2B.HardwareInfo;
-using A2B.NodeProperties.Properties;
 using A2B.utility;
-using A2BAnalyzer.Properties;
 
 namespace A2B.NodeProperties
 {
@@ -74,8 +71,8 @@ namespace A2B.NodeProperties
         var iMasterID = masterIDList[count];
         masterNode = (ADI_A2B_NODE)A2BGraph[((int)iMasterID)];
 
-        int iSourceslots = masterNode.SourceStreamList.Sum(e => e.NumChannel);
-        int iSinkslots = masterNode.SinkStreamList.Sum(e => e.NumChannel);
+        int iSourceslots = masterNode.SourceStreamList.Sum(e => e.nNumSlots);
+        int iSinkslots = masterNode.SinkStreamList.Sum(e => e.nNumSlots);
 
         List<int> slaveMasterDNSink = new List<int>();
         List<int> slaveMasterUPSink = new List<int>();
@@ -106,16 +103,16 @@ namespace A2B.NodeProperties
             itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
 
             //Calculate dn/up sink/src slots
-            slaveMasterDNSink.Add(itemConstraint.pSlaveNode.SinkStreamList.Where(itemConstraint.filterDwnstreamSink).Sum(e => e.NumChannel));
+            slaveMasterDNSink.Add(itemConstraint.pSlaveNode.SinkStreamList.Where(itemConstraint.filterDwnstreamSink).Sum(e => e.nNumSlots));
             itemConstraint.pSlaveNode.DwnSinkStreamList = itemConstraint.pSlaveNode.SinkStreamList.Where(itemConstraint.filterDwnstreamSink).ToList();
 
-            slaveMasterUPSink.Add(itemConstraint.pSlaveNode.SinkStreamList.Where(itemConstraint.filterUpstreamSink).Sum(e => e.NumChannel));
+            slaveMasterUPSink.Add(itemConstraint.pSlaveNode.SinkStreamList.Where(itemConstraint.filterUpstreamSink).Sum(e => e.nNumSlots));
             itemConstraint.pSlaveNode.UpSinkStreamList = itemConstraint.pSlaveNode.SinkStreamList.Where(itemConstraint.filterUpstreamSink).ToList();
 
-            SlaveMasterDNSrc.Add(itemConstraint.pSlaveNode.SourceStreamList.Where(itemConstraint.filterDwnstreamSource).Sum(e => e.NumChannel));
+            SlaveMasterDNSrc.Add(itemConstraint.pSlaveNode.SourceStreamList.Where(itemConstraint.filterDwnstreamSource).Sum(e => e.nNumSlots));
             itemConstraint.pSlaveNode.DwnSourceStreamList = itemConstraint.pSlaveNode.SourceStreamList.Where(itemConstraint.filterDwnstreamSource).ToList();
 
-            SlaveMasterUPSrc.Add(itemConstraint.pSlaveNode.SourceStreamList.Where(itemConstraint.filterUpstreamSource).Sum(e => e.NumChannel));
+            SlaveMasterUPSrc.Add(itemConstraint.pSlaveNode.SourceStreamList.Where(itemConstraint.filterUpstreamSource).Sum(e => e.nNumSlots));
             itemConstraint.pSlaveNode.UpSourceStreamList = itemConstraint.pSlaveNode.SourceStreamList.Where(itemConstraint.filterUpstreamSource).ToList();
 
             GraphUtility.GetStreamSlotSizeFromStreamConfig(itemConstraint.pSlaveNode);
@@ -199,8 +196,8 @@ namespace A2B.NodeProperties
             slaveNodeID = (UInt16)(masterNode.nID + i);
             slaveIndex = raldaren_a2b_getSlaveNodeIndex(A2BGraph, slaveNodeID);
             itemConstraint.pSlaveNode = (ADI_A2B_NODE)A2BGraph[slaveIndex];
-            DNSlotIndex.Add(itemConstraint.pSlaveNode.PassDNStreamList.Sum(e => e.NumChannel));
-            UPSlotIndex.Add(itemConstraint.pSlaveNode.PassUPStreamList.Sum(e => e.NumChannel));
+            DNSlotIndex.Add(itemConstraint.pSlaveNode.PassDNStreamList.Sum(e => e.nNumSlots));
+            UPSlotIndex.Add(itemConstraint.pSlaveNode.PassUPStreamList.Sum(e => e.nNumSlots));
           }
 
           for (int i = 0; i < masterNode.nNumSlaveNodesContdToMaster; i++)
@@ -243,7 +240,7 @@ namespace A2B.NodeProperties
               itemConstraint.pSlaveNode.DwnContributeSlotIndexByName.Add(itemConstraint.pSlaveNode.DwnSourceStreamList[0].StreamName, DNSlotIndex[i]);
               for (int j = 1; j < itemConstraint.pSlaveNode.DwnSourceStreamList.Count; j++)
               {
-                int prevCumSum = itemConstraint.pSlaveNode.DwnSourceStreamList.Take(j).Sum(e => e.NumChannel);
+                int prevCumSum = itemConstraint.pSlaveNode.DwnSourceStreamList.Take(j).Sum(e => e.nNumSlots);
 
                 itemConstraint.pSlaveNode.DwnContributeSlotIndexByName.Add(itemConstraint.pSlaveNode.DwnSourceStreamList[j].StreamName, prevCumSum + DNSlotIndex[i]);
               }
@@ -254,7 +251,7 @@ namespace A2B.NodeProperties
               itemConstraint.pSlaveNode.UpContributeSlotIndexByName.Add(itemConstraint.pSlaveNode.UpSourceStreamList[0].StreamName, UPSlotIndex[i]);
               for (int j = 1; j < itemConstraint.pSlaveNode.UpSourceStreamList.Count; j++)
               {
-                int prevCumSum = itemConstraint.pSlaveNode.UpSourceStreamList.Take(j).Sum(e => e.NumChannel);
+                int prevCumSum = itemConstraint.pSlaveNode.UpSourceStreamList.Take(j).Sum(e => e.nNumSlots);
 
                 itemConstraint.pSlaveNode.UpContributeSlotIndexByName.Add(itemConstraint.pSlaveNode.UpSourceStreamList[j].StreamName, prevCumSum + UPSlotIndex[i]);
               }
@@ -270,7 +267,7 @@ namespace A2B.NodeProperties
 
               if (indexPosition != -1 && indexPosition != 0)
               {
-                index = itemConstraint.pSlaveNode.SourceStreamList.Take(indexPosition).Sum(e => e.NumChannel);
+                index = itemConstraint.pSlaveNode.SourceStreamList.Take(indexPosition).Sum(e => e.nNumSlots);
               }
 
               itemConstraint.pSlaveNode.oProperties.nCTLRegister.nREG_AD242X0_UPOFFSET = (UInt16)index;
@@ -287,7 +284,7 @@ namespace A2B.NodeProperties
               var indexPosition = itemConstraint.pSlaveNode.SourceStreamList.FindIndex(e => e.IsDwnstreamSource() && e.bEnable == true && e.msgType != MessageType.I2C);
               if (indexPosition != -1 && indexPosition != 0)
               {
-                index = itemConstraint.pSlaveNode.SourceStreamList.Take(indexPosition).Sum(e => e.NumChannel);
+                index = itemConstraint.pSlaveNode.SourceStreamList.Take(indexPosition).Sum(e => e.nNumSlots);
               }
 
               itemConstraint.pSlaveNode.oProperties.nCTLRegister.nREG_AD242X0_DNOFFSET = (UInt16)index;

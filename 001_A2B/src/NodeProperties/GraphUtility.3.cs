@@ -1,4 +1,3 @@
-using modelA2B.ApplicationUtility;
 using A2B.utility;
 using System;
 using System.Collections;
@@ -300,7 +299,7 @@ namespace A2B.NodeProperties
             {
                 //Find up trequest from sink
                 //We need to find this link between src and sink
-                int IndexPassUpStreamList = pNodeMaster.PassUPStreamList.FindIndex(item => item.DestID.Any(num => num == pNodeMaster.UpSinkStreamList[nIndex].nNodeID && num == pNodeMaster.UpSinkStreamList[nIndex].nChannelID));
+                int IndexPassUpStreamList = pNodeMaster.PassUPStreamList.FindIndex(item => item.StreamID == pNodeMaster.UpSinkStreamList[nIndex].StreamID);
                 // Sink streams with no matching pass-up entry get no upstream index.
                 if (IndexPassUpStreamList != (-1))//If we really have this link betwwen src and sink
                 {
@@ -455,7 +454,7 @@ namespace A2B.NodeProperties
             {
                 //Find passdn stream from NodeSRC
                 //We need to find this link between src and sink
-                int IndexPassDNStreamList = pSlaveNode.PassDNStreamList.FindIndex(item => item.DestID.Any(num => num == pSlaveNode.SinkStreamList[nIndex].nNodeID && num == pSlaveNode.SinkStreamList[nIndex].nChannelID));
+                int IndexPassDNStreamList = pSlaveNode.PassDNStreamList.FindIndex(item => item.StreamID == pSlaveNode.SinkStreamList[nIndex].StreamID);
 
                 if (IndexPassDNStreamList != (-1))//If we really have this link betwwen src and sink
                 {
@@ -523,7 +522,7 @@ namespace A2B.NodeProperties
             {
                 //Find up trequest from DNSRC
                 //We need to find this link between src and sink
-                int IndexPassUPStreamList = pSlaveNode.PassUPStreamList.FindIndex(item => item.DestID.Any(num => num == pSlaveNode.SinkStreamList[nIndex].nNodeID && num == pSlaveNode.SinkStreamList[nIndex].nChannelID));
+                int IndexPassUPStreamList = pSlaveNode.PassUPStreamList.FindIndex(item => item.StreamID == pSlaveNode.SinkStreamList[nIndex].StreamID);
 
                 if (IndexPassUPStreamList != (-1))//If we really have this link betwwen src and sink
                 {

@@ -112,7 +112,7 @@ namespace A2B.NodeProperties
 
         public static bool CheckIfPartTypeIsNotAD241x(RALDAREN_A2B_PRODUCT_GEN eGen)
         {
-            if (eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_PRODUCT_GEN_AD241x)
+            if (eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                 return true;
 
             return false;

@@ -169,7 +169,7 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.I2SRXOFFS:    //0x19:
                     // On the master node bit 0 is cleared as well as bit 7. The same split applies
                     // to ERRMGMT below.
-                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x7E);
                     }
@@ -185,7 +185,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0x7F);
                     break;
                 case (uint)REG_INDEX.ERRMGMT:    //0x1C:
-                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x7E);
                     }
@@ -246,7 +246,7 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.PINCFG:    //0x2B:
                     // Only the master node has a mask here. Any other node type keeps the low-byte
                     // default set at the top, so PINCFG is unmasked for it.
-                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x8F);
                     }
@@ -304,7 +304,7 @@ namespace A2B.NodeProperties
                 case (uint)REG_INDEX.ERRCNT:   //0x3F:
                     // Master and non-master nodes keep different bits: bit 1 on the master, and
                     // bits 0 and 2 on the others.
-                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x02);
                     }
@@ -552,7 +552,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0xFF);  //from 7f to ff
                     break;
                 case (uint)REG_INDEX.I2SRXOFFS:    //0x19:
-                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         result = (ushort)(nRegValue & 0xFE);
                     }
@@ -568,7 +568,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0xFF);
                     break;
                 case (uint)REG_INDEX.ERRMGMT:    //0x1C:
-                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         result = (ushort)(nRegValue & 0xFE);
                     }
@@ -633,7 +633,7 @@ namespace A2B.NodeProperties
                     result = (ushort)(nRegValue & 0xFF);
                     break;
                 case (uint)REG_INDEX.ERRCNT:   //0x3F:
-                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         result = (ushort)(nRegValue & 0x02);
                     }

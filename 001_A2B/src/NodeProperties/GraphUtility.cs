@@ -149,9 +149,9 @@ namespace A2B.NodeProperties
         static void GetStreamSlotSizeFromStreamConfig(ADI_A2B_NODE pNode)
         {
             if (pNode.DwnSourceStreamList.Count != 0)
-                DwnSlotSize = (byte)pNode.DwnSourceStreamList.Max(x => (int)x.Streamsize);
+                DwnSlotSize = (byte)pNode.DwnSourceStreamList.Max(x => (int)x.nWidth);
             if (pNode.UpSourceStreamList.Count != 0)
-                UpSlotSize = (byte)pNode.UpSourceStreamList.Max(x => (int)x.Streamsize);
+                UpSlotSize = (byte)pNode.UpSourceStreamList.Max(x => (int)x.nWidth);
         }
 
         static void UpdateSlotFMtRegister(ADI_A2B_NODE pNodeMaster)

@@ -50,7 +50,8 @@ namespace A2B.NodeProperties
         A2B_AUDIO_UNKNOWN,
         A2B_AUDIO_SOURCE_SINK,
         A2B_AUDIO_HOST,
-        A2B_GENERIC_I2C_DEVICE
+        A2B_GENERIC_I2C_DEVICE,
+        A2B_AUDIO_NONE
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace A2B.NodeProperties
             Int32 inodeCount = 0;
             // The count is cast to UInt16, so graphs above 65535 entries are scanned only partly.
             for (int j = 0; j < (UInt16)A2BGraph.Count; j++)
-            { if(((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+            { if(((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 { aMasterNodeIndex[inodeCount] = (UInt32)j; inodeCount++; }
             }
             return inodeCount;
@@ -25,7 +25,7 @@ namespace A2B.NodeProperties
             Int32 inodenum = 0;
             for (int j = 0; j < (UInt16)A2BGraph.Count; j++)
             {
-                if (((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                if (((Object)A2BGraph[j]) is ADI_A2B_NODE && ((ADI_A2B_NODE)A2BGraph[j]).eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 { inodenum++;}
             }
             return inodenum;
@@ -39,7 +39,7 @@ namespace A2B.NodeProperties
             {
                 offsetRange[0] = -128; offsetRange[1] = 127;
             }
-            else  if (eGen == RALDAREN_A2B_PRODUCT_GEN.ADI_A2B_GEN1)
+            else  if (eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
             {
                 offsetRange[0] = -128; offsetRange[1] = 127;
             }

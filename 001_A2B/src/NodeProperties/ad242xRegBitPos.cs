@@ -2017,6 +2017,42 @@ namespace A2B.NodeProperties
         /// </summary>
         public const uint A2B_ENUM_CONTROL_SWBYP = 0x00000008U;    /* Switcher Bypass                                                  */
 
-
+        // Reset values of the AD242x registers the node model starts from (GraphProperties).
+        public const uint REG_AD242X0_UPOFFSET_RESET	= 0x00;
+        public const uint REG_AD242X0_DNOFFSET_RESET	= 0x00;
+        public const uint REG_AD242X0_BMMCFG_RESET	= 0x00;
+        public const uint REG_AD242X0_SWCTL2_RESET	= 0x00;
+        public const uint REG_AD242X0_SWCTL3_RESET	= 0x00;
+        public const uint REG_AD242X0_SWCTL5_RESET	= 0x00;
+        public const uint REG_AD242X0_SWCTL6_RESET	= 0x00;
+        public const uint REG_AD242X0_LINTTYPE_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIODEN_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD0MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD1MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD2MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD3MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD4MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD5MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD6MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIOD7MSK_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIODDAT_RESET	= 0x00;
+        public const uint REG_AD242X0_GPIODINV_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX0CTL_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX0STAT_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX0B0_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX0B1_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX0B2_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX0B3_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX1CTL_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX1STAT_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX1B0_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX1B1_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX1B2_RESET	= 0x00;
+        public const uint REG_AD242X0_MBOX1B3_RESET	= 0x00;
+        public const uint REG_AD242X0_SUSCFG_RESET	= 0x00;
+        public const uint REG_AD242X0_I2SRRSOFFS_RESET	= 0x00;
+        public const uint REG_AD242X0_I2SRRCTL_RESET	= 0x00;
+        public const uint REG_AD242X0_I2SRRATE_RESET	= 0x01;
+        public const uint REG_AD242X0_PDMCTL2_RESET	= 0x00;
     }
 }

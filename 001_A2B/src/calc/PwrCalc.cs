@@ -193,7 +193,7 @@ namespace A2B.calc
 
             // Generation selects the transceiver and PLL current set; every other generation uses
             // the constructor defaults.
-            if (eGen == RALDAREN_A2B_PRODUCT_GEN.EGen1)
+            if (eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
             {
                 Ipllvdd_Idvdd = (float)9.5;
                 Ivnq = (float)0.75;
@@ -212,6 +212,16 @@ namespace A2B.calc
                 ItrxIdle = (float)2.5;
             }
         }
+    }
+
+    /// <summary>
+    /// Place of a node on the bus: the master, a slave with a slave after it, or the last slave.
+    /// </summary>
+    public enum A2BNodePos
+    {
+        Master,
+        MiddleSlave,
+        LastSlave
     }
 
     /// <summary>

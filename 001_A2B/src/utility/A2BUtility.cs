@@ -133,7 +133,7 @@ namespace A2B.utility
         /// <typeparam name="T">The type of object being copied.</typeparam>
         /// <param name="src">The object instance to copy.</param>
         /// <returns>The copied object.</returns>
-        public static T Duplicate<T>(T src)
+        public static T Duplicate<T>(this T src)
         {
             IFormatter formatter = new BinaryFormatter();
 
