@@ -231,6 +231,7 @@ namespace A2B
         internal const string SPICMD_Enable = "SPICMD_Enable";
         internal const string SPICMD_FRAME_RATE = "SPICMD_FRAME_RATE";
         internal const string STMSampleRate = "STMSampleRate";
+        internal const string SigmaStudioInformation = "Information";
         internal const string Sigma_Interface_Not_For_Reg_Access = "The Sigma interface is not for register access.";
         internal const string Sigma_Systems_2KFPGA = "Sigma Systems 2K FPGA";
         internal const string SlAddr_Reg = "Slave Address Register";
@@ -288,6 +289,9 @@ namespace A2B
         internal const string _0 = "0";
         internal const string _1 = "1";
         internal const string arrow_rightside = "->";
+        internal const string copySettingsWarning = "The node settings have changed. Save the schematic now? Choose No to save it under a new name.";
+        internal const string copySettingsWarningSlot = "The slot assignment has changed. Save the schematic now? Choose No to save it under a new name.";
+        internal const string copySettingsWarningStream = "The stream settings have changed. Save the schematic now? Choose No to save it under a new name.";
         internal const string empty_string = "";
     }
 }

@@ -9,13 +9,10 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 
 
-using MCOMM;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using A2B;
-using Communications.GUIDisplay.devicectrl;
 using static Communications.ROMGenerate;
-using static Communications.a2bMstrCmdGen;
 using Communications;
 
 namespace A2B.NodeProperties

@@ -1,5 +1,4 @@
 using System;
-using RALDAREN.DA.A2B.DataLibrary;
 using System.Windows.Forms;
 using System.Collections.Generic;
 

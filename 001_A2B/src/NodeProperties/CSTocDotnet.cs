@@ -3,7 +3,6 @@ using Northwoods.Go;
 using System.Collections;
 using ADICtrls;
 using A2B;
-using A2B.GraphProg;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.CodeDom;

@@ -21,15 +21,15 @@ namespace A2B.NodeProperties
         protected virtual void OnNodePropRegViewTabIdxChanged()
         {
             EventArgs e = new EventArgs();
-            if (NodePropRegViewTabChanged != null)
-                NodePropRegViewTabChanged(this, e);
+            if (NodePropRegViewTabIdxChanged != null)
+                NodePropRegViewTabIdxChanged(this, e);
         }
 
         protected virtual void OnNodePropRegViewOneGrpRegSelected()
         {
             EventArgs e = new EventArgs();
-            if (NodePropRegViewOneGrpSelected != null)
-                NodePropRegViewOneGrpSelected(this, e);
+            if (NodePropRegViewOneGrpRegSelected != null)
+                NodePropRegViewOneGrpRegSelected(this, e);
         }
 
         protected virtual void OnNodePropRegViewTabCustomViewSelected()

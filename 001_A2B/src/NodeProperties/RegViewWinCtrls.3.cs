@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
 using System.Windows.Forms;
 using A2BAnalyzer;
 using System.Drawing;
@@ -33,8 +32,8 @@ namespace A2B.NodeProperties
             TabPagesCtrls = new aTabGUIComp();
             // With regDB empty or with no matching node, count is 0 and all the arrays below are
             // created with length 0.
-            var count = regDB.Count(x => x.aNode == nodeType1);
-            aA2BRegDB[] aTabRegs1 = regDB.Where(x => x.aNode == nodeType1).ToArray();
+            var count = regDB.Count(x => x.nodeType == nodeType1);
+            aA2BRegDB[] aTabRegs1 = regDB.Where(x => x.nodeType == nodeType1).ToArray();
             // Create each tab
             Tabs = new TabPage[count];
             // One bridge per tab, kept at the same index as its TabPage in Tabs.

@@ -4,7 +4,6 @@ using System;
 
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using A2B.A2BBusSystem;
 
 
 
@@ -13,18 +12,11 @@ using A2BAnalyzer;
 
 namespace A2B.NodeProperties
 {
-    /// <summary>
-    /// Marked serializable so tab layouts can be saved with the rest of the node settings.
-    /// </summary>
-    [Serializable()]
-    public class RegViewWinCtrls
+    public partial class RegViewWinCtrls
     {
-        /// <summary>
-        /// One entry per view tab. The caller must allocate at least 14 entries for the main node
-        /// and 16 for a subordinate node, each with its nTabRegIndex list created, before calling
-        /// either indexing method.
-        /// </summary>
-        public CtrlToModelBridge[] CtrlModelBridge;
+        // CtrlModelBridge (RegViewWinCtrls.cs) needs one entry per view tab, at least 14 for the
+        // main node and 16 for a subordinate node, each with its nTabRegIndex list created, before
+        // either indexing method is called.
 
         /// <summary>
         /// Fills the tab layout for the main node. Each nTabRegIndex value is a position within
@@ -531,7 +523,7 @@ namespace A2B.NodeProperties
         {
             get
             {
-               return GraphUtility.GetProductVersion();
+               return GraphUtility.GetProductVersion(A2B.HelperClasses.Constants.CONFIGURATOR_PRODUCT_NAME);
             }
             set { }
         }
@@ -545,7 +537,7 @@ namespace A2B.NodeProperties
             {
                 // Keeps only the first four characters of the file version; a version string
                 // shorter than four characters throws ArgumentOutOfRangeException.
-                return GraphUtility.GetFileVersion().Substring(0,4);
+                return GraphUtility.GetFileVersion(A2B.HelperClasses.Constants.CONFIGURATOR_FILE_NAME).Substring(0,4);
             }
             set { }
         }

@@ -644,7 +644,7 @@ namespace A2B.NodeProperties
             this.lclNode = lclNode;
             this.RegModel = RegModel;
 
-            if (lclNode.eType == A2BMAWSLV.MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 Master_TabRegIndexing();
             }

@@ -15,6 +15,9 @@ namespace A2B.NodeProperties
         public uint masterAddr;
         public bdd_NetworkPolicy policy;	 // Network policy.
         public ushort nodes_count;	 // Count of nodes in the network.
+        // The nodes of the graph, each master before its slaves; nodes_count of them are used.
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = RALDAREN_A2B_PropertyConstants.RALDAREN_A2B_MAX_GRAPH_NODES)]
+        public bdd_Node[] nodes;
         public ushort streams_count;	 // Count of audio streams.
         public uint sampleRate;	 // Audio network sample rate.
 
@@ -23,6 +26,7 @@ namespace A2B.NodeProperties
         public bdd_t_Network() {
             ObfuscatorRuntime.Initialize();
             metaData = default(bdd_MetaData);
+            nodes = new bdd_Node[RALDAREN_A2B_PropertyConstants.RALDAREN_A2B_MAX_GRAPH_NODES];
         }
         
 

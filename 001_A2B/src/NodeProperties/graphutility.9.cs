@@ -11,14 +11,9 @@ using Microsoft.Win32;
 
 using A2B;
 using A2B.utility;
-using A2BNodeData;
+using A2B.HelperClasses;
 
 using Analog.BaseLib;
-using Analog.ADILink;
-using Analog.ADILink.ApplicationTemplate;
-using Analog.NetLib.Tests;
-using Analog.Utility;
-using Analog.Document;
 using Analog.Logging;
 
 namespace A2B.NodeProperties
@@ -304,6 +299,43 @@ namespace A2B.NodeProperties
             }
 
             return ret;
+        }
+
+        /// <summary>
+        /// Copies a node's slot, I2C/I2S, PLL, PDM, error and pin registers into its bus
+        /// description entry, each marked as set. Unless useAll is 1, a node with auto-configuration
+        /// on then has those marks cleared (adi_a2b_CheckforAutoConfig).
+        /// </summary>
+        private static void PopulateBddNode(ref bdd_Node bddNode, ADI_A2B_NODE a2bNode, byte useAll)
+        {
+            RALDAREN_A2B_NODE_PROPERTIES prop = a2bNode.oProperties;
+
+            bddNode.ctrlRegs.bcdnslots = prop.nCTLRegister.nREG_A2B_BCDNSLOTS; bddNode.ctrlRegs.has_bcdnslots = 1;
+            bddNode.ctrlRegs.ldnslots = prop.nCTLRegister.nREG_A2B_LDNSLOTS; bddNode.ctrlRegs.has_ldnslots = 1;
+            bddNode.ctrlRegs.lupslots = prop.nCTLRegister.nREG_A2B_LUPSLOTS; bddNode.ctrlRegs.has_lupslots = 1;
+
+            bddNode.i2cI2sRegs.i2ccfg = prop.nI2CI2SRegister.nREG_A2B_I2CCFG; bddNode.i2cI2sRegs.has_i2ccfg = 1;
+            bddNode.i2cI2sRegs.pllctl = prop.nI2CI2SRegister.nREG_A2B_PLLCTL; bddNode.i2cI2sRegs.has_pllctl = 1;
+            bddNode.i2cI2sRegs.i2sgcfg = prop.nI2CI2SRegister.nREG_A2B_I2SGCFG; bddNode.i2cI2sRegs.has_i2sgcfg = 1;
+            bddNode.i2cI2sRegs.i2scfg = prop.nI2CI2SRegister.nREG_A2B_I2SCFG; bddNode.i2cI2sRegs.has_i2scfg = 1;
+            bddNode.i2cI2sRegs.i2srate = prop.nI2CI2SRegister.nREG_A2B_I2SRATE; bddNode.i2cI2sRegs.has_i2srate = 1;
+            bddNode.i2cI2sRegs.i2stxoffset = prop.nI2CI2SRegister.nREG_A2B_I2STXOFFSET; bddNode.i2cI2sRegs.has_i2stxoffset = 1;
+            bddNode.i2cI2sRegs.i2srxoffset = prop.nI2CI2SRegister.nREG_A2B_I2SRXOFFSET; bddNode.i2cI2sRegs.has_i2srxoffset = 1;
+            bddNode.i2cI2sRegs.syncoffset = prop.nI2CI2SRegister.nREG_A2B_SYNCOFFSET; bddNode.i2cI2sRegs.has_syncoffset = 1;
+            bddNode.i2cI2sRegs.pdmctl = prop.nI2CI2SRegister.nREG_A2B_PDMCTL; bddNode.i2cI2sRegs.has_pdmctl = 1;
+            bddNode.i2cI2sRegs.errmgmt = prop.nI2CI2SRegister.nREG_A2B_ERRMGMT; bddNode.i2cI2sRegs.has_errmgmt = 1;
+
+            bddNode.pinIoRegs.gpiodat = prop.nPINIORegister.nREG_A2B_GPIODAT; bddNode.pinIoRegs.has_gpiodat = 1;
+            bddNode.pinIoRegs.gpiooen = prop.nPINIORegister.nREG_A2B_GPIOOEN; bddNode.pinIoRegs.has_gpiooen = 1;
+            bddNode.pinIoRegs.gpioien = prop.nPINIORegister.nREG_A2B_GPIOIEN; bddNode.pinIoRegs.has_gpioien = 1;
+            bddNode.pinIoRegs.pinten = prop.nPINIORegister.nREG_A2B_PINTEN; bddNode.pinIoRegs.has_pinten = 1;
+            bddNode.pinIoRegs.pintinv = prop.nPINIORegister.nREG_A2B_PINTINV; bddNode.pinIoRegs.has_pintinv = 1;
+            bddNode.pinIoRegs.pincfg = prop.nPINIORegister.nREG_A2B_PINCFG; bddNode.pinIoRegs.has_pincfg = 1;
+
+            if (useAll != 1)
+            {
+                adi_a2b_CheckforAutoConfig(ref bddNode, a2bNode.bEnableAutoConfig);
+            }
         }
 
         /// <summary>
@@ -618,13 +650,13 @@ namespace A2B.NodeProperties
                 switch (type)
                 {
                     case Constants.NODE_PROP_WINDOW:
-                        retVal = SigmaMessageBox.Show(Strings.copySettingsWarning, Strings.SigmaStudioInformation, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        retVal = SigmaMessageBox.Show(Resources.copySettingsWarning, Resources.SigmaStudioInformation, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         break;
                     case Constants.STRM_PROP_WINDOW:
-                        retVal = SigmaMessageBox.Show(Strings.copySettingsWarningStream, Strings.SigmaStudioInformation, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        retVal = SigmaMessageBox.Show(Resources.copySettingsWarningStream, Resources.SigmaStudioInformation, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         break;
                     case Constants.SLOT_ASGN_WINDOW:
-                        retVal = SigmaMessageBox.Show(Strings.copySettingsWarningSlot, Strings.SigmaStudioInformation, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        retVal = SigmaMessageBox.Show(Resources.copySettingsWarningSlot, Resources.SigmaStudioInformation, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         break;
                     default:
                         break;

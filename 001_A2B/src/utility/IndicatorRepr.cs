@@ -1,7 +1,6 @@
 namespace A2B.utility;
 
 using NodeProperties;
-using nodevalidationRes = AD242X_Validation.NodeValidationResult;
 using System;
 using System.Linq;
 
@@ -178,7 +177,7 @@ public class IndicatorRepr
         else
         {
             // The low byte of nID is used, so 0x105 shows as "S5".
-            nodeInfo = ((pNode.eType == A2B.NodeProperties.NodeType.PRIMARY) ? "M" : ("S" + (pNode.nID & 0xFF)));
+            nodeInfo = ((pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) ? "M" : ("S" + (pNode.nID & 0xFF)));
         }
         numberOfRules = pNode.validationRes.Count;
         numberOfViolations = pNode.validationRes.Count((nodevalidationRes x) => !x.compliance);
