@@ -12,6 +12,7 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using A2B;
+using A2B.Properties;
 using A2B.utility;
 
 namespace A2B.NodeProperties
