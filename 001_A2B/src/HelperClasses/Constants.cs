@@ -72,5 +72,8 @@ namespace A2B.HelperClasses
         public const string NotA2BTFString = "Not an A2B tunnel file: ";
         public const string NotA2BBCFListFileString = "Not an A2B BCF list file: ";
         public const string NotA2BCLFListFileString = "Not an A2B CLF list file: ";
+        public const string CheckPermissions = "The file cannot be written. Check that you may write to its folder.";
+        public const string EvaluationWarningString = "The file was written by another version of the A2B plug-in: ";
+        public const string EvaluationVersionString = "The file was written by a newer version of the A2B plug-in: ";
     }
 }

@@ -9,7 +9,6 @@ using System.Xml;
 using A2B.HelperClasses;
 using Analog.Logging;
 using System.Resources;
-using static DataLib.DisplayFeaturesDataClasses;
 using A2B.Properties;
 
 namespace A2B.NodeProperties
@@ -166,7 +165,7 @@ namespace A2B.NodeProperties
 
                         if (node.NodeName != null)
                         {
-                            if (node.eType == A2BNodeDevicesEnum.A2BMASTER_NODE)
+                            if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                             {
                                 nodeIDList[-1] = node.NodeName;
                             }

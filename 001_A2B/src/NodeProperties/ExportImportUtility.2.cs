@@ -207,9 +207,9 @@ namespace A2B.NodeProperties
                 // header information
                 XmlElement MasterSlaveTree = doc.CreateElement("A2BMasterSlaveHeader");
                 root.AppendChild(MasterSlaveTree);
-                // A2BNumberOfNodes holds the slave count only; masters are not included in it.
-                MasterSlaveTree.SetAttribute("A2BNumberOfPairedMasters", nMasterCnt.ToString());
-                MasterSlaveTree.SetAttribute("A2BNumberOfNodes", nSlaveCnt.ToString());
+                // The slave-count attribute holds the slave count only; masters are not included in it.
+                MasterSlaveTree.SetAttribute(AD2410A.XML_NUM_MASTERS_ATTRIB, nMasterCnt.ToString());
+                MasterSlaveTree.SetAttribute(AD2410A.XML_NUM_SLAVES_ATTRIB, nSlaveCnt.ToString());
 
                 XmlElement MasterSlaveTreeHeader = doc.CreateElement("A2BMasterSlaveHeaderInfo");
                 root.AppendChild(MasterSlaveTreeHeader);
@@ -331,31 +331,31 @@ namespace A2B.NodeProperties
 
                     if (Props.nDwnSlotSize == 0)
                     {
-                        Field.SetAttribute("A2BDownstreamSlotSize", "RALDAREN_A2B_DNSLOTS_0BITS");
+                        Field.SetAttribute(Preferences.DN_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_8);
                     }
                     else if (Props.nDwnSlotSize == 1)
                     {
-                        Field.SetAttribute("A2BDownstreamSlotSize", "RALDAREN_A2B_DNSLOTS_16BITS");
+                        Field.SetAttribute(Preferences.DN_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_12);
                     }
                     else if (Props.nDwnSlotSize == 2)
                     {
-                        Field.SetAttribute("A2BDownstreamSlotSize", "RALDAREN_A2B_DNSLOTS_32BITS");
+                        Field.SetAttribute(Preferences.DN_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_16);
                     }
                     else if (Props.nDwnSlotSize == 3)
                     {
-                        Field.SetAttribute("A2BDownstreamSlotSize", "RALDAREN_A2B_DNSLOTS_48BITS");
+                        Field.SetAttribute(Preferences.DN_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_20);
                     }
                     else if (Props.nDwnSlotSize == 4)
                     {
-                        Field.SetAttribute("A2BDownstreamSlotSize", "RALDAREN_A2B_DNSLOTS_64BITS");
+                        Field.SetAttribute(Preferences.DN_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_24);
                     }
                     else if (Props.nDwnSlotSize == 5)
                     {
-                        Field.SetAttribute("A2BDownstreamSlotSize", "RALDAREN_A2B_DNSLOTS_80BITS");
+                        Field.SetAttribute(Preferences.DN_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_28);
                     }
                     else if (Props.nDwnSlotSize == 6)
                     {
-                        Field.SetAttribute("A2BDownstreamSlotSize", "RALDAREN_A2B_DNSLOTS_96BITS");
+                        Field.SetAttribute(Preferences.DN_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_32);
                     }
 
                     XmlElement Field1 = doc.CreateElement("A2BField");
@@ -363,31 +363,31 @@ namespace A2B.NodeProperties
 
                     if (Props.nUpSlotSize == 0)
                     {
-                        Field1.SetAttribute("A2BUpstreamSlotSize", "RALDAREN_A2B_UPSLOTS_0BITS");
+                        Field1.SetAttribute(Preferences.UP_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_8);
                     }
                     else if (Props.nUpSlotSize == 16)
                     {
-                        Field1.SetAttribute("A2BUpstreamSlotSize", "RALDAREN_A2B_UPSLOTS_16BITS");
+                        Field1.SetAttribute(Preferences.UP_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_12);
                     }
                     else if (Props.nUpSlotSize == 32)
                     {
-                        Field1.SetAttribute("A2BUpstreamSlotSize", "RALDAREN_A2B_UPSLOTS_32BITS");
+                        Field1.SetAttribute(Preferences.UP_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_16);
                     }
                     else if (Props.nUpSlotSize == 48)
                     {
-                        Field1.SetAttribute("A2BUpstreamSlotSize", "RALDAREN_A2B_UPSLOTS_48BITS");
+                        Field1.SetAttribute(Preferences.UP_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_20);
                     }
                     else if (Props.nUpSlotSize == 64)
                     {
-                        Field1.SetAttribute("A2BUpstreamSlotSize", "RALDAREN_A2B_UPSLOTS_64BITS");
+                        Field1.SetAttribute(Preferences.UP_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_24);
                     }
                     else if (Props.nUpSlotSize == 80)
                     {
-                        Field1.SetAttribute("A2BUpstreamSlotSize", "RALDAREN_A2B_UPSLOTS_80BITS");
+                        Field1.SetAttribute(Preferences.UP_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_28);
                     }
                     else if (Props.nUpSlotSize == 96)
                     {
-                        Field1.SetAttribute("A2BUpstreamSlotSize", "RALDAREN_A2B_UPSLOTS_96BITS");
+                        Field1.SetAttribute(Preferences.UP_SLOT_SIZE_ATTRIB, Preferences.SLOT_SIZE_32);
                     }
 
                     XmlElement Field2 = doc.CreateElement("A2BField");

@@ -1,8 +1,4 @@
 using A2BAnalyzer;
-using AardvarkUSBI2SA2BAnalyzerDemo;
-using BaseLib;
-using DataLib;
-using FixIntLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -176,7 +172,7 @@ namespace A2B.NodeProperties
 
             // A main node driven through the GUI interface always keeps SCL and SDA as I2C,
             // without reading the I2C configuration register.
-            if (nNode.eType == ADI_A2B_NODETYPE.ADI_A2B_NODETYPE_MAIN &&
+            if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER &&
                 a2bInterface == "GUI")
             {
                 oPinAssignConfig.oSCL.eFunc = A2B_PIN_FUNCTION.FUNC_I2C;
@@ -219,7 +215,7 @@ namespace A2B.NodeProperties
             string str1;
             // A main node on the SPI interface has its SPI pins and ADR1 fixed as slave pins,
             // ignoring the SPI mode field, and ADR1 is not recomputed afterwards.
-            if (nNode.eType == ADI_A2B_NODETYPE.ADI_A2B_NODETYPE_MAIN &&
+            if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER &&
                 a2bInterface == "SPI")
             {
                 oPinAssignConfig.oMISO.eFunc = A2B_PIN_FUNCTION.FUNC_SPI_SLAVE;

@@ -11,7 +11,6 @@ using System.Windows.Forms.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using DataLib;
 
 
 namespace A2B.NodeProperties

@@ -1,9 +1,7 @@
 using A2B;
 using A2B.NodeProperties;
 using A2BAnalyzer;
-using A2BAnalyzer.Install;
 using ADICtrls;
-using Infragistics.Win.UltraWinGrid;
 using Northwoods.Go;
 using System.Windows.Forms;
 

@@ -1,6 +1,4 @@
 using A2BAnalyzer;
-using Analog.Eval.Registers;
-using Analog.Eval.SigmaStudio;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using AardvarkMarshal;
 
 using System;
 
