@@ -1,0 +1,94 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using A2B.NodeProperties;
+using Xunit;
+
+namespace A2B.Tests.Core
+{
+    // The model's jobs through its own calls. Out of the build until the node model comes in with
+    // the cells and the IC (see tests/A2B.Tests/A2B.Tests.csproj).
+    public class ModelJobTests
+    {
+        private static ArrayList MasterWithTwoSlaves()
+        {
+            new ADI_A2B_SharedObjects();
+            var graph = new ArrayList
+            {
+                new ADI_A2B_NODE(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) { NodeName = "MASTER", nNumSlaveNodesContdToMaster = 2 },
+                new ADI_A2B_NODE(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) { NodeName = "SLAVE0" },
+                new ADI_A2B_NODE(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) { NodeName = "SLAVE1" },
+            };
+            foreach (ADI_A2B_NODE n in graph)
+            {
+                n.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
+                n.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
+            }
+            ADI_A2B_SharedObjects.A2BGraph = graph;
+            return graph;
+        }
+
+        // A stream from the master to the last slave and one from the first slave to the master:
+        // each node's slot counts, masks and contribution indices follow from the two lists.
+        [Fact]
+        public void SlotsOfTwoStreamsOnAMasterWithTwoSlaves()
+        {
+            ArrayList graph = MasterWithTwoSlaves();
+            var down = new RALDAREN_A2B_STREAM { StreamName = "Down", StreamID = 0, StreamSourceNodeID = -1, nNumCh = 2 };
+            down.DestID.Add(1);
+            var up = new RALDAREN_A2B_STREAM { StreamName = "Up", StreamID = 1, StreamSourceNodeID = 0, nNumCh = 2 };
+            up.DestID.Add(-1);
+            var streams = new List<RALDAREN_A2B_STREAM> { down, up };
+
+            GraphUtility.GraphUpdateFromStreamInfo(ref streams, ref graph, true);
+            GraphUtility.AutoSlotCalcFromStream(graph);
+
+            var master = (ADI_A2B_NODE)graph[0];
+            var first = (ADI_A2B_NODE)graph[1];
+            var last = (ADI_A2B_NODE)graph[2];
+            Assert.Equal("SLAVE1", down.DestNode.Keys.Single());
+            Assert.Equal(2, master.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+            Assert.Equal(2, master.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
+            Assert.Equal(2, first.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+            Assert.Equal(0, first.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
+            Assert.Equal(2, first.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS);
+            Assert.Equal(0x80, first.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS);
+            Assert.Equal(0, first.UpContributeSlotIndexByName["Up"]);
+            Assert.Equal(0, first.GetDNMask());
+            Assert.Equal(0, last.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+            Assert.Equal(3, last.GetDNMask());
+        }
+
+        // Register access by name: the AD243x map finds a register's address by its name and keeps
+        // its value, with the tags above the low byte; the generic name table gives an address and
+        // the access allowed; the A2B access by address marks a changed value with 0xF000.
+        [Fact]
+        public void RegisterAccessByName()
+        {
+            var node = new ADI_A2B_NODE(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            new A2b243xRegModel(ref node.aA2BAddrRegValMap);
+            uint slotfmt = node.aA2BAddrRegValMap.Single(kv => kv.Value.sRegName == "SLOTFMT").Key;
+
+            node.a2b_setRegval(slotfmt, 0x44, 0x1);
+            Assert.Equal(0x144u, node.a2b_getRegval(slotfmt));
+            Assert.True(node.a2b_getRegval(slotfmt, out uint value));
+            Assert.Equal(0x144u, value);
+            Assert.False(node.a2b_getRegval(0xFFFF, out value));
+
+            bool write = true, read = true;
+            Assert.Equal(0x02u, GraphUtility.getRegAddressByName("CONTROL", ref write, ref read));
+            Assert.False(write);
+            Assert.True(read);
+            write = read = true;
+            Assert.Equal(0xFFu, GraphUtility.getRegAddressByName("NO_SUCH_REGISTER", ref write, ref read));
+            Assert.False(write || read);
+
+            // 0x0D is DNSLOTS in the A2B map.
+            node.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 5;
+            GraphUtility.AssignValueToRegister(node, 0x0D, 5, false);
+            Assert.Equal(5, GraphUtility.GetRegisterValue(node.oProperties, 0x0D));
+            GraphUtility.AssignValueToRegister(node, 0x0D, 6, false);
+            Assert.Equal(0xF006, GraphUtility.GetRegisterValue(node.oProperties, 0x0D));
+        }
+    }
+}
