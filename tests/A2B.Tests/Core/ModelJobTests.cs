@@ -90,5 +90,42 @@ namespace A2B.Tests.Core
             GraphUtility.AssignValueToRegister(node, 0x0D, 6, false);
             Assert.Equal(0xF006, GraphUtility.GetRegisterValue(node.oProperties, 0x0D));
         }
+
+        // A stream file written from the graph's streams reads back into the same streams, their
+        // sources and destinations found again by node name.
+        [Fact]
+        public void StreamFileRoundTrip()
+        {
+            ArrayList graph = MasterWithTwoSlaves();
+            var down = new RALDAREN_A2B_STREAM { StreamName = "Down", StreamID = 0, StreamSourceNodeID = -1, nNumCh = 4, nWidth = 16, SamplingRate = 48 };
+            down.DestID.Add(1);
+            var up = new RALDAREN_A2B_STREAM { StreamName = "Up", StreamID = 1, StreamSourceNodeID = 0, nNumCh = 2, nChnSkip = 1 };
+            up.DestID.Add(-1);
+            var streams = new List<RALDAREN_A2B_STREAM> { down, up };
+            GraphUtility.GraphUpdateFromStreamInfo(ref streams, ref graph, true);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml");
+            try
+            {
+                Assert.True(ExportImportUtility.ExportStreamConfigFile(file, streams, ExportImportUtility.GetStreamSourceIdByName(graph)));
+
+                var read = new List<RALDAREN_A2B_STREAM>();
+                Assert.True(ExportImportUtility.ImportStreamConfigFile(file, ref read, graph, false));
+
+                Assert.Equal(2, read.Count);
+                Assert.Equal("Down", read[0].StreamName);
+                Assert.Equal(-1, read[0].StreamSourceNodeID);
+                Assert.Equal(1, read[0].DestID.Single());
+                Assert.Equal(4, read[0].nNumCh);
+                Assert.Equal(16, read[0].nWidth);
+                Assert.Equal("Up", read[1].StreamName);
+                Assert.Equal(0, read[1].StreamSourceNodeID);
+                Assert.Equal(-1, read[1].DestID.Single());
+                Assert.Equal(1, read[1].nChnSkip);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }
