@@ -127,5 +127,71 @@ namespace A2B.Tests.Core
                 System.IO.File.Delete(file);
             }
         }
+
+        // A bus configuration file written from a graph reads back into the same graph: the
+        // master and its slaves, the bus settings, the discovery settings, the target's
+        // peripherals and the streams.
+        [Fact]
+        public void BusConfigFileRoundTrip()
+        {
+            ArrayList graph = MasterWithTwoSlaves();
+            var master = (ADI_A2B_NODE)graph[0];
+            master.oProperties.nCTLRegister.nREG_A2B_SLOTFMT = 0xC2;   // up 24 bits compressed, down 16 bits
+            master.oProperties.nCTLRegister.nREG_A2B_DATCTL = 0x3;
+            master.oProperties.nMasterI2CAddress = 0x68;
+            master.oProperties.nBusI2CAddress = 0x69;
+            var target = new ADI_A2B_TARGET_PROPERTIES
+            {
+                eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY,
+                nDiscoveryStartDelay = 0x20,
+                nConnectedToCount = 1
+            };
+            target.nConnectedTo[0].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
+            target.nConnectedTo[0].nI2CAddress = 0x38;
+            target.nConnectedTo[0].bTx0PinInUse = 1;
+            graph.Insert(0, target);
+            var down = new RALDAREN_A2B_STREAM { StreamName = "Down", StreamID = 0, StreamSourceNodeID = -1, nNumCh = 2 };
+            down.DestID.Add(1);
+            var streams = new List<RALDAREN_A2B_STREAM> { down };
+            GraphUtility.GraphUpdateFromStreamInfo(ref streams, ref graph, true);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml");
+            try
+            {
+                string[] bcfs = null;
+                Assert.True(ExportImportUtility.ExportBusConfigXMLFile("project.dspproj", file, "1.0", graph, false, 1, 0, 0, ref bcfs,
+                    streams, "I2C", new List<RALDAREN_A2B_TUNNEL_STREAM>()));
+
+                var read = new ArrayList();
+                var readStreams = new List<RALDAREN_A2B_STREAM>();
+                var readTunnels = new List<RALDAREN_A2B_TUNNEL_STREAM>();
+                string a2bInterface = "";
+                Assert.Equal("", ExportImportUtility.ImportBusConfigFile(file, ref read, ref readStreams, true, ref a2bInterface, ref readTunnels));
+
+                var nodes = read.OfType<ADI_A2B_NODE>().ToList();
+                var readMaster = nodes.Single(n => n.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                Assert.Equal(2, nodes.Count(n => n.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE));
+                Assert.Equal(2, readMaster.nNumSlaveNodesContdToMaster);
+                Assert.Equal(RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES, readMaster.eGen);
+                Assert.Equal(0xC2, readMaster.oProperties.nCTLRegister.nREG_A2B_SLOTFMT);
+                Assert.Equal(0x3, readMaster.oProperties.nCTLRegister.nREG_A2B_DATCTL);
+                Assert.Equal(0x68, readMaster.oProperties.nMasterI2CAddress);
+                Assert.Equal(0x69, readMaster.oProperties.nBusI2CAddress);
+
+                var readTarget = read.OfType<ADI_A2B_TARGET_PROPERTIES>().Single();
+                Assert.Equal(RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY, readTarget.eDsvryMode);
+                Assert.Equal(0x20, readTarget.nDiscoveryStartDelay);
+                Assert.Equal(1u, readTarget.nConnectedToCount);
+                Assert.Equal(RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK, readTarget.nConnectedTo[0].eDeviceType);
+                Assert.Equal(0x38, readTarget.nConnectedTo[0].nI2CAddress);
+                Assert.Equal(1, readTarget.nConnectedTo[0].bTx0PinInUse);
+
+                Assert.Equal("Down", readStreams.Single().StreamName);
+                Assert.Equal(1, readStreams.Single().DestID.Single());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }
