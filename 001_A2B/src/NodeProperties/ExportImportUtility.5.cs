@@ -1,4 +1,7 @@
 using A2BAnalyzer;
+using BaseLib;
+using DataLib;
+using FixIntLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

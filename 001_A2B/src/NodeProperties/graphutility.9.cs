@@ -14,6 +14,7 @@ using A2B.utility;
 using A2B.HelperClasses;
 
 using Analog.BaseLib;
+using Analog.Utility;
 using Analog.Logging;
 
 namespace A2B.NodeProperties
