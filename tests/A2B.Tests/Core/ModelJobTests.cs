@@ -193,5 +193,35 @@ namespace A2B.Tests.Core
                 System.IO.File.Delete(file);
             }
         }
+
+        // A tunnel file written from the tunnel list reads back into the same tunnels and members.
+        [Fact]
+        public void TunnelFileRoundTrip()
+        {
+            ArrayList graph = MasterWithTwoSlaves();
+            var tunnel = new RALDAREN_A2B_TUNNEL_STREAM { tunnelName = "Data", tunnelID = 3, numDwnSlots = 2, numUpSlots = 1 };
+            tunnel.memberNodeID.Add(-1);
+            tunnel.memberNodeID.Add(1);
+            tunnel.memberNode["MASTER"] = -1;
+            tunnel.memberNode["SLAVE1"] = 1;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml");
+            try
+            {
+                Assert.True(ExportImportUtility.ExportTunnelConfigFile(file, new List<RALDAREN_A2B_TUNNEL_STREAM> { tunnel }));
+
+                var read = new List<RALDAREN_A2B_TUNNEL_STREAM>();
+                Assert.True(ExportImportUtility.ImportTunnelConfigFile(file, ref read, graph, false));
+
+                var t = read.Single();
+                Assert.Equal("Data", t.tunnelName);
+                Assert.Equal(2, t.numDwnSlots);
+                Assert.Equal(1, t.numUpSlots);
+                Assert.Equal(new[] { -1, 1 }, t.memberNodeID.ToArray());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }
