@@ -228,9 +228,9 @@ namespace A2B.NodeProperties
                                 // controller found in the graph.
                                 n0 = (ADI_A2B_NODE)A2BGraph[i32NodeIndex[nCountNodeInfo++]];
 
-                                // A node element without the "MASTER" name means the file sequence
+                                // A node element whose role is not the master's means the file sequence
                                 // differs from the session. Nothing from that element is applied.
-                                if (xmlReader.GetAttribute(ncd.NODE_NAME) == null || xmlReader.GetAttribute(ncd.NODE_NAME) != "MASTER")
+                                if (xmlReader.GetAttribute(ncd.NODE_NAME) == null || xmlReader.GetAttribute(ncd.NODE_NAME) != MASTER_NODE_TYPE)
                                 {
                                     sRetText = sRetText + "Node Sequence does not match for " + n0.nID.ToString() + ", Try importing after closing the current sigma session";
                                     return sRetText;

@@ -158,6 +158,8 @@ namespace A2B.NodeProperties
         public const string SLAVENODE = "SLAVE";
         public const string NODE_NAME = "Node_Name";
         public const string DEVICE_PART = "Part";
+        // Node_Role of a node section, as the cells write it.
+        public const string MASTER_NODE_TYPE = "Master";
         public const string SLAVE_NODE_TYPE = "Slave";
 
         // Slot sizes of the bus settings, the same for both directions.
