@@ -15,12 +15,7 @@ namespace A2B
     /// Master-node cell for AD243x parts. It inherits from the AD242x master cell and adds a static
     /// importer that turns an exported parameter list into register values.
     /// </summary>
-    [ToolboxItem(false), DisplayName("AD243x Master transceiver node"), Description("AD243x Master node"), Category("A2B"), CellFriendlyName("AD243x Master Node"), Serializable]
-    [UIable, UISerializable]
-    [ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-    [RequiredAlgIntf(new Type[] { typeof(IA2B243x_Master_Node) })]
-    [Stacking(StackingAttribute.StackDir.Vertical)]
-    public class ad243x_master_cell : ad242x_master_cell
+    public partial class ad243x_master_cell : ad242x_master_cell
     {
         #region public methods
         // Fills nNode.oProperties from exported key/value strings. Hex fields are expected as a

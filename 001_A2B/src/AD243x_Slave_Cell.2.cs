@@ -16,18 +16,7 @@ namespace A2B
     /// adds its own export name table. ToolboxItem(false) keeps the type out of the toolbox. The
     /// required interface attribute ties it to IA2B243x_Slave_Node.
     /// </summary>
-    [Serializable]
-    [UISerializable]
-    [UIable]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [Description("AD243x Slave node")]
-    [Category("A2B")]
-    [DisplayName("AD243x Slave transceiver node")]
-    [RequiredAlgIntf(typeof(IA2B243x_Slave_Node))]
-    [Stacking(StackingAttribute.StackDir.StackRight)]
-    [CellFriendlyName("AD243x Slave Node")]
-    [ToolboxItem(false)]
-    public class ad243x_slave_cell: ad242x_slave_cell
+    public partial class ad243x_slave_cell: ad242x_slave_cell
     {
         #region IExportNodeParameters Members
         /// <summary>

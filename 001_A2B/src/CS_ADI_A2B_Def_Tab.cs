@@ -17,22 +17,10 @@ using Analog.Data;
 
 namespace A2B
 {
-    [Serializable]
-    [Analog.BaseLib.Cell.RequiredAlgIntfAttribute(new System.Type[] { typeof(IA2B243x_Slave_Node) })]
-    [Analog.BaseLib.Cell.StackingAttribute(default(Analog.BaseLib.Cell.StackingAttribute.StackDir))]
-    [Analog.Data.UISerializable()]
-    [Analog.Data.UIable()]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [Description("AD243x Slave node")]
-    [Category("A2B")]
-    [DisplayName("AD243x Slave transceiver node")]
-    [System.ComponentModel.ToolboxItem(false)]
-    [CellFriendlyNameAttribute("AD243x Slave Node")]
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
         // Static per type and set once to empty by the static constructor. It is shared by all
         // instances.
-        public static string exceptions;
 
         static ad243x_slave_cell()
         {

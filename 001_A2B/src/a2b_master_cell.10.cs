@@ -21,19 +21,7 @@ namespace A2B
     /// <summary>
     /// Creates an AD241x master node cell.
     /// </summary>
-    [Serializable]
-    [Analog.BaseLib.Cell.RequiredAlgIntf(typeof(IA2B_Master_Node))]
-    [Analog.Data.UISerializable()]
-    [ToolboxItem(false)]
-    [Analog.BaseLib.Cell.Stacking(Analog.BaseLib.Cell.StackingAttribute.StackDir.Bidirectional)]
-    [ToolboxBitmap(typeof(a2b_master_cell),
-          "Icons.A2BMaster.ico")]
-    [Category("A2B")]
-    [Analog.Data.UIable()]
-    [Description("AD241x Master node")]
-    [CellFriendlyName("AD241x Master Node")]
-    [DisplayName("AD241x Master transceiver node")]
-    public class a2b_master_cell : BaseCell, IA2BCell
+    public partial class a2b_master_cell : BaseCell, IA2BCell
     {
         /// <summary>
         /// fill exported XML document structure

@@ -13,18 +13,7 @@ using Analog.Data;
 
 namespace A2B
 {
-    [Serializable]
-    [RequiredAlgIntf(typeof(IA2B_Slave_Node))]
-    [Description("AD241x Slave node")]
-    [Stacking(StackingAttribute.StackDir.Both)]
-    [UISerializable]
-    [UIable]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [DisplayName("AD241x Slave transceiver node")]
-    [ToolboxItem(false)]
-    [CellFriendlyName("AD241x Slave Node")]
-    [Category("A2B")]
-    public class a2b_slave_cell : BaseCell, IA2BCell
+    public partial class a2b_slave_cell : BaseCell, IA2BCell
     {
         /// <summary>
         /// Writes one slave node's settings as an A2BNODEC0NFIG element under root. Every value is

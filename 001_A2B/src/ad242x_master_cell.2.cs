@@ -9,18 +9,7 @@ using A2BHWContent;
 
 namespace A2B
 {
-    [Serializable]
-    [UISerializable]
-    [CellFriendlyName("AD242x Master Node")]
-    [DisplayName("AD242x Master transceiver node")]
-    [Description("AD242x Master node")]
-    [Category("A2B")]
-    [Stacking(StackingAttribute.StackDir.Vertical)]
-    [RequiredAlgIntf(new Type[] { typeof(IA2B242x_Master_Node) })]
-    [UIable]
-    [ToolboxItem(false)]
-    [ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-    public class ad242x_master_cell : A2B.a2b_master_cell
+    public partial class ad242x_master_cell : A2B.a2b_master_cell
     {
 
 

@@ -20,18 +20,7 @@ namespace A2B
 	/// Master-node cell for the AD242x family. It carries the static conversion from exported text
 	/// settings into the node's register images.
 	/// </summary>
-	[Serializable]
-	[Analog.Data.UISerializable]
-	[Analog.BaseLib.Cell.CellFriendlyName("AD242x Master Node")]
-	[DisplayName("AD242x Master transceiver node")]
-	[Description("AD242x Master node")]
-	[Category("A2B")]
-	[Analog.BaseLib.Cell.Stacking(Analog.BaseLib.Cell.StackingAttribute.StackDir.HIERARCHICAL)]
-	[Analog.BaseLib.Cell.RequiredAlgIntf(typeof(IA2B242x_Master_Node))]
-	[Analog.Data.UIable]
-	[ToolboxItem(false)]
-	[ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-	public class ad242x_master_cell : a2b_master_cell
+	public partial class ad242x_master_cell : a2b_master_cell
 	{
 		/// <summary>
 		/// Fills nNode's register images from ExportNodeParam. Hex values must carry a

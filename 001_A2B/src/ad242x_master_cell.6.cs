@@ -13,17 +13,7 @@ namespace A2B
     /// Master-node cell for the AD242x family; the static reader below only fills the supplied
     /// table and does not touch any cell instance state.
     /// </summary>
-    [Serializable, UISerializable]
-    [CellFriendlyName("AD242x Master Node")]
-    [System.ComponentModel.DisplayName("AD242x Master transceiver node")]
-    [System.ComponentModel.Description("AD242x Master node")]
-    [System.ComponentModel.Category("A2B")]
-    [Analog.BaseLib.Cell.Stacking(Analog.BaseLib.Cell.StackingAttribute.StackDir.None)]
-    [Analog.BaseLib.Cell.RequiredAlgIntf(typeof(IA2B242x_Master_Node))]
-    [UIable]
-    [System.ComponentModel.ToolboxItem(false)]
-    [System.Drawing.ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-    public class ad242x_master_cell : a2b_master_cell
+    public partial class ad242x_master_cell : a2b_master_cell
     {
         #region
         /// <summary>

@@ -10,17 +10,6 @@ using System.Collections.Generic;
 
 namespace A2B
 {
-    [Serializable]
-    [UISerializable]
-    [CellFriendlyName("AD242x Master Node")]
-    [DisplayName("AD242x Master transceiver node")]
-    [Description("AD242x Master node")]
-    [Category("A2B")]
-    [Stacking(StackingAttribute.StackDir.NONE)]
-    [RequiredAlgIntfAttribute(new Type[]{typeof(IA2B242x_Master_Node)})]
-    [UIable()]
-    [ToolboxItem(false)]
-    [ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
     public partial class ad242x_master_cell : a2b_master_cell
     {
         // Copies the master node's settings from an AD241x network description into

@@ -12,18 +12,7 @@ namespace A2B
     /// <summary>
     /// ad242x slave node cell
     /// </summary>
-    [Serializable]
-    [Analog.Data.UISerializable]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [DisplayName("AD242x Slave transceiver node")]
-    [Description("AD242x Slave node")]
-    [Category("A2B")]
-    [Analog.Data.UIableAttribute]
-    [StackingAttribute(StackingAttribute.StackDir.Up)]
-    [RequiredAlgIntfAttribute(typeof(IA2B242x_Slave_Node))]
-    [ToolboxItem(false)]
-    [CellFriendlyName("AD242x Slave Node")]
-    public class ad242x_slave_cell : A2B.a2b_slave_cell
+    public partial class ad242x_slave_cell : A2B.a2b_slave_cell
     {
         /// <summary>
         /// Appends the node's settings to data as a flat, ordered sequence of lines, one or more

@@ -18,24 +18,9 @@ using Analog.Logging;
 
 namespace A2B
 {
-    [
-    Serializable,
-    RequiredAlgIntf(new Type[]{typeof (IA2B242x_Slave_Node)}),
-    Stacking(StackingAttribute.StackDir.StackUp),
-    UISerializable,
-    UIable(),
-    ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico"),
-    Description("AD242x Slave node"),
-    Category("A2B"),
-    DisplayName("AD242x Slave transceiver node"),
-    ]
-
-    [ToolboxItem(false)]
-    [CellFriendlyName("AD242x Slave Node")]
-    public class ad242x_slave_cell : a2b_slave_cell
+    public partial class ad242x_slave_cell : a2b_slave_cell
     {
         #region Declarations
-        protected bool bTx1AsRx1= false;
         #endregion
         // After loading, the saved bTx1AsRx1 flag decides the pin 5 tooltip, so an AD2428 node
         // keeps its Rx2 naming.

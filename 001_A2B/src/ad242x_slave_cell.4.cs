@@ -17,15 +17,7 @@ using A2BAnalyzer;
 
 namespace A2B
 {
-    [Serializable()]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico"), Description("AD242x Slave node"), Category("A2B"), DisplayName("AD242x Slave transceiver node")]
-    [ToolboxItem(false)]
-    [CellFriendlyName("AD242x Slave Node")]
-    [RequiredAlgIntf(typeof(IA2B242x_Slave_Node))]
-    [Stacking(StackingAttribute.StackDir.STACK_A2B_DIR)]
-    [Analog.Data.UISerializable()]
-    [Analog.Data.UIable()]
-    public class ad242x_slave_cell : a2b_slave_cell
+    public partial class ad242x_slave_cell : a2b_slave_cell
     {
         public override void PasteDeviceProperties(object sender, EventArgs e)
         {

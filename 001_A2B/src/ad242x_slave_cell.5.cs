@@ -16,17 +16,7 @@ namespace A2B
 {
     using NodeProperties;
 
-    [ToolboxItem(false)]
-    [Serializable]
-    [UISerializable, UIable]
-    [StackingAttribute(StackingAttribute.StackDir.DOWN)]
-    [RequiredAlgIntf(typeof(IA2B242x_Slave_Node))]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [CellFriendlyName("AD242x Slave Node")]
-    [DisplayName("AD242x Slave transceiver node")]
-    [Category("A2B")]
-    [Description("AD242x Slave node")]
-    public class ad242x_slave_cell : a2b_slave_cell
+    public partial class ad242x_slave_cell : a2b_slave_cell
     {        
         #region UI User Logic
         public static void WriteSlaveToGraphNodes(System.Collections.Generic.Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode, bool isNewImport)

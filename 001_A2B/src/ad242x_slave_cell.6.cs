@@ -15,12 +15,7 @@ namespace A2B
     /// <summary>
     /// A2B Slave Node
     /// </summary>
-    [Serializable()]
-    [global::Analog.BaseLib.Cell.RequiredAlgIntfAttribute(new Type[] { typeof(IA2B242x_Slave_Node) })]
-    [global::Analog.BaseLib.Cell.StackingAttribute(global::Analog.BaseLib.Cell.StackingAttribute.StackDir.Stack_IN)]
-    [global::Analog.Data.UISerializable]
-    [global::Analog.Data.UIable, ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico"), global::System.ComponentModel.DescriptionAttribute("AD242x Slave node"), global::System.ComponentModel.CategoryAttribute("A2B"), global::System.ComponentModel.DisplayName("AD242x Slave transceiver node"), global::System.ComponentModel.ToolboxItem(false), global::Analog.BaseLib.Cell.CellFriendlyName("AD242x Slave Node")]
-    public class ad242x_slave_cell : a2b_slave_cell
+    public partial class ad242x_slave_cell : a2b_slave_cell
     {
 	    // Fills nNode's register fields from an export map of setting names to display strings.
 	    // Every key read outside the product-number branches must be present, or the indexer

@@ -12,18 +12,7 @@ using Analog.Data;
 
 namespace A2B
 {
-	[Serializable]
-	[UISerializable]
-	[UIable]
-	[CellFriendlyName("AD243x Master Node")]
-	[DisplayName("AD243x Master transceiver node")]
-	[Category("A2B")]
-	[StackingAttribute(StackingAttribute.StackDir.Vertical)]
-	[ToolboxItem(false)]
-	[RequiredAlgIntf(new Type[] { typeof(IA2B243x_Master_Node) })]
-	[Description("AD243x Master node")]
-	[ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-	public class ad243x_master_cell : ad242x_master_cell
+	public partial class ad243x_master_cell : ad242x_master_cell
 	{
 		// Appends one line per setting to the end of data, in a fixed order, and never clears it,
 		// so data must not be null and several nodes can share one list. Many lines have the same

@@ -16,18 +16,7 @@ namespace A2B
     /// class ad243x_master_cell : derived from ad242x_master_cell.
     /// feature extensions can be done in this class.
     /// </summary>
-    [Serializable]
-    [UIable]
-    [UISerializable]
-    [CellFriendlyName("AD243x Master Node")]
-    [RequiredAlgIntf(typeof(IA2B243x_Master_Node))]
-    [DisplayName("AD243x Master transceiver node")]
-    [Category("A2B")]
-    [StackingAttribute(StackingAttribute.StackDir.None)]
-    [ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-    [ToolboxItem(false)]
-    [Description("AD243x Master node")]
-    public class ad243x_master_cell : ad242x_master_cell
+    public partial class ad243x_master_cell : ad242x_master_cell
     {
         /// <summary>
         /// Copies master-node register settings from a saved configuration file into

@@ -13,18 +13,7 @@ using Analog.Logging;
 using A2B;
 namespace A2B
 {
-    [Serializable]
-    [RequiredAlgIntf(typeof(IA2B243x_Master_Node))]
-    [UIable]
-    [UISerializable]
-    [Description("AD243x Master node")]
-    [CellFriendlyName("AD243x Master Node")]
-    [DisplayName("AD243x Master transceiver node")]
-    [ToolboxItem(false)]
-    [Stacking(StackingAttribute.StackDir.StackDown)]
-    [ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-    [Category("A2B")]
-    public class ad243x_master_cell : ad242x_master_cell
+    public partial class ad243x_master_cell : ad242x_master_cell
     {
         /// <summary>
         /// Copies attribute values from the master_node children of xmlNode into ExportNodeParam,

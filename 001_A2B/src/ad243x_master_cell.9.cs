@@ -19,18 +19,7 @@ namespace A2B
     /// Class modeling the <c>AD243x Master Node</c> within A2BEx tool
     /// </summary>
     /// 
-    [Serializable]
-    [RequiredAlgIntfAttribute(new Type[] { typeof(IA2B243x_Master_Node) })]
-    [UIable]
-    [DescriptionAttribute("AD243x Master node")]
-    [UISerializableAttribute]
-    [CellFriendlyNameAttribute("AD243x Master Node")]
-    [DisplayName("AD243x Master transceiver node")]
-    [ToolboxItem(false)]
-    [Category("A2B")]
-    [StackingAttribute(StackingAttribute.StackDir.Up)]
-    [ToolboxBitmap(typeof(a2b_master_cell), "Icons.A2BMaster.ico")]
-    public class ad243x_master_cell : ad242x_master_cell
+    public partial class ad243x_master_cell : ad242x_master_cell
     {
         // Copies the master node's settings into the NCD structure and the export table in
         // lockstep, so each struct field and its table entry come from the same register bits.

@@ -14,23 +14,10 @@ using Analog.PropertyList;
 
 namespace A2B
 {
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [Description("AD243x Slave node")]
-    [Category("A2B")]
-    [DisplayName("AD243x Slave transceiver node")]
-    [ToolboxItem(false)]
-    [CellFriendlyName("AD243x Slave Node")]
-    [Analog.Data.UISerializable()]
-    [Analog.Data.UIable()]
-    [RequiredAlgIntf(new Type[] { typeof(IA2B243x_Slave_Node) })]
-    [Serializable()]
-    [Stacking(StackingAttribute.StackDir.Down)]
-
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
         // Holds only the last GPIO lookup problem; it is set but never cleared by this method, so
         // a value from an earlier call remains after a clean read.
-        public static string exceptions;
 
         // Copies attributes from the channel "1" node elements and the channel "A" GPIO pins into
         // ExportNodeParam. Keys are overwritten, so when two elements share an attribute name the

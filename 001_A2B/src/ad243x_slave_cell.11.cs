@@ -10,18 +10,7 @@ namespace A2B
     /// <summary>
     /// Represents an AD243x slave node, to be displayed on the A2BMain_ CircuitSheet.
     /// </summary>
-    [Serializable]
-    [Analog.BaseLib.Cell.RequiredAlgIntfAttribute(new Type[] { typeof(IA2B243x_Slave_Node) })]
-    [Analog.BaseLib.Cell.Stacking(Analog.BaseLib.Cell.StackingAttribute.StackDir.BiDir)]
-    [Analog.Data.UISerializable]
-    [Analog.Data.UIable]
-    [System.Drawing.ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [System.ComponentModel.Description("AD243x Slave node")]
-    [System.ComponentModel.Category("A2B")]
-    [System.ComponentModel.DisplayName("AD243x Slave transceiver node")]
-    [System.ComponentModel.ToolboxItem(false)]
-    [Analog.BaseLib.Cell.CellFriendlyName("AD243x Slave Node")]
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
         /// <summary>
         /// Converts a C# Node into corresponding C vector format for the aARM function BusSetup() to use.

@@ -19,18 +19,7 @@ namespace A2B
     /// AD243x slave node cell. It reuses the AD242x slave cell and adds a writer for the node's
     /// full configuration as text lines.
     /// </summary>
-    [System.Serializable]
-    [Analog.BaseLib.Cell.RequiredAlgIntfAttribute(new Type[] { typeof(IA2B243x_Slave_Node)})]
-    [Analog.BaseLib.Cell.StackingAttribute(Analog.BaseLib.Cell.StackingAttribute.StackDir.Vertical)]
-    [Analog.Data.UISerializable]
-    [Analog.Data.UIable]
-    [System.Drawing.ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [DescriptionAttribute("AD243x Slave node")]
-    [CategoryAttribute("A2B")]
-    [DisplayName("AD243x Slave transceiver node")]
-    [ToolboxItem(false)]
-    [Analog.BaseLib.Cell.CellFriendlyName("AD243x Slave Node")]
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
 	
         #region Functions

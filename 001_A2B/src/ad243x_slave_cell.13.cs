@@ -17,15 +17,7 @@ namespace A2B
     using Analog.BaseLib;
     using A2B.utility;
 
-    [System.Drawing.ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [Description("AD243x Slave node"), Category("A2B"),
-    DisplayName("AD243x Slave transceiver node"),
-    ToolboxItem(false),
-    Serializable, UISerializable, UIable]
-    [CellFriendlyName("AD243x Slave Node")]
-    [RequiredAlgIntf(typeof(IA2B243x_Slave_Node))]
-    [Stacking(StackingAttribute.StackDir.Bottom)]
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
         #region Methods
 

@@ -11,18 +11,7 @@ namespace A2B
     /// Slave block for the AD243x transceiver; it reuses the AD242x slave bandwidth totals and then
     /// adds the data-tunnel slots on top.
     /// </summary>
-    [Serializable]
-    [RequiredAlgIntf(new Type[] { typeof(IA2B243x_Slave_Node) })]
-    [StackingAttribute(StackingAttribute.StackDir.BACKWARD)]
-    [UISerializable]
-    [UIable]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [Description("AD243x Slave node")]
-    [Category("A2B")]
-    [DisplayName("AD243x Slave transceiver node")]
-    [ToolboxItem(false)]
-    [CellFriendlyName("AD243x Slave Node")]
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
         #region Bandwidth Calculation
         public override void CalcBandwidth()

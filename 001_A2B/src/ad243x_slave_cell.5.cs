@@ -7,18 +7,7 @@ namespace A2B
     /// <summary>
     /// Slave node cell
     /// </summary>
-    [Serializable]
-    [Analog.Data.UISerializable]
-    [Analog.Data.UIable]
-    [System.ComponentModel.Description("AD243x Slave node")]
-    [System.ComponentModel.Category("A2B")]
-    [System.Drawing.ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [System.ComponentModel.DisplayName("AD243x Slave transceiver node")]
-    [Analog.BaseLib.Cell.CellFriendlyName("AD243x Slave Node")]            
-    [System.ComponentModel.ToolboxItem(false)]
-    [Analog.BaseLib.Cell.RequiredAlgIntfAttribute(typeof(IA2B243x_Slave_Node))]
-    [Analog.BaseLib.Cell.Stacking(Analog.BaseLib.Cell.StackingAttribute.StackDir.Either)]
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
         /// <summary>
         /// Public static method to write slave register settings to a2b.graph nodes given the dictionary and Node element

@@ -14,19 +14,7 @@ namespace A2B
     using Analog.BaseLib.Cell;
     using Analog.Data;
 
-    [Serializable]
-    [Description("AD243x Slave node")]
-    [Category("A2B")]
-    [DisplayName("AD243x Slave transceiver node")]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico")]
-    [UIable]
-    [UISerializable]
-    [CellFriendlyName("AD243x Slave Node")]
-    [RequiredAlgIntf(typeof(IA2B243x_Slave_Node))]
-    [Stacking(Analog.BaseLib.Cell.StackingAttribute.StackDir.Horizontal)]
-
-    [ToolboxItem(false)]
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
         public static new void WriteSlaveToGraphNodesFromAD241x(Dictionary<string, string> ExportNodeParam, ref ADI_A2B_NODE nNode)
         {

@@ -12,15 +12,8 @@ using System.Xml;
 
 namespace A2B
 {
-    [CellFriendlyName("AD243x Slave Node"), Serializable, StackingAttribute(StackingAttribute.StackDir.None), RequiredAlgIntf(typeof(IA2B243x_Slave_Node)),
-    UISerializable, UIable,
-    Description("AD243x Slave node"), ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico"), 
-    Category("A2B"), DisplayName("AD243x Slave transceiver node"), 
-    ToolboxItem(false)]
-
-    public class ad243x_slave_cell : ad242x_slave_cell
+    public partial class ad243x_slave_cell : ad242x_slave_cell
     {
-        public static string exceptions;
 
         /// <summary>
         /// Imports one node's settings from an XML file into nNode. Returns false if the part is
