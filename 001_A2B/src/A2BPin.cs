@@ -81,7 +81,7 @@ namespace A2B
             }
             // An I2C point links only to another I2C point. Once this point already has a link it
             // refuses another I2C link.
-            if(mypin.GPToolTipName == "I2C" && this.GPToolTipName != "I2C" || mypin.GPToolTipName == "I2C" && this.GPToolTipName != "I2C")
+            if(mypin.GPToolTipName == "I2C" && this.GPToolTipName != "I2C" || this.GPToolTipName == "I2C" && mypin.GPToolTipName != "I2C")
             {
                 return false;
             }else if(mypin.GPToolTipName == "I2C" && this.GPToolTipName == "I2C")
@@ -101,7 +101,7 @@ namespace A2B
                 {
                     // algcontrols[0] must exist and must be the matching control type. Otherwise
                     // the as-cast yields null and setting Enabled throws.
-                    raldaren_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as raldaren_a2b_peripheraldev_ss_ctrl;
+                    adi_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as adi_a2b_peripheraldev_ss_ctrl;
                     ctrl.NumTxtBoxTx0Ch.Enabled = false;
                     ctrl.NumTxtBoxTx1Ch.Enabled = false;
                     ctrl.NumTxtBoxRx0Ch.Enabled = false;
@@ -121,7 +121,7 @@ namespace A2B
             {
                 if (mypinalg is a2b_pdnode_ss_algo)
                 {
-                    raldaren_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as raldaren_a2b_peripheraldev_ss_ctrl;
+                    adi_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as adi_a2b_peripheraldev_ss_ctrl;
                     ctrl.NumTxtBoxTx0Ch.Enabled = true;
                     ctrl.NumTxtBoxTx1Ch.Enabled = true;
                     ctrl.NumTxtBoxRx0Ch.Enabled = true;

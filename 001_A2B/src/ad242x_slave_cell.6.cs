@@ -381,9 +381,7 @@ namespace A2B
                 }
                 else
                 {
-                    // When INTEN2 is not "Enable", this clears CLKCFG bit 2 and leaves PINTEN bit
-                    // 2 untouched, unlike the pattern used on the other pins.
-                    nNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG &= unchecked((UInt16)(~(0x1 << 2)));
+                    nNode.oProperties.nPINIORegister.nREG_A2B_PINTEN &= unchecked((UInt16)(~(0x1 << 2)));
                 }
                 //REG_A2B_PINTINV
 				if (ExportNodeParam["REG_A2B_PINTINV_INTINV2"] == "Active High")

@@ -620,10 +620,7 @@ namespace A2B
                     nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG &= 0xDF;
                     nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL &= 0xFB;  //:4
 
-                    // The interrupt enable and the invert bit are both read from the same key
-                    // here. "Enable" sets both bits, "Disable" clears both, and any other value
-                    // clears the enable but sets the invert bit.
-                    if (ExportNodeParam["DisablePDMRightChDataPinInterruptInvert"] == "Enable")
+                    if (ExportNodeParam["DisablePDMRightChDataPinInput"] == "Enable")
                     {
                         nNode.oProperties.nPINIORegister.nREG_A2B_PINTEN |= 0x40;
                     }
