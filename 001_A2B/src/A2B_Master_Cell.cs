@@ -79,6 +79,8 @@ namespace A2B
 
         protected bool WindowAlreadyOpen;
         public static string exceptions;
+        // Name of the plug-in, shown in the titles of its dialogs.
+        public const string ADDIN_NAME = "A2B";
         /// <summary>
         /// Creates a master node with default registers: RESPCYCS 128, SLOTFMT 0x44, DATCTL 3,
         /// INTMSK2 9. It is locally powered with high-power switch config 0.

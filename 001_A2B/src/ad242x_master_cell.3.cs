@@ -446,7 +446,7 @@ namespace A2B
                     nNode.oProperties.nEFUSERegister = target_node.oProperties.nEFUSERegister;
                     //not need to sync BBSCTL
 
-                    if (target_node.eGen == NodeProperties.ADI_A2B_TRANSCEIVER_GEN.ADI_A2B_TRANSCEIVER_GEN0)
+                    if (target_node.eGen == NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                     {
                         /////CLKCFG TO GPIO
                         if ((target_node.oProperties.nPINIORegister.nREG_A2B_CLKCFG & 0x01) == 0x01)

@@ -50,7 +50,7 @@ namespace A2B
                         nNode.oProperties.nPINIORegister = f1.oProperties.nPINIORegister;
                         nNode.oProperties.nCHIPTSTRegister = f1.oProperties.nCHIPTSTRegister;
                         nNode.oProperties.nEFUSERegister = f1.oProperties.nEFUSERegister;
-                        if (f1.eGen == RALDAREN_A2B_DEVICE_GEN.GENERATION_1)
+                        if (f1.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                         {
                             // For a generation 1 source, clock settings from CLKCFG are carried
                             // over into the AD242x CLK2CFG bits after the bulk copy, since the

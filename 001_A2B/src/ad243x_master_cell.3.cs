@@ -554,7 +554,7 @@ namespace A2B
 						nNode.oProperties.nDataTunlRegister = nodeBuffer.oProperties.nDataTunlRegister;
 
 						// 242x specific parameters
-						if (nodeBuffer.eGen == RALDAREN_A2B_GEN_TYPE.RALDAREN_A2B_GEN_1)
+						if (nodeBuffer.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 						{
 							// Clipboard data from a first-generation node stores clock settings in
 							// CLKCFG. Bit 0 set makes bit 7 of CLK2CFG set as well.

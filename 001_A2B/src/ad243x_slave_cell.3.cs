@@ -399,7 +399,7 @@ namespace A2B
                             // First-generation sources have their CLKCFG bits translated into
                             // CLK2CFG. Bit 0 set turns on 0x80, and bit 1 clear turns on 0x01.
                             // Bits are only ever set here, never cleared.
-                            case ADI_A2B_AD2430_GENERATION_TYPE.ADI_A2B_GEN_1:
+                            case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES:
                                 if ((newnNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG & 0x01) == 0x01)
                                 {
                                     nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG |= 0x80;
@@ -409,7 +409,7 @@ namespace A2B
                                     nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG |= 0x01;
                                 }
                                 break;
-                            case ADI_A2B_AD2430_GENERATION_TYPE.ADI_A2B_GEN_2:
+                            case RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES:
                                 break;
                             default:
                                 break;

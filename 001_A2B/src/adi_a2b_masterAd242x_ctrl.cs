@@ -71,6 +71,19 @@ namespace A2B
 			// Raised for every selection, including the one made from the constructor.
 			OnPartNumValueChanged();
 		}
+		/// <summary>
+		/// Called for the BF71x master: its transceiver is a fixed AD2428, so the part number shows
+		/// the BF71x part alone and cannot be changed. The handler is taken off first, so the cell
+		/// keeps its BF71x part number and the AD2428 pin layout set by the constructor stays.
+		/// </summary>
+		public void raldaren_a2b_updateForBF71x()
+		{
+			cmbxPartNum.SelectedIndexChanged -= new EventHandler(cmbxPartNum_SelectedIndexChanged);
+			cmbxPartNum.Items.Clear();
+			cmbxPartNum.Items.Add("BF71x");
+			cmbxPartNum.SelectedIndex = 0;
+			cmbxPartNum.Enabled = false;
+		}
 		public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
 		{
 			if (ePartNum == A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425)

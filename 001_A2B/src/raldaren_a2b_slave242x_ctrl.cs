@@ -211,6 +211,20 @@ namespace A2B
         }
         #endregion //A2B.NodeCtrlLib.cs, Override - cmbxPartNum_SelectedIndexChanged
 		
+        /// <summary>
+        /// Called for the BF71x slave: its transceiver is a fixed AD2428, so the part number shows
+        /// the BF71x part alone and cannot be changed. The handler is taken off first, so the cell
+        /// keeps its BF71x part number and the AD2428 pin layout set by the constructor stays.
+        /// </summary>
+        public void raldaren_a2b_updateForBF71x()
+        {
+            cmbxPartNum.SelectedIndexChanged -= new EventHandler(cmbxPartNum_SelectedIndexChanged);
+            cmbxPartNum.Items.Clear();
+            cmbxPartNum.Items.Add("BF71x");
+            cmbxPartNum.SelectedIndex = 0;
+            cmbxPartNum.Enabled = false;
+        }
+
         #region Custom - updateForAD24xxGenerics
         protected override void updateForAD24xxGenerics()
         {

@@ -34,7 +34,7 @@ internal class BF_ad242x_master_cell : ad242x_master_cell
             nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0;            
             // Product ID 40 is the value shared by the master and slave cells of this part.
             nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 40;            
-            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.GEN_1;
+            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ internal class BF_ad242x_master_cell : ad242x_master_cell
             nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.BF71x_242x;
             nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0;
             nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 40;
-            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.GEN_1;
+            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 
         }
      }
@@ -109,7 +109,7 @@ internal class BF_ad242x_slave_cell : ad242x_slave_cell
             nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.BF71x_242x;
             nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0;
             nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 40;
-            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.GEN_1;
+            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
         }
         /// <summary>
         /// The node identity is reapplied after base(info, context), so the values are the same for
@@ -122,7 +122,7 @@ internal class BF_ad242x_slave_cell : ad242x_slave_cell
             nNode.ePartNum = NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.BF71x_242x;
             nNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0;
             nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = 40;
-            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.GEN_1;
+            nNode.eGen = NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 
         }
 

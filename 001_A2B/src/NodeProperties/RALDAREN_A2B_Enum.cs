@@ -76,7 +76,8 @@ namespace A2B.NodeProperties
         RALDAREN_A2B_AD2435,
         RALDAREN_A2B_AD2433,
         RALDAREN_A2B_AD2431,
-        RALDAREN_A2B_AD2432
+        RALDAREN_A2B_AD2432,
+        BF71x_242x
     };
 
     /// <summary>
