@@ -207,83 +207,83 @@ namespace A2B
                 // The base data is written first, then the node fields under fixed keys; the
                 // loading side has to read these same key names.
                 base.GetObjectData(info, context);
-                info.AddValue(this.nodeID, nNode.nID);
-                info.AddValue(nodeType, nNode.eType);
-                info.AddValue("MasterAddr", nNode.oProperties.nMasterI2CAddress);
-                info.AddValue("BusAddr", nNode.oProperties.nBusI2CAddress);
-                info.AddValue("NodeAdr", nNode.oProperties.nCTLRegister.nREG_A2B_NODEADR);
-                info.AddValue("SwCtl", nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL);
-                info.AddValue("BcDnSlots", nNode.oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS);
-                info.AddValue("LDnSlots", nNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS);
-                info.AddValue("LUpSlots", nNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS);
-                info.AddValue("DnSlots", nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
-                info.AddValue("UpSlots", nNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
-                info.AddValue("RespCycs", nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
-                info.AddValue("SlotFmt", nNode.oProperties.nCTLRegister.nREG_A2B_SLOTFMT);
-                info.AddValue("DatCtl", nNode.oProperties.nCTLRegister.nREG_A2B_DATCTL);
-                info.AddValue("Control", nNode.oProperties.nCTLRegister.nREG_A2B_CONTROL);
-                info.AddValue("Discvry", nNode.oProperties.nCTLRegister.nREG_A2B_DISCVRY);
-                info.AddValue("IntPnd0", nNode.oProperties.nINTRegister.nREG_A2B_INTPND0);
-                info.AddValue("IntPnd1", nNode.oProperties.nINTRegister.nREG_A2B_INTPND1);
-                info.AddValue("IntPnd2", nNode.oProperties.nINTRegister.nREG_A2B_INTPND2);
-                info.AddValue("IntMsk0", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK0);
-                info.AddValue("IntMsk1", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK1);
-                info.AddValue("IntMsk2", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2);
-                info.AddValue("BecCtl", nNode.oProperties.nINTRegister.nREG_A2B_BECCTL);
-                info.AddValue("BecCnt", nNode.oProperties.nINTRegister.nREG_A2B_BECNT);
-                info.AddValue("Raise", nNode.oProperties.nINTRegister.nREG_A2B_RAISE);
-                info.AddValue("GenErr", nNode.oProperties.nINTRegister.nREG_A2B_GENERR);
-                info.AddValue("TestMode", nNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE);
-                info.AddValue("Seed0", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED0);
-                info.AddValue("Seed1", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED1);
-                info.AddValue("Seed2", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED2);
-                info.AddValue("Seed3", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED3);
-                info.AddValue("VRegCtl", nNode.oProperties.nTUNINGRegister.nREG_A2B_VREGCTL);
-                info.AddValue("TxACtl", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXACTL);
-                info.AddValue("RxACtl", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXACTL);
-                info.AddValue("TxBCtl", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXBCTL);
-                info.AddValue("RxBCtl", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXBCTL);
-                info.AddValue("Chip", nNode.oProperties.nI2CI2SRegister.nREG_A2B_CHIP);
-                info.AddValue("I2CCfg", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG);
-                info.AddValue("PllCtl", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL);
-                info.AddValue("I2SGCfg", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG);
-                info.AddValue("I2SCfg", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG);
-                info.AddValue("I2SRate", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE);
-                info.AddValue("I2STxOffset", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET);
-                info.AddValue("I2SRxOffset", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRXOFFSET);
-                info.AddValue("SyncOffset", nNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET);
-                info.AddValue("PDMCtl", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL);
-                info.AddValue("ErrMgmt", nNode.oProperties.nI2CI2SRegister.nREG_A2B_ERRMGMT);
-                info.AddValue("I2STest", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STEST);
-                info.AddValue("ClkCfg", nNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG);
-                info.AddValue("GPIODat", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODAT);
-                info.AddValue("GPIODatSet", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATSET);
-                info.AddValue("GPIODatClr", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATCLR);
-                info.AddValue("GPIOOen", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN);
-                info.AddValue("GPIOIen", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN);
-                info.AddValue("PintEn", nNode.oProperties.nPINIORegister.nREG_A2B_PINTEN);
-                info.AddValue("PintInv", nNode.oProperties.nPINIORegister.nREG_A2B_PINTINV);
-                info.AddValue("PinCfg", nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG);
-                info.AddValue("PtstMode", nNode.oProperties.nCHIPTSTRegister.nREG_A2B_PTSTMODE);
-                info.AddValue("EfuseAddr", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEADDR);
-                info.AddValue("EfuseWDat", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEWDAT);
-                info.AddValue("SrcNodeID", nNode.nA2BSrcNodeID);
+                info.AddValue("nID", nNode.nID);
+                info.AddValue("eType", nNode.eType);
+                info.AddValue("nMasterI2CAddress", nNode.oProperties.nMasterI2CAddress);
+                info.AddValue("nBusI2CAddress", nNode.oProperties.nBusI2CAddress);
+                info.AddValue("nREG_A2B_NODEADR", nNode.oProperties.nCTLRegister.nREG_A2B_NODEADR);
+                info.AddValue("nREG_A2B_SWCTL", nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL);
+                info.AddValue("nREG_A2B_BCDNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS);
+                info.AddValue("nREG_A2B_LDNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS);
+                info.AddValue("nREG_A2B_LUPSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS);
+                info.AddValue("nREG_A2B_DNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+                info.AddValue("nREG_A2B_UPSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
+                info.AddValue("nREG_A2B_RESPCYCS", nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
+                info.AddValue("nREG_A2B_SLOTFMT", nNode.oProperties.nCTLRegister.nREG_A2B_SLOTFMT);
+                info.AddValue("nREG_A2B_DATCTL", nNode.oProperties.nCTLRegister.nREG_A2B_DATCTL);
+                info.AddValue("nREG_A2B_CONTROL", nNode.oProperties.nCTLRegister.nREG_A2B_CONTROL);
+                info.AddValue("nREG_A2B_DISCVRY", nNode.oProperties.nCTLRegister.nREG_A2B_DISCVRY);
+                info.AddValue("nREG_A2B_INTPND0", nNode.oProperties.nINTRegister.nREG_A2B_INTPND0);
+                info.AddValue("nREG_A2B_INTPND1", nNode.oProperties.nINTRegister.nREG_A2B_INTPND1);
+                info.AddValue("nREG_A2B_INTPND2", nNode.oProperties.nINTRegister.nREG_A2B_INTPND2);
+                info.AddValue("nREG_A2B_INTMSK0", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK0);
+                info.AddValue("nREG_A2B_INTMSK1", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK1);
+                info.AddValue("nREG_A2B_INTMSK2", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2);
+                info.AddValue("nREG_A2B_BECCTL", nNode.oProperties.nINTRegister.nREG_A2B_BECCTL);
+                info.AddValue("nREG_A2B_BECNT", nNode.oProperties.nINTRegister.nREG_A2B_BECNT);
+                info.AddValue("nREG_A2B_RAISE", nNode.oProperties.nINTRegister.nREG_A2B_RAISE);
+                info.AddValue("nREG_A2B_GENERR", nNode.oProperties.nINTRegister.nREG_A2B_GENERR);
+                info.AddValue("nREG_A2B_TESTMODE", nNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE);
+                info.AddValue("nREG_A2B_SEED0", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED0);
+                info.AddValue("nREG_A2B_SEED1", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED1);
+                info.AddValue("nREG_A2B_SEED2", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED2);
+                info.AddValue("nREG_A2B_SEED3", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED3);
+                info.AddValue("nREG_A2B_VREGCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_VREGCTL);
+                info.AddValue("nREG_A2B_TXACTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXACTL);
+                info.AddValue("nREG_A2B_RXACTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXACTL);
+                info.AddValue("nREG_A2B_TXBCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXBCTL);
+                info.AddValue("nREG_A2B_RXBCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXBCTL);
+                info.AddValue("nREG_A2B_CHIP", nNode.oProperties.nI2CI2SRegister.nREG_A2B_CHIP);
+                info.AddValue("nREG_A2B_I2CCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG);
+                info.AddValue("nREG_A2B_PLLCTL", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL);
+                info.AddValue("nREG_A2B_I2SGCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG);
+                info.AddValue("nREG_A2B_I2SCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG);
+                info.AddValue("nREG_A2B_I2SRATE", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE);
+                info.AddValue("nREG_A2B_I2STXOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET);
+                info.AddValue("nREG_A2B_I2SRXOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRXOFFSET);
+                info.AddValue("nREG_A2B_SYNCOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET);
+                info.AddValue("nREG_A2B_PDMCTL", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL);
+                info.AddValue("nREG_A2B_ERRMGMT", nNode.oProperties.nI2CI2SRegister.nREG_A2B_ERRMGMT);
+                info.AddValue("nREG_A2B_I2STEST", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STEST);
+                info.AddValue("nREG_A2B_CLKCFG", nNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG);
+                info.AddValue("nREG_A2B_GPIODAT", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODAT);
+                info.AddValue("nREG_A2B_GPIODATSET", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATSET);
+                info.AddValue("nREG_A2B_GPIODATCLR", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATCLR);
+                info.AddValue("nREG_A2B_GPIOOEN", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN);
+                info.AddValue("nREG_A2B_GPIOIEN", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN);
+                info.AddValue("nREG_A2B_PINTEN", nNode.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+                info.AddValue("nREG_A2B_PINTINV", nNode.oProperties.nPINIORegister.nREG_A2B_PINTINV);
+                info.AddValue("nREG_A2B_PINCFG", nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG);
+                info.AddValue("nREG_A2B_PTSTMODE", nNode.oProperties.nCHIPTSTRegister.nREG_A2B_PTSTMODE);
+                info.AddValue("nREG_A2B_EFUSEADDR", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEADDR);
+                info.AddValue("nREG_A2B_EFUSEWDAT", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEWDAT);
+                info.AddValue("nA2BSrcNodeID", nNode.nA2BSrcNodeID);
                 // The loop assumes nConnectedTo holds at least 16 entries. Each slot is written
-                // under a key with its index appended, e.g. "DevID0" up to "DevID15".
+                // under a key with its index appended, e.g. "ConnectedTo_eDeviceID0" up to "...15".
                 for (int itr = 0; itr < 16; itr++)
                 {
-                    info.AddValue("DevI2CAddr" + itr.ToString(), nNode.nConnectedTo[itr].nI2CAddress);
-                    info.AddValue("DevID" + itr.ToString(), nNode.nConnectedTo[itr].eDeviceID);
-                    info.AddValue("DevTyp" + itr.ToString(), nNode.nConnectedTo[itr].eDeviceType);
-                    info.AddValue("DevLcl0Tx" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalTx0Chnls);
-                    info.AddValue("DevLcl0Rx" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalRx0Chnls);
-                    info.AddValue("DevLcl1Tx" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalTx1Chnls);
-                    info.AddValue("DevLcl1Rx" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalRx1Chnls);
+                    info.AddValue("ConnectedTo_nI2CAddress" + itr.ToString(), nNode.nConnectedTo[itr].nI2CAddress);
+                    info.AddValue("ConnectedTo_eDeviceID" + itr.ToString(), nNode.nConnectedTo[itr].eDeviceID);
+                    info.AddValue("ConnectedTo_eDeviceType" + itr.ToString(), nNode.nConnectedTo[itr].eDeviceType);
+                    info.AddValue("ConnectedTo_nNumLocalTx0Chnls" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalTx0Chnls);
+                    info.AddValue("ConnectedTo_nNumLocalRx0Chnls" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalRx0Chnls);
+                    info.AddValue("ConnectedTo_nNumLocalTx1Chnls" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalTx1Chnls);
+                    info.AddValue("ConnectedTo_nNumLocalRx1Chnls" + itr.ToString(), nNode.nConnectedTo[itr].nNumLocalRx1Chnls);
                 }
-                info.AddValue("Vendor", nNode.oProperties.nIDRegister.nREG_A2B_VENDOR);
-                info.AddValue("Product", nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
-                info.AddValue("Version", nNode.oProperties.nIDRegister.nREG_A2B_VERSION);
-                info.AddValue("Capability", nNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY);
+                info.AddValue("nREG_A2B_VENDOR", nNode.oProperties.nIDRegister.nREG_A2B_VENDOR);
+                info.AddValue("nREG_A2B_PRODUCT", nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
+                info.AddValue("nREG_A2B_VERSION", nNode.oProperties.nIDRegister.nREG_A2B_VERSION);
+                info.AddValue("nREG_A2B_CAPABILITY", nNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY);
 
                 // The inner try means a failure while reading the control or the later fields
                 // still keeps all the register values written above.
@@ -301,13 +301,13 @@ namespace A2B
                     else
                         bRx1AsPDM1 = true;
 
-                    info.AddValue("RX0AsPDM0", bRx0AsPDM0);
-                    info.AddValue("RX1AsPDM1", bRx1AsPDM1);
+                    info.AddValue("bRx0AsPDM0", bRx0AsPDM0);
+                    info.AddValue("bRx1AsPDM1", bRx1AsPDM1);
                     info.AddValue("sVersionNum", nNode.sVersionNum);
                     info.AddValue("bEnableAutoConfig", nNode.bEnableAutoConfig);
                     // The part number is stored as a UInt16, not as the enum type, so the loading
                     // side has to read it as UInt16.
-                    info.AddValue("ePartNum", (UInt16)nNode.ePartNum);
+                    info.AddValue("PartNum", (UInt16)nNode.ePartNum);
                     info.AddValue("nAsideCableLen", nNode.nAsideCableLen);
                     info.AddValue("nUID", nNode.nUID);
                     info.AddValue("oCustomNodeID", nNode.oCustomNodeID);

@@ -62,23 +62,23 @@ namespace A2B
             base.GetObjectData(info, context);
             // These AD242x-only registers go into the stream under fixed tag names. Loading reads
             // them back by the same names, so the names must stay unchanged.
-            info.AddValue("BMMCFGTagValue", nNode.oProperties.nCTLRegister.nREG_AD242X0_BMMCFG);
-            info.AddValue("I2SRRATETagValue", nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRATE);
-            info.AddValue("I2SRRCTLTagValue", nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL);
-            info.AddValue("CLK1CFGTagValue", nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG);
-            info.AddValue("CLK2CFGTagValue", nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG);
-            info.AddValue("GPIODENTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODEN);
-            info.AddValue("GPIOD0MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK);
-            info.AddValue("GPIOD1MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK);
-            info.AddValue("GPIOD2MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK);
-            info.AddValue("GPIOD3MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK);
-            info.AddValue("GPIOD4MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK);
-            info.AddValue("GPIOD5MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK);
-            info.AddValue("GPIOD6MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK);
-            info.AddValue("GPIOD7MSKTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK);
-            info.AddValue("GPIODDATTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODDAT);
-            info.AddValue("GPIODINVTagValue", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODINV);
-            info.AddValue("PDMCTL2TagValue", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2);
+            info.AddValue("nNode.oProperties.nCTLRegister.nREG_AD242X0_BMMCFG", nNode.oProperties.nCTLRegister.nREG_AD242X0_BMMCFG);
+            info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRATE", nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRATE);
+            info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL", nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL);
+            info.AddValue("nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG", nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG);
+            info.AddValue("nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG", nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODEN", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODEN);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODDAT", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODDAT);
+            info.AddValue("nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODINV", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODINV);
+            info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2);
 
             /*OTHER CONFIG TAGS*/
             try
@@ -112,9 +112,9 @@ namespace A2B
                 {
                     bTx1AsRx1 = true;
                 }
-                info.AddValue("RX0asPDM0", bRx0AsPDM0);
-                info.AddValue("RX1asPDM1", bRx1AsPDM1);
-                info.AddValue("TX1asRX1", bTx1AsRx1);
+                info.AddValue("bRx0AsPDM0", bRx0AsPDM0);
+                info.AddValue("bRx1AsPDM1", bRx1AsPDM1);
+                info.AddValue("bTx1AsRx1", bTx1AsRx1);
             }
             catch { }
         }

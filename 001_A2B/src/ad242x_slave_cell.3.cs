@@ -49,51 +49,51 @@ namespace A2B
         public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
             base.GetObjectData(info, context);
-            info.AddValue("nREG_AD242X0_BMMCFG", nNode.oProperties.nCTLRegister.nREG_AD242X0_BMMCFG);
-            info.AddValue("nREG_AD242X0_I2SRRCTL", nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL);
-            info.AddValue("nREG_AD242X0_I2SRRSOFFS", nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRSOFFS);
-            info.AddValue("nREG_AD242X0_SUSCFG", nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_SUSCFG);
-            info.AddValue("nREG_AD242X0_CLK1CFG", nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG);
-            info.AddValue("nREG_AD242X0_CLK2CFG", nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG);
-            info.AddValue("nREG_AD242X0_MBOX0CTL", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0CTL);
-            info.AddValue("nREG_AD242X0_MBOX0STAT", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0STAT);
-            info.AddValue("nREG_AD242X0_MBOX0B0", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B0);
-            info.AddValue("nREG_AD242X0_MBOX0B1", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B1);
-            info.AddValue("nREG_AD242X0_MBOX0B2", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B2);
-            info.AddValue("nREG_AD242X0_MBOX0B3", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B3);
-            info.AddValue("nREG_AD242X0_MBOX1CTL", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1CTL);
-            info.AddValue("nREG_AD242X0_MBOX1STAT", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1STAT);
-            info.AddValue("nREG_AD242X0_MBOX1B0", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B0);
-            info.AddValue("nREG_AD242X0_MBOX1B1", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B1);
-            info.AddValue("nREG_AD242X0_MBOX1B2", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B2);
-            info.AddValue("nREG_AD242X0_MBOX1B3", nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B3);
-            info.AddValue("nREG_AD242X0_GPIODEN", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODEN);
-            info.AddValue("nREG_AD242X0_GPIOD0MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK);
-            info.AddValue("nREG_AD242X0_GPIOD1MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK);
-            info.AddValue("nREG_AD242X0_GPIOD2MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK);
-            info.AddValue("nREG_AD242X0_GPIOD3MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK);
-            info.AddValue("nREG_AD242X0_GPIOD4MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK);
-            info.AddValue("nREG_AD242X0_GPIOD5MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK);
-            info.AddValue("nREG_AD242X0_GPIOD6MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK);
-            info.AddValue("nREG_AD242X0_GPIOD7MSK", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK);
-            info.AddValue("nREG_AD242X0_GPIODDAT", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODDAT);
-            info.AddValue("nREG_AD242X0_GPIODINV", nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODINV);
-            info.AddValue("nREG_AD242X0_UPMASK0", nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK0);
-            info.AddValue("nREG_AD242X0_UPMASK1", nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK1);
-            info.AddValue("nREG_AD242X0_UPMASK2", nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK2);
-            info.AddValue("nREG_AD242X0_UPMASK3", nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK3);
-            info.AddValue("nREG_AD242X0_UPOFFSET", nNode.oProperties.nCTLRegister.nREG_AD242X0_UPOFFSET);
-            info.AddValue("nREG_AD242X0_DNMASK0", nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK0);
-            info.AddValue("nREG_AD242X0_DNMASK1", nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK1);
-            info.AddValue("nREG_AD242X0_DNMASK2", nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK2);
-            info.AddValue("nREG_AD242X0_DNMASK3", nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK3);
-            info.AddValue("nREG_AD242X0_DNOFFSET", nNode.oProperties.nCTLRegister.nREG_AD242X0_DNOFFSET);
-            info.AddValue("nREG_AD242X0_LINTTYPE", nNode.oProperties.nINTRegister.nREG_AD242X0_LINTTYPE);
-            info.AddValue("nREG_A2B_PDMCTL2", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2);
+            info.AddValue(global::StringProtection.StringTable.Get(44216), nNode.oProperties.nCTLRegister.nREG_AD242X0_BMMCFG);
+            info.AddValue(global::StringProtection.StringTable.Get(44304), nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL);
+            info.AddValue(global::StringProtection.StringTable.Get(51750), nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRSOFFS);
+            info.AddValue(global::StringProtection.StringTable.Get(51800), nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_SUSCFG);
+            info.AddValue(global::StringProtection.StringTable.Get(44350), nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG);
+            info.AddValue(global::StringProtection.StringTable.Get(44394), nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG);
+            info.AddValue(global::StringProtection.StringTable.Get(51842), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0CTL);
+            info.AddValue(global::StringProtection.StringTable.Get(51888), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0STAT);
+            info.AddValue(global::StringProtection.StringTable.Get(51936), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B0);
+            info.AddValue(global::StringProtection.StringTable.Get(51980), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B1);
+            info.AddValue(global::StringProtection.StringTable.Get(52024), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B2);
+            info.AddValue(global::StringProtection.StringTable.Get(52068), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0B3);
+            info.AddValue(global::StringProtection.StringTable.Get(52112), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1CTL);
+            info.AddValue(global::StringProtection.StringTable.Get(52158), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1STAT);
+            info.AddValue(global::StringProtection.StringTable.Get(52206), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B0);
+            info.AddValue(global::StringProtection.StringTable.Get(52250), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B1);
+            info.AddValue(global::StringProtection.StringTable.Get(52294), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B2);
+            info.AddValue(global::StringProtection.StringTable.Get(52338), nNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1B3);
+            info.AddValue(global::StringProtection.StringTable.Get(44438), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODEN);
+            info.AddValue(global::StringProtection.StringTable.Get(44482), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44530), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44578), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44626), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44674), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44722), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44770), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44818), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK);
+            info.AddValue(global::StringProtection.StringTable.Get(44866), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODDAT);
+            info.AddValue(global::StringProtection.StringTable.Get(44912), nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODINV);
+            info.AddValue(global::StringProtection.StringTable.Get(52382), nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK0);
+            info.AddValue(global::StringProtection.StringTable.Get(52426), nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK1);
+            info.AddValue(global::StringProtection.StringTable.Get(52470), nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK2);
+            info.AddValue(global::StringProtection.StringTable.Get(52514), nNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK3);
+            info.AddValue(global::StringProtection.StringTable.Get(52558), nNode.oProperties.nCTLRegister.nREG_AD242X0_UPOFFSET);
+            info.AddValue(global::StringProtection.StringTable.Get(52604), nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK0);
+            info.AddValue(global::StringProtection.StringTable.Get(52648), nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK1);
+            info.AddValue(global::StringProtection.StringTable.Get(52692), nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK2);
+            info.AddValue(global::StringProtection.StringTable.Get(52736), nNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK3);
+            info.AddValue(global::StringProtection.StringTable.Get(52780), nNode.oProperties.nCTLRegister.nREG_AD242X0_DNOFFSET);
+            info.AddValue(global::StringProtection.StringTable.Get(52826), nNode.oProperties.nINTRegister.nREG_AD242X0_LINTTYPE);
+            info.AddValue(global::StringProtection.StringTable.Get(44958), nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2);
             // The extra up and down offsets are saved next to the registers. Saving and loading
             // must use the same key names.
-            info.AddValue("AdditionalUpOffset", nNode.AdditionalUpOffset);
-            info.AddValue("AdditionalDnOffset", nNode.AdditionalDnOffset);
+            info.AddValue(global::StringProtection.StringTable.Get(52872), nNode.AdditionalUpOffset);
+            info.AddValue(global::StringProtection.StringTable.Get(52916), nNode.AdditionalDnOffset);
             try
             {
                 // bTx1AsRx1 is refreshed from the control label and written only for AD2428. Other
@@ -106,14 +106,14 @@ namespace A2B
                         bTx1AsRx1 = true;
                     else
                         bTx1AsRx1 = false;
-                    info.AddValue("bTx1AsRx1", bTx1AsRx1);
+                    info.AddValue(global::StringProtection.StringTable.Get(45050), bTx1AsRx1);
                 }
             }
             catch
             { }
             // The slave program register settings are stored as one object, so their type must be
             // serializable.
-            info.AddValue("nslvPrgRegSettings", (object)nNode.oSlvPrgRegSettings);
+            info.AddValue(global::StringProtection.StringTable.Get(52964), (object)nNode.oSlvPrgRegSettings);
         }
 
         // Runs when the part-number combo changes. It sets the ID registers, shows, hides or

@@ -29,23 +29,23 @@ namespace A2B
 			adi_a2b_masterAd243x_ctrl c = (adi_a2b_masterAd243x_ctrl)controlarr[0];
 			// The SIO4 pin state is saved under its own key so the pin can be restored after load.
 			// Key names must stay stable for saved files to read back.
-			info.AddValue("blnSIO4Pin", c.SIO4Checked);
+			info.AddValue("bchkBxSIO4_m", c.SIO4Checked);
 
-			info.AddValue("sInterface", c.a2bInterface);
-			info.AddValue("nNode_nSpiRegister", nNode.oProperties.nSpiRegister);
-			info.AddValue("nNode_nTxXbarRegister", nNode.oProperties.nTxXbarRegister);
-			info.AddValue("nNode_nRxXbarRegister", nNode.oProperties.nRxXbarRegister);
-			info.AddValue("nNode_nVmtrRegister", nNode.oProperties.nVmtrRegister);
-			info.AddValue("nNode_nDataTunlRegister", nNode.oProperties.nDataTunlRegister);
-			info.AddValue("nNode_nPwmRegister", nNode.oProperties.nPwmRegister);
-			info.AddValue("nNode_nCTLRegister", nNode.oProperties.nCTLRegister);
-			info.AddValue("nNode_nTUNINGRegister", nNode.oProperties.nTUNINGRegister);
-			info.AddValue("nNode_nSTATRegister", nNode.oProperties.nSTATRegister);
-			info.AddValue("nNode_nKeyRegister", nNode.oProperties.nKeyRegister);
-			info.AddValue("nNode_nMiscRegister", nNode.oProperties.nMiscRegister);
+			info.AddValue("a2bInterface", c.a2bInterface);
+			info.AddValue("oSpiRegister", nNode.oProperties.nSpiRegister);
+			info.AddValue("oTxXbarRegister", nNode.oProperties.nTxXbarRegister);
+			info.AddValue("oRxXbarRegister", nNode.oProperties.nRxXbarRegister);
+			info.AddValue("oVmtrRegister", nNode.oProperties.nVmtrRegister);
+			info.AddValue("oDataTunlRegister", nNode.oProperties.nDataTunlRegister);
+			info.AddValue("oPwmRegister", nNode.oProperties.nPwmRegister);
+			info.AddValue("oCTLRegister", nNode.oProperties.nCTLRegister);
+			info.AddValue("oTUNINGRegister", nNode.oProperties.nTUNINGRegister);
+			info.AddValue("oSTATRegister", nNode.oProperties.nSTATRegister);
+			info.AddValue("oKeyRegister", nNode.oProperties.nKeyRegister);
+			info.AddValue("oMiscRegister", nNode.oProperties.nMiscRegister);
 			// The pin-assignment info is saved alongside the registers so pin functions survive a
 			// save and load.
-			info.AddValue("nNode_oAssignInfo", nNode.oAssignInfo);
+			info.AddValue("oAssignInfo", nNode.oAssignInfo);
 
 		}
 

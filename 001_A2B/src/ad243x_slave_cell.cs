@@ -58,17 +58,17 @@ namespace A2B
             // corrections below are skipped; earlier groups keep their restored values.
             try
             {
-                nNode.oProperties.nSpiRegister = (RALDAREN_A2B_SPI_REGISTERS)info.GetValue("dataSPIRegisters", typeof(RALDAREN_A2B_SPI_REGISTERS));
-                nNode.oProperties.nTxXbarRegister = (RALDAREN_A2B_TXXBAR_REGISTERS)info.GetValue("dataTxXBARRegisters", typeof(RALDAREN_A2B_TXXBAR_REGISTERS));
-                nNode.oProperties.nRxXbarRegister = (RALDAREN_A2B_RXXBAR_REGISTERS)info.GetValue("dataRxXBARRegisters", typeof(RALDAREN_A2B_RXXBAR_REGISTERS));
-                nNode.oProperties.nVmtrRegister = (RALDAREN_A2B_VMTR_REGISTERS)info.GetValue("dataVmtrRegisters", typeof(RALDAREN_A2B_VMTR_REGISTERS));
-                nNode.oProperties.nDataTunlRegister = (RALDAREN_A2B_DATATUNL_REGISTERS)info.GetValue("dataDataTunlRegisters", typeof(RALDAREN_A2B_DATATUNL_REGISTERS));
-                nNode.oProperties.nPwmRegister = (RALDAREN_A2B_PWM_REGISTERS)info.GetValue("dataPWMRegisters", typeof(RALDAREN_A2B_PWM_REGISTERS));
-                nNode.oProperties.nCTLRegister = (RALDAREN_A2B_CTL_REGISTERS)info.GetValue("dataCTLRegisters", typeof(RALDAREN_A2B_CTL_REGISTERS));
-                nNode.oProperties.nTUNINGRegister = (RALDAREN_A2B_TUNING_REGISTERS)info.GetValue("dataTUNINGRegisters", typeof(RALDAREN_A2B_TUNING_REGISTERS));
-                nNode.oProperties.nSTATRegister = (RALDAREN_A2B_STAT_REGISTERS)info.GetValue("dataSTATRegisters", typeof(RALDAREN_A2B_STAT_REGISTERS));
-                nNode.oProperties.nKeyRegister = (RALDAREN_A2B_KEY_REGISTERS)info.GetValue("dataKEYRegisters", typeof(RALDAREN_A2B_KEY_REGISTERS));
-                nNode.oProperties.nMiscRegister = (RALDAREN_A2B_MISC_REGISTERS)info.GetValue("dataMISCRegisters", typeof(RALDAREN_A2B_MISC_REGISTERS));
+                nNode.oProperties.nSpiRegister = (RALDAREN_A2B_SPI_REGISTERS)info.GetValue(TK(8058), typeof(RALDAREN_A2B_SPI_REGISTERS));
+                nNode.oProperties.nTxXbarRegister = (RALDAREN_A2B_TXXBAR_REGISTERS)info.GetValue(TK(8104), typeof(RALDAREN_A2B_TXXBAR_REGISTERS));
+                nNode.oProperties.nRxXbarRegister = (RALDAREN_A2B_RXXBAR_REGISTERS)info.GetValue(TK(8156), typeof(RALDAREN_A2B_RXXBAR_REGISTERS));
+                nNode.oProperties.nVmtrRegister = (RALDAREN_A2B_VMTR_REGISTERS)info.GetValue(TK(8208), typeof(RALDAREN_A2B_VMTR_REGISTERS));
+                nNode.oProperties.nDataTunlRegister = (RALDAREN_A2B_DATATUNL_REGISTERS)info.GetValue(TK(8256), typeof(RALDAREN_A2B_DATATUNL_REGISTERS));
+                nNode.oProperties.nPwmRegister = (RALDAREN_A2B_PWM_REGISTERS)info.GetValue(TK(8312), typeof(RALDAREN_A2B_PWM_REGISTERS));
+                nNode.oProperties.nCTLRegister = (RALDAREN_A2B_CTL_REGISTERS)info.GetValue(TK(8358), typeof(RALDAREN_A2B_CTL_REGISTERS));
+                nNode.oProperties.nTUNINGRegister = (RALDAREN_A2B_TUNING_REGISTERS)info.GetValue(TK(8404), typeof(RALDAREN_A2B_TUNING_REGISTERS));
+                nNode.oProperties.nSTATRegister = (RALDAREN_A2B_STAT_REGISTERS)info.GetValue(TK(8456), typeof(RALDAREN_A2B_STAT_REGISTERS));
+                nNode.oProperties.nKeyRegister = (RALDAREN_A2B_KEY_REGISTERS)info.GetValue(TK(8504), typeof(RALDAREN_A2B_KEY_REGISTERS));
+                nNode.oProperties.nMiscRegister = (RALDAREN_A2B_MISC_REGISTERS)info.GetValue(TK(8550), typeof(RALDAREN_A2B_MISC_REGISTERS));
                 // This is the same rule the new-node constructor applies: a switch config of 4
                 // forces SWCTL5 to 1.
                 if(nNode.nHighPwrSwitchCfg == 4)
@@ -90,7 +90,7 @@ namespace A2B
             nNode.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
             try
             {
-                nNode.oAssignInfo = (FuncAssignInfo)info.GetValue("dataFunc_Assignements", typeof(FuncAssignInfo));
+                nNode.oAssignInfo = (FuncAssignInfo)info.GetValue(TK(8598), typeof(FuncAssignInfo));
             }
             catch
             {
