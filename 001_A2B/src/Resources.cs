@@ -289,5 +289,16 @@ namespace A2B
         internal const string _1 = "1";
         internal const string arrow_rightside = "->";
         internal const string empty_string = "";
+
+        // Read by the cells (peripheral source menu and checks, AD242x master import).
+        internal const string A2B_Source_CM = "Source Properties";
+        internal const string Check_I2c_Messagebox = "Check the I2C address of the peripheral.";
+        internal const string Check_I2c_Messagebox_Title = "I2C Address";
+        internal const string CONVERT_AD241XDCM_WARNING = "The AD241x configuration is converted to AD242x.";
+        internal const string I2C_Adress_Messagebox = "Invalid I2C address.";
+        internal const string Six_Seven_Bit = "6/7 Bit";
+        internal const string Swap_Tx_Ports = "Swap Tx ports";
+        internal const string Unwirring_Warning_Source_Msgbox = "Unwiring removes the links of this source. Continue?";
+        internal const string Unwirring_Warning_Source_Title = "Unwiring Warning";
     }
 }

@@ -583,7 +583,7 @@ namespace A2B
                     }
                     catch (Exception)
                     {
-                        Analog.Logging.SigmaMessageBox.Show(Config.Properties.Resources.I2C_Adress_Messagebox, "ERROR!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        Analog.Logging.SigmaMessageBox.Show(Resources.I2C_Adress_Messagebox, "ERROR!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         ctl.TextBoxI2CAdr.Text = "0x00";
                     }
                 }
@@ -659,12 +659,12 @@ namespace A2B
             }
             else
             {
-                Analog.Logging.SigmaMessageBox.Show(Config.Properties.Resources.Check_I2c_Messagebox, Config.Properties.Resources.Check_I2c_Messagebox_Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                Analog.Logging.SigmaMessageBox.Show(Resources.Check_I2c_Messagebox, Resources.Check_I2c_Messagebox_Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
         }
         protected void AddDevicePropertiesMenu(GoInputEventArgs evt, GoView view)
         {
-            System.Windows.Forms.MenuItem mi = new System.Windows.Forms.MenuItem(Config.Properties.Resources.A2B_Source_CM, new EventHandler(OpenProps));
+            System.Windows.Forms.MenuItem mi = new System.Windows.Forms.MenuItem(Resources.A2B_Source_CM, new EventHandler(OpenProps));
             this.cm.MenuItems.Add(mi);
         }
         /// <summary>
@@ -672,7 +672,7 @@ namespace A2B
         /// </summary>
         protected void Add7bitI2CAddrMenu(GoInputEventArgs evt, GoView view)
         {
-            System.Windows.Forms.MenuItem mi = new System.Windows.Forms.MenuItem(Config.Properties.Resources.Six_Seven_Bit);
+            System.Windows.Forms.MenuItem mi = new System.Windows.Forms.MenuItem(Resources.Six_Seven_Bit);
             mi.Checked = true;
             mi.Enabled = false;
         }
@@ -685,7 +685,7 @@ namespace A2B
         {         
             if (((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[1]).LinksCount > 0 || ((BasePin)((BaseAlgorithm)this.AlgStack[0]).Pins[2]).LinksCount > 0)
             {
-                if (Analog.Logging.SigmaMessageBox.Show(Config.Properties.Resources.Unwirring_Warning_Source_Msgbox, Config.Properties.Resources.Unwirring_Warning_Source_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) { return; }
+                if (Analog.Logging.SigmaMessageBox.Show(Resources.Unwirring_Warning_Source_Msgbox, Resources.Unwirring_Warning_Source_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) { return; }
             }
             bTxPinsAsOutput = !bTxPinsAsOutput;
             PointF p = this.Location;
@@ -721,7 +721,7 @@ namespace A2B
 
         protected void AddSwapTxPinsMenu(GoInputEventArgs evt, GoView view)
         {
-            System.Windows.Forms.MenuItem mi = new System.Windows.Forms.MenuItem(Config.Properties.Resources.Swap_Tx_Ports, new EventHandler(SwapTxPinsPosition));
+            System.Windows.Forms.MenuItem mi = new System.Windows.Forms.MenuItem(Resources.Swap_Tx_Ports, new EventHandler(SwapTxPinsPosition));
             mi.Enabled = true;
             this.cm.MenuItems.Add(mi);
         }

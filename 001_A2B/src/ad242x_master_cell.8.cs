@@ -136,7 +136,7 @@ namespace A2B
                 // directly.
                 if (ePartNum == "AD241X")
                 {
-                    SigmaMessageBox.Show(A2B.Properties.Resources.CONVERT_AD241XDCM_WARNING, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    SigmaMessageBox.Show(Resources.CONVERT_AD241XDCM_WARNING, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     UpdateMasterNodeFromAD241x(ExportNodeParam, ref nNode);
                 }
                 else

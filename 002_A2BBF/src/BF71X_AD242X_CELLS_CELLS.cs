@@ -4,6 +4,7 @@ using System.Drawing;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Algorithm;
 using A2B;
+using NodeProperties = A2B.NodeProperties;
 using ADICtrls;
 using Analog.Data;
 
