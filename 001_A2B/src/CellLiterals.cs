@@ -347,4 +347,23 @@ namespace A2B
     {
         public const string Slave = "Slave";
     }
+
+    /// <summary>
+    /// Tunnel positions as ADI_A2B_NODE.GetTunnelPosition names them: on the main path (sides A
+    /// and B), on the isolated path (side B), or no tunnel.
+    /// </summary>
+    public static class TunnelPosition
+    {
+        public const string OnAB = "MainPath";
+        public const string OnB = "ISOPath";
+        public const string OnNone = "NoTunnel";
+    }
+
+    /// <summary>
+    /// Captions of the error messages the cells show.
+    /// </summary>
+    public static class InstrumentationExceptions
+    {
+        public const string InvalidOperationException = "Invalid operation";
+    }
 }

@@ -13,6 +13,7 @@ using Analog.BaseLib.Pin;
 using Analog.Data;
 using A2B.NodeProperties;
 using A2B.utility;
+using StringProtection;
 
 namespace A2B
 {
@@ -176,6 +177,18 @@ namespace A2B
                 ((BaseLink)(pin.Link)).Pen = SlaveDeadPen;
                 ((BaseLink)(pin.Link)).HighlightPen = SlaveDeadFillPen;
             }
+        }
+
+        // The rename relinks the schematic when a pin of the first algorithm has a link with links
+        // of its own, the same test as the slave's rename.
+        private static bool SelectPin(BasePin pin)
+        {
+            return pin.Link != null;
+        }
+
+        private static bool MatchPin(BasePin pin)
+        {
+            return (pin.Link as BaseLink).Links.Count > 0;
         }
 
         /// <summary>

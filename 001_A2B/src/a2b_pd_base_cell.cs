@@ -44,8 +44,8 @@ namespace A2B
                 Interface = (String)info.GetString("Interface");
                 nConnectedTo.ePeriDevInterface =
                     (Interface.Contains("SPI"))
-                    ? RALDAREN_A2B_PERI_DEVICE_INTERFACE.RALDAREN_A2B_PERI_DEVICE_INTERFACE_SPI
-                    : RALDAREN_A2B_PERI_DEVICE_INTERFACE.RALDAREN_A2B_PERI_DEVICE_INTERFACE_I2C;
+                    ? RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI
+                    : RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
             }
             catch
             {
@@ -102,8 +102,8 @@ namespace A2B
             // link check below compares tooltips to decide whether the interface still matches.
             string selectedInterface = ((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[0]).GPToolTipName = (((Control[])controlarr)[0] as adi_a2b_peripheraldev_base_ctrl).PeriInterface;
             nConnectedTo.ePeriDevInterface = (selectedInterface.Contains("SPI")) ?
-                RALDAREN_A2B_PERI_DEVICE_INTERFACE.RALDAREN_A2B_PERI_DEVICE_INTERFACE_SPI :
-                RALDAREN_A2B_PERI_DEVICE_INTERFACE.RALDAREN_A2B_PERI_DEVICE_INTERFACE_I2C;
+                RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI :
+                RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
             // Only a linked pin is checked, since LinkedPin is read right below and an unlinked
             // pin has nothing to drop.
             if (((GoPort)(((BaseAlgorithm)AlgStack[0]).Pins[0]) as BasePin).LinksCount > 0)

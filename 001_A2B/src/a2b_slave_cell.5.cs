@@ -126,7 +126,7 @@ namespace A2B
         public void OpenSaveInEepromProps(object sender, EventArgs e)  
         {
             //filtering 
-            string nFname = nNode.Text + "_EEPROM_Editor";
+            string nFname = Text + "_EEPROM_Editor";
             // If an editor for this node is already open, that window is brought forward instead
             // of opening a second one. The match is made on the form name.
             foreach (Form nEEpromForm in Application.OpenForms)

@@ -47,7 +47,7 @@ namespace A2B
 			this.nNode.eGen = global::A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 			// High-power switch configuration starts at 0.
 			this.nNode.nHighPwrSwitchCfg = 0;
-			this.CreateDictionary(ref this.ExportNodeParam);
+			CreateDictionary(ref this.ExportNodeParam);
 		}
 
 		// Restores a node from a saved project. Every read is wrapped in a try with an empty
@@ -132,7 +132,7 @@ namespace A2B
 			this.nNode.eGen = global::A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 			// The export dictionary is rebuilt only after the generation is set, matching the
 			// order in the default constructor.
-			this.CreateDictionary(ref this.ExportNodeParam);
+			CreateDictionary(ref this.ExportNodeParam);
 			try
 			{
 				// If the stored programmable settings are absent or of another type, the catch

@@ -173,7 +173,7 @@ namespace A2B {
         {
             switch (ePartNum)
             {
-                case NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_PART_NUM_STR_ADAU_1772:
+                case NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410:
                     this.cmbxPartNum.SelectedIndex = 0;
                     break;
 

@@ -50,7 +50,13 @@ namespace A2B.NodeProperties
         A2B_AUDIO_UNKNOWN,
         A2B_AUDIO_SOURCE_SINK,
         A2B_AUDIO_HOST,
-        A2B_GENERIC_I2C_DEVICE
+        A2B_GENERIC_I2C_DEVICE,
+        // Peripheral kinds the AD242x slave node export (GetSlaveNCD) names.
+        MEMORY_DEVICE,
+        CODEC_DEVICE,
+        FPGA_DEVICE,
+        GPIO_DEVICE,
+        MIC_DEVICE
     }
 
     /// <summary>
