@@ -366,4 +366,25 @@ namespace A2B
     {
         public const string InvalidOperationException = "Invalid operation";
     }
+
+    /// <summary>
+    /// Window names of the target processor's menu.
+    /// </summary>
+    public static class TargetProcessorNodePropertiesProvider
+    {
+        public const string SAVE_EEPROM_WIN_NAME = "_EEPROM_Editor";
+    }
+
+    public static class ADI_A2B_TARGET_PROPERTIES_PROVIDER
+    {
+        public const string AUDIO_ROUTING_WIN = "Audio Routing";
+    }
+
+    /// <summary>
+    /// Kinds of change after which the schematic is saved (GraphUtility.SaveSchematicOnResponse).
+    /// </summary>
+    public static class StringResources
+    {
+        public const string NWK_TOPOLOGY_CHANGED = "Network Topology Changed";
+    }
 }

@@ -464,7 +464,7 @@ namespace A2B
                                 {
                                     // This is the slave index with bit 0x20 set, written again to
                                     // register 0x01 before the EEPROM write.
-                                    uint nSlaveAddressValue = nNode.nID & 0xFF | 0x20;
+                                    uint nSlaveAddressValue = (uint)(nNode.nID & 0xFF | 0x20);
                                     pkg.deviceAddress = oAD241X.SetMasterAddressForDiscovery(ref nMasterParent, ADI_A2B_SharedObjects.A2BGraph, Ad2410IC) << 1;
                                     pkg.RegisterByteLength = 1;
                                     var arr2 = new byte[1];

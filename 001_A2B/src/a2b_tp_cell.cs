@@ -1022,7 +1022,7 @@ namespace A2B
             string formTitle = "";
             if(sVersionNumber == "")
             {
-                formTitle = this.Text + " - v" + ProductInformation.Version;
+                formTitle = this.Text + " - v" + VersionInfo.sGUIVersion;
             }
             else
             {
@@ -1240,7 +1240,7 @@ namespace A2B
             string strRetVal = "";
             System.Collections.ArrayList refBcf = new System.Collections.ArrayList();
             AD2410 _AD2410 = ((this.AlgStack[0] as BaseAlgorithm).Dsp as AD2410);
-            string strInterfaceInUse = ADI_A2B_TARGET_PROPERTIES.ADI_DSP_INTTERFACE_I2C;
+            string strInterfaceInUse = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C.ToString();
             ((a2b_tpnode_algo)this.AlgStack[0]).bLinkDone = false;
             // The file is read twice: first into a flat list to draw transceivers and the
             // processor's peripherals, then, after linking, into the shared graph to fill streams

@@ -12,7 +12,6 @@ using Infragistics.Win;
 using FieldInfo = System.Reflection.FieldInfo;
 using A2B.NodeProperties;
 using Analog.BaseLib.Cell.Simulation;
-using A2B.Resources;
 using A2BAnalyzer;
 
 namespace A2B
