@@ -11,8 +11,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Link;
 using Analog.BaseLib.Pin;
-using Analog.BaseLib.ControlLibrary;
-using Analog.BaseLib.Visitor;
 
 namespace A2B
 {

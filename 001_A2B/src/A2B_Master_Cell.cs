@@ -5,34 +5,21 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 using Northwoods.Go;
 using System.Runtime.Serialization;
-using CustomControls;
 using System.Collections.Generic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Text;
 using Analog.BaseLib;
-using Analog.DataLib;
 using System.ServiceModel.Security.Tokens;
 using A2B.NodeProperties;
 using A2B.Properties;
 using Analog.Logging;
-using Analog.SigmaStudioFW.Backend;
-using Analog.SigmaStudioFW;
-using Infragistics.Win.UltraWinEditors;
 using System.Windows.Media.Media3D;
 using System.Windows;
-using Infragistics.Win.UltraWinToolTip;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Files.ProjectFile;
 using Analog.Data;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.CompilerServices;
-using Analog.StreamingPlotterFr;
-using Analog.SigmaStudioFW.Slots;
-using Analog.BaseLib.Slots;
 using System.Diagnostics.Eventing;
-using Analog.DataLib.DB;
-using Analog.SigBlockFPCG.Database;
-using Analog.SigmaStudioFW.SigBlockFPCG;
 
 namespace A2B
 {

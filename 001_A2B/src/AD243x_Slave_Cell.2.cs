@@ -1,6 +1,5 @@
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using FixIntLib;
 using System;
 using System.Collections.Generic;
 

@@ -8,9 +8,6 @@ using System.Drawing;
 
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.FrameWork;
-using Analog.BaseLib.FrameWork.Data;
-using Analog.BaseLib.FrameWork.Message;
 using System.Windows.Forms;
 
 using Analog.Data;

@@ -7,7 +7,6 @@ using ADICtrls;
 using System.Linq;
 using System.Windows.Forms;
 using System.Resources;
-using BaseLib;
 
 namespace A2B
 {

@@ -4,12 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Batch;
-using Analog.BaseLib.Error;
-using Analog.DataLib.Configuration;
-using Analog.Eval.Data;
-using Analog.Eval.OpenArch;
-using Analog.A2BLib.Device;
 
 using Northwoods.Go;
 using Infragistics.Win.UltraWinExplorerBar;

@@ -6,19 +6,11 @@ using System.Windows.Forms;
 using System.Security;
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Device;
-using Analog.BaseLib.Controls;
 using Analog.BaseLib.Algorithm;
-using Analog.BaseLib.TargetIntf;
-using Analog.BaseLib.Device.Message;
-using Analog.BaseLib.Generics;
 using Analog.Data;
-using Analog.Data.Language;
 using Analog.Logging;
 using Northwoods.Go;
 using ADICtrls;
-using A2BAnalyzer.Target;
-using A2BAnalyzer.Properties;
 using A2B.NodeProperties;
 
 namespace A2B

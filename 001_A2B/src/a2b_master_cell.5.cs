@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using ECode = Analog.AnalogErrors.ErrorCodes;
 using System.Security.Cryptography;
 
 namespace A2B

@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using Analog.SigmaStudio;
 using Analog.Logging;
-using Analog.UI;
 using Analog.Data;
 using Analog.BaseLib;
 using System.Drawing.Design;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.ADC;
-using Analog.BaseLib.DAC;
-using Analog.BaseLib.Dam;
-using Analog.BaseLib.PGA;
-using Analog.BaseLib.MUX;
 using A2B.NodeProperties;
 
 namespace A2B

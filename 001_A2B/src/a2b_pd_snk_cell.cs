@@ -9,7 +9,6 @@ using Northwoods.Go;
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using Analog.Caldevik;
 using Analog.Logging;
 using A2B.NodeProperties;
 using A2B.utility;

@@ -7,11 +7,9 @@ using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Pin;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.ContextMenu;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Analog.Data;
-using Analog.Data.CommonTerms;
 using A2B.utility;
 using A2B.NodeProperties;
 

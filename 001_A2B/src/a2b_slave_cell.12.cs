@@ -9,12 +9,10 @@ using System.Windows.Forms;
 
 
 using Analog.BaseLib;
-using Analog.BaseLib.BaseLib_Framework;
 using Analog.BaseLib.Cell;
 using Analog.Data;
 
 using Analog.Logging;
-using Analog.Utility.SerializeIt;
 
 using A2B.NodeProperties;
 using A2B;

@@ -6,15 +6,6 @@ namespace A2B
     using System.Collections.Generic;
     using System.Windows.Forms;
 
-    using Analog.BaseLib.Util;
-    using Analog.BaseLib.UI;
-    using Analog.BaseLib.Data;
-    using Analog.BaseLib.Comm.Protocols;
-    using Analog.Components.DataCollections;
-    using Analog.Components.Binaries;
-    using Analog.Components.Parameters;
-    using Analog.Data.Common;
-    using Analog.Data.Enums;
     using Analog.BaseLib.Cell;
 
     public partial class a2b_slave_cell : BaseCell, IA2BCell

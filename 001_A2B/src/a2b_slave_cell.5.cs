@@ -12,10 +12,8 @@ using Analog.Data;
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.DataRecorder;
 using Analog.BaseLib.IC;
 using Analog.Logging;
-using Analog.Util;
 using System.Data;
 
 namespace A2B

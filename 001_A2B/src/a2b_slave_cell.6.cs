@@ -3,12 +3,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Northwoods.Go;
 using Analog.BaseLib;
-using Analog.BaseLib.Scan;
 using ADICtrls;
-using Analog.Schematic;
 using Analog.Logging;
 using Analog.BaseLib.Cell;
-using Analog.DataLib.BitControl;
 using Analog.Data;
 using System.ComponentModel;
 

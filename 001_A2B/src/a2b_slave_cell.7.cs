@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BaseLib;
-using Analog.Cell;
-using Analog.DeviceMgmt;
-using Analog.AppGlobals;
 
 
-using Analog.Controls;
 using A2B.NodeProperties;
 
 namespace A2B

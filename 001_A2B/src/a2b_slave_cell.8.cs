@@ -14,11 +14,9 @@ using System.Linq;
 
 #region RALDAREN Namespaces.
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.CellGraph;
 using Analog.Data;
 using Analog.Logging;
 using SigmaStudioFW;
-using Analog.Global;
 using Microsoft.Win32;
 using System.Security.Cryptography;
 #endregion // RALDAREN Namespaces

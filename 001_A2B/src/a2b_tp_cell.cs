@@ -18,7 +18,6 @@ using Analog.Logging;
 using Analog.SStudioScripting;
 
 using Northwoods.Go;
-using Analog.BaseLib.DeviceManager;
 
 using System.Linq;
 using A2B.utility;

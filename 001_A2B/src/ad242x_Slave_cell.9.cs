@@ -3,16 +3,9 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using System.Collections.Generic;
-using Analog.BaseLib.UI;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Device;
 using Analog.BaseLib;
 using Analog.Logging;
-using Analog.AD242x;
-using Analog.A2BAnalyzer;
-using Analog.Data.XRandomPoke;
-using Analog.Interfaces;
-using Analog.Interfaces.BaseClasses;
 
 namespace A2B
 {

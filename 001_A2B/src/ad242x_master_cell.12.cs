@@ -2,8 +2,6 @@ using Analog.BaseLib.Cell;
 using A2B;
 using System.Windows.Forms;
 using Analog.Data;
-using BitConverter = Analog.BaseLib.BitConverter;
-using MessageBox = Analog.BaseLib.ADIMessageBox;
 using System.Xml;
 using System.Collections.Generic;
 using System;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Northwoods.Go;
 using System.Runtime.Serialization;
 using A2B.utility;
-using Analog.Algorithms;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Pin;

@@ -7,10 +7,8 @@ namespace A2B
 	using System.Windows.Forms;
 	using System.Xml.Serialization;
 
-	using Analog.Algorithm.A2BMaster;
 	using Analog.BaseLib.Cell;
 	using Analog.Data;
-	using Analog.Design.CellLib;
 	using Analog.Logging;
 	using System.Xml.XPath;
 	using System.Security;

@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Analog.Analog_Design_Components;
-using Analog.Analog_Design_Components.Entities;
-using Analog.Analog_Design_Components.Reports.Report_Viewer;
-using Analog.BaseLib.DesignData;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Equipment;
 using Analog.BaseLib.Capture;
-using Analog.Data.DigitalScope;
 using Analog.Logging;
 using Analog.Data;
 

@@ -10,19 +10,10 @@ using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 
 using A2BAnalyzer;
-using Analog.BaseLib.ADIEditor;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Common;
 using Analog.BaseLib;
-using Analog.BaseLib.Layout;
-using Analog.ADIValue;
-using Analog.ADIEditor;
-using Analog.Socket.Common;
 using Analog.Logging;
 using Analog.Data;
-using Analog.ADISystem;
-using Analog.Controls;
-using Analog.Helpers.XMLUtilities;
 using System.Drawing.Drawing2D;
 using A2B.NodeProperties;
 

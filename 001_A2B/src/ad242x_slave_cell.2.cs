@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using Analog;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Dlg;
-using Analog.BaseLib.Helpers;
-using Analog.BaseLib.Ifc;
 using Analog.Data;
 using System.Windows.Forms;
 

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Northwoods.Go;
 
-using Analog.Utility;
 
-using Analog.ADIDLL;
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Cell;
@@ -432,7 +430,7 @@ namespace A2B
                     zaltemex42xnodeproperties_win childform = new zaltemex42xnodeproperties_win(ref nNode, Ad2410IC);
                     childform.Name = openformname;
                     childform.CalcBandwidth_Event += new System.EventHandler(this.ndlvlStreamView_CalcBandwidth);
-                    childform.FormClosed += new FormClosedEventHandler(this.FormClosedHandler);
+                    childform.FormClosed += new FormClosedEventHandler(this.a_FormClosed);
                     childform.RegisterView_Event += new System.EventHandler(this.nregisterValChanged);
                     // An empty version string leaves the version suffix out of the title.
                     if (nNode.sVersionNum == "")

@@ -7,11 +7,9 @@ using System.Drawing.Design;
 using System.Net.Sockets;
 using Analog.Logging;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using FieldInfo = System.Reflection.FieldInfo;
 using A2B.NodeProperties;
-using Analog.BaseLib.Cell.Simulation;
 using A2BAnalyzer;
 
 namespace A2B

@@ -6,11 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinExplorerBar;
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using Analog.Dev.ADIAD241X;
-using Analog.Dev.ADIAD2410;
-using Analog.Dev.Generic;
-using Analog.Dev.Source.Manager;
-using Analog.Dev.ADIUSBInterface;
 
 namespace A2B
 {

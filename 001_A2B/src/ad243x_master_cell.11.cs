@@ -10,10 +10,7 @@ using A2B.NodeProperties;
 using A2B.utility;
 using Analog;
 using Analog.BaseLib;
-using Analog.BaseLib.Alg;
 using Analog.BaseLib.Cell;
-using Analog.ComponentControls;
-using Analog.Components.Images;
 using Analog.Data;
 using Analog.Logging;
 

@@ -1,4 +1,3 @@
-using Analog.A2B.AnalyzerLib;
 using Analog.BaseLib.Cell;
 using Analog.Data;
 using Northwoods.Go;

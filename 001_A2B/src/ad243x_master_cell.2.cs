@@ -1,10 +1,6 @@
 using A2B.NodeProperties;
-using Analog.BaseLib.AD2425CustomIO;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.CustomControls;
-using Analog.BaseLib.DiagramView3;
 using Analog.Data;
-using FixIntLib;
 using System.CodeDom;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using Analog.ExceptionHandling;
 using Analog.Logging;
 using A2B.NodeProperties;
 using System.Text;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Analog.BaseLib.Cell;
-using Analog.CyUSBAuto;
 using Analog.Data;
 using Analog.Logging;
 

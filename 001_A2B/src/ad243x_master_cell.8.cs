@@ -8,24 +8,10 @@ using System.Xml;
 using System.Linq;
 
 using Analog.Data;
-using Analog.BaseLib.EndianBinaryStuff;
-using Analog.Packets;
 using Analog.BaseLib;
 using Analog.Logging;
-using Analog.DataNodes;
-using Analog.BaseLib.Capabilities;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Data;
-using Analog.BaseLib.Logging;
-using Analog.BaseLib.Misc;
-using Analog.BaseLib.Windowing;
-using Analog.BaseLib.Xml;
-using Analog.BaseLib.M2MMsgQ;
-using Analog.ArdvarkUsb;
 using ADICtrls;
-using ADICtrls.CustomAttributes;
-using ADICtrls.Control;
-using ADICtrls.CustomExceptions;
 using A2B;
 using A2B.NodeProperties;
 

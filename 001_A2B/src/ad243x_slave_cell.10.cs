@@ -8,9 +8,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Design;
 using Analog.Data;
-using Analog.PropertyList;
 
 namespace A2B
 {

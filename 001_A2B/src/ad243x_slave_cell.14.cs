@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.BlackFin;
 using Analog.Data;
 using System.Collections.Generic;
-using Analog.A2BNetworkAnalyzer;
 using System.Xml;
 using System.Xml.Serialization;
 

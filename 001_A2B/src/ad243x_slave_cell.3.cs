@@ -5,8 +5,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Pin;
-using Analog.BaseLib.Connection;
-using Analog.BaseLib.Compiler;
 using System.Drawing;
 using System.Runtime.Serialization;
 using Analog.Logging;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BaseLib;
 using Analog.Logging;
 
 namespace A2B
