@@ -9,7 +9,6 @@ using System.Runtime.Serialization;
 
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
-using Analog.BaseLib.Link;
 using Analog.BaseLib.Pin;
 
 namespace A2B

@@ -542,7 +542,7 @@ namespace A2B
             {
                 BaseAlgorithm oAlgo = (AlgStack[0] as BaseAlgorithm);
                 // create a pin data type and default to match the current algo state
-                BasePin pinN = oAlgo.MakePin(BasePin.PinDirection.Output, BasePin.PinSignal.Event, BasePin.PinData.Array);
+                BasePin pinN = oAlgo.MakePin(BasePin.PinDirection.Out, BasePin.PinSignal.Event, BasePin.PinData.Array);
                 pinN.Name = "Stream_Config";
                 pinN.GPToolTipName = "Stream_Config";
                 oAlgo.AddPin(pinN);             

@@ -452,7 +452,7 @@ namespace A2B
             {
                 if (pin.Direction == dirCalc)
                 {
-                    if (dirCalc == BasePin.PinDirection.Input)
+                    if (dirCalc == BasePin.PinDirection.In)
                     {
                         // Input pins are spread evenly, leaving a gap at each end. For example,
                         // with a height of 100 and 3 inputs, the pins sit at 25, 50 and 75.
