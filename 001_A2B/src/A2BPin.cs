@@ -55,14 +55,18 @@ namespace A2B
                 if (mypout == "c" && theirpout != "s") return false;
                 if (mypout == "s" && theirpout != "c") return false;
 
-                // An "A" point may only join another "A" point, on both branches.
-                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "A") return false;
-                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "A") return false;
+                // The bus joins an "A" point to a "B" point, on both branches.
+                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "B") return false;
+                if (mypin.GPToolTipName != "B" && this.GPToolTipName == "A") return false;
+                if (mypin.GPToolTipName == "B" && this.GPToolTipName != "A") return false;
+                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "B") return false;
 
             }else
             {
-                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "A") return false;
-                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "A") return false;
+                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "B") return false;
+                if (mypin.GPToolTipName != "B" && this.GPToolTipName == "A") return false;
+                if (mypin.GPToolTipName == "B" && this.GPToolTipName != "A") return false;
+                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "B") return false;
 
                 // Outside master/sub-node links the full names and the short names are matched
                 // separately. SWITCH pairs only with CONTROLLER and S pairs only with C, so SWITCH

@@ -79,9 +79,8 @@ namespace A2B
                 }
             }
 
-            // I2C pairs only with DownStreamSPI; the check is one-sided and fires only when the
-            // target is I2C or DownStreamSPI.
-            if (Pto.GPToolTipName == "I2C" && GPToolTipName != "DownStreamSPI" || Pto.GPToolTipName == "DownStreamSPI" && GPToolTipName != "I2C")    // Pin pair for TDMTestNode
+            // I2C pairs only with I2C, in both directions.
+            if (Pto.GPToolTipName == "I2C" && GPToolTipName != "I2C" || Pto.GPToolTipName != "I2C" && GPToolTipName == "I2C")
                 return false;
             // DAC must meet DAC and ADC must meet ADC, in both directions.
             if (Pto.GPToolTipName == "DAC" && GPToolTipName != "DAC" || Pto.GPToolTipName != "DAC" && GPToolTipName == "DAC")    // Pin pair for TDMTestNode

@@ -13,8 +13,8 @@ namespace A2B
         #region BaseCell Functions overridden
         public virtual void UpdateA2BPinWithSlotInfo()
         {
-            // The local names are crossed with the fields, so the A_Channel pin ends up showing
-            // the _A totals and the B_Channel pin shows the _B totals.
+            // The local names are crossed with the fields, so the A pin ends up showing the _A
+            // totals and the B pin shows the _B totals.
             int nTotalDwnA = nNode.BWInfo.nTotalDN_B;
             int nTotalUpA = nNode.BWInfo.nTotalUP_B;
 
@@ -25,11 +25,11 @@ namespace A2B
             for (int i = 0; i < t.PinCount; i++)
             {
                 BasePin pin = (BasePin)t.Pins[i];
-                if (pin.GPToolTipName == "A_Channel")
+                if (pin.GPToolTipName == "A")
                 {
                     pin.ToolTipName = "Upstream Bandwidth: " + nTotalUpB.ToString() + " slots. Downstream Bandwidth: " + nTotalDwnB.ToString();
                 }
-                else if (pin.GPToolTipName == "B_Channel")
+                else if (pin.GPToolTipName == "B")
                 {
                     pin.ToolTipName = "Upstream Bandwidth: " + nTotalUpA.ToString() + " slots. Downstream Bandwidth: " + nTotalDwnA.ToString();
                 }

@@ -242,7 +242,7 @@ namespace A2B
             {
                 BasePin p = (BasePin)a.Pins[i];
 
-                if (p.GPToolTipName == "Port A from main")
+                if (p.GPToolTipName == "A")
                 {
                     p.ToolTipName = "Rx " + nTotalUP_A.ToString() + "-Tx " + nTotalDN_A.ToString();
                     if (p.Link != null)
@@ -251,7 +251,7 @@ namespace A2B
                         ((p.Link as BaseLink)).CustomToolTip = p.ToolTipName;
                     }
                 }
-                else if (p.GPToolTipName == "Port B from main")
+                else if (p.GPToolTipName == "B")
                 {
                     p.ToolTipName = "Rx " + nTotalUP_B.ToString() + "-Tx " + nTotalDN_B.ToString();
                     if (p.Link != null)
