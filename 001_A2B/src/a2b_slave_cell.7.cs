@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using BaseLib;
 
 
 using A2B.NodeProperties;

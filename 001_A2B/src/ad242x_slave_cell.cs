@@ -2,6 +2,7 @@ using A2B;
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Cell;
+using Analog.Controls;
 using Analog.Data;
 using System;
 using System.ComponentModel;
