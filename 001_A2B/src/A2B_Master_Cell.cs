@@ -13,7 +13,6 @@ using System.ServiceModel.Security.Tokens;
 using A2B.NodeProperties;
 using A2B.Properties;
 using Analog.Logging;
-using Analog.SigmaStudioFW;
 using System.Windows.Media.Media3D;
 using System.Windows;
 using Analog.BaseLib.Cell;

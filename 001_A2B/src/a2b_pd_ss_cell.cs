@@ -13,7 +13,6 @@ using A2B;
 using Analog;
 using Analog.Logging;
 using Analog.Data;
-using Analog.Controls;
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Pin;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib;
 using Analog.Logging;
-using Analog.Interfaces;
 
 namespace A2B
 {

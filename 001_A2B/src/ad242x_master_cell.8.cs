@@ -14,7 +14,6 @@ using Analog.BaseLib.Cell;
 using Analog.BaseLib;
 using Analog.Logging;
 using Analog.Data;
-using Analog.Controls;
 using System.Drawing.Drawing2D;
 using A2B.NodeProperties;
 

@@ -5,7 +5,6 @@ using Analog.Data;
 using System.Windows.Forms;
 using System.Xml;
 using Analog.Logging;
-using Analog.FixIntLib;
 using A2B.NodeProperties;
 using System.Xml.Serialization;
 using A2B.utility;

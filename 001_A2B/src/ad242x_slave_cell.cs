@@ -2,7 +2,6 @@ using A2B;
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Cell;
-using Analog.Controls;
 using Analog.Data;
 using System;
 using System.ComponentModel;

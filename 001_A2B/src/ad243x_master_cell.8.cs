@@ -11,7 +11,6 @@ using Analog.Data;
 using Analog.BaseLib;
 using Analog.Logging;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Misc;
 using ADICtrls;
 using A2B;
 using A2B.NodeProperties;
