@@ -387,4 +387,18 @@ namespace A2B
     {
         public const string NWK_TOPOLOGY_CHANGED = "Network Topology Changed";
     }
+
+    /// <summary>
+    /// Names in the AD241x slave node file (a2b_slave_cell.ImportSlaveConfigFile).
+    /// </summary>
+    public static class SlaveNodeFileTags
+    {
+        public const string XML_SCHEMA = "A2BSchema";
+        public const string XML_SCHEMA_ATTRIBUTE = "version";
+        public const string XML_SCHEMA_VER = "1.0";
+        public const string XML_PART_NUM = "PartNumber";
+        public const string XML_IS_POWERED = "IsPowered";
+        public const string XML_VERSION_NUM = "VersionNum";
+        public const string XML_NODE_NAME = "NodeName";
+    }
 }

@@ -8,7 +8,7 @@ using System.Xml;
 using A2B;
 using Analog.Data;
 using A2B.NodeProperties;
-using static A2B.NodeProperties.AD2410A;
+using static A2B.SlaveNodeFileTags;
 using System.Linq;
 
 

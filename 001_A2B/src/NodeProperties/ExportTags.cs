@@ -118,13 +118,5 @@ namespace A2B.NodeProperties
         public const string XML_TARGET_NODE_TYPE_REF = "TargetNodeTypeRef";
         public const string XML_TRUE = "true";
         public const string XML_ENABLED = "enabled";
-        // The AD241x slave node file (a2b_slave_cell.ImportSlaveConfigFile).
-        public const string XML_SCHEMA = "A2BSchema";
-        public const string XML_SCHEMA_ATTRIBUTE = "version";
-        public const string XML_SCHEMA_VER = "1.0";
-        public const string XML_PART_NUM = "PartNumber";
-        public const string XML_IS_POWERED = "IsPowered";
-        public const string XML_VERSION_NUM = "VersionNum";
-        public const string XML_NODE_NAME = "NodeName";
     }
 }
