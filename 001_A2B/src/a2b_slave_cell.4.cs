@@ -401,7 +401,7 @@ namespace A2B
 
                     nNode.NodeName = this.Text;
 
-                    raldaren_a2b_nodeproperties_win win = new raldaren_a2b_nodeproperties_win(ref nNode, Ad2410IC);
+                    adi_a2b_nodeproperties_win win = new adi_a2b_nodeproperties_win(ref nNode, Ad2410IC);
                     // The window is named with document location plus cell text, and
                     // CloseChildForms and the focus branch below look it up by this same key.
                     win.Name = sResTitle;
