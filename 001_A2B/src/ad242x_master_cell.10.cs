@@ -1,7 +1,6 @@
 using A2B.NodeProperties;
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using Analog.FixIntLib;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Analog.BaseLib;
-using Analog.Algorithms;
 using Analog.Data;
 using System.ComponentModel;
 using A2B.NodeProperties;
