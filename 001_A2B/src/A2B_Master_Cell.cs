@@ -9,12 +9,10 @@ using System.Collections.Generic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Text;
 using Analog.BaseLib;
-using Analog.DataLib;
 using System.ServiceModel.Security.Tokens;
 using A2B.NodeProperties;
 using A2B.Properties;
 using Analog.Logging;
-using Analog.SigmaStudioFW;
 using System.Windows.Media.Media3D;
 using System.Windows;
 using Analog.BaseLib.Cell;
@@ -55,6 +53,8 @@ namespace A2B
 
         protected bool WindowAlreadyOpen;
         public static string exceptions;
+        // Name of the plug-in, shown in the titles of its dialogs.
+        public const string ADDIN_NAME = "A2B";
         /// <summary>
         /// Creates a master node with default registers: RESPCYCS 128, SLOTFMT 0x44, DATCTL 3,
         /// INTMSK2 9. It is locally powered with high-power switch config 0.

@@ -242,7 +242,7 @@ namespace A2B
             {
                 BasePin p = (BasePin)a.Pins[i];
 
-                if (p.GPToolTipName == "Port A from main")
+                if (p.GPToolTipName == "A")
                 {
                     p.ToolTipName = "Rx " + nTotalUP_A.ToString() + "-Tx " + nTotalDN_A.ToString();
                     if (p.Link != null)
@@ -251,7 +251,7 @@ namespace A2B
                         ((p.Link as BaseLink)).CustomToolTip = p.ToolTipName;
                     }
                 }
-                else if (p.GPToolTipName == "Port B from main")
+                else if (p.GPToolTipName == "B")
                 {
                     p.ToolTipName = "Rx " + nTotalUP_B.ToString() + "-Tx " + nTotalDN_B.ToString();
                     if (p.Link != null)
@@ -401,7 +401,7 @@ namespace A2B
 
                     nNode.NodeName = this.Text;
 
-                    raldaren_a2b_nodeproperties_win win = new raldaren_a2b_nodeproperties_win(ref nNode, Ad2410IC);
+                    adi_a2b_nodeproperties_win win = new adi_a2b_nodeproperties_win(ref nNode, Ad2410IC);
                     // The window is named with document location plus cell text, and
                     // CloseChildForms and the focus branch below look it up by this same key.
                     win.Name = sResTitle;

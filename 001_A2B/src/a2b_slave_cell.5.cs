@@ -124,7 +124,7 @@ namespace A2B
         public void OpenSaveInEepromProps(object sender, EventArgs e)  
         {
             //filtering 
-            string nFname = nNode.Text + "_EEPROM_Editor";
+            string nFname = Text + "_EEPROM_Editor";
             // If an editor for this node is already open, that window is brought forward instead
             // of opening a second one. The match is made on the form name.
             foreach (Form nEEpromForm in Application.OpenForms)
@@ -462,7 +462,7 @@ namespace A2B
                                 {
                                     // This is the slave index with bit 0x20 set, written again to
                                     // register 0x01 before the EEPROM write.
-                                    uint nSlaveAddressValue = nNode.nID & 0xFF | 0x20;
+                                    uint nSlaveAddressValue = (uint)(nNode.nID & 0xFF | 0x20);
                                     pkg.deviceAddress = oAD241X.SetMasterAddressForDiscovery(ref nMasterParent, ADI_A2B_SharedObjects.A2BGraph, Ad2410IC) << 1;
                                     pkg.RegisterByteLength = 1;
                                     var arr2 = new byte[1];

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Collections.Generic;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Device;
 using Analog.BaseLib;
 using Analog.Logging;
-using Analog.Interfaces;
 
 namespace A2B
 {

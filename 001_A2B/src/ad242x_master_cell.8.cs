@@ -14,7 +14,6 @@ using Analog.BaseLib.Cell;
 using Analog.BaseLib;
 using Analog.Logging;
 using Analog.Data;
-using Analog.Controls;
 using System.Drawing.Drawing2D;
 using A2B.NodeProperties;
 
@@ -128,7 +127,7 @@ namespace A2B
                 // directly.
                 if (ePartNum == "AD241X")
                 {
-                    SigmaMessageBox.Show(A2B.Properties.Resources.CONVERT_AD241XDCM_WARNING, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    SigmaMessageBox.Show(Resources.CONVERT_AD241XDCM_WARNING, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     UpdateMasterNodeFromAD241x(ExportNodeParam, ref nNode);
                 }
                 else

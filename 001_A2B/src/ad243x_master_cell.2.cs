@@ -1,7 +1,6 @@
 using A2B.NodeProperties;
 using Analog.BaseLib.Cell;
 using Analog.Data;
-using FixIntLib;
 using System.CodeDom;
 using System.Collections.Generic;
 using System.Windows.Forms;
