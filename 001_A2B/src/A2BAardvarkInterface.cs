@@ -200,10 +200,10 @@ namespace A2B
                     BaseIC ic = pin.Link.GetOtherNode(this) as BaseIC;
                     AardvarkUSB.SetBitRateSPI(ic.Name, chnlSettings.SPIRate);
                     AardvarkUSB.SetBitrateI2C(ic.Name, chnlSettings.I2CRate);
-                    // cpol "Low" maps to rising/falling, and any other text to falling/rising.
-                    // cpha "Trailing" maps to sample/setup, and anything else to setup/sample.
-                    AardvarkSpiPolarity cp = (chnlSettings.cpol == "Low") ? AardvarkSpiPolarity.AA_SPI_POL_RISING_FALLING : AardvarkSpiPolarity.AA_SPI_POL_FALLING_RISING;
-                    AardvarkSpiPhase ch = (chnlSettings.cpha == "Trailing") ? AardvarkSpiPhase.AA_SPI_PHASE_SAMPLE_SETUP : AardvarkSpiPhase.AA_SPI_PHASE_SETUP_SAMPLE;
+                    // The settings hold "0" or "1": cpol "0" maps to rising/falling and "1" to
+                    // falling/rising; cpha "0" maps to sample/setup and "1" to setup/sample.
+                    AardvarkSpiPolarity cp = (chnlSettings.cpol == "0") ? AardvarkSpiPolarity.AA_SPI_POL_RISING_FALLING : AardvarkSpiPolarity.AA_SPI_POL_FALLING_RISING;
+                    AardvarkSpiPhase ch = (chnlSettings.cpha == "0") ? AardvarkSpiPhase.AA_SPI_PHASE_SAMPLE_SETUP : AardvarkSpiPhase.AA_SPI_PHASE_SETUP_SAMPLE;
                     AardvarkUSB.SetSpiPolarity(ic.Name, cp, ch);
                 }
             }

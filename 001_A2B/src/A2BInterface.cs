@@ -169,7 +169,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 // The 7-bit bus address is moved up one bit so the lowest bit is free for the
                 // read/write flag.
                 pkg.deviceAddress = deviceAddress << 1;
@@ -206,7 +206,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 // The caller's array is used as it is, so its length decides how many bytes go
                 // out; an array of another length than writeNumberBytes is not adjusted.
                 pkg.values = dataToWrite;
@@ -282,7 +282,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 pkg.values = dataToWrite;
                 pkg.deviceAddress = deviceAddress << 1;
                 pkg.RegisterByteLength = addrWidth;
@@ -307,7 +307,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 pkg.deviceAddress = deviceAddress << 1; //shift for write bit
                 pkg.RegisterByteLength = addrWidth;
 
@@ -439,7 +439,7 @@ namespace A2B
                 requestPkg.address = (uint)regAddr;
                 requestPkg.values = new byte[dataToWrite.Length];
                 requestPkg.values = dataToWrite;
-                requestPkg.mode = WriteMode.WriteOnce;
+                requestPkg.mode = 0;
 
                 //Execute the write command which is now set the desired register value of slave chip
                 return A2BPeriWrite(requestPkg, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nodeID, 0, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, null);

@@ -509,7 +509,7 @@ namespace A2B
                     // In log mode the name gets a "1_02" prefix for the master write and "1_01"
                     // for the slave write. No hardware write is made, and stat stays true.
                     packWrite.parameterName = "1_" + "02" + packWrite.parameterName;
-                    commandInfo.AddCommand("ChipSpecific", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
+                    commandInfo.AddCommand("Write", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
                 }
                 else
                 {
@@ -533,7 +533,7 @@ namespace A2B
                 if (bLogCommand)
                 {
                     packWrite.parameterName = "1_" + "01" + packWrite.parameterName;
-                    commandInfo.AddCommand("ChipSpecific", packWrite, 1, sSlvNode, peridev.ePeriDevInterface.ToString());
+                    commandInfo.AddCommand("Write", packWrite, 1, sSlvNode, peridev.ePeriDevInterface.ToString());
                 }
                 else
                 {
@@ -560,7 +560,7 @@ namespace A2B
                     if (bLogCommand)
                     {
                         packWrite.parameterName = "1_" + "02" + packWrite.parameterName;
-                        commandInfo.AddCommand("ChipSpecific", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
+                        commandInfo.AddCommand("Write", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
                     }
                     else
                     {
@@ -654,7 +654,7 @@ namespace A2B
                 }
                 else
                 {
-                    overrideSettings.cmdInfo.AddCommand("ChipSpecific", packWrite, 1, "Slave", "SPI");
+                    overrideSettings.cmdInfo.AddCommand("Write", packWrite, 1, "Slave", "SPI");
                 }
                 return stat;
             }

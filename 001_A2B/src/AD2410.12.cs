@@ -59,7 +59,7 @@ namespace A2B
             if (bLogCommand)
             {
                 // Both paths log a single-byte write under the node's name.
-                commandInfo.AddCommand("W", pkg, 1, nodeName, currentInterface);
+                commandInfo.AddCommand("Write", pkg, 1, nodeName, currentInterface);
             }
 
             return ret;

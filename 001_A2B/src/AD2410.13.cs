@@ -336,9 +336,8 @@ namespace A2B
                                 {
                                     for (int l = 0; l < returnObject.RegDB[j].aRegisters[k].Count; l++)
                                     {
-                                        // The read-only test indexes set nTotalActualRegCount,
-                                        // which stays 0, while the value comes from set k.
-                                        if (returnObject.RegDB[j].aRegisters[nTotalActualRegCount][l].isReadOnly != true)
+                                        // The read-only test and the value both come from set k.
+                                        if (returnObject.RegDB[j].aRegisters[k][l].isReadOnly != true)
                                         {
                                             CPRegByteArr[pos++] = (byte)returnObject.RegDB[j].aRegisters[k][l].nRegVal;
                                         }
@@ -540,7 +539,7 @@ namespace A2B
             else
             {
                 cfgParam.parameterName = "I2CNodeAPat";
-                commandInfo.AddCommand(ROMInfo.SIGMA_STUDIO_ADD_CHIP, cfgParam, 1, lclNodeName, "I2C");
+                commandInfo.AddCommand("Write", cfgParam, 1, lclNodeName, "I2C");
             }
 
             // Program Master I2C addr, baseaddr & CP controller I2C addr
@@ -561,7 +560,7 @@ namespace A2B
             else
             {
                 cfgParam.parameterName = "CP Base Addr";
-                commandInfo.AddCommand(ROMInfo.SIGMA_STUDIO_ADD_CHIP, cfgParam, 1, lclNodeName, "I2C");
+                commandInfo.AddCommand("Write", cfgParam, 1, lclNodeName, "I2C");
             }
 
             cfgParam = new Package(this, this, null);
@@ -582,7 +581,7 @@ namespace A2B
             else
             {
                 cfgParam.parameterName = "I2CNodeEn";
-                commandInfo.AddCommand(ROMInfo.SIGMA_STUDIO_ADD_CHIP, cfgParam, 1, lclNodeName, "I2C");
+                commandInfo.AddCommand("Write", cfgParam, 1, lclNodeName, "I2C");
             }
             return nI2CAddr;
         } //CPRemoteAccess

@@ -82,8 +82,8 @@ namespace A2B
             try
             {
                 // Takes every entry that is not a node out of the graph, so the casts to
-                // ADI_A2B_NODE below do not throw. The index is not stepped back after RemoveAt,
-                // so the entry that slides into the freed slot is skipped. Only the last removed
+                // ADI_A2B_NODE below do not throw. The index steps back after RemoveAt, so the
+                // entry that slides into the freed slot is checked too. Only the last removed
                 // position is kept for the re-insert at the end.
                 for (int A = 0; A < oGraph.Count; A++)
                 {
@@ -96,6 +96,7 @@ namespace A2B
                         }
                         targetnodeindex = A;
                         oGraph.RemoveAt(A);
+                        A--;
                     }
                 }
 
@@ -632,7 +633,7 @@ namespace A2B
                     sMainData += "\n".PadRight(13);
                     // I2C is enabled only when the interface is in use and the device type is I2C.
                     // The bitwise AND of the two 0/1 values gives this.
-                    sMainData += ".bI2CEnable = " + function_EnableDisable((byte)(targetNode.nConnectedTo[i].bI2CInterfaceInUse & ((targetNode.nConnectedTo[i].ePeriDevInterface == PERITYPE.I2C) ? 1 : 0))) + ",";
+                    sMainData += ".bI2CEnable = " + function_EnableDisable((byte)(targetNode.nConnectedTo[i].bI2CInterfaceInUse & ((targetNode.nConnectedTo[i].ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C) ? 1 : 0))) + ",";
                     sMainData += "\n".PadRight(13);
                     sMainData += ".nI2CAddr = " + targetNode.nConnectedTo[i].nI2CAddress.ToString() + ",";
                     sMainData += "\n".PadRight(13);

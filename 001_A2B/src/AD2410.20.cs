@@ -18,7 +18,7 @@ namespace A2B
         /// </summary>
         public static void GetMasterNodeDataContent(ADI_A2B_NODE pNode, ref string datContent, ref string ExternDec, int nChainIndex, bool isBcfFlg, bool IsSuperBCF, int nBCFIndex, string a2bInterface)
         {
-            if (pNode.eType == ADI_A2B_NODETYPE.ADI_A2B_NODETYPE_MASTER)
+            if (pNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 ADI_A2B_MASTER_NCD ncd = new ADI_A2B_MASTER_NCD();
                 System.Collections.Generic.Dictionary<string, string> test = new System.Collections.Generic.Dictionary<string, string>();
@@ -361,7 +361,7 @@ namespace A2B
                 datContent += "    /* BUS - B */\r\n";
                 datContent += function_EnableDisable(ncd.sI2SSettings.bTriStateAfterTx) + ",\r\n";
                 // The four I2S rate receive fields are written for every generation except AD2410.
-                if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD2410)
+                if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                 {
                     datContent += "    /* I2S RATE RX RESOLUTION  */\r\n";
                     datContent += "    /*  BUS - A */\r\n";
@@ -404,7 +404,7 @@ namespace A2B
                 // The PLL timebase and bit clock rate are written only for the AD2410 generation.
                 // The timebase accepts 0 for 44.1 kHz and 4 for 48 kHz, and the clock rate accepts
                 // 0, 1 or 2 for 64, 32 or 16 FS. Any other value writes nothing.
-                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD2410)
+                if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                 {
                     datContent += "    /* I2S PLL TIMEBASE */\r\n";
                     if (ncd.sConfigCtrlSettings.nPLLTimeBase == 0)
@@ -852,18 +852,17 @@ namespace A2B
                         datContent += "        /* SLAVE PIN PORT MAP - NO MORE THAN ONE SLAVE PORT MAPPED PER PIN - NULLED WHEN THERE IS MORE THAN ONE */\r\n";
                         datContent += "        {\r\n";
                         // Only the byte value 1 is written as TRUE. Any other value is written as
-                        // FALSE. The C++-style note after each entry runs to the end of the line,
-                        // and since no newline comes before the next entry, that next entry falls
-                        // inside the comment.
+                        // FALSE. The note after each entry is a closed comment, so the next entry
+                        // on the same line stays code.
                         for (int j = 0; j < 8; ++j)
                         {
                             if (sGPIODnConfig[i].abBusPortMask[j] == 1)
                             {
-                                datContent += "        TRUE // BUS_" + j.ToString();
+                                datContent += "        TRUE /* BUS_" + j.ToString() + " */";
                             }
                             else
                             {
-                                datContent += "        FALSE // BUS_" + j.ToString();
+                                datContent += "        FALSE /* BUS_" + j.ToString() + " */";
                             }
                             if (j == 7)
                             {

@@ -1305,7 +1305,7 @@ namespace A2B
 
             // The sustain and mailbox control registers apply to every generation except the
             // AD2400 series.
-            if (pSlaveNode.eGen != NodeProperties.RALDAREN_A2B_PRODUCT_GEN.ADI_A2B_AD2400_SERIES)
+            if (pSlaveNode.eGen != NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
             {
                 datContent += "\t// Sustain configuration\r\n";
                 datContent += "\tpADI_A2B0->REG_A2B_SUSCFG = ";

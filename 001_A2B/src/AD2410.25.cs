@@ -97,15 +97,13 @@ namespace A2B
                                     sCFileData += "static RALDAREN_A2B_REGISTER " + mBufRef.RegDB[indy].aGrpName.ToLower() + "_" + RxPortCnt + "_" + "Array" + "[] = {";
                                     sCFileData += "\n\r";
 
-                                    // The loop count comes from the current port's register list,
-                                    // but the read-only test below uses list eType (always 0). The
-                                    // two lists must have the same length, or the test looks at a
-                                    // different register or goes out of range.
+                                    // The loop count and the read-only test both use the current
+                                    // port's register list.
                                     for (int indk = 0; indk < mBufRef.RegDB[indy].aRegisters[RxPortCnt].Count(); indk++)
                                     {
                                         // Read-only registers are dropped so firmware never writes
-                                        // them. The test checks port 0's entry at the same index.
-                                        if (mBufRef.RegDB[indy].aRegisters[eType][indk].isReadOnly == false)
+                                        // them.
+                                        if (mBufRef.RegDB[indy].aRegisters[RxPortCnt][indk].isReadOnly == false)
                                         {
                                             sCFileData += "{0x" + mBufRef.RegDB[indy].aRegisters[RxPortCnt][indk].aReg + ", " + mBufRef.RegDB[indy].aRegisters[RxPortCnt][indk].nRegVal + "},\n";
                                         }

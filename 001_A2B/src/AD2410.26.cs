@@ -7,7 +7,7 @@ using Analog.BaseLib.DataConversion;
 using A2B.I2C;
 using A2B.NodeProperties;
 using ADICtrls;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using DataLib;
 using FixIntLib;
 using System.Windows.Forms;
@@ -46,9 +46,9 @@ namespace A2B
 
 				// the I2C-I2S Functions Register
 				pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG);
-				pack.address = REG_A2B_I2CCFG;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_I2CCFG;
 				pack.parameterName = "Master " + masterName + " REG_A2B_I2CCFG";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				// In log mode, nothing reaches the hardware. The command is only recorded for the
 				// boot image, under a shorter name. The same pattern repeats for every register
@@ -63,13 +63,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_I2CCFG";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET);
-				pack.address = REG_A2B_I2STXOFFSET;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_I2STXOFFSET;
 				pack.parameterName = "Master " + masterName + " REG_A2B_I2STXOFFSET";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -79,13 +79,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_I2STXOFFSET";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRXOFFSET);
-				pack.address = REG_A2B_I2SRXOFFSET;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_I2SRXOFFSET;
 				pack.parameterName = "Master " + masterName + " REG_A2B_I2SRXOFFSET";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -95,13 +95,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_I2SRXOFFSET";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG);
-				pack.address = REG_A2B_I2SCFG;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_I2SCFG;
 				pack.parameterName = "Master " + masterName + " REG_A2B_I2SCFG";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -111,7 +111,7 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_I2SCFG";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				// PDMCTL is never written for AD2403 or AD2423 parts.
@@ -119,11 +119,11 @@ namespace A2B
 					(pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423)))
 				{
 					pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL);
-					pack.address = REG_A2B_PDMCTL;
+					pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_PDMCTL;
 					// This uses the "Slave" label even though it addresses the master. Only the
 					// label differs.
 					pack.parameterName = "Slave " + masterName + " REG_A2B_PDMCTL";
-					pack.mode = WRITE;
+					pack.mode = 0;
 
 					if (!bLogCommand)
 					{
@@ -133,15 +133,15 @@ namespace A2B
 					else
 					{
 						pack.parameterName = "Write REG_A2B_PDMCTL";
-						commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+						commandInfo.AddCommand("Write", pack, 1, masterName);
 					}
 				}
 				if (pNode.IsChiron())
 				{
 					pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2);
-					pack.address = REG_A2B_PDMCTL2;
+					pack.address = RALDAREN_A2B_RegAddress.REG_AD242X0_PDMCTL2;
 					pack.parameterName = "Slave " + masterName + " PDMCTL2";
-					pack.mode = WRITE;
+					pack.mode = 0;
 
 					if (!bLogCommand)
 					{
@@ -151,13 +151,13 @@ namespace A2B
 					else
 					{
 						pack.parameterName = "Write PDMCTL2";
-						commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+						commandInfo.AddCommand("Write", pack, 1, masterName);
 					}
 				}
 				pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_A2B_ERRMGMT);
-				pack.address = REG_A2B_ERRMGMT;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_ERRMGMT;
 				pack.parameterName = "Master " + masterName + " REG_A2B_ERRMGMT";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -167,17 +167,17 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_ERRMGMT";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				// CLKCFG is written only for the AD2400 series. Other generations get their
 				// settings from the calls further down.
-				if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD2400_SERIES)
+				if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 				{
 					pack.values[0] = (byte)(pNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG);
-					pack.address = REG_A2B_CLKCFG;
+					pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_CLKCFG;
 					pack.parameterName = "Slave " + masterName + " REG_A2B_CLKCFG";
-					pack.mode = WRITE;
+					pack.mode = 0;
 
 					if (!bLogCommand)
 					{
@@ -187,14 +187,14 @@ namespace A2B
 					else
 					{
 						pack.parameterName = "Write REG_A2B_CLKCFG";
-						commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+						commandInfo.AddCommand("Write", pack, 1, masterName);
 					}
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nPINIORegister.nREG_A2B_GPIODAT);
-				pack.address = REG_A2B_GPIODAT;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_GPIODAT;
 				pack.parameterName = "Master " + masterName + " REG_A2B_GPIODAT";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -204,13 +204,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_GPIODAT";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN);
-				pack.address = REG_A2B_GPIOOEN;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_GPIOOEN;
 				pack.parameterName = "Master " + masterName + " REG_A2B_GPIOOEN";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -220,13 +220,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_GPIOOEN";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN);
-				pack.address = REG_A2B_GPIOIEN;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_GPIOIEN;
 				pack.parameterName = "Master " + masterName + " REG_A2B_GPIOIEN";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -236,13 +236,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_GPIOIEN";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nPINIORegister.nREG_A2B_PINTEN);
-				pack.address = REG_A2B_PINTEN;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN;
 				pack.parameterName = "Master " + masterName + " REG_A2B_PINTEN";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -252,13 +252,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_PINTEN";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nPINIORegister.nREG_A2B_PINTINV);
-				pack.address = REG_A2B_PINTINV;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_PINTINV;
 				pack.parameterName = "Master " + masterName + " REG_A2B_PINTINV";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -268,13 +268,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_PINTINV";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nPINIORegister.nREG_A2B_PINCFG);
-				pack.address = REG_A2B_PINCFG;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_PINCFG;
 				pack.parameterName = "Master " + masterName + " REG_A2B_PINCFG";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -284,15 +284,15 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_PINCFG";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE);
 				// The value comes from the PRBS settings but goes to the test-mode register
 				// constant, not a REG_A2B_ name.
-				pack.address = RALDAREN_A2B_REG_TEST_MODE;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_TESTMODE;
 				pack.parameterName = "Master " + masterName + " REG_A2B_TESTMODE";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -302,12 +302,12 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_TESTMODE";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				// Any generation other than AD2400 gets the AD242x settings. AD243X parts
 				// therefore run both this call and the next one, in that order.
-				if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD2400_SERIES)
+				if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 				{
 					retVal = ad242xMasterConfig(ref pNode, bDeviceAddress);
 				}
@@ -320,9 +320,9 @@ namespace A2B
 				// BECCTL is written after the generation-specific settings. Its write result
 				// becomes the return value.
 				pack.values[0] = (byte)(pNode.oProperties.nINTRegister.nREG_A2B_BECCTL);
-				pack.address = REG_A2B_BECCTL;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_BECCTL;
 				pack.parameterName = "Master " + masterName + " REG_A2B_BECCTL";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -331,7 +331,7 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_BECCTL";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 			}
 
@@ -367,9 +367,9 @@ namespace A2B
 				pack.values = new byte[1];
 				// Only the low byte of the ID is sent.
 				pack.values[0] = (byte)(slaveID & 0xff);
-				pack.address = REG_A2B_NODEADR;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_NODEADR;
 				pack.parameterName = "Master " + masterName + " slave node number";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -379,7 +379,7 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write Master slave node number";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				string slaveName = getNodeNameFromID(slaveID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
@@ -394,7 +394,7 @@ namespace A2B
 				pack.values[0] = 0;
 				// This write goes to the slave's device address, not the master's.
 				pack.address = 0x09;
-				pack.mode = WRITE;
+				pack.mode = 0;
 				pack.parameterName = "Slave " + slaveName + " discovery";
 
 				if (!bLogCommand)
@@ -405,7 +405,7 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write Slave discovery";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, slaveName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, slaveName);
 				}
 
 				// Have Master enable level controller
@@ -414,9 +414,9 @@ namespace A2B
 				// the fixed 0x82. For example, a configured 0x1F gives 0x82 | 0x18 = 0x9A.
 				pack.values[0] = (byte)(0x82);
 				pack.values[0] |= (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 0x18);
-				pack.address = REG_A2B_CONTROL; //0x12
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_CONTROL; //0x12
 				pack.parameterName = "Master " + masterName + " discovery DONE";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -425,7 +425,7 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write Master discovery DONE";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 			}
 
@@ -457,9 +457,9 @@ namespace A2B
 				pack.values = new byte[1];
 				// NODEADR is set back to 0 before the slot and data registers are written.
 				pack.values[0] = 0;
-				pack.address = REG_A2B_NODEADR;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_NODEADR;
 				pack.parameterName = "Master " + masterName + " slave node number";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -469,14 +469,14 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write Master slave node number";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				// Set up the I2S Control Registers
 				pack.values[0] = (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_SLOTFMT);
-				pack.address = REG_A2B_SLOTFMT;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_SLOTFMT;
 				pack.parameterName = "Slave " + masterName + " REG_A2B_SLOTFMT";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -487,13 +487,13 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_SLOTFMT";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				pack.values[0] = (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_DATCTL);
-				pack.address = REG_A2B_DATCTL;
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_DATCTL;
 				pack.parameterName = "Slave " + masterName + " REG_A2B_DATCTL";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -502,16 +502,16 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write REG_A2B_DATCTL";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
-				if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD2400_SERIES)
+				if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 				{
 					pack.values[0] = (byte)(pNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRATE);
 					// Register 0x56 is written only for generations other than AD2400.
 					pack.address = 0x56;
 					pack.parameterName = "Slave " + masterName + " REG_AD242X0_I2SRRATE";
-					pack.mode = WRITE;
+					pack.mode = 0;
 
 					if (!bLogCommand)
 					{
@@ -521,7 +521,7 @@ namespace A2B
 					else
 					{
 						pack.parameterName = "Write REG_AD242X0_I2SRRATE";
-						commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+						commandInfo.AddCommand("Write", pack, 1, masterName);
 					}
 				}
 
@@ -529,9 +529,9 @@ namespace A2B
 				// example, a configured 0x08 gives 0x89.
 				pack.values[0] = (byte)(0x81);
 				pack.values[0] |= (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 0x18);
-				pack.address = REG_A2B_CONTROL; //0x12
+				pack.address = RALDAREN_A2B_RegAddress.REG_A2B0_CONTROL; //0x12
 				pack.parameterName = "Master " + masterName + " discovery DONE";
-				pack.mode = WRITE;
+				pack.mode = 0;
 
 				if (!bLogCommand)
 				{
@@ -540,7 +540,7 @@ namespace A2B
 				else
 				{
 					pack.parameterName = "Write Master discovery DONE";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 
 				// The thread blocks for at least one millisecond after the control write, in both
@@ -554,7 +554,7 @@ namespace A2B
 				if (bLogCommand)
 				{
 					pack.parameterName = "Write pack.values[0] = 0x01; pack.address = 0x00000000;";
-					commandInfo.AddCommand(DeviceType.AD2410, pack, 1, masterName, StorageLoc.INVALID);
+					commandInfo.AddCommand("Write", pack, 1, masterName);
 				}
 			}
 

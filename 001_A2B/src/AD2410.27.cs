@@ -56,7 +56,7 @@ namespace A2B
                 {
                     /* Add command to the sequence */
                     oPackage.parameterName = V8DvOErrFesADNvCWx4;
-                    commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                    commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                 }
                 else
                 {
@@ -82,7 +82,7 @@ namespace A2B
                     {
                         /* Add command to the sequence */
                         oPackage.parameterName = xtoxHiHA3O7E8raesN;
-                        commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                        commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                     }
                     else
                     {
@@ -105,7 +105,7 @@ namespace A2B
                     {
                         /* Add command to the sequence */
                         oPackage.parameterName = V8DvOErrFesADNvCWx4;
-                        commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                        commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                     }
                     else
                     {
@@ -151,7 +151,7 @@ namespace A2B
                             {
                                 /* Add command to the sequence */
                                 oPackage.parameterName = xtoxHiHA3O7E8raesN;
-                                commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                                commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                             }
                             else
                             {
@@ -176,7 +176,7 @@ namespace A2B
                             {
                                 /* Add command to the sequence */
                                 oPackage.parameterName = V8DvOErrFesADNvCWx4;
-                                commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strSlaveID, X9TmglT8SBxsZNJ82g3);
+                                commandInfo.AddCommand("Write", oPackage, 1, strSlaveID, X9TmglT8SBxsZNJ82g3);
                             }
                             else
                             {

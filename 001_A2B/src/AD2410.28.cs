@@ -3,7 +3,7 @@ using A2B.NodeProperties;
 using ADICtrls;
 using Analog.BaseLib.IC;
 using Analog.SStudioScripting;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using Analog.BaseLib.Channel;
 namespace A2B
 {
@@ -144,7 +144,7 @@ namespace A2B
 			}
 			// SYNCOFFSET and the I2S global, per-node and rate registers go only to the part
 			// numbers listed here; other parts skip all four.
-			if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.ADI_A2B_AD2400 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
+			if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2423 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2435 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428)
 			{
 				package.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET;
 				package.address = 70u;

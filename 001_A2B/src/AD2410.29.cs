@@ -6,7 +6,7 @@ using DortaTor.IEEE1149_1_2001;
 using Analog.BaseLib;
 using Analog.SStudioScripting;
 using A2B.NodeProperties;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 
 namespace A2B
 {

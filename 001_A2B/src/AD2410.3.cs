@@ -389,9 +389,9 @@ namespace A2B
 
         private void HighlightFaultNode(ArrayList algorithmarrayCopy, UInt32 bFaultNodeId, RALDAREN_A2B_NODE_TYPE nFaultNodeType)
         {
-            // Walks from the last entry down to index 1, so entry 0 is not examined. The same
-            // bound is used by the other highlight and lookup loops in this class.
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            // Walks from the last entry down to entry 0. The same bound is used by the other
+            // highlight and lookup loops in this class.
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -425,7 +425,7 @@ namespace A2B
             string strNodeName = "";
             try
             {
-                for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+                for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
                 {
                     BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                     UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -474,7 +474,7 @@ namespace A2B
         /// </summary>
         private void DeHighlightNodes(ArrayList algorithmarrayCopy)
         {
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -507,7 +507,7 @@ namespace A2B
         /// </summary>
         private void HighlightConfiguredPeripheralNode(ArrayList algorithmarrayCopy)
         {
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -603,7 +603,7 @@ namespace A2B
         /// </summary>
         private void HighlightDiscoveredNode(ArrayList algorithmarrayCopy)
         {
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -636,7 +636,7 @@ namespace A2B
                     }
                 }
             }
-            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY || eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
+            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY || eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
             {
                 HighlightConfiguredPeripheralNode(algorithmarrayCopy);
             }

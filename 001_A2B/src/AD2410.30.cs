@@ -6,24 +6,13 @@ using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
 using System.Drawing;
 using System.ComponentModel;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using ADICtrls;
 
 namespace A2B
 {
-    [ToolboxBitmap(typeof(AD2410), "Icons.A2B.ico")]
-    [PartNumber("AD2410")]
-    [ICSupport(KnownColor.Bisque, typeof(IA2BDevice), 32, 32)]
-    [Description("AD24xx"), Category("IC")]
-    [Serializable]
-    public partial class AD2410 : BaseIC, IProgramableIC, IA2BScripted
+    public partial class AD2410
     {
-        #region Member Variables
-
-        ROMInfo commandInfo;
-        public bool bLogCommand = false;
-
-        #endregion
 
         #region Public Interfaces
         /// <summary>
@@ -67,7 +56,7 @@ namespace A2B
                 // The label is replaced before logging, so recorded commands use the dotted
                 // boot-image name rather than the one used for device writes.
                 oPackage.parameterName = "a2b.Transmitter A.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             //Disable Transmitters
@@ -84,7 +73,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "a2b.Transmitter B.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             return ret;
@@ -125,7 +114,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "i2s.pin0.clk1cfg";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG;
@@ -140,7 +129,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "i2s.pin0.clk2cfg";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //GPIO Pin Configuration
@@ -158,7 +147,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod0msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK;
@@ -173,7 +162,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod1msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK;
@@ -188,7 +177,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod2msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK;
@@ -203,7 +192,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod3msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK;
@@ -218,7 +207,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod4msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK;
@@ -233,7 +222,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod5msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK;
             oPackage.address = 135;
@@ -247,7 +236,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod6msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK;
@@ -262,7 +251,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod7msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //Program Inversion of digital output ports
@@ -278,7 +267,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiodinv";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //GPIO Pin Enable
@@ -294,7 +283,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpioden";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //I2S Config
@@ -310,7 +299,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "i2s.pin0.i2srrctl";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             // Only nodes for which IsChiron holds get the transmitter writes on the main node. For
@@ -331,7 +320,7 @@ namespace A2B
                 else
                 {
                     oPackage.parameterName = "a2b.Transmitter A.Transmitter Enable";
-                    commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                    commandInfo.AddCommand("Write", oPackage, 1, nodeName);
                 }
                 //Disable Transmitters
                 oPackage.values[0] = (byte)pNode.oProperties.nTUNINGRegister.nREG_A2B_TXBCTL;
@@ -347,7 +336,7 @@ namespace A2B
                 else
                 {
                     oPackage.parameterName = "a2b.Transmitter B.Transmitter Enable";
-                    commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                    commandInfo.AddCommand("Write", oPackage, 1, nodeName);
                 }
             }
 
@@ -383,7 +372,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "a2b.Transmitter A.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             //Disable Transmitters
@@ -399,7 +388,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "a2b.Transmitter B.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             return ret;

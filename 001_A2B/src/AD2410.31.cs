@@ -12,7 +12,7 @@ using JalnoRen.VerificationTool.Instruction_Patch_Handler;
 using JalnoRen.VerificationTool.Register;
 using JalnoRen.Verification_Tools.Register;
 using DortaTor.A2BAnalyzer;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Northwoods.Go;
@@ -50,7 +50,7 @@ namespace A2B
 			string NodeName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
 			// The first CONTROL value depends on the transceiver generation. Generation 2.0 gets 4
 			// (0x04) and all others get 132 (0x84), so they differ only in bit 0x80.
-			if (pNode.eGen != NodeProperties.ADI_A2B_TRANSCEIVER_GEN.ADI_A2B_TRANSCEIVER_2_0)
+			if (pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 			{
 				package.values[0] = 132;
 				package.address = 18u;
@@ -65,7 +65,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "I2SGCFG=0C";
-					commandInfo.AddCommand("REG_A2B_CONTROL[M", package, 1, NodeName, "]");
+					commandInfo.AddCommand("Write", package, 1, NodeName);
 				}
 			}
 			else
@@ -81,7 +81,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "I2SGCFG=0C";
-					commandInfo.AddCommand("REG_A2B_CONTROL[M", package, 1, NodeName, "]");
+					commandInfo.AddCommand("Write", package, 1, NodeName);
 				}
 			}
 			// Every failed step restores addressing through resetAddressing and returns false at
@@ -99,7 +99,7 @@ namespace A2B
 			if (bLogCommand)
 			{
 				package.parameterName = "Sleep(1)=01";
-				commandInfo.AddCommand("Sleep[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Delay", package, 1, NodeName);
 			}
 			if (!bLogCommand)
 			{
@@ -126,7 +126,7 @@ namespace A2B
 				package.parameterName = "Check for REG_A2B_BUSCTL==FF";
 				// In logging mode the read is recorded as a check to perform on replay, because no
 				// device is accessed now.
-				commandInfo.AddCommand("BUSCTL_CHK[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Read", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -153,7 +153,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR1B=1B";
-				commandInfo.AddCommand("REG_A2B_INTMSK0[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -171,7 +171,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR1C=00";
-				commandInfo.AddCommand("REG_A2B_INTMSK1[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -198,7 +198,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR1D=00";
-				commandInfo.AddCommand("REG_A2B_INTMSK2[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -216,7 +216,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR1E=FF";
-				commandInfo.AddCommand("REG_A2B_BECCTL[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -234,7 +234,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR1A=01";
-				commandInfo.AddCommand("REG_A2B_DISCVRY[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -243,7 +243,7 @@ namespace A2B
 			}
 			// TM1KEY is written only when private register access is requested and the transceiver
 			// is not generation 2.0.
-			if (pNode.bAccessPrivateReg && pNode.eGen != NodeProperties.ADI_A2B_TRANSCEIVER_GEN.ADI_A2B_TRANSCEIVER_2_0)
+			if (pNode.bAccessPrivateReg && pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
 			{
 				package.values[0] = (byte)pNode.oProperties.nKeyRegister.nREG_A2B_TM1KEY;
 				package.address = 243u;
@@ -256,7 +256,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "ADDR1BA=47";
-					commandInfo.AddCommand("REG_A2B_TM1KEY[M", package, 1, NodeName, "]");
+					commandInfo.AddCommand("Write", package, 1, NodeName);
 				}
 				if (!ret)
 				{
@@ -278,7 +278,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "ADDR40=15";
-					commandInfo.AddCommand("REG_A2B_PLLCTL[M", package, 1, NodeName, "]");
+					commandInfo.AddCommand("Write", package, 1, NodeName);
 				}
 				if (!ret)
 				{
@@ -297,7 +297,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR0F=03";
-				commandInfo.AddCommand("REG_A2B_RESPCYCS[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -316,7 +316,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR12=81";
-				commandInfo.AddCommand("REG_A2B_CONTROL[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -331,7 +331,7 @@ namespace A2B
 			if (bLogCommand)
 			{
 				package.parameterName = "Sleep(1)=01";
-				commandInfo.AddCommand("Sleep[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Delay", package, 1, NodeName);
 			}
 			package.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG;
 			package.address = 65u;
@@ -344,7 +344,7 @@ namespace A2B
 			else
 			{
 				package.parameterName = "ADDR41=28";
-				commandInfo.AddCommand("REG_A2B_I2SGCFG[M", package, 1, NodeName, "]");
+				commandInfo.AddCommand("Write", package, 1, NodeName);
 			}
 			if (!ret)
 			{
@@ -386,7 +386,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "ADDR09=0F";
-					commandInfo.AddCommand("REG_A2B_SWCTL[M", package, 1, masterNodename, "]");
+					commandInfo.AddCommand("Write", package, 1, masterNodename);
 				}
 			}
 			else
@@ -403,7 +403,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "ADDR01=01";
-					commandInfo.AddCommand("REG_A2B_NODEADR[M", package, 1, masterNodename, "]");
+					commandInfo.AddCommand("Write", package, 1, masterNodename);
 				}
 				// The slave is addressed only after NODEADR succeeded. Each later step is guarded
 				// by ret, so the first failure stops the chain.
@@ -427,7 +427,7 @@ namespace A2B
 						else
 						{
 							package.parameterName = "ADDR12=00";
-							commandInfo.AddCommand("REG_A2B_CONTROL[M", package, 1, NodeName, "]");
+							commandInfo.AddCommand("Write", package, 1, NodeName);
 						}
 					}
 					if (ret)
@@ -443,7 +443,7 @@ namespace A2B
 						else
 						{
 							package.parameterName = "ADDR09=0F";
-							commandInfo.AddCommand("REG_A2B_SWCTL[M", package, 1, NodeName, "]");
+							commandInfo.AddCommand("Write", package, 1, NodeName);
 						}
 					}
 				}
@@ -486,7 +486,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "ADDR13=04";
-					commandInfo.AddCommand("REG_A2B_SLOTFMT[M", package, 1, masterNodename, "]");
+					commandInfo.AddCommand("Write", package, 1, masterNodename);
 				}
 			}
 			return ret;
@@ -527,7 +527,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "ADDR01=01";
-					commandInfo.AddCommand("REG_A2B_NODEADR[M", package, 1, NodeName, "]");
+					commandInfo.AddCommand("Write", package, 1, NodeName);
 				}
 				ushort tmpnRespCycle = nRespCycle;
 				// This applies the same crosstalk adjustment as in StartDiscovery: the next node's
@@ -560,7 +560,7 @@ namespace A2B
 				else
 				{
 					package.parameterName = "ADDR13=04";
-					commandInfo.AddCommand("REG_A2B_SLOTFMT[M", package, 1, NodeName, "]");
+					commandInfo.AddCommand("Write", package, 1, NodeName);
 				}
 			}
 			return ret;

@@ -18,37 +18,8 @@ namespace A2B
     /// is recorded through commandInfo with a symbolic name instead of going to the hardware, so
     /// nothing is read back in that mode.
     /// </summary>
-    [ToolboxBitmap(typeof(AD2410), "Icons.A2B.ico")]
-    [PartNumberAttribute("AD2410")]
-    [Serializable]
-    [ICSupport(KnownColor.Bisque, typeof(IA2BDevice), 32, 32)]
-    [Description("AD24xx"), Category("IC")]
-    public class AD2410 : BaseIC, IProgramableIC, IA2BScripted
+    public partial class AD2410
     {
-
-        /// <summary>
-        /// Other states details of the networks
-        /// this will be glabal for both nodes
-        /// </summary>
-        public System.Collections.ArrayList A2BGraphNodes;
-        /// <summary>
-        /// Line Fault params
-        /// </summary>
-        public ADI_A2B_LINE_FAULT_SETTINGS tLineFaultDbParams;
-        /// <summary>
-        /// Line fault result 
-        /// </summary>
-        ADI_A2B_LINE_DIAG_RES[] oLineFaultRes;
-
-        /// <summary>
-        /// Command processor object
-        /// </summary>
-        Communications.ROMGenerate.ROMInfo commandInfo;
-        /// <summary>
-        /// Flag to check and log commands
-        /// may be moved to A2BGUI form and work with vscanset file.
-        /// </summary>
-        public bool bLogCommand = false;
 
         #region Node Discovery Utility functions
 
@@ -88,7 +59,7 @@ namespace A2B
             pkg.values[0] = (byte)pNode.nID;
             pkg.address = 1;
             pkg.parameterName = "[" + strMNodeName + "] NodeAddr";
-            pkg.mode = pkg.WRITE;
+            pkg.mode = 0;
             // If the address write fails, the method returns at once. No ID reads or key write go
             // to a node that may not have taken its address.
             if (!bLogCommand)
@@ -208,12 +179,12 @@ namespace A2B
             // The key write is done only for nodes marked for private-register access that are not
             // first generation. It happens even when the ID check failed, and its write result is
             // ignored.
-            if (pNode.bAccessPrivateReg == true && pNode.eGen != ADI_A2B_GENERATION.ADI_A2B_GEN1)
+            if (pNode.bAccessPrivateReg == true && pNode.eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
             {
                 // Only the low byte of the key register is sent.
                 pkg.values[0] = (byte)pNode.oProperties.nKeyRegister.nREG_A2B_TM1KEY;
                 pkg.address = 243;
-                pkg.mode = pkg.WRITE;
+                pkg.mode = 0;
                 pkg.parameterName = "[" + strNodeName + "] TM1Key";
                 if (!bLogCommand)
                 {
@@ -340,7 +311,7 @@ namespace A2B
                 pkg.values[0] = (byte)pSNode.nID;
                 pkg.address = 1;
                 pkg.parameterName = "[" + strMNodeName + "] NodeAddr";
-                pkg.mode = pkg.WRITE;
+                pkg.mode = 0;
 
                 if (!bLogCommand)
                     bStatus = this.Write(pkg);
@@ -364,7 +335,7 @@ namespace A2B
                 pkg.values[0] = (byte)acSlot_Down;
                 pkg.address = 13;
                 pkg.parameterName = "[" + strNodeName + "] I2S Rx Dwn Slot Cfg";
-                pkg.mode = pkg.WRITE;
+                pkg.mode = 0;
 
                 // Each write overwrites bStatus, so the returned status reflects only the last
                 // write made.
@@ -384,7 +355,7 @@ namespace A2B
                 pkg.values[0] = (byte)acSlot_Up;
                 pkg.address = 14;
                 pkg.parameterName = "[" + strNodeName + "] I2S Rx Up Slot Cfg";
-                pkg.mode = pkg.WRITE;
+                pkg.mode = 0;
 
                 if (!bLogCommand)
                     bStatus = this.Write(pkg);
@@ -407,7 +378,7 @@ namespace A2B
                 pkg.values[0] = (byte)pMNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
                 pkg.address = 13;
                 pkg.parameterName = "[" + strMNodeName + "] I2S Rx Dwn Slot Cfg";
-                pkg.mode = pkg.WRITE;
+                pkg.mode = 0;
 
                 if (!bLogCommand)
                     bStatus = this.Write(pkg);
@@ -423,7 +394,7 @@ namespace A2B
                 pkg.values[0] = (byte)pMNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
                 pkg.address = 14;
                 pkg.parameterName = "[" + strMNodeName + "] I2S Rx Up Slot Cfg";
-                pkg.mode = pkg.WRITE;
+                pkg.mode = 0;
 
                 if (!bLogCommand)
                     bStatus = this.Write(pkg);
@@ -500,7 +471,7 @@ namespace A2B
                     pkg.values[0] = (byte)pSNode.nID;
                     pkg.address = 1;
                     pkg.parameterName = "[" + strMNodeName + "] NodeAddr";
-                    pkg.mode = pkg.WRITE;
+                    pkg.mode = 0;
 
                     if (!bLogCommand)
                         bStatus = this.Write(pkg);
@@ -525,7 +496,7 @@ namespace A2B
                         pkg.values[0] = (byte)acSlot_Down;
                         pkg.address = 13;
                         pkg.parameterName = "[" + strNodeName + "] I2S Rx Dwn Slot Cfg";
-                        pkg.mode = pkg.WRITE;
+                        pkg.mode = 0;
 
                         if (!bLogCommand)
                             bStatus = this.Write(pkg);
@@ -541,7 +512,7 @@ namespace A2B
                         pkg.values[0] = (byte)acSlot_Up;
                         pkg.address = 14;
                         pkg.parameterName = "[" + strNodeName + "] I2S Rx Up Slot Cfg";
-                        pkg.mode = pkg.WRITE;
+                        pkg.mode = 0;
 
                         if (!bLogCommand)
                             bStatus = this.Write(pkg);
@@ -572,7 +543,7 @@ namespace A2B
                         pkg.values[0] = (byte)acSlot_Down;
                         pkg.address = 13;
                         pkg.parameterName = "[" + strNodeName + "] I2S Rx Dwn Slot Cfg";
-                        pkg.mode = pkg.WRITE;
+                        pkg.mode = 0;
 
                         if (!bLogCommand)
                             bStatus = this.Write(pkg);
@@ -588,7 +559,7 @@ namespace A2B
                         pkg.values[0] = (byte)acSlot_Up;
                         pkg.address = 14;
                         pkg.parameterName = "[" + strNodeName + "] I2S Rx Up Slot Cfg";
-                        pkg.mode = pkg.WRITE;
+                        pkg.mode = 0;
 
                         if (!bLogCommand)
                             bStatus = this.Write(pkg);
@@ -626,7 +597,7 @@ namespace A2B
             pkg.values[0] = (byte)acSlot_Down;
             pkg.address = 13;
             pkg.parameterName = "[" + strMNodeName + "] I2S Rx Dwn Slot Cfg";
-            pkg.mode = pkg.WRITE;
+            pkg.mode = 0;
 
             if (!bLogCommand)
                 bStatus = this.Write(pkg);
@@ -643,7 +614,7 @@ namespace A2B
             pkg.values[0] = (byte)acSlot_Up;
             pkg.address = 14;
             pkg.parameterName = "[" + strMNodeName + "] I2S Rx Up Slot Cfg";
-            pkg.mode = pkg.WRITE;
+            pkg.mode = 0;
 
             if (!bLogCommand)
                 bStatus = this.Write(pkg);

@@ -8,7 +8,7 @@ using System.Security;
 using System.Linq;
 using ADICtrls;
 using Analog.SStudioScripting;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using A2B.NodeProperties;
 
 namespace A2B
@@ -42,7 +42,7 @@ namespace A2B
                 nREG_A2B_RESPCYCS;
 
             //  Default Discovery method
-            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_DEFAULT_DISCOVERY)
+            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
             {
                 if (StartDiscovery(ref pNodeConfigure, nDiscoveryCycles))
                 {
@@ -277,7 +277,7 @@ namespace A2B
                 nREG_A2B_CONTROL & 0x18);
             pkg.address = 0x12;
             pkg.parameterName = "Put SPI of " + sMasterName + " go to slave mode";
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
 
             base.Write(pkg);
 
@@ -447,7 +447,7 @@ namespace A2B
                     // the previous fault, so a stale status is not reported on the next read.
                     pkg.address = 0x18;
                     pkg.parameterName = "Config. " + sNodeName + ": Clear previous fault";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x10;
                     base.Write(pkg);
                 }
@@ -471,7 +471,7 @@ namespace A2B
                 pkg.values[0] = (byte)pNode.nID;
                 pkg.address = 0x01;
                 pkg.parameterName = "Config. " + sNodeName + ": Select current Node";
-                pkg.mode = MemoryAccessMode.Write;
+                pkg.mode = 0;
                 if (!bLogCommand)
                 {
                     if (base.Write(pkg))
@@ -520,7 +520,7 @@ namespace A2B
                 {
                     pkg.address = 0x18;
                     pkg.parameterName = "Config. " + sNodeName + ": Clear previous fault";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x10;
                     base.Write(pkg);
                 }
@@ -540,7 +540,7 @@ namespace A2B
                     pkg.deviceAddress = nMasterAddr << 1;
                     pkg.address = 0x1A;
                     pkg.parameterName = "Config. " + sNodeName + ": Select Node ";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x08;
                     base.Write(pkg);
                 }
@@ -555,7 +555,7 @@ namespace A2B
                     //Clear previous fault
                     pkg.address = 0x18;
                     pkg.parameterName = "Config. " + sNodeName + ": Clear previous fault";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x10;
                     base.Write(pkg);
                 }
@@ -686,11 +686,11 @@ namespace A2B
             pkg.RegisterByteLength = 1;
             pkg.address = nRegAddr;
             pkg.parameterName = sRegName;
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             pkg.values = new byte[1];
             pkg.values[0] = nRegVal;
             // Returns true in logging mode, and returns false only when a real write fails.
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             if (!bLogCommand)
             {
                 bStatus = base.Write(pkg);
@@ -722,16 +722,16 @@ namespace A2B
             pkg.RegisterByteLength = 1;
             pkg.address = nRegAddr;
             pkg.parameterName = sRegName;
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             pkg.values = new byte[1];
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             // A slave write takes two steps: the node ID is written to the master's register 0x01,
             // then the value is written at the master's I2C address plus one. The order matters,
             // because the second address reaches whichever node the first write selected.
             pkg.values[0] = (byte)nNodeId;
             pkg.address = 0x01;
             pkg.parameterName = "Config. " + sMastercellName + ": Select current Node";
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
 
             if (!bLogCommand)
             {
@@ -750,7 +750,7 @@ namespace A2B
             pkg.values[0] = nRegVal;
             pkg.address = (byte)nRegAddr;
             pkg.parameterName = sRegName + " " + sSlavecellName;
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             if (!bLogCommand)
             {
                 bStatus = base.Write(pkg);

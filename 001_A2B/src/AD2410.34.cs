@@ -8,7 +8,7 @@ using Analog.BaseLib.Channel;
 using ADICtrls;
 
 using A2B.NodeProperties;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 
 namespace A2B
 {
@@ -77,7 +77,7 @@ namespace A2B
                                     if (bLogCommand)
                                     {
                                         pkg.parameterName = "Control_SD";
-                                        commandInfo.AddCommand("WriteReg", pkg, 1, pNodeMaster.NodeName, "MasterReg");
+                                        commandInfo.AddCommand("Write", pkg, 1, pNodeMaster.NodeName);
                                     }
 
                                     //reverse settings
@@ -110,7 +110,7 @@ namespace A2B
                                     if (bLogCommand)
                                     {
                                         pkg.parameterName = "Control_SD";
-                                        commandInfo.AddCommand("WriteReg", pkg, 1, pNodeMaster.NodeName, "MasterReg");
+                                        commandInfo.AddCommand("Write", pkg, 1, pNodeMaster.NodeName);
                                     }
                                 }
                             }
@@ -165,7 +165,7 @@ namespace A2B
                 else
                 {
                     pkg.parameterName = "Master_SWCTL";
-                    commandInfo.AddCommand("WriteReg", pkg, 1, strMasterName, "MasterReg");
+                    commandInfo.AddCommand("Write", pkg, 1, strMasterName);
                 }
             }
             else // Slave
@@ -187,7 +187,7 @@ namespace A2B
                 else
                 {
                     pkg.parameterName = "Slave_ID";
-                    commandInfo.AddCommand("WriteReg", pkg, 1, strMasterName, "MasterReg");
+                    commandInfo.AddCommand("Write", pkg, 1, strMasterName);
                 }
                 // The slave address is resolved only after DNADDR has been written. The
                 // deviceAddress of the same package is then retargeted.
@@ -202,7 +202,7 @@ namespace A2B
                 else
                 {
                     pkg.parameterName = "Master_SWCTL";
-                    commandInfo.AddCommand("WriteReg", pkg, 1, strSlaveName, "MasterReg");
+                    commandInfo.AddCommand("Write", pkg, 1, strSlaveName);
                 }
             }
         }
@@ -236,7 +236,7 @@ namespace A2B
                 else
                 {
                     pkg.parameterName = "Master_AMSCTL0";
-                    commandInfo.AddCommand("WriteReg", pkg, 1, strMasterName, "MasterReg");
+                    commandInfo.AddCommand("Write", pkg, 1, strMasterName);
                 }
 
                 pkg.values[0] = Amsctl1;
@@ -248,7 +248,7 @@ namespace A2B
                 else
                 {
                     pkg.parameterName = "Master_AMSCTL1";
-                    commandInfo.AddCommand("WriteReg", pkg, 1, strMasterName, "MasterReg");
+                    commandInfo.AddCommand("Write", pkg, 1, strMasterName);
                 }
             }
             else // Slave
@@ -270,7 +270,7 @@ namespace A2B
                     else
                     {
                         pkg.parameterName = "Slave_ID";
-                        commandInfo.AddCommand("WriteReg", pkg, 1, strMasterName, "MasterReg");
+                        commandInfo.AddCommand("Write", pkg, 1, strMasterName);
                     }
                 }
 
@@ -288,7 +288,7 @@ namespace A2B
                 else
                 {
                     pkg.parameterName = "Master_AMSCTL0";
-                    commandInfo.AddCommand("WriteReg", pkg, 1, strSlaveName, "MasterReg");
+                    commandInfo.AddCommand("Write", pkg, 1, strSlaveName);
                 }
 
                 pkg.values[0] = Amsctl1;
@@ -300,7 +300,7 @@ namespace A2B
                 else
                 {
                     pkg.parameterName = "Master_AMSCTL1";
-                    commandInfo.AddCommand("WriteReg", pkg, 1, strSlaveName, "MasterReg");
+                    commandInfo.AddCommand("Write", pkg, 1, strSlaveName);
                 }
             }
         }

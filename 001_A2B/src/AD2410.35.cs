@@ -1,4 +1,4 @@
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using ADICtrls;
 using CustomControls;
 using System.Data.OleDb;
@@ -66,7 +66,7 @@ namespace A2B
 					pkg.values[0] = (byte)(pNode.nID & 0xFF);
 					pkg.address = 0x01;
 					pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-					pkg.mode = PalActionMode.db;
+					pkg.mode = 0;
 					// The retVal variable is a bool that represents the return value.
 					retVal = base.Write(pkg);
 					if (retVal)
@@ -82,7 +82,7 @@ namespace A2B
 						pkg.values[0] = 0x50;
 						pkg.address = 0x00;
 						pkg.parameterName = "Slave :" + slaveName;
-						pkg.mode = PalActionMode.db;
+						pkg.mode = 0;
 						// The retVal variable is a bool that represents the return value.
 						retVal = base.Write(pkg);
 					}
@@ -98,7 +98,7 @@ namespace A2B
 						pkg.values[0] = (byte)temp;
 						pkg.address = 0x01;
 						pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-						pkg.mode = PalActionMode.db;
+						pkg.mode = 0;
 						// The retVal variable is a bool that represents the return value.
 						retVal = base.Write(pkg);
 					}
@@ -249,7 +249,7 @@ namespace A2B
 															// write goes out with the mode left from the earlier
 															// package.
 															retVal = base.Write(pkg);
-															pkg.mode = PalActionMode.db;
+															pkg.mode = 0;
 															tPkg.deviceAddress = (int)(SetSlaveAddressForDiscovery(ref a2bnode, ADI_A2B_SharedObjects.A2BGraph, this) << 1);
 															retVal = base.Write(tPkg);
 															bI2cPass = retVal;
@@ -263,7 +263,7 @@ namespace A2B
 															pkg.values[0] = (byte)(pNode.nID & 0xFF);
 															pkg.address = 0x01;
 															pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-															pkg.mode = PalActionMode.db;
+															pkg.mode = 0;
 															retVal = base.Write(pkg);
 
 															if (retVal)
@@ -274,7 +274,7 @@ namespace A2B
 																pkg.values[0] = (byte)pageInfo;
 																pkg.address = 0x00;
 																pkg.parameterName = "Slave :" + slaveName;
-																pkg.mode = PalActionMode.db;
+																pkg.mode = 0;
 																retVal = base.Write(pkg);
 															}
 															if (retVal)
@@ -287,7 +287,7 @@ namespace A2B
 																pkg.values[0] = (byte)temp2;
 																pkg.address = 0x01;
 																pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-																pkg.mode = PalActionMode.db;
+																pkg.mode = 0;
 																retVal = base.Write(pkg);
 															}
 															if (retVal)
@@ -308,7 +308,7 @@ namespace A2B
 																pkg.values[0] = (byte)(pNode.nID & 0xFF);
 																pkg.address = 0x01;
 																pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-																pkg.mode = PalActionMode.db;
+																pkg.mode = 0;
 																retVal = base.Write(pkg);
 															}
 															bI2cPass = retVal;
@@ -372,7 +372,7 @@ namespace A2B
 													pkg.values[0] = (byte)(pNode.nID & 0xFF);
 													pkg.address = 0x01;
 													pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-													pkg.mode = PalActionMode.db;
+													pkg.mode = 0;
 													retVal = base.Write(pkg);
 													tPkg.deviceAddress = (int)(SetSlaveAddressForDiscovery(ref a2bnode, ADI_A2B_SharedObjects.A2BGraph, this) << 1);
 													retVal = base.Write(tPkg);
@@ -387,7 +387,7 @@ namespace A2B
 													pkg.values[0] = (byte)(pNode.nID & 0xFF);
 													pkg.address = 0x01;
 													pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-													pkg.mode = PalActionMode.db;
+													pkg.mode = 0;
 													retVal = base.Write(pkg);
 
 													if (retVal)
@@ -398,7 +398,7 @@ namespace A2B
 														pkg.values[0] = (byte)pageInfo;
 														pkg.address = 0x00;
 														pkg.parameterName = "Slave :" + slaveName;
-														pkg.mode = PalActionMode.db;
+														pkg.mode = 0;
 														retVal = base.Write(pkg);
 													}
 													if (retVal)
@@ -411,7 +411,7 @@ namespace A2B
 														pkg.values[0] = (byte)temp2;
 														pkg.address = 0x01;
 														pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-														pkg.mode = PalActionMode.db;
+														pkg.mode = 0;
 														retVal = base.Write(pkg);
 													}
 													if (retVal)
@@ -429,7 +429,7 @@ namespace A2B
 														pkg.values[0] = (byte)(pNode.nID & 0xFF);
 														pkg.address = 0x01;
 														pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-														pkg.mode = PalActionMode.db;
+														pkg.mode = 0;
 														retVal = base.Write(pkg);
 													}
 													bI2cPass = retVal;
@@ -453,7 +453,7 @@ namespace A2B
 										pkg.values[0] = (byte)(pNode.nID & 0xFF);
 										pkg.address = 0x01;
 										pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-										pkg.mode = PalActionMode.db;
+										pkg.mode = 0;
 										retVal = base.Write(pkg);
 										if (retVal)
 										{
@@ -464,7 +464,7 @@ namespace A2B
 											pkg.values[0] = 0x50;
 											pkg.address = 0x00;
 											pkg.parameterName = "Slave :" + slaveName;
-											pkg.mode = PalActionMode.db;
+											pkg.mode = 0;
 											retVal = base.Write(pkg);
 										}
 										if (retVal)
@@ -477,7 +477,7 @@ namespace A2B
 											pkg.values[0] = (byte)temp3;
 											pkg.address = 0x01;
 											pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-											pkg.mode = PalActionMode.db;
+											pkg.mode = 0;
 											retVal = base.Write(pkg);
 										}
 										// retVal from this restore sequence is what the loop
@@ -503,7 +503,7 @@ namespace A2B
 						pkg.values[0] = (byte)(pNode.nID & 0xFF);
 						pkg.address = 0x01;
 						pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-						pkg.mode = PalActionMode.db;
+						pkg.mode = 0;
 						retVal = base.Write(pkg);
 					}
 				}
@@ -592,7 +592,7 @@ namespace A2B
 			{
 				int slaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)slave--);
 				ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[slaveIndex];
-				if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
+				if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
 				{
 					if (pNode.bActive == 1)
 					{
@@ -610,7 +610,7 @@ namespace A2B
 			}
 			if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
 				check = true;
-			if (eDiscoveryMode != RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
+			if (eDiscoveryMode != RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
 			{
 				// Outside basic discovery only the last slave is configured here, and the master
 				// is not configured.
@@ -658,7 +658,7 @@ namespace A2B
 			pkg.values[0] = 0x04;
 			pkg.address = 0x12;
 			pkg.parameterName = "Setting soft Transition on :" + mname;
-			pkg.mode = PalActionMode.db;
+			pkg.mode = 0;
 
 			if (!bLogCommand)
 			{

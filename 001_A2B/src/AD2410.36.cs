@@ -108,7 +108,7 @@ namespace A2B
                 {
                     pack.values[i - 1] = kbuf[i];
                 }
-                pack.mode = (PackageMode.UseDeviceIndex);
+                pack.mode = 0;
                 if (pack.parameterName == "SDR_CONTROL")
                 {
                     // The low four bits written to SDR_CONTROL become the node ID used to name and
@@ -139,7 +139,7 @@ namespace A2B
                     }
                     if (showNode == true)
                     {
-                        commandInfo.AddCommand("PACKAGE", pack, 1, nodeName, currentInterface);
+                        commandInfo.AddCommand("Write", pack, 1, nodeName, currentInterface);
                         if (pack.parameterName == "REG_ICS_POLLING_CTL")
                         {
                             // Writing the polling control register arms the simulated discovery
@@ -151,7 +151,7 @@ namespace A2B
                     else
                     {
                         pack.parameterName = "BROADCAST";
-                        commandInfo.AddCommand("WRITE", pack, 1, nodeName, currentInterface);
+                        commandInfo.AddCommand("Write", pack, 1, nodeName, currentInterface);
                     }
                 }
                 else
@@ -183,7 +183,7 @@ namespace A2B
                 if (bLogCommand == true)
                 {
                     // sNodeName is always empty here, so these entries carry no node name.
-                    commandInfo.AddCommand("PACKAGE", pack, 1, sNodeName, "CP_I2C");
+                    commandInfo.AddCommand("Write", pack, 1, sNodeName, "CP_I2C");
                 }
                 else
                 {
@@ -194,7 +194,7 @@ namespace A2B
                     }
                 }
             }
-            pack.mode = (PackageMode.UseDeviceIndex);
+            pack.mode = 0;
             if (commandPassed == false)
             {
                 // 0xFF is the failure code returned to the driver in place of the OK status.
@@ -300,7 +300,7 @@ namespace A2B
                     pack.values[0] = (byte)SlaveNode.oProperties.nIDRegister.nREG_A2B_VENDOR;
                     pack.values[1] = (byte)SlaveNode.oProperties.nIDRegister.nREG_A2B_PRODUCT;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (kbuf[0] == (byte)0x02 && nRead == 3)
                 { 
@@ -308,7 +308,7 @@ namespace A2B
                     pack.values[1] = (byte)SlaveNode.oProperties.nIDRegister.nREG_A2B_PRODUCT;
                     pack.values[2] = (byte)SlaveNode.oProperties.nIDRegister.nREG_A2B_VERSION;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (kbuf[0] == (byte)0x02 && nRead == 4)
                 {                    
@@ -317,7 +317,7 @@ namespace A2B
                     pack.values[2] = (byte)SlaveNode.oProperties.nIDRegister.nREG_A2B_VERSION;
                     pack.values[3] = (byte)SlaveNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (kbuf[0] == (byte)0xA5 && nRead == 1)
                 {
@@ -339,13 +339,13 @@ namespace A2B
                             break;
                     }
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (kbuf[0] == (byte)0xA6 && nRead == 1)
                 {
                         pack.values[0] = (byte)0x00;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (kbuf[0] == (byte)0x5E && nRead == 1)
                 { 
@@ -353,13 +353,13 @@ namespace A2B
                     // 1); e.g. three connected slaves give 0xB2.
                     pack.values[0] = (byte)(0xB0 | SlaveNode.nNumSlaveNodesContdToMaster - 1);
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (kbuf[0] == (byte)0x2B && nRead == 1 && (SlaveNode.oProperties.nIDRegister.nREG_A2B_PRODUCT == '5' && SlaveNode.oProperties.nIDRegister.nREG_A2B_VERSION == '\0'))
                 {
                     pack.values[0] = (byte)(SlaveNode.nNumSlaveNodesContdToMaster);
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
             }
             else
@@ -547,7 +547,7 @@ namespace A2B
             {
                 pack.values[i - RegisterLength - CommandWidth] = kbuf[i];
             }
-            pack.mode = (PackageMode.UseDeviceIndex);
+            pack.mode = 0;
             String masterNodeName = getNodeNameFromID((UInt16)0, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
             String slaveNodeName = getNodeNameFromID((UInt16)CurrentSlaveNodeID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             String nodeName = !bSlave ? masterNodeName : slaveNodeName;
@@ -565,7 +565,7 @@ namespace A2B
 
             if (bLogCommand == true)
             {
-                commandInfo.AddCommand("PACKAGE", pack, 1, nodeName, currentInterface);
+                commandInfo.AddCommand("Write", pack, 1, nodeName, currentInterface);
                 if (pack.parameterName == "REG_ICS_POLLING_CTL")
                 {
                     ReadyforDiscovery = 1;
@@ -695,7 +695,7 @@ namespace A2B
                 {
                     // When recording, a direct access write is only logged; no simulated bytes are
                     // returned to the caller.
-                    commandInfo.AddCommand("READ",pack,1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read",pack,1, nodeName, currentInterface);
                 }
                 else if (regAddr == 0x16 && nRead == 1)
                 {
@@ -735,7 +735,7 @@ namespace A2B
                     pack.values[0] = (byte)SelectedNode.oProperties.nIDRegister.nREG_A2B_VENDOR;
                     pack.values[1] = (byte)SelectedNode.oProperties.nIDRegister.nREG_A2B_PRODUCT;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (regAddr == 0x02 && nRead == 3)
                 {
@@ -743,7 +743,7 @@ namespace A2B
                     pack.values[1] = (byte)SelectedNode.oProperties.nIDRegister.nREG_A2B_PRODUCT;
                     pack.values[2] = (byte)SelectedNode.oProperties.nIDRegister.nREG_A2B_VERSION;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (regAddr == 0x02 && nRead == 4)
                 {
@@ -752,7 +752,7 @@ namespace A2B
                     pack.values[2] = (byte)SelectedNode.oProperties.nIDRegister.nREG_A2B_VERSION;
                     pack.values[3] = (byte)SelectedNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (regAddr == 0xA5 && nRead == 1)
                 {
@@ -772,14 +772,14 @@ namespace A2B
                             break;
                     }
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (regAddr == 0xA6 && nRead == 1)
                 {
                     
                     pack.values[0] = (byte)0x00;
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (regAddr == 0x5E && nRead == 1)
                 {
@@ -787,7 +787,7 @@ namespace A2B
                     // first.
                     pack.values[0] = (byte)(0xB0 | SelectedNode.nNumSlaveNodesContdToMaster - 1);
                     System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                    commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                 }
                 else if (regAddr == 0x2B && nRead == 1) 
                 {
@@ -795,7 +795,7 @@ namespace A2B
                     {
                         pack.values[0] = (byte)(SelectedNode.nNumSlaveNodesContdToMaster);
                         System.Runtime.InteropServices.Marshal.Copy(pack.values, 0, rBuf, nRead);
-                        commandInfo.AddCommand("READ", pack, 1, nodeName, currentInterface);
+                        commandInfo.AddCommand("Read", pack, 1, nodeName, currentInterface);
                     }
                 }
             }

@@ -200,7 +200,7 @@ namespace A2B
             DeviceName = bSlave ? SlaveNodeName : MasterNodeName;
             if (bLogCommand)
             {
-                commandInfo.AddCommand("0x04", package, 1, DeviceName, currentInterface);
+                commandInfo.AddCommand("Write", package, 1, DeviceName, currentInterface);
             }
 
             if (t_result == false)
@@ -238,7 +238,7 @@ namespace A2B
                 package.parameterName = "Delay: ";
                 package.values = new byte[1];
                 package.values[0] = (byte)Time;
-                commandInfo.AddCommand("0x08", package, 1, Name, currentInterface);
+                commandInfo.AddCommand("Delay", package, 1, Name, currentInterface);
                 // For scenarios 1, 2, 4 and 5 a read of register 0x17 on the main node follows the
                 // delay. When the interface is "DiscUpstream" that read is only logged; otherwise
                 // it goes to the hardware.
@@ -259,7 +259,7 @@ namespace A2B
                             {
                                 package.address = 0x17;
                                 package.parameterName = "CETA_Upstrm_ADDR28_21 (0x17):";
-                                commandInfo.AddCommand("0x04", package, 1, Name, currentInterface);
+                                commandInfo.AddCommand("Read", package, 1, Name, currentInterface);
                             }
                             else
                             {
@@ -526,7 +526,7 @@ namespace A2B
                     shret = UnsafeNativeA2BStackMethods.a2b_stack_Status();
                     if (oDirectCh.DoCommunicationInit() == false)
                     {
-                        string sCommError = nCommInterface == RALDAREN_A2B_PC_A2B_COMM_INTERFACE.RALDAREN_A2B_PC_A2B_I2C ? "Unable to communicate via I2C" : "Unable to communicate via SPI";
+                        string sCommError = a2bInterface != RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString() ? "Unable to communicate via I2C" : "Unable to communicate via SPI";
                         SigmaMessageBox.Show(sCommError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         _doc.OutputError("Compiler Error");
                         compileroutput = new List<string>();
@@ -693,7 +693,7 @@ namespace A2B
         /// </summary>
         private void OnTimedEvent(Object myObject, EventArgs myEventArgs)
         {
-            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED && (eReqActMethod == A2B.NodeProperties.RALDAREN_A2B_REQ_PROCESS_METHOD.RALDAREN_A2B_Use_Polling))
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED && (eReqActMethod == A2B.NodeProperties.RALDAREN_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT))
             {
                 try
                 {

@@ -103,7 +103,7 @@ namespace A2B
 
             ADI_A2B_NODE a2b_node_item;
 
-            if (eReqActMethod == RALDAREN_A2B_REQ_PROCESS_METHOD.ADI_A2B_REQ_FETCH)
+            if (eReqActMethod == RALDAREN_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT)
             {
 
 

@@ -11,7 +11,7 @@ using Analog.BaseLib.Pin;
 using Analog.SStudioScripting;
 using Infragistics.Win;
 using Northwoods.Go;
-using static A2B.NodeProperties;
+using A2B.NodeProperties;
 
 namespace A2B
 {
@@ -110,8 +110,7 @@ namespace A2B
             int i;
             if (algorithmarrayCopy != null)
             {   // Find the matching node and update its control
-                // The bound is Count - 1, so the loop visits indices 0 to Count - 2.
-                for (i = 0; i < algorithmarrayCopy.Count - 1; i++)
+                for (i = 0; i < algorithmarrayCopy.Count; i++)
                 {
                     // Every entry must be a BaseAlgorithm whose algcontrols[0] is a UserControl,
                     // otherwise the casts throw.

@@ -41,11 +41,11 @@ namespace A2B
             // Set before anything is sent, so it stays set even when the download fails or is
             // never attempted.
             adi_a2b_calculate_properties.bRediscoveryTriggered = true;
-            if (this.a2bInterface == ADI_A2B_COMMUNICATION_INTERFACES.COMM_SERIAL_PORT.ToString())
+            if (this.a2bInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString())
             {
                 // The USB-SPI decoding warning appears at most once per instance, and only when
                 // command logging is off.
-                if (this.nCommInterface == RALDAREN_A2B_PC_A2B_COMM_INTERFACE.COMM_INTERFACE_USBSPI && this.bLogCommand == false && USBiSpiWarningShown == false)
+                if (this.nCommInterface == RALDAREN_A2B_PC_A2B_COMM_INTERFACE.USBi && this.bLogCommand == false && USBiSpiWarningShown == false)
                 {
                     USBiSpiWarningShown = true;
                     SigmaMessageBox.Show("SPI-to-I2C decoding should be disabled ONLY for Analyzer-based capturing functions. If you are trying to decode logged transactions, enable SPI-to-I2C decoding first before proceeding.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -70,7 +70,7 @@ namespace A2B
             {
                 SigmaMessageBox.Show("No Peripheral Selected. So Please select atleast one peripheral for     INVALID Target Processor", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else if (this.eReqActMethod == RALDAREN_A2B_REQ_PROCESS_METHOD.REQ_METHOD_PC_TO_SHARC)
+            else if (this.eReqActMethod == RALDAREN_A2B_REQ_PROCESS_METHOD.MESSAGE_FORMAT)
             {
                 ADI_A2B_NODE A2BNode;
                 a2b_target_interface oTargetCh = new a2b_target_interface(this);

@@ -9,7 +9,7 @@ using Analog.Logging;
 using Analog.SStudioScripting;
 using Analog.SystemConfig;
 using Communications;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 using Maxim;
 using System;
 using System.Collections;
@@ -36,8 +36,8 @@ namespace A2B
         package.deviceAddress = (int) address;
         package.RegisterByteLength = cmd.AddressWidth;
         package.ReadBackAddress = (int) cmd.AddressIncrement;
-        package.spiCmd = cmd.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
-        package.spiCmdWidth = (int) cmd.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
+        package.spiCmd = cmd.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
+        package.spiCmdWidth = (int) cmd.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
         package.mode = 0;
         package.address = cmd.Address;
         package.mode = 0;
@@ -131,8 +131,8 @@ namespace A2B
         package = new Package((object) this, (object) this, (string) null);
         package.deviceAddress = (int) address;
         package.RegisterByteLength = cmd.AddressWidth;
-        package.spiCmd = cmd.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
-        package.spiCmdWidth = (int) cmd.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
+        package.spiCmd = cmd.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
+        package.spiCmdWidth = (int) cmd.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_COMBINED);
         package.address = cmd.Address;
         package.values = new byte[cmd.DataWidth * (cmd.ByteLenght - cmd.AddressWidth)];
         package.parameterName = cmd.ParamName;
@@ -520,7 +520,7 @@ namespace A2B
       int num3 = (int) node1.oProperties.nIDRegister.nREG_A2B_VERSION & 15;
       // Gen 1 parts whose version high nibble is not 2 get an extra write of 1 to register 17 and
       // a CONTROL pulse before the final restore.
-      if (node1.eGen == RALDAREN_A2B_NODE_GEN.RALDAREN_A2B_GEN_1 && (int) num2 != 2)
+      if (node1.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES && (int) num2 != 0x20)
       {
         if (pass)
           this.A2BWrite(node1, (uint) address2, 17U, (byte) 1);

@@ -31,7 +31,7 @@ namespace A2B
             public static ArrayList algorithmarrayCopy;
             RALDAREN_A2B_TARGET_PROCESSOR_ID nProcID;
             /// <summary>
-            /// Setting the processor also picks how requests are processed. SHARC_864 uses direct
+            /// Setting the processor also picks how requests are processed. PC_LEGACY uses direct
             /// action, and every other processor uses message format.
             /// </summary>
             public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID
@@ -40,7 +40,7 @@ namespace A2B
                 set
                 {
                     this.nProcID = value;
-                    if (nProcID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC_864)
+                    if (nProcID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY)
                     {
                         this.eReqActMethod = RALDAREN_A2B_REQ_PROCESS_METHOD.DIRECT_ACTION;
                     }
@@ -486,7 +486,7 @@ namespace A2B
 
             }
 
-            if (retval == true)
+            if (retval == false)
             {
                 compileroutput.Add("Conversion Failed");
                 ((IDesignDoc)(object)this._doc).SendCompilerOutputText(compileroutput);

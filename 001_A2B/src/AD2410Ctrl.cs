@@ -10,7 +10,7 @@ using Analog.SStudioScripting;
 using Analog.Logging;
 using ADICtrls;
 using A2B.NodeProperties;
-using Communications.ROMGenerate;
+using static Communications.ROMGenerate;
 
 namespace A2B
 {
@@ -33,7 +33,7 @@ namespace A2B
                         {
                             // GEN1 parts use the 241x calculation, and every other generation uses
                             // the 242x one with the conservative setting.
-                            if (node.eGen == RALDAREN_A2B_PRODUCT_GEN.A2B_PART_GEN1)
+                            if (node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                                 GraphUtility.AutoCalcMasterRespCycs_241x(node);
                             else
                             {
@@ -74,7 +74,7 @@ namespace A2B
         private bool CheckPartTypeForSlotEnhance(RALDAREN_A2B_PRODUCT_GEN eGen)
         {
 
-            if (eGen != RALDAREN_A2B_PRODUCT_GEN.A2B_PART_GEN1)
+            if (eGen != RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
             {
                 return true;
             }
@@ -202,7 +202,7 @@ namespace A2B
                 pckt.values[0] = (byte)(pPreNode.nID & 0xFF);
                 pckt.address = 1;
                 pckt.parameterName = $"Assign node address for {nodeName}";
-                pckt.mode = WriteMode.A2BNext;
+                pckt.mode = 0;
                 if (!bLogCommand)
                 {
                     // A failed write stops the sequence, so the later assignments are never
@@ -217,7 +217,7 @@ namespace A2B
                     // The recorded command uses a fixed parameter name instead of the descriptive
                     // text used for live writes.
                     pckt.parameterName = "ASSIGN (Module Slave Address)";
-                    commandInfo.AddCommand("Parameter String", pckt, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Write", pckt, 1, nodeName, currentInterface);
                 }
                 // This second write goes to the upstream bus address and sets register 0 to this
                 // node's bus address, truncated to one byte.
@@ -225,7 +225,7 @@ namespace A2B
                 pckt.values[0] = (byte)nSrcBusI2CAddress;
                 pckt.address = 0;
                 pckt.parameterName = $"Assign Master's Address to {slaveName}";
-                pckt.mode = WriteMode.A2BNext;
+                pckt.mode = 0;
                 if (!bLogCommand)
                 {
                     if (!Write(pckt))
@@ -236,7 +236,7 @@ namespace A2B
                 else
                 {
                     pckt.parameterName = "ASSIGN (Master I2C Address)";
-                    commandInfo.AddCommand("Parameter String", pckt, 1, slaveName, currentInterface);
+                    commandInfo.AddCommand("Write", pckt, 1, slaveName, currentInterface);
                 }
                 pckt.deviceAddress = nSlaveI2CAddress << 1;
                 // This is the same node byte with bit 5 set, so ID 0x0203 writes 0x23. A failure
@@ -244,7 +244,7 @@ namespace A2B
                 pckt.values[0] = (byte)(pPreNode.nID | 0x20);
                 pckt.address = 1;
                 pckt.parameterName = $"Last node marking for {nodeName}";
-                pckt.mode = WriteMode.A2BNext;
+                pckt.mode = 0;
                 if (!bLogCommand)
                 {
                     if (!Write(pckt)) { }
@@ -252,7 +252,7 @@ namespace A2B
                 else
                 {
                     pckt.parameterName = "ASSIGN (Module Slave Address)";
-                    commandInfo.AddCommand("Parameter String", pckt, 1, nodeName, currentInterface);
+                    commandInfo.AddCommand("Write", pckt, 1, nodeName, currentInterface);
                 }
                 nSlaveI2CAddress = nSrcSlaveI2CAddress;
             }
@@ -325,7 +325,7 @@ namespace A2B
                     pckt.values[0] = (byte)(pPreNode.nID & 0xFF);
                     pckt.address = 1;
                     pckt.parameterName = $"Assign node address for {nodeName}";
-                    pckt.mode = WriteMode.A2BNext;
+                    pckt.mode = 0;
                     if (!bLogCommand)
                     {
                         if (!Write(pckt))
@@ -336,13 +336,13 @@ namespace A2B
                     else
                     {
                         pckt.parameterName = "ASSIGN (Module Slave Address)";
-                        commandInfo.AddCommand("Parameter String", pckt, 1, nodeName, currentInterface);
+                        commandInfo.AddCommand("Write", pckt, 1, nodeName, currentInterface);
                     }
                     pckt.deviceAddress = nSrcSlaveI2CAddress << 1;
                     pckt.values[0] = (byte)nSrcBusI2CAddress;
                     pckt.address = 0;
                     pckt.parameterName = $"Assign Master's Address to {slaveName}";
-                    pckt.mode = WriteMode.A2BNext;
+                    pckt.mode = 0;
                     if (!bLogCommand)
                     {
                         if (!Write(pckt))
@@ -353,13 +353,13 @@ namespace A2B
                     else
                     {
                         pckt.parameterName = "ASSIGN (Master I2C Address)";
-                        commandInfo.AddCommand("Parameter String", pckt, 1, slaveName, currentInterface);
+                        commandInfo.AddCommand("Write", pckt, 1, slaveName, currentInterface);
                     }
                     pckt.deviceAddress = nSlaveI2CAddress << 1;
                     pckt.values[0] = (byte)(pPreNode.nID | 0x20);
                     pckt.address = 1;
                     pckt.parameterName = $"Last node marking for {nodeName}";
-                    pckt.mode = WriteMode.A2BNext;
+                    pckt.mode = 0;
                     if (!bLogCommand)
                     {
                         if (!Write(pckt)) { }
@@ -367,7 +367,7 @@ namespace A2B
                     else
                     {
                         pckt.parameterName = "ASSIGN (Module Slave Address)";
-                        commandInfo.AddCommand("Parameter String", pckt, 1, nodeName, currentInterface);
+                        commandInfo.AddCommand("Write", pckt, 1, nodeName, currentInterface);
                     }
                     nSlaveI2CAddress = nSrcSlaveI2CAddress;
                 }
@@ -424,7 +424,7 @@ namespace A2B
                     pckt.values[0] = 0;
                     pckt.address = 1;
                     pckt.parameterName = $"Assign node address for {nodeName}";
-                    pckt.mode = WriteMode.A2BNext;
+                    pckt.mode = 0;
                     if (!bLogCommand)
                     {
                         // The result of this write is not checked; a failed reset does not change
@@ -434,7 +434,7 @@ namespace A2B
                     else
                     {
                         pckt.parameterName = "ASSIGN (Module Slave Address)";
-                        commandInfo.AddCommand("Parameter String", pckt, 1, nodeName, currentInterface);
+                        commandInfo.AddCommand("Write", pckt, 1, nodeName, currentInterface);
                     }
 
                 }

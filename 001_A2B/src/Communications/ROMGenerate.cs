@@ -654,12 +654,10 @@ namespace Communications
 							// the end of this mode.
 							Bytes_per_Page.Add(_RomContents.Count);
 
-							// command is declared inside the loop and set to null on each node, so
-							// on the mode end tag it is always null and PageBytes is never set
-							// here.
-							if (command != null)
+							// The mode's byte count goes on the last command of the mode.
+							if (RI.Commands.Count != 0)
 							{
-								command.PageBytes = NextByteAddress;
+								RI.Commands[RI.Commands.Count - 1].PageBytes = NextByteAddress;
 							}
 							filevalues.Add(RI);
 
@@ -687,11 +685,10 @@ namespace Communications
 					else
 					{
 						((ROMInfo)filevalues[i]).StartRomAddress = ((Bytes_per_Page[i - 1] / 3) + filevalues.Count - 1) * 3 + 3;
-						// The last page ends one byte later than the other pages (+3 instead of
-						// +2).
+						// The last page ends on the last byte of its last row, like the other pages.
 						if (i == filevalues.Count - 1)
 						{
-							((ROMInfo)filevalues[i]).EndRomAddress = ((Bytes_per_Page[i] / 3) + filevalues.Count - 1) * 3 + 3;
+							((ROMInfo)filevalues[i]).EndRomAddress = ((Bytes_per_Page[i] / 3) + filevalues.Count - 1) * 3 + 2;
 						}
 						else
 						{

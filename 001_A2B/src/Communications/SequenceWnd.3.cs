@@ -646,9 +646,9 @@ namespace Communications
                 data = data.Replace("0x", "");
                 data = data.Replace("0X", "");
 
-                // Only the first empty field is removed here, by replacing ",," with nothing, so
-                // "01,,02" becomes "0102" and the byte boundary is lost.
-                ci.Data = data.Replace(",,", ""); //remove double commas
+                // An empty field is dropped by turning ",," into ",", so "01,,02" becomes "01,02"
+                // and the byte boundary stays.
+                ci.Data = data.Replace(",,", ","); //remove double commas
 
                 try
                 {

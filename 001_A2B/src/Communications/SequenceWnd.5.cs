@@ -291,11 +291,11 @@ namespace Communications
                         {
                             // When no digit is present, the current command value is shown in
                             // decimal, whatever the display radix.
-                            node.SpiCmdText = rootNode.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY).ToString();
+                            node.SpiCmdText = rootNode.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY).ToString();
                             return;
                         }
 
-                        int cmdVal = (int)rootNode.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                        int cmdVal = (int)rootNode.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
 
                         /* For backward compatibility for XML files ADDRESS as decimal 
                          * AND NEW XML files in hex as decimal to be compatible with XML files as decimal */
@@ -310,9 +310,9 @@ namespace Communications
 
                         // The full parsed value is stored. Only the display below is masked to the
                         // current command width.
-                        rootNode.SpiCmd.SetCmdValue((RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY), (UInt32)cmdVal);
+                        rootNode.SpiCmd.SetCmdValue((ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY), (UInt32)cmdVal);
 
-                        int spiCmdWidth = (int)rootNode.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                        int spiCmdWidth = (int)rootNode.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
                         if (_bHexAddressDisplay)
                         {
                             // When the maximum command width is 1, every nonzero width is shown as
@@ -824,11 +824,11 @@ namespace Communications
                         Match match = Regex.Match(tmpText, @"[0-9]+[\.]?[0-9]*");
                         if (match.Length == 0)
                         {
-                            node.SpiCmdWidthText = rootNode.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY).ToString();
+                            node.SpiCmdWidthText = rootNode.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY).ToString();
                             return;
                         }
                         IsModified = true;
-                        int spiCmdWidth = (int)rootNode.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                        int spiCmdWidth = (int)rootNode.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
 
                         /* For backward compatibility for XML files ADDRESS as decimal 
                          * AND NEW XML files in hex as decimal to be compatible with XML files as decimal */
@@ -861,12 +861,12 @@ namespace Communications
                         // width of SpiCmd. Later reads in this class go through GetCmdWidth, so
                         // both must be set.
                         rootNode.SpiCmdWidth = spiCmdWidth;
-                        rootNode.SpiCmd.SetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY, (UInt32)spiCmdWidth);
+                        rootNode.SpiCmd.SetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY, (UInt32)spiCmdWidth);
 
                         // Changing the width reformats the command text but does not truncate the
                         // stored command value, unlike address-width edits. Width 0 and other
                         // unlisted widths show 4 hex digits here.
-                        int spiCmd = (int)rootNode.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                        int spiCmd = (int)rootNode.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
                         if (_bHexAddressDisplay)
                         {
                             if (spiCmdWidth == 1)

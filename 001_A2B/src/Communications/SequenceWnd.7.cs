@@ -445,11 +445,11 @@ namespace Communications
                                     // Comm Interface
                                     captureText.commInterface = command.CommInterface;
                                     // Spi Command
-                                    uint hexValue = command.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                                    uint hexValue = command.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
                                     // SPI values are written in decimal text.
                                     captureText.spiCmd = hexValue.ToString();
                                     // Spi Command width
-                                    hexValue = command.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                                    hexValue = command.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
                                     captureText.spiCmdWidth = hexValue.ToString();
                                 }
                                 catch
