@@ -4,7 +4,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.DataConversion;
-using A2B.I2C;
 using A2B.NodeProperties;
 using ADICtrls;
 using static Communications.ROMGenerate;
@@ -12,7 +11,6 @@ using DataLib;
 using FixIntLib;
 using System.Windows.Forms;
 
-using A2B.Graph;
 
 namespace A2B
 {

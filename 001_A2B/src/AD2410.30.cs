@@ -1,6 +1,5 @@
 using System;
 using A2B.NodeProperties;
-using A2B.ADI_Registers;
 using Analog.SStudioScripting;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;

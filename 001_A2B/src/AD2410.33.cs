@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.Comm;
 using Analog.BaseLib.IC;
-using UtilityLib;
 using System.Security;
 using System.Linq;
 using ADICtrls;

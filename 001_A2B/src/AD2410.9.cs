@@ -10,7 +10,6 @@ using Analog.SStudioScripting;
 using Analog.SystemConfig;
 using Communications;
 using static Communications.ROMGenerate;
-using Maxim;
 using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
