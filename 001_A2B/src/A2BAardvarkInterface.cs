@@ -14,7 +14,7 @@ using A2B.utility;
 using TotalPhase;
 using Ext = TotalPhase.AardvarkApi;
 using ADICtrls;
-using AArdvark.aardvarkUSB;
+using A2B.AArdvark.aardvarkUSB;
 
 namespace A2B
 {

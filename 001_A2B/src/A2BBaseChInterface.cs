@@ -3,7 +3,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Pin;
-using Analog.Hardware.ADIUSB;
 using Analog.Logging;
 using Northwoods.Go;
 using System;
@@ -39,7 +38,6 @@ namespace A2B
             aRemoteIClist = new List<RemoteIc>();
         }
 
-        [System.Reflection.Obfuscation(ApplyToMembers = true, Exclude = false, Feature = "renaming")]
         public A2BBaseChInterface( SerializationInfo info, StreamingContext context) : base(info, context)
         {
             //Serialize ComboBox Current Values

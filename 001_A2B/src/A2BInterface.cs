@@ -10,8 +10,6 @@ namespace A2B
     using A2BAnalyzer;
     using A2B.NodeProperties;
     using A2B.calc;
-    using Analog.Analyzers.UI;
-    using Analog.UI.Common;
 
     public partial class AD2410 : BaseIC, IProgramableIC, IA2BScripted
     {

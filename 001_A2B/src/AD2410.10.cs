@@ -3,12 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.ComponentModel;
 using ADICtrls;
 using A2BAnalyzer;
 using Communications;
 using Analog;
-using Analog.BaseLib.HWCommsCallback;
 using Analog.Logging;
 using System.Windows.Forms;
 using A2B.utility;
@@ -20,9 +18,6 @@ using A2B;
 using System.IO;
 using System.Linq;
 using System.Drawing.Design;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.UltraWinTabControl;
 using static System.Net.Mime.MediaTypeNames;
 using System.Runtime.InteropServices.ComTypes;
 using Analog.SStudioScripting;
@@ -208,7 +203,7 @@ namespace A2B
             try
             {
                 ADI_A2B_NODE mstrnode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-                MasterNodeInfoCell tmpCell = DrawingUtility.GetMstrCell(algorithmarrayCopy, mstrnode.NodeName);
+                a2b_master_cell tmpCell = DrawingUtility.GetMstrCell(algorithmarrayCopy, mstrnode.NodeName);
                 tmpCell.ExportMasterNodeConfigFile(sNodeConfigXMLName, sTestXML);
                 status = true;
             }
@@ -234,7 +229,7 @@ namespace A2B
                     nSlaveNodeId = (ushort)(mstrnode.nNumSlaveNodesContdToMaster - 1);
                 }
                 ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nSlaveNodeId);
-                SlaveNodeInfoCell sinfoCell = DrawingUtility.GetSlvCell(algorithmarrayCopy, node.NodeName);
+                a2b_slave_cell sinfoCell = DrawingUtility.GetSlvCell(algorithmarrayCopy, node.NodeName);
                 sinfoCell.ExportSlaveNodeConfigFile(sNodeConfigXMLName, sTestXML);
                 status = true;
             }

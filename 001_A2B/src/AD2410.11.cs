@@ -6,7 +6,6 @@ namespace A2B
     using System.Xml.Serialization;
     using Analog.BaseLib.Channel;
     using Analog.BaseLib.IC;
-    using Analog.Plugins.PluginInterfaces;
     using ADICtrls;
     using Analog.SStudioScripting;
 

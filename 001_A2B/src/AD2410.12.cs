@@ -8,7 +8,6 @@ using Analog.BaseLib;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 using Analog.Logging;
-using Analog.StringTranslator;
 using Analog.SStudioScripting;
 using ADICtrls;
 using A2B.NodeProperties;
@@ -42,7 +41,7 @@ namespace A2B
             {
                 // The prep result is overwritten by the write result, and the address it returns
                 // is not used.
-                ret = CPWritePrep(lclNode, out nI2CAddress, lclNode.nID);
+                ret = CPWritePrep(lclNode, ref nI2CAddress, lclNode.nID);
                 pkg.deviceAddress = 0;
                 pkg.RegisterByteLength = 2; //byte length of address
                 pkg.address = nRegAddr;
@@ -71,7 +70,7 @@ namespace A2B
             uint address = 0;
             bool bActive = true;
             ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraphNodes, eType, nID);
-            address = slaveWritePrep(node, out bActive);
+            address = slaveWritePrep(node, ref bActive);
             return (A2BWrite(node, address, nRegAddr, nRegVal));
         }
 
@@ -80,8 +79,8 @@ namespace A2B
             uint address = 0;
             bool bActive = true;
             ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraphNodes, eType, nID);
-            address = slaveWritePrep(node, out bActive);
-            return (A2BRead(node, address, nRegAddr, out nRegVal));
+            address = slaveWritePrep(node, ref bActive);
+            return (A2BRead(node, address, nRegAddr, ref nRegVal));
         }
 
         bool ProgramPeripheral(string sProgrmgFileName, uint nPeripheralI2CAddr, string sPeripheralName, int nNodenum = -1,
@@ -520,7 +519,7 @@ namespace A2B
             return spiFilevals;
         }
 
-        bool PeriheralConfig(ref ADI_A2B_NODE pNode,string configCtx)
+        bool PeriheralConfig(ref ADI_A2B_NODE pNode,string configCtx = A2BResources.LocalConfig)
         {
             bool ret = true;
             Package pkg = new Package(this, this, null);
@@ -539,7 +538,7 @@ namespace A2B
                     {
                         uint u_nI2CAddress = 0;
                         //Prep the node to to be configed.
-                        ret = A2BPeriWritePrep(pNode, pNode.nConnectedTo[i], out u_nI2CAddress, pNode.nID);
+                        ret = A2BPeriWritePrep(pNode, pNode.nConnectedTo[i], ref u_nI2CAddress, pNode.nID);
                         if (ret)
                         {
                             ushort node_address = SetSlaveAddressForDiscovery(ref pNode, A2BGraphNodes, this);

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Security;
 using System.Text.RegularExpressions;
 using static Analog.Logging.SigmaMessageBox;
-using static A2B.UserCtrl.ProgPeriCheckinDlg;
 using static A2B.NodeProperties.GraphUtility;
 
 namespace A2B
@@ -515,8 +514,8 @@ namespace A2B
             ushort nI2CAddr = 0;
             // A new AD2410 is created only to resolve node names from the ID.
             AD2410 lclCP24XIC = new AD2410();
-            string lclMstName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-            string lclNodeName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            string lclMstName = lclCP24XIC.getNodeNameFromID((ushort)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string lclNodeName = lclCP24XIC.getNodeNameFromID((ushort)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             nI2CAddr = (ushort)(lclNode.oProperties.nBusI2CAddress << 1);
 

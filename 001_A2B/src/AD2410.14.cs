@@ -24,7 +24,7 @@ namespace A2B
         /// <param name="sFileName">The file path</param>
         /// <param name="cmds">The commands list</param>
         /// <remarks></remarks>
-        public void saveI2ClistAsHfile1(utility.raldaren_a2b_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
+        public void saveI2ClistAsHfile1(utility.adi_a2b_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
         {
             String sI2ClistVersionNumber = "";
             sI2ClistVersionNumber = ExportProps.sI2ClistVersionNumber;
@@ -47,10 +47,10 @@ namespace A2B
 
             System.Collections.ArrayList configSectionNameList = new System.Collections.ArrayList();
 
-            //Reads the version of the product from the Program.cs
-            String sProduceVersion = GraphUtility.GetProductVersion(new A2B.Program().GetType());
+            //Reads the version of the product
+            String sProduceVersion = GraphUtility.GetProductVersion("A2B");
             //Reads  the version off the file attribues
-            String sGUIVersion = GraphUtility.GetFileVersion(Assembly.GetExecutingAssembly());
+            String sGUIVersion = GraphUtility.GetFileVersion("A2B");
             //reads the current year
             String sCurrentYear = DateTime.Now.Year.ToString();
             String sIncludeFileHeader = "/****************************************************************************" + Environment.NewLine;
@@ -155,7 +155,7 @@ namespace A2B
             {
                 // Only I2C writes, delays, ends and parameter writes become rows. Other command
                 // types add nothing, but in self-boot mode 381 still runs for them.
-                if ((item.Command == Communications.Constants.BMCMD_I2C) || (item.Command == Communications.Constants.BMCMD_DELAY) || (item.Command == Communications.Constants.BMCMD_END) || (item.Command == Communications.Constants.BMCMD_PARAMETER))
+                if ((item.Command == Communications.A2BCmdInfo.sConst.CmdWrite) || (item.Command == Communications.A2BCmdInfo.sConst.CmdDelay) || (item.Command == Communications.A2BCmdInfo.sConst.CmdEnd) || (item.Command == Communications.A2BCmdInfo.sConst.CmdCustom))
                 {
 
                     //Self boot implementation
@@ -232,12 +232,12 @@ namespace A2B
 
                     // Each END command appends one closing brace, and this text is written near
                     // the end of the file.
-                    if (item.Command == Communications.Constants.BMCMD_END)
+                    if (item.Command == Communications.A2BCmdInfo.sConst.CmdEnd)
                     {
                         sSectionDone += "}";
                     }
 
-                    if (item.Command == Communications.Constants.BMCMD_DELAY)
+                    if (item.Command == Communications.A2BCmdInfo.sConst.CmdDelay)
                     {
                         // A delay has no bus target, so its address is forced to zero before the
                         // row is printed. This also changes the caller's command object.
@@ -247,16 +247,16 @@ namespace A2B
                     sSectionDataI2CSection += "{" +
                         string.Format("0x{0,0:X2}", item.I2CAddress) + ",";
 
-                    if ((item.Command == Communications.Constants.BMCMD_I2C) ||
-                        (item.Command == Communications.Constants.BMCMD_PARAMETER))
+                    if ((item.Command == Communications.A2BCmdInfo.sConst.CmdWrite) ||
+                        (item.Command == Communications.A2BCmdInfo.sConst.CmdCustom))
                     {
                         sSectionDataI2CSection += "WRITE";
                     }
-                    else if (item.Command == Communications.Constants.BMCMD_DELAY)
+                    else if (item.Command == Communications.A2BCmdInfo.sConst.CmdDelay)
                     {
                         sSectionDataI2CSection += "DELAY";
                     }
-                    else if (item.Command == Communications.Constants.BMCMD_END)
+                    else if (item.Command == Communications.A2BCmdInfo.sConst.CmdEnd)
                     {
                         sSectionDataI2CSection += "END";
                     }
@@ -441,14 +441,14 @@ namespace A2B
 
                         nSectionDataIndex++;
                     }
-                    else if (item.Command == Communications.Constants.BMCMD_DELAY)
+                    else if (item.Command == Communications.A2BCmdInfo.sConst.CmdDelay)
                     {
                         // Delay data must be hex text. Anything else makes Convert throw, and the
                         // exception leaves this method before the file is written.
                         sSectionDataI2CSection += ",0x" + String.Format("{0,0:X2}", Convert.ToInt32(item.Data, 16));
                         sSectionDataI2CSection += ", false,, false";
                     }
-                    else if (item.Command == Communications.Constants.BMCMD_END)
+                    else if (item.Command == Communications.A2BCmdInfo.sConst.CmdEnd)
                     {
                         sSectionDataI2CSection += ",-,, false";
                     }
@@ -773,7 +773,7 @@ namespace A2B
         /// <param name="A2BGraph">The graph being configured</param>
         /// <param name="ExportProps">The Export properties of the graph</param>
         /// <remarks></remarks>
-        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.raldaren_a2b_export_properties ExportProps)
+        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.adi_a2b_export_properties ExportProps)
         {
             // get I2C address of master
             for (int i = 0; i < A2BGraph.Count; i++)

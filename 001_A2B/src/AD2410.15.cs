@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Analog.A2B;
-using Analog.Interfaces;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Analog.BaseLib;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.Communications;
 using Analog.BaseLib.IC;
 using ADICtrls;
-using Analog.A2BAnalyzer;
 
-using CustomControls;
 using Infragistics.Win.UltraWinExplorerBar;
 
 namespace A2B

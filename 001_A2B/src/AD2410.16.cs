@@ -164,10 +164,10 @@ namespace A2B
                         sCfileMain += "\r\n";
 
                         sCfileMain += "#define A2BSlvNode" + pNodeProperties.nID + "_I2CAdr\t\t";
-                        sCfileMain += pNodeProperties.oProperties.nNodeI2CAddress.ToString();
+                        sCfileMain += pNodeProperties.oProperties.nBusI2CAddress.ToString();
                         sCfileMain += "\r\n";
                         sCfileMain += "#define A2BSlvNode" + pNodeProperties.nID + "_ADR\t\t\t";
-                        sCfileMain += pNodeProperties.oProperties.nNodeADIRegisterAddress.ToString();
+                        sCfileMain += pNodeProperties.oProperties.nMasterI2CAddress.ToString();
                         sCfileMain += "\r\n";
                         sCfileMain += "#define A2BSlvNode" + pNodeProperties.nID + "_Part \t\t";
                         // The enum is cast so that the macro gets the numeric part value, not the
@@ -196,10 +196,10 @@ namespace A2B
                         sCfileMain += "A2B_AD24XX\r\n";
 
                         sCfileMain += "#define A2BSlvNode" + pNodeProperties.nID + "_I2CAdr\t\t";
-                        sCfileMain += pNodeProperties.oProperties.nNodeI2CAddress.ToString();
+                        sCfileMain += pNodeProperties.oProperties.nBusI2CAddress.ToString();
                         sCfileMain += "\r\n";
                         sCfileMain += "#define A2BSlvNode" + pNodeProperties.nID + "_ADR\t\t\t";
-                        sCfileMain += pNodeProperties.oProperties.nNodeADIRegisterAddress.ToString();
+                        sCfileMain += pNodeProperties.oProperties.nMasterI2CAddress.ToString();
                         sCfileMain += "\r\n";
                         sCfileMain += "#define A2BSlvNode" + pNodeProperties.nID + "_Part \t\t";
                         sCfileMain += (UInt16)pNodeProperties.ePartNum;
@@ -602,10 +602,10 @@ namespace A2B
                         sCfileMain += pNodeProperties.nConnectedTo[nconn].nI2CAddress.ToString();
                         sCfileMain += "\r\n";
                         sCfileMain += "#define " + "nConnectedToNodeDeviceID" + pNodeProperties.nID + "_" + nconn + "\t\t";
-                        sCfileMain += (UInt16)ADI_A2B_DEVICE.NODE_NONE;
+                        sCfileMain += (UInt16)RALDAREN_A2B_DEVICE_ID.UNKNOWN;
                         sCfileMain += "\r\n";
                         sCfileMain += "#define " + "nConnectedToNodeDeviceType" + pNodeProperties.nID + "_" + nconn + "\t\t";
-                        sCfileMain += (UInt16)Analog.A2BNetwork.NodeDefs.A2B_NODE_TYPE.AD_POWERED_NODE;
+                        sCfileMain += (UInt16)RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                         sCfileMain += "\r\n";
                         sCfileMain += "#define " + "nConnectedToNodeActive" + pNodeProperties.nID + "_" + nconn + "\t\t";
                         sCfileMain += (UInt16)pNodeProperties.nConnectedTo[nconn].bActive;

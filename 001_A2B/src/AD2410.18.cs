@@ -1,19 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using Analog.SigmaStudioFW;
 using Analog.SStudioScripting;
-using Analog.SigmaStudioServer;
-using Analog.Schema;
-using Analog.DspProgLib;
-using Analog.DataCache;
-using Analog.Architecture;
 using Analog.BaseLib;
-using Analog.BaseLib.Tree;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.ICControl;
-using Analog.DspManager.Entities;
 
 namespace A2B
 {
@@ -77,7 +68,7 @@ namespace A2B
                 datContent += ("\n\t [i].st.items.mux[1].pz = 0.0;\n\t [i].st.items.mux[1].pp = 0.0;");
                 // node_psw is enabled only when the I2C interface is in use and the device
                 // interface is I2C. Both are reduced to 0 or 1 and then ANDed.
-                datContent += ("\n\t [i].nA2BDevInterface.node_task.pwrctl.pfctl.node_psw.u8Val = " + function_EnableDisable((byte)(tprop.nConnectedTo[i].bI2CInterfaceInUse & ((tprop.nConnectedTo[i].ePeriDevInterface == A2B.NodeProperties.RALDAREN_A2B_PERIPHERAL_DEVICE_INTERFACE.RALDAREN_A2B_DI_I2C) ? 1 : 0)))
+                datContent += ("\n\t [i].nA2BDevInterface.node_task.pwrctl.pfctl.node_psw.u8Val = " + function_EnableDisable((byte)(tprop.nConnectedTo[i].bI2CInterfaceInUse & ((tprop.nConnectedTo[i].ePeriDevInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C) ? 1 : 0)))
                                                                                 + ";");
                 datContent += ("\n\n\t");
                 // pdef always uses the name without the BCF index, even when super BCF is enabled,
@@ -192,7 +183,7 @@ namespace A2B
                             // Writes the peripheral configuration and returns its length, which is
                             // shown in hex. BusConfigParams.ConfigDataNameArray is passed by ref,
                             // so its contents can be updated by this call.
-                            CfgLen = this.WritePeripheralConfigToString((tprop.nConnectedTo[i]).sProgrammingFile.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)[0], strdevicename, fname, tprop.nConnectedTo[i].nI2CAddress,
+                            CfgLen = WritePeripheralConfigToString((tprop.nConnectedTo[i]).sProgrammingFile.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)[0], strdevicename, fname, tprop.nConnectedTo[i].nI2CAddress,
                                 true, BusConfigParams.bOptimizeForMem, ref BusConfigParams.ConfigDataNameArray);
                             curppei += ("\nCfgPer_" + ((tprop.nConnectedTo[i]).nI2CAddress.ToString("X2")) + ":\t");
                             curppei += "\n\t";

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
-using Analog.CVB;
 using Analog.Logging;
 using Aga.Controls.Tree;
 using A2BAnalyzer;
@@ -17,7 +16,6 @@ using Analog.SStudioScripting;
 
 using A2B.NodeProperties;
 using A2B.utility;
-using Analog.BaseLib.Hardware;
 
 namespace A2B
 {

@@ -1,6 +1,5 @@
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
-using Analog.BaseLib.Message;
 using Analog.SStudioScripting;
 using ADICtrls;
 using System;

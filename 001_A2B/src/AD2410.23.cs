@@ -1,7 +1,6 @@
 using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.SStudioScripting;
-using Analog.USBInstrument;
 using System;
 using System.Windows.Forms;
 using StringTable = l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto;
@@ -163,7 +162,7 @@ namespace A2B
 				// The I2C interface is written as enabled only when the in-use flag is set and the
 				// interface type equals its default value; for any other type it is written as
 				// disabled even if the flag is set.
-				datContent = datContent + StringTable.qZdWvqGMnV(205506) + AD2410.function_EnableDisable((byte)(pSlaveNode.nConnectedTo[i].bI2CInterfaceInUse & ((pSlaveNode.nConnectedTo[i].ePeriDevInterface != default(NodeProperties.eInterfaceType)) ? 0 : 1))) + StringTable.qZdWvqGMnV(38592);
+				datContent = datContent + StringTable.qZdWvqGMnV(205506) + AD2410.function_EnableDisable((byte)(pSlaveNode.nConnectedTo[i].bI2CInterfaceInUse & ((pSlaveNode.nConnectedTo[i].ePeriDevInterface != default(NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE)) ? 0 : 1))) + StringTable.qZdWvqGMnV(38592);
 				datContent += StringTable.qZdWvqGMnV(109166);
 				datContent = string.Concat(new string[]
 				{

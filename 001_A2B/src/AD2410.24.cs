@@ -3,13 +3,9 @@ using ADICtrls;
 using A2B.NodeProperties;
 using System.Collections;
 using System.Windows.Forms;
-using Analog.BaseLib.HelperFunctions;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
-using Analog.BaseLib.Connect;
-using Analog.BaseLib.Component;
 using Analog.SStudioScripting;
-using ADICtrls.BitFieldCtrl;
 namespace A2B
 {
 	public partial class AD2410 : global::Analog.BaseLib.IC.BaseIC, global::Analog.BaseLib.IC.IProgramableIC, global::Analog.SStudioScripting.IA2BScripted
@@ -246,7 +242,7 @@ namespace A2B
 					// Only the first comma-separated entry of the programming file is used. A
 					// value made only of commas leaves nothing to index and throws. The returned
 					// length is written into the entry next to the address and node ID.
-					OurContentsLen = global::A2B.AD2410.WritePeripheralConfigToString(pNode.nConnectedTo[i].sProgrammingFile.Split(separator, StringSplitOptions.RemoveEmptyEntries)[0], configName, sSaveFilename, pNode.nConnectedTo[i].nI2CAddress, bAll: true, bOptimizeForMem, ref ConfigDataNameArray);
+					OurContentsLen = global::A2B.AD2410.WritePeripheralConfigToString(pNode.nConnectedTo[i].sProgrammingFile.Split(separator, StringSplitOptions.RemoveEmptyEntries)[0], configName, sSaveFilename, pNode.nConnectedTo[i].nI2CAddress, bAddMacro: true, bOptimizeForMem, ref ConfigDataNameArray);
 					sConfigContent = sConfigContent + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(71304) + pNode.nConnectedTo[i].nI2CAddress.ToString(global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290)) + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79674);
 					sConfigContent = sConfigContent + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79704) + pNode.nID.ToString(global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290)) + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79674);
 					sConfigContent = sConfigContent + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79704) + OurContentsLen.ToString(global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290)) + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79674);

@@ -25,8 +25,8 @@ namespace A2B
             string guiversion;
             string sCurrYear;
 
-            dllversion = NodeProperties.GraphUtility.GetProductVersion(NodeProperties.Strings.GUI_STRING);
-            guiversion = NodeProperties.GraphUtility.GetFileVersion(NodeProperties.Strings.GUI_INFO_STRING);
+            dllversion = NodeProperties.GraphUtility.GetProductVersion("A2B");
+            guiversion = NodeProperties.GraphUtility.GetFileVersion("A2B");
             sCurrYear = System.DateTime.Now.Year.ToString();
 
 

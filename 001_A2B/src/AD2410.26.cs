@@ -3,12 +3,9 @@ using Analog.SStudioScripting;
 using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.DataConversion;
 using A2B.NodeProperties;
 using ADICtrls;
 using static Communications.ROMGenerate;
-using DataLib;
-using FixIntLib;
 using System.Windows.Forms;
 
 

@@ -2,17 +2,14 @@ using System;
 using System.Windows.Forms;
 
 using Analog.BaseLib;
-using Analog.BaseLib.Misc;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 
 using ADICtrls;
 //Messages for errors
-using static A2B.msgerrlogs;
 using Analog.SStudioScripting;
 using static l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto;
 using A2B.NodeProperties;
-using static Constants;
 
 namespace A2B
 {

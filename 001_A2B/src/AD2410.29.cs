@@ -25,10 +25,10 @@ namespace A2B
 			Package package = new Package(this, this, null);
 			// The result of this call is discarded; only the slave-typed name below is used in
 			// labels and logged commands.
-			this.getNodeNameFromID((int)pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-			string nodeNameFromID2 = this.getNodeNameFromID((int)pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
-			package.deviceAddress = (uint)(pSlaveAddr << 1);
-			package.RegisterByteLength = 1U;
+			this.getNodeNameFromID((ushort)pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+			string nodeNameFromID2 = this.getNodeNameFromID((ushort)pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+			package.deviceAddress = (int)(pSlaveAddr << 1);
+			package.RegisterByteLength = 1;
 			package.values = new byte[1];
 			package.values[0] = (byte)pNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG;
 			package.address = 89U;

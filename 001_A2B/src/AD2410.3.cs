@@ -17,7 +17,6 @@ using A2B.NodeProperties;
 using Northwoods.Go;
 using Communications;
 using Analog.SStudioScripting;
-using Northwoods.Go.Tools;
 
 namespace A2B
 {

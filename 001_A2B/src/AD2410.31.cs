@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using ADICtrls;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
-using Analog.PeripheralSpecLib;
 using Analog.SStudioScripting;
 using static Communications.ROMGenerate;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinTree;
 using Northwoods.Go;
-using Northwoods.Go.Layout;
 using A2B.NodeProperties;
 
 namespace A2B

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.Comm;
 using Analog.BaseLib.IC;
 using System.Security;
 using System.Linq;
@@ -143,7 +142,7 @@ namespace A2B
 
                 // nNumSNs is the low byte of the discovering node's ID. The loop below visits
                 // slave positions 0 to nNumSNs-1 under the same high byte.
-                UInt32 nNumSNs = pNodeDiscover.nID & 0xFF;
+                UInt32 nNumSNs = (UInt32)(pNodeDiscover.nID & 0xFF);
                 UInt16 nNodeAddr = (UInt16)(pNodeDiscover.nID & 0xFF00);
 
                 //get the Node index of the slave node
@@ -376,7 +375,7 @@ namespace A2B
             ADI_A2B_NODE pNodeMaster = (ADI_A2B_NODE)A2BGraphNodes[nMasterIndex];
             // The expected number of slaves is the position in the low byte plus one. For example,
             // nID 0x0102 expects 3 slaves.
-            UInt32 nExpNumSNs = (pNodeDiscover.nID & 0xFF) + 1;
+            UInt32 nExpNumSNs = (UInt32)(pNodeDiscover.nID & 0xFF) + 1;
             if (oLineFaultRes[nNodeNumber].bConcealedFault == 1)
             {
                 if (oLineFaultStat.bCurrentFaultNonLoc == 1)

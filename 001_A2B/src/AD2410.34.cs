@@ -3,7 +3,6 @@ using System.Threading;
 using System.Xml.Serialization;
 
 using Analog.BaseLib.IC;
-using Analog.Interfaces;
 using Analog.BaseLib.Channel;
 using ADICtrls;
 

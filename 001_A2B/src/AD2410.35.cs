@@ -1,6 +1,5 @@
 using static Communications.ROMGenerate;
 using ADICtrls;
-using CustomControls;
 using System.Data.OleDb;
 using Infragistics.Win.UltraWinExplorerBar;
 using System.Security.Cryptography;

@@ -185,7 +185,7 @@ namespace A2B
                             // the pin loop after it, whether or not a node matched.
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // Only the first link on the pin is read. The link may point
                                     // either way, so both ends are checked for the slave cell. The
@@ -265,7 +265,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // This branch follows the same pattern as the source-sink
                                     // branch. Here the peripheral must be an A2B_AUDIO_SOURCE, and
@@ -326,7 +326,7 @@ namespace A2B
                             // an output pin.
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (input pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.in_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.In)
                                 {
                                     IGoLink tLink = tPin.Links.First;
                                     a2b_pd_src_cell tCell;
@@ -386,7 +386,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // The sink branch copies the receive counts and pins, and does
                                     // not rebuild the slave's pin labels.
@@ -440,7 +440,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // The audio host branch does not rebuild the slave's pin
                                     // labels.
@@ -494,7 +494,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // For a generic I2C device, only the address and the
                                     // programming file are copied.

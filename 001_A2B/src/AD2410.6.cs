@@ -1,17 +1,13 @@
 using System.Drawing.Design;
 
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
 using ADICtrls;
-using CustomControls;
 using Northwoods.Go;
 using Analog.BaseLib;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Pin;
-using Analog.Compiler;
 using Analog.SStudioScripting;
-using Analog.Scripting;
 using Analog.BaseLib.Channel;
 namespace A2B
 {

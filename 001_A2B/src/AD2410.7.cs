@@ -51,7 +51,7 @@ namespace A2B
                 {
                     if (_pin.LinkedAlg != null)
                     {
-                        if (_pin.Direction == BasePin.PinDirection.ePinDirOutput)
+                        if (_pin.Direction == BasePin.PinDirection.Out)
                         {
                             if (_algo.Cell is a2b_master_cell)
                             {
@@ -95,7 +95,7 @@ namespace A2B
                 {
                     foreach (BasePin _pin in algo.Pins)
                     {
-                        if ((_pin.LinkedAlg != null) && (_pin.Direction == BasePin.PinDirection.ePinDirInput))
+                        if ((_pin.LinkedAlg != null) && (_pin.Direction == BasePin.PinDirection.In))
                         {
                             int linksCount = _pin.LinksCount;
                             GoPortLinkEnumerator enumerator12 = _pin.Links.GetEnumerator();
@@ -147,7 +147,7 @@ namespace A2B
                 {
                     foreach (BasePin _pin in algo.Pins)
                     {
-                        if ((_pin.LinkedAlg != null) && (_pin.Direction == BasePin.PinDirection.ePinDirOutput))
+                        if ((_pin.LinkedAlg != null) && (_pin.Direction == BasePin.PinDirection.Out))
                         {
                             // An "Add-on" or "Demeter" output pin carries the link that defines
                             // this main node's place in the network. It is either the host (a root
@@ -272,7 +272,7 @@ namespace A2B
                     {
                         if (_pin.LinkedAlg != null)
                         {
-                            if (_pin.Direction == BasePin.PinDirection.ePinDirOutput)
+                            if (_pin.Direction == BasePin.PinDirection.Out)
                             {
                                 // Sub node linked straight to a main node: it is the first sub
                                 // node on that branch and shares the main node's ID. Its number is
@@ -374,7 +374,7 @@ namespace A2B
                                     }
                                 }
                             }
-                            else if (_pin.Direction == BasePin.PinDirection.ePinDirInput)
+                            else if (_pin.Direction == BasePin.PinDirection.In)
                             {
                                 // Input pins on a sub node set receive and I2S register state.
                                 // "I2S In" sets bit 0 and "I2S Out" sets bit 1 of I2SCFG. The
@@ -421,7 +421,7 @@ namespace A2B
                     {
                         if (_pin.LinkedAlg != null)
                         {
-                            if (_pin.Direction == BasePin.PinDirection.ePinDirOutput)
+                            if (_pin.Direction == BasePin.PinDirection.Out)
                             {
                                 IGoLink current = _pin.Links.First;
                                 if ((current.FromNode is a2b_slave_cell) || (current.ToNode is a2b_slave_cell))
@@ -494,7 +494,7 @@ namespace A2B
                             // Input link to a main node: only a cascaded main node (source not
                             // 0xff) records the audio host in its own device list. The later slot
                             // pass sums the channels of such hosts.
-                            if (_pin.Direction == BasePin.PinDirection.ePinDirInput)
+                            if (_pin.Direction == BasePin.PinDirection.In)
                             {
                                 IGoLink current = _pin.Links.Last;
                                 if ((current.FromNode is a2b_master_cell) || (current.ToNode is a2b_master_cell))
@@ -528,7 +528,7 @@ namespace A2B
                     {
                         if (_pin.LinkedAlg != null)
                         {
-                            if (_pin.Direction == BasePin.PinDirection.ePinDirOutput)
+                            if (_pin.Direction == BasePin.PinDirection.Out)
                             {
                                 IGoLink current = _pin.Links.First;
                                 if ((current.FromNode is a2b_slave_cell) || (current.ToNode is a2b_slave_cell))
@@ -591,7 +591,7 @@ namespace A2B
                                     continue;
                                 }
                             }
-                            if (_pin.Direction == BasePin.PinDirection.ePinDirInput)
+                            if (_pin.Direction == BasePin.PinDirection.In)
                             {
                                 IGoLink current = _pin.Links.Last;
                                 if ((current.FromNode is a2b_master_cell) || (current.ToNode is a2b_master_cell))
@@ -623,7 +623,7 @@ namespace A2B
                     a2b_pd_base_cell _a2b_pd_base_cell;
                     foreach (BasePin _pin in algo.Pins)
                     {
-                        if ((_pin.LinkedAlg != null) && (_pin.Direction == BasePin.PinDirection.ePinDirOutput))
+                        if ((_pin.LinkedAlg != null) && (_pin.Direction == BasePin.PinDirection.Out))
                         {
                             IGoLink current = _pin.Links.First;
                             if ((current.FromNode is a2b_slave_cell) || (current.ToNode is a2b_slave_cell))

@@ -6,12 +6,10 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 using Analog.BaseLib.IC;
 using Analog.BaseLib.Channel;
-using Analog.DataLib;
 using Analog.SStudioScripting;
 using A2B.NodeProperties;
 using A2BAnalyzer;
 using Analog.Logging;
-using AardvarkUSB;
 using ADICtrls;
 
 #pragma warning disable 1591

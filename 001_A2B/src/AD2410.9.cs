@@ -1,13 +1,9 @@
 using A2B.NodeProperties;
 using Analog;
 using Analog.BaseLib.Channel;
-using Analog.BaseLib.Controls;
 using Analog.BaseLib.IC;
-using Analog.BaseLib.Utility;
-using Analog.Controls;
 using Analog.Logging;
 using Analog.SStudioScripting;
-using Analog.SystemConfig;
 using Communications;
 using static Communications.ROMGenerate;
 using System;

@@ -2,7 +2,6 @@ using System;
 
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
-using Analog.BaseLib.Device;
 using ADICtrls;
 using A2B.NodeProperties;
 using Analog.Logging;

@@ -51,6 +51,13 @@ namespace A2B
         {
             this._partProtocol = PartProtocol.GetNum(protocol);
         }
+
+        // The transfer format of a part protocol number: SPI parts take SPI transfers, all
+        // others I2C.
+        private CommsFormat getCommsFormat(int partProtocol)
+        {
+            return partProtocol == PartProtocol.GetNum("SPI") ? CommsFormat.SPI : CommsFormat.I2C;
+        }
         public void a2b_setICType(int ICType)
         {
             _IcType = ICType;

@@ -36,6 +36,13 @@ namespace A2B
            this._partProtocol = PartProtocol.GetNum(protocol);
         }
 
+        // The transfer format of a part protocol number: SPI parts take SPI transfers, all
+        // others I2C.
+        private A2B.WelriRio.A2BUSBi.CommsFormat getCommsFormat(int partProtocol)
+        {
+            return partProtocol == PartProtocol.GetNum("SPI") ? A2B.WelriRio.A2BUSBi.CommsFormat.SPI : A2B.WelriRio.A2BUSBi.CommsFormat.I2C;
+        }
+
 
         // Sets up port, protocol and address byte length from the class attributes, then records
         // the registers to preserve.

@@ -120,7 +120,7 @@ namespace Communications
     }
 }
 
-namespace Communications.Properties
+namespace Communications
 {
     /// <summary>
     /// Texts of the sequence window.

@@ -1,6 +1,5 @@
 using A2BAnalyzer;
 using System.Windows.Forms;
-using Analog.AardvarkInterface;
 
 namespace Communications
 {

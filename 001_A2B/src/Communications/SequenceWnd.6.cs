@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using BaseLib;
 using Analog.Logging;
 using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;

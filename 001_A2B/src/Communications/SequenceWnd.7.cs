@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using DataLib;
 using Aga.Controls.Tree;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinExplorerBar;
-using AardvarkServices;
 using A2B.Capture;
 
 

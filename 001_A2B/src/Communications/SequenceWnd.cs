@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;
-using BaseLib;
-using DataLib;
 using Infragistics.Win.UltraWinExplorerBar;
 
 namespace Communications

@@ -46,7 +46,7 @@ namespace A2B.Field_Mon
 
         private Label lblFieldOnDevice;
 
-        private global::adi_a2b_target_properties_win.HexNumericUpDown hexUpDownAddress;
+        private global::A2B.adi_a2b_target_properties_win.HexNumericUpDown hexUpDownAddress;
 
         private ComboBox cmbxFieldDataWidth;
 
