@@ -69,7 +69,7 @@ namespace A2B.NodeProperties
 
     /// <summary>
     /// The platform functions the native stack calls back for memory, I2C and timer: a table of
-    /// function pointers in this order.
+    /// function pointers in the order AD2410.37 fills it.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
     public class a2b_StackPal
@@ -89,8 +89,8 @@ namespace A2B.NodeProperties
         public a2b_I2cWriteReadFunc i2cWriteRead;
         public a2b_I2cShutdownFunc i2cShutdown;
 
-        public a2b_TimerInitFunc timerInit;
         public a2b_TimerGetSysTimeFunc timerGetSysTime;
+        public a2b_TimerInitFunc timerInit;
         public a2b_TimerShutdownFunc timerShutdown;
     }
 

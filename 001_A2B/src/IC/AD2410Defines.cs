@@ -12,11 +12,11 @@ namespace A2B
     }
 
     /// <summary>
-    /// Message IDs of the target processor's replies.
+    /// Message IDs of the target processor's replies: the request's ID plus 0x1000.
     /// </summary>
     public enum A2BResponseID : uint
     {
-        A2B_ID_VERSION_RESPONSE = 0x81
+        A2B_ID_VERSION_RESPONSE = A2BRequestID.A2B_ID_VERSION_REQUEST + 0x1000
     }
 
     /// <summary>
