@@ -38,7 +38,6 @@ namespace A2B
             aRemoteIClist = new List<RemoteIc>();
         }
 
-        [System.Reflection.Obfuscation(ApplyToMembers = true, Exclude = false, Feature = "renaming")]
         public A2BBaseChInterface( SerializationInfo info, StreamingContext context) : base(info, context)
         {
             //Serialize ComboBox Current Values

@@ -10,8 +10,6 @@ namespace A2B
     using A2BAnalyzer;
     using A2B.NodeProperties;
     using A2B.calc;
-    using Analog.Analyzers.UI;
-    using Analog.UI.Common;
 
     public partial class AD2410 : BaseIC, IProgramableIC, IA2BScripted
     {
@@ -168,7 +166,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 // The 7-bit bus address is moved up one bit so the lowest bit is free for the
                 // read/write flag.
                 pkg.deviceAddress = deviceAddress << 1;
@@ -205,7 +203,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 // The caller's array is used as it is, so its length decides how many bytes go
                 // out; an array of another length than writeNumberBytes is not adjusted.
                 pkg.values = dataToWrite;
@@ -281,7 +279,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 pkg.values = dataToWrite;
                 pkg.deviceAddress = deviceAddress << 1;
                 pkg.RegisterByteLength = addrWidth;
@@ -306,7 +304,7 @@ namespace A2B
             try
             {
                 Package pkg = new Package(this, null, (uint)writeAddress, writeNumberBytes);
-                pkg.mode = WriteMode.WriteOnce;
+                pkg.mode = 0;
                 pkg.deviceAddress = deviceAddress << 1; //shift for write bit
                 pkg.RegisterByteLength = addrWidth;
 
@@ -438,7 +436,7 @@ namespace A2B
                 requestPkg.address = (uint)regAddr;
                 requestPkg.values = new byte[dataToWrite.Length];
                 requestPkg.values = dataToWrite;
-                requestPkg.mode = WriteMode.WriteOnce;
+                requestPkg.mode = 0;
 
                 //Execute the write command which is now set the desired register value of slave chip
                 return A2BPeriWrite(requestPkg, RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C, (uint)nodeID, 0, RALDAREN_A2B_PERI_PRM_MODE.ATOMIC, null);

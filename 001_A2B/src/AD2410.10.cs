@@ -203,7 +203,7 @@ namespace A2B
             try
             {
                 ADI_A2B_NODE mstrnode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-                MasterNodeInfoCell tmpCell = DrawingUtility.GetMstrCell(algorithmarrayCopy, mstrnode.NodeName);
+                a2b_master_cell tmpCell = DrawingUtility.GetMstrCell(algorithmarrayCopy, mstrnode.NodeName);
                 tmpCell.ExportMasterNodeConfigFile(sNodeConfigXMLName, sTestXML);
                 status = true;
             }
@@ -229,7 +229,7 @@ namespace A2B
                     nSlaveNodeId = (ushort)(mstrnode.nNumSlaveNodesContdToMaster - 1);
                 }
                 ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, nSlaveNodeId);
-                SlaveNodeInfoCell sinfoCell = DrawingUtility.GetSlvCell(algorithmarrayCopy, node.NodeName);
+                a2b_slave_cell sinfoCell = DrawingUtility.GetSlvCell(algorithmarrayCopy, node.NodeName);
                 sinfoCell.ExportSlaveNodeConfigFile(sNodeConfigXMLName, sTestXML);
                 status = true;
             }
@@ -503,7 +503,7 @@ namespace A2B
                     // In log mode the name gets a "1_02" prefix for the master write and "1_01"
                     // for the slave write. No hardware write is made, and stat stays true.
                     packWrite.parameterName = "1_" + "02" + packWrite.parameterName;
-                    commandInfo.AddCommand("ChipSpecific", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
+                    commandInfo.AddCommand("Write", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
                 }
                 else
                 {
@@ -527,7 +527,7 @@ namespace A2B
                 if (bLogCommand)
                 {
                     packWrite.parameterName = "1_" + "01" + packWrite.parameterName;
-                    commandInfo.AddCommand("ChipSpecific", packWrite, 1, sSlvNode, peridev.ePeriDevInterface.ToString());
+                    commandInfo.AddCommand("Write", packWrite, 1, sSlvNode, peridev.ePeriDevInterface.ToString());
                 }
                 else
                 {
@@ -554,7 +554,7 @@ namespace A2B
                     if (bLogCommand)
                     {
                         packWrite.parameterName = "1_" + "02" + packWrite.parameterName;
-                        commandInfo.AddCommand("ChipSpecific", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
+                        commandInfo.AddCommand("Write", packWrite, 1, sMstrNode, peridev.ePeriDevInterface.ToString());
                     }
                     else
                     {
@@ -648,7 +648,7 @@ namespace A2B
                 }
                 else
                 {
-                    overrideSettings.cmdInfo.AddCommand("ChipSpecific", packWrite, 1, "Slave", "SPI");
+                    overrideSettings.cmdInfo.AddCommand("Write", packWrite, 1, "Slave", "SPI");
                 }
                 return stat;
             }

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Security;
 using System.Text.RegularExpressions;
 using static Analog.Logging.SigmaMessageBox;
-using static A2B.UserCtrl.ProgPeriCheckinDlg;
 using static A2B.NodeProperties.GraphUtility;
 
 namespace A2B
@@ -336,9 +335,8 @@ namespace A2B
                                 {
                                     for (int l = 0; l < returnObject.RegDB[j].aRegisters[k].Count; l++)
                                     {
-                                        // The read-only test indexes set nTotalActualRegCount,
-                                        // which stays 0, while the value comes from set k.
-                                        if (returnObject.RegDB[j].aRegisters[nTotalActualRegCount][l].isReadOnly != true)
+                                        // The read-only test and the value both come from set k.
+                                        if (returnObject.RegDB[j].aRegisters[k][l].isReadOnly != true)
                                         {
                                             CPRegByteArr[pos++] = (byte)returnObject.RegDB[j].aRegisters[k][l].nRegVal;
                                         }
@@ -516,8 +514,8 @@ namespace A2B
             ushort nI2CAddr = 0;
             // A new AD2410 is created only to resolve node names from the ID.
             AD2410 lclCP24XIC = new AD2410();
-            string lclMstName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-            string lclNodeName = lclCP24XIC.getNodeNameFromID((int)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            string lclMstName = lclCP24XIC.getNodeNameFromID((ushort)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            string lclNodeName = lclCP24XIC.getNodeNameFromID((ushort)lclNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             nI2CAddr = (ushort)(lclNode.oProperties.nBusI2CAddress << 1);
 
@@ -540,7 +538,7 @@ namespace A2B
             else
             {
                 cfgParam.parameterName = "I2CNodeAPat";
-                commandInfo.AddCommand(ROMInfo.SIGMA_STUDIO_ADD_CHIP, cfgParam, 1, lclNodeName, "I2C");
+                commandInfo.AddCommand("Write", cfgParam, 1, lclNodeName, "I2C");
             }
 
             // Program Master I2C addr, baseaddr & CP controller I2C addr
@@ -561,7 +559,7 @@ namespace A2B
             else
             {
                 cfgParam.parameterName = "CP Base Addr";
-                commandInfo.AddCommand(ROMInfo.SIGMA_STUDIO_ADD_CHIP, cfgParam, 1, lclNodeName, "I2C");
+                commandInfo.AddCommand("Write", cfgParam, 1, lclNodeName, "I2C");
             }
 
             cfgParam = new Package(this, this, null);
@@ -582,7 +580,7 @@ namespace A2B
             else
             {
                 cfgParam.parameterName = "I2CNodeEn";
-                commandInfo.AddCommand(ROMInfo.SIGMA_STUDIO_ADD_CHIP, cfgParam, 1, lclNodeName, "I2C");
+                commandInfo.AddCommand("Write", cfgParam, 1, lclNodeName, "I2C");
             }
             return nI2CAddr;
         } //CPRemoteAccess

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Analog.A2B;
-using Analog.Interfaces;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Analog.BaseLib;

@@ -242,7 +242,7 @@ namespace A2B
 					// Only the first comma-separated entry of the programming file is used. A
 					// value made only of commas leaves nothing to index and throws. The returned
 					// length is written into the entry next to the address and node ID.
-					OurContentsLen = global::A2B.AD2410.WritePeripheralConfigToString(pNode.nConnectedTo[i].sProgrammingFile.Split(separator, StringSplitOptions.RemoveEmptyEntries)[0], configName, sSaveFilename, pNode.nConnectedTo[i].nI2CAddress, bAll: true, bOptimizeForMem, ref ConfigDataNameArray);
+					OurContentsLen = global::A2B.AD2410.WritePeripheralConfigToString(pNode.nConnectedTo[i].sProgrammingFile.Split(separator, StringSplitOptions.RemoveEmptyEntries)[0], configName, sSaveFilename, pNode.nConnectedTo[i].nI2CAddress, bAddMacro: true, bOptimizeForMem, ref ConfigDataNameArray);
 					sConfigContent = sConfigContent + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(71304) + pNode.nConnectedTo[i].nI2CAddress.ToString(global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290)) + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79674);
 					sConfigContent = sConfigContent + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79704) + pNode.nID.ToString(global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290)) + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79674);
 					sConfigContent = sConfigContent + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79704) + OurContentsLen.ToString(global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290)) + global::ADICtrls.l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(79674);

@@ -2,17 +2,14 @@ using System;
 using System.Windows.Forms;
 
 using Analog.BaseLib;
-using Analog.BaseLib.Misc;
 using Analog.BaseLib.Channel;
 using Analog.BaseLib.IC;
 
 using ADICtrls;
 //Messages for errors
-using static A2B.msgerrlogs;
 using Analog.SStudioScripting;
 using static l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto;
 using A2B.NodeProperties;
-using static Constants;
 
 namespace A2B
 {
@@ -55,7 +52,7 @@ namespace A2B
                 {
                     /* Add command to the sequence */
                     oPackage.parameterName = V8DvOErrFesADNvCWx4;
-                    commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                    commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                 }
                 else
                 {
@@ -81,7 +78,7 @@ namespace A2B
                     {
                         /* Add command to the sequence */
                         oPackage.parameterName = xtoxHiHA3O7E8raesN;
-                        commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                        commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                     }
                     else
                     {
@@ -104,7 +101,7 @@ namespace A2B
                     {
                         /* Add command to the sequence */
                         oPackage.parameterName = V8DvOErrFesADNvCWx4;
-                        commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                        commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                     }
                     else
                     {
@@ -150,7 +147,7 @@ namespace A2B
                             {
                                 /* Add command to the sequence */
                                 oPackage.parameterName = xtoxHiHA3O7E8raesN;
-                                commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
+                                commandInfo.AddCommand("Write", oPackage, 1, strNodeID, X9TmglT8SBxsZNJ82g3);
                             }
                             else
                             {
@@ -175,7 +172,7 @@ namespace A2B
                             {
                                 /* Add command to the sequence */
                                 oPackage.parameterName = V8DvOErrFesADNvCWx4;
-                                commandInfo.AddCommand(Convert.ToString((int)ADI_ROMMAND_REGWRITE_OPCODE.ADI_ROMMAND_REGWRITE_CONSTANT), oPackage, 1, strSlaveID, X9TmglT8SBxsZNJ82g3);
+                                commandInfo.AddCommand("Write", oPackage, 1, strSlaveID, X9TmglT8SBxsZNJ82g3);
                             }
                             else
                             {

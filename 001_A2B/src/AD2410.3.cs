@@ -387,9 +387,9 @@ namespace A2B
 
         private void HighlightFaultNode(ArrayList algorithmarrayCopy, UInt32 bFaultNodeId, RALDAREN_A2B_NODE_TYPE nFaultNodeType)
         {
-            // Walks from the last entry down to index 1, so entry 0 is not examined. The same
-            // bound is used by the other highlight and lookup loops in this class.
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            // Walks from the last entry down to entry 0. The same bound is used by the other
+            // highlight and lookup loops in this class.
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -423,7 +423,7 @@ namespace A2B
             string strNodeName = "";
             try
             {
-                for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+                for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
                 {
                     BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                     UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -472,7 +472,7 @@ namespace A2B
         /// </summary>
         private void DeHighlightNodes(ArrayList algorithmarrayCopy)
         {
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -505,7 +505,7 @@ namespace A2B
         /// </summary>
         private void HighlightConfiguredPeripheralNode(ArrayList algorithmarrayCopy)
         {
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -601,7 +601,7 @@ namespace A2B
         /// </summary>
         private void HighlightDiscoveredNode(ArrayList algorithmarrayCopy)
         {
-            for (int index = algorithmarrayCopy.Count - 1; index > 0; index--)
+            for (int index = algorithmarrayCopy.Count - 1; index >= 0; index--)
             {
                 BaseAlgorithm blockEnable = (BaseAlgorithm)algorithmarrayCopy[(int)index];
                 UserControl algoUI = (UserControl)blockEnable.algcontrols[0];
@@ -634,7 +634,7 @@ namespace A2B
                     }
                 }
             }
-            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY || eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
+            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY || eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY)
             {
                 HighlightConfiguredPeripheralNode(algorithmarrayCopy);
             }

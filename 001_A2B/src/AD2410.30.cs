@@ -10,19 +10,8 @@ using ADICtrls;
 
 namespace A2B
 {
-    [ToolboxBitmap(typeof(AD2410), "Icons.A2B.ico")]
-    [PartNumber("AD2410")]
-    [ICSupport(KnownColor.Bisque, typeof(IA2BDevice), 32, 32)]
-    [Description("AD24xx"), Category("IC")]
-    [Serializable]
-    public partial class AD2410 : BaseIC, IProgramableIC, IA2BScripted
+    public partial class AD2410
     {
-        #region Member Variables
-
-        ROMInfo commandInfo;
-        public bool bLogCommand = false;
-
-        #endregion
 
         #region Public Interfaces
         /// <summary>
@@ -66,7 +55,7 @@ namespace A2B
                 // The label is replaced before logging, so recorded commands use the dotted
                 // boot-image name rather than the one used for device writes.
                 oPackage.parameterName = "a2b.Transmitter A.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             //Disable Transmitters
@@ -83,7 +72,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "a2b.Transmitter B.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             return ret;
@@ -124,7 +113,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "i2s.pin0.clk1cfg";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG;
@@ -139,7 +128,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "i2s.pin0.clk2cfg";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //GPIO Pin Configuration
@@ -157,7 +146,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod0msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK;
@@ -172,7 +161,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod1msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK;
@@ -187,7 +176,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod2msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK;
@@ -202,7 +191,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod3msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK;
@@ -217,7 +206,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod4msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK;
@@ -232,7 +221,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod5msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK;
             oPackage.address = 135;
@@ -246,7 +235,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod6msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             oPackage.values[0] = (byte)pNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK;
@@ -261,7 +250,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiod7msk";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //Program Inversion of digital output ports
@@ -277,7 +266,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpiodinv";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //GPIO Pin Enable
@@ -293,7 +282,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "dio.pin0.gpioden";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             //I2S Config
@@ -309,7 +298,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "i2s.pin0.i2srrctl";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, nodeName);
             }
 
             // Only nodes for which IsChiron holds get the transmitter writes on the main node. For
@@ -330,7 +319,7 @@ namespace A2B
                 else
                 {
                     oPackage.parameterName = "a2b.Transmitter A.Transmitter Enable";
-                    commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                    commandInfo.AddCommand("Write", oPackage, 1, nodeName);
                 }
                 //Disable Transmitters
                 oPackage.values[0] = (byte)pNode.oProperties.nTUNINGRegister.nREG_A2B_TXBCTL;
@@ -346,7 +335,7 @@ namespace A2B
                 else
                 {
                     oPackage.parameterName = "a2b.Transmitter B.Transmitter Enable";
-                    commandInfo.AddCommand("0x12C4", oPackage, 1, nodeName, "Disabled");
+                    commandInfo.AddCommand("Write", oPackage, 1, nodeName);
                 }
             }
 
@@ -382,7 +371,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "a2b.Transmitter A.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             //Disable Transmitters
@@ -398,7 +387,7 @@ namespace A2B
             else
             {
                 oPackage.parameterName = "a2b.Transmitter B.Transmitter Enable";
-                commandInfo.AddCommand("0x12C4", oPackage, 1, slaveName, "Disabled");
+                commandInfo.AddCommand("Write", oPackage, 1, slaveName);
             }
 
             return ret;

@@ -40,7 +40,7 @@ namespace A2B
                 nREG_A2B_RESPCYCS;
 
             //  Default Discovery method
-            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_DEFAULT_DISCOVERY)
+            if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
             {
                 if (StartDiscovery(ref pNodeConfigure, nDiscoveryCycles))
                 {
@@ -142,7 +142,7 @@ namespace A2B
 
                 // nNumSNs is the low byte of the discovering node's ID. The loop below visits
                 // slave positions 0 to nNumSNs-1 under the same high byte.
-                UInt32 nNumSNs = pNodeDiscover.nID & 0xFF;
+                UInt32 nNumSNs = (UInt32)(pNodeDiscover.nID & 0xFF);
                 UInt16 nNodeAddr = (UInt16)(pNodeDiscover.nID & 0xFF00);
 
                 //get the Node index of the slave node
@@ -275,7 +275,7 @@ namespace A2B
                 nREG_A2B_CONTROL & 0x18);
             pkg.address = 0x12;
             pkg.parameterName = "Put SPI of " + sMasterName + " go to slave mode";
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
 
             base.Write(pkg);
 
@@ -375,7 +375,7 @@ namespace A2B
             ADI_A2B_NODE pNodeMaster = (ADI_A2B_NODE)A2BGraphNodes[nMasterIndex];
             // The expected number of slaves is the position in the low byte plus one. For example,
             // nID 0x0102 expects 3 slaves.
-            UInt32 nExpNumSNs = (pNodeDiscover.nID & 0xFF) + 1;
+            UInt32 nExpNumSNs = (UInt32)(pNodeDiscover.nID & 0xFF) + 1;
             if (oLineFaultRes[nNodeNumber].bConcealedFault == 1)
             {
                 if (oLineFaultStat.bCurrentFaultNonLoc == 1)
@@ -445,7 +445,7 @@ namespace A2B
                     // the previous fault, so a stale status is not reported on the next read.
                     pkg.address = 0x18;
                     pkg.parameterName = "Config. " + sNodeName + ": Clear previous fault";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x10;
                     base.Write(pkg);
                 }
@@ -469,7 +469,7 @@ namespace A2B
                 pkg.values[0] = (byte)pNode.nID;
                 pkg.address = 0x01;
                 pkg.parameterName = "Config. " + sNodeName + ": Select current Node";
-                pkg.mode = MemoryAccessMode.Write;
+                pkg.mode = 0;
                 if (!bLogCommand)
                 {
                     if (base.Write(pkg))
@@ -518,7 +518,7 @@ namespace A2B
                 {
                     pkg.address = 0x18;
                     pkg.parameterName = "Config. " + sNodeName + ": Clear previous fault";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x10;
                     base.Write(pkg);
                 }
@@ -538,7 +538,7 @@ namespace A2B
                     pkg.deviceAddress = nMasterAddr << 1;
                     pkg.address = 0x1A;
                     pkg.parameterName = "Config. " + sNodeName + ": Select Node ";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x08;
                     base.Write(pkg);
                 }
@@ -553,7 +553,7 @@ namespace A2B
                     //Clear previous fault
                     pkg.address = 0x18;
                     pkg.parameterName = "Config. " + sNodeName + ": Clear previous fault";
-                    pkg.mode = MemoryAccessMode.Write;
+                    pkg.mode = 0;
                     pkg.values[0] = 0x10;
                     base.Write(pkg);
                 }
@@ -684,11 +684,11 @@ namespace A2B
             pkg.RegisterByteLength = 1;
             pkg.address = nRegAddr;
             pkg.parameterName = sRegName;
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             pkg.values = new byte[1];
             pkg.values[0] = nRegVal;
             // Returns true in logging mode, and returns false only when a real write fails.
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             if (!bLogCommand)
             {
                 bStatus = base.Write(pkg);
@@ -720,16 +720,16 @@ namespace A2B
             pkg.RegisterByteLength = 1;
             pkg.address = nRegAddr;
             pkg.parameterName = sRegName;
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             pkg.values = new byte[1];
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             // A slave write takes two steps: the node ID is written to the master's register 0x01,
             // then the value is written at the master's I2C address plus one. The order matters,
             // because the second address reaches whichever node the first write selected.
             pkg.values[0] = (byte)nNodeId;
             pkg.address = 0x01;
             pkg.parameterName = "Config. " + sMastercellName + ": Select current Node";
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
 
             if (!bLogCommand)
             {
@@ -748,7 +748,7 @@ namespace A2B
             pkg.values[0] = nRegVal;
             pkg.address = (byte)nRegAddr;
             pkg.parameterName = sRegName + " " + sSlavecellName;
-            pkg.mode = MemoryAccessMode.Write;
+            pkg.mode = 0;
             if (!bLogCommand)
             {
                 bStatus = base.Write(pkg);

@@ -65,7 +65,7 @@ namespace A2B
 					pkg.values[0] = (byte)(pNode.nID & 0xFF);
 					pkg.address = 0x01;
 					pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-					pkg.mode = PalActionMode.db;
+					pkg.mode = 0;
 					// The retVal variable is a bool that represents the return value.
 					retVal = base.Write(pkg);
 					if (retVal)
@@ -81,7 +81,7 @@ namespace A2B
 						pkg.values[0] = 0x50;
 						pkg.address = 0x00;
 						pkg.parameterName = "Slave :" + slaveName;
-						pkg.mode = PalActionMode.db;
+						pkg.mode = 0;
 						// The retVal variable is a bool that represents the return value.
 						retVal = base.Write(pkg);
 					}
@@ -97,7 +97,7 @@ namespace A2B
 						pkg.values[0] = (byte)temp;
 						pkg.address = 0x01;
 						pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-						pkg.mode = PalActionMode.db;
+						pkg.mode = 0;
 						// The retVal variable is a bool that represents the return value.
 						retVal = base.Write(pkg);
 					}
@@ -248,7 +248,7 @@ namespace A2B
 															// write goes out with the mode left from the earlier
 															// package.
 															retVal = base.Write(pkg);
-															pkg.mode = PalActionMode.db;
+															pkg.mode = 0;
 															tPkg.deviceAddress = (int)(SetSlaveAddressForDiscovery(ref a2bnode, ADI_A2B_SharedObjects.A2BGraph, this) << 1);
 															retVal = base.Write(tPkg);
 															bI2cPass = retVal;
@@ -262,7 +262,7 @@ namespace A2B
 															pkg.values[0] = (byte)(pNode.nID & 0xFF);
 															pkg.address = 0x01;
 															pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-															pkg.mode = PalActionMode.db;
+															pkg.mode = 0;
 															retVal = base.Write(pkg);
 
 															if (retVal)
@@ -273,7 +273,7 @@ namespace A2B
 																pkg.values[0] = (byte)pageInfo;
 																pkg.address = 0x00;
 																pkg.parameterName = "Slave :" + slaveName;
-																pkg.mode = PalActionMode.db;
+																pkg.mode = 0;
 																retVal = base.Write(pkg);
 															}
 															if (retVal)
@@ -286,7 +286,7 @@ namespace A2B
 																pkg.values[0] = (byte)temp2;
 																pkg.address = 0x01;
 																pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-																pkg.mode = PalActionMode.db;
+																pkg.mode = 0;
 																retVal = base.Write(pkg);
 															}
 															if (retVal)
@@ -307,7 +307,7 @@ namespace A2B
 																pkg.values[0] = (byte)(pNode.nID & 0xFF);
 																pkg.address = 0x01;
 																pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-																pkg.mode = PalActionMode.db;
+																pkg.mode = 0;
 																retVal = base.Write(pkg);
 															}
 															bI2cPass = retVal;
@@ -371,7 +371,7 @@ namespace A2B
 													pkg.values[0] = (byte)(pNode.nID & 0xFF);
 													pkg.address = 0x01;
 													pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-													pkg.mode = PalActionMode.db;
+													pkg.mode = 0;
 													retVal = base.Write(pkg);
 													tPkg.deviceAddress = (int)(SetSlaveAddressForDiscovery(ref a2bnode, ADI_A2B_SharedObjects.A2BGraph, this) << 1);
 													retVal = base.Write(tPkg);
@@ -386,7 +386,7 @@ namespace A2B
 													pkg.values[0] = (byte)(pNode.nID & 0xFF);
 													pkg.address = 0x01;
 													pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-													pkg.mode = PalActionMode.db;
+													pkg.mode = 0;
 													retVal = base.Write(pkg);
 
 													if (retVal)
@@ -397,7 +397,7 @@ namespace A2B
 														pkg.values[0] = (byte)pageInfo;
 														pkg.address = 0x00;
 														pkg.parameterName = "Slave :" + slaveName;
-														pkg.mode = PalActionMode.db;
+														pkg.mode = 0;
 														retVal = base.Write(pkg);
 													}
 													if (retVal)
@@ -410,7 +410,7 @@ namespace A2B
 														pkg.values[0] = (byte)temp2;
 														pkg.address = 0x01;
 														pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-														pkg.mode = PalActionMode.db;
+														pkg.mode = 0;
 														retVal = base.Write(pkg);
 													}
 													if (retVal)
@@ -428,7 +428,7 @@ namespace A2B
 														pkg.values[0] = (byte)(pNode.nID & 0xFF);
 														pkg.address = 0x01;
 														pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-														pkg.mode = PalActionMode.db;
+														pkg.mode = 0;
 														retVal = base.Write(pkg);
 													}
 													bI2cPass = retVal;
@@ -452,7 +452,7 @@ namespace A2B
 										pkg.values[0] = (byte)(pNode.nID & 0xFF);
 										pkg.address = 0x01;
 										pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-										pkg.mode = PalActionMode.db;
+										pkg.mode = 0;
 										retVal = base.Write(pkg);
 										if (retVal)
 										{
@@ -463,7 +463,7 @@ namespace A2B
 											pkg.values[0] = 0x50;
 											pkg.address = 0x00;
 											pkg.parameterName = "Slave :" + slaveName;
-											pkg.mode = PalActionMode.db;
+											pkg.mode = 0;
 											retVal = base.Write(pkg);
 										}
 										if (retVal)
@@ -476,7 +476,7 @@ namespace A2B
 											pkg.values[0] = (byte)temp3;
 											pkg.address = 0x01;
 											pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-											pkg.mode = PalActionMode.db;
+											pkg.mode = 0;
 											retVal = base.Write(pkg);
 										}
 										// retVal from this restore sequence is what the loop
@@ -502,7 +502,7 @@ namespace A2B
 						pkg.values[0] = (byte)(pNode.nID & 0xFF);
 						pkg.address = 0x01;
 						pkg.parameterName = "Enabling local I2C communication at master " + masterName;
-						pkg.mode = PalActionMode.db;
+						pkg.mode = 0;
 						retVal = base.Write(pkg);
 					}
 				}
@@ -591,7 +591,7 @@ namespace A2B
 			{
 				int slaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, (ushort)slave--);
 				ADI_A2B_NODE pNode = (ADI_A2B_NODE)A2BGraphNodes[slaveIndex];
-				if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
+				if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
 				{
 					if (pNode.bActive == 1)
 					{
@@ -609,7 +609,7 @@ namespace A2B
 			}
 			if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY)
 				check = true;
-			if (eDiscoveryMode != RALDAREN_A2B_DISCOVERY_MODE.A2B_BASIC_DISCOVERY)
+			if (eDiscoveryMode != RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
 			{
 				// Outside basic discovery only the last slave is configured here, and the master
 				// is not configured.
@@ -657,7 +657,7 @@ namespace A2B
 			pkg.values[0] = 0x04;
 			pkg.address = 0x12;
 			pkg.parameterName = "Setting soft Transition on :" + mname;
-			pkg.mode = PalActionMode.db;
+			pkg.mode = 0;
 
 			if (!bLogCommand)
 			{

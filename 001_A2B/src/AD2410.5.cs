@@ -110,8 +110,7 @@ namespace A2B
             int i;
             if (algorithmarrayCopy != null)
             {   // Find the matching node and update its control
-                // The bound is Count - 1, so the loop visits indices 0 to Count - 2.
-                for (i = 0; i < algorithmarrayCopy.Count - 1; i++)
+                for (i = 0; i < algorithmarrayCopy.Count; i++)
                 {
                     // Every entry must be a BaseAlgorithm whose algcontrols[0] is a UserControl,
                     // otherwise the casts throw.
@@ -186,7 +185,7 @@ namespace A2B
                             // the pin loop after it, whether or not a node matched.
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // Only the first link on the pin is read. The link may point
                                     // either way, so both ends are checked for the slave cell. The
@@ -266,7 +265,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // This branch follows the same pattern as the source-sink
                                     // branch. Here the peripheral must be an A2B_AUDIO_SOURCE, and
@@ -327,7 +326,7 @@ namespace A2B
                             // an output pin.
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (input pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.in_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.In)
                                 {
                                     IGoLink tLink = tPin.Links.First;
                                     a2b_pd_src_cell tCell;
@@ -387,7 +386,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // The sink branch copies the receive counts and pins, and does
                                     // not rebuild the slave's pin labels.
@@ -441,7 +440,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // The audio host branch does not rebuild the slave's pin
                                     // labels.
@@ -495,7 +494,7 @@ namespace A2B
                             BasePin tPin = (BasePin)t.Pins[pin];
                             if (tPin.LinkedAlg != null) // Find a pin that is linked (output pin)
                             {
-                                if (tPin.Direction == BasePin.PinDirection.out_PIN)
+                                if (tPin.Direction == BasePin.PinDirection.Out)
                                 {
                                     // For a generic I2C device, only the address and the
                                     // programming file are copied.

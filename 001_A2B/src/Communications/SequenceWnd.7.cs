@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using DataLib;
 using Aga.Controls.Tree;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinExplorerBar;
@@ -444,11 +443,11 @@ namespace Communications
                                     // Comm Interface
                                     captureText.commInterface = command.CommInterface;
                                     // Spi Command
-                                    uint hexValue = command.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                                    uint hexValue = command.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
                                     // SPI values are written in decimal text.
                                     captureText.spiCmd = hexValue.ToString();
                                     // Spi Command width
-                                    hexValue = command.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+                                    hexValue = command.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
                                     captureText.spiCmdWidth = hexValue.ToString();
                                 }
                                 catch
