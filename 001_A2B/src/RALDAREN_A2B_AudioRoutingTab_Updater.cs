@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace A2B
 {
-    public partial class raldaren_a2b_audioroutingtab : Form
+    public partial class adi_a2b_audioroutingtab : Form
     {
         #region private function to update and also bring into sync the node.xml's A2B_TX_MAPPING/A2B_RX_MAPPING fields based on the user selection on the GUI
         /// <summary>

@@ -8,7 +8,7 @@ using Aardvark.Base;
 
 namespace A2B
 {
-	public partial class raldaren_a2b_audioroutingtab: System.Windows.Forms.Form
+	public partial class adi_a2b_audioroutingtab : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// This collects the numbered designer controls into lists so other code can reach them by

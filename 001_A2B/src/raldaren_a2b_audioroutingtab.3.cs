@@ -7,7 +7,7 @@ using IO = System.IO;
 
 namespace A2B
 {
-    public partial class raldaren_a2b_audioroutingtab : Form
+    public partial class adi_a2b_audioroutingtab : Form
     {
 
         #region Component and Controls in tab

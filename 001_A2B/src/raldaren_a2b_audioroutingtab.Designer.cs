@@ -1,6 +1,6 @@
 namespace A2B 
 {
-    public partial class raldaren_a2b_audioroutingtab : System.Windows.Forms.Form
+    public partial class adi_a2b_audioroutingtab : System.Windows.Forms.Form
     {
      
         #region Windows Form Designer generated code

@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace A2B
 {
-    public partial class raldaren_a2b_audioroutingtab : Form
+    public partial class adi_a2b_audioroutingtab : Form
     {
         #region VARIABLE DECLARATION
 
@@ -364,7 +364,7 @@ namespace A2B
         /// arrays and AUDIO_ROUTING_MAPPING stay null. The routing table GUI is not built either.
         /// Code reached from here must not assume those arrays exist.
         /// </summary>
-        public raldaren_a2b_audioroutingtab()
+        public adi_a2b_audioroutingtab()
         {
             InitializeComponent();
             Initialize_ObjectComponents();
@@ -374,7 +374,7 @@ namespace A2B
         /// Main constructor. It keeps the given AD2410 reference for the lifetime of the form and
         /// sizes every per-channel array from the routing-table properties.
         /// </summary>
-        public raldaren_a2b_audioroutingtab(AD2410 ad2410)
+        public adi_a2b_audioroutingtab(AD2410 ad2410)
         {
             // Channel and codec counts are copied from the shared routing-table properties once,
             // at construction. Later changes to those properties do not resize the arrays

@@ -23,7 +23,7 @@ using System.Runtime.CompilerServices;
 
 namespace A2B
 {
-    public partial class raldaren_a2b_target_properties_win : Form
+    public partial class adi_a2b_target_properties_win : Form
     {
         #region "Field Monitoring"
 

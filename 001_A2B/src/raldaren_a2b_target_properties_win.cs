@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace A2B
 {
-  public partial class raldaren_a2b_target_properties_win : Form
+  public partial class adi_a2b_target_properties_win : Form
   {
     private void btnBlockRegProgram_Click(object sender, EventArgs e)
     {
