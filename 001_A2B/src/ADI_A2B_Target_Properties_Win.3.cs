@@ -108,8 +108,7 @@ namespace A2B
                 rbSimpleMode.Checked = true;
             }
 
-            // The stored clock source index is always overwritten here from the processor type, so
-            // a saved choice has no effect: SHARC gets index 0 and every other processor gets 1.
+            // SHARC takes the target processor as clock source; other processors keep the saved choice.
             if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
             {
                 bNwClkSrcIdx = 0;
@@ -118,10 +117,6 @@ namespace A2B
                 chkBxOptical.Enabled = false;
                 chkBxSaveInEEPROM.Enabled = false;
 
-            }
-            else
-            {
-                bNwClkSrcIdx = 1;   // Default is TDM clk
             }
 
 
@@ -275,10 +270,6 @@ namespace A2B
                 chkBxLED9.Enabled = false;
                 chkBxOptical.Enabled = false;
                 chkBxSaveInEEPROM.Enabled = false;
-            }
-            else
-            {
-                bNwClkSrcIdx = 1;   // Default is TDM clk
             }
 
 
@@ -527,7 +518,6 @@ namespace A2B
 
         #endregion
 
-        delegate void SafeCallDelegate();
 
     }
 }

@@ -21,6 +21,16 @@ namespace A2B
         public byte nDeviceType = 2;
         public byte nConnectedNodeNum;
         public ushort nMasterI2CAddress = 0x68;
+
+        /// <summary>
+        /// nDeviceType values the field monitor reads by name: 1 is a slave node, reached through
+        /// its master; 2 is a peripheral on a node (0 is the master node itself).
+        /// </summary>
+        public enum DEVICE_TYPE
+        {
+            Master = 1,
+            Slave = 2
+        }
     }
 
     /// <summary>

@@ -57,11 +57,11 @@ namespace A2B
             tdgrid = dgrid;
             InitializeComponent();
 
-            // Any operation other than "Add" or "Edit" leaves the dialog with only designer
+            // Any operation other than "add" or "edit" leaves the dialog with only designer
             // defaults.
             if (tdgrid.Rows.Count == 0) IDStartIndex = 0;
             tOperation = Operation;
-            if (tOperation == "Add")
+            if (tOperation == "add")
             {
                 string[] parts;
                 if (tdgrid.Rows.Count > 0)
@@ -86,7 +86,7 @@ namespace A2B
                 txtBxtunnelID.Enabled = true;
 
             }
-            else if (tOperation == "Edit")
+            else if (tOperation == "edit")
             {
                 // Only the first selected row is loaded. If no row is selected, the fields keep
                 // their defaults and the button keeps the designer text.
@@ -139,11 +139,11 @@ namespace A2B
 
         /// <summary>
         /// Returns the largest ID in column 0 plus one. For example, IDs 0, 4 and 2 give 5. An
-        /// empty grid gives 1, but the constructor uses 0 in that case instead.
+        /// empty grid gives 0, as the constructor uses.
         /// </summary>
         int getUniqueID()
         {
-            int id = 0;
+            int id = -1;
             for (int i = 0; i < tdgrid.Rows.Count; i++)
             {
                 int temp = Convert.ToInt32(tdgrid.Rows[i].Cells[0].Value);
@@ -185,7 +185,7 @@ namespace A2B
                 return;
             }
 
-            if (tOperation == "Add")
+            if (tOperation == "add")
             {
                 // A clashing ID or name is not rejected. It is replaced by a suggestion and the
                 // add goes ahead.
@@ -245,7 +245,7 @@ namespace A2B
                 txtBxTunnelName.Text = parts1[0] + "_" + IDStartIndex;
                 txtBxTunnelName.Focus();
             }
-            else if (tOperation == "Edit")
+            else if (tOperation == "edit")
             {
                 // Only unselected rows are compared, so keeping the edited tunnel's own name does
                 // not count as a clash.

@@ -312,8 +312,8 @@ namespace A2B
         private bool InitBERTCalculation(bool bStart)
         {
             Analog.BaseLib.IC.Package pack = new Analog.BaseLib.IC.Package(this, Ad2410IC, null);
-            Ad2410IC.getNodeNameFromID((int)lclNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-            Ad2410IC.getNodeNameFromID((int)lclNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            Ad2410IC.getNodeNameFromID(lclNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            Ad2410IC.getNodeNameFromID(lclNode.nID, NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             byte PRBS = 0;
             byte DDERR = (byte)(chkBxDDERR.Checked ? 1 : 0);
@@ -834,8 +834,8 @@ namespace A2B
             // The 8-bit address is shifted right to the 7-bit form before the graph lookup.
             int iNodeIndex = A2B.NodeProperties.GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph, (byte)(nMasterAddr >> 1));
             A2B.NodeProperties.ADI_A2B_NODE ndTmpLcl = (A2B.NodeProperties.ADI_A2B_NODE)A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph[iNodeIndex];
-            Ad2410IC.getNodeNameFromID((int)ndTmpLcl.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-            Ad2410IC.getNodeNameFromID((int)ndTmpLcl.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            Ad2410IC.getNodeNameFromID(ndTmpLcl.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            Ad2410IC.getNodeNameFromID(ndTmpLcl.nID, A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
             bool bEnableBroadCast = false;
             bool bEnableMasterOnly = false;

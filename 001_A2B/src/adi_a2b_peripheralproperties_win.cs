@@ -2565,7 +2565,7 @@ namespace A2B
         {
             char[] delimiterChars = { ',' };
 
-            string[] splitResults = PeripheralRegFullFileName.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
+            string[] splitResults = this.textBxPeripheralRegFile.Text.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
             string fileName = "";
             if (splitResults.Length > 0)
             {
@@ -2575,8 +2575,6 @@ namespace A2B
             string sWriteFile = this.textBxPeripheralRegFile.Text;
             string sCmdLog = "";
 
-            // The text box is checked, but the file actually read is the first entry of
-            // PeripheralRegFullFileName.
             if (sWriteFile == "")
             {
                 SigmaMessageBox.Show(" Select Valid Peripheral Config file!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -724,7 +724,7 @@ namespace A2B
 				// The connection is re-queried on every read, so a dropped link is noticed before
 				// the request is built.
 				usbStatus = usb.Connection();
-				if (usbStatus == "UP")
+				if (usbStatus == Strings_en_US.Connection)
 				{
 					SetTargetOpMode = "Read: 0x";
 

@@ -277,7 +277,7 @@ namespace A2B
                         PackageReturn pR;
                         UInt32 nRetData;
 
-                        if (thisField.aDeviceInfo.nDeviceType == (int)A2B.NodeProperties.DeviceInfo.DEVICE_TYPE.Slave)
+                        if (thisField.aDeviceInfo.nDeviceType == (int)DeviceInfo.DEVICE_TYPE.Slave)
                         {
                             // A node number of 0xFF marks a slave that is addressed directly by
                             // its own I2C address, with no mux switching.
@@ -384,7 +384,7 @@ namespace A2B
                                 aPK.parameterName = thisField.sFieldName;
                             }
                         }
-                        else if (thisField.aDeviceInfo.nDeviceType == (int)A2B.NodeProperties.DeviceInfo.DEVICE_TYPE.Master)
+                        else if (thisField.aDeviceInfo.nDeviceType == (int)DeviceInfo.DEVICE_TYPE.Master)
                         {
                             // reset destination slave address to the master
                             masterAddress = thisField.aDeviceInfo.nDeviceAddress - 1;
@@ -488,7 +488,7 @@ namespace A2B
                                                        Resources.CR_Reg,
                                                        null);
                             }
-                            else if (thisField.aDeviceInfo.nDeviceType == (int)A2B.NodeProperties.DeviceInfo.DEVICE_TYPE.Master)
+                            else if (thisField.aDeviceInfo.nDeviceType == (int)DeviceInfo.DEVICE_TYPE.Master)
                             {
                                 // reset destination slave address to the master
                                 masterAddress = thisField.aDeviceInfo.nDeviceAddress - 1;
@@ -576,10 +576,8 @@ namespace A2B
             for (int i = 0; i < ADI_A2B_SharedObjects.fieldsToMonitor.Count; i++)
             {
                 FieldMonitor thisField = ADI_A2B_SharedObjects.fieldsToMonitor[i];
-                // Uses the same condition as the polling loop, so only the fields read in this
-                // sweep are printed. The gray branch below can never run.
-                if ((thisField.aDeviceInfo.bIsActive) &&
-                    (thisField.bFieldReadActive) &&
+                // Fields of inactive devices are printed too, in gray.
+                if ((thisField.bFieldReadActive) &&
                     ((nSecondCounter % thisField.nFieldReadInterval) == 0)) // Sample log at a predefined time interval
                 {
                     if (thisField.aDeviceInfo.bIsActive)

@@ -5,6 +5,7 @@ using Analog.BaseLib.IC;
 using Analog.Communications;
 using Analog.Communications.Ardvaark.I2C;
 using Analog.Logging;
+using Communications;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,9 +42,7 @@ namespace A2B
       else if (strArray.Length == 2)
       {
         int selectionStart = this.rchtextBxPeripheralRegFile.SelectionStart;
-        // The caret is compared only against the ';' positions. With ',' as the separator,
-        // firstSeparator is -1, so the caret is never before it and the second entry is chosen.
-        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOf(';');
+        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' });
         if (selectionStart < firstSeparator)
           str = strArray[0].TrimEnd(' ');
         else
@@ -52,8 +51,8 @@ namespace A2B
       else if (strArray.Length == 3)
       {
         int selectionStart = this.rchtextBxPeripheralRegFile.SelectionStart;
-        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOf(';');
-        int secondSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOf(';', firstSeparator + 1);
+        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+        int secondSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' }, firstSeparator + 1);
         if (selectionStart < firstSeparator)
           str = strArray[0].TrimEnd(' ');
         else if (selectionStart < secondSeparator)
@@ -70,8 +69,8 @@ namespace A2B
       // For these processors the click does nothing and no message is shown.
       if (this.nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || this.nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
         return;
-      this.usbStatus = !this.Ad2410IC.GetPCComStatus() ? "" : "Initialized";
-      if (this.usbStatus != "Initialized")
+      usbStatus = !this.Ad2410IC.GetPCComStatus() ? "" : "Initialized";
+      if (usbStatus != "Initialized")
       {
         int num = (int) SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please initialize the peripheral before reading/writing the registers", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
@@ -128,7 +127,7 @@ namespace A2B
           flag = this.Ad2410IC.ProgramPeripheralXMLCommand(command, out val, command.CommInterface);
           // The status is 0 on success and 1 on failure, and it reflects only the most recent
           // command.
-          this.SetTargetOpStatus = !flag ? 1U : 0U;
+          this.SetTargetOpStatus = !flag ? 1 : 0;
           this.SetTargetOpMode = command.Command == "setreg" ? "set_i2c" : (command.Command == "getreg" ? "get_i2c" : (command.Command == "spiconfig" ? "spi_cfg" : ""));
           uint DataWidth = (uint) command.DataWidth;
           // This is the byte length minus the address width, for example 6 - 2 = 4.
@@ -189,7 +188,7 @@ namespace A2B
       // The hm handler, when set, is invoked after every settings change so that listeners can
       // pick up the new values.
       this.lclTargetProperties.oLineFaultDbSettings.RediscoveryInterval = Convert.ToInt16((object) this.nUpReDiscInterval.Value);
-      this.RediscoveryInterval = this.lclTargetProperties.oLineFaultDbSettings.RediscoveryInterval;
+      RediscoveryInterval = this.lclTargetProperties.oLineFaultDbSettings.RediscoveryInterval;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -198,7 +197,7 @@ namespace A2B
     private void nupDiscoveryStartDelay_ValueChanged(object sender, EventArgs e)
     {
       this.lclTargetProperties.nDiscoveryStartDelay = Convert.ToUInt16((object) this.nupDiscoveryStartDelay.Value);
-      this.nDiscoveryStartDelay = this.lclTargetProperties.nDiscoveryStartDelay;
+      nDiscoveryStartDelay = this.lclTargetProperties.nDiscoveryStartDelay;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -282,8 +281,7 @@ namespace A2B
 
     private void ChkListBxDomain_ItemChecked(object sender, ItemCheckEventArgs e)
     {
-      // TraceDomain is indexed by list position, using the selected item rather than e.Index.
-      this.lclTargetProperties.oStackDebug.TraceDomain[this.chkListBxDomain.SelectedIndex] = e.NewValue == CheckState.Checked;
+      this.lclTargetProperties.oStackDebug.TraceDomain[e.Index] = e.NewValue == CheckState.Checked;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -291,7 +289,7 @@ namespace A2B
 
     private void ChkListBxTrace_ItemChecked(object sender, ItemCheckEventArgs e)
     {
-      this.lclTargetProperties.oStackDebug.TraceLevel[this.ChkListBxTrace.SelectedIndex] = e.NewValue == CheckState.Checked;
+      this.lclTargetProperties.oStackDebug.TraceLevel[e.Index] = e.NewValue == CheckState.Checked;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -440,10 +438,10 @@ namespace A2B
       if (SchematicInfo.CompileCurrentSchematic())
       {
         if (this.Ad2410IC.GetPCComStatus())
-          this.usbStatus = "Initialized";
+          usbStatus = "Initialized";
         else
         {
-          this.usbStatus = "";
+          usbStatus = "";
           int num1 = (int) SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please do PC communication initialization first for LineFault Diagnosis", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           return;
         }

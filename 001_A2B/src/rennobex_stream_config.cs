@@ -499,7 +499,7 @@ namespace A2B
                                         {
                                             if (mstNode.bAutoCalcMasterRespcycs == true)
                                             {
-                                                if (mstNode.eGen == RENNOBEX_GEN.GEN1)
+                                                if (mstNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                                                 {
                                                     GraphUtility.AutoCalcMasterRespCycs_241x(mstNode);
                                                 }
@@ -539,7 +539,7 @@ namespace A2B
                                         {
                                             if (mstNode.bAutoCalcMasterRespcycs == true)
                                             {
-                                                if (mstNode.eGen == RENNOBEX_GEN.GEN1)
+                                                if (mstNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                                                 {
                                                     GraphUtility.AutoCalcMasterRespCycs_241x(mstNode);
                                                 }
@@ -994,7 +994,7 @@ namespace A2B
                     // A "Node n" label splits on whitespace, and the number after it is the node
                     // ID.
                     string[] sourcenode = s.Split();
-                    if (sourcenode[0] == Strings.rennobex_stream_config_NodeNone)
+                    if (s == Strings.rennobex_stream_config_NodeNone)
                         {
                         _StreamList[e.RowIndex].StreamSourceNodeID = -1;
                         _StreamList[e.RowIndex].StreamSource = _SourceIDByName.ElementAt(0).Key;
@@ -1559,9 +1559,8 @@ namespace A2B
 
                 if (nNumMasterNode == 0)
                 {
-                    // With no master, this hides the assignment tab, not the tunnel tab.
-                    tbPageStreamAssign.Enabled = false;
-                    tbPageStreamAssign.Visible = false;
+                    tbPageDataTunnel.Enabled = false;
+                    tbPageDataTunnel.Visible = false;
                     return;
                 }
 
