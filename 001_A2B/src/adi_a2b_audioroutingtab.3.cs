@@ -8,7 +8,6 @@ using System.Xml.Serialization; // to support XMLSerializer
 
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinTree;
 
 using Node = System.Windows.Forms.TreeNode;
 using StateNode = System.Windows.Forms.TreeNode;

@@ -6,10 +6,6 @@ using System.Security.Cryptography;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 
-using AArdvark;
-using BaseLib;
-using DataLib;
-using FixIntLib;
 
 using ADICtrls;
 

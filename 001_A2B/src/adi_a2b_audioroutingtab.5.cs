@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using DataLib;
 namespace A2B
 {
     public partial class adi_a2b_audioroutingtab : Form

@@ -15,7 +15,6 @@ using NodeProperties = A2B.NodeProperties;
 using Logging = Analog.Logging;
 using A2BAnalyzer;
 using A2B.calc;
-using Analog.DataLib;
 using BERGraph;
 using System.Xml.XPath;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using ADICtrls;
 using A2BAnalyzer;
-using Aardvark.Base;
 
 namespace A2B
 {

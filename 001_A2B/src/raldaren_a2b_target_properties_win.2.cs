@@ -11,11 +11,7 @@ using System.Threading;
 using System.IO;
 
 using Analog.BaseLib;
-using Analog.DataLib;
-using Analog.DataLib.Local;
 using Analog.Logging;
-using Analog.FixIntLib;
-using Analog.BaseLib.Convert;
 using Analog.BaseLib.IC;
 using A2B.NodeProperties;
 using A2B.Field_Mon;

@@ -2,8 +2,6 @@ using A2B.Field_Mon;
 using A2B.NodeProperties;
 using A2B.utility;
 using Analog.BaseLib.IC;
-using Analog.Communications;
-using Analog.Communications.Ardvaark.I2C;
 using Analog.Logging;
 using Communications;
 using System;

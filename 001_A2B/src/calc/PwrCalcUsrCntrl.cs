@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.AppStyling;
 using A2B.NodeProperties;
 using System;
 using System.Drawing;
