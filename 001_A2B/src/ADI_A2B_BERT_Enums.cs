@@ -2,10 +2,12 @@ namespace A2B.NodeProperties
 {
     /// <summary>
     /// PRBS direction select of the network window's BER test: the PRBS direction combo's index,
-    /// with "All Nodes" (index 0) standing for both directions.
+    /// with "All Nodes" (index 0) standing for both directions; NONE when the test counts bit
+    /// errors instead of running PRBS.
     /// </summary>
     public enum ADI_A2B_PRBS_DIRECTION_SELECT : byte
     {
+        ADI_A2B_PRBS_NONE = 0,
         ADI_A2B_PRBS_NODENUM0TON1 = 1,
         ADI_A2B_PRBS_NODENUM1TON0 = 2,
         ADI_A2B_PRBS_DROWNSTREAM_UPSTREAM = 3

@@ -468,6 +468,7 @@ namespace A2B
             this.txtBxStreamID.Size = new System.Drawing.Size(164, 38);
             this.txtBxStreamID.TabIndex = 14;
             this.txtBxStreamID.Text = "0";
+            this.txtBxStreamID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBxStreamID_KeyPress);
             // 
             // lblStreamID
             // 
@@ -592,6 +593,7 @@ namespace A2B
             this.MaximumSize = new System.Drawing.Size(880, 627);
             this.MinimumSize = new System.Drawing.Size(880, 627);
             this.Name = "StreamDef";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StreamDef_FormClosing);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Add Stream";
             this.gbStream.ResumeLayout(false);

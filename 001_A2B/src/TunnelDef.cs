@@ -353,6 +353,7 @@ namespace A2B
             this.txtBxtunnelID.Size = new System.Drawing.Size(64, 20);
             this.txtBxtunnelID.TabIndex = 14;
             this.txtBxtunnelID.Text = "0";
+            this.txtBxtunnelID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBxtunnelID_KeyPress);
             // 
             // lblStreamID
             // 
@@ -428,6 +429,7 @@ namespace A2B
             this.MaximumSize = new System.Drawing.Size(350, 314);
             this.MinimumSize = new System.Drawing.Size(250, 214);
             this.Name = "TunnelDef";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StreamDef_FormClosing);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Tunnel Definition";
             this.gbTunnel.ResumeLayout(false);

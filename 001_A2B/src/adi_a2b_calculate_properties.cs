@@ -1982,6 +1982,7 @@ namespace A2B
             this.nupUpdateRate.ReadOnly = true;
             this.nupUpdateRate.Size = new System.Drawing.Size(48, 20);
             this.nupUpdateRate.TabIndex = 23;
+            this.nupUpdateRate.ValueChanged += new System.EventHandler(this.nupUpdateRate_ValueChanged);
             this.Calculate_tooltip.SetToolTip(this.nupUpdateRate, "Sets Auto-Reset interval (seconds)");
             this.nupUpdateRate.Value = new decimal(new int[] {
             10,

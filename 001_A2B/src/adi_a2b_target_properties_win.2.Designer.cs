@@ -1549,6 +1549,7 @@ namespace A2B
             this.Name = "adi_a2b_target_properties_win";
             this.Text = "Target Settings";
             this.Load += new System.EventHandler(this.adi_a2b_target_properties_win_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.adi_a2b_target_properties_win_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adi_a2b_target_properties_win_KeyDown);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
