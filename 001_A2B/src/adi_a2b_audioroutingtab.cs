@@ -256,9 +256,9 @@ namespace A2B
             sHFileContent += "\r\n";
             sHFileContent += "#define ADI_A2B_SWITCH_ROUTING_MO_EN                                         (1u << 0u)              /* Controls the A2B switch routing between A2B transceiver and Core SPORts */\r\n";
 
-            // The table covers nMaxCh network slots plus the 8 converter slots, so aChannelMapping
-            // and CommentsART must hold at least nMaxCh + 8 entries.
-            uint uiMaxNumSlots = (uint)(nMaxCh + 8);
+            // The table covers the converter DAC slots and the nMaxCh network slots, as many
+            // entries as CommentsART holds.
+            uint uiMaxNumSlots = (uint)(nMaxCh + nCodecDACCh);
             try
             {
                 for (int i = 0; i < uiMaxNumSlots; i++)

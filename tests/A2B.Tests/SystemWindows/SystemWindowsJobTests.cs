@@ -94,7 +94,7 @@ namespace A2B.Tests.SystemWindows
         }
 
         // Audio routing: the window shows the codec channel counts and writes the routing header
-        // with one line per slot between its include guard.
+        // with one line per converter DAC and network slot between its include guard.
         [Fact]
         public void AudioRoutingWritesTheRoutingFile()
         {
@@ -114,7 +114,8 @@ namespace A2B.Tests.SystemWindows
                 string[] lines = File.ReadAllLines(file);
                 Assert.Contains("#ifndef ADI_AUDIO_ROUTING_TABLE_H_", lines);
                 Assert.Contains("#endif", lines);
-                Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh + 8, lines.Count(l => l.StartsWith("#define")) - 2);
+                Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh + ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh, lines.Count(l => l.EndsWith(" slot")));
+                Assert.Contains(lines, l => l.EndsWith("ADAU1952_DAC0 slot"));
             }
             finally
             {
