@@ -213,5 +213,32 @@ namespace A2B.Tests.SystemWindows
                 File.Delete(file);
             }
         }
+
+        // Peripheral properties: a sequence file typed into the programming file box is checked
+        // when the box is left and becomes the device's programming file.
+        [Fact]
+        public void PeripheralTakesAValidProgrammingFile()
+        {
+            ArrayList graph = MasterWithTwoSlaves();
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string seq = Path.Combine(dir, "peri.xml");
+            File.WriteAllText(seq, "<PeriConfigSequenceList><implementation><desc>codec</desc></implementation></PeriConfigSequenceList>");
+            try
+            {
+                var dev = new RALDAREN_A2B_CONNECTED_DEVICE { nI2CAddress = 0x50, sProgrammingFile = "", sSchematicFile = "" };
+                using (var win = new adi_a2b_peripheralproperties_win((ADI_A2B_NODE)graph[1], 0, ref dev,
+                    RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID, 0x68, new AD2410(), null, Path.Combine(dir, "schematic.dspproj")))
+                {
+                    Field<TextBox>(win, "textBxPeripheralRegFile").Text = seq;
+                    Handler(win, "textBxPeripheralRegFile_LostFocus");
+                }
+                Assert.Equal(seq, dev.sProgrammingFile);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
