@@ -65,10 +65,7 @@ namespace A2B
                             for (int k = 0; k < aRmtIClist.Count; k++)
                             {
                                 // A row's text box is named "txtBx" plus the chip name with spaces
-                                // removed, but AddICRow names it "txtBx" plus only the second word
-                                // of the name (or the first when there is one word). The two match
-                                // only when those names agree, for example a one-word name without
-                                // spaces; unmatched boxes keep their current text.
+                                // removed, as AddICRow names it.
                                 if (((TextBox)aGpBx.Controls[j]).Name == "txtBx" + aRmtIClist[k].bIc.Name.Replace(" ", ""))  //match the textbox containing node id of the corresponding IC with the current IC - 
                                 {
                                     ((TextBox)aGpBx.Controls[j]).Text = "0x" + String.Format("{0:x2}", aRmtIClist[k].nConnectedA2BNodeId); // update the same with the node id
@@ -156,7 +153,7 @@ namespace A2B
             //new textbox for ic node
             TextBox txtBxSlaveNum = new TextBox();
             txtBxSlaveNum.Location = new System.Drawing.Point(210, nY);
-            txtBxSlaveNum.Name = "txtBx" + sData;
+            txtBxSlaveNum.Name = "txtBx" + ic.Name.Replace(" ", "");
             txtBxSlaveNum.Size = new System.Drawing.Size(32, 20);
             txtBxSlaveNum.Text = "0xFF";
             txtBxSlaveNum.MaxLength = 4;
