@@ -133,8 +133,8 @@ namespace A2B
           package.deviceAddress = (int) command.I2CAddress;
           package.address = command.Address;
           package.RegisterByteLength = command.AddressWidth;
-          package.spiCmd = command.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
-          package.spiCmdWidth = (int) command.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+          package.spiCmd = command.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+          package.spiCmdWidth = (int) command.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
           this.Display_Peripheral_Result(package, DataWidth, AddressWidth, val, command.CommInterface);
           this.DirectI2CCommandInfo.Commands.Add(command);
           this.Target_displayBanner = false;
