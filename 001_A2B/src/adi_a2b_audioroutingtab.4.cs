@@ -6,9 +6,6 @@ using System.Security.Cryptography;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 
-using BaseLib;
-using DataLib;
-using FixIntLib;
 
 using ADICtrls;
 

@@ -7,7 +7,7 @@ using A2BAnalyzer;
 
 namespace A2B
 {
-	public partial class raldaren_a2b_audioroutingtab: System.Windows.Forms.Form
+	public partial class adi_a2b_audioroutingtab : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// This collects the numbered designer controls into lists so other code can reach them by

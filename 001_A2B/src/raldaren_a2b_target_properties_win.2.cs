@@ -11,9 +11,7 @@ using System.Threading;
 using System.IO;
 
 using Analog.BaseLib;
-using Analog.DataLib;
 using Analog.Logging;
-using Analog.FixIntLib;
 using Analog.BaseLib.IC;
 using A2B.NodeProperties;
 using A2B.Field_Mon;
@@ -21,7 +19,7 @@ using System.Runtime.CompilerServices;
 
 namespace A2B
 {
-    public partial class raldaren_a2b_target_properties_win : Form
+    public partial class adi_a2b_target_properties_win : Form
     {
         #region "Field Monitoring"
 
@@ -275,7 +273,7 @@ namespace A2B
                         PackageReturn pR;
                         UInt32 nRetData;
 
-                        if (thisField.aDeviceInfo.nDeviceType == (int)A2B.NodeProperties.DeviceInfo.DEVICE_TYPE.Slave)
+                        if (thisField.aDeviceInfo.nDeviceType == (int)DeviceInfo.DEVICE_TYPE.Slave)
                         {
                             // A node number of 0xFF marks a slave that is addressed directly by
                             // its own I2C address, with no mux switching.
@@ -382,7 +380,7 @@ namespace A2B
                                 aPK.parameterName = thisField.sFieldName;
                             }
                         }
-                        else if (thisField.aDeviceInfo.nDeviceType == (int)A2B.NodeProperties.DeviceInfo.DEVICE_TYPE.Master)
+                        else if (thisField.aDeviceInfo.nDeviceType == (int)DeviceInfo.DEVICE_TYPE.Master)
                         {
                             // reset destination slave address to the master
                             masterAddress = thisField.aDeviceInfo.nDeviceAddress - 1;
@@ -486,7 +484,7 @@ namespace A2B
                                                        Resources.CR_Reg,
                                                        null);
                             }
-                            else if (thisField.aDeviceInfo.nDeviceType == (int)A2B.NodeProperties.DeviceInfo.DEVICE_TYPE.Master)
+                            else if (thisField.aDeviceInfo.nDeviceType == (int)DeviceInfo.DEVICE_TYPE.Master)
                             {
                                 // reset destination slave address to the master
                                 masterAddress = thisField.aDeviceInfo.nDeviceAddress - 1;
@@ -574,10 +572,8 @@ namespace A2B
             for (int i = 0; i < ADI_A2B_SharedObjects.fieldsToMonitor.Count; i++)
             {
                 FieldMonitor thisField = ADI_A2B_SharedObjects.fieldsToMonitor[i];
-                // Uses the same condition as the polling loop, so only the fields read in this
-                // sweep are printed. The gray branch below can never run.
-                if ((thisField.aDeviceInfo.bIsActive) &&
-                    (thisField.bFieldReadActive) &&
+                // Fields of inactive devices are printed too, in gray.
+                if ((thisField.bFieldReadActive) &&
                     ((nSecondCounter % thisField.nFieldReadInterval) == 0)) // Sample log at a predefined time interval
                 {
                     if (thisField.aDeviceInfo.bIsActive)

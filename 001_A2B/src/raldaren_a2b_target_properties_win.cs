@@ -3,6 +3,7 @@ using A2B.NodeProperties;
 using A2B.utility;
 using Analog.BaseLib.IC;
 using Analog.Logging;
+using Communications;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,7 +13,7 @@ using System.Windows.Forms;
 
 namespace A2B
 {
-  public partial class raldaren_a2b_target_properties_win : Form
+  public partial class adi_a2b_target_properties_win : Form
   {
     private void btnBlockRegProgram_Click(object sender, EventArgs e)
     {
@@ -39,9 +40,7 @@ namespace A2B
       else if (strArray.Length == 2)
       {
         int selectionStart = this.rchtextBxPeripheralRegFile.SelectionStart;
-        // The caret is compared only against the ';' positions. With ',' as the separator,
-        // firstSeparator is -1, so the caret is never before it and the second entry is chosen.
-        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOf(';');
+        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' });
         if (selectionStart < firstSeparator)
           str = strArray[0].TrimEnd(' ');
         else
@@ -50,8 +49,8 @@ namespace A2B
       else if (strArray.Length == 3)
       {
         int selectionStart = this.rchtextBxPeripheralRegFile.SelectionStart;
-        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOf(';');
-        int secondSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOf(';', firstSeparator + 1);
+        int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+        int secondSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' }, firstSeparator + 1);
         if (selectionStart < firstSeparator)
           str = strArray[0].TrimEnd(' ');
         else if (selectionStart < secondSeparator)
@@ -68,8 +67,8 @@ namespace A2B
       // For these processors the click does nothing and no message is shown.
       if (this.nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527 || this.nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC)
         return;
-      this.usbStatus = !this.Ad2410IC.GetPCComStatus() ? "" : "Initialized";
-      if (this.usbStatus != "Initialized")
+      usbStatus = !this.Ad2410IC.GetPCComStatus() ? "" : "Initialized";
+      if (usbStatus != "Initialized")
       {
         int num = (int) SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please initialize the peripheral before reading/writing the registers", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
@@ -126,7 +125,7 @@ namespace A2B
           flag = this.Ad2410IC.ProgramPeripheralXMLCommand(command, out val, command.CommInterface);
           // The status is 0 on success and 1 on failure, and it reflects only the most recent
           // command.
-          this.SetTargetOpStatus = !flag ? 1U : 0U;
+          this.SetTargetOpStatus = !flag ? 1 : 0;
           this.SetTargetOpMode = command.Command == "setreg" ? "set_i2c" : (command.Command == "getreg" ? "get_i2c" : (command.Command == "spiconfig" ? "spi_cfg" : ""));
           uint DataWidth = (uint) command.DataWidth;
           // This is the byte length minus the address width, for example 6 - 2 = 4.
@@ -134,8 +133,8 @@ namespace A2B
           package.deviceAddress = (int) command.I2CAddress;
           package.address = command.Address;
           package.RegisterByteLength = command.AddressWidth;
-          package.spiCmd = command.SpiCmd.GetCmdValue(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
-          package.spiCmdWidth = (int) command.SpiCmd.GetCmdWidth(RALDAREN_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+          package.spiCmd = command.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
+          package.spiCmdWidth = (int) command.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
           this.Display_Peripheral_Result(package, DataWidth, AddressWidth, val, command.CommInterface);
           this.DirectI2CCommandInfo.Commands.Add(command);
           this.Target_displayBanner = false;
@@ -187,7 +186,7 @@ namespace A2B
       // The hm handler, when set, is invoked after every settings change so that listeners can
       // pick up the new values.
       this.lclTargetProperties.oLineFaultDbSettings.RediscoveryInterval = Convert.ToInt16((object) this.nUpReDiscInterval.Value);
-      this.RediscoveryInterval = this.lclTargetProperties.oLineFaultDbSettings.RediscoveryInterval;
+      RediscoveryInterval = this.lclTargetProperties.oLineFaultDbSettings.RediscoveryInterval;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -196,7 +195,7 @@ namespace A2B
     private void nupDiscoveryStartDelay_ValueChanged(object sender, EventArgs e)
     {
       this.lclTargetProperties.nDiscoveryStartDelay = Convert.ToUInt16((object) this.nupDiscoveryStartDelay.Value);
-      this.nDiscoveryStartDelay = this.lclTargetProperties.nDiscoveryStartDelay;
+      nDiscoveryStartDelay = this.lclTargetProperties.nDiscoveryStartDelay;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -280,8 +279,7 @@ namespace A2B
 
     private void ChkListBxDomain_ItemChecked(object sender, ItemCheckEventArgs e)
     {
-      // TraceDomain is indexed by list position, using the selected item rather than e.Index.
-      this.lclTargetProperties.oStackDebug.TraceDomain[this.chkListBxDomain.SelectedIndex] = e.NewValue == CheckState.Checked;
+      this.lclTargetProperties.oStackDebug.TraceDomain[e.Index] = e.NewValue == CheckState.Checked;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -289,7 +287,7 @@ namespace A2B
 
     private void ChkListBxTrace_ItemChecked(object sender, ItemCheckEventArgs e)
     {
-      this.lclTargetProperties.oStackDebug.TraceLevel[this.ChkListBxTrace.SelectedIndex] = e.NewValue == CheckState.Checked;
+      this.lclTargetProperties.oStackDebug.TraceLevel[e.Index] = e.NewValue == CheckState.Checked;
       if (this.hm == null)
         return;
       this.hm((object) null, (EventArgs) null);
@@ -438,10 +436,10 @@ namespace A2B
       if (SchematicInfo.CompileCurrentSchematic())
       {
         if (this.Ad2410IC.GetPCComStatus())
-          this.usbStatus = "Initialized";
+          usbStatus = "Initialized";
         else
         {
-          this.usbStatus = "";
+          usbStatus = "";
           int num1 = (int) SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please do PC communication initialization first for LineFault Diagnosis", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           return;
         }
