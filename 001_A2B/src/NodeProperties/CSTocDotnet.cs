@@ -129,7 +129,7 @@ namespace A2B.NodeProperties
     }
 
     [Serializable]
-    public class ADI_A2B_SharedObjects
+    public partial class ADI_A2B_SharedObjects
     {
         /// <summary>
         /// These are static, so every instance shares one copy. Each new ADI_A2B_SharedObjects

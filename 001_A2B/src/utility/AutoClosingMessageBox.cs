@@ -55,9 +55,24 @@ namespace A2B.Utility
            
             // Finds the box by window class and caption. Another window with the same caption
             // could be closed instead.
-            IntPtr mbWnd = FindWindow((string)ClearString.Clear(309800), _caption);
-            if (mbWnd != IntPtr.Zero)
-                SendMessage(mbWnd, 16, IntPtr.Zero, IntPtr.Zero);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                IntPtr mbWnd = FindWindow((string)ClearString.Clear(309800), _caption);
+                if (mbWnd != IntPtr.Zero)
+                    SendMessage(mbWnd, 16, IntPtr.Zero, IntPtr.Zero);
+            }
+            else
+            {
+                // Without user32 the box is found among the open forms by its caption.
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (form.Text == _caption)
+                    {
+                        form.BeginInvoke(new Action(form.Close));
+                        break;
+                    }
+                }
+            }
             _timeoutTimer.Dispose();
         }
     }

@@ -56,7 +56,7 @@ namespace A2B.utility
 
         public static bool RemoveItem(string name)
         {
-            if (ss.ObjectRemove(name) != Analog.SStudioScripting.HResult.S_Ok)
+            if (ss.ObjectRemove(name) != Analog.SStudioScripting.HResult.S_OK)
             {
                 return false;
             }

@@ -1,11 +1,9 @@
-using Analog.A2B.Common.Logging;
 using A2B.NodeProperties;
 using Analog.Logging;
 using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using static RALDAREN.GlobalResource;
 
 namespace A2B.utility
 {
@@ -107,6 +105,7 @@ namespace A2B.utility
 
             ADI_A2B_TARGET_PROPERTIES targProp = null;
             ValidationDB.ValidationDBInit();
+            ValidationDB.SchematicRulesInit();
 
             num = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
                    ref author);
@@ -323,7 +322,7 @@ namespace A2B.utility
                 // INTMSK2 is forced on when it is clear. Other stack modes leave the register
                 // untouched.
                 if (((pNode.oProperties.nINTRegister.nREG_A2B_INTMSK2 & (int)RALDAREN_A2B_BOOL_TYPE.RALDAREN_A2B_BOOL_TRUE) == (int)RALDAREN_A2B_BOOL_TYPE.RALDAREN_A2B_BOOL_FALSE) &&
-                    (pTarInfo.eStackInterface == RALDAREN_A2B_DEVICE_IVB_TYPE.IVB_MODE_CONSOLIDATED))
+                    ((RALDAREN_A2B_DEVICE_IVB_TYPE)pTarInfo.eStackInterface == RALDAREN_A2B_DEVICE_IVB_TYPE.IVB_MODE_CONSOLIDATED))
                     pNode.oProperties.nINTRegister.nREG_A2B_INTMSK2 |= (int)RALDAREN_A2B_BOOL_TYPE.RALDAREN_A2B_BOOL_TRUE;
 
                 if (pTarInfo.oLineFaultDbSettings.bEnableLineFaultDiag == true)
@@ -527,9 +526,7 @@ namespace A2B.utility
             // and 5. A Demeter node raises the total limit to 80.
             float nCableLen = 40;
             float nCableSlaveToSlaveLen = 40;
-            // The total is not reset between masters, so each master's check adds the cable of all
-            // earlier masters. nMinimumCableLength is also never reset, so once a master or a
-            // REV_0_3_0 slave changes it, later nodes use that value.
+            // The total and the limits are reset for each master below.
             float nTotalCableLen = 0;
 
             // Einhorn specific changes
@@ -541,6 +538,9 @@ namespace A2B.utility
             {
                 UInt32 index = author[j];
                 pNode = (ADI_A2B_NODE)A2BGraph[(int)index];
+                nTotalCableLen = 0;
+                nMinimumCableLength = 15;
+                nCableLen = 40;
 
                 if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                 {
@@ -568,14 +568,12 @@ namespace A2B.utility
 
                     pNodeSlave = (ADI_A2B_NODE)A2BGraph[(int)nCurrentNodeIndex];
 
-                    if(pNodeSlave.eGen == RALDAREN_A2B_PART_VERSION.RALDAREN_A2B_PART_VERSION_REV_0_3_0)
+                    if((RALDAREN_A2B_PART_VERSION)pNodeSlave.eGen == RALDAREN_A2B_PART_VERSION.RALDAREN_A2B_PART_VERSION_REV_0_3_0)
                     {
                         nMinimumCableLength = 10;
                     }
 
-                    // The warning fires when the length is greater than the value named minimum,
-                    // as written.
-                    if (pNodeSlave.nAsideCableLen > nMinimumCableLength)
+                    if (pNodeSlave.nAsideCableLen < nMinimumCableLength)
                     {
                         ruleList.compliance = false;
                         SigmaMessageBox.Show("A side cable length of node " + pNodeSlave.NodeName + " violates minimum cable length( " + nMinimumCableLength.ToString()+ ")." +
