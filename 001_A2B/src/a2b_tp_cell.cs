@@ -42,7 +42,7 @@ namespace A2B
 		#region Class Data
 
 		private string sVersionNumber;
-        public utility.adi_a2b_export_properties exportProperties;
+        public utility.raldaren_a2b_export_properties exportProperties;
         public ADI_A2B_TARGET_PROPERTIES oTargetProperties;
 
 		public int[] aAudioChTab;
@@ -108,7 +108,7 @@ namespace A2B
             }
             aStreamList = new List<RALDAREN_A2B_STREAM>();
             aStreamSettings = new RALDAREN_A2B_STREAM_SETTINGS();
-            exportProperties = new utility.adi_a2b_export_properties();            
+            exportProperties = new utility.raldaren_a2b_export_properties();            
 		}
 
 		#endregion
@@ -404,7 +404,7 @@ namespace A2B
             {
                 GraphUtility.BAutoSaveWarningsEnabled = true;
             }
-            exportProperties = new utility.adi_a2b_export_properties();
+            exportProperties = new utility.raldaren_a2b_export_properties();
 		}
         /// <summary>
         /// Following method updates StackDebug FilePath.
@@ -1308,7 +1308,7 @@ namespace A2B
                             exportProperties.bBCFOptimizeForMem = false;
                             exportProperties.bSBCFOptimizeForMem = false;
                         }
-                        utility.adi_a2b_export_win eEXPORT_props = new utility.adi_a2b_export_win(ref exportProperties, (this.AlgStack[0] as BaseAlgorithm).Dsp as AD2410);
+                        utility.raldaren_a2b_export_win eEXPORT_props = new utility.raldaren_a2b_export_win(ref exportProperties, (this.AlgStack[0] as BaseAlgorithm).Dsp as AD2410);
                         eEXPORT_props.ShowDialog();
                     }
                 }

@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.IO.Compression;
 using A2B;
 using A2BAnalyzer;
-using FixIntLib;
 
 namespace A2B.utility
 {
