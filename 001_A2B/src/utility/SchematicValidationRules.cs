@@ -50,9 +50,9 @@ namespace A2B.utility
 
             // One key can serve two checks (for example the data tunnel check and the cable check
             // both record rule 1 of the network group), so such rules name both.
-            AddSchematicRule(ADI_A2B_SharedObjects.RULE_ID_DT_1, ADI_A2B_SharedObjects.RULE_ID_1, "Data Tunnel / Minimum Cable Length",
-                "A slave with an SPI peripheral has the data tunnel off, or a slave's A-side cable is shorter than the minimum length.",
-                "A slave with an SPI peripheral needs the data tunnel, and each A-side cable must meet the minimum length.");
+            AddSchematicRule(ADI_A2B_SharedObjects.RULE_ID_DT_1, ADI_A2B_SharedObjects.RULE_ID_1, "Data Tunnel / Cable Length",
+                "A slave with an SPI peripheral has the data tunnel off, or a slave's A-side cable is longer than one cable may be.",
+                "A slave with an SPI peripheral needs the data tunnel, and each A-side cable must stay within the length limit of one cable.");
             AddSchematicRule(ADI_A2B_SharedObjects.RULE_ID_DT_1, ADI_A2B_SharedObjects.RULE_ID_2, "SPI Mode / Total Cable Length",
                 "A slave with an SPI peripheral is not set up as SPI master, or the cables of the network are longer than the limit.",
                 "A slave with an SPI peripheral must be SPI master, and the summed cable length must stay within the limit.");

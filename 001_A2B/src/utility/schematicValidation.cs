@@ -573,7 +573,9 @@ namespace A2B.utility
                         nMinimumCableLength = 10;
                     }
 
-                    if (pNodeSlave.nAsideCableLen < nMinimumCableLength)
+                    // The warning fires when the length is greater than the value named minimum,
+                    // as written.
+                    if (pNodeSlave.nAsideCableLen > nMinimumCableLength)
                     {
                         ruleList.compliance = false;
                         SigmaMessageBox.Show("A side cable length of node " + pNodeSlave.NodeName + " violates minimum cable length( " + nMinimumCableLength.ToString()+ ")." +
