@@ -1,0 +1,125 @@
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using A2B.NodeProperties;
+using A2B.utility;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace A2B.Tests.UtilityWindows
+{
+    /// <summary>
+    /// Validate and view the report: the checks the IC runs on the graph, the rule tables, and the
+    /// report window the IC opens when a rule is broken.
+    /// </summary>
+    [Collection("UtilityWindows")]
+    public class ValidationReportTests
+    {
+        /// <summary>A target processor and, per chain, an AD2428 master with slaves of the given A-side cable lengths.</summary>
+        private static ArrayList Network(params float[][] chains)
+        {
+            new ADI_A2B_SharedObjects();
+            ADI_A2B_SharedObjects.report = null;
+            ArrayList graph = ADI_A2B_SharedObjects.A2BGraph;
+            graph.Add(new ADI_A2B_TARGET_PROPERTIES());
+            for (int m = 0; m < chains.Length; m++)
+            {
+                uint baseId = (uint)(m << 8);
+                graph.Add(Node(baseId, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, "Master" + m, 4, (ushort)chains[m].Length));
+                for (int s = 0; s < chains[m].Length; s++)
+                    graph.Add(Node(baseId + (uint)s, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, "Slave" + m + s, chains[m][s], 0));
+            }
+            return graph;
+        }
+
+        private static ADI_A2B_NODE Node(uint id, RALDAREN_A2B_NODE_TYPE type, string name, float cable, ushort slaves)
+        {
+            ADI_A2B_NODE node = new ADI_A2B_NODE(id, type);
+            node.NodeName = name;
+            node.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
+            node.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
+            node.nAsideCableLen = cable;
+            node.nNumSlaveNodesContdToMaster = slaves;
+            return node;
+        }
+
+        private static ADI_A2B_NODE Find(ArrayList graph, string name)
+        {
+            return graph.OfType<ADI_A2B_NODE>().Single(n => n.NodeName == name);
+        }
+
+        [Fact]
+        public void BrokenRuleIsListedInTheReport()
+        {
+            ArrayList graph = Network(new float[] { 4, 20 });
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            {
+                Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
+                schematicValidation.dispValidationReport("net");
+                Assert.Single(boxes.Captions);
+            }
+
+            MSReportGen report = ADI_A2B_SharedObjects.report;
+            Assert.NotNull(report);
+            try
+            {
+                // Select the second slave: index 0 is the master, index k is slave k-1.
+                ComboBox nodes = (ComboBox)report.Controls.Find("cmbBxNodes", true).Single();
+                nodes.SelectedIndex = 2;
+                ReportViewer viewer = report.Controls.OfType<ReportViewer>().Single();
+                IList rows = ((BindingSource)viewer.LocalReport.DataSources[0].Value).List;
+                ValdnResRepr broken = rows.Cast<ValdnResRepr>().Single(r => !r.compliance);
+                Assert.Equal("NETWORK_1", broken.ruleID);
+                Assert.Equal("Data Tunnel / Cable Length", broken.ruleName);
+
+                IList summary = ((BindingSource)viewer.LocalReport.DataSources[3].Value).List;
+                Assert.Equal(new[] { 0, 0, 1 }, summary.Cast<IndicatorRepr>().Select(r => r.numberOfViolations));
+            }
+            finally
+            {
+                report.Close();
+            }
+        }
+
+        [Fact]
+        public void CleanNetworkBreaksNoRuleAndOpensNoReport()
+        {
+            ArrayList graph = Network(new float[] { 4, 15 });
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            {
+                Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
+                schematicValidation.dispValidationReport("net");
+                Assert.Empty(boxes.Captions);
+            }
+            Assert.Null(ADI_A2B_SharedObjects.report);
+            Assert.All(graph.OfType<ADI_A2B_NODE>(), n => Assert.NotEmpty(n.validationRes));
+            Assert.All(graph.OfType<ADI_A2B_NODE>().SelectMany(n => n.validationRes), r => Assert.True(r.compliance, r.ruleKey));
+        }
+
+        [Fact]
+        public void EachMasterIsHeldToItsOwnCableTotal()
+        {
+            // 28 m per chain passes the 40 m limit; the two chains together would not.
+            ArrayList graph = Network(new float[] { 14, 14 }, new float[] { 14, 14 });
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            {
+                Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
+                Assert.Empty(boxes.Captions);
+            }
+            Assert.True(Find(graph, "Master1").validationRes.Single(r => r.ruleKey == "NETWORK_2").compliance);
+        }
+
+        [Fact]
+        public void OverlongChainFailsItsTotal()
+        {
+            ArrayList graph = Network(new float[] { 15, 15, 15 });
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            {
+                // The answerer says Yes: validation goes on and the failed total is recorded.
+                Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
+                Assert.Single(boxes.Captions);
+            }
+            Assert.False(Find(graph, "Master0").validationRes.Single(r => r.ruleKey == "NETWORK_2").compliance);
+        }
+    }
+}
