@@ -88,10 +88,10 @@ namespace A2B.utility
             {
                 if (PeriCell.Count > i)
                 {
-                    // Cell Description is compared with the same strings held in
-                    // DevTypeStringByEnum, which is why those values keep the enum-style spelling.
-                    // The switch statements below also depend on these exact strings.
-                    if (PeriCell[i].Description != DevTypeStringByEnum[nConnectedTo[i].eDeviceType])
+                    // A cell's description is its device type in the enum-style spelling of
+                    // DevTypeStringByEnum, taken from the device type the cell holds. The switch
+                    // statements below also depend on these exact strings.
+                    if (DevTypeStringByEnum[PeriCell[i].nConnectedTo.eDeviceType] != DevTypeStringByEnum[nConnectedTo[i].eDeviceType])
                     {
                         ToolBoxReflection.RemoveItem(PeriCell[i].Text);
                         string typeString = DevTypeStringByEnum[nConnectedTo[i].eDeviceType];
@@ -139,7 +139,7 @@ namespace A2B.utility
                 // The descriptor is assigned before SyncViewCntrlParm and before the connect step
                 // below, since both read nConnectedTo.
                 PeriCell[i].nConnectedTo = nConnectedTo[i];
-                switch (PeriCell[i].Description)
+                switch (DevTypeStringByEnum[PeriCell[i].nConnectedTo.eDeviceType])
                 {
                     case "RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE":
                         (PeriCell[i] as a2b_pd_i2c_cell).SyncViewCntrlParm();
@@ -169,7 +169,7 @@ namespace A2B.utility
                 RALDAREN_A2B_CONNECTED_DEVICE node = PeriCell[i].nConnectedTo;
                 string srcInterface = node.ePeriDevInterface.ToString();
                 List<BasePin> AllPorts = new List<BasePin>((PeriCell[i].AlgStack[0] as BaseAlgorithm).Pins.OfType<BasePin>());
-                switch (PeriCell[i].Description)
+                switch (DevTypeStringByEnum[PeriCell[i].nConnectedTo.eDeviceType])
                 {
                     case "RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE":
                         // A port index of -1 is passed for pins the descriptor marks unused.
@@ -443,7 +443,7 @@ namespace A2B.utility
                 RALDAREN_A2B_CONNECTED_DEVICE node = PeriCell[i].nConnectedTo;
                 string srcInterface = node.ePeriDevInterface.ToString();
                 List<BasePin> AllPorts = new List<BasePin>((PeriCell[i].AlgStack[0] as BaseAlgorithm).Pins.OfType<BasePin>());
-                switch (PeriCell[i].Description)
+                switch (DevTypeStringByEnum[PeriCell[i].nConnectedTo.eDeviceType])
                 {
                     // Each I2S or TDM master port that is present and free is connected to the
                     // host pin index given in the call. The host-side port whose link count is
