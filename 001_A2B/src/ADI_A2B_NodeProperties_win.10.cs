@@ -16,27 +16,6 @@ namespace A2B
 {
     public partial class adi_a2b_nodeproperties_win : Form
     {
-        /// <summary>
-        /// This is static, so it is shared by every instance of the dialog.
-        /// </summary>
-        public static bool suspendTextChangedEvent = false;
-
-        public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
-        private static string usbStatus = "";
-        a2b_target_interface usb;
-        AD2410 Ad2410IC;
-        // Structure variable to hold properties of node that FORM is invoked for.
-        ADI_A2B_NODE lclNode;
-
-        /// <summary>
-        /// These are the address and data used by the general-tab register read. Both start at
-        /// 0x10.
-        /// </summary>
-        public uint nGenTabRegDataVal = 0x10;
-        public uint nGenTabRegAddrVal = 0x10;
-
-        private bool bErrorInRegField = false;
-
         private void bt_TXTristateAfter_Click(object sender, EventArgs e)
         {
             switch (bt_TXTristateAfter.Text)

@@ -2,7 +2,7 @@ using System;
 
 namespace A2B
 {
-    public partial class raldaren_a2b_nodeproperties_win : System.Windows.Forms.Form
+    public partial class adi_a2b_nodeproperties_win : System.Windows.Forms.Form
     {
         private void CmbBx_GPIO2_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -415,41 +415,5 @@ namespace A2B
             }
             UpdateToRegister(ref lclNode, 0x50, lclNode.oProperties.nPINIORegister.nREG_A2B_PINTEN);
         }
-
-
-        private A2B.NodeProperties.ADI_A2B_NODE lclNode;
-
-        private System.Windows.Forms.Button Btn_GPIO6_interrupt;
-        private System.Windows.Forms.Button Btn_GPIO5_interrupt;
-        private System.Windows.Forms.Button Btn_GPIO4_interrupt;
-        private System.Windows.Forms.Button Btn_GPIO3_interrupt;
-        private System.Windows.Forms.Button Btn_GPIO2_interrupt;
-        private System.Windows.Forms.Button Btn_GPIO1_interrupt;
-        private System.Windows.Forms.Button Btn_GPIO0_interrupt;
-        private System.Windows.Forms.Button Btn_GPIO6_polarity;
-        private System.Windows.Forms.Button Btn_GPIO5_polarity;
-        private System.Windows.Forms.Button Btn_GPIO4_polarity;
-        private System.Windows.Forms.Button Btn_GPIO3_polarity;
-        private System.Windows.Forms.Button Btn_GPIO2_polarity;
-        private System.Windows.Forms.Button Btn_GPIO6_output;
-        private System.Windows.Forms.Button Btn_GPIO5_output;
-        private System.Windows.Forms.Button Btn_GPIO2_output;
-        private System.Windows.Forms.Button Btn_GPIO4_output;
-        private System.Windows.Forms.Button Btn_GPIO3_output;
-        private System.Windows.Forms.ComboBox CmbBx_GPIO6;
-        private System.Windows.Forms.ComboBox CmbBx_GPIO5;
-        private System.Windows.Forms.ComboBox CmbBx_GPIO4;
-        private System.Windows.Forms.ComboBox CmbBx_GPIO3;
-        private System.Windows.Forms.ComboBox CmbBx_GPIO2;
-        private System.Windows.Forms.PictureBox ptbx_GPIO6_falling;
-        private System.Windows.Forms.PictureBox ptbx_GPIO6_rising;
-        private System.Windows.Forms.PictureBox ptbx_GPIO5_falling;
-        private System.Windows.Forms.PictureBox ptbx_GPIO5_rising;
-        private System.Windows.Forms.PictureBox ptbx_GPIO4_falling;
-        private System.Windows.Forms.PictureBox ptbx_GPIO4_rising;
-        private System.Windows.Forms.PictureBox ptbx_GPIO3_falling;
-        private System.Windows.Forms.PictureBox ptbx_GPIO3_rising;
-        private System.Windows.Forms.PictureBox ptbx_GPIO2_falling;
-        private System.Windows.Forms.PictureBox ptbx_GPIO2_rising;
     }
 }

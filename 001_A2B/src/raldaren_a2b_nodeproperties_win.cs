@@ -11,7 +11,7 @@ using static SigmaStudioFW.UIConstants;
 
 namespace A2B
 {
-    public partial class raldaren_a2b_nodeproperties_win : System.Windows.Forms.Form
+    public partial class adi_a2b_nodeproperties_win : System.Windows.Forms.Form
     {
         /// <summary>
         /// Generic Register write event handler.

@@ -15,7 +15,7 @@ using A2B.re_main;
 namespace A2B
 {
 
-    public partial class rennobex_242xnodeproperties_win : System.Windows.Forms.Form
+    public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
     {
         #region GPIO pin configuration view
         /// <summary>
@@ -201,9 +201,9 @@ namespace A2B
         #endregion
 
 
-        #region Main rennobex_242xnodeproperties_win Constructor
+        #region Main zaltemex42xnodeproperties_win Constructor
 
-        public rennobex_242xnodeproperties_win()
+        public zaltemex42xnodeproperties_win()
         {
             node_displayBanner = true;
             sCurrentOpenXMLFileName = "";
@@ -218,7 +218,7 @@ namespace A2B
             usbStatus = usb.Connection();
         }
 
-        public rennobex_242xnodeproperties_win(ref ADI_A2B_NODE nNode, AD2410 ad2410)
+        public zaltemex42xnodeproperties_win(ref ADI_A2B_NODE nNode, AD2410 ad2410)
         {
             node_displayBanner = true;
             sCurrentOpenXMLFileName = "";
@@ -453,7 +453,7 @@ namespace A2B
         /// On entry, selects the two characters after the two-character prefix, for example "1A" in
         /// "0x1A".
         /// </summary>
-        private void rennobex_RegTextBox_Enter(object sender, EventArgs e)
+        private void adi_a2b_RegTextBox_Enter(object sender, EventArgs e)
         {
             ((TextBoxBase)sender).Select(2, 2);
         }
