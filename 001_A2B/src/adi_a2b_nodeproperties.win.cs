@@ -335,7 +335,7 @@ namespace A2B
         string[] strArray = regex.Split(input1);
         string str1 = strArray[1];
         string str2 = strArray[3];
-        A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE adiA2bNodeType = !("M" == str1) ? ("S" == str1 ? A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_UNKNOWN) : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
+        A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE adiA2bNodeType = !("M" == str1) ? ("S" == str1 ? A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID) : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
         string str3 = this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? "M" : "S";
         if (this.lclNode.eType != adiA2bNodeType)
         {

@@ -13,7 +13,7 @@ namespace A2B
 			// Clearing first lets the method be called again without piling up duplicate entries
 			// from an earlier role or mode.
 			this.comboBxRegisterName.Items.Clear();
-			if ((A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == nodetype) && (this.bDebug == true))
+			if ((A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == nodetype) && (bDebug == true))
 			{
 				// The array order is the order the user sees in the drop-down. The role string
 				// must stay first because the final step selects Items[0].
@@ -97,7 +97,7 @@ namespace A2B
 					MyConstants.GenericTab_DebugItem12,
 					MyConstants.GenericTab_CROSSCONTROL});
 			}
-			else if ((nodetype == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) && (this.bDebug == true))
+			else if ((nodetype == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) && (bDebug == true))
 			{
 				// Unlike the master list, the slave list has no MCTL, NI, BUCKSTS, BUCKCNFG or
 				// BUCKTHRSH01 entries. It adds SlaveItem1-3, BUCKCHKEN1 and BUCKTHRSH45.
@@ -175,7 +175,7 @@ namespace A2B
 					MyConstants.GenericTab_DebugItem12,
 					MyConstants.GenericTab_CROSSCONTROL});
 			}
-			else if ((A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == nodetype) && (this.bDebug == false))
+			else if ((A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == nodetype) && (bDebug == false))
 			{
 				// Same as the debug master list but without the BUCKCHK, BUCKLIM and DebugItem
 				// entries. The remaining entries keep their relative order.
@@ -235,7 +235,7 @@ namespace A2B
 					MyConstants.GenericTab_Cable_DC_Resistance1,
 					MyConstants.GenericTab_CROSSCONTROL});
 			}
-			else if ((nodetype == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) && (this.bDebug == false))
+			else if ((nodetype == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) && (bDebug == false))
 			{
 				// Same as the debug slave list but without the BUCKCHK, BUCKLIM and DebugItem
 				// entries.

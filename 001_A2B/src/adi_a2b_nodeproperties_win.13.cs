@@ -233,7 +233,7 @@ namespace A2B
                 default:
                     // Master-only registers. The same address on a slave node is resolved by the
                     // slave switch instead.
-                    if (nodetype == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                    if (nodetype == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     {
                         switch (address)
                         {
@@ -415,7 +415,7 @@ namespace A2B
                                 comboBxRegisterName.SelectedItem = FormMain.GetLangString(226318);
                                 break;
                             default:
-                                if (nodetype == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+                                if (nodetype == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                                 {
                                     switch (address)
                                     {

@@ -31,7 +31,7 @@ namespace A2B
             bool block2 = false;
             bool block3 = false;
             bool flag = false;
-            if ((int)nNode.eType == (int)NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE)
+            if ((int)nNode.eType == (int)NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 chkBxAutoConfigNode.Visible = false;
                 CmbBx_GPIO0.Enabled = false;

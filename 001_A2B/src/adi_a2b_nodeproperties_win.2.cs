@@ -80,7 +80,7 @@ namespace A2B
             }
             // Response-cycle controls are enabled only for the master node. Each manual field is
             // disabled while its matching auto or update-all box is checked.
-            if (this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+            if (this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 this.chkBxUpdateRESPtoAllSlaves.Enabled = true;
                 this.chkBxAutoCalcMasterRespCycs.Enabled = true;

@@ -336,7 +336,7 @@ namespace A2B {
                         // edit. Invalid text in either raises FormatException here, before the
                         // edited register is stored, so one bad address blocks all register
                         // updates.
-                        if (lclNode.eType == NodeType.Master) {
+                        if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) {
                             lclNode.oProperties.nMasterI2CAddress = (UInt16)ConverttoHex(textBoxAdiA2bMasterI2C.Text);
                             lclNode.oProperties.nBusI2CAddress = (UInt16)ConverttoHex(textBoxAdiA2bBusI2C.Text);
                         }

@@ -47,7 +47,7 @@ namespace A2B
         /// references while sharing one status text.
         /// </summary>
         private a2b_target_interface usb;
-        AD2410.AD2410 Ad2410IC;
+        AD2410 Ad2410IC;
         /// <summary>
         /// Holds this window's own view of the node's state, separate from the shared static fields
         /// above.

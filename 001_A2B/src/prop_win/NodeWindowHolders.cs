@@ -586,3 +586,190 @@ namespace A2B.NodeProperties
         public const uint ADI_A2B_EFUSEWDAT = RALDAREN_A2B_RegAddress.REG_A2B0_EFUSEWDAT;
     }
 }
+
+namespace A2B
+{
+    using A2B.NodeProperties;
+
+    /// <summary>
+    /// Register names of the AD241x generic tab. Names found in the register map take its address;
+    /// the others have no address in this product's map and get distinct values above the 8-bit
+    /// register space, so no register read back is named after them.
+    /// </summary>
+    public enum ADI_A2B_I2C_REG_TYPES
+    {
+        ADI_A2B_REG_DISCVRY = (int)RALDAREN_A2B_RegAddress.REG_A2B0_DISCVRY,
+        ADI_A2B_REG_LDDETECT = 0x100,
+        ADI_A2B_REG_IODATA0_36 = 0x101,
+        ADI_A2B_REG_SWCTL = (int)RALDAREN_A2B_RegAddress.REG_A2B0_SWCTL,
+        ADI_A2B_EEPROM_END = 0x102,
+        ADI_A2B_ADVSWCTL = 0x103,
+        ADI_A2B_IOSWCTL = 0x104,
+        ADI_A2B_GPIO_DATA = 0x105,
+        ADI_A2B_GPIO_OEN = 0x106,
+        ADI_A2B_IRQMODE = 0x107,
+        ADI_A2B_SWYCTL = 0x108,
+        ADI_A2B_GENCTL = 0x109,
+        ADI_A2B_PWRCTL = 0x10A,
+        ADI_A2B_IOSTAT = 0x10B,
+        ADI_A2B_I2SCLKTX = 0x10C,
+        ADI_A2B_I2SDATCTL = 0x10D,
+        ADI_A2B_PWMDTY1 = 0x10E,
+        ADI_A2B_SRFSIZE = 0x10F,
+        ADI_A2B_SRCTL1 = 0x110,
+        ADI_A2B_SRCTL2 = 0x111,
+        ADI_A2B_PINCFG1 = 0x112,
+        ADI_A2B_PINCFG2 = 0x113,
+        ADI_A2B_GENFRM = 0x114,
+        ADI_A2B_SLOTFRMT = 0x115,
+        ADI_A2B_PDMCLKCTL = 0x116,
+        ADI_A2B_I2SCLKTRAN = 0x117,
+        ADI_A2B_I2SGCFG = (int)RALDAREN_A2B_RegAddress.REG_A2B0_I2SGCFG,
+        ADI_A2B_TDM4ITXCTL = 0x118,
+        ADI_A2B_I2SRATE = (int)RALDAREN_A2B_RegAddress.REG_A2B0_I2SRATE,
+        ADI_A2B_BCDNSLOTS = (int)RALDAREN_A2B_RegAddress.REG_A2B0_BCDNSLOTS,
+        ADI_A2B_I2SOFFSET = 0x119,
+        ADI_A2B_GPIODAT64 = 0x11A,
+        ADI_A2B_GPIODAT72 = 0x11B,
+        ADI_A2B_GPIODAT80 = 0x11C,
+        ADI_A2B_GPIODAT88 = 0x11D,
+        ADI_A2B_MSTRSLOTS = 0x11E,
+        ADI_A2B_MSTRADDR = 0x11F,
+        ADI_A2B_SLADDR = 0x120,
+        ADI_A2B_SLOTINITCTL = 0x121,
+        ADI_A2B_DISVABLSLT = 0x122,
+        ADI_A2B_SWSTAT = (int)RALDAREN_A2B_RegAddress.REG_A2B0_SWSTAT,
+        ADI_A2B_TUNE_RESPCYCS = 0x123,
+        ADI_A2B_REG_CNTRLDIS = 0x124,
+        ADI_A2B_REG_CNTRLREQ = 0x125,
+        ADI_A2B_REG_CNTRLALTRNT = 0x126,
+        ADI_A2B_REG_NODEADRCONFIG = 0x127,
+        ADI_A2B_REG_VSLOTCNTRL = 0x128,
+        ADI_A2B_REG_DNSLAVES = 0x129,
+        ADI_A2B_TDM4ISTAT = 0x12A,
+        ADI_A2B_PD_CLK = 0x12B,
+        ADI_A2B_PD_CTL = 0x12C,
+        ADI_A2B_PU_CLK = 0x12D,
+        ADI_A2B_REG_PINTEST = 0x12E,
+        ADI_A2B_REG_HSTAT = 0x12F,
+    }
+
+    public static class ADI_A2B_CONTROL_REGISTER_GROUP_ID
+    {
+        public const uint ADI_A2B_ID_BCDNSLOTS = RALDAREN_A2B_RegAddress.REG_A2B0_BCDNSLOTS;
+        public const uint ADI_A2B_ID_CONTROL = RALDAREN_A2B_RegAddress.REG_A2B0_CONTROL;
+        public const uint ADI_A2B_ID_DATCTL = RALDAREN_A2B_RegAddress.REG_A2B0_DATCTL;
+        public const uint ADI_A2B_ID_DISCVRY = RALDAREN_A2B_RegAddress.REG_A2B0_DISCVRY;
+        public const uint ADI_A2B_ID_DNSLOTS = RALDAREN_A2B_RegAddress.REG_A2B0_DNSLOTS;
+        public const uint ADI_A2B_ID_LDNSLOTS = RALDAREN_A2B_RegAddress.REG_A2B0_LDNSLOTS;
+        public const uint ADI_A2B_ID_LUPSLOTS = RALDAREN_A2B_RegAddress.REG_A2B0_LUPSLOTS;
+        public const uint ADI_A2B_ID_NODEADR = RALDAREN_A2B_RegAddress.REG_A2B0_NODEADR;
+        public const uint ADI_A2B_ID_RESPCYCS = RALDAREN_A2B_RegAddress.REG_A2B0_RESPCYCS;
+        public const uint ADI_A2B_ID_SLOTFMT = RALDAREN_A2B_RegAddress.REG_A2B0_SLOTFMT;
+        public const uint ADI_A2B_ID_SWCTL = RALDAREN_A2B_RegAddress.REG_A2B0_SWCTL;
+        public const uint ADI_A2B_ID_UPSLOTS = RALDAREN_A2B_RegAddress.REG_A2B0_UPSLOTS;
+    }
+
+    public static class ADI_A2B_I2C_I2S_REGISTER_GROUP_ID
+    {
+        public const uint ADI_A2B_ID_CHIP = RALDAREN_A2B_RegAddress.REG_A2B0_CHIP;
+        public const uint ADI_A2B_ID_I2CCFG = RALDAREN_A2B_RegAddress.REG_A2B0_I2CCFG;
+        public const uint ADI_A2B_ID_I2SCFG = RALDAREN_A2B_RegAddress.REG_A2B0_I2SCFG;
+        public const uint ADI_A2B_ID_I2SGCFG = RALDAREN_A2B_RegAddress.REG_A2B0_I2SGCFG;
+        public const uint ADI_A2B_ID_I2SRATE = RALDAREN_A2B_RegAddress.REG_A2B0_I2SRATE;
+        public const uint ADI_A2B_ID_I2SRXOFFSET = RALDAREN_A2B_RegAddress.REG_A2B0_I2SRXOFFSET;
+        public const uint ADI_A2B_ID_I2STXOFFSET = RALDAREN_A2B_RegAddress.REG_A2B0_I2STXOFFSET;
+        public const uint ADI_A2B_ID_PDMCTL = RALDAREN_A2B_RegAddress.REG_A2B0_PDMCTL;
+        public const uint ADI_A2B_ID_PLLCTL = RALDAREN_A2B_RegAddress.REG_A2B0_PLLCTL;
+        public const uint ADI_A2B_ID_SYNCOFFSET = RALDAREN_A2B_RegAddress.REG_A2B0_SYNCOFFSET;
+    }
+
+    public static class ADI_A2B_INTERRUPT_AND_ERROR_REGISTER_GROUP_ID
+    {
+        public const uint ADI_A2B_ID_BECCTL = RALDAREN_A2B_RegAddress.REG_A2B0_BECCTL;
+        public const uint ADI_A2B_ID_BECNT = RALDAREN_A2B_RegAddress.REG_A2B0_BECNT;
+        public const uint ADI_A2B_ID_GENERR = RALDAREN_A2B_RegAddress.REG_A2B0_GENERR;
+        public const uint ADI_A2B_ID_INTMSK0 = RALDAREN_A2B_RegAddress.REG_A2B0_INTMSK0;
+        public const uint ADI_A2B_ID_INTMSK1 = RALDAREN_A2B_RegAddress.REG_A2B0_INTMSK1;
+        public const uint ADI_A2B_ID_INTMSK2 = RALDAREN_A2B_RegAddress.REG_A2B0_INTMSK2;
+        public const uint ADI_A2B_ID_INTPND0 = RALDAREN_A2B_RegAddress.REG_A2B0_INTPND0;
+        public const uint ADI_A2B_ID_INTPND1 = RALDAREN_A2B_RegAddress.REG_A2B0_INTPND1;
+        public const uint ADI_A2B_ID_INTPND2 = RALDAREN_A2B_RegAddress.REG_A2B0_INTPND2;
+        public const uint ADI_A2B_ID_RAISE = RALDAREN_A2B_RegAddress.REG_A2B0_RAISE;
+    }
+
+    public static class ADI_A2B_PIN_IO_AND_INTERRUPT_REGISTER_GROUP_ID
+    {
+        public const uint ADI_A2B_ID_CLKCFG = RALDAREN_A2B_RegAddress.REG_A2B0_CLKCFG;
+        public const uint ADI_A2B_ID_GPIODAT = RALDAREN_A2B_RegAddress.REG_A2B0_GPIODAT;
+        public const uint ADI_A2B_ID_GPIODATCLR = RALDAREN_A2B_RegAddress.REG_A2B0_GPIODATCLR;
+        public const uint ADI_A2B_ID_GPIODATSET = RALDAREN_A2B_RegAddress.REG_A2B0_GPIODATSET;
+        public const uint ADI_A2B_ID_GPIOIEN = RALDAREN_A2B_RegAddress.REG_A2B0_GPIOIEN;
+        public const uint ADI_A2B_ID_GPIOOEN = RALDAREN_A2B_RegAddress.REG_A2B0_GPIOOEN;
+        public const uint ADI_A2B_ID_PINCFG = RALDAREN_A2B_RegAddress.REG_A2B0_PINCFG;
+        public const uint ADI_A2B_ID_PINTEN = RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN;
+        public const uint ADI_A2B_ID_PINTINV = RALDAREN_A2B_RegAddress.REG_A2B0_PINTINV;
+    }
+
+    public static class ADI_A2B_PRBS_CONTROL_REGISTER_GROUP_ID
+    {
+        public const uint ADI_A2B_ID_SEED0 = RALDAREN_A2B_RegAddress.REG_A2B0_SEED0;
+        public const uint ADI_A2B_ID_SEED1 = RALDAREN_A2B_RegAddress.REG_A2B0_SEED1;
+        public const uint ADI_A2B_ID_SEED2 = RALDAREN_A2B_RegAddress.REG_A2B0_SEED2;
+        public const uint ADI_A2B_ID_SEED3 = RALDAREN_A2B_RegAddress.REG_A2B0_SEED3;
+        public const uint ADI_A2B_ID_TESTMODE = RALDAREN_A2B_RegAddress.REG_A2B0_TESTMODE;
+    }
+
+    public static class ADI_A2B_REGISTER_GROUP_ID
+    {
+        public const uint ADI_A2B_ERRMGMT = RALDAREN_A2B_RegAddress.REG_A2B0_ERRMGMT;
+        public const uint ADI_A2B_I2STEST = RALDAREN_A2B_RegAddress.REG_A2B0_I2STEST;
+    }
+
+    /// <summary>Presets of the master address box, in the order of its items.</summary>
+    public enum A2BADDRESSES
+    {
+        MASTERI2CADDR,
+        SLAVEI2CADDR,
+        MASTER1I2CADDR,
+        MASTER2I2CADDR
+    }
+
+    public enum ADI_A2B_NODE_ACTIVE
+    {
+        NODE_INACTIVE = 0,
+        NODE_ACTIVE = 1
+    }
+
+    /// <summary>
+    /// Request word of the target processor's message: the request ID in the upper bits, the
+    /// status below. A write-registers request is 0x3006 and its reply carries the paired
+    /// response ID (request ID + 0x1000).
+    /// </summary>
+    public static class ADI_A2B_MODE_TYPE
+    {
+        public const uint ADI_A2B_MODE_TYPE_READ = 0x3005;
+        public const uint ADI_A2B_MODE_TYPE_WRITE = 0x3006;
+    }
+
+    public static class ADI_A2B_USB_BUFFER_CONTENT_OFFSET
+    {
+        public const int ADI_A2B_USB_BUFFER_REQUEST_TYPE_OFFSET = 0;
+    }
+
+    public enum ADI_A2B_USB_BUFFER_STATUS_PARAMETER : uint
+    {
+        ADI_A2B_STATUS_OK = 0
+    }
+
+    public enum ADI_A2B_USB_BUFFER_RESPONSE_TYPE : uint
+    {
+        ADI_A2B_USB_BUFFER_RESPONSE_REGISTERS = 0x4006
+    }
+
+    public partial class adi_a2b_nodeproperties_win
+    {
+        /// <summary>A node ID of 0xFFFF marks no node selected.</summary>
+        private const uint ADI_A2B_DEVICE_ADDRESS_MAX = 0xFFFF;
+    }
+}
