@@ -291,7 +291,7 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                     return;
                 }
             }
-            else if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.ADUCM3029 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+            else if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
 				if (Ad2410IC.GetPCComStatus() == true)
 				{

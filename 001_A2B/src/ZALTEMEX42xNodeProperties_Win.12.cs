@@ -388,12 +388,12 @@ namespace A2B
         {
             // We use the delegate in this event as it calls the invoke 
             // handler in the func...we also have more flexibility over the other regular means of invoking
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 // Raises the change flag and the redraw delegate before any checks, so the graph
                 // is told about the change even if the write is then skipped.
                 GraphUtility.IsRegValueChanged = true;
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
 
             bool bApply = false;
@@ -404,7 +404,7 @@ namespace A2B
             }
             // Hardware writes are made only for these two processor targets. For any other target
             // nothing is written and false is returned.
-            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.AD2428_PROCESSOR
+            if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY
                 || nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
             {
 
@@ -457,7 +457,7 @@ namespace A2B
         private bool CheckNodeSelectedForWrite(RALDAREN_A2B_NODE_TYPE eNodeType, ushort nNodeId, string sNodeName)
         {
             string name_inModel = "";
-            if (eNodeType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_MASTER)
+            if (eNodeType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 name_inModel += "MASTER - ";
             }
@@ -493,10 +493,10 @@ namespace A2B
         {
             // We use the delegate in this event as it calls the invoke 
             // handler in the func...we also have more flexibility over the other regular means of invoking
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 GraphUtility.IsRegValueChanged = true;
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
 
             uint nRegVal = 0;

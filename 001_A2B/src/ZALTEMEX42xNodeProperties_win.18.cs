@@ -115,12 +115,12 @@ namespace A2B
                 // Stores the index still selected after any reset, so a cancelled pick is saved as
                 // the index of GPIO_UNUSED. Convert.ToByte throws for an index above 255.
                 lclNode.oCustomNodeID.aGpioVal[(int)System.Char.GetNumericValue(aChar)] = System.Convert.ToByte(comboBox.SelectedIndex);
-                if (gj != null)
+                if (RegisterView_EventHandler != null)
                 {
-                    // The flag is set before gj is invoked so the listener sees the register state
+                    // The flag is set before RegisterView_EventHandler is invoked so the listener sees the register state
                     // as changed.
                     A2B.NodeProperties.GraphUtility.IsRegValueChanged = true;
-                    gj(null, null);
+                    RegisterView_EventHandler(null, null);
                 }
             }
         }
@@ -182,10 +182,10 @@ namespace A2B
                     }
                 }
             }
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 A2B.NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
         }
 
@@ -210,10 +210,10 @@ namespace A2B
                     txtBox_NodeId.Text = GetByteArrayAsNumberString(lclNode.oCustomNodeID.NodeId);
                 }
             }
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 A2B.NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
         }
 
@@ -320,7 +320,7 @@ namespace A2B
                     // A type that matches neither string becomes ADI_A2B_UNKNOWN, which differs
                     // from the node's type and so always raises the prompt.
                     A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE lclNodeType = (A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE)(lclNodeTypeStr == Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER ?
-                        A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : (lclNodeTypeStr == Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE) ? A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_UNKNOWN);
+                        A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : (lclNodeTypeStr == Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE) ? A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID);
 
                     string lclCurNodeType = (lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? Sigmastudio_Resources.Strings.ADI_NODE_TYPE_MASTER : Sigmastudio_Resources.Strings.ADI_NODE_TYPE_SLAVE);
                     if (lclNode.eType != lclNodeType )
@@ -589,10 +589,10 @@ namespace A2B
             lclNode.bIgnoreNodeAuthentication = chkBox_IgnoreTranscvrAuth.Checked;
             // The version selection is disabled while node authentication is ignored.
             cmBx_Version.Enabled = !chkBox_IgnoreTranscvrAuth.Checked;
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 A2B.NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
         }
 
@@ -656,20 +656,20 @@ namespace A2B
         private void nup_MailBxTimeOut_ValueChanged(object sender, System.EventArgs e)
         {
             lclNode.oCustomNodeID.nMaxTimeOut = (int)nup_MailBxTimeOut.Value;
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 A2B.NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
         }
 
         private void nup_CustAuthRetryCnt_ValueChanged(object sender, System.EventArgs e)
         {
             lclNode.oCustomNodeID.nRetryCnt = (int)nup_CustAuthRetryCnt.Value;
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 A2B.NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
         }
 

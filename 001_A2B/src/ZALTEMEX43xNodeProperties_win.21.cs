@@ -252,7 +252,7 @@ namespace A2B
                             // that is 255 ^ 8 = 247, which clears only bit 3 within the low byte.
                             array[i] &= (ushort)(255 ^ 1 << j);
                         }
-                        this.UpdateToRegister((int)array2[i], (ushort)(1 << j), (ushort)((int)array[i] & 1 << j), true);
+                        this.UpdateToRegister((ushort)array2[i], (ushort)(1 << j), (ushort)((int)array[i] & 1 << j), true);
                         // This break leaves only the inner loop. The outer loop keeps scanning,
                         // but no other box can match the sender.
                         break;

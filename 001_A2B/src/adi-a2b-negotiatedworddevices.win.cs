@@ -468,7 +468,7 @@ namespace A2B
 				{
 					// Addresses that are not common to both node types are looked up by node type:
 					// one table for ADI_A2B_NODE and another for every other type.
-					if ((int) nodetype == (int) A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE)
+					if ((int) nodetype == (int) A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 					{
 						switch (address)
 						{
@@ -966,7 +966,7 @@ namespace A2B
 							{
 								// Address 42 is named only for ADI_A2B_NODE. It is reached only
 								// when the debug table has no entry for the address.
-								if ( (int) nodetype == (int) A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE && address == (uint) 42 )
+								if ( (int) nodetype == (int) A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER && address == (uint) 42 )
 								{
 									comboBxRegisterName.SelectedItem = "INJ_STAT";
 									this.btnGenRegWrite.Enabled = false;

@@ -26,7 +26,7 @@ namespace A2B
         private void tb_GviewGPIOD_Click()
         {
             // GPIO 0
-            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RENNOBEX_NODE_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 txtGPIOPinCfg[0].Text = "<pin: master node>";
             else if ((lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x01) != 0)
                 txtGPIOPinCfg[0].Text = "<pin: gpio output>";
@@ -256,7 +256,7 @@ namespace A2B
 
             // The response-cycle box is disabled and the analyzer checkbox is hidden only for the
             // master node.
-            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RENNOBEX_NODE_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
 
                 txtBxMasterRespCycs.Enabled = false;

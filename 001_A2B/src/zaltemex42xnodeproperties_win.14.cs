@@ -99,7 +99,7 @@ namespace A2B
 		{
 			// The main node and other nodes expose different register boxes, so each branch
 			// enables only its own set.
-			if (A2B.NodeProperties.NodeType.eMaster == this.lclNode.eType)
+			if (A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == this.lclNode.eType)
 			{
 				this.textBoxRegPllctl.Enabled = chkBxEditAutoFillRegs.Checked;
 				this.textBoxRegNodeadr.Enabled = chkBxEditAutoFillRegs.Checked;

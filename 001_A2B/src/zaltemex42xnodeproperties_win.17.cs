@@ -18,13 +18,13 @@ namespace A2B
 
         private void chkBxAutoConfigNode_CheckedChanged(object sender, EventArgs e)
         {
-            // The flag is stored as 0 or 1, not as a bool. gj is the graph update callback, and it
+            // The flag is stored as 0 or 1, not as a bool. RegisterView_EventHandler is the graph update callback, and it
             // only fires when one is set.
             lclNode.bEnableAutoConfig = (ushort)(chkBxAutoConfigNode.Checked ? 1 : 0);
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj.Invoke(null, null);
+                RegisterView_EventHandler.Invoke(null, null);
             }
         }
 
@@ -447,15 +447,15 @@ namespace A2B
         }
 
         /// <summary>
-        /// The order is device properties, then the general register view, then the gi callback,
-        /// then the stream view. gi is invoked without a null check, so it must be set before a
+        /// The order is device properties, then the general register view, then the CalcBandwidth_EventHandler callback,
+        /// then the stream view. CalcBandwidth_EventHandler is invoked without a null check, so it must be set before a
         /// refresh.
         /// </summary>
         public void btnRefresh_Click(object sender, EventArgs e)
         {
             UpdateDevicePropertiesWin(ref lclNode);
             UpdateGeneralViewRegisters(ref lclNode);
-            gi.Invoke(null, null);
+            CalcBandwidth_EventHandler.Invoke(null, null);
             node_stream_info.loadNodeLevelStreamView(lclNode);
         }
 
@@ -502,10 +502,10 @@ namespace A2B
                 grpBox_CustomNodeId.Visible = false;
                 lclNode.oCustomNodeID.bEnableNodeId = false;
             }
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj.Invoke(null, null);
+                RegisterView_EventHandler.Invoke(null, null);
             }
         }
 
@@ -533,10 +533,10 @@ namespace A2B
                     rdNodeIdNumber.Checked = true;
                 }
 
-                if (gj != null)
+                if (RegisterView_EventHandler != null)
                 {
                     NodeProperties.GraphUtility.IsRegValueChanged = true;
-                    gj.Invoke(null, null);
+                    RegisterView_EventHandler.Invoke(null, null);
                 }
             }
             else
@@ -553,10 +553,10 @@ namespace A2B
                 grpBox_NodeIdFrmGPIO.Visible = true;
                 grpBox_NodeIdFrmGPIO.Location = new Point(21, 39);
                 lclNode.oCustomNodeID.bReadFromGpio = true;
-                if (gj != null)
+                if (RegisterView_EventHandler != null)
                 {
                     NodeProperties.GraphUtility.IsRegValueChanged = true;
-                    gj.Invoke(null, null);
+                    RegisterView_EventHandler.Invoke(null, null);
                 }
             }
             else
@@ -597,10 +597,10 @@ namespace A2B
                 lclNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX0CTL = 0x3D;
                 lclNode.oProperties.nMailBoxRegister.nREG_AD242X0_MBOX1CTL = 0x3F;
 
-                if (gj != null)
+                if (RegisterView_EventHandler != null)
                 {
                     NodeProperties.GraphUtility.IsRegValueChanged = true;
-                    gj.Invoke(null, null);
+                    RegisterView_EventHandler.Invoke(null, null);
                 }
             }
             else
@@ -670,20 +670,20 @@ namespace A2B
             numUpDwn_RdMemAddr.Text = "0x" + sHex;
             numUpDwn_RdMemAddr.Select(nSelecTextLen, 0);
 
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj.Invoke(null, null);
+                RegisterView_EventHandler.Invoke(null, null);
             }
         }
 
         private void numUpDwn_RdMemAddr_ValueChanged(object sender, EventArgs e)
         {
             lclNode.oCustomNodeID.nMemAddr = Convert.ToUInt32(numUpDwn_RdMemAddr.Value);
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj.Invoke(null, null);
+                RegisterView_EventHandler.Invoke(null, null);
             }
         }
 
@@ -702,10 +702,10 @@ namespace A2B
             numUpDwn_RdMemDevAddr.Select(nSelecTextLen, 0);
 
             lclNode.oCustomNodeID.nMemDevAddr = Convert.ToByte(numUpDwn_RdMemDevAddr.Value);
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj.Invoke(null, null);
+                RegisterView_EventHandler.Invoke(null, null);
             }
         }
 
@@ -782,10 +782,10 @@ namespace A2B
                 }
             }
 
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 NodeProperties.GraphUtility.IsRegValueChanged = true;
-                gj.Invoke(null, null);
+                RegisterView_EventHandler.Invoke(null, null);
             }
         }
     }

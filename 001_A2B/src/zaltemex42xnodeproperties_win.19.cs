@@ -50,7 +50,7 @@ namespace A2B
 		private void cklBxApplyToOtherNodes_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
 			string text = "";
-			if (lclNode.eType == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SELF)
+			if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 			{
 				text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(224910);
 			}
@@ -160,7 +160,7 @@ namespace A2B
 			uint num = 104u;
 			// Both branches read the same bus I2C address, so the node type does not change what
 			// is passed.
-			num = ((lclNode.eType != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SELF) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
+			num = ((lclNode.eType != NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
 			sequence_window.setPeriperheralI2CAddress(num);
 			sequence_window.setDefaultCommandParams(1, 1);
 			sequence_window.setPeripheralProgrammngWinRef(2, this);
@@ -700,10 +700,10 @@ namespace A2B
 			// The flag is stored as 1 or 0; when a change callback is set, the register values are
 			// marked changed before it is called.
 			lclNode.bLocalPowered = (ushort)(chkBxLclPwrd.Checked ? 1 : 0);
-			if (gj != null)
+			if (RegisterView_EventHandler != null)
 			{
 				GraphUtility.IsRegValueChanged = true;
-				gj(null, null);
+				RegisterView_EventHandler(null, null);
 			}
 		}
 	}

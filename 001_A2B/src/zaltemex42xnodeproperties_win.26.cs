@@ -36,7 +36,7 @@ namespace A2B
             yData = (Int32)(CurrentAutoScaleDimensions.Height * 36f / 96);
 
             /* Updates the Device fields per selected node */
-            if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.ADI_A2B_NODE_TYPE_MASTER)
+            if (nNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 /* Disable mailbox for Master node */
                 tabControl2.Controls.Remove(tbPg_MailBox);

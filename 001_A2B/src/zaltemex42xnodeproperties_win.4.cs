@@ -44,7 +44,7 @@ namespace A2B
                     ((TextBox)sender).ForeColor = Color.Green;
 
                     // if bus node then we have to update the bus masters ad2410ic object so it can read it back
-                    if (Node.eTypes.Master == lclNode.eType)
+                    if (RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == lclNode.eType)
                     {
                         // Both address boxes are parsed whichever box raised the event, so a bad
                         // value in either one reaches the FormatException handler.

@@ -833,8 +833,8 @@ namespace A2B
             }
             else if (MainTab.SelectedTab.Text == NodeProperties_A2B.NodeProperties_A2B_Msgs.RegisterFileLableName)
             {
-                // gi is invoked before the stream view is loaded for this node.
-                gi.Invoke(null, null);
+                // CalcBandwidth_EventHandler is invoked before the stream view is loaded for this node.
+                CalcBandwidth_EventHandler.Invoke(null, null);
                 node_stream_info.loadNodeLevelStreamView(lclNode);
             }
         }
@@ -947,7 +947,7 @@ namespace A2B
             // The frequency choice goes into bit 0 of I2CCFG. For example, index 1 sets bit 0 and
             // index 0 clears it. The field is also pushed through UpdateToRegister with mask 1.
             lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG = (ushort)((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 0xFE) | cb_I2CInterfaceFrequency.SelectedIndex);
-            UpdateToRegister((uint)A2BApplicationConstants.ERegisterEntries.EREGISTER_I2CCFG, 1, (ushort)(cb_I2CInterfaceFrequency.SelectedIndex), true);
+            UpdateToRegister((ushort)A2BApplicationConstants.ERegisterEntries.EREGISTER_I2CCFG, 1, (ushort)(cb_I2CInterfaceFrequency.SelectedIndex), true);
         }
 
         private void cb_SuperframeRate_SelectedIndexChanged(object sender, EventArgs e)
@@ -955,7 +955,7 @@ namespace A2B
             // The superframe-rate index is shifted into bit 2 of I2CCFG. For example, index 1
             // gives 0x04. UpdateToRegister receives mask 4 and the shifted value.
             lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG = (ushort)((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 0xFB) | (cb_SuperframeRate.SelectedIndex << 2));
-            UpdateToRegister((uint)A2BApplicationConstants.ERegisterEntries.EREGISTER_I2CCFG, 4, (ushort)(cb_SuperframeRate.SelectedIndex << 2), true);
+            UpdateToRegister((ushort)A2BApplicationConstants.ERegisterEntries.EREGISTER_I2CCFG, 4, (ushort)(cb_SuperframeRate.SelectedIndex << 2), true);
         }
 
         private void bt_upstreamEnable_Click(object sender, EventArgs e)

@@ -396,7 +396,7 @@ namespace A2B
                                 }
                             }
                         }
-                        else if (eA2bNode.eType == RALDAREN_A2B_NODE_TYPE.ADI_A2B_CONTROLLER)
+                        else if (eA2bNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                         {
                             if (eA2bNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                             {
@@ -417,26 +417,26 @@ namespace A2B
             }
 
 
-            // Setting IsRegValueChanged before gj is raised lets whatever gj runs see that a
+            // Setting IsRegValueChanged before RegisterView_EventHandler is raised lets whatever RegisterView_EventHandler runs see that a
             // change is pending.
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 GraphUtility.IsRegValueChanged = true;
 
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
         }
 
         private void cmBx_Version_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            // gj is raised here before VERSION is updated, so any handler it runs still reads the
+            // RegisterView_EventHandler is raised here before VERSION is updated, so any handler it runs still reads the
             // previous version.
-            if (gj != null)
+            if (RegisterView_EventHandler != null)
             {
                 GraphUtility.IsRegValueChanged = true;
 
-                gj(null, null);
+                RegisterView_EventHandler(null, null);
             }
 
             // Indexes outside 0-2 leave VERSION as it was.

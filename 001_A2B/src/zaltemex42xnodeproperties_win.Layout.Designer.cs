@@ -170,9 +170,9 @@ namespace A2B
         private Label label69;
         private Label label74;
         private Label label71;
-        private NumericUpDown numUpDwn_RdMemDevAddr;
+        private HexNumericUpDown numUpDwn_RdMemDevAddr;
         private ComboBox cmbBox_RdMemAddrWidth;
-        private NumericUpDown numUpDwn_RdMemAddr;
+        private HexNumericUpDown numUpDwn_RdMemAddr;
         private Label lblRqMailbxTimeout;
         private Label lblQmarkTip;
         private System.Windows.Forms.Button btnBrowse;
@@ -795,9 +795,9 @@ namespace A2B
             this.label69 = new Label();
             this.label74 = new Label();
             this.label71 = new Label();
-            this.numUpDwn_RdMemDevAddr = new NumericUpDown();
+            this.numUpDwn_RdMemDevAddr = new HexNumericUpDown();
             this.cmbBox_RdMemAddrWidth = new ComboBox();
-            this.numUpDwn_RdMemAddr = new NumericUpDown();
+            this.numUpDwn_RdMemAddr = new HexNumericUpDown();
             this.lblRqMailbxTimeout = new Label();
             this.lblQmarkTip = new Label();
             this.btnBrowse = new System.Windows.Forms.Button();

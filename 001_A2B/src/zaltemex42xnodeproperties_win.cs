@@ -239,7 +239,7 @@ namespace A2B
 
             // On an ADAU2250 the pin 0 enable box is always disabled after a refresh, whatever its
             // register bit says.
-            if (lclNode.eType == A2BTransceiverType.ADAU2250)
+            if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID)
             {
                 ChkBoxGPIODEnable[0].Enabled = false;
             }

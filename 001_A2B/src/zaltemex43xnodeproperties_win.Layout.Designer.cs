@@ -286,8 +286,8 @@ namespace A2B
         private RadioButton radioBtn_Memory;
         private RadioButton radioBtn_GpioPins;
         private ComboBox cmbBox_RdMemAddrWidth;
-        private NumericUpDown numUpDwn_RdMemAddr;
-        private NumericUpDown numUpDwn_RdMemDevAddr;
+        private HexNumericUpDown numUpDwn_RdMemAddr;
+        private HexNumericUpDown numUpDwn_RdMemDevAddr;
         private ComboBox cmbBox_Gpio0;
         private ComboBox cmbBox_Gpio1;
         private ComboBox cmbBox_Gpio2;
@@ -648,8 +648,8 @@ namespace A2B
             this.radioBtn_Memory = new RadioButton();
             this.radioBtn_GpioPins = new RadioButton();
             this.cmbBox_RdMemAddrWidth = new ComboBox();
-            this.numUpDwn_RdMemAddr = new NumericUpDown();
-            this.numUpDwn_RdMemDevAddr = new NumericUpDown();
+            this.numUpDwn_RdMemAddr = new HexNumericUpDown();
+            this.numUpDwn_RdMemDevAddr = new HexNumericUpDown();
             this.cmbBox_Gpio0 = new ComboBox();
             this.cmbBox_Gpio1 = new ComboBox();
             this.cmbBox_Gpio2 = new ComboBox();

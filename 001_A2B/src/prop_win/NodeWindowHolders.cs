@@ -773,3 +773,52 @@ namespace A2B
         private const uint ADI_A2B_DEVICE_ADDRESS_MAX = 0xFFFF;
     }
 }
+
+namespace A2B
+{
+    /// <summary>Pin functions the AD242x GPIO combo items are named after.</summary>
+    public enum PinName
+    {
+        DISABLE,
+        INPUT,
+        OUTPUT,
+        I2C_ADDR3,
+        PDMCLK,
+        PDMDATA
+    }
+
+    /// <summary>Request IDs of the SHARC/BF527 target's register read.</summary>
+    public enum SHARC_FW_COMMANDS : uint
+    {
+        READ_A2B_REGISTER_TOTAL_SIZE = 0,
+        READ_A2B_REGISTER = 0x3005
+    }
+
+    /// <summary>
+    /// A NumericUpDown that shows its value in hexadecimal with m_nHexLength digits (0: as many
+    /// as the value needs).
+    /// </summary>
+    public class HexNumericUpDown : System.Windows.Forms.NumericUpDown
+    {
+        public int m_nHexLength;
+
+        public HexNumericUpDown()
+        {
+            Hexadecimal = true;
+        }
+
+        protected override void UpdateEditText()
+        {
+            Text = System.Convert.ToInt64(Value).ToString("X" + m_nHexLength);
+        }
+    }
+}
+
+namespace A2B.NodeProperties
+{
+    /// <summary>Node ID 0xFFFF marks no node selected.</summary>
+    public enum ADI_A2B_NODE_ADDRESSES : uint
+    {
+        INVALID = 0xFFFF
+    }
+}
