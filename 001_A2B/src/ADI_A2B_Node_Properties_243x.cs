@@ -9,6 +9,7 @@ using A2B.NodeProperties;
 using A2B.utility;
 
 using System.Resources;
+using Sigmastudio_Resources;
 
 namespace A2B
 {

@@ -367,7 +367,7 @@ namespace A2B
                 txtBxDnBwAUsed.BackColor = Color.LightGreen;
                 txtBxUpBwBUsed.BackColor = Color.LightGreen;
                 txtBxDnBwBUsed.BackColor = Color.LightGreen;
-                picBxBW.Image = Resources.Green_led;
+                picBxBW.Image = Properties.Resources.Green_led;
 
                 // Each side is tested alone against 48.0. After that, every pairing of an up
                 // figure with a down figure is tested against the same limit, so 30 + 20 = 50
@@ -377,46 +377,46 @@ namespace A2B
                 if (UpBWAused > 48.0)
                 {
                     txtBxUpBwAUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
                 if (DnBWBused > 48.0)
                 {
                     txtBxDnBwBUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
                 if (DnBWAused > 48.0)
                 {
                     txtBxDnBwAUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
                 if (UpBWBused > 48.0)
                 {
                     txtBxUpBwBUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
                 if ((UpBWBused + DnBWBused) > 48.0)
                 {
                     txtBxUpBwBUsed.BackColor = Color.LightSalmon;
                     txtBxDnBwBUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
                 if ((UpBWAused + DnBWAused) > 48.0)
                 {
                     txtBxUpBwAUsed.BackColor = Color.LightSalmon;
                     txtBxDnBwAUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
                 if ((UpBWBused + DnBWAused) > 48.0)
                 {
                     txtBxUpBwBUsed.BackColor = Color.LightSalmon;
                     txtBxDnBwAUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
                 if ((UpBWAused + DnBWBused) > 48.0)
                 {
                     txtBxUpBwAUsed.BackColor = Color.LightSalmon;
                     txtBxDnBwBUsed.BackColor = Color.LightSalmon;
-                    picBxBW.Image = Resources.Red_led;
+                    picBxBW.Image = Properties.Resources.Red_led;
                 }
 
                 // Selection is cleared again after loading, so no row looks chosen once the page
@@ -509,7 +509,7 @@ namespace A2B
                 dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStreamID"].Value = pNode.TunnelInfo.tunnelstream.tunnelID;
                 dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStreamName"].Value = pNode.TunnelInfo.tunnelstream.tunnelName;
                 dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStreamType"].Value = "I2C";
-                if (pNode.TunnelInfo.role == TUNNEL_ROLE.START_TUNNEL)
+                if (pNode.TunnelInfo.role == RALDAREN_A2B_TUNNEL_PARICIPENT.ACTIVE)
                 {
                     dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStatus"].Style.BackColor = Color.SkyBlue;
                     dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStatus"].Value = pNode.GetTunnelPosition();
@@ -532,7 +532,7 @@ namespace A2B
                 dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStreamID"].Value = pNode.TunnelInfo.tunnelstream.tunnelID;
                 dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStreamName"].Value = pNode.TunnelInfo.tunnelstream.tunnelName;
                 dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStreamType"].Value = "I2C";
-                if (pNode.TunnelInfo.role == TUNNEL_ROLE.START_TUNNEL)
+                if (pNode.TunnelInfo.role == RALDAREN_A2B_TUNNEL_PARICIPENT.ACTIVE)
                 {
                     dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStatus"].Style.BackColor = Color.SkyBlue;
                     dgNodeLevelStreamView.Rows[dgNodeLevelStreamView.Rows.Count - 1].Cells["dgStatus"].Value = pNode.GetTunnelPosition();

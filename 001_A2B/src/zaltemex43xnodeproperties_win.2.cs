@@ -543,7 +543,7 @@ namespace A2B
                 {
                     saveDlg.FileName = lclNode.NodeName + ".adinode";
                 }
-                else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.MASTER)
+                else if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 {
                     saveDlg.FileName = "MASTER.adinode";
                 }
@@ -570,7 +570,7 @@ namespace A2B
                     tempNode.a2b_LoadReg();
 
                     streamWriter = new StreamWriter(saveDlg.FileName);
-                    String type = lclNode.eType == RALDAREN_A2B_NODE_TYPE.MASTER ? "Master" : "Slave";
+                    String type = lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? "Master" : "Slave";
                     streamWriter.WriteLine("Node Type:" + type + "  |  Device Part Number:" + lclNode.ePartNum.ToString());
                     streamWriter.WriteLine("Address  |  Register Name   | Current Value      | Default Value");
 
@@ -628,9 +628,9 @@ namespace A2B
                     string partNum = headerLine[3];
                     // Any text other than "Master" or "Slave" maps to INVALID, which never equals
                     // the node type, so the mismatch prompt appears.
-                    var enumNodeType = (nodeType == "Master") ? RALDAREN_A2B_NODE_TYPE.MASTER : ((nodeType == "Slave") ? RALDAREN_A2B_NODE_TYPE.SLAVE : RALDAREN_A2B_NODE_TYPE.INVALID);
+                    var enumNodeType = (nodeType == "Master") ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : ((nodeType == "Slave") ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID);
 
-                    string lclType = lclNode.eType == RALDAREN_A2B_NODE_TYPE.MASTER ? "Master" : "Slave";
+                    string lclType = lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? "Master" : "Slave";
                     // The part number is compared only when the types match. Declining either
                     // prompt stops the upload before any value is changed.
                     if (lclNode.eType != enumNodeType)

@@ -58,7 +58,7 @@ namespace A2B
             CreatePwmCntrol();
             // On a master node, the response-cycle box is disabled and the two radio buttons
             // mirror the global GraphUtility.IsConservative setting.
-            if (lclNode.eType == ADI_A2B_NODE.NodeType.MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 txtBxMasterRespCycs.Enabled = false;
                 rdbConservative.Checked = GraphUtility.IsConservative;
@@ -366,7 +366,7 @@ namespace A2B
         /// </summary>
         private string GetFuncAssign(string PinName) {
             FuncAssign result = ad243xPinAssign.Find(delegate (FuncAssign fa) {
-                return fa.PinName == PinName;
+                return fa.pinname == PinName;
             });
             if (result != null) {
                 int rownum = ad243xPinAssign.IndexOf(result);
@@ -380,7 +380,7 @@ namespace A2B
 
         private bool SetFuncAssign(string PinName, string funcAssign, bool bReadonly = false) {
             FuncAssign result = ad243xPinAssign.Find(delegate (FuncAssign fa) {
-                return fa.PinName == PinName;
+                return fa.pinname == PinName;
             });
             if (result != null) {
                 int rownum = ad243xPinAssign.IndexOf(result);
@@ -394,7 +394,7 @@ namespace A2B
                         // Find returns null when the pin has no entry yet. Setting Functionality
                         // on null throws, and the catch then adds a new PinInfo. A pin is
                         // therefore added only on its first assignment.
-                        lclNode.oAssignInfo.pinInfo.Find(delegate (PinInfo Pin) { return Pin.Name == PinName; }).Functionality = funcAssign;
+                        lclNode.oAssignInfo.pinInfo.Find(delegate (PinInfo Pin) { return Pin.PinName == PinName; }).Functionality = funcAssign;
                     } catch {
                         lclNode.oAssignInfo.pinInfo.Add(new PinInfo(PinName, funcAssign));
                     }

@@ -62,7 +62,7 @@ namespace A2B
 
             // With PDM chosen on the AD242x interface, both pins are forced to PDM, marked with
             // true, and a bit is set in register 0x3F to match.
-            if (this.lclNode.eType == NodeType.ADI_A2B_NODE_TYPE_AD242X && this.Ad2410IC.a2bInterface == "PDM")
+            if (this.lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID && this.Ad2410IC.a2bInterface == "PDM")
             {
                 this.SetFuncAssign("SCLK/DSCL", "PDM", true);
 
@@ -98,7 +98,7 @@ namespace A2B
             // SCLK3 defaults to "---" because the AD242x I2C branch sets it directly and skips the
             // switch.
             strPin2 = "---";
-            if (this.lclNode.eType == NodeType.ADI_A2B_NODE_TYPE_AD242X && this.Ad2410IC.a2bInterface == "I2C")
+            if (this.lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID && this.Ad2410IC.a2bInterface == "I2C")
             {
                 this.SetFuncAssign("SCLK1", "SCLK", true);
                 this.SetFuncAssign("SNFS1", "SCLK", true);
@@ -158,7 +158,7 @@ namespace A2B
                 {
                     try
                     {
-                        string Func = lclNode.oAssignInfo.pinInfo.Find(z => z.pinName == "SCLKG").Functionality;
+                        string Func = lclNode.oAssignInfo.pinInfo.Find(z => z.PinName == "SCLKG").Functionality;
 
                         if (Func == "RV CLK1")
                         {
@@ -179,7 +179,7 @@ namespace A2B
             {
 
                 try {
-                    string Func = lclNode.oAssignInfo.pinInfo.Find(z => z.pinName == "SNFSG").Functionality;
+                    string Func = lclNode.oAssignInfo.pinInfo.Find(z => z.PinName == "SNFSG").Functionality;
 
                     if (Func == "NGD_CLK2" || Func == "SSFALL1")
                     {

@@ -167,8 +167,8 @@ namespace A2B
 
             // Field values above 2 are clamped to 2 so SelectedIndex stays within the three
             // entries.
-            cmbBxSpiFdTargSsel.SelectedIndex = (int)Math.Min(GetRegfield(lclNode.oProperties.nSpiRegister.nREG_A2B_SPIFDTARG, 0xC0, 0x06), 0x02);
-            cmbBxSpiCfgSpiFdSs.SelectedIndex = (int)Math.Min(GetRegfield(lclNode.oProperties.nSpiRegister.nREG_A2B_SPICFG, 0xC0, 0x06), 0x02);
+            cmbBxSpiFdTargSsel.SelectedIndex = (int)Math.Min(GetRegfield(lclNode.oProperties.nSpiRegister.nREG_A2B_SPIFDTARG, 0xC0, 0x06), (ushort)0x02);
+            cmbBxSpiCfgSpiFdSs.SelectedIndex = (int)Math.Min(GetRegfield(lclNode.oProperties.nSpiRegister.nREG_A2B_SPICFG, 0xC0, 0x06), (ushort)0x02);
 
             // Index 0 greys out the full-duplex panel; any other choice enables it.
             if (cmbBxSpiCfgSpiFdSs.SelectedIndex == 0)
@@ -338,7 +338,7 @@ namespace A2B
             // the model changes.
             if (pNode.bActive == 1)
             {
-                if ((nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_PROCESSOR) || (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED))
+                if ((nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY) || (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED))
                 {
                     if (Ad2410IC.GetPCComStatus())
                         usbStatus = "OPENED";
@@ -368,7 +368,7 @@ namespace A2B
             return isUsbException;
         }
 
-        private void UpdateToRegister(UInt16 nRegAddr, UInt16 nRegBitFieldMask, UInt16 nRegBitFieldVal, bool bApplytoTransceiver)
+        private void UpdateToRegister(UInt16 nRegAddr, UInt16 nRegBitFieldMask, UInt16 nRegBitFieldVal, bool bWrite)
         {
             if (gr != null)
             {
@@ -401,7 +401,7 @@ namespace A2B
                             // Keeps any open window for that node in step with the new model
                             // value.
                             RefreshNodePropertiesWin(loc[0], node);
-                            if (bApplytoTransceiver)
+                            if (bWrite)
                                 WriteToA2BRegister(node, nRegAddr, (UInt16)val);
                         }
                     }
@@ -417,7 +417,7 @@ namespace A2B
                 val |= nRegBitFieldVal;
                 // update back
                 lclNode.a2b_setRegval(nRegAddr, val, 0);
-                if (bApplytoTransceiver)
+                if (bWrite)
                     WriteToA2BRegister(lclNode, nRegAddr, (UInt16)val);
             }
         }

@@ -329,6 +329,7 @@ namespace A2B
         private RadioButton rdbConservative;
         private RadioButton rdbOptimized;
         private TabPage tbFuncAssign;
+        private DataGridView DataGridPinAssign;
         private RadioButton rdbPdm0;
         private RadioButton rdbPdm1;
         private ComboBox cmbBxGPIOModeSel;
@@ -691,6 +692,7 @@ namespace A2B
             this.rdbConservative = new RadioButton();
             this.rdbOptimized = new RadioButton();
             this.tbFuncAssign = new TabPage();
+            this.DataGridPinAssign = new DataGridView();
             this.rdbPdm0 = new RadioButton();
             this.rdbPdm1 = new RadioButton();
             this.cmbBxGPIOModeSel = new ComboBox();
@@ -2425,113 +2427,118 @@ namespace A2B
             this.tbFuncAssign.Text = "Func Assign";
             this.tbFuncAssign.AutoScroll = true;
             this.tabCntrl_GeneralView.TabPages.Add(this.tbFuncAssign);
+            // DataGridPinAssign
+            this.DataGridPinAssign.Name = "DataGridPinAssign";
+            this.DataGridPinAssign.Size = new Size(500, 150);
+            this.DataGridPinAssign.Location = new Point(6, 6);
+            this.tbFuncAssign.Controls.Add(this.DataGridPinAssign);
             // rdbPdm0
             this.rdbPdm0.Name = "rdbPdm0";
             this.rdbPdm0.Text = "rdb Pdm0";
             this.rdbPdm0.AutoSize = true;
-            this.rdbPdm0.Location = new Point(6, 6);
+            this.rdbPdm0.Location = new Point(6, 159);
             this.tbFuncAssign.Controls.Add(this.rdbPdm0);
             // rdbPdm1
             this.rdbPdm1.Name = "rdbPdm1";
             this.rdbPdm1.Text = "rdb Pdm1";
             this.rdbPdm1.AutoSize = true;
-            this.rdbPdm1.Location = new Point(6, 32);
+            this.rdbPdm1.Location = new Point(6, 185);
             this.tbFuncAssign.Controls.Add(this.rdbPdm1);
             // cmbBxGPIOModeSel
             this.cmbBxGPIOModeSel.Name = "cmbBxGPIOModeSel";
             this.cmbBxGPIOModeSel.Items.AddRange(new object[] { "0", "1", "2" });
-            this.cmbBxGPIOModeSel.Location = new Point(6, 58);
+            this.cmbBxGPIOModeSel.Location = new Point(6, 211);
             this.tbFuncAssign.Controls.Add(this.cmbBxGPIOModeSel);
             // picBxValidSIO
             this.picBxValidSIO.Name = "picBxValidSIO";
             this.picBxValidSIO.Size = new Size(41, 17);
-            this.picBxValidSIO.Location = new Point(6, 84);
+            this.picBxValidSIO.Location = new Point(6, 237);
             this.tbFuncAssign.Controls.Add(this.picBxValidSIO);
             // lblValidAssign
             this.lblValidAssign.Name = "lblValidAssign";
             this.lblValidAssign.Text = "Valid Assign";
             this.lblValidAssign.AutoSize = true;
-            this.lblValidAssign.Location = new Point(6, 104);
+            this.lblValidAssign.Location = new Point(6, 257);
             this.tbFuncAssign.Controls.Add(this.lblValidAssign);
             // DataGridPwm
             this.DataGridPwm.Name = "DataGridPwm";
             this.DataGridPwm.Size = new Size(500, 150);
-            this.DataGridPwm.Location = new Point(6, 130);
+            this.DataGridPwm.Location = new Point(6, 283);
             this.tbFuncAssign.Controls.Add(this.DataGridPwm);
             // DataGridXbarTx
             this.DataGridXbarTx.Name = "DataGridXbarTx";
             this.DataGridXbarTx.Size = new Size(500, 150);
-            this.DataGridXbarTx.Location = new Point(6, 283);
+            this.DataGridXbarTx.Location = new Point(6, 436);
             this.tbFuncAssign.Controls.Add(this.DataGridXbarTx);
             // DataGridXbarTx1
             this.DataGridXbarTx1.Name = "DataGridXbarTx1";
             this.DataGridXbarTx1.Size = new Size(500, 150);
-            this.DataGridXbarTx1.Location = new Point(6, 436);
+            this.DataGridXbarTx1.Location = new Point(6, 589);
             this.tbFuncAssign.Controls.Add(this.DataGridXbarTx1);
             // DataGridRxMask
             this.DataGridRxMask.Name = "DataGridRxMask";
             this.DataGridRxMask.Size = new Size(500, 150);
-            this.DataGridRxMask.Location = new Point(6, 589);
+            this.DataGridRxMask.Location = new Point(6, 742);
             this.tbFuncAssign.Controls.Add(this.DataGridRxMask);
             // btnSpiCfgSpiCpol
             this.btnSpiCfgSpiCpol.Name = "btnSpiCfgSpiCpol";
             this.btnSpiCfgSpiCpol.Text = "Spi Cfg Spi Cpol";
             this.btnSpiCfgSpiCpol.Size = new Size(100, 23);
-            this.btnSpiCfgSpiCpol.Location = new Point(6, 742);
+            this.btnSpiCfgSpiCpol.Location = new Point(6, 895);
             this.tbFuncAssign.Controls.Add(this.btnSpiCfgSpiCpol);
             // btnSpiCfgSpiCpha
             this.btnSpiCfgSpiCpha.Name = "btnSpiCfgSpiCpha";
             this.btnSpiCfgSpiCpha.Text = "Spi Cfg Spi Cpha";
             this.btnSpiCfgSpiCpha.Size = new Size(100, 23);
-            this.btnSpiCfgSpiCpha.Location = new Point(6, 768);
+            this.btnSpiCfgSpiCpha.Location = new Point(6, 921);
             this.tbFuncAssign.Controls.Add(this.btnSpiCfgSpiCpha);
             // btnSpiPinCfgSpiGpioEn
             this.btnSpiPinCfgSpiGpioEn.Name = "btnSpiPinCfgSpiGpioEn";
             this.btnSpiPinCfgSpiGpioEn.Text = "Spi Pin Cfg Spi Gpio En";
             this.btnSpiPinCfgSpiGpioEn.Size = new Size(100, 23);
-            this.btnSpiPinCfgSpiGpioEn.Location = new Point(6, 794);
+            this.btnSpiPinCfgSpiGpioEn.Location = new Point(6, 947);
             this.tbFuncAssign.Controls.Add(this.btnSpiPinCfgSpiGpioEn);
             // cmbBxSpiPinCfgSpiGpioSel
             this.cmbBxSpiPinCfgSpiGpioSel.Name = "cmbBxSpiPinCfgSpiGpioSel";
-            this.cmbBxSpiPinCfgSpiGpioSel.Location = new Point(6, 820);
+            this.cmbBxSpiPinCfgSpiGpioSel.Location = new Point(6, 973);
             this.tbFuncAssign.Controls.Add(this.cmbBxSpiPinCfgSpiGpioSel);
             // lblVia
             this.lblVia.Name = "lblVia";
             this.lblVia.Text = "Via";
             this.lblVia.AutoSize = true;
-            this.lblVia.Location = new Point(6, 846);
+            this.lblVia.Location = new Point(6, 999);
             this.tbFuncAssign.Controls.Add(this.lblVia);
             // txtBxSpiFreq
             this.txtBxSpiFreq.Name = "txtBxSpiFreq";
-            this.txtBxSpiFreq.Location = new Point(6, 872);
+            this.txtBxSpiFreq.Location = new Point(6, 1025);
             this.tbFuncAssign.Controls.Add(this.txtBxSpiFreq);
             // nupSpiDivCkDiv
             this.nupSpiDivCkDiv.Name = "nupSpiDivCkDiv";
-            this.nupSpiDivCkDiv.Location = new Point(6, 898);
+            this.nupSpiDivCkDiv.Location = new Point(6, 1051);
             this.tbFuncAssign.Controls.Add(this.nupSpiDivCkDiv);
             // numUpDwnSpiFdSizeFdSize
             this.numUpDwnSpiFdSizeFdSize.Name = "numUpDwnSpiFdSizeFdSize";
-            this.numUpDwnSpiFdSizeFdSize.Location = new Point(6, 924);
+            this.numUpDwnSpiFdSizeFdSize.Location = new Point(6, 1077);
             this.tbFuncAssign.Controls.Add(this.numUpDwnSpiFdSizeFdSize);
             // cmbBxSpiFdTargNode
             this.cmbBxSpiFdTargNode.Name = "cmbBxSpiFdTargNode";
             this.cmbBxSpiFdTargNode.Items.AddRange(new object[] { "Broadcast" });
-            this.cmbBxSpiFdTargNode.Location = new Point(6, 950);
+            this.cmbBxSpiFdTargNode.Location = new Point(6, 1103);
             this.tbFuncAssign.Controls.Add(this.cmbBxSpiFdTargNode);
             // cmbBxSpiFdTargSsel
             this.cmbBxSpiFdTargSsel.Name = "cmbBxSpiFdTargSsel";
-            this.cmbBxSpiFdTargSsel.Location = new Point(6, 976);
+            this.cmbBxSpiFdTargSsel.Location = new Point(6, 1129);
             this.tbFuncAssign.Controls.Add(this.cmbBxSpiFdTargSsel);
             // cmbBxSpiCfgSpiFdSs
             this.cmbBxSpiCfgSpiFdSs.Name = "cmbBxSpiCfgSpiFdSs";
             this.cmbBxSpiCfgSpiFdSs.Items.AddRange(new object[] { "0" });
-            this.cmbBxSpiCfgSpiFdSs.Location = new Point(6, 1002);
+            this.cmbBxSpiCfgSpiFdSs.Location = new Point(6, 1155);
             this.tbFuncAssign.Controls.Add(this.cmbBxSpiCfgSpiFdSs);
             // panRegFD
             this.panRegFD.Name = "panRegFD";
             this.panRegFD.Size = new Size(520, 176);
             this.panRegFD.AutoScroll = true;
-            this.panRegFD.Location = new Point(6, 1028);
+            this.panRegFD.Location = new Point(6, 1181);
             this.tbFuncAssign.Controls.Add(this.panRegFD);
             // cmbBxSpiCfgTnlOwner
             this.cmbBxSpiCfgTnlOwner.Name = "cmbBxSpiCfgTnlOwner";
@@ -2566,7 +2573,7 @@ namespace A2B
             this.gpSpiCfg.Name = "gpSpiCfg";
             this.gpSpiCfg.Text = "Spi Cfg";
             this.gpSpiCfg.Size = new Size(520, 150);
-            this.gpSpiCfg.Location = new Point(6, 1207);
+            this.gpSpiCfg.Location = new Point(6, 1360);
             this.tbFuncAssign.Controls.Add(this.gpSpiCfg);
             // picBxSS0
             this.picBxSS0.Name = "picBxSS0";

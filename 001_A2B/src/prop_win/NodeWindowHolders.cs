@@ -822,3 +822,18 @@ namespace A2B.NodeProperties
         INVALID = 0xFFFF
     }
 }
+
+namespace A2B
+{
+    using A2B.NodeProperties;
+
+    /// <summary>Discovery view of a node; its node-type names are those of the node model.</summary>
+    public struct RALDAREN_A2B_DISCOVERY_STRUCT
+    {
+        public static class _RALDAREN_A2B_NODE_TYPE
+        {
+            public const RALDAREN_A2B_NODE_TYPE RALDAREN_A2B_NODE_TYPE_MASTER = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
+            public const RALDAREN_A2B_NODE_TYPE RALDAREN_A2B_NODE_TYPE_SLAVE = RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
+        }
+    }
+}
