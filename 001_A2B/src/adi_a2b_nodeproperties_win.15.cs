@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win;
-using BaseLib;
-using DataLib;
 
 namespace A2B
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Linq;
 using A2B.NodeProperties;
 using Analog.Logging;
-using BaseLib;
 using A2B.Properties;
 using Microsoft.Win32;
 using ADICtrls;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Analog.SigmaStudioFW;
-using Analog.Utility;
 using Analog.Logging;
 
 namespace A2B

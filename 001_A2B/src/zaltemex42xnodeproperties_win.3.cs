@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using A2B;
 using A2B.NodeProperties;
-using DataLib;
-using FixIntLib;
 
 namespace A2B
 {

@@ -7,7 +7,6 @@ using System.Runtime.Remoting;
 using System.Linq;
 using Analog.Logging;
 using A2B.NodeProperties;
-using static Analog.Source.NodeControl.A2B_Node;
 using System.Security.Cryptography;
 
 namespace A2B

@@ -2,6 +2,7 @@ using Analog.Logging;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using NodeProperties_A2B;
 
 namespace A2B
 {

@@ -6,7 +6,6 @@ using A2BAnalyzer;
 using System.Xml.Serialization;
 using System.Linq;
 using A2B.NodeProperties;
-using static A2B.GoGraphNodes;
 
 
 namespace A2B

@@ -1,5 +1,4 @@
 using Analog.Logging;
-using BaseLib;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
