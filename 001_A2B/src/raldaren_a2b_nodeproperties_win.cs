@@ -83,10 +83,9 @@ namespace A2B
                                 {
                                     // Reinterprets the received bytes as 32-bit words in machine
                                     // byte order. Any trailing bytes beyond a multiple of four are
-                                    // dropped from the word array, but the copy length still
-                                    // covers them.
+                                    // dropped.
                                     uint[] rcvdByteArr = new uint[rcvData.Length / 4];
-                                    Buffer.BlockCopy(rcvData, 0, rcvdByteArr, 0, rcvData.Length);
+                                    Buffer.BlockCopy(rcvData, 0, rcvdByteArr, 0, rcvdByteArr.Length * 4);
 
                                     // The reply's length word includes the four header words, so
                                     // subtracting 4 leaves the count of payload words. A length

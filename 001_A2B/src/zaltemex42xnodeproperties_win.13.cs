@@ -598,9 +598,8 @@ namespace A2B
                     }
                     catch (System.FormatException)
                     {
-                        // The message says "Address" even though this handler is for the data box.
                         // On bad input nGenTabRegDataVal keeps its previous value.
-                        DialogResult TextFormatResult = SigmaMessageBox.Show("Invalid Address Format" + "\n", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        DialogResult TextFormatResult = SigmaMessageBox.Show("Invalid Data Format" + "\n", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         ((TextBox)(sender)).Text = "0x";
                         ((TextBox)(sender)).Select(3, 0);
                         ((TextBox)(sender)).Focus();

@@ -36,11 +36,11 @@ namespace A2B
 				dispString += Command + ".";
 			else
 				dispString += "Program";
-			// Both address and data lines end with "]" but no opening bracket is written.
-			dispString += "0x";
+			dispString += "[0x";
 			dispString += rcvdRegAddr;
 			dispString += "]\r\n";
 			// Data
+			dispString += "[";
 			string[] sSplitString = sHexVal.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			for (int z = 0; z < sSplitString.Length; z++)
 			{

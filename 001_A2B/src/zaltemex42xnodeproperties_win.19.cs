@@ -354,11 +354,9 @@ namespace A2B
 					if (array.Length == 2)
 					{
 						// With several paths, the caret position picks which one is programmed:
-						// text before the first ';' selects the first path, and so on. Positions
-						// are measured on the raw text, so this assumes ';' rather than ','
-						// separates the entries.
+						// text before the first separator selects the first path, and so on.
 						int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-						int num = rchtextBxA2BRegFile.Text.IndexOf(';');
+						int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 						if (selectionStart < num)
 						{
 							text = array[0].TrimEnd(' ');
@@ -373,11 +371,11 @@ namespace A2B
 						if (array.Length == 3)
 						{
 							int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-							int num = rchtextBxA2BRegFile.Text.IndexOf(';');
+							int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 							// Searching from just past the first ';' finds the second one; with
 							// "a.xml;b.xml;c.xml" the indices are 5 and 11, so a caret at 7 picks
 							// "b.xml".
-							int num2 = rchtextBxA2BRegFile.Text.IndexOf(';', num + 1);
+							int num2 = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, num + 1);
 							if (selectionStart < num)
 							{
 								text = array[0].TrimEnd(' ');
@@ -558,7 +556,7 @@ namespace A2B
 					if (array.Length == 2)
 					{
 						int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-						int num = rchtextBxA2BRegFile.Text.IndexOf(';');
+						int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 						if (selectionStart < num)
 						{
 							text = array[0].TrimEnd(' ');
@@ -573,8 +571,8 @@ namespace A2B
 						if (array.Length == 3)
 						{
 							int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-							int num = rchtextBxA2BRegFile.Text.IndexOf(';');
-							int num2 = rchtextBxA2BRegFile.Text.IndexOf(';', num + 1);
+							int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+							int num2 = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, num + 1);
 							if (selectionStart < num)
 							{
 								text = array[0].TrimEnd(' ');

@@ -562,11 +562,9 @@ namespace A2B
                                 if (status)
                                 {
                                     // The byte reply is reinterpreted as 32-bit words; any
-                                    // trailing bytes beyond a multiple of four are ignored by the
-                                    // division but the copy length includes them, so the reply
-                                    // length must be a multiple of four.
+                                    // trailing bytes beyond a multiple of four are dropped.
                                     uint[] nCmdResultRd = new uint[nReceiveBuffer.Length / 4];
-                                    Buffer.BlockCopy(nReceiveBuffer, 0, nCmdResultRd, 0, nReceiveBuffer.Length);
+                                    Buffer.BlockCopy(nReceiveBuffer, 0, nCmdResultRd, 0, nCmdResultRd.Length * 4);
                                     // The reply length counts the four header words, so RegCnt is
                                     // the number of per-register result words; a reply length
                                     // below 4 would wrap this unsigned value to a very large

@@ -27,8 +27,6 @@ namespace A2B
 			if(this.rchtextBxA2BRegFile.Text == sDefaultA2BRegFileText)
 				return;
 
-			// Splitting on both ';' and ',' while the caret picks use only ';' means a
-			// comma-separated list can select the wrong entry.
 			string[] a2bregfiles = this.rchtextBxA2BRegFile.Text.Split(new char[] { ';', ',' },
 				StringSplitOptions.RemoveEmptyEntries);
 
@@ -47,7 +45,7 @@ namespace A2B
 				// the first file, otherwise the second.
 				int nSelectionStart = this.rchtextBxA2BRegFile.SelectionStart;
 
-				int count1 = this.rchtextBxA2BRegFile.Text.IndexOf(';');
+				int count1 = this.rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 
 				if (nSelectionStart < count1)
 				{
@@ -64,9 +62,9 @@ namespace A2B
 				// is file 0, before the second is file 1, otherwise file 2.
 				int nSelectionStart = this.rchtextBxA2BRegFile.SelectionStart;
 
-				int count1 = this.rchtextBxA2BRegFile.Text.IndexOf(';');
+				int count1 = this.rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 
-				int count2 = this.rchtextBxA2BRegFile.Text.IndexOf(';', count1 + 1);
+				int count2 = this.rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, count1 + 1);
 
 				if (nSelectionStart < count1)
 				{
@@ -248,7 +246,7 @@ namespace A2B
 			{
 				int nSelectionStart = this.rchtextBxA2BRegFile.SelectionStart;
 
-				int count1 = this.rchtextBxA2BRegFile.Text.IndexOf(';');
+				int count1 = this.rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 
 				if (nSelectionStart < count1)
 				{
@@ -263,9 +261,9 @@ namespace A2B
 			{
 				int nSelectionStart = this.rchtextBxA2BRegFile.SelectionStart;
 
-				int count1 = this.rchtextBxA2BRegFile.Text.IndexOf(';');
+				int count1 = this.rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 
-				int count2 = this.rchtextBxA2BRegFile.Text.IndexOf(';', count1 + 1);
+				int count2 = this.rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, count1 + 1);
 
 				if (nSelectionStart < count1)
 				{
