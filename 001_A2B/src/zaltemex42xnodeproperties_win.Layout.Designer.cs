@@ -678,7 +678,6 @@ namespace A2B
             this.analyzerNodeCheckbox = new CheckBox();
             this.chkBxAutoConfigNode = new CheckBox();
             this.chkBxLclPwrd = new CheckBox();
-            this.node_stream_info = new adi_a2b_nodelevel_streaminfo_page();
             this.btnAnalyzerConnect = new System.Windows.Forms.Button();
             this.MainTab = new TabControl();
             this.rchtextBxA2BRegFile = new RichTextBox();
@@ -1519,11 +1518,6 @@ namespace A2B
             this.chkBxLclPwrd.AutoSize = true;
             this.chkBxLclPwrd.Location = new Point(6, 162);
             this.MainTab_GeneralView.Controls.Add(this.chkBxLclPwrd);
-            // node_stream_info
-            this.node_stream_info.Name = "node_stream_info";
-            this.node_stream_info.Size = new Size(500, 150);
-            this.node_stream_info.Location = new Point(6, 188);
-            this.MainTab_GeneralView.Controls.Add(this.node_stream_info);
             // btnAnalyzerConnect
             this.btnAnalyzerConnect.Name = "btnAnalyzerConnect";
             this.btnAnalyzerConnect.Text = "Analyzer Connect";

@@ -351,8 +351,8 @@ namespace A2B
                 // switch in DataGridPinAssign_CellValueChanged ignores these rows.
                 if (i < 5) // Make GPIO0 through PIN4 read only with only one option
                 {
-                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Functionality"]).ReadOnly = true;
-                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Functionality"]).DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Function"]).ReadOnly = true;
+                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Function"]).DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
                 }
 
                 ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells[2]).Value = ad243xPinAssign[i].Options[0];

@@ -374,7 +374,6 @@ namespace A2B
             this.components = new System.ComponentModel.Container();
             this.MainTab = new TabControl();
             this.tabCntrl_GeneralView = new TabControl();
-            this.node_stream_info = new adi_a2b_nodelevel_streaminfo_page();
             this.btnRefresh = new Button();
             this.textBoxAdiA2bMasterI2C = new TextBox();
             this.textBoxAdiA2bBusI2C = new TextBox();
@@ -740,11 +739,6 @@ namespace A2B
             this.tabCntrl_GeneralView.Name = "tabCntrl_GeneralView";
             this.tabCntrl_GeneralView.Dock = DockStyle.Fill;
             this.Controls.Add(this.tabCntrl_GeneralView);
-            // node_stream_info
-            this.node_stream_info.Name = "node_stream_info";
-            this.node_stream_info.Size = new Size(500, 150);
-            this.node_stream_info.Location = new Point(6, 6);
-            this.MainTab_GeneralView.Controls.Add(this.node_stream_info);
             // btnRefresh
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "Refresh";
@@ -2429,6 +2423,11 @@ namespace A2B
             this.tabCntrl_GeneralView.TabPages.Add(this.tbFuncAssign);
             // DataGridPinAssign
             this.DataGridPinAssign.Name = "DataGridPinAssign";
+            this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "Pin", HeaderText = "Pin", ReadOnly = true });
+            this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "GPIO", HeaderText = "GPIO", ReadOnly = true });
+            this.DataGridPinAssign.Columns.Add(new DataGridViewComboBoxColumn { Name = "Function", HeaderText = "Function" });
+            this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "IONumber", HeaderText = "IO Number", ReadOnly = true });
+            this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "UserInfo", HeaderText = "User Info" });
             this.DataGridPinAssign.Size = new Size(500, 150);
             this.DataGridPinAssign.Location = new Point(6, 6);
             this.tbFuncAssign.Controls.Add(this.DataGridPinAssign);
@@ -2462,16 +2461,35 @@ namespace A2B
             this.tbFuncAssign.Controls.Add(this.lblValidAssign);
             // DataGridPwm
             this.DataGridPwm.Name = "DataGridPwm";
+            this.DataGridPwm.Columns.Add(new DataGridViewTextBoxColumn { Name = "Column1", HeaderText = "Channel", ReadOnly = true });
+            this.DataGridPwm.Columns.Add(new DataGridViewTextBoxColumn { Name = "Column2", HeaderText = "Pin", ReadOnly = true });
+            this.DataGridPwm.Columns.Add(new DataGridViewComboBoxColumn { Name = "Column3", HeaderText = "Pin Select" });
+            this.DataGridPwm.Columns.Add(new DataGridViewComboBoxColumn { Name = "Column4", HeaderText = "Function" });
+            this.DataGridPwm.Columns.Add(new DataGridViewTextBoxColumn { Name = "Column5", HeaderText = "Value" });
+            this.DataGridPwm.Columns.Add(new DataGridViewTextBoxColumn { Name = "Column6", HeaderText = "Phase" });
+            this.DataGridPwm.Columns.Add(new DataGridViewImageColumn { Name = "Column8", HeaderText = "LED" });
+            DataGridViewComboBoxColumn pwmResolution = new DataGridViewComboBoxColumn { Name = "Resolution", HeaderText = Resources.Resolution };
+            pwmResolution.Items.AddRange("8 bit", "10 bit", "12 bit", "14 bit", "16 bit", "None");
+            this.DataGridPwm.Columns.Add(pwmResolution);
+            DataGridViewComboBoxColumn pwmBlink = new DataGridViewComboBoxColumn { Name = "Blink", HeaderText = Resources.Blink };
+            pwmBlink.Items.AddRange("Off", "1", "2", "3", "4");
+            this.DataGridPwm.Columns.Add(pwmBlink);
+            this.DataGridPwm.Columns.Add(new DataGridViewTextBoxColumn { Name = "DutyCyclePercent", HeaderText = Resources.DutyCyclePercent });
+            this.DataGridPwm.Columns.Add(new DataGridViewImageColumn { Name = "Status", HeaderText = Resources.Status });
             this.DataGridPwm.Size = new Size(500, 150);
             this.DataGridPwm.Location = new Point(6, 283);
             this.tbFuncAssign.Controls.Add(this.DataGridPwm);
             // DataGridXbarTx
             this.DataGridXbarTx.Name = "DataGridXbarTx";
+            this.DataGridXbarTx.Columns.Add(new DataGridViewTextBoxColumn { Name = "Slot", HeaderText = "Slot", ReadOnly = true });
+            this.DataGridXbarTx.Columns.Add(new DataGridViewComboBoxColumn { Name = "Source", HeaderText = "Source" });
             this.DataGridXbarTx.Size = new Size(500, 150);
             this.DataGridXbarTx.Location = new Point(6, 436);
             this.tbFuncAssign.Controls.Add(this.DataGridXbarTx);
             // DataGridXbarTx1
             this.DataGridXbarTx1.Name = "DataGridXbarTx1";
+            this.DataGridXbarTx1.Columns.Add(new DataGridViewTextBoxColumn { Name = "Slot", HeaderText = "Slot", ReadOnly = true });
+            this.DataGridXbarTx1.Columns.Add(new DataGridViewComboBoxColumn { Name = "Source", HeaderText = "Source" });
             this.DataGridXbarTx1.Size = new Size(500, 150);
             this.DataGridXbarTx1.Location = new Point(6, 589);
             this.tbFuncAssign.Controls.Add(this.DataGridXbarTx1);
