@@ -14,7 +14,7 @@ using A2B.utility;
 namespace A2B
 {
 
-    public partial class rennobex_242xnodeproperties_win : System.Windows.Forms.Form
+    public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
     {
         #region GPIO pin configuration view
         /// <summary>
@@ -26,7 +26,7 @@ namespace A2B
         private void tb_GviewGPIOD_Click()
         {
             // GPIO 0
-            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RENNOBEX_NODE_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                 txtGPIOPinCfg[0].Text = "<pin: master node>";
             else if ((lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x01) != 0)
                 txtGPIOPinCfg[0].Text = "<pin: gpio output>";
@@ -200,9 +200,9 @@ namespace A2B
         #endregion
 
 
-        #region Main rennobex_242xnodeproperties_win Constructor
+        #region Main zaltemex42xnodeproperties_win Constructor
 
-        public rennobex_242xnodeproperties_win()
+        public zaltemex42xnodeproperties_win()
         {
             node_displayBanner = true;
             sCurrentOpenXMLFileName = "";
@@ -217,7 +217,7 @@ namespace A2B
             usbStatus = usb.Connection();
         }
 
-        public rennobex_242xnodeproperties_win(ref ADI_A2B_NODE nNode, AD2410 ad2410)
+        public zaltemex42xnodeproperties_win(ref ADI_A2B_NODE nNode, AD2410 ad2410)
         {
             node_displayBanner = true;
             sCurrentOpenXMLFileName = "";
@@ -256,7 +256,7 @@ namespace A2B
 
             // The response-cycle box is disabled and the analyzer checkbox is hidden only for the
             // master node.
-            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RENNOBEX_NODE_MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
 
                 txtBxMasterRespCycs.Enabled = false;
@@ -452,7 +452,7 @@ namespace A2B
         /// On entry, selects the two characters after the two-character prefix, for example "1A" in
         /// "0x1A".
         /// </summary>
-        private void rennobex_RegTextBox_Enter(object sender, EventArgs e)
+        private void adi_a2b_RegTextBox_Enter(object sender, EventArgs e)
         {
             ((TextBoxBase)sender).Select(2, 2);
         }

@@ -36,11 +36,11 @@ namespace A2B
 				dispString += Command + ".";
 			else
 				dispString += "Program";
-			// Both address and data lines end with "]" but no opening bracket is written.
-			dispString += "0x";
+			dispString += "[0x";
 			dispString += rcvdRegAddr;
 			dispString += "]\r\n";
 			// Data
+			dispString += "[";
 			string[] sSplitString = sHexVal.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			for (int z = 0; z < sSplitString.Length; z++)
 			{
@@ -99,7 +99,7 @@ namespace A2B
 		{
 			// The main node and other nodes expose different register boxes, so each branch
 			// enables only its own set.
-			if (A2B.NodeProperties.NodeType.eMaster == this.lclNode.eType)
+			if (A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER == this.lclNode.eType)
 			{
 				this.textBoxRegPllctl.Enabled = chkBxEditAutoFillRegs.Checked;
 				this.textBoxRegNodeadr.Enabled = chkBxEditAutoFillRegs.Checked;

@@ -50,7 +50,7 @@ namespace A2B
 		private void cklBxApplyToOtherNodes_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
 			string text = "";
-			if (lclNode.eType == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SELF)
+			if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 			{
 				text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(224910);
 			}
@@ -160,7 +160,7 @@ namespace A2B
 			uint num = 104u;
 			// Both branches read the same bus I2C address, so the node type does not change what
 			// is passed.
-			num = ((lclNode.eType != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SELF) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
+			num = ((lclNode.eType != NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
 			sequence_window.setPeriperheralI2CAddress(num);
 			sequence_window.setDefaultCommandParams(1, 1);
 			sequence_window.setPeripheralProgrammngWinRef(2, this);
@@ -354,11 +354,9 @@ namespace A2B
 					if (array.Length == 2)
 					{
 						// With several paths, the caret position picks which one is programmed:
-						// text before the first ';' selects the first path, and so on. Positions
-						// are measured on the raw text, so this assumes ';' rather than ','
-						// separates the entries.
+						// text before the first separator selects the first path, and so on.
 						int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-						int num = rchtextBxA2BRegFile.Text.IndexOf(';');
+						int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 						if (selectionStart < num)
 						{
 							text = array[0].TrimEnd(' ');
@@ -373,11 +371,11 @@ namespace A2B
 						if (array.Length == 3)
 						{
 							int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-							int num = rchtextBxA2BRegFile.Text.IndexOf(';');
+							int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 							// Searching from just past the first ';' finds the second one; with
 							// "a.xml;b.xml;c.xml" the indices are 5 and 11, so a caret at 7 picks
 							// "b.xml".
-							int num2 = rchtextBxA2BRegFile.Text.IndexOf(';', num + 1);
+							int num2 = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, num + 1);
 							if (selectionStart < num)
 							{
 								text = array[0].TrimEnd(' ');
@@ -558,7 +556,7 @@ namespace A2B
 					if (array.Length == 2)
 					{
 						int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-						int num = rchtextBxA2BRegFile.Text.IndexOf(';');
+						int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 						if (selectionStart < num)
 						{
 							text = array[0].TrimEnd(' ');
@@ -573,8 +571,8 @@ namespace A2B
 						if (array.Length == 3)
 						{
 							int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-							int num = rchtextBxA2BRegFile.Text.IndexOf(';');
-							int num2 = rchtextBxA2BRegFile.Text.IndexOf(';', num + 1);
+							int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+							int num2 = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, num + 1);
 							if (selectionStart < num)
 							{
 								text = array[0].TrimEnd(' ');
@@ -700,10 +698,10 @@ namespace A2B
 			// The flag is stored as 1 or 0; when a change callback is set, the register values are
 			// marked changed before it is called.
 			lclNode.bLocalPowered = (ushort)(chkBxLclPwrd.Checked ? 1 : 0);
-			if (gj != null)
+			if (RegisterView_EventHandler != null)
 			{
 				GraphUtility.IsRegValueChanged = true;
-				gj(null, null);
+				RegisterView_EventHandler(null, null);
 			}
 		}
 	}

@@ -6,7 +6,6 @@ using A2BAnalyzer;
 using System.Xml.Serialization;
 using System.Linq;
 using A2B.NodeProperties;
-using static A2B.GoGraphNodes;
 
 
 namespace A2B
@@ -58,7 +57,7 @@ namespace A2B
             CreatePwmCntrol();
             // On a master node, the response-cycle box is disabled and the two radio buttons
             // mirror the global GraphUtility.IsConservative setting.
-            if (lclNode.eType == ADI_A2B_NODE.NodeType.MASTER)
+            if (lclNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
                 txtBxMasterRespCycs.Enabled = false;
                 rdbConservative.Checked = GraphUtility.IsConservative;
@@ -352,8 +351,8 @@ namespace A2B
                 // switch in DataGridPinAssign_CellValueChanged ignores these rows.
                 if (i < 5) // Make GPIO0 through PIN4 read only with only one option
                 {
-                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Functionality"]).ReadOnly = true;
-                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Functionality"]).DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Function"]).ReadOnly = true;
+                    ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells["Function"]).DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
                 }
 
                 ((DataGridViewComboBoxCell)DataGridPinAssign.Rows[i].Cells[2]).Value = ad243xPinAssign[i].Options[0];
@@ -366,7 +365,7 @@ namespace A2B
         /// </summary>
         private string GetFuncAssign(string PinName) {
             FuncAssign result = ad243xPinAssign.Find(delegate (FuncAssign fa) {
-                return fa.PinName == PinName;
+                return fa.pinname == PinName;
             });
             if (result != null) {
                 int rownum = ad243xPinAssign.IndexOf(result);
@@ -380,7 +379,7 @@ namespace A2B
 
         private bool SetFuncAssign(string PinName, string funcAssign, bool bReadonly = false) {
             FuncAssign result = ad243xPinAssign.Find(delegate (FuncAssign fa) {
-                return fa.PinName == PinName;
+                return fa.pinname == PinName;
             });
             if (result != null) {
                 int rownum = ad243xPinAssign.IndexOf(result);
@@ -394,7 +393,7 @@ namespace A2B
                         // Find returns null when the pin has no entry yet. Setting Functionality
                         // on null throws, and the catch then adds a new PinInfo. A pin is
                         // therefore added only on its first assignment.
-                        lclNode.oAssignInfo.pinInfo.Find(delegate (PinInfo Pin) { return Pin.Name == PinName; }).Functionality = funcAssign;
+                        lclNode.oAssignInfo.pinInfo.Find(delegate (PinInfo Pin) { return Pin.PinName == PinName; }).Functionality = funcAssign;
                     } catch {
                         lclNode.oAssignInfo.pinInfo.Add(new PinInfo(PinName, funcAssign));
                     }
