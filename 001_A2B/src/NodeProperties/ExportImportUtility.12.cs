@@ -10,6 +10,9 @@ using System.Xml;
 
 namespace A2B.NodeProperties
 {
+    // A2B.Constants (the node windows' holder) would hide this one inside namespace A2B.
+    using Constants = A2B.HelperClasses.Constants;
+
     public static partial class ExportImportUtility
     {
         /// <summary>

@@ -13,6 +13,9 @@ using A2B.Properties;
 
 namespace A2B.NodeProperties
 {
+    // A2B.Constants (the node windows' holder) would hide this one inside namespace A2B.
+    using Constants = A2B.HelperClasses.Constants;
+
     /// <summary>
     /// Export import utility class
     /// </summary>

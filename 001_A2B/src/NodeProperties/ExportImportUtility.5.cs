@@ -1,7 +1,4 @@
 using A2BAnalyzer;
-using BaseLib;
-using DataLib;
-using FixIntLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,6 +7,9 @@ using System.Runtime.CompilerServices;
 // Defines utility class used while exporting Node Configurations
 namespace A2B.NodeProperties
 {
+    // A2B.Constants (the node windows' holder) would hide this one inside namespace A2B.
+    using Constants = A2B.HelperClasses.Constants;
+
     public static partial class ExportImportUtility
     {       
         public static void PopulateFuncAssignSio(ADI_A2B_NODE nNode, ref A2B_PIN_ASSIGN_CONFIG oPinAssignConfig)

@@ -14,11 +14,13 @@ using A2B.utility;
 using A2B.HelperClasses;
 
 using Analog.BaseLib;
-using Analog.Utility;
 using Analog.Logging;
 
 namespace A2B.NodeProperties
 {
+    // A2B.Constants (the node windows' holder) would hide this one inside namespace A2B.
+    using Constants = A2B.HelperClasses.Constants;
+
     //Graph Utility class
     public static partial class GraphUtility
     {
