@@ -10,10 +10,7 @@ using System.Runtime.Serialization;
 
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
-using Analog.BaseLib.Link;
 using Analog.BaseLib.Pin;
-using Analog.BaseLib.ControlLibrary;
-using Analog.BaseLib.Visitor;
 
 namespace A2B
 {
@@ -58,14 +55,18 @@ namespace A2B
                 if (mypout == "c" && theirpout != "s") return false;
                 if (mypout == "s" && theirpout != "c") return false;
 
-                // An "A" point may only join another "A" point, on both branches.
-                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "A") return false;
-                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "A") return false;
+                // The bus joins an "A" point to a "B" point, on both branches.
+                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "B") return false;
+                if (mypin.GPToolTipName != "B" && this.GPToolTipName == "A") return false;
+                if (mypin.GPToolTipName == "B" && this.GPToolTipName != "A") return false;
+                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "B") return false;
 
             }else
             {
-                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "A") return false;
-                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "A") return false;
+                if (mypin.GPToolTipName == "A" && this.GPToolTipName != "B") return false;
+                if (mypin.GPToolTipName != "B" && this.GPToolTipName == "A") return false;
+                if (mypin.GPToolTipName == "B" && this.GPToolTipName != "A") return false;
+                if (mypin.GPToolTipName != "A" && this.GPToolTipName == "B") return false;
 
                 // Outside master/sub-node links the full names and the short names are matched
                 // separately. SWITCH pairs only with CONTROLLER and S pairs only with C, so SWITCH
@@ -81,7 +82,7 @@ namespace A2B
             }
             // An I2C point links only to another I2C point. Once this point already has a link it
             // refuses another I2C link.
-            if(mypin.GPToolTipName == "I2C" && this.GPToolTipName != "I2C" || mypin.GPToolTipName == "I2C" && this.GPToolTipName != "I2C")
+            if(mypin.GPToolTipName == "I2C" && this.GPToolTipName != "I2C" || this.GPToolTipName == "I2C" && mypin.GPToolTipName != "I2C")
             {
                 return false;
             }else if(mypin.GPToolTipName == "I2C" && this.GPToolTipName == "I2C")
@@ -101,7 +102,7 @@ namespace A2B
                 {
                     // algcontrols[0] must exist and must be the matching control type. Otherwise
                     // the as-cast yields null and setting Enabled throws.
-                    raldaren_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as raldaren_a2b_peripheraldev_ss_ctrl;
+                    adi_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as adi_a2b_peripheraldev_ss_ctrl;
                     ctrl.NumTxtBoxTx0Ch.Enabled = false;
                     ctrl.NumTxtBoxTx1Ch.Enabled = false;
                     ctrl.NumTxtBoxRx0Ch.Enabled = false;
@@ -121,7 +122,7 @@ namespace A2B
             {
                 if (mypinalg is a2b_pdnode_ss_algo)
                 {
-                    raldaren_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as raldaren_a2b_peripheraldev_ss_ctrl;
+                    adi_a2b_peripheraldev_ss_ctrl ctrl = ((a2b_pdnode_ss_algo)mypinalg).algcontrols[0] as adi_a2b_peripheraldev_ss_ctrl;
                     ctrl.NumTxtBoxTx0Ch.Enabled = true;
                     ctrl.NumTxtBoxTx1Ch.Enabled = true;
                     ctrl.NumTxtBoxRx0Ch.Enabled = true;

@@ -231,6 +231,7 @@ namespace A2B
         internal const string SPICMD_Enable = "SPICMD_Enable";
         internal const string SPICMD_FRAME_RATE = "SPICMD_FRAME_RATE";
         internal const string STMSampleRate = "STMSampleRate";
+        internal const string SigmaStudioInformation = "Information";
         internal const string Sigma_Interface_Not_For_Reg_Access = "The Sigma interface is not for register access.";
         internal const string Sigma_Systems_2KFPGA = "Sigma Systems 2K FPGA";
         internal const string SlAddr_Reg = "Slave Address Register";
@@ -288,6 +289,20 @@ namespace A2B
         internal const string _0 = "0";
         internal const string _1 = "1";
         internal const string arrow_rightside = "->";
+        internal const string copySettingsWarning = "The node settings have changed. Save the schematic now? Choose No to save it under a new name.";
+        internal const string copySettingsWarningSlot = "The slot assignment has changed. Save the schematic now? Choose No to save it under a new name.";
+        internal const string copySettingsWarningStream = "The stream settings have changed. Save the schematic now? Choose No to save it under a new name.";
         internal const string empty_string = "";
+
+        // Read by the cells (peripheral source menu and checks, AD242x master import).
+        internal const string A2B_Source_CM = "Source Properties";
+        internal const string Check_I2c_Messagebox = "Check the I2C address of the peripheral.";
+        internal const string Check_I2c_Messagebox_Title = "I2C Address";
+        internal const string CONVERT_AD241XDCM_WARNING = "The AD241x configuration is converted to AD242x.";
+        internal const string I2C_Adress_Messagebox = "Invalid I2C address.";
+        internal const string Six_Seven_Bit = "6/7 Bit";
+        internal const string Swap_Tx_Ports = "Swap Tx ports";
+        internal const string Unwirring_Warning_Source_Msgbox = "Unwiring removes the links of this source. Continue?";
+        internal const string Unwirring_Warning_Source_Title = "Unwiring Warning";
     }
 }

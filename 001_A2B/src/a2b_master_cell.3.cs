@@ -13,6 +13,7 @@ using Analog.BaseLib.Pin;
 using Analog.Data;
 using A2B.NodeProperties;
 using A2B.utility;
+using StringProtection;
 
 namespace A2B
 {
@@ -55,91 +56,91 @@ namespace A2B
             {
                 base.GetObjectData(info, context);
                 info.AddValue("nNode.nID", nNode.nID);
-                info.AddValue("nNode.eType", nNode.eType);
-                info.AddValue("nNode.oProperties.nMasterI2CAddress", nNode.oProperties.nMasterI2CAddress);
-                info.AddValue("nNode.oProperties.nBusI2CAddress", nNode.oProperties.nBusI2CAddress);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_NODEADR", nNode.oProperties.nCTLRegister.nREG_A2B_NODEADR);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL", nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS", nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_SLOTFMT", nNode.oProperties.nCTLRegister.nREG_A2B_SLOTFMT);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_DATCTL", nNode.oProperties.nCTLRegister.nREG_A2B_DATCTL);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_CONTROL", nNode.oProperties.nCTLRegister.nREG_A2B_CONTROL);
-                info.AddValue("nNode.oProperties.nCTLRegister.nREG_A2B_DISCVRY", nNode.oProperties.nCTLRegister.nREG_A2B_DISCVRY);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_INTPND0", nNode.oProperties.nINTRegister.nREG_A2B_INTPND0);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_INTPND1", nNode.oProperties.nINTRegister.nREG_A2B_INTPND1);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_INTPND2", nNode.oProperties.nINTRegister.nREG_A2B_INTPND2);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_INTMSK0", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK0);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_INTMSK1", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK1);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_BECCTL", nNode.oProperties.nINTRegister.nREG_A2B_BECCTL);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_BECNT", nNode.oProperties.nINTRegister.nREG_A2B_BECNT);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_RAISE", nNode.oProperties.nINTRegister.nREG_A2B_RAISE);
-                info.AddValue("nNode.oProperties.nINTRegister.nREG_A2B_GENERR", nNode.oProperties.nINTRegister.nREG_A2B_GENERR);
-                info.AddValue("nNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE", nNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE);
-                info.AddValue("nNode.oProperties.nPRBSRegister.nREG_A2B_SEED0", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED0);
-                info.AddValue("nNode.oProperties.nPRBSRegister.nREG_A2B_SEED1", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED1);
-                info.AddValue("nNode.oProperties.nPRBSRegister.nREG_A2B_SEED2", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED2);
-                info.AddValue("nNode.oProperties.nPRBSRegister.nREG_A2B_SEED3", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED3);
-                info.AddValue("nNode.oProperties.nTUNINGRegister.nREG_A2B_VREGCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_VREGCTL);
-                info.AddValue("nNode.oProperties.nTUNINGRegister.nREG_A2B_TXACTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXACTL);
-                info.AddValue("nNode.oProperties.nTUNINGRegister.nREG_A2B_RXACTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXACTL);
-                info.AddValue("nNode.oProperties.nTUNINGRegister.nREG_A2B_TXBCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXBCTL);
-                info.AddValue("nNode.oProperties.nTUNINGRegister.nREG_A2B_RXBCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXBCTL);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_CHIP", nNode.oProperties.nI2CI2SRegister.nREG_A2B_CHIP);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRXOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRXOFFSET);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_ERRMGMT", nNode.oProperties.nI2CI2SRegister.nREG_A2B_ERRMGMT);
-                info.AddValue("nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STEST", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STEST);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG", nNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_GPIODAT", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODAT);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATSET", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATSET);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATCLR", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATCLR);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_PINTEN", nNode.oProperties.nPINIORegister.nREG_A2B_PINTEN);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_PINTINV", nNode.oProperties.nPINIORegister.nREG_A2B_PINTINV);
-                info.AddValue("nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG", nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG);
-                info.AddValue("nNode.oProperties.nCHIPTSTRegister.nREG_A2B_PTSTMODE", nNode.oProperties.nCHIPTSTRegister.nREG_A2B_PTSTMODE);
-                info.AddValue("nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEADDR", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEADDR);
-                info.AddValue("nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEWDAT", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEWDAT);
-                info.AddValue("nNode.oProperties.nIDRegister.nREG_A2B_VENDOR", nNode.oProperties.nIDRegister.nREG_A2B_VENDOR);
-                info.AddValue("nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT", nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
-                info.AddValue("nNode.oProperties.nIDRegister.nREG_A2B_VERSION", nNode.oProperties.nIDRegister.nREG_A2B_VERSION);
-                info.AddValue("nNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY", nNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY);
-                info.AddValue("nNode.nA2BSrcNodeID", nNode.nA2BSrcNodeID);
+                info.AddValue("nNodetype", nNode.eType);
+                info.AddValue("nNodeMasteri2cadd", nNode.oProperties.nMasterI2CAddress);
+                info.AddValue("nNodeBusI2Cadd", nNode.oProperties.nBusI2CAddress);
+                info.AddValue("nCTLRegisterA2B_NODEADR", nNode.oProperties.nCTLRegister.nREG_A2B_NODEADR);
+                info.AddValue("nCTLRegisterA2B_SWCTL", nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL);
+                info.AddValue("nCTLRegisterA2B_BCDNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS);
+                info.AddValue("nCTLRegisterA2B_LDNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS);
+                info.AddValue("nCTLRegisterA2B_LUPSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS);
+                info.AddValue("nCTLRegisterA2B_DNSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+                info.AddValue("nCTLRegisterA2B_UPSLOTS", nNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
+                info.AddValue("nCTLRegisterA2B_RESPCYCS", nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
+                info.AddValue("nCTLRegisterA2B_SLOTFMT", nNode.oProperties.nCTLRegister.nREG_A2B_SLOTFMT);
+                info.AddValue("nCTLRegisterA2B_DATCTL", nNode.oProperties.nCTLRegister.nREG_A2B_DATCTL);
+                info.AddValue("nCTLRegisterA2B_CONTROL", nNode.oProperties.nCTLRegister.nREG_A2B_CONTROL);
+                info.AddValue("nCTLRegisterA2B_DISCVRY", nNode.oProperties.nCTLRegister.nREG_A2B_DISCVRY);
+                info.AddValue("nINTRegisterA2B_INTPND0", nNode.oProperties.nINTRegister.nREG_A2B_INTPND0);
+                info.AddValue("nINTRegisterA2B_INTPND1", nNode.oProperties.nINTRegister.nREG_A2B_INTPND1);
+                info.AddValue("nINTRegisterA2B_INTPND2", nNode.oProperties.nINTRegister.nREG_A2B_INTPND2);
+                info.AddValue("nINTRegisterA2B_INTMSK0", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK0);
+                info.AddValue("nINTRegisterA2B_INTMSK1", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK1);
+                info.AddValue("nINTRegisterA2B_INTMSK2", nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2);
+                info.AddValue("nINTRegisterA2B_BECCTL", nNode.oProperties.nINTRegister.nREG_A2B_BECCTL);
+                info.AddValue("nINTRegisterA2B_BECNT", nNode.oProperties.nINTRegister.nREG_A2B_BECNT);
+                info.AddValue("nINTRegisterA2B_RAISE", nNode.oProperties.nINTRegister.nREG_A2B_RAISE);
+                info.AddValue("nINTRegisterA2B_GENERR", nNode.oProperties.nINTRegister.nREG_A2B_GENERR);
+                info.AddValue("nPRBSRegisterA2B_TESTMODE", nNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE);
+                info.AddValue("nPRBSRegisterA2B_SEED0", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED0);
+                info.AddValue("nPRBSRegisterA2B_SEED1", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED1);
+                info.AddValue("nPRBSRegisterA2B_SEED2", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED2);
+                info.AddValue("nPRBSRegisterA2B_SEED3", nNode.oProperties.nPRBSRegister.nREG_A2B_SEED3);
+                info.AddValue("nTUNINGRegisterA2B_VREGCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_VREGCTL);
+                info.AddValue("nTUNINGRegisterA2B_TXACTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXACTL);
+                info.AddValue("nTUNINGRegisterA2B_RXACTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXACTL);
+                info.AddValue("nTUNINGRegisterA2B_TXBCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_TXBCTL);
+                info.AddValue("nTUNINGRegisterA2B_RXBCTL", nNode.oProperties.nTUNINGRegister.nREG_A2B_RXBCTL);
+                info.AddValue("nI2CI2SRegisterA2B_CHIP", nNode.oProperties.nI2CI2SRegister.nREG_A2B_CHIP);
+                info.AddValue("nI2CI2SRegisterA2B_I2CCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG);
+                info.AddValue("nI2CI2SRegisterA2B_PLLCTL", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL);
+                info.AddValue("nI2CI2SRegisterA2B_I2SGCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG);
+                info.AddValue("nI2CI2SRegisterA2B_I2SCFG", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG);
+                info.AddValue("nI2CI2SRegisterA2B_I2SRATE", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE);
+                info.AddValue("nI2CI2SRegisterA2B_TXOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET);
+                info.AddValue("nI2CI2SRegisterA2B_I2SRXOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRXOFFSET);
+                info.AddValue("nI2CI2SRegisterA2B_SYNCOFFSET", nNode.oProperties.nI2CI2SRegister.nREG_A2B_SYNCOFFSET);
+                info.AddValue("nI2CI2SRegisterA2B_PDMCTL", nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL);
+                info.AddValue("nI2CI2SRegisterA2B_ERRMGMT", nNode.oProperties.nI2CI2SRegister.nREG_A2B_ERRMGMT);
+                info.AddValue("nI2CI2SRegisterA2B_I2STEST", nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STEST);
+                info.AddValue("nPINIORegisterA2B_CLKCFG", nNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG);
+                info.AddValue("nPINIORegisterA2B_GPIODAT", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODAT);
+                info.AddValue("nPINIORegisterA2B_GPIODATSET", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATSET);
+                info.AddValue("nPINIORegisterA2B_GPIODATCLR", nNode.oProperties.nPINIORegister.nREG_A2B_GPIODATCLR);
+                info.AddValue("nPINIORegisterA2B_GPIOOEN", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN);
+                info.AddValue("nPINIORegisterA2B_GPIOIEN", nNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN);
+                info.AddValue("nPINIORegisterA2B_PINTEN", nNode.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+                info.AddValue("nPINIORegisterA2B_PINTINV", nNode.oProperties.nPINIORegister.nREG_A2B_PINTINV);
+                info.AddValue("nPINIORegisterA2B_PINCFG", nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG);
+                info.AddValue("nCHIPTSTRegisterA2B_PTSTMODE", nNode.oProperties.nCHIPTSTRegister.nREG_A2B_PTSTMODE);
+                info.AddValue("nEFUSERegisterA2B_EFUSEADDR", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEADDR);
+                info.AddValue("nEFUSERegisterA2B_EFUSEWDAT", nNode.oProperties.nEFUSERegister.nREG_A2B_EFUSEWDAT);
+                info.AddValue("nIDRegisterA2B_VENDOR", nNode.oProperties.nIDRegister.nREG_A2B_VENDOR);
+                info.AddValue("nIDRegisterA2B_PRODUCT", nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
+                info.AddValue("nIDRegisterA2B_VERSION", nNode.oProperties.nIDRegister.nREG_A2B_VERSION);
+                info.AddValue("nIDRegisterA2B_CAPABILITY", nNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY);
+                info.AddValue("nNodeA2BSrcid", nNode.nA2BSrcNodeID);
                 // Checkbox states are taken from the first control in controlarr, which is cast to
                 // the master base control. FinishDeserialize relies on these values to restore the
                 // pin states.
-                info.AddValue("I2CAdrChecked", ((adi_a2b_master_Base_ctrl)controlarr[0]).I2CAdrChecked);
-                info.AddValue("Rx0Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx0Checked);//Rx0CheckBox
-                info.AddValue("Tx0Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx0Checked);// Tx0CheckBox
-                info.AddValue("Rx1Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx1Checked);
-                info.AddValue("Tx1Checked", ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx1Checked);
-                info.AddValue("nNode.sVersionNum", nNode.sVersionNum);
-                info.AddValue("nNode.bUpdateRespCycs", nNode.bUpdateRespCycs);
-                info.AddValue("nNode.RespCycsMulFactor", nNode.RespCycsMulFactor);
-                info.AddValue("nNode.bAutoCalcMasterRespcycs", nNode.bAutoCalcMasterRespcycs);
+                info.AddValue("bchkI2C_m", ((adi_a2b_master_Base_ctrl)controlarr[0]).I2CAdrChecked);
+                info.AddValue("bchkBxRx0_m", ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx0Checked);//Rx0CheckBox
+                info.AddValue("bchkBxTx0_m", ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx0Checked);// Tx0CheckBox
+                info.AddValue("bchkBxRx1_m", ((adi_a2b_master_Base_ctrl)controlarr[0]).Rx1Checked);
+                info.AddValue("bchkBxTx1_m", ((adi_a2b_master_Base_ctrl)controlarr[0]).Tx1Checked);
+                info.AddValue("sVersionNum", nNode.sVersionNum);
+                info.AddValue("bUpdateRespCycs", nNode.bUpdateRespCycs);
+                info.AddValue("RespCycsMulFactor", nNode.RespCycsMulFactor);
+                info.AddValue("bAutoCalcMasterRespcycs", nNode.bAutoCalcMasterRespcycs);
                 // The enum is stored as UInt16, so the reader must cast it back from that width.
-                info.AddValue("nNode.ePartNum", (UInt16)nNode.ePartNum);
-                info.AddValue("nNode.oCustomNodeID", nNode.oCustomNodeID);
-                info.AddValue("nNode.bIgnoreNodeAuthentication", nNode.bIgnoreNodeAuthentication);
-                info.AddValue("nNode.sProgrammingFile", nNode.sProgrammingFile);
-                info.AddValue("nNode.bProgDuringDiscovery", nNode.bProgDuringDiscovery);
+                info.AddValue("nNodePartNum", (UInt16)nNode.ePartNum);
+                info.AddValue("nNodeCstmNodeIDParam", nNode.oCustomNodeID);
+                info.AddValue("bIgnoreNodeAuthentication", nNode.bIgnoreNodeAuthentication);
+                info.AddValue("sProgrammingFile", nNode.sProgrammingFile);
+                info.AddValue("bProgDuringDiscovery", nNode.bProgDuringDiscovery);
                 info.AddValue("nNode.bLocalPowered", nNode.bLocalPowered);
-                info.AddValue("nNode.nHighPwrSwitchCfg", nNode.nHighPwrSwitchCfg);
-                info.AddValue("nNode.PwrCalcParams", nNode.PwrCalcParams);
+                info.AddValue("nHighPwrSwitchCfg", nNode.nHighPwrSwitchCfg);
+                info.AddValue("nPwrCalcParams", nNode.PwrCalcParams);
             }
             catch
             {
@@ -176,6 +177,18 @@ namespace A2B
                 ((BaseLink)(pin.Link)).Pen = SlaveDeadPen;
                 ((BaseLink)(pin.Link)).HighlightPen = SlaveDeadFillPen;
             }
+        }
+
+        // The rename relinks the schematic when a pin of the first algorithm has a link with links
+        // of its own, the same test as the slave's rename.
+        private static bool SelectPin(BasePin pin)
+        {
+            return pin.Link != null;
+        }
+
+        private static bool MatchPin(BasePin pin)
+        {
+            return (pin.Link as BaseLink).Links.Count > 0;
         }
 
         /// <summary>

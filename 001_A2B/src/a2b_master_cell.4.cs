@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Security;
 using Analog.BaseLib;
 using Analog.BaseLib.Cell;
-using Analog.BaseLib.Device;
-using Analog.BaseLib.Controls;
 using Analog.BaseLib.Algorithm;
 using Analog.Data;
 using Analog.Logging;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BaseLib;
 
 
-using Analog.Controls;
 using A2B.NodeProperties;
 
 namespace A2B

@@ -14,15 +14,7 @@ using A2BAnalyzer;
 
 namespace A2B
 {
-    [Serializable()]
-    [ToolboxBitmap(typeof(a2b_slave_cell), "Icons.A2BSlave.ico"), Description("AD242x Slave node"), Category("A2B"), DisplayName("AD242x Slave transceiver node")]
-    [ToolboxItem(false)]
-    [CellFriendlyName("AD242x Slave Node")]
-    [RequiredAlgIntf(typeof(IA2B242x_Slave_Node))]
-    [Stacking(StackingAttribute.StackDir.STACK_A2B_DIR)]
-    [Analog.Data.UISerializable()]
-    [Analog.Data.UIable()]
-    public class ad242x_slave_cell : a2b_slave_cell
+    public partial class ad242x_slave_cell : a2b_slave_cell
     {
         public override void PasteDeviceProperties(object sender, EventArgs e)
         {
@@ -55,7 +47,7 @@ namespace A2B
                         nNode.oProperties.nPINIORegister = f1.oProperties.nPINIORegister;
                         nNode.oProperties.nCHIPTSTRegister = f1.oProperties.nCHIPTSTRegister;
                         nNode.oProperties.nEFUSERegister = f1.oProperties.nEFUSERegister;
-                        if (f1.eGen == RALDAREN_A2B_DEVICE_GEN.GENERATION_1)
+                        if (f1.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                         {
                             // For a generation 1 source, clock settings from CLKCFG are carried
                             // over into the AD242x CLK2CFG bits after the bulk copy, since the

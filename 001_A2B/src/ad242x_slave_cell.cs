@@ -2,7 +2,6 @@ using A2B;
 using Analog.BaseLib;
 using Analog.BaseLib.Algorithm;
 using Analog.BaseLib.Cell;
-using Analog.Controls;
 using Analog.Data;
 using System;
 using System.ComponentModel;
@@ -42,7 +41,7 @@ namespace A2B
 			this.nNode.eGen = global::A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 			// High-power switch configuration starts at 0.
 			this.nNode.nHighPwrSwitchCfg = 0;
-			this.CreateDictionary(ref this.ExportNodeParam);
+			CreateDictionary(ref this.ExportNodeParam);
 		}
 
 		// Restores a node from a saved project. Every read is wrapped in a try with an empty
@@ -127,7 +126,7 @@ namespace A2B
 			this.nNode.eGen = global::A2B.NodeProperties.RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
 			// The export dictionary is rebuilt only after the generation is set, matching the
 			// order in the default constructor.
-			this.CreateDictionary(ref this.ExportNodeParam);
+			CreateDictionary(ref this.ExportNodeParam);
 			try
 			{
 				// If the stored programmable settings are absent or of another type, the catch

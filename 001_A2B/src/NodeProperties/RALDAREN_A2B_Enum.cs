@@ -50,7 +50,14 @@ namespace A2B.NodeProperties
         A2B_AUDIO_UNKNOWN,
         A2B_AUDIO_SOURCE_SINK,
         A2B_AUDIO_HOST,
-        A2B_GENERIC_I2C_DEVICE
+        A2B_GENERIC_I2C_DEVICE,
+        A2B_AUDIO_NONE,
+        // Peripheral kinds the AD242x slave node export (GetSlaveNCD) names.
+        MEMORY_DEVICE,
+        CODEC_DEVICE,
+        FPGA_DEVICE,
+        GPIO_DEVICE,
+        MIC_DEVICE
     }
 
     /// <summary>
@@ -76,7 +83,8 @@ namespace A2B.NodeProperties
         RALDAREN_A2B_AD2435,
         RALDAREN_A2B_AD2433,
         RALDAREN_A2B_AD2431,
-        RALDAREN_A2B_AD2432
+        RALDAREN_A2B_AD2432,
+        BF71x_242x
     };
 
     /// <summary>
