@@ -195,7 +195,7 @@ namespace A2B
             // SPI only - Memory Read Protection -  Do not allow read of non readable memory
             if (this.spiSpecMap != null)
             {
-                Analog.BaseLib.Channel.MemoryField memoryField = this.spiSpecMap.GetMemoryField(pack.address);
+                Analog.Data.MemoryField memoryField = this.spiSpecMap.GetMemoryField(pack.address);
                 if (!memoryField.IsReadable)
                     throw new Exception("Try to read Not readable memory at address 0x" + memoryField.Start.ToString());
             }
