@@ -232,7 +232,7 @@ namespace A2B
                                                 // only to the control.
                                                 tCell.nConnectedTo.sProgrammingFile = tempADDev.nConnectedTo.sProgrammingFile;
 
-                                                var s = (raldaren_a2b_peripheraldev_ss_ctrl)tCell.controlarr[0];
+                                                var s = (adi_a2b_peripheraldev_ss_ctrl)tCell.controlarr[0];
                                                 // Formats the address as uppercase hex with no
                                                 // padding. For example, 0x50 becomes "0x50" and 10
                                                 // becomes "0xA".
