@@ -13,6 +13,7 @@ namespace A2B
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            FlowLayoutPanel flowBottom = new FlowLayoutPanel();
             this.chkBxCompletegp = new CheckBox();
             this.BtnRead = new Button();
             this.BtnWrite = new Button();
@@ -529,32 +530,27 @@ namespace A2B
             this.chkBxCompletegp.Name = "chkBxCompletegp";
             this.chkBxCompletegp.Text = "Completegp";
             this.chkBxCompletegp.AutoSize = true;
-            this.chkBxCompletegp.Location = new Point(6, 6);
-            this.Controls.Add(this.chkBxCompletegp);
+            flowBottom.Controls.Add(this.chkBxCompletegp);
             // BtnRead
             this.BtnRead.Name = "BtnRead";
             this.BtnRead.Text = "Btn Read";
             this.BtnRead.Size = new Size(100, 23);
-            this.BtnRead.Location = new Point(6, 32);
-            this.Controls.Add(this.BtnRead);
+            flowBottom.Controls.Add(this.BtnRead);
             // BtnWrite
             this.BtnWrite.Name = "BtnWrite";
             this.BtnWrite.Text = "Btn Write";
             this.BtnWrite.Size = new Size(100, 23);
-            this.BtnWrite.Location = new Point(6, 58);
-            this.Controls.Add(this.BtnWrite);
+            flowBottom.Controls.Add(this.BtnWrite);
             // checkBxShwAllRegs
             this.checkBxShwAllRegs.Name = "checkBxShwAllRegs";
             this.checkBxShwAllRegs.Text = "check Bx Shw All Regs";
             this.checkBxShwAllRegs.AutoSize = true;
-            this.checkBxShwAllRegs.Location = new Point(6, 84);
-            this.Controls.Add(this.checkBxShwAllRegs);
+            flowBottom.Controls.Add(this.checkBxShwAllRegs);
             // panelI2caddresses
             this.panelI2caddresses.Name = "panelI2caddresses";
             this.panelI2caddresses.Size = new Size(520, 124);
             this.panelI2caddresses.AutoScroll = true;
-            this.panelI2caddresses.Location = new Point(6, 110);
-            this.Controls.Add(this.panelI2caddresses);
+            flowBottom.Controls.Add(this.panelI2caddresses);
             // lblMasterI2CAddr
             this.lblMasterI2CAddr.Name = "lblMasterI2CAddr";
             this.lblMasterI2CAddr.Text = "Master I2 CAddr";
@@ -2169,7 +2165,7 @@ namespace A2B
             // gp_ConfigNode
             this.gp_ConfigNode.Name = "gp_ConfigNode";
             this.gp_ConfigNode.Text = "Config Node";
-            this.gp_ConfigNode.Size = new Size(520, 1450);
+            this.gp_ConfigNode.Size = new Size(520, 1502);
             this.gp_ConfigNode.Location = new Point(6, 878);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_ConfigNode);
             // Btn_GPIO6_interrupt
@@ -2500,7 +2496,7 @@ namespace A2B
             this.gp_PINCFG.Name = "gp_PINCFG";
             this.gp_PINCFG.Text = "PINCFG";
             this.gp_PINCFG.Size = new Size(520, 1970);
-            this.gp_PINCFG.Location = new Point(6, 2331);
+            this.gp_PINCFG.Location = new Point(6, 2383);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_PINCFG);
             // btn_DigitalPinDriverStrength
             this.btn_DigitalPinDriverStrength.Name = "btn_DigitalPinDriverStrength";
@@ -2914,76 +2910,76 @@ namespace A2B
             this.panel_AudioConfig.Name = "panel_AudioConfig";
             this.panel_AudioConfig.Size = new Size(520, 40);
             this.panel_AudioConfig.AutoScroll = true;
-            this.panel_AudioConfig.Location = new Point(6, 4304);
+            this.panel_AudioConfig.Location = new Point(6, 4356);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.panel_AudioConfig);
             // gpRespCycs
             this.gpRespCycs.Name = "gpRespCycs";
             this.gpRespCycs.Text = "Resp Cycs";
-            this.gpRespCycs.Size = new Size(520, 332);
-            this.gpRespCycs.Location = new Point(6, 4347);
+            this.gpRespCycs.Size = new Size(520, 306);
+            this.gpRespCycs.Location = new Point(6, 4399);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gpRespCycs);
             // txtBxMasterRespCycs
             this.txtBxMasterRespCycs.Name = "txtBxMasterRespCycs";
-            this.txtBxMasterRespCycs.Location = new Point(6, 20);
-            this.gpRespCycs.Controls.Add(this.txtBxMasterRespCycs);
+            this.txtBxMasterRespCycs.Location = new Point(6, 1450);
+            this.gp_ConfigNode.Controls.Add(this.txtBxMasterRespCycs);
             // nupRespMulFactor
             this.nupRespMulFactor.Name = "nupRespMulFactor";
-            this.nupRespMulFactor.Location = new Point(6, 46);
+            this.nupRespMulFactor.Location = new Point(6, 20);
             this.gpRespCycs.Controls.Add(this.nupRespMulFactor);
             // lblSlaveNodeIdxLegend
             this.lblSlaveNodeIdxLegend.Name = "lblSlaveNodeIdxLegend";
             this.lblSlaveNodeIdxLegend.Text = "Slave Node Idx Legend";
             this.lblSlaveNodeIdxLegend.AutoSize = true;
-            this.lblSlaveNodeIdxLegend.Location = new Point(6, 72);
+            this.lblSlaveNodeIdxLegend.Location = new Point(6, 46);
             this.gpRespCycs.Controls.Add(this.lblSlaveNodeIdxLegend);
             // lblMasterRespLegend
             this.lblMasterRespLegend.Name = "lblMasterRespLegend";
             this.lblMasterRespLegend.Text = "Master Resp Legend";
             this.lblMasterRespLegend.AutoSize = true;
-            this.lblMasterRespLegend.Location = new Point(6, 98);
+            this.lblMasterRespLegend.Location = new Point(6, 72);
             this.gpRespCycs.Controls.Add(this.lblMasterRespLegend);
             // lblxN
             this.lblxN.Name = "lblxN";
             this.lblxN.Text = "x N";
             this.lblxN.AutoSize = true;
-            this.lblxN.Location = new Point(6, 124);
+            this.lblxN.Location = new Point(6, 98);
             this.gpRespCycs.Controls.Add(this.lblxN);
             // lblMminus
             this.lblMminus.Name = "lblMminus";
             this.lblMminus.Text = "Mminus";
             this.lblMminus.AutoSize = true;
-            this.lblMminus.Location = new Point(6, 150);
+            this.lblMminus.Location = new Point(6, 124);
             this.gpRespCycs.Controls.Add(this.lblMminus);
             // bt_SlaveInterrupt
             this.bt_SlaveInterrupt.Name = "bt_SlaveInterrupt";
             this.bt_SlaveInterrupt.Text = "Slave Interrupt";
             this.bt_SlaveInterrupt.Size = new Size(100, 23);
-            this.bt_SlaveInterrupt.Location = new Point(6, 176);
+            this.bt_SlaveInterrupt.Location = new Point(6, 150);
             this.gpRespCycs.Controls.Add(this.bt_SlaveInterrupt);
             // lb_SlaveInterrupt
             this.lb_SlaveInterrupt.Name = "lb_SlaveInterrupt";
             this.lb_SlaveInterrupt.Text = "Slave Interrupt";
             this.lb_SlaveInterrupt.AutoSize = true;
-            this.lb_SlaveInterrupt.Location = new Point(6, 202);
+            this.lb_SlaveInterrupt.Location = new Point(6, 176);
             this.gpRespCycs.Controls.Add(this.lb_SlaveInterrupt);
             // txtBx_Capability
             this.txtBx_Capability.Name = "txtBx_Capability";
-            this.txtBx_Capability.Location = new Point(6, 228);
+            this.txtBx_Capability.Location = new Point(6, 202);
             this.gpRespCycs.Controls.Add(this.txtBx_Capability);
             // lb_BroadCastDownstreamSlots
             this.lb_BroadCastDownstreamSlots.Name = "lb_BroadCastDownstreamSlots";
             this.lb_BroadCastDownstreamSlots.Text = "Broad Cast Downstream Slots";
             this.lb_BroadCastDownstreamSlots.AutoSize = true;
-            this.lb_BroadCastDownstreamSlots.Location = new Point(6, 254);
+            this.lb_BroadCastDownstreamSlots.Location = new Point(6, 228);
             this.gpRespCycs.Controls.Add(this.lb_BroadCastDownstreamSlots);
             // nup_BroadcastDowstreamSlots
             this.nup_BroadcastDowstreamSlots.Name = "nup_BroadcastDowstreamSlots";
-            this.nup_BroadcastDowstreamSlots.Location = new Point(6, 280);
+            this.nup_BroadcastDowstreamSlots.Location = new Point(6, 254);
             this.gpRespCycs.Controls.Add(this.nup_BroadcastDowstreamSlots);
             // pictureBox1
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(41, 17);
-            this.pictureBox1.Location = new Point(6, 306);
+            this.pictureBox1.Location = new Point(6, 280);
             this.gpRespCycs.Controls.Add(this.pictureBox1);
             // tbPg_GenReg
             this.tbPg_GenReg.Name = "tbPg_GenReg";
@@ -2999,7 +2995,7 @@ namespace A2B
             // gpGenericRegReadWrite
             this.gpGenericRegReadWrite.Name = "gpGenericRegReadWrite";
             this.gpGenericRegReadWrite.Text = "Generic Reg Read Write";
-            this.gpGenericRegReadWrite.Size = new Size(520, 644);
+            this.gpGenericRegReadWrite.Size = new Size(520, 618);
             this.gpGenericRegReadWrite.Location = new Point(6, 32);
             this.tbPg_GenReg.Controls.Add(this.gpGenericRegReadWrite);
             // lblData
@@ -3077,76 +3073,76 @@ namespace A2B
             this.lblMasterRespcycs.Name = "lblMasterRespcycs";
             this.lblMasterRespcycs.Text = "Master Respcycs";
             this.lblMasterRespcycs.AutoSize = true;
-            this.lblMasterRespcycs.Location = new Point(6, 485);
-            this.gpGenericRegReadWrite.Controls.Add(this.lblMasterRespcycs);
+            this.lblMasterRespcycs.Location = new Point(6, 1476);
+            this.gp_ConfigNode.Controls.Add(this.lblMasterRespcycs);
             // MasterAddrBox
             this.MasterAddrBox.Name = "MasterAddrBox";
             this.MasterAddrBox.Items.AddRange(new object[] { "0x" });
-            this.MasterAddrBox.Location = new Point(6, 511);
+            this.MasterAddrBox.Location = new Point(6, 485);
             this.gpGenericRegReadWrite.Controls.Add(this.MasterAddrBox);
             // bt_SRFMiss
             this.bt_SRFMiss.Name = "bt_SRFMiss";
             this.bt_SRFMiss.Text = "SRFMiss";
             this.bt_SRFMiss.Size = new Size(100, 23);
-            this.bt_SRFMiss.Location = new Point(6, 537);
+            this.bt_SRFMiss.Location = new Point(6, 511);
             this.gpGenericRegReadWrite.Controls.Add(this.bt_SRFMiss);
             // lb_SRFMiss
             this.lb_SRFMiss.Name = "lb_SRFMiss";
             this.lb_SRFMiss.Text = "SRFMiss";
             this.lb_SRFMiss.AutoSize = true;
-            this.lb_SRFMiss.Location = new Point(6, 563);
+            this.lb_SRFMiss.Location = new Point(6, 537);
             this.gpGenericRegReadWrite.Controls.Add(this.lb_SRFMiss);
             // lbCableLength
             this.lbCableLength.Name = "lbCableLength";
             this.lbCableLength.Text = "Cable Length";
             this.lbCableLength.AutoSize = true;
-            this.lbCableLength.Location = new Point(6, 589);
+            this.lbCableLength.Location = new Point(6, 563);
             this.gpGenericRegReadWrite.Controls.Add(this.lbCableLength);
             // nup_CableLen
             this.nup_CableLen.Name = "nup_CableLen";
-            this.nup_CableLen.Location = new Point(6, 615);
+            this.nup_CableLen.Location = new Point(6, 589);
             this.gpGenericRegReadWrite.Controls.Add(this.nup_CableLen);
             // btnRefresh
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "Refresh";
             this.btnRefresh.Size = new Size(100, 23);
-            this.btnRefresh.Location = new Point(6, 641);
+            this.btnRefresh.Location = new Point(6, 615);
             this.gpGenericRegReadWrite.Controls.Add(this.btnRefresh);
             // lblDumpRegisters
             this.lblDumpRegisters.Name = "lblDumpRegisters";
             this.lblDumpRegisters.Text = "Dump Registers";
             this.lblDumpRegisters.AutoSize = true;
-            this.lblDumpRegisters.Location = new Point(6, 667);
+            this.lblDumpRegisters.Location = new Point(6, 641);
             this.gpGenericRegReadWrite.Controls.Add(this.lblDumpRegisters);
             // btnDownloadRegisters
             this.btnDownloadRegisters.Name = "btnDownloadRegisters";
             this.btnDownloadRegisters.Text = "Download Registers";
             this.btnDownloadRegisters.Size = new Size(100, 23);
-            this.btnDownloadRegisters.Location = new Point(6, 693);
+            this.btnDownloadRegisters.Location = new Point(6, 667);
             this.gpGenericRegReadWrite.Controls.Add(this.btnDownloadRegisters);
             // btnUploadRegisters
             this.btnUploadRegisters.Name = "btnUploadRegisters";
             this.btnUploadRegisters.Text = "Upload Registers";
             this.btnUploadRegisters.Size = new Size(100, 23);
-            this.btnUploadRegisters.Location = new Point(6, 719);
+            this.btnUploadRegisters.Location = new Point(6, 693);
             this.gpGenericRegReadWrite.Controls.Add(this.btnUploadRegisters);
             // chkBox_CutmNodeId
             this.chkBox_CutmNodeId.Name = "chkBox_CutmNodeId";
             this.chkBox_CutmNodeId.Text = "Box Cutm Node Id";
             this.chkBox_CutmNodeId.AutoSize = true;
-            this.chkBox_CutmNodeId.Location = new Point(6, 745);
+            this.chkBox_CutmNodeId.Location = new Point(6, 719);
             this.gpGenericRegReadWrite.Controls.Add(this.chkBox_CutmNodeId);
             // grpBox_CustomNodeId
             this.grpBox_CustomNodeId.Name = "grpBox_CustomNodeId";
             this.grpBox_CustomNodeId.Text = "Box Custom Node Id";
             this.grpBox_CustomNodeId.Size = new Size(520, 40);
-            this.grpBox_CustomNodeId.Location = new Point(6, 679);
+            this.grpBox_CustomNodeId.Location = new Point(6, 653);
             this.tbPg_GenReg.Controls.Add(this.grpBox_CustomNodeId);
             // grpBox_NodeIdFrmMem
             this.grpBox_NodeIdFrmMem.Name = "grpBox_NodeIdFrmMem";
             this.grpBox_NodeIdFrmMem.Text = "Box Node Id Frm Mem";
             this.grpBox_NodeIdFrmMem.Size = new Size(520, 696);
-            this.grpBox_NodeIdFrmMem.Location = new Point(6, 722);
+            this.grpBox_NodeIdFrmMem.Location = new Point(6, 696);
             this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmMem);
             // label71
             this.label71.Name = "label71";
@@ -3290,7 +3286,7 @@ namespace A2B
             this.grpBox_TransAuthentication.Name = "grpBox_TransAuthentication";
             this.grpBox_TransAuthentication.Text = "Box Trans Authentication";
             this.grpBox_TransAuthentication.Size = new Size(520, 98);
-            this.grpBox_TransAuthentication.Location = new Point(6, 1421);
+            this.grpBox_TransAuthentication.Location = new Point(6, 1395);
             this.tbPg_GenReg.Controls.Add(this.grpBox_TransAuthentication);
             // chkBox_IgnoreTranscvrAuth
             this.chkBox_IgnoreTranscvrAuth.Name = "chkBox_IgnoreTranscvrAuth";
@@ -3310,6 +3306,10 @@ namespace A2B
             this.btnApplyNewResp.Size = new Size(100, 23);
             this.btnApplyNewResp.Location = new Point(6, 72);
             this.grpBox_TransAuthentication.Controls.Add(this.btnApplyNewResp);
+            flowBottom.Dock = DockStyle.Bottom;
+            flowBottom.AutoSize = true;
+            this.Controls.Add(flowBottom);
+            this.MainTab.BringToFront();
             this.selectAllToolStripMenuItem.Text = "select All";
             this.ctxtNodeProgRightClick.Items.Add(this.selectAllToolStripMenuItem);
             this.clearAllToolStripMenuItem.Text = "clear All";

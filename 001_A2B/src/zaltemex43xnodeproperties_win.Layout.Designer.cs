@@ -12,7 +12,9 @@ namespace A2B
         private TabControl MainTab;
         private TabControl tabCntrl_GeneralView;
         private adi_a2b_nodelevel_streaminfo_page node_stream_info;
+        private GroupBox gpGenericRegReadWrite;
         private Button btnRefresh;
+        private Panel panelI2caddresses;
         private TextBox textBoxAdiA2bMasterI2C;
         private TextBox textBoxAdiA2bBusI2C;
         private ComboBox MasterAddrBox;
@@ -22,9 +24,12 @@ namespace A2B
         private Button BtnWrite;
         private Button BtnRead;
         private GroupBox tbSPIConfig;
+        private TabPage MainTab_RegisterView;
+        private TabControl tabControl2;
         private TabPage tbPg_GenReg;
         private RichTextBox rchtextBxA2BRegFile;
         private System.Windows.Forms.CheckBox chkbxPrgmDuringDscvry;
+        private GroupBox grpBox_TransAuthentication;
         private CheckBox chkBxLclPwrd;
         private CheckBox chkBoxOneGrpRegSelect;
         private CheckBox chkBxAllGrpRegSelect;
@@ -32,10 +37,14 @@ namespace A2B
         private Button btnDownloadRegisters;
         private Button btnUploadRegisters;
         private System.Windows.Forms.Button btnBlockRegProgram;
+        private GroupBox gp_Id;
         private ComboBox cmBx_Version;
+        private TabPage tbPg_Status;
         private GroupBox grpBox_SpreadSpectrum;
+        private GroupBox gpStatusRegs;
         private ComboBox cmboBox_SsMode;
         private GroupBox gp_I2S;
+        private GroupBox gp_Config;
         private ComboBox cmBx_PDMRate;
         private ComboBox cmBx_PDM0Slots;
         private Button bt_PDM0Polarity;
@@ -47,6 +56,7 @@ namespace A2B
         private PictureBox ptBx_PDM1Polarity_falling;
         private Label lb_PDMDataOut;
         private ComboBox cmbBox_PdmDest;
+        private GroupBox gp_PINCFG;
         private CheckBox chkBxInvPdmClock;
         private GroupBox gp_PDM;
         private GroupBox gpAnalogTuningRegs;
@@ -61,6 +71,7 @@ namespace A2B
         private TextBox textBoxRegTxactl;
         private Label lblTxactlAddr;
         private CheckBox chkBxDisableSlotAutoCalc;
+        private TabPage tbPg_PRBS;
         private GroupBox gpBxDownSlotEnhance;
         private GroupBox gpBxUpSlotEnhance;
         private TextBox tb_GviewSlotEnhance;
@@ -139,6 +150,7 @@ namespace A2B
         private System.Windows.Forms.Panel gp_GPIODMask;
         private System.Windows.Forms.Label label56;
         private Panel pl_GPIODEN;
+        private TabPage tbPg_PinIOandInterrupt;
         private GroupBox gp_GPIO_Output;
         private NumericUpDown nupDataTunnelDwnSlots;
         private NumericUpDown nupDataTunnelDwnOffset;
@@ -235,6 +247,7 @@ namespace A2B
         private Label lblMasterRespcycs;
         private GroupBox gpRespCycs;
         private GroupBox gp_ConfigCommon;
+        private TabPage taPg_SlotEnhance;
         private GroupBox gp_SlotRate;
         private PictureBox picBxRRStrobeIO7;
         private PictureBox picBxClkout1;
@@ -363,6 +376,7 @@ namespace A2B
         private PictureBox picBxSS2;
         private Button btnGenRegRead;
         private Button btnGenRegWrite;
+        private GroupBox gpPinIOandIntReg;
         private CheckBox chkbx_prgbyslv1;
         private System.Windows.Forms.ToolStripMenuItem clearAllToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem selectAllToolStripMenuItem;
@@ -372,9 +386,12 @@ namespace A2B
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            FlowLayoutPanel flowBottom = new FlowLayoutPanel();
             this.MainTab = new TabControl();
             this.tabCntrl_GeneralView = new TabControl();
+            this.gpGenericRegReadWrite = new GroupBox();
             this.btnRefresh = new Button();
+            this.panelI2caddresses = new Panel();
             this.textBoxAdiA2bMasterI2C = new TextBox();
             this.textBoxAdiA2bBusI2C = new TextBox();
             this.MasterAddrBox = new ComboBox();
@@ -384,9 +401,12 @@ namespace A2B
             this.BtnWrite = new Button();
             this.BtnRead = new Button();
             this.tbSPIConfig = new GroupBox();
+            this.MainTab_RegisterView = new TabPage();
+            this.tabControl2 = new TabControl();
             this.tbPg_GenReg = new TabPage();
             this.rchtextBxA2BRegFile = new RichTextBox();
             this.chkbxPrgmDuringDscvry = new System.Windows.Forms.CheckBox();
+            this.grpBox_TransAuthentication = new GroupBox();
             this.chkBxLclPwrd = new CheckBox();
             this.chkBoxOneGrpRegSelect = new CheckBox();
             this.chkBxAllGrpRegSelect = new CheckBox();
@@ -394,10 +414,14 @@ namespace A2B
             this.btnDownloadRegisters = new Button();
             this.btnUploadRegisters = new Button();
             this.btnBlockRegProgram = new System.Windows.Forms.Button();
+            this.gp_Id = new GroupBox();
             this.cmBx_Version = new ComboBox();
+            this.tbPg_Status = new TabPage();
             this.grpBox_SpreadSpectrum = new GroupBox();
+            this.gpStatusRegs = new GroupBox();
             this.cmboBox_SsMode = new ComboBox();
             this.gp_I2S = new GroupBox();
+            this.gp_Config = new GroupBox();
             this.cmBx_PDMRate = new ComboBox();
             this.cmBx_PDM0Slots = new ComboBox();
             this.bt_PDM0Polarity = new Button();
@@ -409,6 +433,7 @@ namespace A2B
             this.ptBx_PDM1Polarity_falling = new PictureBox();
             this.lb_PDMDataOut = new Label();
             this.cmbBox_PdmDest = new ComboBox();
+            this.gp_PINCFG = new GroupBox();
             this.chkBxInvPdmClock = new CheckBox();
             this.gp_PDM = new GroupBox();
             this.gpAnalogTuningRegs = new GroupBox();
@@ -423,6 +448,7 @@ namespace A2B
             this.textBoxRegTxactl = new TextBox();
             this.lblTxactlAddr = new Label();
             this.chkBxDisableSlotAutoCalc = new CheckBox();
+            this.tbPg_PRBS = new TabPage();
             this.gpBxDownSlotEnhance = new GroupBox();
             this.gpBxUpSlotEnhance = new GroupBox();
             this.tb_GviewSlotEnhance = new TextBox();
@@ -501,6 +527,7 @@ namespace A2B
             this.gp_GPIODMask = new System.Windows.Forms.Panel();
             this.label56 = new System.Windows.Forms.Label();
             this.pl_GPIODEN = new Panel();
+            this.tbPg_PinIOandInterrupt = new TabPage();
             this.gp_GPIO_Output = new GroupBox();
             this.nupDataTunnelDwnSlots = new NumericUpDown();
             this.nupDataTunnelDwnOffset = new NumericUpDown();
@@ -597,6 +624,7 @@ namespace A2B
             this.lblMasterRespcycs = new Label();
             this.gpRespCycs = new GroupBox();
             this.gp_ConfigCommon = new GroupBox();
+            this.taPg_SlotEnhance = new TabPage();
             this.gp_SlotRate = new GroupBox();
             this.picBxRRStrobeIO7 = new PictureBox();
             this.picBxClkout1 = new PictureBox();
@@ -725,6 +753,7 @@ namespace A2B
             this.picBxSS2 = new PictureBox();
             this.btnGenRegRead = new Button();
             this.btnGenRegWrite = new Button();
+            this.gpPinIOandIntReg = new GroupBox();
             this.chkbx_prgbyslv1 = new CheckBox();
             this.clearAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.selectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -738,144 +767,188 @@ namespace A2B
             // tabCntrl_GeneralView
             this.tabCntrl_GeneralView.Name = "tabCntrl_GeneralView";
             this.tabCntrl_GeneralView.Dock = DockStyle.Fill;
-            this.Controls.Add(this.tabCntrl_GeneralView);
+            this.MainTab_GeneralView.Controls.Add(this.tabCntrl_GeneralView);
+            // gpGenericRegReadWrite
+            this.gpGenericRegReadWrite.Name = "gpGenericRegReadWrite";
+            this.gpGenericRegReadWrite.Text = "Generic Reg Read Write";
+            this.gpGenericRegReadWrite.Size = new Size(520, 436);
+            this.gpGenericRegReadWrite.Location = new Point(6, 6);
+            this.tbPg_GenReg.Controls.Add(this.gpGenericRegReadWrite);
             // btnRefresh
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "Refresh";
             this.btnRefresh.Size = new Size(100, 23);
-            this.btnRefresh.Location = new Point(6, 6);
-            this.Controls.Add(this.btnRefresh);
+            this.btnRefresh.Location = new Point(6, 20);
+            this.gpGenericRegReadWrite.Controls.Add(this.btnRefresh);
+            // panelI2caddresses
+            this.panelI2caddresses.Name = "panelI2caddresses";
+            this.panelI2caddresses.Size = new Size(520, 592);
+            this.panelI2caddresses.AutoScroll = true;
+            flowBottom.Controls.Add(this.panelI2caddresses);
             // textBoxAdiA2bMasterI2C
             this.textBoxAdiA2bMasterI2C.Name = "textBoxAdiA2bMasterI2C";
-            this.textBoxAdiA2bMasterI2C.Location = new Point(6, 32);
-            this.Controls.Add(this.textBoxAdiA2bMasterI2C);
+            this.textBoxAdiA2bMasterI2C.Location = new Point(6, 6);
+            this.panelI2caddresses.Controls.Add(this.textBoxAdiA2bMasterI2C);
             // textBoxAdiA2bBusI2C
             this.textBoxAdiA2bBusI2C.Name = "textBoxAdiA2bBusI2C";
-            this.textBoxAdiA2bBusI2C.Location = new Point(6, 58);
-            this.Controls.Add(this.textBoxAdiA2bBusI2C);
+            this.textBoxAdiA2bBusI2C.Location = new Point(6, 32);
+            this.panelI2caddresses.Controls.Add(this.textBoxAdiA2bBusI2C);
             // MasterAddrBox
             this.MasterAddrBox.Name = "MasterAddrBox";
             this.MasterAddrBox.Items.AddRange(new object[] { "0x", "0x20", "0x14", "0x18", "0x1C" });
-            this.MasterAddrBox.Location = new Point(6, 84);
-            this.Controls.Add(this.MasterAddrBox);
+            this.MasterAddrBox.Location = new Point(6, 46);
+            this.gpGenericRegReadWrite.Controls.Add(this.MasterAddrBox);
             // nup_CableLen
             this.nup_CableLen.Name = "nup_CableLen";
-            this.nup_CableLen.Location = new Point(6, 20);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.nup_CableLen);
+            this.nup_CableLen.Location = new Point(6, 72);
+            this.gpGenericRegReadWrite.Controls.Add(this.nup_CableLen);
             // lbCableLength
             this.lbCableLength.Name = "lbCableLength";
             this.lbCableLength.Text = "Cable Length";
             this.lbCableLength.AutoSize = true;
-            this.lbCableLength.Location = new Point(6, 20);
-            this.gp_ConfigNode.Controls.Add(this.lbCableLength);
+            this.lbCableLength.Location = new Point(6, 98);
+            this.gpGenericRegReadWrite.Controls.Add(this.lbCableLength);
             // ChkBxLoadMaxValueForAllReg
             this.ChkBxLoadMaxValueForAllReg.Name = "ChkBxLoadMaxValueForAllReg";
             this.ChkBxLoadMaxValueForAllReg.Text = "Chk Bx Load Max Value For All Reg";
             this.ChkBxLoadMaxValueForAllReg.AutoSize = true;
-            this.ChkBxLoadMaxValueForAllReg.Location = new Point(6, 110);
-            this.Controls.Add(this.ChkBxLoadMaxValueForAllReg);
+            this.ChkBxLoadMaxValueForAllReg.Location = new Point(6, 58);
+            this.panelI2caddresses.Controls.Add(this.ChkBxLoadMaxValueForAllReg);
             // BtnWrite
             this.BtnWrite.Name = "BtnWrite";
             this.BtnWrite.Text = "Btn Write";
             this.BtnWrite.Size = new Size(100, 23);
-            this.BtnWrite.Location = new Point(6, 136);
-            this.Controls.Add(this.BtnWrite);
+            flowBottom.Controls.Add(this.BtnWrite);
             // BtnRead
             this.BtnRead.Name = "BtnRead";
             this.BtnRead.Text = "Btn Read";
             this.BtnRead.Size = new Size(100, 23);
-            this.BtnRead.Location = new Point(6, 162);
-            this.Controls.Add(this.BtnRead);
+            flowBottom.Controls.Add(this.BtnRead);
             // tbSPIConfig
             this.tbSPIConfig.Name = "tbSPIConfig";
             this.tbSPIConfig.Text = "SPIConfig";
             this.tbSPIConfig.Size = new Size(520, 40);
-            this.tbSPIConfig.Location = new Point(6, 188);
-            this.Controls.Add(this.tbSPIConfig);
+            flowBottom.Controls.Add(this.tbSPIConfig);
+            // MainTab_RegisterView
+            this.MainTab_RegisterView.Name = "MainTab_RegisterView";
+            this.MainTab_RegisterView.Text = "Main Tab Register View";
+            this.MainTab_RegisterView.AutoScroll = true;
+            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
+            // tabControl2
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.Dock = DockStyle.Fill;
+            this.MainTab_RegisterView.Controls.Add(this.tabControl2);
             // tbPg_GenReg
             this.tbPg_GenReg.Name = "tbPg_GenReg";
             this.tbPg_GenReg.Text = "Gen Reg";
             this.tbPg_GenReg.AutoScroll = true;
-            this.tabCntrl_GeneralView.TabPages.Add(this.tbPg_GenReg);
+            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
             // rchtextBxA2BRegFile
             this.rchtextBxA2BRegFile.Name = "rchtextBxA2BRegFile";
             this.rchtextBxA2BRegFile.Size = new Size(500, 150);
-            this.rchtextBxA2BRegFile.Location = new Point(6, 231);
-            this.Controls.Add(this.rchtextBxA2BRegFile);
+            flowBottom.Controls.Add(this.rchtextBxA2BRegFile);
             // chkbxPrgmDuringDscvry
             this.chkbxPrgmDuringDscvry.Name = "chkbxPrgmDuringDscvry";
             this.chkbxPrgmDuringDscvry.Text = "Prgm During Dscvry";
             this.chkbxPrgmDuringDscvry.AutoSize = true;
-            this.chkbxPrgmDuringDscvry.Location = new Point(6, 384);
-            this.Controls.Add(this.chkbxPrgmDuringDscvry);
+            flowBottom.Controls.Add(this.chkbxPrgmDuringDscvry);
+            // grpBox_TransAuthentication
+            this.grpBox_TransAuthentication.Name = "grpBox_TransAuthentication";
+            this.grpBox_TransAuthentication.Text = "Box Trans Authentication";
+            this.grpBox_TransAuthentication.Size = new Size(520, 124);
+            this.grpBox_TransAuthentication.Location = new Point(6, 445);
+            this.tbPg_GenReg.Controls.Add(this.grpBox_TransAuthentication);
             // chkBxLclPwrd
             this.chkBxLclPwrd.Name = "chkBxLclPwrd";
             this.chkBxLclPwrd.Text = "Lcl Pwrd";
             this.chkBxLclPwrd.AutoSize = true;
-            this.chkBxLclPwrd.Location = new Point(6, 159);
-            this.MainTab_GeneralView.Controls.Add(this.chkBxLclPwrd);
+            this.chkBxLclPwrd.Location = new Point(6, 20);
+            this.grpBox_TransAuthentication.Controls.Add(this.chkBxLclPwrd);
             // chkBoxOneGrpRegSelect
             this.chkBoxOneGrpRegSelect.Name = "chkBoxOneGrpRegSelect";
             this.chkBoxOneGrpRegSelect.Text = "Box One Grp Reg Select";
             this.chkBoxOneGrpRegSelect.AutoSize = true;
-            this.chkBoxOneGrpRegSelect.Location = new Point(6, 6);
-            this.tbPg_GenReg.Controls.Add(this.chkBoxOneGrpRegSelect);
+            this.chkBoxOneGrpRegSelect.Location = new Point(6, 46);
+            this.grpBox_TransAuthentication.Controls.Add(this.chkBoxOneGrpRegSelect);
             // chkBxAllGrpRegSelect
             this.chkBxAllGrpRegSelect.Name = "chkBxAllGrpRegSelect";
             this.chkBxAllGrpRegSelect.Text = "All Grp Reg Select";
             this.chkBxAllGrpRegSelect.AutoSize = true;
-            this.chkBxAllGrpRegSelect.Location = new Point(6, 32);
-            this.tbPg_GenReg.Controls.Add(this.chkBxAllGrpRegSelect);
+            this.chkBxAllGrpRegSelect.Location = new Point(6, 72);
+            this.grpBox_TransAuthentication.Controls.Add(this.chkBxAllGrpRegSelect);
             // lblDumpRegisters
             this.lblDumpRegisters.Name = "lblDumpRegisters";
             this.lblDumpRegisters.Text = "Dump Registers";
             this.lblDumpRegisters.AutoSize = true;
-            this.lblDumpRegisters.Location = new Point(6, 58);
-            this.tbPg_GenReg.Controls.Add(this.lblDumpRegisters);
+            this.lblDumpRegisters.Location = new Point(6, 124);
+            this.gpGenericRegReadWrite.Controls.Add(this.lblDumpRegisters);
             // btnDownloadRegisters
             this.btnDownloadRegisters.Name = "btnDownloadRegisters";
             this.btnDownloadRegisters.Text = "Download Registers";
             this.btnDownloadRegisters.Size = new Size(100, 23);
-            this.btnDownloadRegisters.Location = new Point(6, 84);
-            this.tbPg_GenReg.Controls.Add(this.btnDownloadRegisters);
+            this.btnDownloadRegisters.Location = new Point(6, 150);
+            this.gpGenericRegReadWrite.Controls.Add(this.btnDownloadRegisters);
             // btnUploadRegisters
             this.btnUploadRegisters.Name = "btnUploadRegisters";
             this.btnUploadRegisters.Text = "Upload Registers";
             this.btnUploadRegisters.Size = new Size(100, 23);
-            this.btnUploadRegisters.Location = new Point(6, 110);
-            this.tbPg_GenReg.Controls.Add(this.btnUploadRegisters);
+            this.btnUploadRegisters.Location = new Point(6, 176);
+            this.gpGenericRegReadWrite.Controls.Add(this.btnUploadRegisters);
             // btnBlockRegProgram
             this.btnBlockRegProgram.Name = "btnBlockRegProgram";
             this.btnBlockRegProgram.Text = "Block Reg Program";
             this.btnBlockRegProgram.Size = new Size(100, 23);
-            this.btnBlockRegProgram.Location = new Point(6, 46);
+            this.btnBlockRegProgram.Location = new Point(6, 20);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegProgram);
+            // gp_Id
+            this.gp_Id.Name = "gp_Id";
+            this.gp_Id.Text = "Id";
+            this.gp_Id.Size = new Size(520, 150);
+            this.gp_Id.Location = new Point(6, 6);
+            this.tbPinConfig.Controls.Add(this.gp_Id);
             // cmBx_Version
             this.cmBx_Version.Name = "cmBx_Version";
-            this.cmBx_Version.Location = new Point(6, 410);
-            this.Controls.Add(this.cmBx_Version);
+            this.cmBx_Version.Location = new Point(6, 20);
+            this.gp_Id.Controls.Add(this.cmBx_Version);
+            // tbPg_Status
+            this.tbPg_Status.Name = "tbPg_Status";
+            this.tbPg_Status.Text = "Status";
+            this.tbPg_Status.AutoScroll = true;
+            this.tabControl2.TabPages.Add(this.tbPg_Status);
             // grpBox_SpreadSpectrum
             this.grpBox_SpreadSpectrum.Name = "grpBox_SpreadSpectrum";
             this.grpBox_SpreadSpectrum.Text = "Box Spread Spectrum";
             this.grpBox_SpreadSpectrum.Size = new Size(520, 40);
             this.grpBox_SpreadSpectrum.Location = new Point(6, 6);
-            this.tb_GviewSlotEnhance.Controls.Add(this.grpBox_SpreadSpectrum);
+            this.tbPg_Status.Controls.Add(this.grpBox_SpreadSpectrum);
+            // gpStatusRegs
+            this.gpStatusRegs.Name = "gpStatusRegs";
+            this.gpStatusRegs.Text = "Status Regs";
+            this.gpStatusRegs.Size = new Size(520, 592);
+            this.gpStatusRegs.Location = new Point(6, 49);
+            this.tbPg_Status.Controls.Add(this.gpStatusRegs);
             // cmboBox_SsMode
             this.cmboBox_SsMode.Name = "cmboBox_SsMode";
             this.cmboBox_SsMode.Items.AddRange(new object[] { "0", "1", "2" });
-            this.cmboBox_SsMode.Location = new Point(6, 72);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.cmboBox_SsMode);
+            this.cmboBox_SsMode.Location = new Point(6, 20);
+            this.gpStatusRegs.Controls.Add(this.cmboBox_SsMode);
             // gp_I2S
             this.gp_I2S.Name = "gp_I2S";
             this.gp_I2S.Text = "I2 S";
-            this.gp_I2S.Size = new Size(520, 306);
-            this.gp_I2S.Location = new Point(6, 49);
-            this.tb_GviewSlotEnhance.Controls.Add(this.gp_I2S);
+            this.gp_I2S.Size = new Size(520, 280);
+            this.gp_I2S.Location = new Point(6, 159);
+            this.tbPinConfig.Controls.Add(this.gp_I2S);
+            // gp_Config
+            this.gp_Config.Name = "gp_Config";
+            this.gp_Config.Text = "Config";
+            this.gp_Config.Size = new Size(520, 1008);
+            this.gp_Config.Location = new Point(6, 442);
+            this.tbPinConfig.Controls.Add(this.gp_Config);
             // cmBx_PDMRate
             this.cmBx_PDMRate.Name = "cmBx_PDMRate";
             this.cmBx_PDMRate.Items.AddRange(new object[] { "0" });
-            this.cmBx_PDMRate.Location = new Point(6, 436);
-            this.Controls.Add(this.cmBx_PDMRate);
+            this.cmBx_PDMRate.Location = new Point(6, 20);
+            this.gp_Config.Controls.Add(this.cmBx_PDMRate);
             // cmBx_PDM0Slots
             this.cmBx_PDM0Slots.Name = "cmBx_PDM0Slots";
             this.cmBx_PDM0Slots.Location = new Point(6, 20);
@@ -884,67 +957,73 @@ namespace A2B
             this.bt_PDM0Polarity.Name = "bt_PDM0Polarity";
             this.bt_PDM0Polarity.Text = "PDM0 Polarity";
             this.bt_PDM0Polarity.Size = new Size(100, 23);
-            this.bt_PDM0Polarity.Location = new Point(6, 6);
-            this.pl_GPIODEN.Controls.Add(this.bt_PDM0Polarity);
+            this.bt_PDM0Polarity.Location = new Point(6, 46);
+            this.gp_PDM.Controls.Add(this.bt_PDM0Polarity);
             // ptBx_PDM0Polarity_rising
             this.ptBx_PDM0Polarity_rising.Name = "ptBx_PDM0Polarity_rising";
             this.ptBx_PDM0Polarity_rising.Size = new Size(41, 17);
-            this.ptBx_PDM0Polarity_rising.Location = new Point(6, 32);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_PDM0Polarity_rising);
+            this.ptBx_PDM0Polarity_rising.Location = new Point(6, 72);
+            this.gp_PDM.Controls.Add(this.ptBx_PDM0Polarity_rising);
             // ptBx_PDM0Polarity_falling
             this.ptBx_PDM0Polarity_falling.Name = "ptBx_PDM0Polarity_falling";
             this.ptBx_PDM0Polarity_falling.Size = new Size(41, 17);
-            this.ptBx_PDM0Polarity_falling.Location = new Point(6, 52);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_PDM0Polarity_falling);
+            this.ptBx_PDM0Polarity_falling.Location = new Point(6, 92);
+            this.gp_PDM.Controls.Add(this.ptBx_PDM0Polarity_falling);
             // cmBx_PDM1Slots
             this.cmBx_PDM1Slots.Name = "cmBx_PDM1Slots";
-            this.cmBx_PDM1Slots.Location = new Point(6, 46);
+            this.cmBx_PDM1Slots.Location = new Point(6, 112);
             this.gp_PDM.Controls.Add(this.cmBx_PDM1Slots);
             // bt_PDM1Polarity
             this.bt_PDM1Polarity.Name = "bt_PDM1Polarity";
             this.bt_PDM1Polarity.Text = "PDM1 Polarity";
             this.bt_PDM1Polarity.Size = new Size(100, 23);
-            this.bt_PDM1Polarity.Location = new Point(6, 72);
-            this.pl_GPIODEN.Controls.Add(this.bt_PDM1Polarity);
+            this.bt_PDM1Polarity.Location = new Point(6, 138);
+            this.gp_PDM.Controls.Add(this.bt_PDM1Polarity);
             // ptBx_PDM1Polarity_rising
             this.ptBx_PDM1Polarity_rising.Name = "ptBx_PDM1Polarity_rising";
             this.ptBx_PDM1Polarity_rising.Size = new Size(41, 17);
-            this.ptBx_PDM1Polarity_rising.Location = new Point(6, 98);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_PDM1Polarity_rising);
+            this.ptBx_PDM1Polarity_rising.Location = new Point(6, 164);
+            this.gp_PDM.Controls.Add(this.ptBx_PDM1Polarity_rising);
             // ptBx_PDM1Polarity_falling
             this.ptBx_PDM1Polarity_falling.Name = "ptBx_PDM1Polarity_falling";
             this.ptBx_PDM1Polarity_falling.Size = new Size(41, 17);
-            this.ptBx_PDM1Polarity_falling.Location = new Point(6, 118);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_PDM1Polarity_falling);
+            this.ptBx_PDM1Polarity_falling.Location = new Point(6, 184);
+            this.gp_PDM.Controls.Add(this.ptBx_PDM1Polarity_falling);
             // lb_PDMDataOut
             this.lb_PDMDataOut.Name = "lb_PDMDataOut";
             this.lb_PDMDataOut.Text = "PDMData Out";
             this.lb_PDMDataOut.AutoSize = true;
-            this.lb_PDMDataOut.Location = new Point(6, 20);
-            this.gp_I2S.Controls.Add(this.lb_PDMDataOut);
+            this.lb_PDMDataOut.Location = new Point(6, 204);
+            this.gp_PDM.Controls.Add(this.lb_PDMDataOut);
             // cmbBox_PdmDest
             this.cmbBox_PdmDest.Name = "cmbBox_PdmDest";
             this.cmbBox_PdmDest.Items.AddRange(new object[] { "0", "1", "2" });
-            this.cmbBox_PdmDest.Location = new Point(6, 98);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.cmbBox_PdmDest);
+            this.cmbBox_PdmDest.Location = new Point(6, 230);
+            this.gp_PDM.Controls.Add(this.cmbBox_PdmDest);
+            // gp_PINCFG
+            this.gp_PINCFG.Name = "gp_PINCFG";
+            this.gp_PINCFG.Text = "PINCFG";
+            this.gp_PINCFG.Size = new Size(520, 1346);
+            this.gp_PINCFG.Location = new Point(6, 6);
+            this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_PINCFG);
             // chkBxInvPdmClock
             this.chkBxInvPdmClock.Name = "chkBxInvPdmClock";
             this.chkBxInvPdmClock.Text = "Inv Pdm Clock";
             this.chkBxInvPdmClock.AutoSize = true;
-            this.chkBxInvPdmClock.Location = new Point(6, 138);
-            this.pl_GPIODEN.Controls.Add(this.chkBxInvPdmClock);
+            this.chkBxInvPdmClock.Location = new Point(6, 20);
+            this.gp_PINCFG.Controls.Add(this.chkBxInvPdmClock);
             // gp_PDM
             this.gp_PDM.Name = "gp_PDM";
             this.gp_PDM.Text = "PDM";
-            this.gp_PDM.Size = new Size(520, 72);
-            this.gp_PDM.Location = new Point(6, 358);
-            this.tb_GviewSlotEnhance.Controls.Add(this.gp_PDM);
+            this.gp_PDM.Size = new Size(520, 280);
+            this.gp_PDM.Location = new Point(6, 1453);
+            this.tbPinConfig.Controls.Add(this.gp_PDM);
             // gpAnalogTuningRegs
             this.gpAnalogTuningRegs.Name = "gpAnalogTuningRegs";
             this.gpAnalogTuningRegs.Text = "Analog Tuning Regs";
             this.gpAnalogTuningRegs.Size = new Size(520, 228);
-            this.gpAnalogTuningRegs.Location = new Point(6, 433);
-            this.tb_GviewSlotEnhance.Controls.Add(this.gpAnalogTuningRegs);
+            this.gpAnalogTuningRegs.Location = new Point(6, 1736);
+            this.tbPinConfig.Controls.Add(this.gpAnalogTuningRegs);
             // lb_RegisterAddrHeader_AnalogTuning
             this.lb_RegisterAddrHeader_AnalogTuning.Name = "lb_RegisterAddrHeader_AnalogTuning";
             this.lb_RegisterAddrHeader_AnalogTuning.Text = "Register Addr Header Analog Tuning";
@@ -977,8 +1056,8 @@ namespace A2B
             this.gpAnalogTuningRegs.Controls.Add(this.chkBxTxbctl);
             // textBoxRegTxbctl
             this.textBoxRegTxbctl.Name = "textBoxRegTxbctl";
-            this.textBoxRegTxbctl.Location = new Point(6, 124);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.textBoxRegTxbctl);
+            this.textBoxRegTxbctl.Location = new Point(6, 46);
+            this.gpStatusRegs.Controls.Add(this.textBoxRegTxbctl);
             // lblTxbctlAddr
             this.lblTxbctlAddr.Name = "lblTxbctlAddr";
             this.lblTxbctlAddr.Text = "Txbctl Addr";
@@ -993,8 +1072,8 @@ namespace A2B
             this.gpAnalogTuningRegs.Controls.Add(this.chkBxTxactl);
             // textBoxRegTxactl
             this.textBoxRegTxactl.Name = "textBoxRegTxactl";
-            this.textBoxRegTxactl.Location = new Point(6, 150);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.textBoxRegTxactl);
+            this.textBoxRegTxactl.Location = new Point(6, 72);
+            this.gpStatusRegs.Controls.Add(this.textBoxRegTxactl);
             // lblTxactlAddr
             this.lblTxactlAddr.Name = "lblTxactlAddr";
             this.lblTxactlAddr.Text = "Txactl Addr";
@@ -1005,36 +1084,41 @@ namespace A2B
             this.chkBxDisableSlotAutoCalc.Name = "chkBxDisableSlotAutoCalc";
             this.chkBxDisableSlotAutoCalc.Text = "Disable Slot Auto Calc";
             this.chkBxDisableSlotAutoCalc.AutoSize = true;
-            this.chkBxDisableSlotAutoCalc.Location = new Point(6, 462);
-            this.Controls.Add(this.chkBxDisableSlotAutoCalc);
+            this.chkBxDisableSlotAutoCalc.Location = new Point(6, 84);
+            this.panelI2caddresses.Controls.Add(this.chkBxDisableSlotAutoCalc);
+            // tbPg_PRBS
+            this.tbPg_PRBS.Name = "tbPg_PRBS";
+            this.tbPg_PRBS.Text = "PRBS";
+            this.tbPg_PRBS.AutoScroll = true;
+            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
             // gpBxDownSlotEnhance
             this.gpBxDownSlotEnhance.Name = "gpBxDownSlotEnhance";
             this.gpBxDownSlotEnhance.Text = "Bx Down Slot Enhance";
             this.gpBxDownSlotEnhance.Size = new Size(520, 40);
-            this.gpBxDownSlotEnhance.Location = new Point(6, 185);
-            this.MainTab_GeneralView.Controls.Add(this.gpBxDownSlotEnhance);
+            this.gpBxDownSlotEnhance.Location = new Point(6, 6);
+            this.tbPg_PRBS.Controls.Add(this.gpBxDownSlotEnhance);
             // gpBxUpSlotEnhance
             this.gpBxUpSlotEnhance.Name = "gpBxUpSlotEnhance";
             this.gpBxUpSlotEnhance.Text = "Bx Up Slot Enhance";
-            this.gpBxUpSlotEnhance.Size = new Size(520, 46);
-            this.gpBxUpSlotEnhance.Location = new Point(6, 228);
-            this.MainTab_GeneralView.Controls.Add(this.gpBxUpSlotEnhance);
+            this.gpBxUpSlotEnhance.Size = new Size(520, 40);
+            this.gpBxUpSlotEnhance.Location = new Point(6, 49);
+            this.tbPg_PRBS.Controls.Add(this.gpBxUpSlotEnhance);
             // tb_GviewSlotEnhance
             this.tb_GviewSlotEnhance.Name = "tb_GviewSlotEnhance";
-            this.tb_GviewSlotEnhance.Location = new Point(6, 20);
-            this.gpBxUpSlotEnhance.Controls.Add(this.tb_GviewSlotEnhance);
+            this.tb_GviewSlotEnhance.Location = new Point(6, 6);
+            this.tabCntrl_GeneralView.Controls.Add(this.tb_GviewSlotEnhance);
             // chkBxApplyToAllNodes
             this.chkBxApplyToAllNodes.Name = "chkBxApplyToAllNodes";
             this.chkBxApplyToAllNodes.Text = "Apply To All Nodes";
             this.chkBxApplyToAllNodes.AutoSize = true;
-            this.chkBxApplyToAllNodes.Location = new Point(6, 488);
-            this.Controls.Add(this.chkBxApplyToAllNodes);
+            this.chkBxApplyToAllNodes.Location = new Point(6, 46);
+            this.gp_Id.Controls.Add(this.chkBxApplyToAllNodes);
             // btnApplyToOtherNodes
             this.btnApplyToOtherNodes.Name = "btnApplyToOtherNodes";
             this.btnApplyToOtherNodes.Text = "Apply To Other Nodes";
             this.btnApplyToOtherNodes.Size = new Size(100, 23);
-            this.btnApplyToOtherNodes.Location = new Point(6, 514);
-            this.Controls.Add(this.btnApplyToOtherNodes);
+            this.btnApplyToOtherNodes.Location = new Point(6, 72);
+            this.gp_Id.Controls.Add(this.btnApplyToOtherNodes);
             // MainTab_GeneralView
             this.MainTab_GeneralView.Name = "MainTab_GeneralView";
             this.MainTab_GeneralView.Text = "Main Tab General View";
@@ -1043,50 +1127,50 @@ namespace A2B
             // cklBxApplyToOtherNodes
             this.cklBxApplyToOtherNodes.Name = "cklBxApplyToOtherNodes";
             this.cklBxApplyToOtherNodes.Size = new Size(500, 150);
-            this.cklBxApplyToOtherNodes.Location = new Point(6, 164);
-            this.pl_GPIODEN.Controls.Add(this.cklBxApplyToOtherNodes);
+            this.cklBxApplyToOtherNodes.Location = new Point(6, 46);
+            this.gp_PINCFG.Controls.Add(this.cklBxApplyToOtherNodes);
             // bt_HeaderCountError
             this.bt_HeaderCountError.Name = "bt_HeaderCountError";
             this.bt_HeaderCountError.Text = "Header Count Error";
             this.bt_HeaderCountError.Size = new Size(100, 23);
-            this.bt_HeaderCountError.Location = new Point(6, 540);
-            this.Controls.Add(this.bt_HeaderCountError);
+            this.bt_HeaderCountError.Location = new Point(6, 46);
+            this.gp_Config.Controls.Add(this.bt_HeaderCountError);
             // bt_BitErrorCountOverflowError
             this.bt_BitErrorCountOverflowError.Name = "bt_BitErrorCountOverflowError";
             this.bt_BitErrorCountOverflowError.Text = "Bit Error Count Overflow Error";
             this.bt_BitErrorCountOverflowError.Size = new Size(100, 23);
-            this.bt_BitErrorCountOverflowError.Location = new Point(6, 566);
-            this.Controls.Add(this.bt_BitErrorCountOverflowError);
+            this.bt_BitErrorCountOverflowError.Location = new Point(6, 72);
+            this.gp_Config.Controls.Add(this.bt_BitErrorCountOverflowError);
             // bt_SRFMiss
             this.bt_SRFMiss.Name = "bt_SRFMiss";
             this.bt_SRFMiss.Text = "SRFMiss";
             this.bt_SRFMiss.Size = new Size(100, 23);
-            this.bt_SRFMiss.Location = new Point(6, 592);
-            this.Controls.Add(this.bt_SRFMiss);
+            this.bt_SRFMiss.Location = new Point(6, 202);
+            this.gpGenericRegReadWrite.Controls.Add(this.bt_SRFMiss);
             // bt_SRFCRCError
             this.bt_SRFCRCError.Name = "bt_SRFCRCError";
             this.bt_SRFCRCError.Text = "SRFCRCError";
             this.bt_SRFCRCError.Size = new Size(100, 23);
-            this.bt_SRFCRCError.Location = new Point(6, 618);
-            this.Controls.Add(this.bt_SRFCRCError);
+            this.bt_SRFCRCError.Location = new Point(6, 98);
+            this.gp_Config.Controls.Add(this.bt_SRFCRCError);
             // bt_I2CError
             this.bt_I2CError.Name = "bt_I2CError";
             this.bt_I2CError.Text = "I2 CError";
             this.bt_I2CError.Size = new Size(100, 23);
-            this.bt_I2CError.Location = new Point(6, 644);
-            this.Controls.Add(this.bt_I2CError);
+            this.bt_I2CError.Location = new Point(6, 124);
+            this.gp_Config.Controls.Add(this.bt_I2CError);
             // bt_InterruptFrameCRCError
             this.bt_InterruptFrameCRCError.Name = "bt_InterruptFrameCRCError";
             this.bt_InterruptFrameCRCError.Text = "Interrupt Frame CRCError";
             this.bt_InterruptFrameCRCError.Size = new Size(100, 23);
-            this.bt_InterruptFrameCRCError.Location = new Point(6, 670);
-            this.Controls.Add(this.bt_InterruptFrameCRCError);
+            this.bt_InterruptFrameCRCError.Location = new Point(6, 150);
+            this.gp_Config.Controls.Add(this.bt_InterruptFrameCRCError);
             // bt_DiscoveryCompletion
             this.bt_DiscoveryCompletion.Name = "bt_DiscoveryCompletion";
             this.bt_DiscoveryCompletion.Text = "Discovery Completion";
             this.bt_DiscoveryCompletion.Size = new Size(100, 23);
-            this.bt_DiscoveryCompletion.Location = new Point(6, 696);
-            this.Controls.Add(this.bt_DiscoveryCompletion);
+            this.bt_DiscoveryCompletion.Location = new Point(6, 176);
+            this.gp_Config.Controls.Add(this.bt_DiscoveryCompletion);
             // bt_SlaveInterrupt
             this.bt_SlaveInterrupt.Name = "bt_SlaveInterrupt";
             this.bt_SlaveInterrupt.Text = "Slave Interrupt";
@@ -1097,330 +1181,329 @@ namespace A2B
             this.bt_IO0.Name = "bt_IO0";
             this.bt_IO0.Text = "IO0";
             this.bt_IO0.Size = new Size(100, 23);
-            this.bt_IO0.Location = new Point(6, 722);
-            this.Controls.Add(this.bt_IO0);
+            this.bt_IO0.Location = new Point(6, 202);
+            this.gp_Config.Controls.Add(this.bt_IO0);
             // bt_IO1
             this.bt_IO1.Name = "bt_IO1";
             this.bt_IO1.Text = "IO1";
             this.bt_IO1.Size = new Size(100, 23);
-            this.bt_IO1.Location = new Point(6, 748);
-            this.Controls.Add(this.bt_IO1);
+            this.bt_IO1.Location = new Point(6, 228);
+            this.gp_Config.Controls.Add(this.bt_IO1);
             // bt_IO2
             this.bt_IO2.Name = "bt_IO2";
             this.bt_IO2.Text = "IO2";
             this.bt_IO2.Size = new Size(100, 23);
-            this.bt_IO2.Location = new Point(6, 774);
-            this.Controls.Add(this.bt_IO2);
+            this.bt_IO2.Location = new Point(6, 254);
+            this.gp_Config.Controls.Add(this.bt_IO2);
             // bt_IO3
             this.bt_IO3.Name = "bt_IO3";
             this.bt_IO3.Text = "IO3";
             this.bt_IO3.Size = new Size(100, 23);
-            this.bt_IO3.Location = new Point(6, 800);
-            this.Controls.Add(this.bt_IO3);
+            this.bt_IO3.Location = new Point(6, 280);
+            this.gp_Config.Controls.Add(this.bt_IO3);
             // bt_IO4
             this.bt_IO4.Name = "bt_IO4";
             this.bt_IO4.Text = "IO4";
             this.bt_IO4.Size = new Size(100, 23);
-            this.bt_IO4.Location = new Point(6, 826);
-            this.Controls.Add(this.bt_IO4);
+            this.bt_IO4.Location = new Point(6, 306);
+            this.gp_Config.Controls.Add(this.bt_IO4);
             // bt_IO5
             this.bt_IO5.Name = "bt_IO5";
             this.bt_IO5.Text = "IO5";
             this.bt_IO5.Size = new Size(100, 23);
-            this.bt_IO5.Location = new Point(6, 852);
-            this.Controls.Add(this.bt_IO5);
+            this.bt_IO5.Location = new Point(6, 332);
+            this.gp_Config.Controls.Add(this.bt_IO5);
             // bt_IO6
             this.bt_IO6.Name = "bt_IO6";
             this.bt_IO6.Text = "IO6";
             this.bt_IO6.Size = new Size(100, 23);
-            this.bt_IO6.Location = new Point(6, 878);
-            this.Controls.Add(this.bt_IO6);
+            this.bt_IO6.Location = new Point(6, 358);
+            this.gp_Config.Controls.Add(this.bt_IO6);
             // bt_IO7
             this.bt_IO7.Name = "bt_IO7";
             this.bt_IO7.Text = "IO7";
             this.bt_IO7.Size = new Size(100, 23);
-            this.bt_IO7.Location = new Point(6, 904);
-            this.Controls.Add(this.bt_IO7);
+            this.bt_IO7.Location = new Point(6, 384);
+            this.gp_Config.Controls.Add(this.bt_IO7);
             // cmbBxI2SInterface
             this.cmbBxI2SInterface.Name = "cmbBxI2SInterface";
-            this.cmbBxI2SInterface.Location = new Point(6, 277);
+            this.cmbBxI2SInterface.Location = new Point(6, 6);
             this.MainTab_GeneralView.Controls.Add(this.cmbBxI2SInterface);
             // trackBar_TxOffset
             this.trackBar_TxOffset.Name = "trackBar_TxOffset";
-            this.trackBar_TxOffset.Location = new Point(6, 930);
-            this.Controls.Add(this.trackBar_TxOffset);
+            this.trackBar_TxOffset.Location = new Point(6, 199);
+            this.gp_PINCFG.Controls.Add(this.trackBar_TxOffset);
             // txtBx_TxOffsetValue
             this.txtBx_TxOffsetValue.Name = "txtBx_TxOffsetValue";
-            this.txtBx_TxOffsetValue.Location = new Point(6, 956);
-            this.Controls.Add(this.txtBx_TxOffsetValue);
+            this.txtBx_TxOffsetValue.Location = new Point(6, 225);
+            this.gp_PINCFG.Controls.Add(this.txtBx_TxOffsetValue);
             // trackBar_RxOffset
             this.trackBar_RxOffset.Name = "trackBar_RxOffset";
-            this.trackBar_RxOffset.Location = new Point(6, 982);
-            this.Controls.Add(this.trackBar_RxOffset);
+            this.trackBar_RxOffset.Location = new Point(6, 251);
+            this.gp_PINCFG.Controls.Add(this.trackBar_RxOffset);
             // txtBx_RxOffsetValue
             this.txtBx_RxOffsetValue.Name = "txtBx_RxOffsetValue";
-            this.txtBx_RxOffsetValue.Location = new Point(6, 1008);
-            this.Controls.Add(this.txtBx_RxOffsetValue);
+            this.txtBx_RxOffsetValue.Location = new Point(6, 277);
+            this.gp_PINCFG.Controls.Add(this.txtBx_RxOffsetValue);
             // trackBar_SyncOffset
             this.trackBar_SyncOffset.Name = "trackBar_SyncOffset";
-            this.trackBar_SyncOffset.Location = new Point(6, 46);
+            this.trackBar_SyncOffset.Location = new Point(6, 20);
             this.gp_I2S.Controls.Add(this.trackBar_SyncOffset);
             // txtBx_SyncOffsetValue
             this.txtBx_SyncOffsetValue.Name = "txtBx_SyncOffsetValue";
-            this.txtBx_SyncOffsetValue.Location = new Point(6, 72);
+            this.txtBx_SyncOffsetValue.Location = new Point(6, 46);
             this.gp_I2S.Controls.Add(this.txtBx_SyncOffsetValue);
             // cmBx_TDMMode
             this.cmBx_TDMMode.Name = "cmBx_TDMMode";
             this.cmBx_TDMMode.Items.AddRange(new object[] { "Custom Mode", "PDM Mode", "PDMx2 Mode", "Default Mode" });
-            this.cmBx_TDMMode.Location = new Point(6, 98);
+            this.cmBx_TDMMode.Location = new Point(6, 72);
             this.gp_I2S.Controls.Add(this.cmBx_TDMMode);
             // cmBx_TDMSlotSize
             this.cmBx_TDMSlotSize.Name = "cmBx_TDMSlotSize";
             this.cmBx_TDMSlotSize.Items.AddRange(new object[] { "0", "1" });
-            this.cmBx_TDMSlotSize.Location = new Point(6, 124);
+            this.cmBx_TDMSlotSize.Location = new Point(6, 98);
             this.gp_I2S.Controls.Add(this.cmBx_TDMSlotSize);
             // btnSyncDisable
             this.btnSyncDisable.Name = "btnSyncDisable";
             this.btnSyncDisable.Text = "Sync Disable";
             this.btnSyncDisable.Size = new Size(100, 23);
-            this.btnSyncDisable.Location = new Point(6, 303);
+            this.btnSyncDisable.Location = new Point(6, 32);
             this.MainTab_GeneralView.Controls.Add(this.btnSyncDisable);
             // cmBx_I2SRate
             this.cmBx_I2SRate.Name = "cmBx_I2SRate";
             this.cmBx_I2SRate.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5" });
-            this.cmBx_I2SRate.Location = new Point(6, 150);
+            this.cmBx_I2SRate.Location = new Point(6, 124);
             this.gp_I2S.Controls.Add(this.cmBx_I2SRate);
             // ChkBox_RRValidExtraBit
             this.ChkBox_RRValidExtraBit.Name = "ChkBox_RRValidExtraBit";
             this.ChkBox_RRValidExtraBit.Text = "Chk Box RRValid Extra Bit";
             this.ChkBox_RRValidExtraBit.AutoSize = true;
-            this.ChkBox_RRValidExtraBit.Location = new Point(6, 1034);
-            this.Controls.Add(this.ChkBox_RRValidExtraBit);
+            this.ChkBox_RRValidExtraBit.Location = new Point(6, 410);
+            this.gp_Config.Controls.Add(this.ChkBox_RRValidExtraBit);
             // chkBox_RRValidLSB
             this.chkBox_RRValidLSB.Name = "chkBox_RRValidLSB";
             this.chkBox_RRValidLSB.Text = "Box RRValid LSB";
             this.chkBox_RRValidLSB.AutoSize = true;
-            this.chkBox_RRValidLSB.Location = new Point(6, 1060);
-            this.Controls.Add(this.chkBox_RRValidLSB);
+            this.chkBox_RRValidLSB.Location = new Point(6, 436);
+            this.gp_Config.Controls.Add(this.chkBox_RRValidLSB);
             // Btn_GPIO1_polarity
             this.Btn_GPIO1_polarity.Name = "Btn_GPIO1_polarity";
             this.Btn_GPIO1_polarity.Text = "Btn GPIO1 polarity";
             this.Btn_GPIO1_polarity.Size = new Size(100, 23);
-            this.Btn_GPIO1_polarity.Location = new Point(6, 46);
+            this.Btn_GPIO1_polarity.Location = new Point(6, 20);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO1_polarity);
             // ptbx_GPIO1_rising
             this.ptbx_GPIO1_rising.Name = "ptbx_GPIO1_rising";
             this.ptbx_GPIO1_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO1_rising.Location = new Point(6, 176);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO1_rising);
+            this.ptbx_GPIO1_rising.Location = new Point(6, 303);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO1_rising);
             // ptbx_GPIO1_falling
             this.ptbx_GPIO1_falling.Name = "ptbx_GPIO1_falling";
             this.ptbx_GPIO1_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO1_falling.Location = new Point(6, 196);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO1_falling);
+            this.ptbx_GPIO1_falling.Location = new Point(6, 323);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO1_falling);
             // Btn_GPIO2_polarity
             this.Btn_GPIO2_polarity.Name = "Btn_GPIO2_polarity";
             this.Btn_GPIO2_polarity.Text = "Btn GPIO2 polarity";
             this.Btn_GPIO2_polarity.Size = new Size(100, 23);
-            this.Btn_GPIO2_polarity.Location = new Point(6, 72);
+            this.Btn_GPIO2_polarity.Location = new Point(6, 46);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO2_polarity);
             // ptbx_GPIO2_rising
             this.ptbx_GPIO2_rising.Name = "ptbx_GPIO2_rising";
             this.ptbx_GPIO2_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO2_rising.Location = new Point(6, 216);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO2_rising);
+            this.ptbx_GPIO2_rising.Location = new Point(6, 343);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO2_rising);
             // ptbx_GPIO2_falling
             this.ptbx_GPIO2_falling.Name = "ptbx_GPIO2_falling";
             this.ptbx_GPIO2_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO2_falling.Location = new Point(6, 236);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO2_falling);
+            this.ptbx_GPIO2_falling.Location = new Point(6, 363);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO2_falling);
             // Btn_GPIO3_polarity
             this.Btn_GPIO3_polarity.Name = "Btn_GPIO3_polarity";
             this.Btn_GPIO3_polarity.Text = "Btn GPIO3 polarity";
             this.Btn_GPIO3_polarity.Size = new Size(100, 23);
-            this.Btn_GPIO3_polarity.Location = new Point(6, 98);
+            this.Btn_GPIO3_polarity.Location = new Point(6, 72);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO3_polarity);
             // ptbx_GPIO3_rising
             this.ptbx_GPIO3_rising.Name = "ptbx_GPIO3_rising";
             this.ptbx_GPIO3_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO3_rising.Location = new Point(6, 256);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO3_rising);
+            this.ptbx_GPIO3_rising.Location = new Point(6, 383);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO3_rising);
             // ptbx_GPIO3_falling
             this.ptbx_GPIO3_falling.Name = "ptbx_GPIO3_falling";
             this.ptbx_GPIO3_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO3_falling.Location = new Point(6, 276);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO3_falling);
+            this.ptbx_GPIO3_falling.Location = new Point(6, 403);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO3_falling);
             // Btn_GPIO4_polarity
             this.Btn_GPIO4_polarity.Name = "Btn_GPIO4_polarity";
             this.Btn_GPIO4_polarity.Text = "Btn GPIO4 polarity";
             this.Btn_GPIO4_polarity.Size = new Size(100, 23);
-            this.Btn_GPIO4_polarity.Location = new Point(6, 124);
+            this.Btn_GPIO4_polarity.Location = new Point(6, 98);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO4_polarity);
             // ptbx_GPIO4_rising
             this.ptbx_GPIO4_rising.Name = "ptbx_GPIO4_rising";
             this.ptbx_GPIO4_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO4_rising.Location = new Point(6, 296);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO4_rising);
+            this.ptbx_GPIO4_rising.Location = new Point(6, 423);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO4_rising);
             // ptbx_GPIO4_falling
             this.ptbx_GPIO4_falling.Name = "ptbx_GPIO4_falling";
             this.ptbx_GPIO4_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO4_falling.Location = new Point(6, 316);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO4_falling);
+            this.ptbx_GPIO4_falling.Location = new Point(6, 443);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO4_falling);
             // Btn_GPIO5_polarity
             this.Btn_GPIO5_polarity.Name = "Btn_GPIO5_polarity";
             this.Btn_GPIO5_polarity.Text = "Btn GPIO5 polarity";
             this.Btn_GPIO5_polarity.Size = new Size(100, 23);
-            this.Btn_GPIO5_polarity.Location = new Point(6, 150);
+            this.Btn_GPIO5_polarity.Location = new Point(6, 124);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO5_polarity);
             // ptbx_GPIO5_rising
             this.ptbx_GPIO5_rising.Name = "ptbx_GPIO5_rising";
             this.ptbx_GPIO5_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO5_rising.Location = new Point(6, 336);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO5_rising);
+            this.ptbx_GPIO5_rising.Location = new Point(6, 463);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO5_rising);
             // ptbx_GPIO5_falling
             this.ptbx_GPIO5_falling.Name = "ptbx_GPIO5_falling";
             this.ptbx_GPIO5_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO5_falling.Location = new Point(6, 356);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO5_falling);
+            this.ptbx_GPIO5_falling.Location = new Point(6, 483);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO5_falling);
             // Btn_GPIO6_polarity
             this.Btn_GPIO6_polarity.Name = "Btn_GPIO6_polarity";
             this.Btn_GPIO6_polarity.Text = "Btn GPIO6 polarity";
             this.Btn_GPIO6_polarity.Size = new Size(100, 23);
-            this.Btn_GPIO6_polarity.Location = new Point(6, 176);
+            this.Btn_GPIO6_polarity.Location = new Point(6, 150);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO6_polarity);
             // ptbx_GPIO6_rising
             this.ptbx_GPIO6_rising.Name = "ptbx_GPIO6_rising";
             this.ptbx_GPIO6_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO6_rising.Location = new Point(6, 376);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO6_rising);
+            this.ptbx_GPIO6_rising.Location = new Point(6, 503);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO6_rising);
             // ptbx_GPIO6_falling
             this.ptbx_GPIO6_falling.Name = "ptbx_GPIO6_falling";
             this.ptbx_GPIO6_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO6_falling.Location = new Point(6, 396);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO6_falling);
+            this.ptbx_GPIO6_falling.Location = new Point(6, 523);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO6_falling);
             // Btn_GPIO7_polarity
             this.Btn_GPIO7_polarity.Name = "Btn_GPIO7_polarity";
             this.Btn_GPIO7_polarity.Text = "Btn GPIO7 polarity";
             this.Btn_GPIO7_polarity.Size = new Size(100, 23);
-            this.Btn_GPIO7_polarity.Location = new Point(6, 416);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.Btn_GPIO7_polarity);
+            this.Btn_GPIO7_polarity.Location = new Point(6, 98);
+            this.gpStatusRegs.Controls.Add(this.Btn_GPIO7_polarity);
             // ptbx_GPIO7_rising
             this.ptbx_GPIO7_rising.Name = "ptbx_GPIO7_rising";
             this.ptbx_GPIO7_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO7_rising.Location = new Point(6, 442);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO7_rising);
+            this.ptbx_GPIO7_rising.Location = new Point(6, 124);
+            this.gpStatusRegs.Controls.Add(this.ptbx_GPIO7_rising);
             // ptbx_GPIO7_falling
             this.ptbx_GPIO7_falling.Name = "ptbx_GPIO7_falling";
             this.ptbx_GPIO7_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO7_falling.Location = new Point(6, 462);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO7_falling);
+            this.ptbx_GPIO7_falling.Location = new Point(6, 144);
+            this.gpStatusRegs.Controls.Add(this.ptbx_GPIO7_falling);
             // chkBxSustainPLLonGPIO
             this.chkBxSustainPLLonGPIO.Name = "chkBxSustainPLLonGPIO";
             this.chkBxSustainPLLonGPIO.Text = "Sustain PLLon GPIO";
             this.chkBxSustainPLLonGPIO.AutoSize = true;
-            this.chkBxSustainPLLonGPIO.Location = new Point(6, 482);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.chkBxSustainPLLonGPIO);
+            this.chkBxSustainPLLonGPIO.Location = new Point(6, 164);
+            this.gpStatusRegs.Controls.Add(this.chkBxSustainPLLonGPIO);
             // CmbxSustainPLLonGPIO
             this.CmbxSustainPLLonGPIO.Name = "CmbxSustainPLLonGPIO";
             this.CmbxSustainPLLonGPIO.Items.AddRange(new object[] { "GPIO" });
-            this.CmbxSustainPLLonGPIO.Location = new Point(6, 508);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.CmbxSustainPLLonGPIO);
+            this.CmbxSustainPLLonGPIO.Location = new Point(6, 190);
+            this.gpStatusRegs.Controls.Add(this.CmbxSustainPLLonGPIO);
             // bt_IRQEdge
             this.bt_IRQEdge.Name = "bt_IRQEdge";
             this.bt_IRQEdge.Text = "IRQEdge";
             this.bt_IRQEdge.Size = new Size(100, 23);
-            this.bt_IRQEdge.Location = new Point(6, 534);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_IRQEdge);
+            this.bt_IRQEdge.Location = new Point(6, 216);
+            this.gpStatusRegs.Controls.Add(this.bt_IRQEdge);
             // bt_IRQTriState
             this.bt_IRQTriState.Name = "bt_IRQTriState";
             this.bt_IRQTriState.Text = "IRQTri State";
             this.bt_IRQTriState.Size = new Size(100, 23);
-            this.bt_IRQTriState.Location = new Point(6, 560);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_IRQTriState);
+            this.bt_IRQTriState.Location = new Point(6, 242);
+            this.gpStatusRegs.Controls.Add(this.bt_IRQTriState);
             // btn_DigitalPinDriverStrength
             this.btn_DigitalPinDriverStrength.Name = "btn_DigitalPinDriverStrength";
             this.btn_DigitalPinDriverStrength.Text = "Digital Pin Driver Strength";
             this.btn_DigitalPinDriverStrength.Size = new Size(100, 23);
-            this.btn_DigitalPinDriverStrength.Location = new Point(6, 586);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btn_DigitalPinDriverStrength);
+            this.btn_DigitalPinDriverStrength.Location = new Point(6, 543);
+            this.gp_PINCFG.Controls.Add(this.btn_DigitalPinDriverStrength);
             // Btn_GPIO0_output
             this.Btn_GPIO0_output.Name = "Btn_GPIO0_output";
             this.Btn_GPIO0_output.Text = "Btn GPIO0 output";
             this.Btn_GPIO0_output.Size = new Size(100, 23);
-            this.Btn_GPIO0_output.Location = new Point(6, 202);
+            this.Btn_GPIO0_output.Location = new Point(6, 176);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO0_output);
             // Btn_GPIO1_output
             this.Btn_GPIO1_output.Name = "Btn_GPIO1_output";
             this.Btn_GPIO1_output.Text = "Btn GPIO1 output";
             this.Btn_GPIO1_output.Size = new Size(100, 23);
-            this.Btn_GPIO1_output.Location = new Point(6, 228);
+            this.Btn_GPIO1_output.Location = new Point(6, 202);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO1_output);
             // Btn_GPIO2_output
             this.Btn_GPIO2_output.Name = "Btn_GPIO2_output";
             this.Btn_GPIO2_output.Text = "Btn GPIO2 output";
             this.Btn_GPIO2_output.Size = new Size(100, 23);
-            this.Btn_GPIO2_output.Location = new Point(6, 254);
+            this.Btn_GPIO2_output.Location = new Point(6, 228);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO2_output);
             // Btn_GPIO3_output
             this.Btn_GPIO3_output.Name = "Btn_GPIO3_output";
             this.Btn_GPIO3_output.Text = "Btn GPIO3 output";
             this.Btn_GPIO3_output.Size = new Size(100, 23);
-            this.Btn_GPIO3_output.Location = new Point(6, 280);
+            this.Btn_GPIO3_output.Location = new Point(6, 254);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO3_output);
             // Btn_GPIO4_output
             this.Btn_GPIO4_output.Name = "Btn_GPIO4_output";
             this.Btn_GPIO4_output.Text = "Btn GPIO4 output";
             this.Btn_GPIO4_output.Size = new Size(100, 23);
-            this.Btn_GPIO4_output.Location = new Point(6, 306);
+            this.Btn_GPIO4_output.Location = new Point(6, 280);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO4_output);
             // Btn_GPIO5_output
             this.Btn_GPIO5_output.Name = "Btn_GPIO5_output";
             this.Btn_GPIO5_output.Text = "Btn GPIO5 output";
             this.Btn_GPIO5_output.Size = new Size(100, 23);
-            this.Btn_GPIO5_output.Location = new Point(6, 332);
+            this.Btn_GPIO5_output.Location = new Point(6, 306);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO5_output);
             // Btn_GPIO6_output
             this.Btn_GPIO6_output.Name = "Btn_GPIO6_output";
             this.Btn_GPIO6_output.Text = "Btn GPIO6 output";
             this.Btn_GPIO6_output.Size = new Size(100, 23);
-            this.Btn_GPIO6_output.Location = new Point(6, 358);
+            this.Btn_GPIO6_output.Location = new Point(6, 332);
             this.gp_ConfigNode.Controls.Add(this.Btn_GPIO6_output);
             // Btn_GPIO7_output
             this.Btn_GPIO7_output.Name = "Btn_GPIO7_output";
             this.Btn_GPIO7_output.Text = "Btn GPIO7 output";
             this.Btn_GPIO7_output.Size = new Size(100, 23);
-            this.Btn_GPIO7_output.Location = new Point(6, 612);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.Btn_GPIO7_output);
+            this.Btn_GPIO7_output.Location = new Point(6, 268);
+            this.gpStatusRegs.Controls.Add(this.Btn_GPIO7_output);
             // bt_CRCError
             this.bt_CRCError.Name = "bt_CRCError";
             this.bt_CRCError.Text = "CRCError";
             this.bt_CRCError.Size = new Size(100, 23);
-            this.bt_CRCError.Location = new Point(6, 1086);
-            this.Controls.Add(this.bt_CRCError);
+            this.bt_CRCError.Location = new Point(6, 462);
+            this.gp_Config.Controls.Add(this.bt_CRCError);
             // bt_DataDecodingError
             this.bt_DataDecodingError.Name = "bt_DataDecodingError";
             this.bt_DataDecodingError.Text = "Data Decoding Error";
             this.bt_DataDecodingError.Size = new Size(100, 23);
-            this.bt_DataDecodingError.Location = new Point(6, 1112);
-            this.Controls.Add(this.bt_DataDecodingError);
+            this.bt_DataDecodingError.Location = new Point(6, 488);
+            this.gp_Config.Controls.Add(this.bt_DataDecodingError);
             // bt_PowerError
             this.bt_PowerError.Name = "bt_PowerError";
             this.bt_PowerError.Text = "Power Error";
             this.bt_PowerError.Size = new Size(100, 23);
-            this.bt_PowerError.Location = new Point(6, 1138);
-            this.Controls.Add(this.bt_PowerError);
+            this.bt_PowerError.Location = new Point(6, 514);
+            this.gp_Config.Controls.Add(this.bt_PowerError);
             // bt_DataParityError
             this.bt_DataParityError.Name = "bt_DataParityError";
             this.bt_DataParityError.Text = "Data Parity Error";
             this.bt_DataParityError.Size = new Size(100, 23);
-            this.bt_DataParityError.Location = new Point(6, 1164);
-            this.Controls.Add(this.bt_DataParityError);
+            this.bt_DataParityError.Location = new Point(6, 540);
+            this.gp_Config.Controls.Add(this.bt_DataParityError);
             // gp_GPIODMask
             this.gp_GPIODMask.Name = "gp_GPIODMask";
             this.gp_GPIODMask.Size = new Size(520, 46);
             this.gp_GPIODMask.AutoScroll = true;
-            this.gp_GPIODMask.Location = new Point(6, 1190);
-            this.Controls.Add(this.gp_GPIODMask);
+            flowBottom.Controls.Add(this.gp_GPIODMask);
             // label56
             this.label56.Name = "label56";
             this.label56.Text = "56";
@@ -1429,16 +1512,20 @@ namespace A2B
             this.gp_GPIODMask.Controls.Add(this.label56);
             // pl_GPIODEN
             this.pl_GPIODEN.Name = "pl_GPIODEN";
-            this.pl_GPIODEN.Size = new Size(520, 488);
+            this.pl_GPIODEN.Size = new Size(520, 40);
             this.pl_GPIODEN.AutoScroll = true;
-            this.pl_GPIODEN.Location = new Point(6, 1239);
-            this.Controls.Add(this.pl_GPIODEN);
+            flowBottom.Controls.Add(this.pl_GPIODEN);
+            // tbPg_PinIOandInterrupt
+            this.tbPg_PinIOandInterrupt.Name = "tbPg_PinIOandInterrupt";
+            this.tbPg_PinIOandInterrupt.Text = "Pin IOand Interrupt";
+            this.tbPg_PinIOandInterrupt.AutoScroll = true;
+            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
             // gp_GPIO_Output
             this.gp_GPIO_Output.Name = "gp_GPIO_Output";
             this.gp_GPIO_Output.Text = "GPIO Output";
             this.gp_GPIO_Output.Size = new Size(520, 228);
-            this.gp_GPIO_Output.Location = new Point(6, 329);
-            this.MainTab_GeneralView.Controls.Add(this.gp_GPIO_Output);
+            this.gp_GPIO_Output.Location = new Point(6, 1355);
+            this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_GPIO_Output);
             // nupDataTunnelDwnSlots
             this.nupDataTunnelDwnSlots.Name = "nupDataTunnelDwnSlots";
             this.nupDataTunnelDwnSlots.Location = new Point(6, 20);
@@ -1458,113 +1545,113 @@ namespace A2B
             // chklbxUpslotsToConsume
             this.chklbxUpslotsToConsume.Name = "chklbxUpslotsToConsume";
             this.chklbxUpslotsToConsume.Size = new Size(500, 150);
-            this.chklbxUpslotsToConsume.Location = new Point(6, 1730);
-            this.Controls.Add(this.chklbxUpslotsToConsume);
+            this.chklbxUpslotsToConsume.Location = new Point(6, 110);
+            this.panelI2caddresses.Controls.Add(this.chklbxUpslotsToConsume);
             // txtBxUpSlotsMax
             this.txtBxUpSlotsMax.Name = "txtBxUpSlotsMax";
-            this.txtBxUpSlotsMax.Location = new Point(6, 1883);
-            this.Controls.Add(this.txtBxUpSlotsMax);
+            this.txtBxUpSlotsMax.Location = new Point(6, 263);
+            this.panelI2caddresses.Controls.Add(this.txtBxUpSlotsMax);
             // txtBxUpSlotsCount
             this.txtBxUpSlotsCount.Name = "txtBxUpSlotsCount";
-            this.txtBxUpSlotsCount.Location = new Point(6, 1909);
-            this.Controls.Add(this.txtBxUpSlotsCount);
+            this.txtBxUpSlotsCount.Location = new Point(6, 289);
+            this.panelI2caddresses.Controls.Add(this.txtBxUpSlotsCount);
             // chklbxDownslotsToConsume
             this.chklbxDownslotsToConsume.Name = "chklbxDownslotsToConsume";
             this.chklbxDownslotsToConsume.Size = new Size(500, 150);
-            this.chklbxDownslotsToConsume.Location = new Point(6, 1935);
-            this.Controls.Add(this.chklbxDownslotsToConsume);
+            this.chklbxDownslotsToConsume.Location = new Point(6, 315);
+            this.panelI2caddresses.Controls.Add(this.chklbxDownslotsToConsume);
             // txtBxDownSlotsMax
             this.txtBxDownSlotsMax.Name = "txtBxDownSlotsMax";
-            this.txtBxDownSlotsMax.Location = new Point(6, 2088);
-            this.Controls.Add(this.txtBxDownSlotsMax);
+            this.txtBxDownSlotsMax.Location = new Point(6, 468);
+            this.panelI2caddresses.Controls.Add(this.txtBxDownSlotsMax);
             // txtBxDownSlotsCount
             this.txtBxDownSlotsCount.Name = "txtBxDownSlotsCount";
-            this.txtBxDownSlotsCount.Location = new Point(6, 2114);
-            this.Controls.Add(this.txtBxDownSlotsCount);
+            this.txtBxDownSlotsCount.Location = new Point(6, 494);
+            this.panelI2caddresses.Controls.Add(this.txtBxDownSlotsCount);
             // nudUpSlotsOffset
             this.nudUpSlotsOffset.Name = "nudUpSlotsOffset";
-            this.nudUpSlotsOffset.Location = new Point(6, 2140);
-            this.Controls.Add(this.nudUpSlotsOffset);
+            this.nudUpSlotsOffset.Location = new Point(6, 520);
+            this.panelI2caddresses.Controls.Add(this.nudUpSlotsOffset);
             // nudDnSlotsOffset
             this.nudDnSlotsOffset.Name = "nudDnSlotsOffset";
-            this.nudDnSlotsOffset.Location = new Point(6, 2166);
-            this.Controls.Add(this.nudDnSlotsOffset);
+            this.nudDnSlotsOffset.Location = new Point(6, 546);
+            this.panelI2caddresses.Controls.Add(this.nudDnSlotsOffset);
             // nudPassUp
             this.nudPassUp.Name = "nudPassUp";
-            this.nudPassUp.Location = new Point(6, 2192);
-            this.Controls.Add(this.nudPassUp);
+            this.nudPassUp.Location = new Point(6, 572);
+            this.panelI2caddresses.Controls.Add(this.nudPassUp);
             // nudPassDn
             this.nudPassDn.Name = "nudPassDn";
-            this.nudPassDn.Location = new Point(6, 2218);
-            this.Controls.Add(this.nudPassDn);
+            this.nudPassDn.Location = new Point(6, 598);
+            this.panelI2caddresses.Controls.Add(this.nudPassDn);
             // nudUpSlotContribute
             this.nudUpSlotContribute.Name = "nudUpSlotContribute";
-            this.nudUpSlotContribute.Location = new Point(6, 2244);
-            this.Controls.Add(this.nudUpSlotContribute);
+            this.nudUpSlotContribute.Location = new Point(6, 624);
+            this.panelI2caddresses.Controls.Add(this.nudUpSlotContribute);
             // nudDnSlotContribute
             this.nudDnSlotContribute.Name = "nudDnSlotContribute";
-            this.nudDnSlotContribute.Location = new Point(6, 2270);
-            this.Controls.Add(this.nudDnSlotContribute);
+            this.nudDnSlotContribute.Location = new Point(6, 650);
+            this.panelI2caddresses.Controls.Add(this.nudDnSlotContribute);
             // chkBxDnConsumeViaMask
             this.chkBxDnConsumeViaMask.Name = "chkBxDnConsumeViaMask";
             this.chkBxDnConsumeViaMask.Text = "Dn Consume Via Mask";
             this.chkBxDnConsumeViaMask.AutoSize = true;
-            this.chkBxDnConsumeViaMask.Location = new Point(6, 2296);
-            this.Controls.Add(this.chkBxDnConsumeViaMask);
+            this.chkBxDnConsumeViaMask.Location = new Point(6, 676);
+            this.panelI2caddresses.Controls.Add(this.chkBxDnConsumeViaMask);
             // lblDwnSlotsContributeORConsume
             this.lblDwnSlotsContributeORConsume.Name = "lblDwnSlotsContributeORConsume";
             this.lblDwnSlotsContributeORConsume.Text = "Dwn Slots Contribute ORConsume";
             this.lblDwnSlotsContributeORConsume.AutoSize = true;
-            this.lblDwnSlotsContributeORConsume.Location = new Point(6, 2322);
-            this.Controls.Add(this.lblDwnSlotsContributeORConsume);
+            this.lblDwnSlotsContributeORConsume.Location = new Point(6, 702);
+            this.panelI2caddresses.Controls.Add(this.lblDwnSlotsContributeORConsume);
             // nup_BroadcastDowstreamSlots
             this.nup_BroadcastDowstreamSlots.Name = "nup_BroadcastDowstreamSlots";
             this.nup_BroadcastDowstreamSlots.Location = new Point(6, 46);
             this.gpRespCycs.Controls.Add(this.nup_BroadcastDowstreamSlots);
             // txtBxUpSlotsTxAtA
             this.txtBxUpSlotsTxAtA.Name = "txtBxUpSlotsTxAtA";
-            this.txtBxUpSlotsTxAtA.Location = new Point(6, 2348);
-            this.Controls.Add(this.txtBxUpSlotsTxAtA);
+            this.txtBxUpSlotsTxAtA.Location = new Point(6, 728);
+            this.panelI2caddresses.Controls.Add(this.txtBxUpSlotsTxAtA);
             // txtBxDownSlotsTxAtB
             this.txtBxDownSlotsTxAtB.Name = "txtBxDownSlotsTxAtB";
-            this.txtBxDownSlotsTxAtB.Location = new Point(6, 2374);
-            this.Controls.Add(this.txtBxDownSlotsTxAtB);
+            this.txtBxDownSlotsTxAtB.Location = new Point(6, 754);
+            this.panelI2caddresses.Controls.Add(this.txtBxDownSlotsTxAtB);
             // txtBxUpSlotsRxAtB
             this.txtBxUpSlotsRxAtB.Name = "txtBxUpSlotsRxAtB";
-            this.txtBxUpSlotsRxAtB.Location = new Point(6, 2400);
-            this.Controls.Add(this.txtBxUpSlotsRxAtB);
+            this.txtBxUpSlotsRxAtB.Location = new Point(6, 780);
+            this.panelI2caddresses.Controls.Add(this.txtBxUpSlotsRxAtB);
             // txtBxDownSlotsRxAtA
             this.txtBxDownSlotsRxAtA.Name = "txtBxDownSlotsRxAtA";
-            this.txtBxDownSlotsRxAtA.Location = new Point(6, 2426);
-            this.Controls.Add(this.txtBxDownSlotsRxAtA);
+            this.txtBxDownSlotsRxAtA.Location = new Point(6, 806);
+            this.panelI2caddresses.Controls.Add(this.txtBxDownSlotsRxAtA);
             // chkbx_prgbyslvAud
             this.chkbx_prgbyslvAud.Name = "chkbx_prgbyslvAud";
             this.chkbx_prgbyslvAud.Text = "prgbyslv Aud";
             this.chkbx_prgbyslvAud.AutoSize = true;
-            this.chkbx_prgbyslvAud.Location = new Point(6, 638);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.chkbx_prgbyslvAud);
+            this.chkbx_prgbyslvAud.Location = new Point(6, 294);
+            this.gpStatusRegs.Controls.Add(this.chkbx_prgbyslvAud);
             // chkbx_prgbyslv2
             this.chkbx_prgbyslv2.Name = "chkbx_prgbyslv2";
             this.chkbx_prgbyslv2.Text = "prgbyslv2";
             this.chkbx_prgbyslv2.AutoSize = true;
-            this.chkbx_prgbyslv2.Location = new Point(6, 664);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.chkbx_prgbyslv2);
+            this.chkbx_prgbyslv2.Location = new Point(6, 320);
+            this.gpStatusRegs.Controls.Add(this.chkbx_prgbyslv2);
             // chkbx_prgbyslv3
             this.chkbx_prgbyslv3.Name = "chkbx_prgbyslv3";
             this.chkbx_prgbyslv3.Text = "prgbyslv3";
             this.chkbx_prgbyslv3.AutoSize = true;
-            this.chkbx_prgbyslv3.Location = new Point(6, 690);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.chkbx_prgbyslv3);
+            this.chkbx_prgbyslv3.Location = new Point(6, 346);
+            this.gpStatusRegs.Controls.Add(this.chkbx_prgbyslv3);
             // chkbx_prgbyslv4
             this.chkbx_prgbyslv4.Name = "chkbx_prgbyslv4";
             this.chkbx_prgbyslv4.Text = "prgbyslv4";
             this.chkbx_prgbyslv4.AutoSize = true;
-            this.chkbx_prgbyslv4.Location = new Point(6, 716);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.chkbx_prgbyslv4);
+            this.chkbx_prgbyslv4.Location = new Point(6, 372);
+            this.gpStatusRegs.Controls.Add(this.chkbx_prgbyslv4);
             // txtBx_Product
             this.txtBx_Product.Name = "txtBx_Product";
-            this.txtBx_Product.Location = new Point(6, 742);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.txtBx_Product);
+            this.txtBx_Product.Location = new Point(6, 569);
+            this.gp_PINCFG.Controls.Add(this.txtBx_Product);
             // txtBx_Capability
             this.txtBx_Capability.Name = "txtBx_Capability";
             this.txtBx_Capability.Location = new Point(6, 72);
@@ -1573,8 +1660,8 @@ namespace A2B
             this.chkBox_IgnoreTranscvrAuth.Name = "chkBox_IgnoreTranscvrAuth";
             this.chkBox_IgnoreTranscvrAuth.Text = "Box Ignore Transcvr Auth";
             this.chkBox_IgnoreTranscvrAuth.AutoSize = true;
-            this.chkBox_IgnoreTranscvrAuth.Location = new Point(6, 2452);
-            this.Controls.Add(this.chkBox_IgnoreTranscvrAuth);
+            this.chkBox_IgnoreTranscvrAuth.Location = new Point(6, 98);
+            this.grpBox_TransAuthentication.Controls.Add(this.chkBox_IgnoreTranscvrAuth);
             // cmbBoxExpHpSwCfg
             this.cmbBoxExpHpSwCfg.Name = "cmbBoxExpHpSwCfg";
             this.cmbBoxExpHpSwCfg.Location = new Point(6, 124);
@@ -1583,59 +1670,59 @@ namespace A2B
             this.bt_I2CEarlyAck.Name = "bt_I2CEarlyAck";
             this.bt_I2CEarlyAck.Text = "I2 CEarly Ack";
             this.bt_I2CEarlyAck.Size = new Size(100, 23);
-            this.bt_I2CEarlyAck.Location = new Point(6, 768);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_I2CEarlyAck);
+            this.bt_I2CEarlyAck.Location = new Point(6, 595);
+            this.gp_PINCFG.Controls.Add(this.bt_I2CEarlyAck);
             // bt_EnableDataSniff
             this.bt_EnableDataSniff.Name = "bt_EnableDataSniff";
             this.bt_EnableDataSniff.Text = "Enable Data Sniff";
             this.bt_EnableDataSniff.Size = new Size(100, 23);
-            this.bt_EnableDataSniff.Location = new Point(6, 794);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_EnableDataSniff);
+            this.bt_EnableDataSniff.Location = new Point(6, 398);
+            this.gpStatusRegs.Controls.Add(this.bt_EnableDataSniff);
             // bt_downstreamEnable
             this.bt_downstreamEnable.Name = "bt_downstreamEnable";
             this.bt_downstreamEnable.Text = "downstream Enable";
             this.bt_downstreamEnable.Size = new Size(100, 23);
-            this.bt_downstreamEnable.Location = new Point(6, 820);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_downstreamEnable);
+            this.bt_downstreamEnable.Location = new Point(6, 621);
+            this.gp_PINCFG.Controls.Add(this.bt_downstreamEnable);
             // bt_upstreamEnable
             this.bt_upstreamEnable.Name = "bt_upstreamEnable";
             this.bt_upstreamEnable.Text = "upstream Enable";
             this.bt_upstreamEnable.Size = new Size(100, 23);
-            this.bt_upstreamEnable.Location = new Point(6, 846);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_upstreamEnable);
+            this.bt_upstreamEnable.Location = new Point(6, 647);
+            this.gp_PINCFG.Controls.Add(this.bt_upstreamEnable);
             // cb_upstreamslotSize
             this.cb_upstreamslotSize.Name = "cb_upstreamslotSize";
             this.cb_upstreamslotSize.Location = new Point(6, 20);
             this.gp_ConfigCommon.Controls.Add(this.cb_upstreamslotSize);
             // cb_downstreamslotSize
             this.cb_downstreamslotSize.Name = "cb_downstreamslotSize";
-            this.cb_downstreamslotSize.Location = new Point(6, 872);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.cb_downstreamslotSize);
+            this.cb_downstreamslotSize.Location = new Point(6, 673);
+            this.gp_PINCFG.Controls.Add(this.cb_downstreamslotSize);
             // bt_upstreamCompression
             this.bt_upstreamCompression.Name = "bt_upstreamCompression";
             this.bt_upstreamCompression.Text = "upstream Compression";
             this.bt_upstreamCompression.Size = new Size(100, 23);
-            this.bt_upstreamCompression.Location = new Point(6, 898);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_upstreamCompression);
+            this.bt_upstreamCompression.Location = new Point(6, 424);
+            this.gpStatusRegs.Controls.Add(this.bt_upstreamCompression);
             // bt_downstreamCompression
             this.bt_downstreamCompression.Name = "bt_downstreamCompression";
             this.bt_downstreamCompression.Text = "downstream Compression";
             this.bt_downstreamCompression.Size = new Size(100, 23);
-            this.bt_downstreamCompression.Location = new Point(6, 924);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.bt_downstreamCompression);
+            this.bt_downstreamCompression.Location = new Point(6, 450);
+            this.gpStatusRegs.Controls.Add(this.bt_downstreamCompression);
             // cb_I2CInterfaceFrequency
             this.cb_I2CInterfaceFrequency.Name = "cb_I2CInterfaceFrequency";
             this.cb_I2CInterfaceFrequency.Items.AddRange(new object[] { "0", "1", "2" });
-            this.cb_I2CInterfaceFrequency.Location = new Point(6, 950);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.cb_I2CInterfaceFrequency);
+            this.cb_I2CInterfaceFrequency.Location = new Point(6, 699);
+            this.gp_PINCFG.Controls.Add(this.cb_I2CInterfaceFrequency);
             // cb_SuperframeRate
             this.cb_SuperframeRate.Name = "cb_SuperframeRate";
-            this.cb_SuperframeRate.Location = new Point(6, 976);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.cb_SuperframeRate);
+            this.cb_SuperframeRate.Location = new Point(6, 725);
+            this.gp_PINCFG.Controls.Add(this.cb_SuperframeRate);
             // txtBxMasterRespCycs
             this.txtBxMasterRespCycs.Name = "txtBxMasterRespCycs";
-            this.txtBxMasterRespCycs.Location = new Point(6, 98);
-            this.gpRespCycs.Controls.Add(this.txtBxMasterRespCycs);
+            this.txtBxMasterRespCycs.Location = new Point(6, 358);
+            this.gp_ConfigNode.Controls.Add(this.txtBxMasterRespCycs);
             // btnSwitchOverride
             this.btnSwitchOverride.Name = "btnSwitchOverride";
             this.btnSwitchOverride.Text = "Switch Override";
@@ -1646,68 +1733,68 @@ namespace A2B
             this.bt_TXTristateBefore.Name = "bt_TXTristateBefore";
             this.bt_TXTristateBefore.Text = "TXTristate Before";
             this.bt_TXTristateBefore.Size = new Size(100, 23);
-            this.bt_TXTristateBefore.Location = new Point(6, 2478);
-            this.Controls.Add(this.bt_TXTristateBefore);
+            this.bt_TXTristateBefore.Location = new Point(6, 751);
+            this.gp_PINCFG.Controls.Add(this.bt_TXTristateBefore);
             // bt_TXTristateAfter
             this.bt_TXTristateAfter.Name = "bt_TXTristateAfter";
             this.bt_TXTristateAfter.Text = "TXTristate After";
             this.bt_TXTristateAfter.Size = new Size(100, 23);
-            this.bt_TXTristateAfter.Location = new Point(6, 2504);
-            this.Controls.Add(this.bt_TXTristateAfter);
+            this.bt_TXTristateAfter.Location = new Point(6, 777);
+            this.gp_PINCFG.Controls.Add(this.bt_TXTristateAfter);
             // bt_ClockSustain
             this.bt_ClockSustain.Name = "bt_ClockSustain";
             this.bt_ClockSustain.Text = "Clock Sustain";
             this.bt_ClockSustain.Size = new Size(100, 23);
-            this.bt_ClockSustain.Location = new Point(6, 2530);
-            this.Controls.Add(this.bt_ClockSustain);
+            this.bt_ClockSustain.Location = new Point(6, 566);
+            this.gp_Config.Controls.Add(this.bt_ClockSustain);
             // bt_ReduceRetransmit
             this.bt_ReduceRetransmit.Name = "bt_ReduceRetransmit";
             this.bt_ReduceRetransmit.Text = "Reduce Retransmit";
             this.bt_ReduceRetransmit.Size = new Size(100, 23);
-            this.bt_ReduceRetransmit.Location = new Point(6, 2556);
-            this.Controls.Add(this.bt_ReduceRetransmit);
+            this.bt_ReduceRetransmit.Location = new Point(6, 803);
+            this.gp_PINCFG.Controls.Add(this.bt_ReduceRetransmit);
             // btEarlySync
             this.btEarlySync.Name = "btEarlySync";
             this.btEarlySync.Text = "Early Sync";
             this.btEarlySync.Size = new Size(100, 23);
-            this.btEarlySync.Location = new Point(6, 176);
+            this.btEarlySync.Location = new Point(6, 150);
             this.gp_I2S.Controls.Add(this.btEarlySync);
             // bt_RXInterleave
             this.bt_RXInterleave.Name = "bt_RXInterleave";
             this.bt_RXInterleave.Text = "RXInterleave";
             this.bt_RXInterleave.Size = new Size(100, 23);
-            this.bt_RXInterleave.Location = new Point(6, 202);
+            this.bt_RXInterleave.Location = new Point(6, 176);
             this.gp_I2S.Controls.Add(this.bt_RXInterleave);
             // bt_SyncMode
             this.bt_SyncMode.Name = "bt_SyncMode";
             this.bt_SyncMode.Text = "Sync Mode";
             this.bt_SyncMode.Size = new Size(100, 23);
-            this.bt_SyncMode.Location = new Point(6, 317);
-            this.pl_GPIODEN.Controls.Add(this.bt_SyncMode);
+            this.bt_SyncMode.Location = new Point(6, 829);
+            this.gp_PINCFG.Controls.Add(this.bt_SyncMode);
             // bt_TXInterleave
             this.bt_TXInterleave.Name = "bt_TXInterleave";
             this.bt_TXInterleave.Text = "TXInterleave";
             this.bt_TXInterleave.Size = new Size(100, 23);
-            this.bt_TXInterleave.Location = new Point(6, 2582);
-            this.Controls.Add(this.bt_TXInterleave);
+            this.bt_TXInterleave.Location = new Point(6, 855);
+            this.gp_PINCFG.Controls.Add(this.bt_TXInterleave);
             // bt_INVSyncPolarity
             this.bt_INVSyncPolarity.Name = "bt_INVSyncPolarity";
             this.bt_INVSyncPolarity.Text = "INVSync Polarity";
             this.bt_INVSyncPolarity.Size = new Size(100, 23);
-            this.bt_INVSyncPolarity.Location = new Point(6, 228);
+            this.bt_INVSyncPolarity.Location = new Point(6, 202);
             this.gp_I2S.Controls.Add(this.bt_INVSyncPolarity);
             // bt_RXBCLKPolarity
             this.bt_RXBCLKPolarity.Name = "bt_RXBCLKPolarity";
             this.bt_RXBCLKPolarity.Text = "RXBCLKPolarity";
             this.bt_RXBCLKPolarity.Size = new Size(100, 23);
-            this.bt_RXBCLKPolarity.Location = new Point(6, 343);
-            this.pl_GPIODEN.Controls.Add(this.bt_RXBCLKPolarity);
+            this.bt_RXBCLKPolarity.Location = new Point(6, 881);
+            this.gp_PINCFG.Controls.Add(this.bt_RXBCLKPolarity);
             // bt_TXBCLKPolarity
             this.bt_TXBCLKPolarity.Name = "bt_TXBCLKPolarity";
             this.bt_TXBCLKPolarity.Text = "TXBCLKPolarity";
             this.bt_TXBCLKPolarity.Size = new Size(100, 23);
-            this.bt_TXBCLKPolarity.Location = new Point(6, 369);
-            this.pl_GPIODEN.Controls.Add(this.bt_TXBCLKPolarity);
+            this.bt_TXBCLKPolarity.Location = new Point(6, 907);
+            this.gp_PINCFG.Controls.Add(this.bt_TXBCLKPolarity);
             // ChkBxHighPassFilter
             this.ChkBxHighPassFilter.Name = "ChkBxHighPassFilter";
             this.ChkBxHighPassFilter.Text = "Chk Bx High Pass Filter";
@@ -1721,20 +1808,20 @@ namespace A2B
             // cmboBox_SsFreq
             this.cmboBox_SsFreq.Name = "cmboBox_SsFreq";
             this.cmboBox_SsFreq.Items.AddRange(new object[] { "0", "1", "2", "3" });
-            this.cmboBox_SsFreq.Location = new Point(6, 1002);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.cmboBox_SsFreq);
+            this.cmboBox_SsFreq.Location = new Point(6, 476);
+            this.gpStatusRegs.Controls.Add(this.cmboBox_SsFreq);
             // rdioBtn_SsDepthLow
             this.rdioBtn_SsDepthLow.Name = "rdioBtn_SsDepthLow";
             this.rdioBtn_SsDepthLow.Text = "rdio Btn Ss Depth Low";
             this.rdioBtn_SsDepthLow.AutoSize = true;
-            this.rdioBtn_SsDepthLow.Location = new Point(6, 1028);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.rdioBtn_SsDepthLow);
+            this.rdioBtn_SsDepthLow.Location = new Point(6, 502);
+            this.gpStatusRegs.Controls.Add(this.rdioBtn_SsDepthLow);
             // rdioBtn_SsDepthHigh
             this.rdioBtn_SsDepthHigh.Name = "rdioBtn_SsDepthHigh";
             this.rdioBtn_SsDepthHigh.Text = "rdio Btn Ss Depth High";
             this.rdioBtn_SsDepthHigh.AutoSize = true;
-            this.rdioBtn_SsDepthHigh.Location = new Point(6, 1054);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.rdioBtn_SsDepthHigh);
+            this.rdioBtn_SsDepthHigh.Location = new Point(6, 528);
+            this.gpStatusRegs.Controls.Add(this.rdioBtn_SsDepthHigh);
             // Btn_GPIO0_interrupt
             this.Btn_GPIO0_interrupt.Name = "Btn_GPIO0_interrupt";
             this.Btn_GPIO0_interrupt.Text = "Btn GPIO0 interrupt";
@@ -1781,8 +1868,8 @@ namespace A2B
             this.Btn_GPIO7_interrupt.Name = "Btn_GPIO7_interrupt";
             this.Btn_GPIO7_interrupt.Text = "Btn GPIO7 interrupt";
             this.Btn_GPIO7_interrupt.Size = new Size(100, 23);
-            this.Btn_GPIO7_interrupt.Location = new Point(6, 1080);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.Btn_GPIO7_interrupt);
+            this.Btn_GPIO7_interrupt.Location = new Point(6, 554);
+            this.gpStatusRegs.Controls.Add(this.Btn_GPIO7_interrupt);
             // Btn_GPIO0_polarity
             this.Btn_GPIO0_polarity.Name = "Btn_GPIO0_polarity";
             this.Btn_GPIO0_polarity.Text = "Btn GPIO0 polarity";
@@ -1792,8 +1879,8 @@ namespace A2B
             // CmbBx_GPIO0
             this.CmbBx_GPIO0.Name = "CmbBx_GPIO0";
             this.CmbBx_GPIO0.Items.AddRange(new object[] { "Input", "Output", "None" });
-            this.CmbBx_GPIO0.Location = new Point(6, 1106);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.CmbBx_GPIO0);
+            this.CmbBx_GPIO0.Location = new Point(6, 933);
+            this.gp_PINCFG.Controls.Add(this.CmbBx_GPIO0);
             // CmbBx_GPIO1
             this.CmbBx_GPIO1.Name = "CmbBx_GPIO1";
             this.CmbBx_GPIO1.Items.AddRange(new object[] { "Input", "Output", "None" });
@@ -1827,60 +1914,60 @@ namespace A2B
             // CmbBx_GPIO7
             this.CmbBx_GPIO7.Name = "CmbBx_GPIO7";
             this.CmbBx_GPIO7.Items.AddRange(new object[] { "Output", "Input", "Disabled" });
-            this.CmbBx_GPIO7.Location = new Point(6, 395);
-            this.pl_GPIODEN.Controls.Add(this.CmbBx_GPIO7);
+            this.CmbBx_GPIO7.Location = new Point(6, 959);
+            this.gp_PINCFG.Controls.Add(this.CmbBx_GPIO7);
             // bt_ShareBusSlot
             this.bt_ShareBusSlot.Name = "bt_ShareBusSlot";
             this.bt_ShareBusSlot.Text = "Share Bus Slot";
             this.bt_ShareBusSlot.Size = new Size(100, 23);
-            this.bt_ShareBusSlot.Location = new Point(6, 2608);
-            this.Controls.Add(this.bt_ShareBusSlot);
+            this.bt_ShareBusSlot.Location = new Point(6, 592);
+            this.gp_Config.Controls.Add(this.bt_ShareBusSlot);
             // Cb_RRSyncOffset
             this.Cb_RRSyncOffset.Name = "Cb_RRSyncOffset";
-            this.Cb_RRSyncOffset.Location = new Point(6, 2634);
-            this.Controls.Add(this.Cb_RRSyncOffset);
+            this.Cb_RRSyncOffset.Location = new Point(6, 618);
+            this.gp_Config.Controls.Add(this.Cb_RRSyncOffset);
             // cb_StrobeDirection
             this.cb_StrobeDirection.Name = "cb_StrobeDirection";
-            this.cb_StrobeDirection.Location = new Point(6, 2660);
-            this.Controls.Add(this.cb_StrobeDirection);
+            this.cb_StrobeDirection.Location = new Point(6, 644);
+            this.gp_Config.Controls.Add(this.cb_StrobeDirection);
             // cb_RRDIV
             this.cb_RRDIV.Name = "cb_RRDIV";
-            this.cb_RRDIV.Location = new Point(6, 2686);
-            this.Controls.Add(this.cb_RRDIV);
+            this.cb_RRDIV.Location = new Point(6, 670);
+            this.gp_Config.Controls.Add(this.cb_RRDIV);
             // bt_RROnBus
             this.bt_RROnBus.Name = "bt_RROnBus";
             this.bt_RROnBus.Text = "RROn Bus";
             this.bt_RROnBus.Size = new Size(100, 23);
-            this.bt_RROnBus.Location = new Point(6, 2712);
-            this.Controls.Add(this.bt_RROnBus);
+            this.bt_RROnBus.Location = new Point(6, 696);
+            this.gp_Config.Controls.Add(this.bt_RROnBus);
             // cb_PreDivFactor1
             this.cb_PreDivFactor1.Name = "cb_PreDivFactor1";
-            this.cb_PreDivFactor1.Location = new Point(6, 2738);
-            this.Controls.Add(this.cb_PreDivFactor1);
+            this.cb_PreDivFactor1.Location = new Point(6, 722);
+            this.gp_Config.Controls.Add(this.cb_PreDivFactor1);
             // cb_PostDivFactor1
             this.cb_PostDivFactor1.Name = "cb_PostDivFactor1";
-            this.cb_PostDivFactor1.Location = new Point(6, 2764);
-            this.Controls.Add(this.cb_PostDivFactor1);
+            this.cb_PostDivFactor1.Location = new Point(6, 748);
+            this.gp_Config.Controls.Add(this.cb_PostDivFactor1);
             // cb_PreDivFactor2
             this.cb_PreDivFactor2.Name = "cb_PreDivFactor2";
-            this.cb_PreDivFactor2.Location = new Point(6, 2790);
-            this.Controls.Add(this.cb_PreDivFactor2);
+            this.cb_PreDivFactor2.Location = new Point(6, 774);
+            this.gp_Config.Controls.Add(this.cb_PreDivFactor2);
             // cb_PostDivFactor2
             this.cb_PostDivFactor2.Name = "cb_PostDivFactor2";
-            this.cb_PostDivFactor2.Location = new Point(6, 2816);
-            this.Controls.Add(this.cb_PostDivFactor2);
+            this.cb_PostDivFactor2.Location = new Point(6, 800);
+            this.gp_Config.Controls.Add(this.cb_PostDivFactor2);
             // bt_Clk1Invert
             this.bt_Clk1Invert.Name = "bt_Clk1Invert";
             this.bt_Clk1Invert.Text = "Clk1 Invert";
             this.bt_Clk1Invert.Size = new Size(100, 23);
-            this.bt_Clk1Invert.Location = new Point(6, 2842);
-            this.Controls.Add(this.bt_Clk1Invert);
+            this.bt_Clk1Invert.Location = new Point(6, 826);
+            this.gp_Config.Controls.Add(this.bt_Clk1Invert);
             // bt_Clk2Invert
             this.bt_Clk2Invert.Name = "bt_Clk2Invert";
             this.bt_Clk2Invert.Text = "Clk2 Invert";
             this.bt_Clk2Invert.Size = new Size(100, 23);
-            this.bt_Clk2Invert.Location = new Point(6, 2868);
-            this.Controls.Add(this.bt_Clk2Invert);
+            this.bt_Clk2Invert.Location = new Point(6, 852);
+            this.gp_Config.Controls.Add(this.bt_Clk2Invert);
             // lb_EnableDataSniff
             this.lb_EnableDataSniff.Name = "lb_EnableDataSniff";
             this.lb_EnableDataSniff.Text = "Enable Data Sniff";
@@ -1891,50 +1978,55 @@ namespace A2B
             this.lb_I2CEarlyAck.Name = "lb_I2CEarlyAck";
             this.lb_I2CEarlyAck.Text = "I2 CEarly Ack";
             this.lb_I2CEarlyAck.AutoSize = true;
-            this.lb_I2CEarlyAck.Location = new Point(6, 46);
-            this.gp_RRCTL.Controls.Add(this.lb_I2CEarlyAck);
+            this.lb_I2CEarlyAck.Location = new Point(6, 985);
+            this.gp_PINCFG.Controls.Add(this.lb_I2CEarlyAck);
             // gp_ConfigNode
             this.gp_ConfigNode.Name = "gp_ConfigNode";
             this.gp_ConfigNode.Text = "Config Node";
-            this.gp_ConfigNode.Size = new Size(520, 826);
-            this.gp_ConfigNode.Location = new Point(6, 560);
-            this.MainTab_GeneralView.Controls.Add(this.gp_ConfigNode);
+            this.gp_ConfigNode.Size = new Size(520, 774);
+            this.gp_ConfigNode.Location = new Point(6, 1586);
+            this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_ConfigNode);
             // lb_I2CInterfaceFrequency
             this.lb_I2CInterfaceFrequency.Name = "lb_I2CInterfaceFrequency";
             this.lb_I2CInterfaceFrequency.Text = "I2 CInterface Frequency";
             this.lb_I2CInterfaceFrequency.AutoSize = true;
-            this.lb_I2CInterfaceFrequency.Location = new Point(6, 748);
-            this.gp_ConfigNode.Controls.Add(this.lb_I2CInterfaceFrequency);
+            this.lb_I2CInterfaceFrequency.Location = new Point(6, 1011);
+            this.gp_PINCFG.Controls.Add(this.lb_I2CInterfaceFrequency);
             // lb_SuperframeRate
             this.lb_SuperframeRate.Name = "lb_SuperframeRate";
             this.lb_SuperframeRate.Text = "Superframe Rate";
             this.lb_SuperframeRate.AutoSize = true;
-            this.lb_SuperframeRate.Location = new Point(6, 774);
-            this.gp_ConfigNode.Controls.Add(this.lb_SuperframeRate);
+            this.lb_SuperframeRate.Location = new Point(6, 1037);
+            this.gp_PINCFG.Controls.Add(this.lb_SuperframeRate);
             // lblMasterRespcycs
             this.lblMasterRespcycs.Name = "lblMasterRespcycs";
             this.lblMasterRespcycs.Text = "Master Respcycs";
             this.lblMasterRespcycs.AutoSize = true;
-            this.lblMasterRespcycs.Location = new Point(6, 800);
+            this.lblMasterRespcycs.Location = new Point(6, 748);
             this.gp_ConfigNode.Controls.Add(this.lblMasterRespcycs);
             // gpRespCycs
             this.gpRespCycs.Name = "gpRespCycs";
             this.gpRespCycs.Text = "Resp Cycs";
-            this.gpRespCycs.Size = new Size(520, 150);
-            this.gpRespCycs.Location = new Point(6, 1389);
-            this.MainTab_GeneralView.Controls.Add(this.gpRespCycs);
+            this.gpRespCycs.Size = new Size(520, 124);
+            this.gpRespCycs.Location = new Point(6, 2363);
+            this.tbPg_PinIOandInterrupt.Controls.Add(this.gpRespCycs);
             // gp_ConfigCommon
             this.gp_ConfigCommon.Name = "gp_ConfigCommon";
             this.gp_ConfigCommon.Text = "Config Common";
             this.gp_ConfigCommon.Size = new Size(520, 46);
-            this.gp_ConfigCommon.Location = new Point(6, 1542);
-            this.MainTab_GeneralView.Controls.Add(this.gp_ConfigCommon);
+            this.gp_ConfigCommon.Location = new Point(6, 1967);
+            this.tbPinConfig.Controls.Add(this.gp_ConfigCommon);
+            // taPg_SlotEnhance
+            this.taPg_SlotEnhance.Name = "taPg_SlotEnhance";
+            this.taPg_SlotEnhance.Text = "ta Pg Slot Enhance";
+            this.taPg_SlotEnhance.AutoScroll = true;
+            this.tabControl2.TabPages.Add(this.taPg_SlotEnhance);
             // gp_SlotRate
             this.gp_SlotRate.Name = "gp_SlotRate";
             this.gp_SlotRate.Text = "Slot Rate";
-            this.gp_SlotRate.Size = new Size(520, 150);
-            this.gp_SlotRate.Location = new Point(6, 1591);
-            this.MainTab_GeneralView.Controls.Add(this.gp_SlotRate);
+            this.gp_SlotRate.Size = new Size(520, 124);
+            this.gp_SlotRate.Location = new Point(6, 6);
+            this.taPg_SlotEnhance.Controls.Add(this.gp_SlotRate);
             // picBxRRStrobeIO7
             this.picBxRRStrobeIO7.Name = "picBxRRStrobeIO7";
             this.picBxRRStrobeIO7.Size = new Size(41, 17);
@@ -1947,8 +2039,8 @@ namespace A2B
             this.gp_SlotRate.Controls.Add(this.picBxClkout1);
             // txtBxClk1Out
             this.txtBxClk1Out.Name = "txtBxClk1Out";
-            this.txtBxClk1Out.Location = new Point(6, 2894);
-            this.Controls.Add(this.txtBxClk1Out);
+            this.txtBxClk1Out.Location = new Point(6, 878);
+            this.gp_Config.Controls.Add(this.txtBxClk1Out);
             // picBxClkout2
             this.picBxClkout2.Name = "picBxClkout2";
             this.picBxClkout2.Size = new Size(41, 17);
@@ -1956,8 +2048,8 @@ namespace A2B
             this.gp_SlotRate.Controls.Add(this.picBxClkout2);
             // txtBxClk2Out
             this.txtBxClk2Out.Name = "txtBxClk2Out";
-            this.txtBxClk2Out.Location = new Point(6, 2920);
-            this.Controls.Add(this.txtBxClk2Out);
+            this.txtBxClk2Out.Location = new Point(6, 904);
+            this.gp_Config.Controls.Add(this.txtBxClk2Out);
             // tbAudioConfig
             this.tbAudioConfig.Name = "tbAudioConfig";
             this.tbAudioConfig.Text = "Audio Config";
@@ -1972,33 +2064,33 @@ namespace A2B
             // ptBx_INVSyncPolarity_rising
             this.ptBx_INVSyncPolarity_rising.Name = "ptBx_INVSyncPolarity_rising";
             this.ptBx_INVSyncPolarity_rising.Size = new Size(41, 17);
-            this.ptBx_INVSyncPolarity_rising.Location = new Point(6, 421);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_INVSyncPolarity_rising);
+            this.ptBx_INVSyncPolarity_rising.Location = new Point(6, 1063);
+            this.gp_PINCFG.Controls.Add(this.ptBx_INVSyncPolarity_rising);
             // ptBx_INVSyncPolarity_falling
             this.ptBx_INVSyncPolarity_falling.Name = "ptBx_INVSyncPolarity_falling";
             this.ptBx_INVSyncPolarity_falling.Size = new Size(41, 17);
-            this.ptBx_INVSyncPolarity_falling.Location = new Point(6, 441);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_INVSyncPolarity_falling);
+            this.ptBx_INVSyncPolarity_falling.Location = new Point(6, 1083);
+            this.gp_PINCFG.Controls.Add(this.ptBx_INVSyncPolarity_falling);
             // ptBx_RXBCLKPolarity_rising
             this.ptBx_RXBCLKPolarity_rising.Name = "ptBx_RXBCLKPolarity_rising";
             this.ptBx_RXBCLKPolarity_rising.Size = new Size(41, 17);
-            this.ptBx_RXBCLKPolarity_rising.Location = new Point(6, 461);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_RXBCLKPolarity_rising);
+            this.ptBx_RXBCLKPolarity_rising.Location = new Point(6, 1103);
+            this.gp_PINCFG.Controls.Add(this.ptBx_RXBCLKPolarity_rising);
             // ptBx_RXBCLKPolarity_falling
             this.ptBx_RXBCLKPolarity_falling.Name = "ptBx_RXBCLKPolarity_falling";
             this.ptBx_RXBCLKPolarity_falling.Size = new Size(41, 17);
-            this.ptBx_RXBCLKPolarity_falling.Location = new Point(6, 481);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_RXBCLKPolarity_falling);
+            this.ptBx_RXBCLKPolarity_falling.Location = new Point(6, 1123);
+            this.gp_PINCFG.Controls.Add(this.ptBx_RXBCLKPolarity_falling);
             // ptBx_TXBCLKPolarity_rising
             this.ptBx_TXBCLKPolarity_rising.Name = "ptBx_TXBCLKPolarity_rising";
             this.ptBx_TXBCLKPolarity_rising.Size = new Size(41, 17);
-            this.ptBx_TXBCLKPolarity_rising.Location = new Point(6, 501);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_TXBCLKPolarity_rising);
+            this.ptBx_TXBCLKPolarity_rising.Location = new Point(6, 1143);
+            this.gp_PINCFG.Controls.Add(this.ptBx_TXBCLKPolarity_rising);
             // ptBx_TXBCLKPolarity_falling
             this.ptBx_TXBCLKPolarity_falling.Name = "ptBx_TXBCLKPolarity_falling";
             this.ptBx_TXBCLKPolarity_falling.Size = new Size(41, 17);
-            this.ptBx_TXBCLKPolarity_falling.Location = new Point(6, 521);
-            this.pl_GPIODEN.Controls.Add(this.ptBx_TXBCLKPolarity_falling);
+            this.ptBx_TXBCLKPolarity_falling.Location = new Point(6, 1163);
+            this.gp_PINCFG.Controls.Add(this.ptBx_TXBCLKPolarity_falling);
             // picBxPdm0
             this.picBxPdm0.Name = "picBxPdm0";
             this.picBxPdm0.Size = new Size(41, 17);
@@ -2058,8 +2150,8 @@ namespace A2B
             this.panel_RRSlaveOnly.Name = "panel_RRSlaveOnly";
             this.panel_RRSlaveOnly.Size = new Size(520, 46);
             this.panel_RRSlaveOnly.AutoScroll = true;
-            this.panel_RRSlaveOnly.Location = new Point(6, 252);
-            this.tbAudioConfig.Controls.Add(this.panel_RRSlaveOnly);
+            this.panel_RRSlaveOnly.Location = new Point(6, 133);
+            this.taPg_SlotEnhance.Controls.Add(this.panel_RRSlaveOnly);
             // lb_RRSyncOffset
             this.lb_RRSyncOffset.Name = "lb_RRSyncOffset";
             this.lb_RRSyncOffset.Text = "RRSync Offset";
@@ -2069,105 +2161,105 @@ namespace A2B
             // gp_RRCTL
             this.gp_RRCTL.Name = "gp_RRCTL";
             this.gp_RRCTL.Text = "RRCTL";
-            this.gp_RRCTL.Size = new Size(520, 332);
-            this.gp_RRCTL.Location = new Point(6, 301);
-            this.tbAudioConfig.Controls.Add(this.gp_RRCTL);
+            this.gp_RRCTL.Size = new Size(520, 98);
+            this.gp_RRCTL.Location = new Point(6, 182);
+            this.taPg_SlotEnhance.Controls.Add(this.gp_RRCTL);
             // chkBxAutoConfigNode
             this.chkBxAutoConfigNode.Name = "chkBxAutoConfigNode";
             this.chkBxAutoConfigNode.Text = "Auto Config Node";
             this.chkBxAutoConfigNode.AutoSize = true;
-            this.chkBxAutoConfigNode.Location = new Point(6, 1744);
-            this.MainTab_GeneralView.Controls.Add(this.chkBxAutoConfigNode);
+            this.chkBxAutoConfigNode.Location = new Point(6, 228);
+            this.gpGenericRegReadWrite.Controls.Add(this.chkBxAutoConfigNode);
             // lb_SRFCRCError
             this.lb_SRFCRCError.Name = "lb_SRFCRCError";
             this.lb_SRFCRCError.Text = "SRFCRCError";
             this.lb_SRFCRCError.AutoSize = true;
-            this.lb_SRFCRCError.Location = new Point(6, 72);
+            this.lb_SRFCRCError.Location = new Point(6, 46);
             this.gp_RRCTL.Controls.Add(this.lb_SRFCRCError);
             // lb_I2CError
             this.lb_I2CError.Name = "lb_I2CError";
             this.lb_I2CError.Text = "I2 CError";
             this.lb_I2CError.AutoSize = true;
-            this.lb_I2CError.Location = new Point(6, 98);
-            this.gp_RRCTL.Controls.Add(this.lb_I2CError);
+            this.lb_I2CError.Location = new Point(6, 930);
+            this.gp_Config.Controls.Add(this.lb_I2CError);
             // lb_InterruptFrameCRCError
             this.lb_InterruptFrameCRCError.Name = "lb_InterruptFrameCRCError";
             this.lb_InterruptFrameCRCError.Text = "Interrupt Frame CRCError";
             this.lb_InterruptFrameCRCError.AutoSize = true;
-            this.lb_InterruptFrameCRCError.Location = new Point(6, 124);
-            this.gp_RRCTL.Controls.Add(this.lb_InterruptFrameCRCError);
+            this.lb_InterruptFrameCRCError.Location = new Point(6, 956);
+            this.gp_Config.Controls.Add(this.lb_InterruptFrameCRCError);
             // lb_DiscoveryCompletion
             this.lb_DiscoveryCompletion.Name = "lb_DiscoveryCompletion";
             this.lb_DiscoveryCompletion.Text = "Discovery Completion";
             this.lb_DiscoveryCompletion.AutoSize = true;
-            this.lb_DiscoveryCompletion.Location = new Point(6, 150);
-            this.gp_RRCTL.Controls.Add(this.lb_DiscoveryCompletion);
+            this.lb_DiscoveryCompletion.Location = new Point(6, 982);
+            this.gp_Config.Controls.Add(this.lb_DiscoveryCompletion);
             // lb_SlaveInterrupt
             this.lb_SlaveInterrupt.Name = "lb_SlaveInterrupt";
             this.lb_SlaveInterrupt.Text = "Slave Interrupt";
             this.lb_SlaveInterrupt.AutoSize = true;
-            this.lb_SlaveInterrupt.Location = new Point(6, 124);
+            this.lb_SlaveInterrupt.Location = new Point(6, 98);
             this.gpRespCycs.Controls.Add(this.lb_SlaveInterrupt);
             // lb_I2SRate
             this.lb_I2SRate.Name = "lb_I2SRate";
             this.lb_I2SRate.Text = "I2 SRate";
             this.lb_I2SRate.AutoSize = true;
-            this.lb_I2SRate.Location = new Point(6, 254);
+            this.lb_I2SRate.Location = new Point(6, 228);
             this.gp_I2S.Controls.Add(this.lb_I2SRate);
             // lb_SyncOffset
             this.lb_SyncOffset.Name = "lb_SyncOffset";
             this.lb_SyncOffset.Text = "Sync Offset";
             this.lb_SyncOffset.AutoSize = true;
-            this.lb_SyncOffset.Location = new Point(6, 280);
+            this.lb_SyncOffset.Location = new Point(6, 254);
             this.gp_I2S.Controls.Add(this.lb_SyncOffset);
             // lb_ReduceRetransmit
             this.lb_ReduceRetransmit.Name = "lb_ReduceRetransmit";
             this.lb_ReduceRetransmit.Text = "Reduce Retransmit";
             this.lb_ReduceRetransmit.AutoSize = true;
-            this.lb_ReduceRetransmit.Location = new Point(6, 176);
-            this.gp_RRCTL.Controls.Add(this.lb_ReduceRetransmit);
+            this.lb_ReduceRetransmit.Location = new Point(6, 1183);
+            this.gp_PINCFG.Controls.Add(this.lb_ReduceRetransmit);
             // panel_AudioConfig
             this.panel_AudioConfig.Name = "panel_AudioConfig";
             this.panel_AudioConfig.Size = new Size(520, 40);
             this.panel_AudioConfig.AutoScroll = true;
-            this.panel_AudioConfig.Location = new Point(6, 664);
-            this.tb_GviewSlotEnhance.Controls.Add(this.panel_AudioConfig);
+            this.panel_AudioConfig.Location = new Point(6, 2490);
+            this.tbPg_PinIOandInterrupt.Controls.Add(this.panel_AudioConfig);
             // lb_TXTristateBefore
             this.lb_TXTristateBefore.Name = "lb_TXTristateBefore";
             this.lb_TXTristateBefore.Text = "TXTristate Before";
             this.lb_TXTristateBefore.AutoSize = true;
-            this.lb_TXTristateBefore.Location = new Point(6, 202);
-            this.gp_RRCTL.Controls.Add(this.lb_TXTristateBefore);
+            this.lb_TXTristateBefore.Location = new Point(6, 1209);
+            this.gp_PINCFG.Controls.Add(this.lb_TXTristateBefore);
             // lb_TXTristateAfter
             this.lb_TXTristateAfter.Name = "lb_TXTristateAfter";
             this.lb_TXTristateAfter.Text = "TXTristate After";
             this.lb_TXTristateAfter.AutoSize = true;
-            this.lb_TXTristateAfter.Location = new Point(6, 228);
-            this.gp_RRCTL.Controls.Add(this.lb_TXTristateAfter);
+            this.lb_TXTristateAfter.Location = new Point(6, 1235);
+            this.gp_PINCFG.Controls.Add(this.lb_TXTristateAfter);
             // lb_TxOffset
             this.lb_TxOffset.Name = "lb_TxOffset";
             this.lb_TxOffset.Text = "Tx Offset";
             this.lb_TxOffset.AutoSize = true;
-            this.lb_TxOffset.Location = new Point(6, 254);
-            this.gp_RRCTL.Controls.Add(this.lb_TxOffset);
+            this.lb_TxOffset.Location = new Point(6, 1261);
+            this.gp_PINCFG.Controls.Add(this.lb_TxOffset);
             // lb_RxOffset
             this.lb_RxOffset.Name = "lb_RxOffset";
             this.lb_RxOffset.Text = "Rx Offset";
             this.lb_RxOffset.AutoSize = true;
-            this.lb_RxOffset.Location = new Point(6, 280);
-            this.gp_RRCTL.Controls.Add(this.lb_RxOffset);
+            this.lb_RxOffset.Location = new Point(6, 1287);
+            this.gp_PINCFG.Controls.Add(this.lb_RxOffset);
             // lb_ClockSustain
             this.lb_ClockSustain.Name = "lb_ClockSustain";
             this.lb_ClockSustain.Text = "Clock Sustain";
             this.lb_ClockSustain.AutoSize = true;
-            this.lb_ClockSustain.Location = new Point(6, 306);
+            this.lb_ClockSustain.Location = new Point(6, 72);
             this.gp_RRCTL.Controls.Add(this.lb_ClockSustain);
             // lb_SRFMiss
             this.lb_SRFMiss.Name = "lb_SRFMiss";
             this.lb_SRFMiss.Text = "SRFMiss";
             this.lb_SRFMiss.AutoSize = true;
-            this.lb_SRFMiss.Location = new Point(6, 80);
-            this.gp_SlotRate.Controls.Add(this.lb_SRFMiss);
+            this.lb_SRFMiss.Location = new Point(6, 254);
+            this.gpGenericRegReadWrite.Controls.Add(this.lb_SRFMiss);
             // tbPinConfig
             this.tbPinConfig.Name = "tbPinConfig";
             this.tbPinConfig.Text = "Pin Config";
@@ -2176,19 +2268,19 @@ namespace A2B
             // ptbx_GPIO0_rising
             this.ptbx_GPIO0_rising.Name = "ptbx_GPIO0_rising";
             this.ptbx_GPIO0_rising.Size = new Size(41, 17);
-            this.ptbx_GPIO0_rising.Location = new Point(6, 1132);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO0_rising);
+            this.ptbx_GPIO0_rising.Location = new Point(6, 1313);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO0_rising);
             // ptbx_GPIO0_falling
             this.ptbx_GPIO0_falling.Name = "ptbx_GPIO0_falling";
             this.ptbx_GPIO0_falling.Size = new Size(41, 17);
-            this.ptbx_GPIO0_falling.Location = new Point(6, 1152);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.ptbx_GPIO0_falling);
+            this.ptbx_GPIO0_falling.Location = new Point(6, 1333);
+            this.gp_PINCFG.Controls.Add(this.ptbx_GPIO0_falling);
             // chkBox_CutmNodeId
             this.chkBox_CutmNodeId.Name = "chkBox_CutmNodeId";
             this.chkBox_CutmNodeId.Text = "Box Cutm Node Id";
             this.chkBox_CutmNodeId.AutoSize = true;
-            this.chkBox_CutmNodeId.Location = new Point(6, 707);
-            this.tb_GviewSlotEnhance.Controls.Add(this.chkBox_CutmNodeId);
+            this.chkBox_CutmNodeId.Location = new Point(6, 280);
+            this.gpGenericRegReadWrite.Controls.Add(this.chkBox_CutmNodeId);
             // radioBtn_Memory
             this.radioBtn_Memory.Name = "radioBtn_Memory";
             this.radioBtn_Memory.Text = "radio Btn Memory";
@@ -2207,12 +2299,12 @@ namespace A2B
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_RdMemAddrWidth);
             // numUpDwn_RdMemAddr
             this.numUpDwn_RdMemAddr.Name = "numUpDwn_RdMemAddr";
-            this.numUpDwn_RdMemAddr.Location = new Point(6, 1172);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.numUpDwn_RdMemAddr);
+            this.numUpDwn_RdMemAddr.Location = new Point(6, 6);
+            this.Controls.Add(this.numUpDwn_RdMemAddr);
             // numUpDwn_RdMemDevAddr
             this.numUpDwn_RdMemDevAddr.Name = "numUpDwn_RdMemDevAddr";
-            this.numUpDwn_RdMemDevAddr.Location = new Point(6, 1198);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.numUpDwn_RdMemDevAddr);
+            this.numUpDwn_RdMemDevAddr.Location = new Point(6, 32);
+            this.Controls.Add(this.numUpDwn_RdMemDevAddr);
             // cmbBox_Gpio0
             this.cmbBox_Gpio0.Name = "cmbBox_Gpio0";
             this.cmbBox_Gpio0.Location = new Point(6, 98);
@@ -2243,7 +2335,7 @@ namespace A2B
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio6);
             // cmbBox_Gpio7
             this.cmbBox_Gpio7.Name = "cmbBox_Gpio7";
-            this.cmbBox_Gpio7.Location = new Point(6, 106);
+            this.cmbBox_Gpio7.Location = new Point(6, 80);
             this.gp_SlotRate.Controls.Add(this.cmbBox_Gpio7);
             // rdNodeIdString
             this.rdNodeIdString.Name = "rdNodeIdString";
@@ -2259,14 +2351,14 @@ namespace A2B
             this.grpBox_NodeIdFrmMem.Controls.Add(this.rdNodeIdNumber);
             // nup_CustAuthRetryCnt
             this.nup_CustAuthRetryCnt.Name = "nup_CustAuthRetryCnt";
-            this.nup_CustAuthRetryCnt.Location = new Point(6, 2946);
-            this.Controls.Add(this.nup_CustAuthRetryCnt);
+            this.nup_CustAuthRetryCnt.Location = new Point(6, 98);
+            this.gp_Id.Controls.Add(this.nup_CustAuthRetryCnt);
             // grpBox_NodeIdFrmMem
             this.grpBox_NodeIdFrmMem.Name = "grpBox_NodeIdFrmMem";
             this.grpBox_NodeIdFrmMem.Text = "Box Node Id Frm Mem";
             this.grpBox_NodeIdFrmMem.Size = new Size(520, 488);
-            this.grpBox_NodeIdFrmMem.Location = new Point(6, 733);
-            this.tb_GviewSlotEnhance.Controls.Add(this.grpBox_NodeIdFrmMem);
+            this.grpBox_NodeIdFrmMem.Location = new Point(6, 572);
+            this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmMem);
             // label68
             this.label68.Name = "label68";
             this.label68.Text = "68";
@@ -2294,24 +2386,24 @@ namespace A2B
             // grpBox_NodeIdFrmGPIO
             this.grpBox_NodeIdFrmGPIO.Name = "grpBox_NodeIdFrmGPIO";
             this.grpBox_NodeIdFrmGPIO.Text = "Box Node Id Frm GPIO";
-            this.grpBox_NodeIdFrmGPIO.Size = new Size(520, 1476);
-            this.grpBox_NodeIdFrmGPIO.Location = new Point(6, 1224);
-            this.tb_GviewSlotEnhance.Controls.Add(this.grpBox_NodeIdFrmGPIO);
+            this.grpBox_NodeIdFrmGPIO.Size = new Size(520, 202);
+            this.grpBox_NodeIdFrmGPIO.Location = new Point(6, 1063);
+            this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmGPIO);
             // lblRqMailbxTimeout
             this.lblRqMailbxTimeout.Name = "lblRqMailbxTimeout";
             this.lblRqMailbxTimeout.Text = "Rq Mailbx Timeout";
             this.lblRqMailbxTimeout.AutoSize = true;
-            this.lblRqMailbxTimeout.Location = new Point(6, 1224);
+            this.lblRqMailbxTimeout.Location = new Point(6, 46);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.lblRqMailbxTimeout);
             // nup_MailBxTimeOut
             this.nup_MailBxTimeOut.Name = "nup_MailBxTimeOut";
-            this.nup_MailBxTimeOut.Location = new Point(6, 2972);
-            this.Controls.Add(this.nup_MailBxTimeOut);
+            this.nup_MailBxTimeOut.Location = new Point(6, 124);
+            this.gp_Id.Controls.Add(this.nup_MailBxTimeOut);
             // lblQmarkTip
             this.lblQmarkTip.Name = "lblQmarkTip";
             this.lblQmarkTip.Text = "Qmark Tip";
             this.lblQmarkTip.AutoSize = true;
-            this.lblQmarkTip.Location = new Point(6, 1250);
+            this.lblQmarkTip.Location = new Point(6, 72);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.lblQmarkTip);
             // txtBox_NodeId
             this.txtBox_NodeId.Name = "txtBox_NodeId";
@@ -2321,14 +2413,14 @@ namespace A2B
             this.radioBtn_Mailbox.Name = "radioBtn_Mailbox";
             this.radioBtn_Mailbox.Text = "radio Btn Mailbox";
             this.radioBtn_Mailbox.AutoSize = true;
-            this.radioBtn_Mailbox.Location = new Point(6, 1276);
+            this.radioBtn_Mailbox.Location = new Point(6, 98);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.radioBtn_Mailbox);
             // grpBox_CustomNodeId
             this.grpBox_CustomNodeId.Name = "grpBox_CustomNodeId";
             this.grpBox_CustomNodeId.Text = "Box Custom Node Id";
             this.grpBox_CustomNodeId.Size = new Size(520, 176);
-            this.grpBox_CustomNodeId.Location = new Point(6, 2703);
-            this.tb_GviewSlotEnhance.Controls.Add(this.grpBox_CustomNodeId);
+            this.grpBox_CustomNodeId.Location = new Point(6, 1268);
+            this.tbPg_GenReg.Controls.Add(this.grpBox_CustomNodeId);
             // lblReadFrm
             this.lblReadFrm.Name = "lblReadFrm";
             this.lblReadFrm.Text = "Read Frm";
@@ -2338,34 +2430,34 @@ namespace A2B
             // rchBoxNodeProgResults
             this.rchBoxNodeProgResults.Name = "rchBoxNodeProgResults";
             this.rchBoxNodeProgResults.Size = new Size(500, 150);
-            this.rchBoxNodeProgResults.Location = new Point(6, 2998);
-            this.Controls.Add(this.rchBoxNodeProgResults);
+            this.rchBoxNodeProgResults.Location = new Point(6, 306);
+            this.gpGenericRegReadWrite.Controls.Add(this.rchBoxNodeProgResults);
             // comboBxRegisterName
             this.comboBxRegisterName.Name = "comboBxRegisterName";
             this.comboBxRegisterName.Items.AddRange(new object[] { "Null", "1" });
-            this.comboBxRegisterName.Location = new Point(6, 3151);
-            this.Controls.Add(this.comboBxRegisterName);
+            this.comboBxRegisterName.Location = new Point(6, 459);
+            this.gpGenericRegReadWrite.Controls.Add(this.comboBxRegisterName);
             // textBoxGenRegData
             this.textBoxGenRegData.Name = "textBoxGenRegData";
-            this.textBoxGenRegData.Location = new Point(6, 3177);
-            this.Controls.Add(this.textBoxGenRegData);
+            this.textBoxGenRegData.Location = new Point(6, 485);
+            this.gpGenericRegReadWrite.Controls.Add(this.textBoxGenRegData);
             // btnBrowse
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Text = "Browse";
             this.btnBrowse.Size = new Size(100, 23);
-            this.btnBrowse.Location = new Point(6, 1302);
+            this.btnBrowse.Location = new Point(6, 124);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBrowse);
             // btnBlockRegEdit
             this.btnBlockRegEdit.Name = "btnBlockRegEdit";
             this.btnBlockRegEdit.Text = "Block Reg Edit";
             this.btnBlockRegEdit.Size = new Size(100, 23);
-            this.btnBlockRegEdit.Location = new Point(6, 1328);
+            this.btnBlockRegEdit.Location = new Point(6, 150);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegEdit);
             // lblBlockRegQmark
             this.lblBlockRegQmark.Name = "lblBlockRegQmark";
             this.lblBlockRegQmark.Text = "Block Reg Qmark";
             this.lblBlockRegQmark.AutoSize = true;
-            this.lblBlockRegQmark.Location = new Point(6, 1354);
+            this.lblBlockRegQmark.Location = new Point(6, 176);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.lblBlockRegQmark);
             // nupRegAddrGeneric
             this.nupRegAddrGeneric.Name = "nupRegAddrGeneric";
@@ -2408,19 +2500,19 @@ namespace A2B
             this.rdbConservative.Name = "rdbConservative";
             this.rdbConservative.Text = "rdb Conservative";
             this.rdbConservative.AutoSize = true;
-            this.rdbConservative.Location = new Point(6, 1770);
+            this.rdbConservative.Location = new Point(6, 58);
             this.MainTab_GeneralView.Controls.Add(this.rdbConservative);
             // rdbOptimized
             this.rdbOptimized.Name = "rdbOptimized";
             this.rdbOptimized.Text = "rdb Optimized";
             this.rdbOptimized.AutoSize = true;
-            this.rdbOptimized.Location = new Point(6, 1796);
+            this.rdbOptimized.Location = new Point(6, 84);
             this.MainTab_GeneralView.Controls.Add(this.rdbOptimized);
             // tbFuncAssign
             this.tbFuncAssign.Name = "tbFuncAssign";
             this.tbFuncAssign.Text = "Func Assign";
             this.tbFuncAssign.AutoScroll = true;
-            this.tabCntrl_GeneralView.TabPages.Add(this.tbFuncAssign);
+            this.tabControl2.TabPages.Add(this.tbFuncAssign);
             // DataGridPinAssign
             this.DataGridPinAssign.Name = "DataGridPinAssign";
             this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "Pin", HeaderText = "Pin", ReadOnly = true });
@@ -2590,7 +2682,7 @@ namespace A2B
             // gpSpiCfg
             this.gpSpiCfg.Name = "gpSpiCfg";
             this.gpSpiCfg.Text = "Spi Cfg";
-            this.gpSpiCfg.Size = new Size(520, 150);
+            this.gpSpiCfg.Size = new Size(520, 98);
             this.gpSpiCfg.Location = new Point(6, 1360);
             this.tbFuncAssign.Controls.Add(this.gpSpiCfg);
             // picBxSS0
@@ -2612,25 +2704,35 @@ namespace A2B
             this.btnGenRegRead.Name = "btnGenRegRead";
             this.btnGenRegRead.Text = "Gen Reg Read";
             this.btnGenRegRead.Size = new Size(100, 23);
-            this.btnGenRegRead.Location = new Point(6, 1822);
-            this.MainTab_GeneralView.Controls.Add(this.btnGenRegRead);
+            this.btnGenRegRead.Location = new Point(6, 511);
+            this.gpGenericRegReadWrite.Controls.Add(this.btnGenRegRead);
             // btnGenRegWrite
             this.btnGenRegWrite.Name = "btnGenRegWrite";
             this.btnGenRegWrite.Text = "Gen Reg Write";
             this.btnGenRegWrite.Size = new Size(100, 23);
-            this.btnGenRegWrite.Location = new Point(6, 1848);
-            this.MainTab_GeneralView.Controls.Add(this.btnGenRegWrite);
+            this.btnGenRegWrite.Location = new Point(6, 537);
+            this.gpGenericRegReadWrite.Controls.Add(this.btnGenRegWrite);
+            // gpPinIOandIntReg
+            this.gpPinIOandIntReg.Name = "gpPinIOandIntReg";
+            this.gpPinIOandIntReg.Text = "Pin IOand Int Reg";
+            this.gpPinIOandIntReg.Size = new Size(520, 72);
+            this.gpPinIOandIntReg.Location = new Point(6, 2533);
+            this.tbPg_PinIOandInterrupt.Controls.Add(this.gpPinIOandIntReg);
             // chkbx_prgbyslv1
             this.chkbx_prgbyslv1.Name = "chkbx_prgbyslv1";
             this.chkbx_prgbyslv1.Text = "prgbyslv1";
             this.chkbx_prgbyslv1.AutoSize = true;
-            this.chkbx_prgbyslv1.Location = new Point(6, 80);
-            this.gpSpiCfg.Controls.Add(this.chkbx_prgbyslv1);
+            this.chkbx_prgbyslv1.Location = new Point(6, 20);
+            this.gpPinIOandIntReg.Controls.Add(this.chkbx_prgbyslv1);
             // pbTDMChMap
             this.pbTDMChMap.Name = "pbTDMChMap";
             this.pbTDMChMap.Size = new Size(41, 17);
-            this.pbTDMChMap.Location = new Point(6, 106);
-            this.gpSpiCfg.Controls.Add(this.pbTDMChMap);
+            this.pbTDMChMap.Location = new Point(6, 46);
+            this.gpPinIOandIntReg.Controls.Add(this.pbTDMChMap);
+            flowBottom.Dock = DockStyle.Bottom;
+            flowBottom.AutoSize = true;
+            this.Controls.Add(flowBottom);
+            this.MainTab.BringToFront();
             this.Load += this.a2b_node_properties_win_load;
             this.FormClosing += this.a2b_node_properties_win_FormClosing;
             this.MainTab.Click += this.MainTab_Click;
