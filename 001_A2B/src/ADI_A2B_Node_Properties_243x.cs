@@ -9,7 +9,6 @@ using A2B.NodeProperties;
 using A2B.utility;
 
 using System.Resources;
-using Sigmastudio_Resources;
 
 namespace A2B
 {
@@ -60,7 +59,7 @@ namespace A2B
         {
             if (chkBxApplyToAllNodes.Checked)
             {
-                if (SigmaMessageBox.Show(Strings.Warning_SDL_AllNodes_ChangesApplied, Strings.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                if (SigmaMessageBox.Show(Sigmastudio_Resources.Strings.Warning_SDL_AllNodes_ChangesApplied, Sigmastudio_Resources.Strings.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
                     bApplyToAllNodes = true;
                     btnApplyToOtherNodes.Visible = true;

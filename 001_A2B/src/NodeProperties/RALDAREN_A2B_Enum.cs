@@ -84,7 +84,12 @@ namespace A2B.NodeProperties
         RALDAREN_A2B_AD2433,
         RALDAREN_A2B_AD2431,
         RALDAREN_A2B_AD2432,
-        BF71x_242x
+        BF71x_242x,
+        // Names the AD241x node window compares with: a part it treats like the AD2403, no part
+        // chosen, and the hardware-read part number.
+        ADI_A2B_AD2409,
+        ADI_A2B_PART_NUM_NONE,
+        ADI_A2B_HARDWARE
     };
 
     /// <summary>
