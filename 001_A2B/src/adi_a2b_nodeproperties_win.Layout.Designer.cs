@@ -577,14 +577,12 @@ namespace A2B
             this.Controls.Add(this.MainTab);
             // MainTab_GeneralView
             this.MainTab_GeneralView.Name = "MainTab_GeneralView";
-            this.MainTab_GeneralView.Text = "Main Tab General View";
+            this.MainTab_GeneralView.Text = "General View";
             this.MainTab_GeneralView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
             // MainTab_RegisterView
             this.MainTab_RegisterView.Name = "MainTab_RegisterView";
-            this.MainTab_RegisterView.Text = "Main Tab Register View";
+            this.MainTab_RegisterView.Text = "Register View";
             this.MainTab_RegisterView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
             // tabControl1
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Dock = DockStyle.Fill;
@@ -593,27 +591,22 @@ namespace A2B
             this.tbConfigAndControl.Name = "tbConfigAndControl";
             this.tbConfigAndControl.Text = "Config And Control";
             this.tbConfigAndControl.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbConfigAndControl);
             // tbID
             this.tbID.Name = "tbID";
             this.tbID.Text = "ID";
             this.tbID.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbID);
             // tbInterrupConfig
             this.tbInterrupConfig.Name = "tbInterrupConfig";
             this.tbInterrupConfig.Text = "Interrup Config";
             this.tbInterrupConfig.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbInterrupConfig);
             // tbAudioConfig
             this.tbAudioConfig.Name = "tbAudioConfig";
             this.tbAudioConfig.Text = "Audio Config";
             this.tbAudioConfig.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbAudioConfig);
             // tbPinConfig
             this.tbPinConfig.Name = "tbPinConfig";
             this.tbPinConfig.Text = "Pin Config";
             this.tbPinConfig.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbPinConfig);
             // gp_ConfigCommon
             this.gp_ConfigCommon.Name = "gp_ConfigCommon";
             this.gp_ConfigCommon.Text = "Config Common";
@@ -1033,7 +1026,6 @@ namespace A2B
             this.tbPg_ConfigandControl.Name = "tbPg_ConfigandControl";
             this.tbPg_ConfigandControl.Text = "Configand Control";
             this.tbPg_ConfigandControl.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_ConfigandControl);
             // gpCtrlAndConfigRegs
             this.gpCtrlAndConfigRegs.Name = "gpCtrlAndConfigRegs";
             this.gpCtrlAndConfigRegs.Text = "Ctrl And Config Regs";
@@ -1242,7 +1234,6 @@ namespace A2B
             this.tbPg_ID.Name = "tbPg_ID";
             this.tbPg_ID.Text = "ID";
             this.tbPg_ID.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_ID);
             // gpIDRegs
             this.gpIDRegs.Name = "gpIDRegs";
             this.gpIDRegs.Text = "IDRegs";
@@ -1323,7 +1314,6 @@ namespace A2B
             this.tbPg_Status.Name = "tbPg_Status";
             this.tbPg_Status.Text = "Status";
             this.tbPg_Status.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_Status);
             // gpStatusRegs
             this.gpStatusRegs.Name = "gpStatusRegs";
             this.gpStatusRegs.Text = "Status Regs";
@@ -1388,7 +1378,6 @@ namespace A2B
             this.tbPg_InterruptandError.Name = "tbPg_InterruptandError";
             this.tbPg_InterruptandError.Text = "Interruptand Error";
             this.tbPg_InterruptandError.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_InterruptandError);
             // gpIntAndErrorRegs
             this.gpIntAndErrorRegs.Name = "gpIntAndErrorRegs";
             this.gpIntAndErrorRegs.Text = "Int And Error Regs";
@@ -1613,7 +1602,6 @@ namespace A2B
             this.tbPg_I2CI2SPDMControlandConfig.Name = "tbPg_I2CI2SPDMControlandConfig";
             this.tbPg_I2CI2SPDMControlandConfig.Text = "I2 CI2 SPDMControland Config";
             this.tbPg_I2CI2SPDMControlandConfig.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_I2CI2SPDMControlandConfig);
             // gpI2CI2SPDMRegs
             this.gpI2CI2SPDMRegs.Name = "gpI2CI2SPDMRegs";
             this.gpI2CI2SPDMRegs.Text = "I2 CI2 SPDMRegs";
@@ -1822,7 +1810,6 @@ namespace A2B
             this.tbPg_PRBS.Name = "tbPg_PRBS";
             this.tbPg_PRBS.Text = "PRBS";
             this.tbPg_PRBS.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
             // gpPRBSRegs
             this.gpPRBSRegs.Name = "gpPRBSRegs";
             this.gpPRBSRegs.Text = "PRBSRegs";
@@ -1983,7 +1970,6 @@ namespace A2B
             this.tbPg_PinIOandInterrupt.Name = "tbPg_PinIOandInterrupt";
             this.tbPg_PinIOandInterrupt.Text = "Pin IOand Interrupt";
             this.tbPg_PinIOandInterrupt.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
             // gpPinIOandIntReg
             this.gpPinIOandIntReg.Name = "gpPinIOandIntReg";
             this.gpPinIOandIntReg.Text = "Pin IOand Int Reg";
@@ -2985,7 +2971,6 @@ namespace A2B
             this.tbPg_GenReg.Name = "tbPg_GenReg";
             this.tbPg_GenReg.Text = "Gen Reg";
             this.tbPg_GenReg.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
             // label2
             this.label2.Name = "label2";
             this.label2.Text = "2";
@@ -3306,6 +3291,21 @@ namespace A2B
             this.btnApplyNewResp.Size = new Size(100, 23);
             this.btnApplyNewResp.Location = new Point(6, 72);
             this.grpBox_TransAuthentication.Controls.Add(this.btnApplyNewResp);
+            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
+            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
+            this.tabControl1.TabPages.Add(this.tbConfigAndControl);
+            this.tabControl1.TabPages.Add(this.tbID);
+            this.tabControl1.TabPages.Add(this.tbInterrupConfig);
+            this.tabControl1.TabPages.Add(this.tbAudioConfig);
+            this.tabControl1.TabPages.Add(this.tbPinConfig);
+            this.tabControl2.TabPages.Add(this.tbPg_ConfigandControl);
+            this.tabControl2.TabPages.Add(this.tbPg_ID);
+            this.tabControl2.TabPages.Add(this.tbPg_Status);
+            this.tabControl2.TabPages.Add(this.tbPg_InterruptandError);
+            this.tabControl2.TabPages.Add(this.tbPg_I2CI2SPDMControlandConfig);
+            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
+            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
+            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
             flowBottom.Dock = DockStyle.Bottom;
             flowBottom.AutoSize = true;
             this.Controls.Add(flowBottom);

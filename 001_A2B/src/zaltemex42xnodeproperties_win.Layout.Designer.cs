@@ -1440,9 +1440,8 @@ namespace A2B
             this.gp_PINCFG.Controls.Add(this.cklBxApplyToOtherNodes);
             // MainTab_RegisterView
             this.MainTab_RegisterView.Name = "MainTab_RegisterView";
-            this.MainTab_RegisterView.Text = "Main Tab Register View";
+            this.MainTab_RegisterView.Text = "Register View";
             this.MainTab_RegisterView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
             // tabControl2
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Dock = DockStyle.Fill;
@@ -1529,9 +1528,8 @@ namespace A2B
             this.gp_Id.Controls.Add(this.btnApplyToOtherNodes);
             // MainTab_GeneralView
             this.MainTab_GeneralView.Name = "MainTab_GeneralView";
-            this.MainTab_GeneralView.Text = "Main Tab General View";
+            this.MainTab_GeneralView.Text = "General View";
             this.MainTab_GeneralView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
             // btnGenRegRead
             this.btnGenRegRead.Name = "btnGenRegRead";
             this.btnGenRegRead.Text = "Gen Reg Read";
@@ -1957,7 +1955,6 @@ namespace A2B
             this.tbPg_PRBS.Name = "tbPg_PRBS";
             this.tbPg_PRBS.Text = "PRBS";
             this.tbPg_PRBS.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
             // gpPRBSRegs
             this.gpPRBSRegs.Name = "gpPRBSRegs";
             this.gpPRBSRegs.Text = "PRBSRegs";
@@ -2106,7 +2103,6 @@ namespace A2B
             this.tb_GviewSlotEnhance.Name = "tb_GviewSlotEnhance";
             this.tb_GviewSlotEnhance.Text = "Gview Slot Enhance";
             this.tb_GviewSlotEnhance.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tb_GviewSlotEnhance);
             // chkBox_CutmNodeId
             this.chkBox_CutmNodeId.Name = "chkBox_CutmNodeId";
             this.chkBox_CutmNodeId.Text = "Box Cutm Node Id";
@@ -2117,7 +2113,6 @@ namespace A2B
             this.tbPg_GenReg.Name = "tbPg_GenReg";
             this.tbPg_GenReg.Text = "Gen Reg";
             this.tbPg_GenReg.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
             // grpBox_CustomNodeId
             this.grpBox_CustomNodeId.Name = "grpBox_CustomNodeId";
             this.grpBox_CustomNodeId.Text = "Box Custom Node Id";
@@ -2236,7 +2231,6 @@ namespace A2B
             this.tbPg_ID.Name = "tbPg_ID";
             this.tbPg_ID.Text = "ID";
             this.tbPg_ID.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_ID);
             // gpIDRegs
             this.gpIDRegs.Name = "gpIDRegs";
             this.gpIDRegs.Text = "IDRegs";
@@ -2299,7 +2293,6 @@ namespace A2B
             this.tbPg_Status.Name = "tbPg_Status";
             this.tbPg_Status.Text = "Status";
             this.tbPg_Status.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_Status);
             // gpStatusRegs
             this.gpStatusRegs.Name = "gpStatusRegs";
             this.gpStatusRegs.Text = "Status Regs";
@@ -3266,7 +3259,6 @@ namespace A2B
             this.tbPg_PinIOandInterrupt.Name = "tbPg_PinIOandInterrupt";
             this.tbPg_PinIOandInterrupt.Text = "Pin IOand Interrupt";
             this.tbPg_PinIOandInterrupt.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
             // panel_AudioConfig
             this.panel_AudioConfig.Name = "panel_AudioConfig";
             this.panel_AudioConfig.Size = new Size(520, 40);
@@ -3283,7 +3275,6 @@ namespace A2B
             this.tbPg_I2CI2SPDMControlandConfig.Name = "tbPg_I2CI2SPDMControlandConfig";
             this.tbPg_I2CI2SPDMControlandConfig.Text = "I2 CI2 SPDMControland Config";
             this.tbPg_I2CI2SPDMControlandConfig.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_I2CI2SPDMControlandConfig);
             // gpI2CI2SPDMRegs
             this.gpI2CI2SPDMRegs.Name = "gpI2CI2SPDMRegs";
             this.gpI2CI2SPDMRegs.Text = "I2 CI2 SPDMRegs";
@@ -3294,7 +3285,6 @@ namespace A2B
             this.tbPinConfig.Name = "tbPinConfig";
             this.tbPinConfig.Text = "Pin Config";
             this.tbPinConfig.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbPinConfig);
             // gp_I2S
             this.gp_I2S.Name = "gp_I2S";
             this.gp_I2S.Text = "I2 S";
@@ -3371,17 +3361,14 @@ namespace A2B
             this.tbPg_AnalogTuning.Name = "tbPg_AnalogTuning";
             this.tbPg_AnalogTuning.Text = "Analog Tuning";
             this.tbPg_AnalogTuning.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_AnalogTuning);
             // tbPg_MailBox
             this.tbPg_MailBox.Name = "tbPg_MailBox";
             this.tbPg_MailBox.Text = "Mail Box";
             this.tbPg_MailBox.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_MailBox);
             // taPg_SlotEnhance
             this.taPg_SlotEnhance.Name = "taPg_SlotEnhance";
             this.taPg_SlotEnhance.Text = "ta Pg Slot Enhance";
             this.taPg_SlotEnhance.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.taPg_SlotEnhance);
             // panel_RRSlaveOnly
             this.panel_RRSlaveOnly.Name = "panel_RRSlaveOnly";
             this.panel_RRSlaveOnly.Size = new Size(520, 46);
@@ -4270,7 +4257,6 @@ namespace A2B
             this.tbPg_ConfigandControl.Name = "tbPg_ConfigandControl";
             this.tbPg_ConfigandControl.Text = "Configand Control";
             this.tbPg_ConfigandControl.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_ConfigandControl);
             // gpCtrlAndConfigRegs
             this.gpCtrlAndConfigRegs.Name = "gpCtrlAndConfigRegs";
             this.gpCtrlAndConfigRegs.Text = "Ctrl And Config Regs";
@@ -4287,7 +4273,6 @@ namespace A2B
             this.tbPg_InterruptandError.Name = "tbPg_InterruptandError";
             this.tbPg_InterruptandError.Text = "Interruptand Error";
             this.tbPg_InterruptandError.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_InterruptandError);
             // gpIntAndErrorRegs
             this.gpIntAndErrorRegs.Name = "gpIntAndErrorRegs";
             this.gpIntAndErrorRegs.Text = "Int And Error Regs";
@@ -4667,6 +4652,21 @@ namespace A2B
             this.chkBxSlotEnhancegp.AutoSize = true;
             this.chkBxSlotEnhancegp.Location = new Point(6, 1320);
             this.gpPinIOandIntReg.Controls.Add(this.chkBxSlotEnhancegp);
+            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
+            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
+            this.tabControl1.TabPages.Add(this.tbPinConfig);
+            this.tabControl2.TabPages.Add(this.tbPg_ConfigandControl);
+            this.tabControl2.TabPages.Add(this.tbPg_ID);
+            this.tabControl2.TabPages.Add(this.tbPg_Status);
+            this.tabControl2.TabPages.Add(this.tbPg_InterruptandError);
+            this.tabControl2.TabPages.Add(this.tbPg_I2CI2SPDMControlandConfig);
+            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
+            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
+            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
+            this.tabControl1.TabPages.Add(this.tb_GviewSlotEnhance);
+            this.tabControl2.TabPages.Add(this.tbPg_AnalogTuning);
+            this.tabControl2.TabPages.Add(this.tbPg_MailBox);
+            this.tabControl2.TabPages.Add(this.taPg_SlotEnhance);
             flowBottom.Dock = DockStyle.Bottom;
             flowBottom.AutoSize = true;
             this.Controls.Add(flowBottom);

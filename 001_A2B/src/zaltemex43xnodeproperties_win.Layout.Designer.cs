@@ -831,9 +831,8 @@ namespace A2B
             flowBottom.Controls.Add(this.tbSPIConfig);
             // MainTab_RegisterView
             this.MainTab_RegisterView.Name = "MainTab_RegisterView";
-            this.MainTab_RegisterView.Text = "Main Tab Register View";
+            this.MainTab_RegisterView.Text = "Register View";
             this.MainTab_RegisterView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
             // tabControl2
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Dock = DockStyle.Fill;
@@ -842,7 +841,6 @@ namespace A2B
             this.tbPg_GenReg.Name = "tbPg_GenReg";
             this.tbPg_GenReg.Text = "Gen Reg";
             this.tbPg_GenReg.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
             // rchtextBxA2BRegFile
             this.rchtextBxA2BRegFile.Name = "rchtextBxA2BRegFile";
             this.rchtextBxA2BRegFile.Size = new Size(500, 150);
@@ -914,7 +912,6 @@ namespace A2B
             this.tbPg_Status.Name = "tbPg_Status";
             this.tbPg_Status.Text = "Status";
             this.tbPg_Status.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_Status);
             // grpBox_SpreadSpectrum
             this.grpBox_SpreadSpectrum.Name = "grpBox_SpreadSpectrum";
             this.grpBox_SpreadSpectrum.Text = "Box Spread Spectrum";
@@ -1090,7 +1087,6 @@ namespace A2B
             this.tbPg_PRBS.Name = "tbPg_PRBS";
             this.tbPg_PRBS.Text = "PRBS";
             this.tbPg_PRBS.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
             // gpBxDownSlotEnhance
             this.gpBxDownSlotEnhance.Name = "gpBxDownSlotEnhance";
             this.gpBxDownSlotEnhance.Text = "Bx Down Slot Enhance";
@@ -1121,9 +1117,8 @@ namespace A2B
             this.gp_Id.Controls.Add(this.btnApplyToOtherNodes);
             // MainTab_GeneralView
             this.MainTab_GeneralView.Name = "MainTab_GeneralView";
-            this.MainTab_GeneralView.Text = "Main Tab General View";
+            this.MainTab_GeneralView.Text = "General View";
             this.MainTab_GeneralView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
             // cklBxApplyToOtherNodes
             this.cklBxApplyToOtherNodes.Name = "cklBxApplyToOtherNodes";
             this.cklBxApplyToOtherNodes.Size = new Size(500, 150);
@@ -1519,7 +1514,6 @@ namespace A2B
             this.tbPg_PinIOandInterrupt.Name = "tbPg_PinIOandInterrupt";
             this.tbPg_PinIOandInterrupt.Text = "Pin IOand Interrupt";
             this.tbPg_PinIOandInterrupt.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
             // gp_GPIO_Output
             this.gp_GPIO_Output.Name = "gp_GPIO_Output";
             this.gp_GPIO_Output.Text = "GPIO Output";
@@ -2020,7 +2014,6 @@ namespace A2B
             this.taPg_SlotEnhance.Name = "taPg_SlotEnhance";
             this.taPg_SlotEnhance.Text = "ta Pg Slot Enhance";
             this.taPg_SlotEnhance.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.taPg_SlotEnhance);
             // gp_SlotRate
             this.gp_SlotRate.Name = "gp_SlotRate";
             this.gp_SlotRate.Text = "Slot Rate";
@@ -2054,7 +2047,6 @@ namespace A2B
             this.tbAudioConfig.Name = "tbAudioConfig";
             this.tbAudioConfig.Text = "Audio Config";
             this.tbAudioConfig.AutoScroll = true;
-            this.tabCntrl_GeneralView.TabPages.Add(this.tbAudioConfig);
             // lblTDMInterface
             this.lblTDMInterface.Name = "lblTDMInterface";
             this.lblTDMInterface.Text = "TDMInterface";
@@ -2264,7 +2256,6 @@ namespace A2B
             this.tbPinConfig.Name = "tbPinConfig";
             this.tbPinConfig.Text = "Pin Config";
             this.tbPinConfig.AutoScroll = true;
-            this.tabCntrl_GeneralView.TabPages.Add(this.tbPinConfig);
             // ptbx_GPIO0_rising
             this.ptbx_GPIO0_rising.Name = "ptbx_GPIO0_rising";
             this.ptbx_GPIO0_rising.Size = new Size(41, 17);
@@ -2490,12 +2481,10 @@ namespace A2B
             this.tbXbarTx.Name = "tbXbarTx";
             this.tbXbarTx.Text = "Xbar Tx";
             this.tbXbarTx.AutoScroll = true;
-            this.tabCntrl_GeneralView.TabPages.Add(this.tbXbarTx);
             // tbXBarRx
             this.tbXBarRx.Name = "tbXBarRx";
             this.tbXBarRx.Text = "XBar Rx";
             this.tbXBarRx.AutoScroll = true;
-            this.tabCntrl_GeneralView.TabPages.Add(this.tbXBarRx);
             // rdbConservative
             this.rdbConservative.Name = "rdbConservative";
             this.rdbConservative.Text = "rdb Conservative";
@@ -2512,7 +2501,6 @@ namespace A2B
             this.tbFuncAssign.Name = "tbFuncAssign";
             this.tbFuncAssign.Text = "Func Assign";
             this.tbFuncAssign.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbFuncAssign);
             // DataGridPinAssign
             this.DataGridPinAssign.Name = "DataGridPinAssign";
             this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "Pin", HeaderText = "Pin", ReadOnly = true });
@@ -2729,6 +2717,18 @@ namespace A2B
             this.pbTDMChMap.Size = new Size(41, 17);
             this.pbTDMChMap.Location = new Point(6, 46);
             this.gpPinIOandIntReg.Controls.Add(this.pbTDMChMap);
+            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
+            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbAudioConfig);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbPinConfig);
+            this.tabControl2.TabPages.Add(this.tbPg_Status);
+            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
+            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
+            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
+            this.tabControl2.TabPages.Add(this.taPg_SlotEnhance);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbXbarTx);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbXBarRx);
+            this.tabControl2.TabPages.Add(this.tbFuncAssign);
             flowBottom.Dock = DockStyle.Bottom;
             flowBottom.AutoSize = true;
             this.Controls.Add(flowBottom);

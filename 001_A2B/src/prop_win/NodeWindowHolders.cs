@@ -1,5 +1,6 @@
 // Constant and string holders the node property windows read. Register names map to the
-// register addresses in A2bRegBitPos; a message holds the plain text its name says.
+// register addresses in the register map; a message holds the plain text its name says; a tab
+// name or caption the windows compare with is the one their layout gives the tab.
 
 namespace A2B
 {
@@ -156,7 +157,7 @@ namespace A2B
     }
     public static partial class NodePropHelper
     {
-        public const string GENERIC_TAB_NAME = "GENERIC TAB NAME";
+        public const string GENERIC_TAB_NAME = "ADI_A2B_INFO";
     }
     public static partial class ProgrammingEngine
     {
@@ -414,21 +415,21 @@ namespace NodeProperties_A2B
         public const string DeviceReadFail = "DeviceReadFail";
         public const string NodeDissappear = "NodeDissappear";
         public const string PluginCablecheck = "PluginCablecheck";
-        public const string RegisterView = "RegisterView";
-        public const string GeneralView = "GeneralView";
-        public const string GPIOD = "GPIOD";
-        public const string RegisterFileLableName = "RegisterFileLableName";
-        public const string IdTabName = "IdTabName";
-        public const string A2BConfigControlTabName = "A2BConfigControlTabName";
-        public const string A2BStatusTabName = "A2BStatusTabName";
-        public const string InternalEventTabName = "InternalEventTabName";
-        public const string I2CTabName = "I2CTabName";
-        public const string PRBSTabName = "PRBSTabName";
-        public const string GPIOTabName = "GPIOTabName";
-        public const string MailBoxTabName = "MailBoxTabName";
-        public const string GPIODTabName = "GPIODTabName";
-        public const string GenericSlotTabName = "GenericSlotTabName";
-        public const string RegisterName = "RegisterName";
+        public const string RegisterView = "Register View";
+        public const string GeneralView = "General View";
+        public const string GPIOD = "tb_GviewGPIOD";
+        public const string RegisterFileLableName = "Node Level StreamView";
+        public const string IdTabName = "tbPg_ID";
+        public const string A2BConfigControlTabName = "tbPg_ConfigandControl";
+        public const string A2BStatusTabName = "tbPg_Status";
+        public const string InternalEventTabName = "tbPg_InterruptandError";
+        public const string I2CTabName = "tbPg_I2CI2SPDMControlandConfig";
+        public const string PRBSTabName = "tbPg_PRBS";
+        public const string GPIOTabName = "tbPg_PinIOandInterrupt";
+        public const string MailBoxTabName = "tbPg_MailBox";
+        public const string GPIODTabName = "tbPg_GPIOD";
+        public const string GenericSlotTabName = "taPg_SlotEnhance";
+        public const string RegisterName = "tbPg_GenReg";
         public const string ComboBoxUserSelection = "ComboBoxUserSelection";
         public const string Upstream_Disabled = "Upstream Disabled";
         public const string Upstream_Enabled = "Upstream Enabled";
