@@ -58,7 +58,10 @@ namespace Analog.Host
             get { return null; }
         }
 
-        public bool ForceSaveAs { get; set; }
+        public void ForceSaveAs()
+        {
+            _project.FilePath = null;
+        }
 
         public string GetGlobalName(GoObject obj)
         {
@@ -124,7 +127,7 @@ namespace Analog.Host
         public DesignDocument Hardware { get; private set; }
 
         /// <summary>The project file's full path, or null before the first save.</summary>
-        public string FilePath { get; private set; }
+        public string FilePath { get; internal set; }
 
         /// <summary>"Out Of Date" after a change, "Up To Date" after a link-compile.</summary>
         public string Status { get; set; } = "Out Of Date";

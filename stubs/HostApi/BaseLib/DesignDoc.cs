@@ -23,8 +23,8 @@ namespace Analog.BaseLib
         /// <summary>The document's password, or null.</summary>
         string password { get; }
 
-        /// <summary>Whether the next save must ask for a file name.</summary>
-        bool ForceSaveAs { get; set; }
+        /// <summary>Makes the next save ask for a file name.</summary>
+        void ForceSaveAs();
 
         /// <summary>The name of an object unique across the project.</summary>
         string GetGlobalName(GoObject obj);
