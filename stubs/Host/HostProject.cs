@@ -113,6 +113,7 @@ namespace Analog.Host
             Hardware = new DesignDocument(this);
             Schematic.Name = Hardware.Name = "Untitled";
             Schematic.Changed += delegate { Status = "Out Of Date"; };
+            Hardware.Removing += HardwareRemoving;
         }
 
         public PluginCatalog Catalog
@@ -231,6 +232,18 @@ namespace Analog.Host
             BaseIC ic = (a.Block as BaseIC) ?? (b.Block as BaseIC);
             BaseHWPin chPin = a.Block is BaseChannel ? a : b;
             if (ch != null && ic != null) ch.LinkIC(chPin, ic);
+            Modified = true;
+        }
+
+        /// <summary>Before a hardware link goes: the channel lets go of the IC.</summary>
+        private void HardwareRemoving(object sender, GoObjectEventArgs e)
+        {
+            IGoLink link = e.GoObject as IGoLink;
+            BaseHWPin a = link == null ? null : link.FromPort as BaseHWPin, b = link == null ? null : link.ToPort as BaseHWPin;
+            if (a == null || b == null) return;
+            BaseChannel ch = (a.Block as BaseChannel) ?? (b.Block as BaseChannel);
+            BaseIC ic = (a.Block as BaseIC) ?? (b.Block as BaseIC);
+            if (ch != null && ic != null) ch.UnlinkIC(ic);
             Modified = true;
         }
 

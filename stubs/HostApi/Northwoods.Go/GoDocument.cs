@@ -40,7 +40,9 @@ namespace Northwoods.Go
 
         public bool Remove(GoObject obj)
         {
-            if (obj == null || !_objects.Remove(obj)) return false;
+            if (obj == null || !_objects.Contains(obj)) return false;
+            Document.RaiseRemoving(obj);
+            _objects.Remove(obj);
             if (obj is IGoLink) ((IGoLink)obj).Unlink();
             obj._layer = null;
             obj.OnLayerChanged(this, null);
@@ -85,6 +87,15 @@ namespace Northwoods.Go
 
         /// <summary>Raised whenever an object is added or removed.</summary>
         public event EventHandler Changed;
+
+        /// <summary>Raised before a top-level object leaves the document, while its links still hold.</summary>
+        public event EventHandler<GoObjectEventArgs> Removing;
+
+        internal void RaiseRemoving(GoObject obj)
+        {
+            EventHandler<GoObjectEventArgs> h = Removing;
+            if (h != null) h(this, new GoObjectEventArgs(obj));
+        }
 
         internal void RaiseChanged()
         {
@@ -145,5 +156,16 @@ namespace Northwoods.Go
         {
             return GetEnumerator();
         }
+    }
+
+    /// <summary>Names the object a document event is about.</summary>
+    public class GoObjectEventArgs : EventArgs
+    {
+        public GoObjectEventArgs(GoObject obj)
+        {
+            GoObject = obj;
+        }
+
+        public GoObject GoObject { get; private set; }
     }
 }
