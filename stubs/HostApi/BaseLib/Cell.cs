@@ -127,6 +127,7 @@ namespace Analog.BaseLib.Cell
         }
 
         [NonSerialized] private PointF? _savedPosition;
+        [NonSerialized] private bool _laidOut;
 
         private void Init()
         {
@@ -282,9 +283,14 @@ namespace Analog.BaseLib.Cell
         /// <summary>Places the panel, the pins, the body and the label.</summary>
         public void Layout()
         {
-            PointF origin = Position;
             float labelHeight = Label == null ? 0 : Label.Height + 2;
-            _pnlAlg.Position = new PointF(origin.X + ctrlsToPinsGap + 10, origin.Y + labelHeight + 6);
+            // Once laid out, the panel stays where it is; the first layout puts it below the
+            // cell's position.
+            if (!_laidOut)
+            {
+                _pnlAlg.Position = new PointF(Position.X + ctrlsToPinsGap + 10, Position.Y + labelHeight + 6);
+                _laidOut = true;
+            }
             int inputs = 0, outputs = 0;
             foreach (BaseAlgorithm alg in _algStack)
             {
