@@ -531,9 +531,9 @@ namespace A2B
                             pPreAddrArray.Insert(0, pTargetProperties);
 
                         bstatus = a2b_download_graph(pPreAddrArray, ADI_A2B_SharedObjects.CPRegGraph);
-                        // In simulation, discovery status is read for the whole graph, and only
-                        // the first master is downloaded.
-                        if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.SIMULATION)
+                        // With the stack on the PC (PC_UNIFIED), discovery status is read for the
+                        // whole graph, and only the first master is downloaded.
+                        if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
                         {
                             ReadDiscoveryStatus(A2BGraphNodes, DisplayLineDiagMsg);
                             break;
