@@ -14,6 +14,7 @@ using A2B.calc;
 using A2B.utility;
 
 using Analog.Logging;
+using Sigmastudio_Resources;
 
 namespace A2B
     {
