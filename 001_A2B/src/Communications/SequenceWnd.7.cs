@@ -825,7 +825,7 @@ namespace Communications
                     }
                     else if (1 == bConnectedWinRef)
                     {
-                        ((A2B.raldaren_a2b_target_properties_win)aPeriProgWindow).DownloadSequencerCommand(romInfo);
+                        ((A2B.adi_a2b_target_properties_win)aPeriProgWindow).DownloadSequencerCommand(romInfo);
                     }
                     else if (2 == bConnectedWinRef)
                     {
