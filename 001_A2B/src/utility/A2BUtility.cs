@@ -509,6 +509,14 @@ namespace A2B.utility
 
     public static class PeriConfigUtility
     {
+        /// <summary>
+        /// The file types CheckPeripheralSequenceFileType returns, as the peripheral window
+        /// compares them: a sequence CSV, a register map with sequence numbers (converted to a
+        /// sequence XML before use) and a sequence XML.
+        /// </summary>
+        public const string SSEPORT_SEQ_FILE_EXT = "CSV";
+        public const string SSEPORT_XML_FILE_EXT = "REGMAPWSEQNUM";
+        public const string XML_SEQ_FILE_EXT = "XML";
 
         /// <summary>
         /// Moves text in the text box and moves the cursor to the end of the text
