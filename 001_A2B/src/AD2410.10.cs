@@ -156,7 +156,7 @@ namespace A2B
             bool status = false;
             try
             {
-                utility.adi_a2b_export_properties adi_a2b_export_prope = new utility.adi_a2b_export_properties();
+                utility.raldaren_a2b_export_properties adi_a2b_export_prope = new utility.raldaren_a2b_export_properties();
                 adi_a2b_export_prope.sI2CList_XML_file = cmdListXMLFileName;
                 adi_a2b_export_prope.sI2ClistVersionNumber = sVerion;
                 adi_a2b_export_prope.bI2CModifiedA2BRegOnly = includeModifiedRegister;
@@ -178,7 +178,7 @@ namespace A2B
             bool status = false;
             try
             {
-                utility.adi_a2b_export_properties adi_a2b_export_prope = new utility.adi_a2b_export_properties();
+                utility.raldaren_a2b_export_properties adi_a2b_export_prope = new utility.raldaren_a2b_export_properties();
                 adi_a2b_export_prope.sI2CList_H_file = cmdListHFileName;
                 adi_a2b_export_prope.sI2ClistVersionNumber = sVerion;
                 adi_a2b_export_prope.bI2CModifiedA2BRegOnly = includeModifiedRegister;

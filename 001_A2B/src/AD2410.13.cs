@@ -701,7 +701,7 @@ namespace A2B
         /// Peripheral commands are removed before default filtering, so the default test only sees
         /// register commands when both options are set.
         /// </summary>
-        private void saveI2ClistAsXMLandHfile(adi_a2b_export_properties exportProps)
+        private void saveI2ClistAsXMLandHfile(raldaren_a2b_export_properties exportProps)
         {
             string I2C_List_XMLFile = exportProps.sI2CList_XML_file;
             string I2C_List_HFile = exportProps.sI2CList_H_file;

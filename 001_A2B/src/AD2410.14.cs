@@ -24,7 +24,7 @@ namespace A2B
         /// <param name="sFileName">The file path</param>
         /// <param name="cmds">The commands list</param>
         /// <remarks></remarks>
-        public void saveI2ClistAsHfile1(utility.adi_a2b_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
+        public void saveI2ClistAsHfile1(utility.raldaren_a2b_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
         {
             String sI2ClistVersionNumber = "";
             sI2ClistVersionNumber = ExportProps.sI2ClistVersionNumber;
@@ -773,7 +773,7 @@ namespace A2B
         /// <param name="A2BGraph">The graph being configured</param>
         /// <param name="ExportProps">The Export properties of the graph</param>
         /// <remarks></remarks>
-        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.adi_a2b_export_properties ExportProps)
+        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.raldaren_a2b_export_properties ExportProps)
         {
             // get I2C address of master
             for (int i = 0; i < A2BGraph.Count; i++)
