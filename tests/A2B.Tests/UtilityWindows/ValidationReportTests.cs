@@ -15,43 +15,10 @@ namespace A2B.Tests.UtilityWindows
     [Collection("UtilityWindows")]
     public class ValidationReportTests
     {
-        /// <summary>A target processor and, per chain, an AD2428 master with slaves of the given A-side cable lengths.</summary>
-        private static ArrayList Network(params float[][] chains)
-        {
-            new ADI_A2B_SharedObjects();
-            ADI_A2B_SharedObjects.report = null;
-            ArrayList graph = ADI_A2B_SharedObjects.A2BGraph;
-            graph.Add(new ADI_A2B_TARGET_PROPERTIES());
-            for (int m = 0; m < chains.Length; m++)
-            {
-                uint baseId = (uint)(m << 8);
-                graph.Add(Node(baseId, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, "Master" + m, 4, (ushort)chains[m].Length));
-                for (int s = 0; s < chains[m].Length; s++)
-                    graph.Add(Node(baseId + (uint)s, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, "Slave" + m + s, chains[m][s], 0));
-            }
-            return graph;
-        }
-
-        private static ADI_A2B_NODE Node(uint id, RALDAREN_A2B_NODE_TYPE type, string name, float cable, ushort slaves)
-        {
-            ADI_A2B_NODE node = new ADI_A2B_NODE(id, type);
-            node.NodeName = name;
-            node.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
-            node.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
-            node.nAsideCableLen = cable;
-            node.nNumSlaveNodesContdToMaster = slaves;
-            return node;
-        }
-
-        private static ADI_A2B_NODE Find(ArrayList graph, string name)
-        {
-            return graph.OfType<ADI_A2B_NODE>().Single(n => n.NodeName == name);
-        }
-
         [Fact]
         public void BrokenRuleIsListedInTheReport()
         {
-            ArrayList graph = Network(new float[] { 4, 20 });
+            ArrayList graph = TestNetwork.Chains(new float[] { 4, 20 });
             using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
             {
                 Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
@@ -84,7 +51,7 @@ namespace A2B.Tests.UtilityWindows
         [Fact]
         public void CleanNetworkBreaksNoRuleAndOpensNoReport()
         {
-            ArrayList graph = Network(new float[] { 4, 15 });
+            ArrayList graph = TestNetwork.Chains(new float[] { 4, 15 });
             using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
             {
                 Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
@@ -100,26 +67,26 @@ namespace A2B.Tests.UtilityWindows
         public void EachMasterIsHeldToItsOwnCableTotal()
         {
             // 28 m per chain passes the 40 m limit; the two chains together would not.
-            ArrayList graph = Network(new float[] { 14, 14 }, new float[] { 14, 14 });
+            ArrayList graph = TestNetwork.Chains(new float[] { 14, 14 }, new float[] { 14, 14 });
             using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
             {
                 Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
                 Assert.Empty(boxes.Captions);
             }
-            Assert.True(Find(graph, "Master1").validationRes.Single(r => r.ruleKey == "NETWORK_2").compliance);
+            Assert.True(TestNetwork.Find(graph, "Master1").validationRes.Single(r => r.ruleKey == "NETWORK_2").compliance);
         }
 
         [Fact]
         public void OverlongChainFailsItsTotal()
         {
-            ArrayList graph = Network(new float[] { 15, 15, 15 });
+            ArrayList graph = TestNetwork.Chains(new float[] { 15, 15, 15 });
             using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
             {
                 // The answerer says Yes: validation goes on and the failed total is recorded.
                 Assert.True(schematicValidation.CheckForInconsistentSettings(graph));
                 Assert.Single(boxes.Captions);
             }
-            Assert.False(Find(graph, "Master0").validationRes.Single(r => r.ruleKey == "NETWORK_2").compliance);
+            Assert.False(TestNetwork.Find(graph, "Master0").validationRes.Single(r => r.ruleKey == "NETWORK_2").compliance);
         }
     }
 }
