@@ -1,8 +1,7 @@
 // Stand-in for the host's control library that the plug-in's files name ADICtrls (also
 // RALDARENCtrls / RALDARENCtrl): the types of it that the files use. IA2BDevice marks the
-// algorithm classes of the bus's devices, USBGenInterface is the host's generic USB channel that
-// the IC tests its channel against, and ProgressEventHandler/ProgressEventArgs carry a driver's
-// progress and error reports.
+// algorithm classes of the bus's devices, and ProgressEventHandler/ProgressEventArgs carry a
+// driver's progress and error reports (the generic USB channel is in stubs/HostApi).
 
 using System;
 
@@ -10,11 +9,6 @@ namespace ADICtrls
 {
     /// <summary>Marks an algorithm class as one of the bus's devices.</summary>
     public interface IA2BDevice
-    {
-    }
-
-    /// <summary>The host's generic USB channel.</summary>
-    public class USBGenInterface
     {
     }
 
