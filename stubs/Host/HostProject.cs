@@ -85,6 +85,14 @@ namespace Analog.Host
             _project.Print("OK");
         }
 
+        /// <summary>The capture columns the plug-in showed or hid.</summary>
+        public readonly Dictionary<string, bool> CaptureColumns = new Dictionary<string, bool>();
+
+        public void ChangeColumnVisiblity(string column, bool visible)
+        {
+            CaptureColumns[column] = visible;
+        }
+
         public void AddOutputText(ref CaptureText ct, int registerByteLength)
         {
             _project.Print(string.Format("{0} {1} {2} {3} [{4}] {5}", ct.time, ct.mode, ct.dsp, ct.paramName, ct.numBytes, ct.paramData).TrimEnd());

@@ -54,5 +54,8 @@ namespace Analog.BaseLib.Capture
     public interface ICaptureOutput
     {
         void AddOutputText(ref CaptureText captureText, int registerByteLength);
+
+        /// <summary>Shows or hides a column of the capture window.</summary>
+        void ChangeColumnVisiblity(string column, bool visible);
     }
 }

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Analog.BaseLib.Algorithm;
+using Analog.BaseLib.IC;
 using Analog.BaseLib.Pin;
 using Northwoods.Go;
 
@@ -107,6 +108,7 @@ namespace Analog.BaseLib.Cell
         [NonSerialized] protected GoContextMenu cm;
 
         [NonSerialized] private List<BaseAlgorithm> _algStack = new List<BaseAlgorithm>();
+        [NonSerialized] private BaseIC _removedDsp;
         [NonSerialized] private IList<Control> _controlarr = new Control[0];
         private bool _controlEnable = true;
 
@@ -234,10 +236,44 @@ namespace Analog.BaseLib.Cell
             }
         }
 
+        /// <summary>
+        /// Adds an algorithm of the given type whose device is the IC of that name in the cell's
+        /// project.
+        /// </summary>
+        public void AddAlgorithm(Type algType, string icName)
+        {
+            BaseAlgorithm alg = (BaseAlgorithm)Activator.CreateInstance(algType);
+            alg.Dsp = FindIC(icName);
+            AddAlgorithm(alg);
+        }
+
+        private BaseIC FindIC(string icName)
+        {
+            if (_removedDsp != null && _removedDsp.Name == icName) return _removedDsp;
+            if (Document == null) return null;
+            foreach (GoObject o in Document)
+            {
+                BaseCell cell = o as BaseCell;
+                if (cell == null) continue;
+                foreach (BaseAlgorithm a in cell._algStack)
+                {
+                    if (a.Dsp != null && a.Dsp.Name == icName) return a.Dsp;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Removes the cell's algorithm at the top of its stack.</summary>
+        public void RemoveAlgorithm()
+        {
+            if (_algStack.Count > 0) RemoveAlgorithm((BaseAlgorithm)_algStack[0]);
+        }
+
         /// <summary>Removes an algorithm, its pins and their links.</summary>
         public virtual void RemoveAlgorithm(BaseAlgorithm alg)
         {
             if (!_algStack.Remove(alg)) return;
+            _removedDsp = alg.Dsp;
             foreach (BasePin pin in alg.Pins)
             {
                 foreach (IGoLink l in pin.Links)

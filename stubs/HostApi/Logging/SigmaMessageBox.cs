@@ -16,6 +16,11 @@ namespace Analog.Logging
             return MessageBox.Show(message, caption);
         }
 
+        public static DialogResult Show(IWin32Window owner, string message, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(owner, message, caption, buttons);
+        }
+
         public static DialogResult Show(string message, string caption, MessageBoxButtons buttons)
         {
             return MessageBox.Show(message, caption, buttons);

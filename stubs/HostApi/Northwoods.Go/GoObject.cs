@@ -27,6 +27,9 @@ namespace Northwoods.Go
         public const int BottomLeft = 16;
         public const int MiddleLeft = 256;
 
+        /// <summary>The GDI character set a text takes by default.</summary>
+        public const byte DEFAULT_CHARSET = 1;
+
         private RectangleF _bounds = new RectangleF(0, 0, 10, 10);
         private bool _visible = true;
         [NonSerialized] private GoGroup _parent;
