@@ -15,9 +15,9 @@ namespace A2B
 
             // Each removal is guarded by Contains, so running this more than once, or on a list
             // that never held the entry, leaves the combo box unchanged.
-            if (cmBx_Version.Items.Contains(Properties.Resources.ADA2428_V0ExtendedTDM))
+            if (cmBx_Version.Items.Contains(Resources.ADA2428_V0ExtendedTDM))
             {
-                cmBx_Version.Items.Remove(Properties.Resources.ADA2428_V0ExtendedTDM);
+                cmBx_Version.Items.Remove(Resources.ADA2428_V0ExtendedTDM);
             }
 
             if (cmBx_Version.Items.Contains(Resources.ADA2428_V0ExtendedTDM_BCLK))

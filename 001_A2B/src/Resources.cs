@@ -12,6 +12,7 @@ namespace A2B
         internal const string AD2428 = "AD2428";
         internal const string AD2429W = "AD2429W";
         internal const string AD242X = "AD242X";
+        internal const string ADA2428_V0ExtendedTDM = "ADA2428_V0ExtendedTDM";
         internal const string ADA2428_V0ExtendedTDM_BCLK = "ADA2428_V0ExtendedTDM_BCLK";
         internal const string ADAU2420 = "ADAU2420";
         internal const string ADAU2421 = "ADAU2421";
