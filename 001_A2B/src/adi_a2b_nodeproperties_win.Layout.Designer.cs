@@ -499,9 +499,11 @@ namespace A2B
             this.rdNodeIdNumber = new RadioButton();
             this.rdNodeIdString = new RadioButton();
             this.cmbBox_RdMemAddrWidth = new ComboBox();
+            this.numUpDwn_RdMemDevAddr = new adi_a2b_peripheralproperties_win.HexNumericUpDown();
             this.label69 = new Label();
             this.label74 = new Label();
             this.label70 = new Label();
+            this.numUpDwn_RdMemAddr = new adi_a2b_peripheralproperties_win.HexNumericUpDown();
             this.txtBox_NodeId = new TextBox();
             this.label68 = new Label();
             this.cmbBox_Gpio6 = new ComboBox();
@@ -612,7 +614,7 @@ namespace A2B
             this.gp_ConfigCommon.Text = "Config Common";
             this.gp_ConfigCommon.Size = new Size(520, 72);
             this.gp_ConfigCommon.Location = new Point(6, 6);
-            this.tbPinConfig.Controls.Add(this.gp_ConfigCommon);
+            this.tbConfigAndControl.Controls.Add(this.gp_ConfigCommon);
             // lb_upstreamslotSize
             this.lb_upstreamslotSize.Name = "lb_upstreamslotSize";
             this.lb_upstreamslotSize.Text = "upstreamslot Size";
@@ -621,14 +623,15 @@ namespace A2B
             this.gp_ConfigCommon.Controls.Add(this.lb_upstreamslotSize);
             // cb_upstreamslotSize
             this.cb_upstreamslotSize.Name = "cb_upstreamslotSize";
+            this.cb_upstreamslotSize.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7" });
             this.cb_upstreamslotSize.Location = new Point(6, 46);
             this.gp_ConfigCommon.Controls.Add(this.cb_upstreamslotSize);
             // gp_Id
             this.gp_Id.Name = "gp_Id";
             this.gp_Id.Text = "Id";
             this.gp_Id.Size = new Size(520, 150);
-            this.gp_Id.Location = new Point(6, 81);
-            this.tbPinConfig.Controls.Add(this.gp_Id);
+            this.gp_Id.Location = new Point(6, 6);
+            this.tbID.Controls.Add(this.gp_Id);
             // lb_Capability
             this.lb_Capability.Name = "lb_Capability";
             this.lb_Capability.Text = "Capability";
@@ -662,8 +665,8 @@ namespace A2B
             this.gp_I2S.Name = "gp_I2S";
             this.gp_I2S.Text = "I2 S";
             this.gp_I2S.Size = new Size(520, 410);
-            this.gp_I2S.Location = new Point(6, 234);
-            this.tbPinConfig.Controls.Add(this.gp_I2S);
+            this.gp_I2S.Location = new Point(6, 6);
+            this.tbInterrupConfig.Controls.Add(this.gp_I2S);
             // txtBx_SyncOffsetValue
             this.txtBx_SyncOffsetValue.Name = "txtBx_SyncOffsetValue";
             this.txtBx_SyncOffsetValue.Location = new Point(6, 20);
@@ -727,7 +730,7 @@ namespace A2B
             this.gp_I2S.Controls.Add(this.lb_TDMSlotSize);
             // cmBx_TDMSlotSize
             this.cmBx_TDMSlotSize.Name = "cmBx_TDMSlotSize";
-            this.cmBx_TDMSlotSize.Items.AddRange(new object[] { "0", "1" });
+            this.cmBx_TDMSlotSize.Items.AddRange(new object[] { "0", "1", "2" });
             this.cmBx_TDMSlotSize.Location = new Point(6, 306);
             this.gp_I2S.Controls.Add(this.cmBx_TDMSlotSize);
             // lb_TDMMode
@@ -738,7 +741,7 @@ namespace A2B
             this.gp_I2S.Controls.Add(this.lb_TDMMode);
             // cmBx_TDMMode
             this.cmBx_TDMMode.Name = "cmBx_TDMMode";
-            this.cmBx_TDMMode.Items.AddRange(new object[] { "TDM1", "TDM2", "TDM4" });
+            this.cmBx_TDMMode.Items.AddRange(new object[] { "TDM1", "TDM2", "TDM4", "3", "4", "5", "6", "7" });
             this.cmBx_TDMMode.Location = new Point(6, 358);
             this.gp_I2S.Controls.Add(this.cmBx_TDMMode);
             // lb_INVSyncPolarity
@@ -751,8 +754,8 @@ namespace A2B
             this.gp_Config.Name = "gp_Config";
             this.gp_Config.Text = "Config";
             this.gp_Config.Size = new Size(520, 852);
-            this.gp_Config.Location = new Point(6, 647);
-            this.tbPinConfig.Controls.Add(this.gp_Config);
+            this.gp_Config.Location = new Point(6, 6);
+            this.tbAudioConfig.Controls.Add(this.gp_Config);
             // lb_IO6
             this.lb_IO6.Name = "lb_IO6";
             this.lb_IO6.Text = "IO6";
@@ -949,7 +952,7 @@ namespace A2B
             this.gp_PDM.Name = "gp_PDM";
             this.gp_PDM.Text = "PDM";
             this.gp_PDM.Size = new Size(520, 332);
-            this.gp_PDM.Location = new Point(6, 1502);
+            this.gp_PDM.Location = new Point(6, 6);
             this.tbPinConfig.Controls.Add(this.gp_PDM);
             // lb_HighPassFilterCutOff
             this.lb_HighPassFilterCutOff.Name = "lb_HighPassFilterCutOff";
@@ -959,7 +962,7 @@ namespace A2B
             this.gp_PDM.Controls.Add(this.lb_HighPassFilterCutOff);
             // cmBx_HighPassFilterCutOff
             this.cmBx_HighPassFilterCutOff.Name = "cmBx_HighPassFilterCutOff";
-            this.cmBx_HighPassFilterCutOff.Items.AddRange(new object[] { "0" });
+            this.cmBx_HighPassFilterCutOff.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7" });
             this.cmBx_HighPassFilterCutOff.Location = new Point(6, 46);
             this.gp_PDM.Controls.Add(this.cmBx_HighPassFilterCutOff);
             // bt_HighPassFilter
@@ -994,6 +997,7 @@ namespace A2B
             this.gp_PDM.Controls.Add(this.lb_PDM1Slots);
             // cmBx_PDM1Slots
             this.cmBx_PDM1Slots.Name = "cmBx_PDM1Slots";
+            this.cmBx_PDM1Slots.Items.AddRange(new object[] { "0", "1" });
             this.cmBx_PDM1Slots.Location = new Point(6, 202);
             this.gp_PDM.Controls.Add(this.cmBx_PDM1Slots);
             // bt_PDM0
@@ -1016,6 +1020,7 @@ namespace A2B
             this.gp_PDM.Controls.Add(this.lb_PDM0Slots);
             // cmBx_PDM0Slots
             this.cmBx_PDM0Slots.Name = "cmBx_PDM0Slots";
+            this.cmBx_PDM0Slots.Items.AddRange(new object[] { "0", "1" });
             this.cmBx_PDM0Slots.Location = new Point(6, 306);
             this.gp_PDM.Controls.Add(this.cmBx_PDM0Slots);
             // tabControl2
@@ -2748,10 +2753,12 @@ namespace A2B
             this.gp_PINCFG.Controls.Add(this.lb_downstreamslotSize);
             // cb_downstreamslotSize
             this.cb_downstreamslotSize.Name = "cb_downstreamslotSize";
+            this.cb_downstreamslotSize.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7" });
             this.cb_downstreamslotSize.Location = new Point(6, 1122);
             this.gp_PINCFG.Controls.Add(this.cb_downstreamslotSize);
             // cb_BCLKRate
             this.cb_BCLKRate.Name = "cb_BCLKRate";
+            this.cb_BCLKRate.Items.AddRange(new object[] { "0", "1", "2", "3" });
             this.cb_BCLKRate.Location = new Point(6, 1148);
             this.gp_PINCFG.Controls.Add(this.cb_BCLKRate);
             // lb_I2CEarlyAck
@@ -2816,6 +2823,7 @@ namespace A2B
             this.gp_PINCFG.Controls.Add(this.lb_downstreamConpression);
             // cb_PLLTimeBase
             this.cb_PLLTimeBase.Name = "cb_PLLTimeBase";
+            this.cb_PLLTimeBase.Items.AddRange(new object[] { "0", "1" });
             this.cb_PLLTimeBase.Location = new Point(6, 1434);
             this.gp_PINCFG.Controls.Add(this.cb_PLLTimeBase);
             // lb_PLLTimeBase
@@ -3126,7 +3134,7 @@ namespace A2B
             // grpBox_NodeIdFrmMem
             this.grpBox_NodeIdFrmMem.Name = "grpBox_NodeIdFrmMem";
             this.grpBox_NodeIdFrmMem.Text = "Box Node Id Frm Mem";
-            this.grpBox_NodeIdFrmMem.Size = new Size(520, 696);
+            this.grpBox_NodeIdFrmMem.Size = new Size(520, 748);
             this.grpBox_NodeIdFrmMem.Location = new Point(6, 696);
             this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmMem);
             // label71
@@ -3149,129 +3157,145 @@ namespace A2B
             this.grpBox_NodeIdFrmMem.Controls.Add(this.rdNodeIdString);
             // cmbBox_RdMemAddrWidth
             this.cmbBox_RdMemAddrWidth.Name = "cmbBox_RdMemAddrWidth";
+            this.cmbBox_RdMemAddrWidth.Items.AddRange(new object[] { "0", "1", "2", "3", "4" });
             this.cmbBox_RdMemAddrWidth.Location = new Point(6, 98);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_RdMemAddrWidth);
+            // numUpDwn_RdMemDevAddr
+            this.numUpDwn_RdMemDevAddr.Name = "numUpDwn_RdMemDevAddr";
+            this.numUpDwn_RdMemDevAddr.Location = new Point(6, 124);
+            this.grpBox_NodeIdFrmMem.Controls.Add(this.numUpDwn_RdMemDevAddr);
             // label69
             this.label69.Name = "label69";
             this.label69.Text = "69";
             this.label69.AutoSize = true;
-            this.label69.Location = new Point(6, 124);
+            this.label69.Location = new Point(6, 150);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label69);
             // label74
             this.label74.Name = "label74";
             this.label74.Text = "74";
             this.label74.AutoSize = true;
-            this.label74.Location = new Point(6, 150);
+            this.label74.Location = new Point(6, 176);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label74);
             // label70
             this.label70.Name = "label70";
             this.label70.Text = "70";
             this.label70.AutoSize = true;
-            this.label70.Location = new Point(6, 176);
+            this.label70.Location = new Point(6, 202);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label70);
+            // numUpDwn_RdMemAddr
+            this.numUpDwn_RdMemAddr.Name = "numUpDwn_RdMemAddr";
+            this.numUpDwn_RdMemAddr.Location = new Point(6, 228);
+            this.grpBox_NodeIdFrmMem.Controls.Add(this.numUpDwn_RdMemAddr);
             // txtBox_NodeId
             this.txtBox_NodeId.Name = "txtBox_NodeId";
-            this.txtBox_NodeId.Location = new Point(6, 202);
+            this.txtBox_NodeId.Location = new Point(6, 254);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.txtBox_NodeId);
             // label68
             this.label68.Name = "label68";
             this.label68.Text = "68";
             this.label68.AutoSize = true;
-            this.label68.Location = new Point(6, 228);
+            this.label68.Location = new Point(6, 280);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label68);
             // cmbBox_Gpio6
             this.cmbBox_Gpio6.Name = "cmbBox_Gpio6";
-            this.cmbBox_Gpio6.Location = new Point(6, 254);
+            this.cmbBox_Gpio6.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio6.Location = new Point(6, 306);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio6);
             // cmbBox_Gpio5
             this.cmbBox_Gpio5.Name = "cmbBox_Gpio5";
-            this.cmbBox_Gpio5.Location = new Point(6, 280);
+            this.cmbBox_Gpio5.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio5.Location = new Point(6, 332);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio5);
             // cmbBox_Gpio4
             this.cmbBox_Gpio4.Name = "cmbBox_Gpio4";
-            this.cmbBox_Gpio4.Location = new Point(6, 306);
+            this.cmbBox_Gpio4.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio4.Location = new Point(6, 358);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio4);
             // cmbBox_Gpio3
             this.cmbBox_Gpio3.Name = "cmbBox_Gpio3";
-            this.cmbBox_Gpio3.Location = new Point(6, 332);
+            this.cmbBox_Gpio3.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio3.Location = new Point(6, 384);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio3);
             // cmbBox_Gpio2
             this.cmbBox_Gpio2.Name = "cmbBox_Gpio2";
-            this.cmbBox_Gpio2.Location = new Point(6, 358);
+            this.cmbBox_Gpio2.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio2.Location = new Point(6, 410);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio2);
             // cmbBox_Gpio1
             this.cmbBox_Gpio1.Name = "cmbBox_Gpio1";
-            this.cmbBox_Gpio1.Location = new Point(6, 384);
+            this.cmbBox_Gpio1.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio1.Location = new Point(6, 436);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio1);
             // cmbBox_Gpio0
             this.cmbBox_Gpio0.Name = "cmbBox_Gpio0";
-            this.cmbBox_Gpio0.Location = new Point(6, 410);
+            this.cmbBox_Gpio0.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio0.Location = new Point(6, 462);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio0);
             // label39
             this.label39.Name = "label39";
             this.label39.Text = "39";
             this.label39.AutoSize = true;
-            this.label39.Location = new Point(6, 436);
+            this.label39.Location = new Point(6, 488);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label39);
             // label40
             this.label40.Name = "label40";
             this.label40.Text = "40";
             this.label40.AutoSize = true;
-            this.label40.Location = new Point(6, 462);
+            this.label40.Location = new Point(6, 514);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label40);
             // label41
             this.label41.Name = "label41";
             this.label41.Text = "41";
             this.label41.AutoSize = true;
-            this.label41.Location = new Point(6, 488);
+            this.label41.Location = new Point(6, 540);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label41);
             // label42
             this.label42.Name = "label42";
             this.label42.Text = "42";
             this.label42.AutoSize = true;
-            this.label42.Location = new Point(6, 514);
+            this.label42.Location = new Point(6, 566);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label42);
             // label43
             this.label43.Name = "label43";
             this.label43.Text = "43";
             this.label43.AutoSize = true;
-            this.label43.Location = new Point(6, 540);
+            this.label43.Location = new Point(6, 592);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label43);
             // label44
             this.label44.Name = "label44";
             this.label44.Text = "44";
             this.label44.AutoSize = true;
-            this.label44.Location = new Point(6, 566);
+            this.label44.Location = new Point(6, 618);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label44);
             // label45
             this.label45.Name = "label45";
             this.label45.Text = "45";
             this.label45.AutoSize = true;
-            this.label45.Location = new Point(6, 592);
+            this.label45.Location = new Point(6, 644);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label45);
             // radioBtn_GpioPins
             this.radioBtn_GpioPins.Name = "radioBtn_GpioPins";
             this.radioBtn_GpioPins.Text = "radio Btn Gpio Pins";
             this.radioBtn_GpioPins.AutoSize = true;
-            this.radioBtn_GpioPins.Location = new Point(6, 618);
+            this.radioBtn_GpioPins.Location = new Point(6, 670);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.radioBtn_GpioPins);
             // radioBtn_Memory
             this.radioBtn_Memory.Name = "radioBtn_Memory";
             this.radioBtn_Memory.Text = "radio Btn Memory";
             this.radioBtn_Memory.AutoSize = true;
-            this.radioBtn_Memory.Location = new Point(6, 644);
+            this.radioBtn_Memory.Location = new Point(6, 696);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.radioBtn_Memory);
             // lblReadFrm
             this.lblReadFrm.Name = "lblReadFrm";
             this.lblReadFrm.Text = "Read Frm";
             this.lblReadFrm.AutoSize = true;
-            this.lblReadFrm.Location = new Point(6, 670);
+            this.lblReadFrm.Location = new Point(6, 722);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.lblReadFrm);
             // grpBox_TransAuthentication
             this.grpBox_TransAuthentication.Name = "grpBox_TransAuthentication";
             this.grpBox_TransAuthentication.Text = "Box Trans Authentication";
             this.grpBox_TransAuthentication.Size = new Size(520, 98);
-            this.grpBox_TransAuthentication.Location = new Point(6, 1395);
+            this.grpBox_TransAuthentication.Location = new Point(6, 1447);
             this.tbPg_GenReg.Controls.Add(this.grpBox_TransAuthentication);
             // chkBox_IgnoreTranscvrAuth
             this.chkBox_IgnoreTranscvrAuth.Name = "chkBox_IgnoreTranscvrAuth";

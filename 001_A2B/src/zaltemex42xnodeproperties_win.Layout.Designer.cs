@@ -42,6 +42,7 @@ namespace A2B
         private ComboBox comboBxRegisterName;
         private GroupBox grpBox_TransAuthentication;
         private CheckBox chkBox_IgnoreTranscvrAuth;
+        private TabPage tbID;
         private GroupBox gp_Id;
         private ComboBox cmBx_Version;
         private NumericUpDown nup_MailBxTimeOut;
@@ -66,6 +67,7 @@ namespace A2B
         private TrackBar trackBar_SyncOffset;
         private System.Windows.Forms.TabControl tabControl1;
         private PictureBox pictureBox1;
+        private TabPage tbAudioConfig;
         private GroupBox gp_Config;
         private Button bt_CRCError;
         private Button bt_DataDecodingError;
@@ -180,9 +182,9 @@ namespace A2B
         private Label label69;
         private Label label74;
         private Label label71;
-        private HexNumericUpDown numUpDwn_RdMemDevAddr;
+        private adi_a2b_peripheralproperties_win.HexNumericUpDown numUpDwn_RdMemDevAddr;
         private ComboBox cmbBox_RdMemAddrWidth;
-        private HexNumericUpDown numUpDwn_RdMemAddr;
+        private adi_a2b_peripheralproperties_win.HexNumericUpDown numUpDwn_RdMemAddr;
         private Label lblRqMailbxTimeout;
         private Label lblQmarkTip;
         private System.Windows.Forms.Button btnBrowse;
@@ -406,9 +408,10 @@ namespace A2B
         private Label lb_TDMSlotSize;
         private TabPage tbPg_I2CI2SPDMControlandConfig;
         private GroupBox gpI2CI2SPDMRegs;
-        private TabPage tbPinConfig;
+        private TabPage tbInterrupConfig;
         private GroupBox gp_I2S;
         private Label lb_PDMDataOut;
+        private TabPage tbPinConfig;
         private GroupBox gp_PDM;
         private GroupBox gpAnalogTuningRegs;
         private Label lb_RegisterAddrHeader_AnalogTuning;
@@ -538,6 +541,7 @@ namespace A2B
         private Label lbCableLength;
         private Label lblMasterRespcycs;
         private GroupBox gpRespCycs;
+        private TabPage tbConfigAndControl;
         private GroupBox gp_ConfigCommon;
         private GroupBox gp_SlotRate;
         private Label lb_SRFMiss;
@@ -687,6 +691,7 @@ namespace A2B
             this.comboBxRegisterName = new ComboBox();
             this.grpBox_TransAuthentication = new GroupBox();
             this.chkBox_IgnoreTranscvrAuth = new CheckBox();
+            this.tbID = new TabPage();
             this.gp_Id = new GroupBox();
             this.cmBx_Version = new ComboBox();
             this.nup_MailBxTimeOut = new NumericUpDown();
@@ -709,6 +714,7 @@ namespace A2B
             this.trackBar_SyncOffset = new TrackBar();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.pictureBox1 = new PictureBox();
+            this.tbAudioConfig = new TabPage();
             this.gp_Config = new GroupBox();
             this.bt_CRCError = new Button();
             this.bt_DataDecodingError = new Button();
@@ -823,9 +829,9 @@ namespace A2B
             this.label69 = new Label();
             this.label74 = new Label();
             this.label71 = new Label();
-            this.numUpDwn_RdMemDevAddr = new HexNumericUpDown();
+            this.numUpDwn_RdMemDevAddr = new adi_a2b_peripheralproperties_win.HexNumericUpDown();
             this.cmbBox_RdMemAddrWidth = new ComboBox();
-            this.numUpDwn_RdMemAddr = new HexNumericUpDown();
+            this.numUpDwn_RdMemAddr = new adi_a2b_peripheralproperties_win.HexNumericUpDown();
             this.lblRqMailbxTimeout = new Label();
             this.lblQmarkTip = new Label();
             this.btnBrowse = new System.Windows.Forms.Button();
@@ -1049,9 +1055,10 @@ namespace A2B
             this.lb_TDMSlotSize = new Label();
             this.tbPg_I2CI2SPDMControlandConfig = new TabPage();
             this.gpI2CI2SPDMRegs = new GroupBox();
-            this.tbPinConfig = new TabPage();
+            this.tbInterrupConfig = new TabPage();
             this.gp_I2S = new GroupBox();
             this.lb_PDMDataOut = new Label();
+            this.tbPinConfig = new TabPage();
             this.gp_PDM = new GroupBox();
             this.gpAnalogTuningRegs = new GroupBox();
             this.lb_RegisterAddrHeader_AnalogTuning = new Label();
@@ -1181,6 +1188,7 @@ namespace A2B
             this.lbCableLength = new Label();
             this.lblMasterRespcycs = new Label();
             this.gpRespCycs = new GroupBox();
+            this.tbConfigAndControl = new TabPage();
             this.gp_ConfigCommon = new GroupBox();
             this.gp_SlotRate = new GroupBox();
             this.lb_SRFMiss = new Label();
@@ -1495,12 +1503,16 @@ namespace A2B
             this.chkBox_IgnoreTranscvrAuth.AutoSize = true;
             this.chkBox_IgnoreTranscvrAuth.Location = new Point(6, 20);
             this.grpBox_TransAuthentication.Controls.Add(this.chkBox_IgnoreTranscvrAuth);
+            // tbID
+            this.tbID.Name = "tbID";
+            this.tbID.Text = "ID";
+            this.tbID.AutoScroll = true;
             // gp_Id
             this.gp_Id.Name = "gp_Id";
             this.gp_Id.Text = "Id";
             this.gp_Id.Size = new Size(520, 150);
             this.gp_Id.Location = new Point(6, 6);
-            this.tbPinConfig.Controls.Add(this.gp_Id);
+            this.tbID.Controls.Add(this.gp_Id);
             // cmBx_Version
             this.cmBx_Version.Name = "cmBx_Version";
             this.cmBx_Version.Items.AddRange(new object[] { "0", "1", "2" });
@@ -1602,12 +1614,16 @@ namespace A2B
             this.pictureBox1.Size = new Size(41, 17);
             this.pictureBox1.Location = new Point(6, 20);
             this.gpRespCycs.Controls.Add(this.pictureBox1);
+            // tbAudioConfig
+            this.tbAudioConfig.Name = "tbAudioConfig";
+            this.tbAudioConfig.Text = "Audio Config";
+            this.tbAudioConfig.AutoScroll = true;
             // gp_Config
             this.gp_Config.Name = "gp_Config";
             this.gp_Config.Text = "Config";
             this.gp_Config.Size = new Size(520, 1268);
-            this.gp_Config.Location = new Point(6, 159);
-            this.tbPinConfig.Controls.Add(this.gp_Config);
+            this.gp_Config.Location = new Point(6, 6);
+            this.tbAudioConfig.Controls.Add(this.gp_Config);
             // bt_CRCError
             this.bt_CRCError.Name = "bt_CRCError";
             this.bt_CRCError.Text = "CRCError";
@@ -1789,10 +1805,12 @@ namespace A2B
             this.gp_Config.Controls.Add(this.bt_StrobeinI01);
             // cb_StrobeDirection
             this.cb_StrobeDirection.Name = "cb_StrobeDirection";
+            this.cb_StrobeDirection.Items.AddRange(new object[] { "0", "1" });
             this.cb_StrobeDirection.Location = new Point(6, 592);
             this.gp_Config.Controls.Add(this.cb_StrobeDirection);
             // Cb_RRSyncOffset
             this.Cb_RRSyncOffset.Name = "Cb_RRSyncOffset";
+            this.Cb_RRSyncOffset.Items.AddRange(new object[] { "0", "1", "2", "3" });
             this.Cb_RRSyncOffset.Location = new Point(6, 618);
             this.gp_Config.Controls.Add(this.Cb_RRSyncOffset);
             // cb_RRDIV
@@ -1813,10 +1831,12 @@ namespace A2B
             this.gp_Config.Controls.Add(this.chkBx_Clkout1Enable);
             // cb_PreDivFactor1
             this.cb_PreDivFactor1.Name = "cb_PreDivFactor1";
+            this.cb_PreDivFactor1.Items.AddRange(new object[] { "0", "1" });
             this.cb_PreDivFactor1.Location = new Point(6, 722);
             this.gp_Config.Controls.Add(this.cb_PreDivFactor1);
             // cb_PostDivFactor1
             this.cb_PostDivFactor1.Name = "cb_PostDivFactor1";
+            this.cb_PostDivFactor1.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15" });
             this.cb_PostDivFactor1.Location = new Point(6, 748);
             this.gp_Config.Controls.Add(this.cb_PostDivFactor1);
             // bt_Clk1Invert
@@ -1837,10 +1857,12 @@ namespace A2B
             this.gp_Config.Controls.Add(this.chkBx_Clkout2Enable);
             // cb_PreDivFactor2
             this.cb_PreDivFactor2.Name = "cb_PreDivFactor2";
+            this.cb_PreDivFactor2.Items.AddRange(new object[] { "0", "1" });
             this.cb_PreDivFactor2.Location = new Point(6, 852);
             this.gp_Config.Controls.Add(this.cb_PreDivFactor2);
             // cb_PostDivFactor2
             this.cb_PostDivFactor2.Name = "cb_PostDivFactor2";
+            this.cb_PostDivFactor2.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15" });
             this.cb_PostDivFactor2.Location = new Point(6, 878);
             this.gp_Config.Controls.Add(this.cb_PostDivFactor2);
             // bt_Clk2Invert
@@ -2134,7 +2156,7 @@ namespace A2B
             // grpBox_NodeIdFrmMem
             this.grpBox_NodeIdFrmMem.Name = "grpBox_NodeIdFrmMem";
             this.grpBox_NodeIdFrmMem.Text = "Box Node Id Frm Mem";
-            this.grpBox_NodeIdFrmMem.Size = new Size(520, 488);
+            this.grpBox_NodeIdFrmMem.Size = new Size(520, 540);
             this.grpBox_NodeIdFrmMem.Location = new Point(6, 589);
             this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmMem);
             // radioBtn_GpioPins
@@ -2147,8 +2169,8 @@ namespace A2B
             this.grpBox_NodeIdFrmGPIO.Name = "grpBox_NodeIdFrmGPIO";
             this.grpBox_NodeIdFrmGPIO.Text = "Box Node Id Frm GPIO";
             this.grpBox_NodeIdFrmGPIO.Size = new Size(520, 202);
-            this.grpBox_NodeIdFrmGPIO.Location = new Point(6, 1080);
-            this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmGPIO);
+            this.grpBox_NodeIdFrmGPIO.Location = new Point(6, 6);
+            this.tb_GviewSlotEnhance.Controls.Add(this.grpBox_NodeIdFrmGPIO);
             // radioBtn_Mailbox
             this.radioBtn_Mailbox.Name = "radioBtn_Mailbox";
             this.radioBtn_Mailbox.Text = "radio Btn Mailbox";
@@ -2181,16 +2203,17 @@ namespace A2B
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label71);
             // numUpDwn_RdMemDevAddr
             this.numUpDwn_RdMemDevAddr.Name = "numUpDwn_RdMemDevAddr";
-            this.numUpDwn_RdMemDevAddr.Location = new Point(6, 6);
-            this.Controls.Add(this.numUpDwn_RdMemDevAddr);
+            this.numUpDwn_RdMemDevAddr.Location = new Point(6, 280);
+            this.grpBox_NodeIdFrmMem.Controls.Add(this.numUpDwn_RdMemDevAddr);
             // cmbBox_RdMemAddrWidth
             this.cmbBox_RdMemAddrWidth.Name = "cmbBox_RdMemAddrWidth";
-            this.cmbBox_RdMemAddrWidth.Location = new Point(6, 280);
+            this.cmbBox_RdMemAddrWidth.Items.AddRange(new object[] { "0", "1", "2", "3", "4" });
+            this.cmbBox_RdMemAddrWidth.Location = new Point(6, 306);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_RdMemAddrWidth);
             // numUpDwn_RdMemAddr
             this.numUpDwn_RdMemAddr.Name = "numUpDwn_RdMemAddr";
-            this.numUpDwn_RdMemAddr.Location = new Point(6, 32);
-            this.Controls.Add(this.numUpDwn_RdMemAddr);
+            this.numUpDwn_RdMemAddr.Location = new Point(6, 332);
+            this.grpBox_NodeIdFrmMem.Controls.Add(this.numUpDwn_RdMemAddr);
             // lblRqMailbxTimeout
             this.lblRqMailbxTimeout.Name = "lblRqMailbxTimeout";
             this.lblRqMailbxTimeout.Text = "Rq Mailbx Timeout";
@@ -2642,10 +2665,12 @@ namespace A2B
             this.gp_PINCFG.Controls.Add(this.bt_upstreamEnable);
             // cb_upstreamslotSize
             this.cb_upstreamslotSize.Name = "cb_upstreamslotSize";
+            this.cb_upstreamslotSize.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7" });
             this.cb_upstreamslotSize.Location = new Point(6, 20);
             this.gp_ConfigCommon.Controls.Add(this.cb_upstreamslotSize);
             // cb_downstreamslotSize
             this.cb_downstreamslotSize.Name = "cb_downstreamslotSize";
+            this.cb_downstreamslotSize.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7" });
             this.cb_downstreamslotSize.Location = new Point(6, 735);
             this.gp_PINCFG.Controls.Add(this.cb_downstreamslotSize);
             // bt_upstreamCompression
@@ -2681,7 +2706,7 @@ namespace A2B
             this.gp_PDM.Controls.Add(this.cmbBox_PdmDest);
             // cmboBox_SsMode
             this.cmboBox_SsMode.Name = "cmboBox_SsMode";
-            this.cmboBox_SsMode.Items.AddRange(new object[] { "SS_DEMOD", "1", "2" });
+            this.cmboBox_SsMode.Items.AddRange(new object[] { "SS_DEMOD", "1", "2", "3" });
             this.cmboBox_SsMode.Location = new Point(6, 1346);
             this.gpStatusRegs.Controls.Add(this.cmboBox_SsMode);
             // cmboBox_SsFreq
@@ -2873,12 +2898,12 @@ namespace A2B
             this.gp_ConfigNode.Controls.Add(this.CmbBx_GPIO2);
             // CmbBx_GPIO3
             this.CmbBx_GPIO3.Name = "CmbBx_GPIO3";
-            this.CmbBx_GPIO3.Items.AddRange(new object[] { "Tx0" });
+            this.CmbBx_GPIO3.Items.AddRange(new object[] { "Tx0", "1" });
             this.CmbBx_GPIO3.Location = new Point(6, 644);
             this.gp_ConfigNode.Controls.Add(this.CmbBx_GPIO3);
             // CmbBx_GPIO4
             this.CmbBx_GPIO4.Name = "CmbBx_GPIO4";
-            this.CmbBx_GPIO4.Items.AddRange(new object[] { "Tx1" });
+            this.CmbBx_GPIO4.Items.AddRange(new object[] { "Tx1", "1" });
             this.CmbBx_GPIO4.Location = new Point(6, 670);
             this.gp_ConfigNode.Controls.Add(this.CmbBx_GPIO4);
             // CmbBx_GPIO5
@@ -3281,33 +3306,37 @@ namespace A2B
             this.gpI2CI2SPDMRegs.Size = new Size(520, 1060);
             this.gpI2CI2SPDMRegs.Location = new Point(6, 6);
             this.tbPg_I2CI2SPDMControlandConfig.Controls.Add(this.gpI2CI2SPDMRegs);
-            // tbPinConfig
-            this.tbPinConfig.Name = "tbPinConfig";
-            this.tbPinConfig.Text = "Pin Config";
-            this.tbPinConfig.AutoScroll = true;
+            // tbInterrupConfig
+            this.tbInterrupConfig.Name = "tbInterrupConfig";
+            this.tbInterrupConfig.Text = "Interrup Config";
+            this.tbInterrupConfig.AutoScroll = true;
             // gp_I2S
             this.gp_I2S.Name = "gp_I2S";
             this.gp_I2S.Text = "I2 S";
             this.gp_I2S.Size = new Size(520, 306);
-            this.gp_I2S.Location = new Point(6, 1430);
-            this.tbPinConfig.Controls.Add(this.gp_I2S);
+            this.gp_I2S.Location = new Point(6, 6);
+            this.tbInterrupConfig.Controls.Add(this.gp_I2S);
             // lb_PDMDataOut
             this.lb_PDMDataOut.Name = "lb_PDMDataOut";
             this.lb_PDMDataOut.Text = "PDMData Out";
             this.lb_PDMDataOut.AutoSize = true;
             this.lb_PDMDataOut.Location = new Point(6, 308);
             this.gp_PDM.Controls.Add(this.lb_PDMDataOut);
+            // tbPinConfig
+            this.tbPinConfig.Name = "tbPinConfig";
+            this.tbPinConfig.Text = "Pin Config";
+            this.tbPinConfig.AutoScroll = true;
             // gp_PDM
             this.gp_PDM.Name = "gp_PDM";
             this.gp_PDM.Text = "PDM";
             this.gp_PDM.Size = new Size(520, 358);
-            this.gp_PDM.Location = new Point(6, 1739);
+            this.gp_PDM.Location = new Point(6, 6);
             this.tbPinConfig.Controls.Add(this.gp_PDM);
             // gpAnalogTuningRegs
             this.gpAnalogTuningRegs.Name = "gpAnalogTuningRegs";
             this.gpAnalogTuningRegs.Text = "Analog Tuning Regs";
             this.gpAnalogTuningRegs.Size = new Size(520, 228);
-            this.gpAnalogTuningRegs.Location = new Point(6, 2100);
+            this.gpAnalogTuningRegs.Location = new Point(6, 367);
             this.tbPinConfig.Controls.Add(this.gpAnalogTuningRegs);
             // lb_RegisterAddrHeader_AnalogTuning
             this.lb_RegisterAddrHeader_AnalogTuning.Name = "lb_RegisterAddrHeader_AnalogTuning";
@@ -4065,18 +4094,22 @@ namespace A2B
             this.gpRespCycs.Size = new Size(520, 124);
             this.gpRespCycs.Location = new Point(6, 2487);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gpRespCycs);
+            // tbConfigAndControl
+            this.tbConfigAndControl.Name = "tbConfigAndControl";
+            this.tbConfigAndControl.Text = "Config And Control";
+            this.tbConfigAndControl.AutoScroll = true;
             // gp_ConfigCommon
             this.gp_ConfigCommon.Name = "gp_ConfigCommon";
             this.gp_ConfigCommon.Text = "Config Common";
             this.gp_ConfigCommon.Size = new Size(520, 46);
-            this.gp_ConfigCommon.Location = new Point(6, 2331);
-            this.tbPinConfig.Controls.Add(this.gp_ConfigCommon);
+            this.gp_ConfigCommon.Location = new Point(6, 6);
+            this.tbConfigAndControl.Controls.Add(this.gp_ConfigCommon);
             // gp_SlotRate
             this.gp_SlotRate.Name = "gp_SlotRate";
             this.gp_SlotRate.Text = "Slot Rate";
             this.gp_SlotRate.Size = new Size(520, 566);
-            this.gp_SlotRate.Location = new Point(6, 390);
-            this.taPg_SlotEnhance.Controls.Add(this.gp_SlotRate);
+            this.gp_SlotRate.Location = new Point(6, 55);
+            this.tbConfigAndControl.Controls.Add(this.gp_SlotRate);
             // lb_SRFMiss
             this.lb_SRFMiss.Name = "lb_SRFMiss";
             this.lb_SRFMiss.Text = "SRFMiss";
@@ -4217,34 +4250,42 @@ namespace A2B
             this.gp_SlotRate.Controls.Add(this.chkBoxDnmask3);
             // cmbBox_Gpio0
             this.cmbBox_Gpio0.Name = "cmbBox_Gpio0";
-            this.cmbBox_Gpio0.Location = new Point(6, 306);
+            this.cmbBox_Gpio0.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio0.Location = new Point(6, 358);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio0);
             // cmbBox_Gpio1
             this.cmbBox_Gpio1.Name = "cmbBox_Gpio1";
-            this.cmbBox_Gpio1.Location = new Point(6, 332);
+            this.cmbBox_Gpio1.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio1.Location = new Point(6, 384);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio1);
             // cmbBox_Gpio2
             this.cmbBox_Gpio2.Name = "cmbBox_Gpio2";
-            this.cmbBox_Gpio2.Location = new Point(6, 358);
+            this.cmbBox_Gpio2.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio2.Location = new Point(6, 410);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio2);
             // cmbBox_Gpio3
             this.cmbBox_Gpio3.Name = "cmbBox_Gpio3";
-            this.cmbBox_Gpio3.Location = new Point(6, 384);
+            this.cmbBox_Gpio3.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio3.Location = new Point(6, 436);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio3);
             // cmbBox_Gpio4
             this.cmbBox_Gpio4.Name = "cmbBox_Gpio4";
-            this.cmbBox_Gpio4.Location = new Point(6, 410);
+            this.cmbBox_Gpio4.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio4.Location = new Point(6, 462);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio4);
             // cmbBox_Gpio5
             this.cmbBox_Gpio5.Name = "cmbBox_Gpio5";
-            this.cmbBox_Gpio5.Location = new Point(6, 436);
+            this.cmbBox_Gpio5.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio5.Location = new Point(6, 488);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio5);
             // cmbBox_Gpio6
             this.cmbBox_Gpio6.Name = "cmbBox_Gpio6";
-            this.cmbBox_Gpio6.Location = new Point(6, 462);
+            this.cmbBox_Gpio6.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio6.Location = new Point(6, 514);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio6);
             // cmbBox_Gpio7
             this.cmbBox_Gpio7.Name = "cmbBox_Gpio7";
+            this.cmbBox_Gpio7.Items.AddRange(new object[] { "0", "1", "2" });
             this.cmbBox_Gpio7.Location = new Point(6, 540);
             this.gp_SlotRate.Controls.Add(this.cmbBox_Gpio7);
             // chkBxA2BConfigCtlgp
@@ -4654,6 +4695,10 @@ namespace A2B
             this.gpPinIOandIntReg.Controls.Add(this.chkBxSlotEnhancegp);
             this.MainTab.TabPages.Add(this.MainTab_GeneralView);
             this.MainTab.TabPages.Add(this.MainTab_RegisterView);
+            this.tabControl1.TabPages.Add(this.tbConfigAndControl);
+            this.tabControl1.TabPages.Add(this.tbID);
+            this.tabControl1.TabPages.Add(this.tbInterrupConfig);
+            this.tabControl1.TabPages.Add(this.tbAudioConfig);
             this.tabControl1.TabPages.Add(this.tbPinConfig);
             this.tabControl2.TabPages.Add(this.tbPg_ConfigandControl);
             this.tabControl2.TabPages.Add(this.tbPg_ID);

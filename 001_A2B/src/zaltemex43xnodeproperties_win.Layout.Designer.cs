@@ -37,12 +37,14 @@ namespace A2B
         private Button btnDownloadRegisters;
         private Button btnUploadRegisters;
         private System.Windows.Forms.Button btnBlockRegProgram;
+        private TabPage tbID;
         private GroupBox gp_Id;
         private ComboBox cmBx_Version;
         private TabPage tbPg_Status;
         private GroupBox grpBox_SpreadSpectrum;
         private GroupBox gpStatusRegs;
         private ComboBox cmboBox_SsMode;
+        private TabPage tbInterrupConfig;
         private GroupBox gp_I2S;
         private GroupBox gp_Config;
         private ComboBox cmBx_PDMRate;
@@ -246,8 +248,8 @@ namespace A2B
         private Label lb_SuperframeRate;
         private Label lblMasterRespcycs;
         private GroupBox gpRespCycs;
+        private TabPage tbConfigAndControl;
         private GroupBox gp_ConfigCommon;
-        private TabPage taPg_SlotEnhance;
         private GroupBox gp_SlotRate;
         private PictureBox picBxRRStrobeIO7;
         private PictureBox picBxClkout1;
@@ -273,6 +275,7 @@ namespace A2B
         private PictureBox picBxTx1;
         private PictureBox picBxTx2;
         private PictureBox picBxTx3;
+        private TabPage taPg_SlotEnhance;
         private Panel panel_RRSlaveOnly;
         private Label lb_RRSyncOffset;
         private GroupBox gp_RRCTL;
@@ -299,8 +302,8 @@ namespace A2B
         private RadioButton radioBtn_Memory;
         private RadioButton radioBtn_GpioPins;
         private ComboBox cmbBox_RdMemAddrWidth;
-        private HexNumericUpDown numUpDwn_RdMemAddr;
-        private HexNumericUpDown numUpDwn_RdMemDevAddr;
+        private adi_a2b_peripheralproperties_win.HexNumericUpDown numUpDwn_RdMemAddr;
+        private adi_a2b_peripheralproperties_win.HexNumericUpDown numUpDwn_RdMemDevAddr;
         private ComboBox cmbBox_Gpio0;
         private ComboBox cmbBox_Gpio1;
         private ComboBox cmbBox_Gpio2;
@@ -414,12 +417,14 @@ namespace A2B
             this.btnDownloadRegisters = new Button();
             this.btnUploadRegisters = new Button();
             this.btnBlockRegProgram = new System.Windows.Forms.Button();
+            this.tbID = new TabPage();
             this.gp_Id = new GroupBox();
             this.cmBx_Version = new ComboBox();
             this.tbPg_Status = new TabPage();
             this.grpBox_SpreadSpectrum = new GroupBox();
             this.gpStatusRegs = new GroupBox();
             this.cmboBox_SsMode = new ComboBox();
+            this.tbInterrupConfig = new TabPage();
             this.gp_I2S = new GroupBox();
             this.gp_Config = new GroupBox();
             this.cmBx_PDMRate = new ComboBox();
@@ -623,8 +628,8 @@ namespace A2B
             this.lb_SuperframeRate = new Label();
             this.lblMasterRespcycs = new Label();
             this.gpRespCycs = new GroupBox();
+            this.tbConfigAndControl = new TabPage();
             this.gp_ConfigCommon = new GroupBox();
-            this.taPg_SlotEnhance = new TabPage();
             this.gp_SlotRate = new GroupBox();
             this.picBxRRStrobeIO7 = new PictureBox();
             this.picBxClkout1 = new PictureBox();
@@ -650,6 +655,7 @@ namespace A2B
             this.picBxTx1 = new PictureBox();
             this.picBxTx2 = new PictureBox();
             this.picBxTx3 = new PictureBox();
+            this.taPg_SlotEnhance = new TabPage();
             this.panel_RRSlaveOnly = new Panel();
             this.lb_RRSyncOffset = new Label();
             this.gp_RRCTL = new GroupBox();
@@ -676,8 +682,8 @@ namespace A2B
             this.radioBtn_Memory = new RadioButton();
             this.radioBtn_GpioPins = new RadioButton();
             this.cmbBox_RdMemAddrWidth = new ComboBox();
-            this.numUpDwn_RdMemAddr = new HexNumericUpDown();
-            this.numUpDwn_RdMemDevAddr = new HexNumericUpDown();
+            this.numUpDwn_RdMemAddr = new adi_a2b_peripheralproperties_win.HexNumericUpDown();
+            this.numUpDwn_RdMemDevAddr = new adi_a2b_peripheralproperties_win.HexNumericUpDown();
             this.cmbBox_Gpio0 = new ComboBox();
             this.cmbBox_Gpio1 = new ComboBox();
             this.cmbBox_Gpio2 = new ComboBox();
@@ -898,12 +904,16 @@ namespace A2B
             this.btnBlockRegProgram.Size = new Size(100, 23);
             this.btnBlockRegProgram.Location = new Point(6, 20);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegProgram);
+            // tbID
+            this.tbID.Name = "tbID";
+            this.tbID.Text = "ID";
+            this.tbID.AutoScroll = true;
             // gp_Id
             this.gp_Id.Name = "gp_Id";
             this.gp_Id.Text = "Id";
             this.gp_Id.Size = new Size(520, 150);
             this.gp_Id.Location = new Point(6, 6);
-            this.tbPinConfig.Controls.Add(this.gp_Id);
+            this.tbID.Controls.Add(this.gp_Id);
             // cmBx_Version
             this.cmBx_Version.Name = "cmBx_Version";
             this.cmBx_Version.Location = new Point(6, 20);
@@ -926,28 +936,33 @@ namespace A2B
             this.tbPg_Status.Controls.Add(this.gpStatusRegs);
             // cmboBox_SsMode
             this.cmboBox_SsMode.Name = "cmboBox_SsMode";
-            this.cmboBox_SsMode.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmboBox_SsMode.Items.AddRange(new object[] { "0", "1", "2", "3" });
             this.cmboBox_SsMode.Location = new Point(6, 20);
             this.gpStatusRegs.Controls.Add(this.cmboBox_SsMode);
+            // tbInterrupConfig
+            this.tbInterrupConfig.Name = "tbInterrupConfig";
+            this.tbInterrupConfig.Text = "Interrup Config";
+            this.tbInterrupConfig.AutoScroll = true;
             // gp_I2S
             this.gp_I2S.Name = "gp_I2S";
             this.gp_I2S.Text = "I2 S";
             this.gp_I2S.Size = new Size(520, 280);
-            this.gp_I2S.Location = new Point(6, 159);
-            this.tbPinConfig.Controls.Add(this.gp_I2S);
+            this.gp_I2S.Location = new Point(6, 6);
+            this.tbInterrupConfig.Controls.Add(this.gp_I2S);
             // gp_Config
             this.gp_Config.Name = "gp_Config";
             this.gp_Config.Text = "Config";
             this.gp_Config.Size = new Size(520, 1008);
-            this.gp_Config.Location = new Point(6, 442);
-            this.tbPinConfig.Controls.Add(this.gp_Config);
+            this.gp_Config.Location = new Point(6, 6);
+            this.tbAudioConfig.Controls.Add(this.gp_Config);
             // cmBx_PDMRate
             this.cmBx_PDMRate.Name = "cmBx_PDMRate";
-            this.cmBx_PDMRate.Items.AddRange(new object[] { "0" });
+            this.cmBx_PDMRate.Items.AddRange(new object[] { "0", "1", "2", "3" });
             this.cmBx_PDMRate.Location = new Point(6, 20);
             this.gp_Config.Controls.Add(this.cmBx_PDMRate);
             // cmBx_PDM0Slots
             this.cmBx_PDM0Slots.Name = "cmBx_PDM0Slots";
+            this.cmBx_PDM0Slots.Items.AddRange(new object[] { "0", "1" });
             this.cmBx_PDM0Slots.Location = new Point(6, 20);
             this.gp_PDM.Controls.Add(this.cmBx_PDM0Slots);
             // bt_PDM0Polarity
@@ -968,6 +983,7 @@ namespace A2B
             this.gp_PDM.Controls.Add(this.ptBx_PDM0Polarity_falling);
             // cmBx_PDM1Slots
             this.cmBx_PDM1Slots.Name = "cmBx_PDM1Slots";
+            this.cmBx_PDM1Slots.Items.AddRange(new object[] { "0", "1" });
             this.cmBx_PDM1Slots.Location = new Point(6, 112);
             this.gp_PDM.Controls.Add(this.cmBx_PDM1Slots);
             // bt_PDM1Polarity
@@ -1013,13 +1029,13 @@ namespace A2B
             this.gp_PDM.Name = "gp_PDM";
             this.gp_PDM.Text = "PDM";
             this.gp_PDM.Size = new Size(520, 280);
-            this.gp_PDM.Location = new Point(6, 1453);
+            this.gp_PDM.Location = new Point(6, 6);
             this.tbPinConfig.Controls.Add(this.gp_PDM);
             // gpAnalogTuningRegs
             this.gpAnalogTuningRegs.Name = "gpAnalogTuningRegs";
             this.gpAnalogTuningRegs.Text = "Analog Tuning Regs";
             this.gpAnalogTuningRegs.Size = new Size(520, 228);
-            this.gpAnalogTuningRegs.Location = new Point(6, 1736);
+            this.gpAnalogTuningRegs.Location = new Point(6, 289);
             this.tbPinConfig.Controls.Add(this.gpAnalogTuningRegs);
             // lb_RegisterAddrHeader_AnalogTuning
             this.lb_RegisterAddrHeader_AnalogTuning.Name = "lb_RegisterAddrHeader_AnalogTuning";
@@ -1401,7 +1417,7 @@ namespace A2B
             this.gpStatusRegs.Controls.Add(this.chkBxSustainPLLonGPIO);
             // CmbxSustainPLLonGPIO
             this.CmbxSustainPLLonGPIO.Name = "CmbxSustainPLLonGPIO";
-            this.CmbxSustainPLLonGPIO.Items.AddRange(new object[] { "GPIO" });
+            this.CmbxSustainPLLonGPIO.Items.AddRange(new object[] { "GPIO", "1", "2", "3", "4", "5", "6", "7" });
             this.CmbxSustainPLLonGPIO.Location = new Point(6, 190);
             this.gpStatusRegs.Controls.Add(this.CmbxSustainPLLonGPIO);
             // bt_IRQEdge
@@ -1686,10 +1702,12 @@ namespace A2B
             this.gp_PINCFG.Controls.Add(this.bt_upstreamEnable);
             // cb_upstreamslotSize
             this.cb_upstreamslotSize.Name = "cb_upstreamslotSize";
+            this.cb_upstreamslotSize.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7" });
             this.cb_upstreamslotSize.Location = new Point(6, 20);
             this.gp_ConfigCommon.Controls.Add(this.cb_upstreamslotSize);
             // cb_downstreamslotSize
             this.cb_downstreamslotSize.Name = "cb_downstreamslotSize";
+            this.cb_downstreamslotSize.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7" });
             this.cb_downstreamslotSize.Location = new Point(6, 673);
             this.gp_PINCFG.Controls.Add(this.cb_downstreamslotSize);
             // bt_upstreamCompression
@@ -1897,7 +1915,7 @@ namespace A2B
             this.gp_ConfigNode.Controls.Add(this.CmbBx_GPIO4);
             // CmbBx_GPIO5
             this.CmbBx_GPIO5.Name = "CmbBx_GPIO5";
-            this.CmbBx_GPIO5.Items.AddRange(new object[] { "Output" });
+            this.CmbBx_GPIO5.Items.AddRange(new object[] { "Output", "1" });
             this.CmbBx_GPIO5.Location = new Point(6, 696);
             this.gp_ConfigNode.Controls.Add(this.CmbBx_GPIO5);
             // CmbBx_GPIO6
@@ -1918,10 +1936,12 @@ namespace A2B
             this.gp_Config.Controls.Add(this.bt_ShareBusSlot);
             // Cb_RRSyncOffset
             this.Cb_RRSyncOffset.Name = "Cb_RRSyncOffset";
+            this.Cb_RRSyncOffset.Items.AddRange(new object[] { "0", "1", "2", "3" });
             this.Cb_RRSyncOffset.Location = new Point(6, 618);
             this.gp_Config.Controls.Add(this.Cb_RRSyncOffset);
             // cb_StrobeDirection
             this.cb_StrobeDirection.Name = "cb_StrobeDirection";
+            this.cb_StrobeDirection.Items.AddRange(new object[] { "0", "1" });
             this.cb_StrobeDirection.Location = new Point(6, 644);
             this.gp_Config.Controls.Add(this.cb_StrobeDirection);
             // cb_RRDIV
@@ -1936,18 +1956,22 @@ namespace A2B
             this.gp_Config.Controls.Add(this.bt_RROnBus);
             // cb_PreDivFactor1
             this.cb_PreDivFactor1.Name = "cb_PreDivFactor1";
+            this.cb_PreDivFactor1.Items.AddRange(new object[] { "0", "1" });
             this.cb_PreDivFactor1.Location = new Point(6, 722);
             this.gp_Config.Controls.Add(this.cb_PreDivFactor1);
             // cb_PostDivFactor1
             this.cb_PostDivFactor1.Name = "cb_PostDivFactor1";
+            this.cb_PostDivFactor1.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15" });
             this.cb_PostDivFactor1.Location = new Point(6, 748);
             this.gp_Config.Controls.Add(this.cb_PostDivFactor1);
             // cb_PreDivFactor2
             this.cb_PreDivFactor2.Name = "cb_PreDivFactor2";
+            this.cb_PreDivFactor2.Items.AddRange(new object[] { "0", "1" });
             this.cb_PreDivFactor2.Location = new Point(6, 774);
             this.gp_Config.Controls.Add(this.cb_PreDivFactor2);
             // cb_PostDivFactor2
             this.cb_PostDivFactor2.Name = "cb_PostDivFactor2";
+            this.cb_PostDivFactor2.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15" });
             this.cb_PostDivFactor2.Location = new Point(6, 800);
             this.gp_Config.Controls.Add(this.cb_PostDivFactor2);
             // bt_Clk1Invert
@@ -2004,22 +2028,22 @@ namespace A2B
             this.gpRespCycs.Size = new Size(520, 124);
             this.gpRespCycs.Location = new Point(6, 2363);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gpRespCycs);
+            // tbConfigAndControl
+            this.tbConfigAndControl.Name = "tbConfigAndControl";
+            this.tbConfigAndControl.Text = "Config And Control";
+            this.tbConfigAndControl.AutoScroll = true;
             // gp_ConfigCommon
             this.gp_ConfigCommon.Name = "gp_ConfigCommon";
             this.gp_ConfigCommon.Text = "Config Common";
             this.gp_ConfigCommon.Size = new Size(520, 46);
-            this.gp_ConfigCommon.Location = new Point(6, 1967);
-            this.tbPinConfig.Controls.Add(this.gp_ConfigCommon);
-            // taPg_SlotEnhance
-            this.taPg_SlotEnhance.Name = "taPg_SlotEnhance";
-            this.taPg_SlotEnhance.Text = "ta Pg Slot Enhance";
-            this.taPg_SlotEnhance.AutoScroll = true;
+            this.gp_ConfigCommon.Location = new Point(6, 6);
+            this.tbConfigAndControl.Controls.Add(this.gp_ConfigCommon);
             // gp_SlotRate
             this.gp_SlotRate.Name = "gp_SlotRate";
             this.gp_SlotRate.Text = "Slot Rate";
             this.gp_SlotRate.Size = new Size(520, 124);
-            this.gp_SlotRate.Location = new Point(6, 6);
-            this.taPg_SlotEnhance.Controls.Add(this.gp_SlotRate);
+            this.gp_SlotRate.Location = new Point(6, 55);
+            this.tbConfigAndControl.Controls.Add(this.gp_SlotRate);
             // picBxRRStrobeIO7
             this.picBxRRStrobeIO7.Name = "picBxRRStrobeIO7";
             this.picBxRRStrobeIO7.Size = new Size(41, 17);
@@ -2051,7 +2075,7 @@ namespace A2B
             this.lblTDMInterface.Name = "lblTDMInterface";
             this.lblTDMInterface.Text = "TDMInterface";
             this.lblTDMInterface.AutoSize = true;
-            this.lblTDMInterface.Location = new Point(6, 6);
+            this.lblTDMInterface.Location = new Point(6, 1017);
             this.tbAudioConfig.Controls.Add(this.lblTDMInterface);
             // ptBx_INVSyncPolarity_rising
             this.ptBx_INVSyncPolarity_rising.Name = "ptBx_INVSyncPolarity_rising";
@@ -2086,63 +2110,67 @@ namespace A2B
             // picBxPdm0
             this.picBxPdm0.Name = "picBxPdm0";
             this.picBxPdm0.Size = new Size(41, 17);
-            this.picBxPdm0.Location = new Point(6, 32);
+            this.picBxPdm0.Location = new Point(6, 1043);
             this.tbAudioConfig.Controls.Add(this.picBxPdm0);
             // picBxPdm1
             this.picBxPdm1.Name = "picBxPdm1";
             this.picBxPdm1.Size = new Size(41, 17);
-            this.picBxPdm1.Location = new Point(6, 52);
+            this.picBxPdm1.Location = new Point(6, 1063);
             this.tbAudioConfig.Controls.Add(this.picBxPdm1);
             // picBxPdmClkIO7
             this.picBxPdmClkIO7.Name = "picBxPdmClkIO7";
             this.picBxPdmClkIO7.Size = new Size(41, 17);
-            this.picBxPdmClkIO7.Location = new Point(6, 72);
+            this.picBxPdmClkIO7.Location = new Point(6, 1083);
             this.tbAudioConfig.Controls.Add(this.picBxPdmClkIO7);
             // picBxRx0
             this.picBxRx0.Name = "picBxRx0";
             this.picBxRx0.Size = new Size(41, 17);
-            this.picBxRx0.Location = new Point(6, 92);
+            this.picBxRx0.Location = new Point(6, 1103);
             this.tbAudioConfig.Controls.Add(this.picBxRx0);
             // picBxRx1
             this.picBxRx1.Name = "picBxRx1";
             this.picBxRx1.Size = new Size(41, 17);
-            this.picBxRx1.Location = new Point(6, 112);
+            this.picBxRx1.Location = new Point(6, 1123);
             this.tbAudioConfig.Controls.Add(this.picBxRx1);
             // picBxRx2
             this.picBxRx2.Name = "picBxRx2";
             this.picBxRx2.Size = new Size(41, 17);
-            this.picBxRx2.Location = new Point(6, 132);
+            this.picBxRx2.Location = new Point(6, 1143);
             this.tbAudioConfig.Controls.Add(this.picBxRx2);
             // picBxRx3
             this.picBxRx3.Name = "picBxRx3";
             this.picBxRx3.Size = new Size(41, 17);
-            this.picBxRx3.Location = new Point(6, 152);
+            this.picBxRx3.Location = new Point(6, 1163);
             this.tbAudioConfig.Controls.Add(this.picBxRx3);
             // picBxTx0
             this.picBxTx0.Name = "picBxTx0";
             this.picBxTx0.Size = new Size(41, 17);
-            this.picBxTx0.Location = new Point(6, 172);
+            this.picBxTx0.Location = new Point(6, 1183);
             this.tbAudioConfig.Controls.Add(this.picBxTx0);
             // picBxTx1
             this.picBxTx1.Name = "picBxTx1";
             this.picBxTx1.Size = new Size(41, 17);
-            this.picBxTx1.Location = new Point(6, 192);
+            this.picBxTx1.Location = new Point(6, 1203);
             this.tbAudioConfig.Controls.Add(this.picBxTx1);
             // picBxTx2
             this.picBxTx2.Name = "picBxTx2";
             this.picBxTx2.Size = new Size(41, 17);
-            this.picBxTx2.Location = new Point(6, 212);
+            this.picBxTx2.Location = new Point(6, 1223);
             this.tbAudioConfig.Controls.Add(this.picBxTx2);
             // picBxTx3
             this.picBxTx3.Name = "picBxTx3";
             this.picBxTx3.Size = new Size(41, 17);
-            this.picBxTx3.Location = new Point(6, 232);
+            this.picBxTx3.Location = new Point(6, 1243);
             this.tbAudioConfig.Controls.Add(this.picBxTx3);
+            // taPg_SlotEnhance
+            this.taPg_SlotEnhance.Name = "taPg_SlotEnhance";
+            this.taPg_SlotEnhance.Text = "ta Pg Slot Enhance";
+            this.taPg_SlotEnhance.AutoScroll = true;
             // panel_RRSlaveOnly
             this.panel_RRSlaveOnly.Name = "panel_RRSlaveOnly";
             this.panel_RRSlaveOnly.Size = new Size(520, 46);
             this.panel_RRSlaveOnly.AutoScroll = true;
-            this.panel_RRSlaveOnly.Location = new Point(6, 133);
+            this.panel_RRSlaveOnly.Location = new Point(6, 6);
             this.taPg_SlotEnhance.Controls.Add(this.panel_RRSlaveOnly);
             // lb_RRSyncOffset
             this.lb_RRSyncOffset.Name = "lb_RRSyncOffset";
@@ -2154,7 +2182,7 @@ namespace A2B
             this.gp_RRCTL.Name = "gp_RRCTL";
             this.gp_RRCTL.Text = "RRCTL";
             this.gp_RRCTL.Size = new Size(520, 98);
-            this.gp_RRCTL.Location = new Point(6, 182);
+            this.gp_RRCTL.Location = new Point(6, 55);
             this.taPg_SlotEnhance.Controls.Add(this.gp_RRCTL);
             // chkBxAutoConfigNode
             this.chkBxAutoConfigNode.Name = "chkBxAutoConfigNode";
@@ -2286,59 +2314,68 @@ namespace A2B
             this.grpBox_NodeIdFrmMem.Controls.Add(this.radioBtn_GpioPins);
             // cmbBox_RdMemAddrWidth
             this.cmbBox_RdMemAddrWidth.Name = "cmbBox_RdMemAddrWidth";
+            this.cmbBox_RdMemAddrWidth.Items.AddRange(new object[] { "0", "1", "2", "3", "4" });
             this.cmbBox_RdMemAddrWidth.Location = new Point(6, 72);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_RdMemAddrWidth);
             // numUpDwn_RdMemAddr
             this.numUpDwn_RdMemAddr.Name = "numUpDwn_RdMemAddr";
-            this.numUpDwn_RdMemAddr.Location = new Point(6, 6);
-            this.Controls.Add(this.numUpDwn_RdMemAddr);
+            this.numUpDwn_RdMemAddr.Location = new Point(6, 98);
+            this.grpBox_NodeIdFrmMem.Controls.Add(this.numUpDwn_RdMemAddr);
             // numUpDwn_RdMemDevAddr
             this.numUpDwn_RdMemDevAddr.Name = "numUpDwn_RdMemDevAddr";
-            this.numUpDwn_RdMemDevAddr.Location = new Point(6, 32);
-            this.Controls.Add(this.numUpDwn_RdMemDevAddr);
+            this.numUpDwn_RdMemDevAddr.Location = new Point(6, 124);
+            this.grpBox_NodeIdFrmMem.Controls.Add(this.numUpDwn_RdMemDevAddr);
             // cmbBox_Gpio0
             this.cmbBox_Gpio0.Name = "cmbBox_Gpio0";
-            this.cmbBox_Gpio0.Location = new Point(6, 98);
+            this.cmbBox_Gpio0.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio0.Location = new Point(6, 150);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio0);
             // cmbBox_Gpio1
             this.cmbBox_Gpio1.Name = "cmbBox_Gpio1";
-            this.cmbBox_Gpio1.Location = new Point(6, 124);
+            this.cmbBox_Gpio1.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio1.Location = new Point(6, 176);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio1);
             // cmbBox_Gpio2
             this.cmbBox_Gpio2.Name = "cmbBox_Gpio2";
-            this.cmbBox_Gpio2.Location = new Point(6, 150);
+            this.cmbBox_Gpio2.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio2.Location = new Point(6, 202);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio2);
             // cmbBox_Gpio3
             this.cmbBox_Gpio3.Name = "cmbBox_Gpio3";
-            this.cmbBox_Gpio3.Location = new Point(6, 176);
+            this.cmbBox_Gpio3.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio3.Location = new Point(6, 228);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio3);
             // cmbBox_Gpio4
             this.cmbBox_Gpio4.Name = "cmbBox_Gpio4";
-            this.cmbBox_Gpio4.Location = new Point(6, 202);
+            this.cmbBox_Gpio4.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio4.Location = new Point(6, 254);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio4);
             // cmbBox_Gpio5
             this.cmbBox_Gpio5.Name = "cmbBox_Gpio5";
-            this.cmbBox_Gpio5.Location = new Point(6, 228);
+            this.cmbBox_Gpio5.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio5.Location = new Point(6, 280);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio5);
             // cmbBox_Gpio6
             this.cmbBox_Gpio6.Name = "cmbBox_Gpio6";
-            this.cmbBox_Gpio6.Location = new Point(6, 254);
+            this.cmbBox_Gpio6.Items.AddRange(new object[] { "0", "1", "2" });
+            this.cmbBox_Gpio6.Location = new Point(6, 306);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.cmbBox_Gpio6);
             // cmbBox_Gpio7
             this.cmbBox_Gpio7.Name = "cmbBox_Gpio7";
+            this.cmbBox_Gpio7.Items.AddRange(new object[] { "0", "1", "2" });
             this.cmbBox_Gpio7.Location = new Point(6, 80);
             this.gp_SlotRate.Controls.Add(this.cmbBox_Gpio7);
             // rdNodeIdString
             this.rdNodeIdString.Name = "rdNodeIdString";
             this.rdNodeIdString.Text = "rd Node Id String";
             this.rdNodeIdString.AutoSize = true;
-            this.rdNodeIdString.Location = new Point(6, 280);
+            this.rdNodeIdString.Location = new Point(6, 332);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.rdNodeIdString);
             // rdNodeIdNumber
             this.rdNodeIdNumber.Name = "rdNodeIdNumber";
             this.rdNodeIdNumber.Text = "rd Node Id Number";
             this.rdNodeIdNumber.AutoSize = true;
-            this.rdNodeIdNumber.Location = new Point(6, 306);
+            this.rdNodeIdNumber.Location = new Point(6, 358);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.rdNodeIdNumber);
             // nup_CustAuthRetryCnt
             this.nup_CustAuthRetryCnt.Name = "nup_CustAuthRetryCnt";
@@ -2347,39 +2384,39 @@ namespace A2B
             // grpBox_NodeIdFrmMem
             this.grpBox_NodeIdFrmMem.Name = "grpBox_NodeIdFrmMem";
             this.grpBox_NodeIdFrmMem.Text = "Box Node Id Frm Mem";
-            this.grpBox_NodeIdFrmMem.Size = new Size(520, 488);
+            this.grpBox_NodeIdFrmMem.Size = new Size(520, 540);
             this.grpBox_NodeIdFrmMem.Location = new Point(6, 572);
             this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmMem);
             // label68
             this.label68.Name = "label68";
             this.label68.Text = "68";
             this.label68.AutoSize = true;
-            this.label68.Location = new Point(6, 332);
+            this.label68.Location = new Point(6, 384);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label68);
             // label69
             this.label69.Name = "label69";
             this.label69.Text = "69";
             this.label69.AutoSize = true;
-            this.label69.Location = new Point(6, 358);
+            this.label69.Location = new Point(6, 410);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label69);
             // label74
             this.label74.Name = "label74";
             this.label74.Text = "74";
             this.label74.AutoSize = true;
-            this.label74.Location = new Point(6, 384);
+            this.label74.Location = new Point(6, 436);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label74);
             // label71
             this.label71.Name = "label71";
             this.label71.Text = "71";
             this.label71.AutoSize = true;
-            this.label71.Location = new Point(6, 410);
+            this.label71.Location = new Point(6, 462);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.label71);
             // grpBox_NodeIdFrmGPIO
             this.grpBox_NodeIdFrmGPIO.Name = "grpBox_NodeIdFrmGPIO";
             this.grpBox_NodeIdFrmGPIO.Text = "Box Node Id Frm GPIO";
             this.grpBox_NodeIdFrmGPIO.Size = new Size(520, 202);
-            this.grpBox_NodeIdFrmGPIO.Location = new Point(6, 1063);
-            this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmGPIO);
+            this.grpBox_NodeIdFrmGPIO.Location = new Point(6, 6);
+            this.tb_GviewSlotEnhance.Controls.Add(this.grpBox_NodeIdFrmGPIO);
             // lblRqMailbxTimeout
             this.lblRqMailbxTimeout.Name = "lblRqMailbxTimeout";
             this.lblRqMailbxTimeout.Text = "Rq Mailbx Timeout";
@@ -2398,7 +2435,7 @@ namespace A2B
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.lblQmarkTip);
             // txtBox_NodeId
             this.txtBox_NodeId.Name = "txtBox_NodeId";
-            this.txtBox_NodeId.Location = new Point(6, 436);
+            this.txtBox_NodeId.Location = new Point(6, 488);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.txtBox_NodeId);
             // radioBtn_Mailbox
             this.radioBtn_Mailbox.Name = "radioBtn_Mailbox";
@@ -2410,13 +2447,13 @@ namespace A2B
             this.grpBox_CustomNodeId.Name = "grpBox_CustomNodeId";
             this.grpBox_CustomNodeId.Text = "Box Custom Node Id";
             this.grpBox_CustomNodeId.Size = new Size(520, 176);
-            this.grpBox_CustomNodeId.Location = new Point(6, 1268);
+            this.grpBox_CustomNodeId.Location = new Point(6, 1115);
             this.tbPg_GenReg.Controls.Add(this.grpBox_CustomNodeId);
             // lblReadFrm
             this.lblReadFrm.Name = "lblReadFrm";
             this.lblReadFrm.Text = "Read Frm";
             this.lblReadFrm.AutoSize = true;
-            this.lblReadFrm.Location = new Point(6, 462);
+            this.lblReadFrm.Location = new Point(6, 514);
             this.grpBox_NodeIdFrmMem.Controls.Add(this.lblReadFrm);
             // rchBoxNodeProgResults
             this.rchBoxNodeProgResults.Name = "rchBoxNodeProgResults";
@@ -2719,6 +2756,9 @@ namespace A2B
             this.gpPinIOandIntReg.Controls.Add(this.pbTDMChMap);
             this.MainTab.TabPages.Add(this.MainTab_GeneralView);
             this.MainTab.TabPages.Add(this.MainTab_RegisterView);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbConfigAndControl);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbID);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbInterrupConfig);
             this.tabCntrl_GeneralView.TabPages.Add(this.tbAudioConfig);
             this.tabCntrl_GeneralView.TabPages.Add(this.tbPinConfig);
             this.tabControl2.TabPages.Add(this.tbPg_Status);

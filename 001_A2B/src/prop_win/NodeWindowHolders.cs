@@ -794,25 +794,6 @@ namespace A2B
         READ_A2B_REGISTER_TOTAL_SIZE = 0,
         READ_A2B_REGISTER = 0x3005
     }
-
-    /// <summary>
-    /// A NumericUpDown that shows its value in hexadecimal with m_nHexLength digits (0: as many
-    /// as the value needs).
-    /// </summary>
-    public class HexNumericUpDown : System.Windows.Forms.NumericUpDown
-    {
-        public int m_nHexLength;
-
-        public HexNumericUpDown()
-        {
-            Hexadecimal = true;
-        }
-
-        protected override void UpdateEditText()
-        {
-            Text = System.Convert.ToInt64(Value).ToString("X" + m_nHexLength);
-        }
-    }
 }
 
 namespace A2B.NodeProperties
