@@ -3331,7 +3331,8 @@ namespace A2B
             this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
             this.tabControl2.TabPages.Add(this.tbPg_GenReg);
             flowBottom.Dock = DockStyle.Bottom;
-            flowBottom.AutoSize = true;
+            flowBottom.Height = 110;
+            flowBottom.AutoScroll = true;
             this.Controls.Add(flowBottom);
             this.MainTab.BringToFront();
             this.selectAllToolStripMenuItem.Text = "select All";

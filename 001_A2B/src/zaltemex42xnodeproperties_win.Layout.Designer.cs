@@ -651,7 +651,7 @@ namespace A2B
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            FlowLayoutPanel flowBottom = new FlowLayoutPanel();
+            FlowLayoutPanel flowOther = new FlowLayoutPanel();
             this.gpMailBoxReg = new System.Windows.Forms.GroupBox();
             this.gpGpiodReg = new System.Windows.Forms.GroupBox();
             this.gpSlotEnhance = new System.Windows.Forms.GroupBox();
@@ -1299,22 +1299,22 @@ namespace A2B
             this.gpMailBoxReg.Name = "gpMailBoxReg";
             this.gpMailBoxReg.Text = "Mail Box Reg";
             this.gpMailBoxReg.Size = new Size(520, 40);
-            flowBottom.Controls.Add(this.gpMailBoxReg);
+            flowOther.Controls.Add(this.gpMailBoxReg);
             // gpGpiodReg
             this.gpGpiodReg.Name = "gpGpiodReg";
             this.gpGpiodReg.Text = "Gpiod Reg";
             this.gpGpiodReg.Size = new Size(520, 40);
-            flowBottom.Controls.Add(this.gpGpiodReg);
+            flowOther.Controls.Add(this.gpGpiodReg);
             // gpSlotEnhance
             this.gpSlotEnhance.Name = "gpSlotEnhance";
             this.gpSlotEnhance.Text = "Slot Enhance";
             this.gpSlotEnhance.Size = new Size(520, 40);
-            flowBottom.Controls.Add(this.gpSlotEnhance);
+            flowOther.Controls.Add(this.gpSlotEnhance);
             // gp_GPIODMask
             this.gp_GPIODMask.Name = "gp_GPIODMask";
             this.gp_GPIODMask.Size = new Size(520, 46);
             this.gp_GPIODMask.AutoScroll = true;
-            flowBottom.Controls.Add(this.gp_GPIODMask);
+            flowOther.Controls.Add(this.gp_GPIODMask);
             // label56
             this.label56.Name = "label56";
             this.label56.Text = "56";
@@ -1325,7 +1325,7 @@ namespace A2B
             this.pl_GPIODEN.Name = "pl_GPIODEN";
             this.pl_GPIODEN.Size = new Size(520, 40);
             this.pl_GPIODEN.AutoScroll = true;
-            flowBottom.Controls.Add(this.pl_GPIODEN);
+            flowOther.Controls.Add(this.pl_GPIODEN);
             // bt_HighPassFilter
             this.bt_HighPassFilter.Name = "bt_HighPassFilter";
             this.bt_HighPassFilter.Text = "High Pass Filter";
@@ -1458,12 +1458,12 @@ namespace A2B
             this.BtnWrite.Name = "BtnWrite";
             this.BtnWrite.Text = "Btn Write";
             this.BtnWrite.Size = new Size(100, 23);
-            flowBottom.Controls.Add(this.BtnWrite);
+            flowOther.Controls.Add(this.BtnWrite);
             // BtnRead
             this.BtnRead.Name = "BtnRead";
             this.BtnRead.Text = "Btn Read";
             this.BtnRead.Size = new Size(100, 23);
-            flowBottom.Controls.Add(this.BtnRead);
+            flowOther.Controls.Add(this.BtnRead);
             // rdNodeIdString
             this.rdNodeIdString.Name = "rdNodeIdString";
             this.rdNodeIdString.Text = "rd Node Id String";
@@ -1562,20 +1562,20 @@ namespace A2B
             this.rdbConservative.Name = "rdbConservative";
             this.rdbConservative.Text = "rdb Conservative";
             this.rdbConservative.AutoSize = true;
-            this.rdbConservative.Location = new Point(6, 6);
-            this.MainTab_GeneralView.Controls.Add(this.rdbConservative);
+            this.rdbConservative.Location = new Point(6, 159);
+            this.tbID.Controls.Add(this.rdbConservative);
             // rdbOptimized
             this.rdbOptimized.Name = "rdbOptimized";
             this.rdbOptimized.Text = "rdb Optimized";
             this.rdbOptimized.AutoSize = true;
-            this.rdbOptimized.Location = new Point(6, 32);
-            this.MainTab_GeneralView.Controls.Add(this.rdbOptimized);
+            this.rdbOptimized.Location = new Point(6, 185);
+            this.tbID.Controls.Add(this.rdbOptimized);
             // analyzerNodeCheckbox
             this.analyzerNodeCheckbox.Name = "analyzerNodeCheckbox";
             this.analyzerNodeCheckbox.Text = "analyzer Node Checkbox";
             this.analyzerNodeCheckbox.AutoSize = true;
-            this.analyzerNodeCheckbox.Location = new Point(6, 58);
-            this.MainTab_GeneralView.Controls.Add(this.analyzerNodeCheckbox);
+            this.analyzerNodeCheckbox.Location = new Point(6, 211);
+            this.tbID.Controls.Add(this.analyzerNodeCheckbox);
             // chkBxAutoConfigNode
             this.chkBxAutoConfigNode.Name = "chkBxAutoConfigNode";
             this.chkBxAutoConfigNode.Text = "Auto Config Node";
@@ -1595,12 +1595,12 @@ namespace A2B
             // rchtextBxA2BRegFile
             this.rchtextBxA2BRegFile.Name = "rchtextBxA2BRegFile";
             this.rchtextBxA2BRegFile.Size = new Size(500, 150);
-            flowBottom.Controls.Add(this.rchtextBxA2BRegFile);
+            flowOther.Controls.Add(this.rchtextBxA2BRegFile);
             // chkbxPrgmDuringDscvry
             this.chkbxPrgmDuringDscvry.Name = "chkbxPrgmDuringDscvry";
             this.chkbxPrgmDuringDscvry.Text = "Prgm During Dscvry";
             this.chkbxPrgmDuringDscvry.AutoSize = true;
-            flowBottom.Controls.Add(this.chkbxPrgmDuringDscvry);
+            flowOther.Controls.Add(this.chkbxPrgmDuringDscvry);
             // trackBar_SyncOffset
             this.trackBar_SyncOffset.Name = "trackBar_SyncOffset";
             this.trackBar_SyncOffset.Location = new Point(6, 46);
@@ -2004,7 +2004,7 @@ namespace A2B
             this.panelI2caddresses.Name = "panelI2caddresses";
             this.panelI2caddresses.Size = new Size(520, 618);
             this.panelI2caddresses.AutoScroll = true;
-            flowBottom.Controls.Add(this.panelI2caddresses);
+            flowOther.Controls.Add(this.panelI2caddresses);
             // textBoxAdiA2bMasterI2C
             this.textBoxAdiA2bMasterI2C.Name = "textBoxAdiA2bMasterI2C";
             this.textBoxAdiA2bMasterI2C.Location = new Point(6, 6);
@@ -2015,6 +2015,7 @@ namespace A2B
             this.panelI2caddresses.Controls.Add(this.textBoxAdiA2bBusI2C);
             // chklbxUpslotsToConsume
             this.chklbxUpslotsToConsume.Name = "chklbxUpslotsToConsume";
+            this.chklbxUpslotsToConsume.Items.AddRange(new object[] { "Slot 0", "Slot 1", "Slot 2", "Slot 3", "Slot 4", "Slot 5", "Slot 6", "Slot 7", "Slot 8", "Slot 9", "Slot 10", "Slot 11", "Slot 12", "Slot 13", "Slot 14", "Slot 15", "Slot 16", "Slot 17", "Slot 18", "Slot 19", "Slot 20", "Slot 21", "Slot 22", "Slot 23", "Slot 24", "Slot 25", "Slot 26", "Slot 27", "Slot 28", "Slot 29", "Slot 30", "Slot 31" });
             this.chklbxUpslotsToConsume.Size = new Size(500, 150);
             this.chklbxUpslotsToConsume.Location = new Point(6, 58);
             this.panelI2caddresses.Controls.Add(this.chklbxUpslotsToConsume);
@@ -2036,6 +2037,7 @@ namespace A2B
             this.panelI2caddresses.Controls.Add(this.txtBxUpSlotsCount);
             // chklbxDownslotsToConsume
             this.chklbxDownslotsToConsume.Name = "chklbxDownslotsToConsume";
+            this.chklbxDownslotsToConsume.Items.AddRange(new object[] { "Slot 0", "Slot 1", "Slot 2", "Slot 3", "Slot 4", "Slot 5", "Slot 6", "Slot 7", "Slot 8", "Slot 9", "Slot 10", "Slot 11", "Slot 12", "Slot 13", "Slot 14", "Slot 15", "Slot 16", "Slot 17", "Slot 18", "Slot 19", "Slot 20", "Slot 21", "Slot 22", "Slot 23", "Slot 24", "Slot 25", "Slot 26", "Slot 27", "Slot 28", "Slot 29", "Slot 30", "Slot 31" });
             this.chklbxDownslotsToConsume.Size = new Size(500, 150);
             this.chklbxDownslotsToConsume.Location = new Point(6, 315);
             this.panelI2caddresses.Controls.Add(this.chklbxDownslotsToConsume);
@@ -2446,7 +2448,7 @@ namespace A2B
             this.checkBxShwAllRegs.Name = "checkBxShwAllRegs";
             this.checkBxShwAllRegs.Text = "check Bx Shw All Regs";
             this.checkBxShwAllRegs.AutoSize = true;
-            flowBottom.Controls.Add(this.checkBxShwAllRegs);
+            flowOther.Controls.Add(this.checkBxShwAllRegs);
             // textBoxRegDiscstat
             this.textBoxRegDiscstat.Name = "textBoxRegDiscstat";
             this.textBoxRegDiscstat.Location = new Point(6, 176);
@@ -4504,7 +4506,7 @@ namespace A2B
             this.chkBxCompletegp.Name = "chkBxCompletegp";
             this.chkBxCompletegp.Text = "Completegp";
             this.chkBxCompletegp.AutoSize = true;
-            flowBottom.Controls.Add(this.chkBxCompletegp);
+            flowOther.Controls.Add(this.chkBxCompletegp);
             // chkBxMbox0Ctl
             this.chkBxMbox0Ctl.Name = "chkBxMbox0Ctl";
             this.chkBxMbox0Ctl.Text = "Mbox0 Ctl";
@@ -4712,9 +4714,12 @@ namespace A2B
             this.tabControl2.TabPages.Add(this.tbPg_AnalogTuning);
             this.tabControl2.TabPages.Add(this.tbPg_MailBox);
             this.tabControl2.TabPages.Add(this.taPg_SlotEnhance);
-            flowBottom.Dock = DockStyle.Bottom;
-            flowBottom.AutoSize = true;
-            this.Controls.Add(flowBottom);
+            TabPage tbPgOther = new TabPage();
+            tbPgOther.Text = "Other Settings";
+            flowOther.Dock = DockStyle.Fill;
+            flowOther.AutoScroll = true;
+            tbPgOther.Controls.Add(flowOther);
+            this.MainTab.TabPages.Add(tbPgOther);
             this.MainTab.BringToFront();
             this.MainTab.Selecting += this.MainTab_Selecting;
             this.tabControl2.Selecting += this.tabControl2_Selecting;

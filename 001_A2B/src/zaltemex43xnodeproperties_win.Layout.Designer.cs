@@ -37,7 +37,6 @@ namespace A2B
         private Button btnDownloadRegisters;
         private Button btnUploadRegisters;
         private System.Windows.Forms.Button btnBlockRegProgram;
-        private TabPage tbID;
         private GroupBox gp_Id;
         private ComboBox cmBx_Version;
         private TabPage tbPg_Status;
@@ -342,6 +341,7 @@ namespace A2B
         private CheckBox chkBxSSonSio2;
         private TabPage tbXbarTx;
         private TabPage tbXBarRx;
+        private TabPage tbID;
         private RadioButton rdbConservative;
         private RadioButton rdbOptimized;
         private TabPage tbFuncAssign;
@@ -389,7 +389,7 @@ namespace A2B
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            FlowLayoutPanel flowBottom = new FlowLayoutPanel();
+            FlowLayoutPanel flowOther = new FlowLayoutPanel();
             this.MainTab = new TabControl();
             this.tabCntrl_GeneralView = new TabControl();
             this.gpGenericRegReadWrite = new GroupBox();
@@ -417,7 +417,6 @@ namespace A2B
             this.btnDownloadRegisters = new Button();
             this.btnUploadRegisters = new Button();
             this.btnBlockRegProgram = new System.Windows.Forms.Button();
-            this.tbID = new TabPage();
             this.gp_Id = new GroupBox();
             this.cmBx_Version = new ComboBox();
             this.tbPg_Status = new TabPage();
@@ -722,6 +721,7 @@ namespace A2B
             this.chkBxSSonSio2 = new CheckBox();
             this.tbXbarTx = new TabPage();
             this.tbXBarRx = new TabPage();
+            this.tbID = new TabPage();
             this.rdbConservative = new RadioButton();
             this.rdbOptimized = new RadioButton();
             this.tbFuncAssign = new TabPage();
@@ -790,7 +790,7 @@ namespace A2B
             this.panelI2caddresses.Name = "panelI2caddresses";
             this.panelI2caddresses.Size = new Size(520, 592);
             this.panelI2caddresses.AutoScroll = true;
-            flowBottom.Controls.Add(this.panelI2caddresses);
+            flowOther.Controls.Add(this.panelI2caddresses);
             // textBoxAdiA2bMasterI2C
             this.textBoxAdiA2bMasterI2C.Name = "textBoxAdiA2bMasterI2C";
             this.textBoxAdiA2bMasterI2C.Location = new Point(6, 6);
@@ -824,17 +824,17 @@ namespace A2B
             this.BtnWrite.Name = "BtnWrite";
             this.BtnWrite.Text = "Btn Write";
             this.BtnWrite.Size = new Size(100, 23);
-            flowBottom.Controls.Add(this.BtnWrite);
+            flowOther.Controls.Add(this.BtnWrite);
             // BtnRead
             this.BtnRead.Name = "BtnRead";
             this.BtnRead.Text = "Btn Read";
             this.BtnRead.Size = new Size(100, 23);
-            flowBottom.Controls.Add(this.BtnRead);
+            flowOther.Controls.Add(this.BtnRead);
             // tbSPIConfig
             this.tbSPIConfig.Name = "tbSPIConfig";
             this.tbSPIConfig.Text = "SPIConfig";
             this.tbSPIConfig.Size = new Size(520, 40);
-            flowBottom.Controls.Add(this.tbSPIConfig);
+            flowOther.Controls.Add(this.tbSPIConfig);
             // MainTab_RegisterView
             this.MainTab_RegisterView.Name = "MainTab_RegisterView";
             this.MainTab_RegisterView.Text = "Register View";
@@ -850,12 +850,12 @@ namespace A2B
             // rchtextBxA2BRegFile
             this.rchtextBxA2BRegFile.Name = "rchtextBxA2BRegFile";
             this.rchtextBxA2BRegFile.Size = new Size(500, 150);
-            flowBottom.Controls.Add(this.rchtextBxA2BRegFile);
+            flowOther.Controls.Add(this.rchtextBxA2BRegFile);
             // chkbxPrgmDuringDscvry
             this.chkbxPrgmDuringDscvry.Name = "chkbxPrgmDuringDscvry";
             this.chkbxPrgmDuringDscvry.Text = "Prgm During Dscvry";
             this.chkbxPrgmDuringDscvry.AutoSize = true;
-            flowBottom.Controls.Add(this.chkbxPrgmDuringDscvry);
+            flowOther.Controls.Add(this.chkbxPrgmDuringDscvry);
             // grpBox_TransAuthentication
             this.grpBox_TransAuthentication.Name = "grpBox_TransAuthentication";
             this.grpBox_TransAuthentication.Text = "Box Trans Authentication";
@@ -904,10 +904,6 @@ namespace A2B
             this.btnBlockRegProgram.Size = new Size(100, 23);
             this.btnBlockRegProgram.Location = new Point(6, 20);
             this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegProgram);
-            // tbID
-            this.tbID.Name = "tbID";
-            this.tbID.Text = "ID";
-            this.tbID.AutoScroll = true;
             // gp_Id
             this.gp_Id.Name = "gp_Id";
             this.gp_Id.Text = "Id";
@@ -1238,8 +1234,8 @@ namespace A2B
             this.gp_Config.Controls.Add(this.bt_IO7);
             // cmbBxI2SInterface
             this.cmbBxI2SInterface.Name = "cmbBxI2SInterface";
-            this.cmbBxI2SInterface.Location = new Point(6, 6);
-            this.MainTab_GeneralView.Controls.Add(this.cmbBxI2SInterface);
+            this.cmbBxI2SInterface.Location = new Point(6, 289);
+            this.tbInterrupConfig.Controls.Add(this.cmbBxI2SInterface);
             // trackBar_TxOffset
             this.trackBar_TxOffset.Name = "trackBar_TxOffset";
             this.trackBar_TxOffset.Location = new Point(6, 199);
@@ -1278,8 +1274,8 @@ namespace A2B
             this.btnSyncDisable.Name = "btnSyncDisable";
             this.btnSyncDisable.Text = "Sync Disable";
             this.btnSyncDisable.Size = new Size(100, 23);
-            this.btnSyncDisable.Location = new Point(6, 32);
-            this.MainTab_GeneralView.Controls.Add(this.btnSyncDisable);
+            this.btnSyncDisable.Location = new Point(6, 315);
+            this.tbInterrupConfig.Controls.Add(this.btnSyncDisable);
             // cmBx_I2SRate
             this.cmBx_I2SRate.Name = "cmBx_I2SRate";
             this.cmBx_I2SRate.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5" });
@@ -1514,7 +1510,7 @@ namespace A2B
             this.gp_GPIODMask.Name = "gp_GPIODMask";
             this.gp_GPIODMask.Size = new Size(520, 46);
             this.gp_GPIODMask.AutoScroll = true;
-            flowBottom.Controls.Add(this.gp_GPIODMask);
+            flowOther.Controls.Add(this.gp_GPIODMask);
             // label56
             this.label56.Name = "label56";
             this.label56.Text = "56";
@@ -1525,7 +1521,7 @@ namespace A2B
             this.pl_GPIODEN.Name = "pl_GPIODEN";
             this.pl_GPIODEN.Size = new Size(520, 40);
             this.pl_GPIODEN.AutoScroll = true;
-            flowBottom.Controls.Add(this.pl_GPIODEN);
+            flowOther.Controls.Add(this.pl_GPIODEN);
             // tbPg_PinIOandInterrupt
             this.tbPg_PinIOandInterrupt.Name = "tbPg_PinIOandInterrupt";
             this.tbPg_PinIOandInterrupt.Text = "Pin IOand Interrupt";
@@ -1554,6 +1550,7 @@ namespace A2B
             this.gp_GPIO_Output.Controls.Add(this.nupDataTunnelUpSlots);
             // chklbxUpslotsToConsume
             this.chklbxUpslotsToConsume.Name = "chklbxUpslotsToConsume";
+            this.chklbxUpslotsToConsume.Items.AddRange(new object[] { "Slot 0", "Slot 1", "Slot 2", "Slot 3", "Slot 4", "Slot 5", "Slot 6", "Slot 7", "Slot 8", "Slot 9", "Slot 10", "Slot 11", "Slot 12", "Slot 13", "Slot 14", "Slot 15", "Slot 16", "Slot 17", "Slot 18", "Slot 19", "Slot 20", "Slot 21", "Slot 22", "Slot 23", "Slot 24", "Slot 25", "Slot 26", "Slot 27", "Slot 28", "Slot 29", "Slot 30", "Slot 31" });
             this.chklbxUpslotsToConsume.Size = new Size(500, 150);
             this.chklbxUpslotsToConsume.Location = new Point(6, 110);
             this.panelI2caddresses.Controls.Add(this.chklbxUpslotsToConsume);
@@ -1567,6 +1564,7 @@ namespace A2B
             this.panelI2caddresses.Controls.Add(this.txtBxUpSlotsCount);
             // chklbxDownslotsToConsume
             this.chklbxDownslotsToConsume.Name = "chklbxDownslotsToConsume";
+            this.chklbxDownslotsToConsume.Items.AddRange(new object[] { "Slot 0", "Slot 1", "Slot 2", "Slot 3", "Slot 4", "Slot 5", "Slot 6", "Slot 7", "Slot 8", "Slot 9", "Slot 10", "Slot 11", "Slot 12", "Slot 13", "Slot 14", "Slot 15", "Slot 16", "Slot 17", "Slot 18", "Slot 19", "Slot 20", "Slot 21", "Slot 22", "Slot 23", "Slot 24", "Slot 25", "Slot 26", "Slot 27", "Slot 28", "Slot 29", "Slot 30", "Slot 31" });
             this.chklbxDownslotsToConsume.Size = new Size(500, 150);
             this.chklbxDownslotsToConsume.Location = new Point(6, 315);
             this.panelI2caddresses.Controls.Add(this.chklbxDownslotsToConsume);
@@ -2522,18 +2520,22 @@ namespace A2B
             this.tbXBarRx.Name = "tbXBarRx";
             this.tbXBarRx.Text = "XBar Rx";
             this.tbXBarRx.AutoScroll = true;
+            // tbID
+            this.tbID.Name = "tbID";
+            this.tbID.Text = "ID";
+            this.tbID.AutoScroll = true;
             // rdbConservative
             this.rdbConservative.Name = "rdbConservative";
             this.rdbConservative.Text = "rdb Conservative";
             this.rdbConservative.AutoSize = true;
-            this.rdbConservative.Location = new Point(6, 58);
-            this.MainTab_GeneralView.Controls.Add(this.rdbConservative);
+            this.rdbConservative.Location = new Point(6, 159);
+            this.tbID.Controls.Add(this.rdbConservative);
             // rdbOptimized
             this.rdbOptimized.Name = "rdbOptimized";
             this.rdbOptimized.Text = "rdb Optimized";
             this.rdbOptimized.AutoSize = true;
-            this.rdbOptimized.Location = new Point(6, 84);
-            this.MainTab_GeneralView.Controls.Add(this.rdbOptimized);
+            this.rdbOptimized.Location = new Point(6, 185);
+            this.tbID.Controls.Add(this.rdbOptimized);
             // tbFuncAssign
             this.tbFuncAssign.Name = "tbFuncAssign";
             this.tbFuncAssign.Text = "Func Assign";
@@ -2769,9 +2771,12 @@ namespace A2B
             this.tabCntrl_GeneralView.TabPages.Add(this.tbXbarTx);
             this.tabCntrl_GeneralView.TabPages.Add(this.tbXBarRx);
             this.tabControl2.TabPages.Add(this.tbFuncAssign);
-            flowBottom.Dock = DockStyle.Bottom;
-            flowBottom.AutoSize = true;
-            this.Controls.Add(flowBottom);
+            TabPage tbPgOther = new TabPage();
+            tbPgOther.Text = "Other Settings";
+            flowOther.Dock = DockStyle.Fill;
+            flowOther.AutoScroll = true;
+            tbPgOther.Controls.Add(flowOther);
+            this.MainTab.TabPages.Add(tbPgOther);
             this.MainTab.BringToFront();
             this.Load += this.a2b_node_properties_win_load;
             this.FormClosing += this.a2b_node_properties_win_FormClosing;
