@@ -1113,8 +1113,8 @@ namespace A2B
             this.tbPg_PRBS.Controls.Add(this.gpBxUpSlotEnhance);
             // tb_GviewSlotEnhance
             this.tb_GviewSlotEnhance.Name = "tb_GviewSlotEnhance";
-            this.tb_GviewSlotEnhance.Location = new Point(6, 6);
-            this.tabCntrl_GeneralView.Controls.Add(this.tb_GviewSlotEnhance);
+            this.tb_GviewSlotEnhance.Location = new Point(6, 289);
+            this.tbInterrupConfig.Controls.Add(this.tb_GviewSlotEnhance);
             // chkBxApplyToAllNodes
             this.chkBxApplyToAllNodes.Name = "chkBxApplyToAllNodes";
             this.chkBxApplyToAllNodes.Text = "Apply To All Nodes";
@@ -1234,7 +1234,7 @@ namespace A2B
             this.gp_Config.Controls.Add(this.bt_IO7);
             // cmbBxI2SInterface
             this.cmbBxI2SInterface.Name = "cmbBxI2SInterface";
-            this.cmbBxI2SInterface.Location = new Point(6, 289);
+            this.cmbBxI2SInterface.Location = new Point(6, 315);
             this.tbInterrupConfig.Controls.Add(this.cmbBxI2SInterface);
             // trackBar_TxOffset
             this.trackBar_TxOffset.Name = "trackBar_TxOffset";
@@ -1274,7 +1274,7 @@ namespace A2B
             this.btnSyncDisable.Name = "btnSyncDisable";
             this.btnSyncDisable.Text = "Sync Disable";
             this.btnSyncDisable.Size = new Size(100, 23);
-            this.btnSyncDisable.Location = new Point(6, 315);
+            this.btnSyncDisable.Location = new Point(6, 341);
             this.tbInterrupConfig.Controls.Add(this.btnSyncDisable);
             // cmBx_I2SRate
             this.cmBx_I2SRate.Name = "cmBx_I2SRate";
