@@ -377,11 +377,10 @@ namespace A2B
             }
             else if (partProtocol == "A2B")
             {
-                // Remote entries are added after the I2C list and ten SPI entries, so subtracting
-                // Length + 10 maps the combo index back into addressSupported. With 4 addresses,
-                // index 16 gives 16 - 4 - 10 = 2. This holds only when the combo was built with
-                // that I2C, SPI, remote order.
-                return addressSupported[curSelectedAddressIndex - addressSupported.Length - 10];
+                // Remote entries are the last addressSupported.Length entries of the combo: after
+                // the I2C list and ten SPI entries for other parts, and alone for an AD2410. With
+                // 4 addresses after 14 others, index 16 gives 16 - 14 = 2.
+                return addressSupported[curSelectedAddressIndex - (cb.Items.Count - addressSupported.Length)];
             }
 
             // if I2C addresses are listed first then adjust cur selected address
@@ -664,9 +663,8 @@ namespace A2B
                         _SPIDefined = true;
                         foreach (int addr in driver.GetPartAddressSupported())
                         {
-                            // An AD2410 is offered only remote-style entries. Both flags are set,
-                            // so ChipAddress treats its indexes as coming after the I2C and SPI
-                            // entries.
+                            // An AD2410 is offered only remote-style entries, so ChipAddress maps
+                            // its indexes straight onto the addresses.
                             cbAddress.Items.Add(string.Format("Control at 0x{0:X}", addr));
                         }
                     }

@@ -90,9 +90,10 @@ namespace A2B
             sIncludeFileHeader += " * Intended Silicon Revision = 2.xx" + Environment.NewLine;            
             sIncludeFileHeader += " *" + Environment.NewLine;
             sIncludeFileHeader += " * A2B Properties" + Environment.NewLine;
-            // Only the first node in the graph is examined because of the break. The bus-speed
-            // line appears only when that first node is an ARM processor.
-            foreach (A2B.NodeProperties.ADI_A2B_NODE item in A2BGraphNodes)
+            // Only the first node in the graph is examined because of the break; the target
+            // properties that lead the graph are no node. The bus-speed line appears only when
+            // that first node is an ARM processor.
+            foreach (A2B.NodeProperties.ADI_A2B_NODE item in System.Linq.Enumerable.OfType<A2B.NodeProperties.ADI_A2B_NODE>(A2BGraphNodes))
             {
                 if (item.oProperties.nProcessorType == A2B.NodeProperties.RENNOBEX_PROCESSOR_TYPES.ARM)
                     sIncludeFileHeader += " * Systems I2C Bus Speed = " + item.oProperties.nBusSpeed + "KHz chosen by Programmer" + Environment.NewLine;

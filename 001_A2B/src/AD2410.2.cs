@@ -723,6 +723,7 @@ namespace A2B
             catch
             {
                 SigmaMessageBox.Show("Error in connecting to the A2B network, Please check the A2B network connections.", PACKAGE_PRODUCT, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                bStatus = false;
             }
 
             bDownloadBusy = false;
