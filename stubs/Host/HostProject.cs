@@ -58,7 +58,10 @@ namespace Analog.Host
             get { return null; }
         }
 
-        public bool ForceSaveAs { get; set; }
+        public void ForceSaveAs()
+        {
+            _project.FilePath = null;
+        }
 
         public string GetGlobalName(GoObject obj)
         {
@@ -80,6 +83,14 @@ namespace Analog.Host
         public void OutputOK()
         {
             _project.Print("OK");
+        }
+
+        /// <summary>The capture columns the plug-in showed or hid.</summary>
+        public readonly Dictionary<string, bool> CaptureColumns = new Dictionary<string, bool>();
+
+        public void ChangeColumnVisiblity(string column, bool visible)
+        {
+            CaptureColumns[column] = visible;
         }
 
         public void AddOutputText(ref CaptureText ct, int registerByteLength)
@@ -113,6 +124,7 @@ namespace Analog.Host
             Hardware = new DesignDocument(this);
             Schematic.Name = Hardware.Name = "Untitled";
             Schematic.Changed += delegate { Status = "Out Of Date"; };
+            Hardware.Removing += HardwareRemoving;
         }
 
         public PluginCatalog Catalog
@@ -124,7 +136,7 @@ namespace Analog.Host
         public DesignDocument Hardware { get; private set; }
 
         /// <summary>The project file's full path, or null before the first save.</summary>
-        public string FilePath { get; private set; }
+        public string FilePath { get; internal set; }
 
         /// <summary>"Out Of Date" after a change, "Up To Date" after a link-compile.</summary>
         public string Status { get; set; } = "Out Of Date";
@@ -231,6 +243,18 @@ namespace Analog.Host
             BaseIC ic = (a.Block as BaseIC) ?? (b.Block as BaseIC);
             BaseHWPin chPin = a.Block is BaseChannel ? a : b;
             if (ch != null && ic != null) ch.LinkIC(chPin, ic);
+            Modified = true;
+        }
+
+        /// <summary>Before a hardware link goes: the channel lets go of the IC.</summary>
+        private void HardwareRemoving(object sender, GoObjectEventArgs e)
+        {
+            IGoLink link = e.GoObject as IGoLink;
+            BaseHWPin a = link == null ? null : link.FromPort as BaseHWPin, b = link == null ? null : link.ToPort as BaseHWPin;
+            if (a == null || b == null) return;
+            BaseChannel ch = (a.Block as BaseChannel) ?? (b.Block as BaseChannel);
+            BaseIC ic = (a.Block as BaseIC) ?? (b.Block as BaseIC);
+            if (ch != null && ic != null) ch.UnlinkIC(ic);
             Modified = true;
         }
 
