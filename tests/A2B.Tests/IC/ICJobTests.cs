@@ -1,0 +1,100 @@
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using A2B.NodeProperties;
+using A2B.utility;
+using Analog.BaseLib.Channel;
+using Analog.Host;
+using Devices;
+using Northwoods.Go;
+using Xunit;
+
+namespace A2B.Tests.IC
+{
+    /// <summary>
+    /// The IC's jobs from the host stand-in: an AD2410 on a USBi channel with a master and two
+    /// AD2428 slaves in its graph, and the bus stand-in behind the adapter.
+    /// </summary>
+    public class ICJobTests
+    {
+        // A node at the stand-in's addresses; a slave expects the identity its bus slave reports.
+        private static ADI_A2B_NODE Node(ushort id, RALDAREN_A2B_NODE_TYPE type)
+        {
+            ADI_A2B_NODE n = new ADI_A2B_NODE(id, type) { NodeName = type + "_" + id };
+            n.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
+            n.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
+            n.oProperties.nMasterI2CAddress = (ushort)A2BBus.Instance.MasterAddress;
+            n.oProperties.nBusI2CAddress = (ushort)A2BBus.Instance.BusAddress;
+            if (type == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
+            {
+                A2BNode b = A2BBus.Instance.Slaves[id];
+                n.oProperties.nIDRegister.nREG_A2B_VENDOR = b[A2BBus.REG_VENDOR];
+                n.oProperties.nIDRegister.nREG_A2B_PRODUCT = b[A2BBus.REG_PRODUCT];
+                n.oProperties.nIDRegister.nREG_A2B_VERSION = b[A2BBus.REG_VERSION];
+            }
+            return n;
+        }
+
+        [Fact]
+        public void DownloadRegisterAccessBitErrorsAndCommandList()
+        {
+            HostProject project = new HostProject(new PluginCatalog(new[] { typeof(A2BPin).Assembly }));
+            AD2410 ic = (AD2410)project.AddIC(typeof(AD2410), new PointF(300, 40));
+            BaseChannel ch = project.AddChannel(typeof(USBA2BInterface), new PointF(40, 40), new GoView());
+            project.LinkHardware((BaseHWPin)ch.Pins[0], (BaseHWPin)ic.Pins[0]);
+
+            A2BBus.Instance.Reset();
+            A2BBus.Instance.SlaveCount = 2;
+            ADI_A2B_NODE master = Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            master.nNumSlaveNodesContdToMaster = 2;
+            master.nA2BSrcNodeID = 0xFF;
+            // The graph the link-compile leaves: the target's properties first, then the nodes.
+            ic.A2BGraphNodes = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE), Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) };
+            ADI_A2B_SharedObjects.A2BGraph = ic.A2BGraphNodes;
+            AD2410.algorithmarrayCopy = new ArrayList();
+            ic.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+
+            string xml = Path.GetTempFileName(), h = Path.GetTempFileName();
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                try
+                {
+                    // Download from the PC: the register-level discovery finds both slaves.
+                    Assert.True(ic.DownLoad());
+                    Assert.Equal(2, A2BBus.Instance.DiscoveredSlaves);
+                    Assert.Equal((byte)master.oProperties.nCTLRegister.nREG_A2B_RESPCYCS, A2BBus.Instance.Master[0x0F]);
+
+                    // A slave register written through the IC reads back, on that slave only.
+                    Assert.True(ic.A2BWrite(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 1, 0, 0x1B, 0x5A));
+                    byte value = 0;
+                    Assert.True(ic.A2BRead(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 1, 0, 0x1B, ref value));
+                    Assert.Equal(0x5A, value);
+                    Assert.Equal(0x5A, A2BBus.Instance.Slaves[1][0x1B]);
+                    Assert.NotEqual(0x5A, A2BBus.Instance.Slaves[0][0x1B]);
+
+                    // The bit error count is the slave's counter.
+                    Assert.True(ic.InitializeBERTest(A2BBus.Instance.MasterAddress, 0xFF, 0x01, true));
+                    A2BBus.Instance.Slaves[1][0x1F] = 7;
+                    Assert.Equal(7, ic.ReadBitErrorcount((byte)(A2BBus.Instance.MasterAddress << 1), (byte)(A2BBus.Instance.BusAddress << 1), 1, false));
+
+                    // The I2C command list records the discovery's writes, reads and delays in the
+                    // list's own forms, and the header file is written.
+                    raldaren_a2b_export_properties props = new raldaren_a2b_export_properties { sI2CList_XML_file = xml, sI2CList_H_file = h, sI2ClistVersionNumber = "1.0", bI2CAddPeriI2Ccmmds = true };
+                    ic.GenerateI2CCommandList(ADI_A2B_SharedObjects.A2BGraph, props);
+                    string list = File.ReadAllText(xml);
+                    Assert.Matches("instr=\"writeXbytes\"[^>]*addr=\"9\"[^>]*i2caddr=\"104\"", list);
+                    Assert.Contains("instr=\"read\"", list);
+                    Assert.Contains("instr=\"delay\"", list);
+                    Assert.DoesNotMatch("instr=\"(PACKAGE|WRITE|READ|WriteReg|0x12C4|0x04|0x08|W|ChipSpecific)\"", list);
+                    Assert.NotEqual(0, new FileInfo(h).Length);
+                    Assert.Empty(boxes.Texts);
+                }
+                finally
+                {
+                    File.Delete(xml);
+                    File.Delete(h);
+                }
+            }
+        }
+    }
+}
