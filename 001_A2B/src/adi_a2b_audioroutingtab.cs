@@ -316,7 +316,7 @@ namespace A2B
 
             if (cbSource.SelectedItem != null)
             {
-                if ((string)cbSource.SelectedItem == "ADCs")
+                if ((string)cbSource.SelectedItem == "Master")
                 {
                     int j;
 
@@ -330,7 +330,7 @@ namespace A2B
                     cSrc.SelectedItem = cSrc.Items[0];
                     NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[nComboBoxNum].nSrcSlaveID = -1;           // ADC nodes
                 }
-                else if ((string)cbSource.SelectedItem == "Ambient DataBackbone")
+                else if ((string)cbSource.SelectedItem == "ADAU1761")
                 {
                     cSrc.Items.Add("Ambient DataBackbone");
                     cSrc.SelectedItem = cSrc.Items[0];
@@ -381,11 +381,11 @@ namespace A2B
                 // always hold a plain integer.
                 int nSlotID = Convert.ToInt32(lSlotID.Text);
 
-                if (cbSource.SelectedItem.ToString() == "Ambient DataBackbone")
+                if (cbSource.SelectedItem.ToString() == "ADAU1761")
                 {
                     int nSinkSlotOffset = 8;
 
-                    if (lSinkID.Text == "CODEC DAC")
+                    if (lSinkID.Text == "ADAU1761")
                     {
                         nSinkSlotOffset = 8 - nCodecDACCh;
                         // 255 is the unused marker that the header export writes as a bare define.
@@ -405,12 +405,12 @@ namespace A2B
                         NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[nSlotID + nSinkSlotOffset].nUpStrSlotNum = 0;
                 }
                 else
-                    if (cbSource.SelectedItem.ToString() == "ADCs")
+                    if (cbSource.SelectedItem.ToString() == "Master")
                 {
                     int nSelectChannel;
                     nSelectChannel = (int)cSrc.SelectedItem;
 
-                    if (lSinkID.Text == "CODEC DAC")
+                    if (lSinkID.Text == "ADAU1761")
                     {
                         int nSinkSlotOffset = (8 - nCodecDACCh);
 
@@ -439,7 +439,7 @@ namespace A2B
                         //Selected Slave
                         Int32 nSelectSlave, nSinkSlotOffset;
                         nSelectSlave = (int)cSrc.SelectedItem;
-                        if (lSinkID.Text == "CODEC DAC")
+                        if (lSinkID.Text == "ADAU1761")
                         {
 
                             nSinkSlotOffset = 8 - nCodecDACCh;
@@ -469,7 +469,7 @@ namespace A2B
                         Int32 nSelectNode, nSelectSlot, nSinkSlotOffset;
 
                         nSelectSlot = (int)cSrc.SelectedItem;
-                        if (lSinkID.Text == "CODEC DAC")
+                        if (lSinkID.Text == "ADAU1761")
                         {
 
                             nSinkSlotOffset = 8 - nCodecDACCh;     //if transceiver has 6DAC, slots 0 and 1 are always unused.
@@ -518,14 +518,14 @@ namespace A2B
         {
             ComboBox cb = (ComboBox)sender;
 
-            ComboBoxSource_ValueChanged(Convert.ToInt32(cb.Tag));
+            ComboBoxSource_ValueChanged(aComboBoxSrc.IndexOf(cb));
         }
 
         private void comboBoxRxSlot_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboBox cb = (ComboBox)sender;
 
-            ComboBoxRxSlot_ValueChanged(Convert.ToInt32(cb.Tag));
+            ComboBoxRxSlot_ValueChanged(aComboBoxRxSlot.IndexOf(cb));
         }
 
         private void tabPage2_Click(object sender, EventArgs e)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using A2B.NodeProperties;
 using A2B.calc;
+using Analog.Host;
 using Xunit;
 
 namespace A2B.Tests.SystemWindows
@@ -21,7 +22,7 @@ namespace A2B.Tests.SystemWindows
             ADI_A2B_SharedObjects.StreamSettings.bAutoSlotCalc = true;
             var graph = new ArrayList
             {
-                new ADI_A2B_NODE(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) { NodeName = "MASTER", nNumSlaveNodesContdToMaster = 2 },
+                new ADI_A2B_NODE(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) { NodeName = "MASTER", nNumSlaveNodesContdToMaster = 2, bLocalPowered = 1 },
                 new ADI_A2B_NODE(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) { NodeName = "SLAVE0" },
                 new ADI_A2B_NODE(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) { NodeName = "SLAVE1" },
             };
@@ -33,6 +34,14 @@ namespace A2B.Tests.SystemWindows
             }
             ADI_A2B_SharedObjects.A2BGraph = graph;
             return graph;
+        }
+
+        /// <summary>The host stand-in's main window, which the plug-in finds as OpenForms[0].</summary>
+        private static HostForm ShowHost()
+        {
+            var host = new HostForm(new PluginCatalog(new[] { typeof(AD2410).Assembly }));
+            host.Show();
+            return host;
         }
 
         private static T Field<T>(object o, string name)
@@ -70,26 +79,30 @@ namespace A2B.Tests.SystemWindows
         [Fact]
         public void TargetWindowNetworkSettings()
         {
-            MasterWithTwoSlaves();
-            var props = new ADI_A2B_TARGET_PROPERTIES();
-            props.eNtwkClkSrc = RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_TARGETPROCESSOR;
-            using (var win = new adi_a2b_target_properties_win(ref props, new AD2410()))
+            using (ShowHost())
             {
-                int raised = 0;
-                win.eTargetProcSystemSettings_Event += delegate { raised++; };
+                MasterWithTwoSlaves();
+                var props = new ADI_A2B_TARGET_PROPERTIES();
+                props.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
+                props.eNtwkClkSrc = RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_TARGETPROCESSOR;
+                using (var win = new adi_a2b_target_properties_win(ref props, new AD2410()))
+                {
+                    int raised = 0;
+                    win.eTargetProcSystemSettings_Event += delegate { raised++; };
 
-                Field<RadioButton>(win, "rbModifiedMode").Checked = true;
-                Assert.Equal(RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY, props.eDsvryMode);
-                Assert.Equal(1, raised);
+                    Field<RadioButton>(win, "rbModifiedMode").Checked = true;
+                    Assert.Equal(RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY, props.eDsvryMode);
+                    Assert.Equal(1, raised);
 
-                Assert.Equal(RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_TARGETPROCESSOR, props.eNtwkClkSrc);
-                Assert.True(Field<RadioButton>(win, "rbTargetProcessor").Checked);
+                    Assert.Equal(RALDAREN_A2B_NETWORK_CLK_SOURCE.RALDAREN_A2B_TARGETPROCESSOR, props.eNtwkClkSrc);
+                    Assert.True(Field<RadioButton>(win, "rbTargetProcessor").Checked);
 
-                CheckedListBox trace = Field<CheckedListBox>(win, "ChkListBxTrace");
-                trace.SelectedIndex = 0;
-                trace.SetItemChecked(1, true);
-                Assert.True(props.oStackDebug.TraceLevel[1]);
-                Assert.False(props.oStackDebug.TraceLevel[0]);
+                    CheckedListBox trace = Field<CheckedListBox>(win, "ChkListBxTrace");
+                    trace.SelectedIndex = 0;
+                    trace.SetItemChecked(1, true);
+                    Assert.True(props.oStackDebug.TraceLevel[1]);
+                    Assert.False(props.oStackDebug.TraceLevel[0]);
+                }
             }
         }
 
@@ -98,28 +111,31 @@ namespace A2B.Tests.SystemWindows
         [Fact]
         public void AudioRoutingWritesTheRoutingFile()
         {
-            ArrayList graph = MasterWithTwoSlaves();
-            ((ADI_A2B_NODE)graph[0]).oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 2;
-            ((ADI_A2B_NODE)graph[0]).oProperties.nCTLRegister.nREG_A2B_UPSLOTS = 2;
-            new ADI_A2B_AUDIO_ROUTING_TABLE_PROP();
-            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".h");
-            try
+            using (ShowHost())
             {
-                using (var win = new adi_a2b_audioroutingtab(new AD2410()))
+                ArrayList graph = MasterWithTwoSlaves();
+                ((ADI_A2B_NODE)graph[0]).oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 2;
+                ((ADI_A2B_NODE)graph[0]).oProperties.nCTLRegister.nREG_A2B_UPSLOTS = 2;
+                new ADI_A2B_AUDIO_ROUTING_TABLE_PROP();
+                string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".h");
+                try
                 {
-                    Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh.ToString(), Field<TextBox>(win, "txtnADCCh").Text);
-                    Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh.ToString(), Field<TextBox>(win, "txtnDACCh").Text);
-                    win.WriteAudioRoutingTabFile(file);
+                    using (var win = new adi_a2b_audioroutingtab(new AD2410()))
+                    {
+                        Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh.ToString(), Field<TextBox>(win, "txtnADCCh").Text);
+                        Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh.ToString(), Field<TextBox>(win, "txtnDACCh").Text);
+                        win.WriteAudioRoutingTabFile(file);
+                    }
+                    string[] lines = File.ReadAllLines(file);
+                    Assert.Contains("#ifndef ADI_AUDIO_ROUTING_TABLE_H_", lines);
+                    Assert.Contains("#endif", lines);
+                    Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh + ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh, lines.Count(l => l.EndsWith(" slot")));
+                    Assert.Contains(lines, l => l.EndsWith("ADAU1952_DAC0 slot"));
                 }
-                string[] lines = File.ReadAllLines(file);
-                Assert.Contains("#ifndef ADI_AUDIO_ROUTING_TABLE_H_", lines);
-                Assert.Contains("#endif", lines);
-                Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh + ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh, lines.Count(l => l.EndsWith(" slot")));
-                Assert.Contains(lines, l => l.EndsWith("ADAU1952_DAC0 slot"));
-            }
-            finally
-            {
-                File.Delete(file);
+                finally
+                {
+                    File.Delete(file);
+                }
             }
         }
 
@@ -128,26 +144,29 @@ namespace A2B.Tests.SystemWindows
         [Fact]
         public void StreamAddedInTheWindowGetsItsSlots()
         {
-            ArrayList graph = MasterWithTwoSlaves();
-            List<RALDAREN_A2B_STREAM> streams = ADI_A2B_SharedObjects.StreamInfo;
-            List<RALDAREN_A2B_TUNNEL_STREAM> tunnels = ADI_A2B_SharedObjects.tunnelList;
-            using (var win = new rennobex_stream_config(ref streams, ref tunnels, ref graph, new AD2410()))
+            using (ShowHost())
             {
-                WithModal<StreamDef>(() => Handler(win, "btnStreamAdd_Click"), dlg =>
+                ArrayList graph = MasterWithTwoSlaves();
+                List<RALDAREN_A2B_STREAM> streams = ADI_A2B_SharedObjects.StreamInfo;
+                List<RALDAREN_A2B_TUNNEL_STREAM> tunnels = ADI_A2B_SharedObjects.tunnelList;
+                using (var win = new rennobex_stream_config(ref streams, ref tunnels, ref graph, new AD2410()))
                 {
-                    Field<NumericUpDown>(dlg, "nupdNumChn").Value = 2;
-                    Handler(dlg, "btnStreamAdd_Click");
-                });
-                Assert.Single(streams);
-                Assert.Equal(2, streams[0].nNumCh);
+                    WithModal<StreamDef>(() => Handler(win, "btnStreamAdd_Click"), dlg =>
+                    {
+                        Field<NumericUpDown>(dlg, "nupdNumChn").Value = 2;
+                        Handler(dlg, "btnStreamAdd_Click");
+                    });
+                    Assert.Single(streams);
+                    Assert.Equal(2, streams[0].nNumCh);
 
-                streams[0].StreamSourceNodeID = -1;
-                streams[0].DestID.Add(1);
-                Handler(win, "btSlotCalc_Click");
+                    streams[0].StreamSourceNodeID = -1;
+                    streams[0].DestID.Add(1);
+                    Handler(win, "btSlotCalc_Click");
+                }
+                var master = (ADI_A2B_NODE)graph[0];
+                Assert.Equal(2, master.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+                Assert.Equal(2, ((ADI_A2B_NODE)graph[1]).oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
             }
-            var master = (ADI_A2B_NODE)graph[0];
-            Assert.Equal(2, master.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
-            Assert.Equal(2, ((ADI_A2B_NODE)graph[1]).oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
         }
 
         // Tunnels: the window's Add dialog takes the operation the window hands it and proposes
@@ -155,37 +174,46 @@ namespace A2B.Tests.SystemWindows
         [Fact]
         public void TunnelAddedInTheWindow()
         {
-            ArrayList graph = MasterWithTwoSlaves();
-            List<RALDAREN_A2B_STREAM> streams = ADI_A2B_SharedObjects.StreamInfo;
-            List<RALDAREN_A2B_TUNNEL_STREAM> tunnels = ADI_A2B_SharedObjects.tunnelList;
-            using (var win = new rennobex_stream_config(ref streams, ref tunnels, ref graph, new AD2410()))
+            using (ShowHost())
             {
-                WithModal<TunnelDef>(() => Handler(win, "btnTunnelAdd_Click"), dlg =>
+                ArrayList graph = MasterWithTwoSlaves();
+                List<RALDAREN_A2B_STREAM> streams = ADI_A2B_SharedObjects.StreamInfo;
+                List<RALDAREN_A2B_TUNNEL_STREAM> tunnels = ADI_A2B_SharedObjects.tunnelList;
+                using (var win = new rennobex_stream_config(ref streams, ref tunnels, ref graph, new AD2410()))
                 {
-                    Assert.Equal("0", Field<TextBox>(dlg, "txtBxtunnelID").Text);
-                    Handler(dlg, "btnTunnelAdd_Click");
-                    Field<TextBox>(dlg, "txtBxtunnelID").Text = "0";
-                    Handler(dlg, "btnTunnelAdd_Click");
-                });
+                    WithModal<TunnelDef>(() => Handler(win, "btnTunnelAdd_Click"), dlg =>
+                    {
+                        Assert.Equal("0", Field<TextBox>(dlg, "txtBxtunnelID").Text);
+                        Handler(dlg, "btnStreamAdd_Click");
+                        Field<TextBox>(dlg, "txtBxtunnelID").Text = "0";
+                        Handler(dlg, "btnStreamAdd_Click");
+                    });
+                }
+                Assert.Equal(new[] { 0, 1 }, ADI_A2B_SharedObjects.tunnelList.Select(t => t.tunnelID));
             }
-            Assert.Equal(new[] { 0, 1 }, ADI_A2B_SharedObjects.tunnelList.Select(t => t.tunnelID));
         }
 
-        // Network bandwidth and power: the calculation window's two tabs compute from the graph.
+        // Network bandwidth and power: the calculation window's tabs compute from the graph and
+        // show their summaries; the bandwidth details open only once there is a result.
         [Fact]
         public void NetworkBandwidthAndPowerFromTheGraph()
         {
-            ArrayList graph = MasterWithTwoSlaves();
-            var master = (ADI_A2B_NODE)graph[0];
-            using (var win = new adi_a2b_calculate_properties(master, new AD2410()))
+            using (ShowHost())
             {
-                var bw = (BwCalcUsrCntrl)Field<TabPage>(win, "tabBandwidth").Controls[0];
-                Handler(bw, "btnBwRun_Click");
-                Assert.StartsWith("Enough bandwidth", Field<RichTextBox>(bw, "rchBoxBwResults").Text);
+                ArrayList graph = MasterWithTwoSlaves();
+                var master = (ADI_A2B_NODE)graph[0];
+                using (var win = new adi_a2b_calculate_properties(master, new AD2410()))
+                {
+                    var bw = (BwCalcUsrCntrl)Field<TabPage>(win, "tabBandwidth").Controls[0];
+                    Assert.False(Field<Button>(bw, "btnBwDetails").Enabled);
+                    Handler(bw, "btnBwRun_Click");
+                    Assert.Contains("Bandwidth used: ", Field<RichTextBox>(bw, "rchBoxBwResults").Text);
+                    Assert.True(Field<Button>(bw, "btnBwDetails").Enabled);
 
-                var pwr = (PwrCalcUsrCntrl)Field<TabPage>(win, "tabPower").Controls[0];
-                Handler(pwr, "btnPWRRun_Click");
-                Assert.Contains("Maximum Power", Field<RichTextBox>(pwr, "rchBoxPWRResults").Text);
+                    var pwr = (PwrCalcUsrCntrl)Field<TabPage>(win, "tabPower").Controls[0];
+                    Handler(pwr, "btnPWRRun_Click");
+                    Assert.Contains("Maximum Power", Field<RichTextBox>(pwr, "rchBoxPWRResults").Text);
+                }
             }
         }
 
@@ -194,23 +222,27 @@ namespace A2B.Tests.SystemWindows
         [Fact]
         public void NodeExportKeepsTheSettingsAndWritesTheStreamConfig()
         {
-            ArrayList graph = MasterWithTwoSlaves();
-            var props = new adi_a2b_NodeExport_properties();
-            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".c");
-            try
+            using (ShowHost())
             {
-                using (var win = new NodeExportWin(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, "1.2.3", ref props))
+                ArrayList graph = MasterWithTwoSlaves();
+                ((ADI_A2B_NODE)graph[0]).nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC;
+                var props = new adi_a2b_NodeExport_properties();
+                string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".c");
+                try
                 {
-                    win.textBoxVersion.Text = "1.2.3";
-                    Handler(win, "btnOk_Click");
-                    Assert.Equal("1.2.3", props.sVer);
-                    Assert.True(win.ExportStreamNodeConfigFileC((ADI_A2B_NODE)graph[0], file, "1.2.3"));
+                    using (var win = new NodeExportWin(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, "1.2.3", ref props))
+                    {
+                        win.textBoxVersion.Text = "1.2.3";
+                        Handler(win, "btnOk_Click");
+                        Assert.Equal("1.2.3", props.sVer);
+                        Assert.True(win.ExportStreamNodeConfigFileC((ADI_A2B_NODE)graph[0], file, "1.2.3"));
+                    }
+                    Assert.True(new FileInfo(file).Length > 0);
                 }
-                Assert.True(new FileInfo(file).Length > 0);
-            }
-            finally
-            {
-                File.Delete(file);
+                finally
+                {
+                    File.Delete(file);
+                }
             }
         }
 
@@ -219,25 +251,28 @@ namespace A2B.Tests.SystemWindows
         [Fact]
         public void PeripheralTakesAValidProgrammingFile()
         {
-            ArrayList graph = MasterWithTwoSlaves();
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            string seq = Path.Combine(dir, "peri.xml");
-            File.WriteAllText(seq, "<PeriConfigSequenceList><implementation><desc>codec</desc></implementation></PeriConfigSequenceList>");
-            try
+            using (ShowHost())
             {
-                var dev = new RALDAREN_A2B_CONNECTED_DEVICE { nI2CAddress = 0x50, sProgrammingFile = "", sSchematicFile = "" };
-                using (var win = new adi_a2b_peripheralproperties_win((ADI_A2B_NODE)graph[1], 0, ref dev,
-                    RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID, 0x68, new AD2410(), null, Path.Combine(dir, "schematic.dspproj")))
+                ArrayList graph = MasterWithTwoSlaves();
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                string seq = Path.Combine(dir, "peri.xml");
+                File.WriteAllText(seq, "<PeriConfigSequenceList><implementation><desc>codec</desc></implementation></PeriConfigSequenceList>");
+                try
                 {
-                    Field<TextBox>(win, "textBxPeripheralRegFile").Text = seq;
-                    Handler(win, "textBxPeripheralRegFile_LostFocus");
+                    var dev = new RALDAREN_A2B_CONNECTED_DEVICE { nI2CAddress = 0x50, sProgrammingFile = "", sSchematicFile = "" };
+                    using (var win = new adi_a2b_peripheralproperties_win((ADI_A2B_NODE)graph[1], 0, ref dev,
+                        RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID, 0x68, new AD2410(), null, Path.Combine(dir, "schematic.dspproj")))
+                    {
+                        Field<TextBox>(win, "textBxPeripheralRegFile").Text = seq;
+                        Handler(win, "textBxPeripheralRegFile_LostFocus");
+                    }
+                    Assert.Equal(seq, dev.sProgrammingFile);
                 }
-                Assert.Equal(seq, dev.sProgrammingFile);
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
             }
         }
     }
