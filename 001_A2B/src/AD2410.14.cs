@@ -24,7 +24,7 @@ namespace A2B
         /// <param name="sFileName">The file path</param>
         /// <param name="cmds">The commands list</param>
         /// <remarks></remarks>
-        public void saveI2ClistAsHfile1(utility.adi_a2b_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
+        public void saveI2ClistAsHfile1(utility.raldaren_a2b_export_properties ExportProps, string sFileName, ref Communications.ROMGenerate.ROMInfo cmds)
         {
             String sI2ClistVersionNumber = "";
             sI2ClistVersionNumber = ExportProps.sI2ClistVersionNumber;
@@ -90,9 +90,10 @@ namespace A2B
             sIncludeFileHeader += " * Intended Silicon Revision = 2.xx" + Environment.NewLine;            
             sIncludeFileHeader += " *" + Environment.NewLine;
             sIncludeFileHeader += " * A2B Properties" + Environment.NewLine;
-            // Only the first node in the graph is examined because of the break. The bus-speed
-            // line appears only when that first node is an ARM processor.
-            foreach (A2B.NodeProperties.ADI_A2B_NODE item in A2BGraphNodes)
+            // Only the first node in the graph is examined because of the break; the target
+            // properties that lead the graph are no node. The bus-speed line appears only when
+            // that first node is an ARM processor.
+            foreach (A2B.NodeProperties.ADI_A2B_NODE item in System.Linq.Enumerable.OfType<A2B.NodeProperties.ADI_A2B_NODE>(A2BGraphNodes))
             {
                 if (item.oProperties.nProcessorType == A2B.NodeProperties.RENNOBEX_PROCESSOR_TYPES.ARM)
                     sIncludeFileHeader += " * Systems I2C Bus Speed = " + item.oProperties.nBusSpeed + "KHz chosen by Programmer" + Environment.NewLine;
@@ -773,7 +774,7 @@ namespace A2B
         /// <param name="A2BGraph">The graph being configured</param>
         /// <param name="ExportProps">The Export properties of the graph</param>
         /// <remarks></remarks>
-        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.adi_a2b_export_properties ExportProps)
+        public void GenerateI2CCommandList(ArrayList A2BGraph, utility.raldaren_a2b_export_properties ExportProps)
         {
             // get I2C address of master
             for (int i = 0; i < A2BGraph.Count; i++)

@@ -13,6 +13,7 @@ namespace A2B
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            FlowLayoutPanel flowBottom = new FlowLayoutPanel();
             this.chkBxCompletegp = new CheckBox();
             this.BtnRead = new Button();
             this.BtnWrite = new Button();
@@ -529,32 +530,27 @@ namespace A2B
             this.chkBxCompletegp.Name = "chkBxCompletegp";
             this.chkBxCompletegp.Text = "Completegp";
             this.chkBxCompletegp.AutoSize = true;
-            this.chkBxCompletegp.Location = new Point(6, 6);
-            this.Controls.Add(this.chkBxCompletegp);
+            flowBottom.Controls.Add(this.chkBxCompletegp);
             // BtnRead
             this.BtnRead.Name = "BtnRead";
             this.BtnRead.Text = "Btn Read";
             this.BtnRead.Size = new Size(100, 23);
-            this.BtnRead.Location = new Point(6, 32);
-            this.Controls.Add(this.BtnRead);
+            flowBottom.Controls.Add(this.BtnRead);
             // BtnWrite
             this.BtnWrite.Name = "BtnWrite";
             this.BtnWrite.Text = "Btn Write";
             this.BtnWrite.Size = new Size(100, 23);
-            this.BtnWrite.Location = new Point(6, 58);
-            this.Controls.Add(this.BtnWrite);
+            flowBottom.Controls.Add(this.BtnWrite);
             // checkBxShwAllRegs
             this.checkBxShwAllRegs.Name = "checkBxShwAllRegs";
             this.checkBxShwAllRegs.Text = "check Bx Shw All Regs";
             this.checkBxShwAllRegs.AutoSize = true;
-            this.checkBxShwAllRegs.Location = new Point(6, 84);
-            this.Controls.Add(this.checkBxShwAllRegs);
+            flowBottom.Controls.Add(this.checkBxShwAllRegs);
             // panelI2caddresses
             this.panelI2caddresses.Name = "panelI2caddresses";
             this.panelI2caddresses.Size = new Size(520, 124);
             this.panelI2caddresses.AutoScroll = true;
-            this.panelI2caddresses.Location = new Point(6, 110);
-            this.Controls.Add(this.panelI2caddresses);
+            flowBottom.Controls.Add(this.panelI2caddresses);
             // lblMasterI2CAddr
             this.lblMasterI2CAddr.Name = "lblMasterI2CAddr";
             this.lblMasterI2CAddr.Text = "Master I2 CAddr";
@@ -581,14 +577,12 @@ namespace A2B
             this.Controls.Add(this.MainTab);
             // MainTab_GeneralView
             this.MainTab_GeneralView.Name = "MainTab_GeneralView";
-            this.MainTab_GeneralView.Text = "Main Tab General View";
+            this.MainTab_GeneralView.Text = "General View";
             this.MainTab_GeneralView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
             // MainTab_RegisterView
             this.MainTab_RegisterView.Name = "MainTab_RegisterView";
-            this.MainTab_RegisterView.Text = "Main Tab Register View";
+            this.MainTab_RegisterView.Text = "Register View";
             this.MainTab_RegisterView.AutoScroll = true;
-            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
             // tabControl1
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Dock = DockStyle.Fill;
@@ -597,27 +591,22 @@ namespace A2B
             this.tbConfigAndControl.Name = "tbConfigAndControl";
             this.tbConfigAndControl.Text = "Config And Control";
             this.tbConfigAndControl.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbConfigAndControl);
             // tbID
             this.tbID.Name = "tbID";
             this.tbID.Text = "ID";
             this.tbID.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbID);
             // tbInterrupConfig
             this.tbInterrupConfig.Name = "tbInterrupConfig";
             this.tbInterrupConfig.Text = "Interrup Config";
             this.tbInterrupConfig.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbInterrupConfig);
             // tbAudioConfig
             this.tbAudioConfig.Name = "tbAudioConfig";
             this.tbAudioConfig.Text = "Audio Config";
             this.tbAudioConfig.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbAudioConfig);
             // tbPinConfig
             this.tbPinConfig.Name = "tbPinConfig";
             this.tbPinConfig.Text = "Pin Config";
             this.tbPinConfig.AutoScroll = true;
-            this.tabControl1.TabPages.Add(this.tbPinConfig);
             // gp_ConfigCommon
             this.gp_ConfigCommon.Name = "gp_ConfigCommon";
             this.gp_ConfigCommon.Text = "Config Common";
@@ -1037,7 +1026,6 @@ namespace A2B
             this.tbPg_ConfigandControl.Name = "tbPg_ConfigandControl";
             this.tbPg_ConfigandControl.Text = "Configand Control";
             this.tbPg_ConfigandControl.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_ConfigandControl);
             // gpCtrlAndConfigRegs
             this.gpCtrlAndConfigRegs.Name = "gpCtrlAndConfigRegs";
             this.gpCtrlAndConfigRegs.Text = "Ctrl And Config Regs";
@@ -1246,7 +1234,6 @@ namespace A2B
             this.tbPg_ID.Name = "tbPg_ID";
             this.tbPg_ID.Text = "ID";
             this.tbPg_ID.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_ID);
             // gpIDRegs
             this.gpIDRegs.Name = "gpIDRegs";
             this.gpIDRegs.Text = "IDRegs";
@@ -1327,7 +1314,6 @@ namespace A2B
             this.tbPg_Status.Name = "tbPg_Status";
             this.tbPg_Status.Text = "Status";
             this.tbPg_Status.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_Status);
             // gpStatusRegs
             this.gpStatusRegs.Name = "gpStatusRegs";
             this.gpStatusRegs.Text = "Status Regs";
@@ -1392,7 +1378,6 @@ namespace A2B
             this.tbPg_InterruptandError.Name = "tbPg_InterruptandError";
             this.tbPg_InterruptandError.Text = "Interruptand Error";
             this.tbPg_InterruptandError.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_InterruptandError);
             // gpIntAndErrorRegs
             this.gpIntAndErrorRegs.Name = "gpIntAndErrorRegs";
             this.gpIntAndErrorRegs.Text = "Int And Error Regs";
@@ -1617,7 +1602,6 @@ namespace A2B
             this.tbPg_I2CI2SPDMControlandConfig.Name = "tbPg_I2CI2SPDMControlandConfig";
             this.tbPg_I2CI2SPDMControlandConfig.Text = "I2 CI2 SPDMControland Config";
             this.tbPg_I2CI2SPDMControlandConfig.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_I2CI2SPDMControlandConfig);
             // gpI2CI2SPDMRegs
             this.gpI2CI2SPDMRegs.Name = "gpI2CI2SPDMRegs";
             this.gpI2CI2SPDMRegs.Text = "I2 CI2 SPDMRegs";
@@ -1826,7 +1810,6 @@ namespace A2B
             this.tbPg_PRBS.Name = "tbPg_PRBS";
             this.tbPg_PRBS.Text = "PRBS";
             this.tbPg_PRBS.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
             // gpPRBSRegs
             this.gpPRBSRegs.Name = "gpPRBSRegs";
             this.gpPRBSRegs.Text = "PRBSRegs";
@@ -1987,7 +1970,6 @@ namespace A2B
             this.tbPg_PinIOandInterrupt.Name = "tbPg_PinIOandInterrupt";
             this.tbPg_PinIOandInterrupt.Text = "Pin IOand Interrupt";
             this.tbPg_PinIOandInterrupt.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
             // gpPinIOandIntReg
             this.gpPinIOandIntReg.Name = "gpPinIOandIntReg";
             this.gpPinIOandIntReg.Text = "Pin IOand Int Reg";
@@ -2169,7 +2151,7 @@ namespace A2B
             // gp_ConfigNode
             this.gp_ConfigNode.Name = "gp_ConfigNode";
             this.gp_ConfigNode.Text = "Config Node";
-            this.gp_ConfigNode.Size = new Size(520, 1450);
+            this.gp_ConfigNode.Size = new Size(520, 1502);
             this.gp_ConfigNode.Location = new Point(6, 878);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_ConfigNode);
             // Btn_GPIO6_interrupt
@@ -2500,7 +2482,7 @@ namespace A2B
             this.gp_PINCFG.Name = "gp_PINCFG";
             this.gp_PINCFG.Text = "PINCFG";
             this.gp_PINCFG.Size = new Size(520, 1970);
-            this.gp_PINCFG.Location = new Point(6, 2331);
+            this.gp_PINCFG.Location = new Point(6, 2383);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_PINCFG);
             // btn_DigitalPinDriverStrength
             this.btn_DigitalPinDriverStrength.Name = "btn_DigitalPinDriverStrength";
@@ -2914,82 +2896,81 @@ namespace A2B
             this.panel_AudioConfig.Name = "panel_AudioConfig";
             this.panel_AudioConfig.Size = new Size(520, 40);
             this.panel_AudioConfig.AutoScroll = true;
-            this.panel_AudioConfig.Location = new Point(6, 4304);
+            this.panel_AudioConfig.Location = new Point(6, 4356);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.panel_AudioConfig);
             // gpRespCycs
             this.gpRespCycs.Name = "gpRespCycs";
             this.gpRespCycs.Text = "Resp Cycs";
-            this.gpRespCycs.Size = new Size(520, 332);
-            this.gpRespCycs.Location = new Point(6, 4347);
+            this.gpRespCycs.Size = new Size(520, 306);
+            this.gpRespCycs.Location = new Point(6, 4399);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gpRespCycs);
             // txtBxMasterRespCycs
             this.txtBxMasterRespCycs.Name = "txtBxMasterRespCycs";
-            this.txtBxMasterRespCycs.Location = new Point(6, 20);
-            this.gpRespCycs.Controls.Add(this.txtBxMasterRespCycs);
+            this.txtBxMasterRespCycs.Location = new Point(6, 1450);
+            this.gp_ConfigNode.Controls.Add(this.txtBxMasterRespCycs);
             // nupRespMulFactor
             this.nupRespMulFactor.Name = "nupRespMulFactor";
-            this.nupRespMulFactor.Location = new Point(6, 46);
+            this.nupRespMulFactor.Location = new Point(6, 20);
             this.gpRespCycs.Controls.Add(this.nupRespMulFactor);
             // lblSlaveNodeIdxLegend
             this.lblSlaveNodeIdxLegend.Name = "lblSlaveNodeIdxLegend";
             this.lblSlaveNodeIdxLegend.Text = "Slave Node Idx Legend";
             this.lblSlaveNodeIdxLegend.AutoSize = true;
-            this.lblSlaveNodeIdxLegend.Location = new Point(6, 72);
+            this.lblSlaveNodeIdxLegend.Location = new Point(6, 46);
             this.gpRespCycs.Controls.Add(this.lblSlaveNodeIdxLegend);
             // lblMasterRespLegend
             this.lblMasterRespLegend.Name = "lblMasterRespLegend";
             this.lblMasterRespLegend.Text = "Master Resp Legend";
             this.lblMasterRespLegend.AutoSize = true;
-            this.lblMasterRespLegend.Location = new Point(6, 98);
+            this.lblMasterRespLegend.Location = new Point(6, 72);
             this.gpRespCycs.Controls.Add(this.lblMasterRespLegend);
             // lblxN
             this.lblxN.Name = "lblxN";
             this.lblxN.Text = "x N";
             this.lblxN.AutoSize = true;
-            this.lblxN.Location = new Point(6, 124);
+            this.lblxN.Location = new Point(6, 98);
             this.gpRespCycs.Controls.Add(this.lblxN);
             // lblMminus
             this.lblMminus.Name = "lblMminus";
             this.lblMminus.Text = "Mminus";
             this.lblMminus.AutoSize = true;
-            this.lblMminus.Location = new Point(6, 150);
+            this.lblMminus.Location = new Point(6, 124);
             this.gpRespCycs.Controls.Add(this.lblMminus);
             // bt_SlaveInterrupt
             this.bt_SlaveInterrupt.Name = "bt_SlaveInterrupt";
             this.bt_SlaveInterrupt.Text = "Slave Interrupt";
             this.bt_SlaveInterrupt.Size = new Size(100, 23);
-            this.bt_SlaveInterrupt.Location = new Point(6, 176);
+            this.bt_SlaveInterrupt.Location = new Point(6, 150);
             this.gpRespCycs.Controls.Add(this.bt_SlaveInterrupt);
             // lb_SlaveInterrupt
             this.lb_SlaveInterrupt.Name = "lb_SlaveInterrupt";
             this.lb_SlaveInterrupt.Text = "Slave Interrupt";
             this.lb_SlaveInterrupt.AutoSize = true;
-            this.lb_SlaveInterrupt.Location = new Point(6, 202);
+            this.lb_SlaveInterrupt.Location = new Point(6, 176);
             this.gpRespCycs.Controls.Add(this.lb_SlaveInterrupt);
             // txtBx_Capability
             this.txtBx_Capability.Name = "txtBx_Capability";
-            this.txtBx_Capability.Location = new Point(6, 228);
+            this.txtBx_Capability.Location = new Point(6, 202);
             this.gpRespCycs.Controls.Add(this.txtBx_Capability);
             // lb_BroadCastDownstreamSlots
             this.lb_BroadCastDownstreamSlots.Name = "lb_BroadCastDownstreamSlots";
             this.lb_BroadCastDownstreamSlots.Text = "Broad Cast Downstream Slots";
             this.lb_BroadCastDownstreamSlots.AutoSize = true;
-            this.lb_BroadCastDownstreamSlots.Location = new Point(6, 254);
+            this.lb_BroadCastDownstreamSlots.Location = new Point(6, 228);
             this.gpRespCycs.Controls.Add(this.lb_BroadCastDownstreamSlots);
             // nup_BroadcastDowstreamSlots
             this.nup_BroadcastDowstreamSlots.Name = "nup_BroadcastDowstreamSlots";
-            this.nup_BroadcastDowstreamSlots.Location = new Point(6, 280);
+            this.nup_BroadcastDowstreamSlots.Location = new Point(6, 254);
             this.gpRespCycs.Controls.Add(this.nup_BroadcastDowstreamSlots);
             // pictureBox1
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(41, 17);
-            this.pictureBox1.Location = new Point(6, 306);
+            this.pictureBox1.Location = new Point(6, 280);
             this.gpRespCycs.Controls.Add(this.pictureBox1);
             // tbPg_GenReg
             this.tbPg_GenReg.Name = "tbPg_GenReg";
             this.tbPg_GenReg.Text = "Gen Reg";
             this.tbPg_GenReg.AutoScroll = true;
-            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
             // label2
             this.label2.Name = "label2";
             this.label2.Text = "2";
@@ -2999,7 +2980,7 @@ namespace A2B
             // gpGenericRegReadWrite
             this.gpGenericRegReadWrite.Name = "gpGenericRegReadWrite";
             this.gpGenericRegReadWrite.Text = "Generic Reg Read Write";
-            this.gpGenericRegReadWrite.Size = new Size(520, 644);
+            this.gpGenericRegReadWrite.Size = new Size(520, 618);
             this.gpGenericRegReadWrite.Location = new Point(6, 32);
             this.tbPg_GenReg.Controls.Add(this.gpGenericRegReadWrite);
             // lblData
@@ -3077,76 +3058,76 @@ namespace A2B
             this.lblMasterRespcycs.Name = "lblMasterRespcycs";
             this.lblMasterRespcycs.Text = "Master Respcycs";
             this.lblMasterRespcycs.AutoSize = true;
-            this.lblMasterRespcycs.Location = new Point(6, 485);
-            this.gpGenericRegReadWrite.Controls.Add(this.lblMasterRespcycs);
+            this.lblMasterRespcycs.Location = new Point(6, 1476);
+            this.gp_ConfigNode.Controls.Add(this.lblMasterRespcycs);
             // MasterAddrBox
             this.MasterAddrBox.Name = "MasterAddrBox";
             this.MasterAddrBox.Items.AddRange(new object[] { "0x" });
-            this.MasterAddrBox.Location = new Point(6, 511);
+            this.MasterAddrBox.Location = new Point(6, 485);
             this.gpGenericRegReadWrite.Controls.Add(this.MasterAddrBox);
             // bt_SRFMiss
             this.bt_SRFMiss.Name = "bt_SRFMiss";
             this.bt_SRFMiss.Text = "SRFMiss";
             this.bt_SRFMiss.Size = new Size(100, 23);
-            this.bt_SRFMiss.Location = new Point(6, 537);
+            this.bt_SRFMiss.Location = new Point(6, 511);
             this.gpGenericRegReadWrite.Controls.Add(this.bt_SRFMiss);
             // lb_SRFMiss
             this.lb_SRFMiss.Name = "lb_SRFMiss";
             this.lb_SRFMiss.Text = "SRFMiss";
             this.lb_SRFMiss.AutoSize = true;
-            this.lb_SRFMiss.Location = new Point(6, 563);
+            this.lb_SRFMiss.Location = new Point(6, 537);
             this.gpGenericRegReadWrite.Controls.Add(this.lb_SRFMiss);
             // lbCableLength
             this.lbCableLength.Name = "lbCableLength";
             this.lbCableLength.Text = "Cable Length";
             this.lbCableLength.AutoSize = true;
-            this.lbCableLength.Location = new Point(6, 589);
+            this.lbCableLength.Location = new Point(6, 563);
             this.gpGenericRegReadWrite.Controls.Add(this.lbCableLength);
             // nup_CableLen
             this.nup_CableLen.Name = "nup_CableLen";
-            this.nup_CableLen.Location = new Point(6, 615);
+            this.nup_CableLen.Location = new Point(6, 589);
             this.gpGenericRegReadWrite.Controls.Add(this.nup_CableLen);
             // btnRefresh
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "Refresh";
             this.btnRefresh.Size = new Size(100, 23);
-            this.btnRefresh.Location = new Point(6, 641);
+            this.btnRefresh.Location = new Point(6, 615);
             this.gpGenericRegReadWrite.Controls.Add(this.btnRefresh);
             // lblDumpRegisters
             this.lblDumpRegisters.Name = "lblDumpRegisters";
             this.lblDumpRegisters.Text = "Dump Registers";
             this.lblDumpRegisters.AutoSize = true;
-            this.lblDumpRegisters.Location = new Point(6, 667);
+            this.lblDumpRegisters.Location = new Point(6, 641);
             this.gpGenericRegReadWrite.Controls.Add(this.lblDumpRegisters);
             // btnDownloadRegisters
             this.btnDownloadRegisters.Name = "btnDownloadRegisters";
             this.btnDownloadRegisters.Text = "Download Registers";
             this.btnDownloadRegisters.Size = new Size(100, 23);
-            this.btnDownloadRegisters.Location = new Point(6, 693);
+            this.btnDownloadRegisters.Location = new Point(6, 667);
             this.gpGenericRegReadWrite.Controls.Add(this.btnDownloadRegisters);
             // btnUploadRegisters
             this.btnUploadRegisters.Name = "btnUploadRegisters";
             this.btnUploadRegisters.Text = "Upload Registers";
             this.btnUploadRegisters.Size = new Size(100, 23);
-            this.btnUploadRegisters.Location = new Point(6, 719);
+            this.btnUploadRegisters.Location = new Point(6, 693);
             this.gpGenericRegReadWrite.Controls.Add(this.btnUploadRegisters);
             // chkBox_CutmNodeId
             this.chkBox_CutmNodeId.Name = "chkBox_CutmNodeId";
             this.chkBox_CutmNodeId.Text = "Box Cutm Node Id";
             this.chkBox_CutmNodeId.AutoSize = true;
-            this.chkBox_CutmNodeId.Location = new Point(6, 745);
+            this.chkBox_CutmNodeId.Location = new Point(6, 719);
             this.gpGenericRegReadWrite.Controls.Add(this.chkBox_CutmNodeId);
             // grpBox_CustomNodeId
             this.grpBox_CustomNodeId.Name = "grpBox_CustomNodeId";
             this.grpBox_CustomNodeId.Text = "Box Custom Node Id";
             this.grpBox_CustomNodeId.Size = new Size(520, 40);
-            this.grpBox_CustomNodeId.Location = new Point(6, 679);
+            this.grpBox_CustomNodeId.Location = new Point(6, 653);
             this.tbPg_GenReg.Controls.Add(this.grpBox_CustomNodeId);
             // grpBox_NodeIdFrmMem
             this.grpBox_NodeIdFrmMem.Name = "grpBox_NodeIdFrmMem";
             this.grpBox_NodeIdFrmMem.Text = "Box Node Id Frm Mem";
             this.grpBox_NodeIdFrmMem.Size = new Size(520, 696);
-            this.grpBox_NodeIdFrmMem.Location = new Point(6, 722);
+            this.grpBox_NodeIdFrmMem.Location = new Point(6, 696);
             this.tbPg_GenReg.Controls.Add(this.grpBox_NodeIdFrmMem);
             // label71
             this.label71.Name = "label71";
@@ -3290,7 +3271,7 @@ namespace A2B
             this.grpBox_TransAuthentication.Name = "grpBox_TransAuthentication";
             this.grpBox_TransAuthentication.Text = "Box Trans Authentication";
             this.grpBox_TransAuthentication.Size = new Size(520, 98);
-            this.grpBox_TransAuthentication.Location = new Point(6, 1421);
+            this.grpBox_TransAuthentication.Location = new Point(6, 1395);
             this.tbPg_GenReg.Controls.Add(this.grpBox_TransAuthentication);
             // chkBox_IgnoreTranscvrAuth
             this.chkBox_IgnoreTranscvrAuth.Name = "chkBox_IgnoreTranscvrAuth";
@@ -3310,6 +3291,25 @@ namespace A2B
             this.btnApplyNewResp.Size = new Size(100, 23);
             this.btnApplyNewResp.Location = new Point(6, 72);
             this.grpBox_TransAuthentication.Controls.Add(this.btnApplyNewResp);
+            this.MainTab.TabPages.Add(this.MainTab_GeneralView);
+            this.MainTab.TabPages.Add(this.MainTab_RegisterView);
+            this.tabControl1.TabPages.Add(this.tbConfigAndControl);
+            this.tabControl1.TabPages.Add(this.tbID);
+            this.tabControl1.TabPages.Add(this.tbInterrupConfig);
+            this.tabControl1.TabPages.Add(this.tbAudioConfig);
+            this.tabControl1.TabPages.Add(this.tbPinConfig);
+            this.tabControl2.TabPages.Add(this.tbPg_ConfigandControl);
+            this.tabControl2.TabPages.Add(this.tbPg_ID);
+            this.tabControl2.TabPages.Add(this.tbPg_Status);
+            this.tabControl2.TabPages.Add(this.tbPg_InterruptandError);
+            this.tabControl2.TabPages.Add(this.tbPg_I2CI2SPDMControlandConfig);
+            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
+            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
+            this.tabControl2.TabPages.Add(this.tbPg_GenReg);
+            flowBottom.Dock = DockStyle.Bottom;
+            flowBottom.AutoSize = true;
+            this.Controls.Add(flowBottom);
+            this.MainTab.BringToFront();
             this.selectAllToolStripMenuItem.Text = "select All";
             this.ctxtNodeProgRightClick.Items.Add(this.selectAllToolStripMenuItem);
             this.clearAllToolStripMenuItem.Text = "clear All";
