@@ -7,6 +7,7 @@ using Analog.BaseLib;
 using Analog.BaseLib.Pin;
 using Analog.BaseLib.Cell;
 using l2vD8Fitdl8qSVEp19;
+using static l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto;
 using Northwoods.Go;
 using A2B.NodeProperties;
 using Analog.BaseLib.Algorithm;

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using Analog.Data;
 using A2B.NodeProperties;
+using static l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto;
 using A2B.utility;
 
 namespace A2B

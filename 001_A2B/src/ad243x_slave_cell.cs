@@ -6,6 +6,7 @@ using Analog.Data;
 using System.Drawing;
 using System.ComponentModel;
 using A2B.NodeProperties;
+using static l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto;
 
 namespace A2B
 {

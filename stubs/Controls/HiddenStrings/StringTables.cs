@@ -12,6 +12,26 @@ namespace l2vD8Fitdl8qSVEp19
         {
             return HiddenStringPlaceholder.FromId(id);
         }
+
+        /// <summary>Its table by number under another name.</summary>
+        public static string TK(int id)
+        {
+            return HiddenStringPlaceholder.FromId(id);
+        }
+
+        /// <summary>Its encoded-text form: the encoded text is its own placeholder.</summary>
+        public static string gz(string encoded)
+        {
+            return encoded;
+        }
+
+        // Its hidden fields: each holds its own name as placeholder.
+        public static readonly string swoOEzC5vgZ1LMv5Ine = "swoOEzC5vgZ1LMv5Ine";
+        public static readonly string sY32xeLVVecBSZj63GH = "sY32xeLVVecBSZj63GH";
+        public static readonly string V8DvOErrFesADNvCWx4 = "V8DvOErrFesADNvCWx4";
+        public static readonly string X9TmglT8SBxsZNJ82g3 = "X9TmglT8SBxsZNJ82g3";
+        public static readonly string I7EEm7xJMeqxILjWkeM = "I7EEm7xJMeqxILjWkeM";
+        public static readonly string xtoxHiHA3O7E8raesN = "xtoxHiHA3O7E8raesN";
     }
 }
 

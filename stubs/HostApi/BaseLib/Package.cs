@@ -291,6 +291,13 @@ namespace Analog.BaseLib.IC
         }
     }
 
+    /// <summary>The package modes of register access.</summary>
+    public static class ReadWrite
+    {
+        /// <summary>A plain register access, the mode a new package has.</summary>
+        public const int MODE_REG = 0;
+    }
+
     /// <summary>The mode types a command list can be recorded under.</summary>
     public static class INFO_TYPE
     {
