@@ -532,6 +532,13 @@ namespace A2B.NodeProperties
     }
 
 
+    /// <summary>The processor that programs the I2C command list.</summary>
+    public enum RENNOBEX_PROCESSOR_TYPES
+    {
+        NONE,
+        ARM
+    }
+
     /**
      * 
      * Definitions for A2B Node Configuration Information
@@ -548,6 +555,8 @@ namespace A2B.NodeProperties
         public UInt16 nMasterI2CAddress;            // I2C Address of Connected A2B Transceiver
         public UInt16 nBusI2CAddress;               // I2C Address of Connected A2B Transceiver through bus
         public UInt16 nCPControllerI2CAddress;
+        public RENNOBEX_PROCESSOR_TYPES nProcessorType; // Processor that programs the I2C command list
+        public UInt32 nBusSpeed;                        // Its I2C bus speed in kHz
         /// <summary>
         /// Each group is held by reference. Copying a node with a plain assignment shares these
         /// objects, so a change made through one copy shows in the other.

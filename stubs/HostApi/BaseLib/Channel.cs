@@ -424,6 +424,12 @@ namespace Analog.BaseLib.Channel
     [PCprotocol("USBi")]
     public abstract class USBiHWDriver : BaseHWdriver
     {
+        /// <summary>Opens the USBi: true when the board is plugged in.</summary>
+        public override bool DoCommunicationInit()
+        {
+            return Devices.UsbiBoard.Connected;
+        }
+
         /// <summary>Writes bytes at an address through the driver's own <see cref="BaseHWdriver.Write(Package)"/>.</summary>
         protected bool WriteData(int address, int addrIncrement, byte[] data, int length)
         {
