@@ -24,6 +24,7 @@ namespace A2B.NodeProperties
             // without this Clear, the first Add would throw. Clear also drops entries left by
             // another chip's model, so only this chip's registers remain.
             aA2BAddrRegValMap.Clear();
+            regMap = aA2BAddrRegValMap;
             // Every entry gets its own new A2BRegNameValMap. Reusing one instance for several
             // addresses would make them all share a single name and value, so a change to one
             // would show on all of them.
