@@ -1,4 +1,4 @@
-using A2B.Utility;
+using A2B.utility;
 using Xunit;
 
 namespace A2B.Tests

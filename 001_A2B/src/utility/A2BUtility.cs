@@ -678,9 +678,24 @@ namespace A2B.utility
         {
             // The box is found by caption, so another standard dialog with the same title may be
             // closed instead. If nothing is found, the timer only disposes itself.
-            IntPtr mbWnd = FindWindow("#32770", _caption); // lpClassName is #32770 for MessageBox
-            if (mbWnd != IntPtr.Zero)
-                SendMessage(mbWnd, 0x0010, IntPtr.Zero, IntPtr.Zero);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                IntPtr mbWnd = FindWindow("#32770", _caption); // lpClassName is #32770 for MessageBox
+                if (mbWnd != IntPtr.Zero)
+                    SendMessage(mbWnd, 0x0010, IntPtr.Zero, IntPtr.Zero);
+            }
+            else
+            {
+                // Without user32 the box is found among the open forms by its caption.
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (form.Text == _caption)
+                    {
+                        form.BeginInvoke(new Action(form.Close));
+                        break;
+                    }
+                }
+            }
             _timeoutTimer.Dispose();
         }
     }
