@@ -70,7 +70,7 @@ namespace Analog.Host
             get { return _hardwareView; }
         }
 
-        /// <summary>"Out Of Date", "Up To Date" (the plug-in reads it by reflection).</summary>
+        /// <summary>"Out Of Date", "Offline", "Online" (the plug-in reads it by reflection).</summary>
         public string Status
         {
             get { return _project.Status; }

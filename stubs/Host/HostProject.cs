@@ -138,7 +138,9 @@ namespace Analog.Host
         /// <summary>The project file's full path, or null before the first save.</summary>
         public string FilePath { get; internal set; }
 
-        /// <summary>"Out Of Date" after a change, "Up To Date" after a link-compile.</summary>
+        /// <summary>
+        /// "Out Of Date" after a change, "Offline" after a link-compile, "Online" once downloaded.
+        /// </summary>
         public string Status { get; set; } = "Out Of Date";
 
         /// <summary>"NotStarted", "Compiling", "Completed" or "Error".</summary>
@@ -351,7 +353,7 @@ namespace Analog.Host
                     ic.GenerateSchematicCfile(mine);
                 }
                 foreach (BaseCell cell in Cells) cell.UpDateImage();
-                Status = "Up To Date";
+                Status = "Offline";
                 CompilationStatus = "Completed";
                 return true;
             }
@@ -371,6 +373,7 @@ namespace Analog.Host
             {
                 ok &= ic.DownLoad();
             }
+            if (ok && Status == "Offline") Status = "Online";
             return ok;
         }
 
