@@ -131,7 +131,7 @@ namespace A2B.Tests.Core
         // A bus configuration file written from a graph reads back into the same graph: the
         // master and its slaves, the bus settings, the discovery settings, the target's
         // peripherals and the streams.
-        [Fact(Skip = "PENDING: fails on the integrated build")]
+        [Fact(Skip = "PENDING: the AD242x master's node section (ad242x_master_cell.12 WriteMasterNCDtoXML) reads 120 keys that neither CreateDictionary (.2) nor GetMasterNCD (.9) sets (KeyNotFound on Node_Role); its import (.6 reads ADI_NodeExport elements, .4 reads other keys again) shares none either")]
         public void BusConfigFileRoundTrip()
         {
             ArrayList graph = MasterWithTwoSlaves();

@@ -30,7 +30,7 @@ namespace A2B.Tests.UtilityWindows
             Assert.Empty(boxes.Captions);
         }
 
-        [Fact(Skip = "PENDING: fails on the integrated build")]
+        [Fact(Skip = "PENDING: the BCF XML stops on KeyNotFound in the cells' node-section writers (keys no CreateDictionary/Get*NCD sets, see ModelJobTests.BusConfigFileRoundTrip); the C part (AD2410.20) reads BCF_* pin keys that nothing sets, for GPIO usage 2, which GetMasterNCD gives an unused pin")]
         public void BusConfigurationIsWrittenWithTheNodesValues()
         {
             ArrayList graph = TestNetwork.MasterTwoSlavesAndStreams();
