@@ -2,6 +2,7 @@
 // toolbox, the schematic and hardware views, the output pane and the menu commands that reach the
 // plug-in. The plug-in finds it as Application.OpenForms[0] and drives it through IScripted.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -294,8 +295,34 @@ namespace Analog.Host
 
         #region IScripted
 
+        /// <summary>
+        /// The names the plug-in's scripts insert cells by that are neither a class nor a toolbox
+        /// name of the plug-in: the host's names for those toolbox cells, each with the cell class
+        /// it places (taken from the casts and type tests the scripts apply to what they get back).
+        /// </summary>
+        private static readonly Dictionary<string, string> ScriptNames = new Dictionary<string, string>
+        {
+            { "ad2412_master_cell", "a2b_master_cell" },
+            { "ad2412_slave_cell", "a2b_slave_cell" },
+            { "ad2420_master_cell", "ad242x_master_cell" },
+            { "ad2420_slave_cell", "ad242x_slave_cell" },
+            { "a2b_generic_device", "a2b_pd_i2c_cell" },
+            { "a2b_source_device", "a2b_pd_src_cell" },
+            { "RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST", "a2b_pd_ahost_cell" },
+            { "RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK", "a2b_pd_snk_cell" },
+            { "RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE", "a2b_pd_src_cell" },
+            { "RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK", "a2b_pd_ss_cell" },
+            { "RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE", "a2b_pd_i2c_cell" }
+        };
+
+        /// <summary>
+        /// Places the toolbox entry a script names: by its algorithm's class or friendly name, by
+        /// the class of the cell that takes it, or by one of the host's script names above.
+        /// </summary>
         public object ObjectInsert(string type, int x, int y)
         {
+            string cellName;
+            if (type != null && ScriptNames.TryGetValue(type, out cellName)) type = cellName;
             ToolboxEntry entry = _catalog.Entries.FirstOrDefault(e => string.Equals(e.Algorithm.Name, type, StringComparison.OrdinalIgnoreCase)
                                                                       || string.Equals(e.Name, type, StringComparison.OrdinalIgnoreCase));
             if (entry == null)
@@ -314,12 +341,24 @@ namespace Analog.Host
             return HResult.S_OK;
         }
 
+        /// <summary>
+        /// Links output pin fromPin of one object to input pin toPin of another, each counted on
+        /// its own side as the algorithm's Pins attribute counts them (the inputs are made first).
+        /// </summary>
         public HResult ObjectConnect(string fromName, int fromPin, string toName, int toPin)
         {
             BaseCell from = _project.FindCell(fromName), to = _project.FindCell(toName);
             if (from == null || to == null || from.AlgStack.Count == 0 || to.AlgStack.Count == 0) return HResult.E_INVALIDARG;
-            if (fromPin < 0 || fromPin >= from.AlgStack[0].PinCount || toPin < 0 || toPin >= to.AlgStack[0].PinCount) return HResult.E_INVALIDARG;
-            return _project.Link(from.AlgStack[0].Pins[fromPin], to.AlgStack[0].Pins[toPin]) == null ? HResult.S_FALSE : HResult.S_OK;
+            List<BasePin> outputs = from.AlgStack[0].Pins.Skip(InputCount(from.AlgStack[0])).ToList();
+            List<BasePin> inputs = to.AlgStack[0].Pins.Take(InputCount(to.AlgStack[0])).ToList();
+            if (fromPin < 0 || fromPin >= outputs.Count || toPin < 0 || toPin >= inputs.Count) return HResult.E_INVALIDARG;
+            return _project.Link(outputs[fromPin], inputs[toPin]) == null ? HResult.S_FALSE : HResult.S_OK;
+        }
+
+        private static int InputCount(Analog.BaseLib.Algorithm.BaseAlgorithm alg)
+        {
+            Analog.BaseLib.Algorithm.PinsAttribute pins = (Analog.BaseLib.Algorithm.PinsAttribute)Attribute.GetCustomAttribute(alg.GetType(), typeof(Analog.BaseLib.Algorithm.PinsAttribute));
+            return pins == null ? 0 : pins.Inputs;
         }
 
         public HResult ProjectLinkCompile()
