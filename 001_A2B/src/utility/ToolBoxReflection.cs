@@ -89,6 +89,15 @@ namespace A2B.utility
                 SlvPinIdxByName.Add("P2R", 4);
                 SlvPinIdxByName.Add("PHONE", 5);
             }
+            // The connect methods look the pair up by the peripheral's pin: its transmit pins feed
+            // the slave's receive pins (P1), its receive pins take the slave's transmit pins (P2).
+            if (SlvPinIdxByName.Count > 0)
+            {
+                SlvPinIdxByName.Add("TX0", SlvPinIdxByName["P1L"]);
+                SlvPinIdxByName.Add("TX1", SlvPinIdxByName["P1R"]);
+                SlvPinIdxByName.Add("RX0", SlvPinIdxByName["P2L"]);
+                SlvPinIdxByName.Add("RX1", SlvPinIdxByName["P2R"]);
+            }
 
 
         }

@@ -48,7 +48,7 @@ namespace A2B.Tests.UtilityWindows
                 Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
 
                 // The graph an import reads from a file: the processor with an audio host on its
-                // I2C port, an AD242x master and two slaves, the second with a sink on its I2C port.
+                // I2C port, an AD242x master and two slaves, the second with a sink on its I2C and Tx0 ports.
                 ArrayList target = new ArrayList();
                 ADI_A2B_TARGET_PROPERTIES processor = new ADI_A2B_TARGET_PROPERTIES();
                 processor.nConnectedTo[0].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
@@ -60,6 +60,7 @@ namespace A2B.Tests.UtilityWindows
                 ADI_A2B_NODE slave1 = Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, "Slave1", 0);
                 slave1.nConnectedTo[0].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
                 slave1.nConnectedTo[0].bI2CInterfaceInUse = 1;
+                slave1.nConnectedTo[0].bRx0PinInUse = 1;
                 slave1.nConnectedToCount = 1;
                 target.Add(slave1);
 
@@ -75,7 +76,7 @@ namespace A2B.Tests.UtilityWindows
                              project.Cells.Select(c => c.GetType().Name));
                 string[] names = project.Cells.Select(c => c.Text).ToArray();
                 Assert.Equal(new[] { tp.Text, "Master", "Slave0", "Slave1" }, names.Take(4));
-                Assert.Equal(new[] { tp.Text + ".I2C>Master.I2C", "Master.B>Slave0.A", "Slave0.B>Slave1.A", tp.Text + ".I2C>" + names[4] + ".I2C", "Slave1.I2C>" + names[5] + ".I2C" },
+                Assert.Equal(new[] { tp.Text + ".I2C>Master.I2C", "Master.B>Slave0.A", "Slave0.B>Slave1.A", tp.Text + ".I2C>" + names[4] + ".I2C", "Slave1.I2C>" + names[5] + ".I2C", "Slave1.Tx0>" + names[5] + ".Rx0" },
                              project.Schematic.LinksLayer.OfType<IGoLink>().Select(l => End(l.FromPort) + ">" + End(l.ToPort)));
                 Assert.Empty(boxes.Captions);
             }
