@@ -125,7 +125,12 @@ namespace Analog.BaseLib.Algorithm
             if (_cell != null) _cell.Add(pin);
         }
 
-        /// <summary>Makes and adds the pins the class's Pins and PinNameAtt attributes name.</summary>
+        /// <summary>
+        /// Makes and adds the pins the class's Pins and PinNameAtt attributes name. The first set
+        /// faces the link's source end and is made Out (a master's I2C..Tx1, a slave's A, a
+        /// peripheral's I2C); the second is made In (the processor's I2C and SPI, a node's B), as
+        /// the plug-in's link-compile reads them.
+        /// </summary>
         public void CreatePins()
         {
             PinsAttribute count = (PinsAttribute)Attribute.GetCustomAttribute(GetType(), typeof(PinsAttribute));
@@ -134,7 +139,7 @@ namespace Analog.BaseLib.Algorithm
             for (int i = 0; i < count.Inputs + count.Outputs; i++)
             {
                 bool input = i < count.Inputs;
-                BasePin pin = MakePin(input ? BasePin.PinDirection.In : BasePin.PinDirection.Out, BasePin.PinSignal.Audio, BasePin.PinData.None);
+                BasePin pin = MakePin(input ? BasePin.PinDirection.Out : BasePin.PinDirection.In, BasePin.PinSignal.Audio, BasePin.PinData.None);
                 string[] list = names == null ? null : (input ? names.Inputs : names.Outputs);
                 int at = input ? i : i - count.Inputs;
                 if (list != null && at < list.Length)

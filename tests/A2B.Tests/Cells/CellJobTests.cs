@@ -81,12 +81,12 @@ namespace A2B.Tests.Cells
             ad242x_master_cell master = Place<ad242x_master_cell>("ad242x_mnode_algo");
             ad242x_slave_cell slave = Place<ad242x_slave_cell>("ad242x_snode_algo");
             adi_a2b_master_Base_ctrl mctrl = (adi_a2b_master_Base_ctrl)master.controlarr[0];
-            BasePin rx0 = Pin(master, "Rx0", BasePin.PinDirection.In);
+            BasePin rx0 = Pin(master, "Rx0", BasePin.PinDirection.Out);
 
             mctrl.Rx0Checked = true;
             Assert.True(rx0.Active);
             Assert.Equal(0x10, master.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x10);
-            Assert.NotNull(_project.Link(Pin(slave, "Rx0", BasePin.PinDirection.Out), rx0));
+            Assert.NotNull(_project.Link(Pin(slave, "Rx0", BasePin.PinDirection.In), rx0));
             mctrl.Rx0Checked = false;
             Assert.False(rx0.Active);
             Assert.Equal(0, master.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 0x10);
@@ -96,13 +96,13 @@ namespace A2B.Tests.Cells
             a2b_pd_base_cell ss = Place<a2b_pd_base_cell>("a2b_pdnode_ss_algo");
             adi_a2b_peripheraldev_ss_ctrl sctrl = (adi_a2b_peripheraldev_ss_ctrl)ss.controlarr[0];
             sctrl.chkBxTx0Pin.Checked = true;
-            Assert.True(Pin(ss, "Tx0", BasePin.PinDirection.In).Active);
-            Assert.False(Pin(ss, "Rx0", BasePin.PinDirection.In).Active);
+            Assert.True(Pin(ss, "Tx0", BasePin.PinDirection.Out).Active);
+            Assert.False(Pin(ss, "Rx0", BasePin.PinDirection.Out).Active);
             Assert.Equal(1, ss.nConnectedTo.bTx0PinInUse);
             sctrl.NumTxtBoxTx0Ch.Text = "3";
             Assert.Equal(3, ss.nConnectedTo.nNumLocalTx0Chnls);
             sctrl.chkBxRx1Pin.Checked = true;
-            Assert.True(Pin(ss, "Rx1", BasePin.PinDirection.In).Active);
+            Assert.True(Pin(ss, "Rx1", BasePin.PinDirection.Out).Active);
             Assert.Equal(1, ss.nConnectedTo.bRx1PinInUse);
         }
 
@@ -115,9 +115,9 @@ namespace A2B.Tests.Cells
             Place<BaseCell>("a2b_tpnode_algo");
             a2b_pd_base_cell ss = Place<a2b_pd_base_cell>("a2b_pdnode_ss_algo");
             ((adi_a2b_peripheraldev_ss_ctrl)ss.controlarr[0]).chkBxI2C.Checked = true;
-            Assert.NotNull(_project.Link(Pin(master, "B", BasePin.PinDirection.Out), Pin(slave1, "A", BasePin.PinDirection.In)));
-            Assert.NotNull(_project.Link(Pin(slave1, "B", BasePin.PinDirection.Out), Pin(slave2, "A", BasePin.PinDirection.In)));
-            Assert.NotNull(_project.Link(Pin(slave1, "I2C", BasePin.PinDirection.Out), Pin(ss, "I2C", BasePin.PinDirection.In)));
+            Assert.NotNull(_project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave1, "A", BasePin.PinDirection.Out)));
+            Assert.NotNull(_project.Link(Pin(slave1, "B", BasePin.PinDirection.In), Pin(slave2, "A", BasePin.PinDirection.Out)));
+            Assert.NotNull(_project.Link(Pin(slave1, "I2C", BasePin.PinDirection.In), Pin(ss, "I2C", BasePin.PinDirection.Out)));
             master.nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = 0x77;
             master.nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG = 0x05;
             master.nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG = 0x42;
@@ -163,9 +163,9 @@ namespace A2B.Tests.Cells
             slave.CalcBandwidth();
             slave.UpdateA2BPinWithSlotInfo();
 
-            Assert.Equal("Upstream Bandwidth: 4 slots. Downstream Bandwidth: 6", Pin(master, "B", BasePin.PinDirection.Out).ToolTipName);
-            Assert.Equal("Rx 4-Tx 6", Pin(slave, "A", BasePin.PinDirection.In).ToolTipName);
-            Assert.Equal("Rx 1-Tx 2", Pin(slave, "B", BasePin.PinDirection.Out).ToolTipName);
+            Assert.Equal("Upstream Bandwidth: 4 slots. Downstream Bandwidth: 6", Pin(master, "B", BasePin.PinDirection.In).ToolTipName);
+            Assert.Equal("Rx 4-Tx 6", Pin(slave, "A", BasePin.PinDirection.Out).ToolTipName);
+            Assert.Equal("Rx 1-Tx 2", Pin(slave, "B", BasePin.PinDirection.In).ToolTipName);
         }
 
         // Opens a cell's context menu as a right click would and returns the item with the text.
@@ -175,7 +175,7 @@ namespace A2B.Tests.Cells
             return menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
         }
 
-        [Fact(Skip = "PENDING: fails on the integrated build")]
+        [Fact]
         public void ContextMenuItemsReachTheirWindows()
         {
             // The plug-in finds the host as the first open form.

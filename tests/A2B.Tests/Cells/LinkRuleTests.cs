@@ -47,12 +47,12 @@ namespace A2B.Tests.Cells
             adi_a2b_peripheraldev_ss_ctrl ctrl;
             BaseAlgorithm ss = Peripheral(out ctrl);
 
-            Assert.NotNull(_project.Link(Pin(master, "B", BasePin.PinDirection.Out), Pin(slave1, "A", BasePin.PinDirection.In)));
-            Assert.NotNull(_project.Link(Pin(slave2, "A", BasePin.PinDirection.In), Pin(slave1, "B", BasePin.PinDirection.Out)));
-            Assert.NotNull(_project.Link(Pin(slave1, "I2C", BasePin.PinDirection.Out), Pin(ss, "I2C", BasePin.PinDirection.In)));
+            Assert.NotNull(_project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave1, "A", BasePin.PinDirection.Out)));
+            Assert.NotNull(_project.Link(Pin(slave2, "A", BasePin.PinDirection.Out), Pin(slave1, "B", BasePin.PinDirection.In)));
+            Assert.NotNull(_project.Link(Pin(slave1, "I2C", BasePin.PinDirection.In), Pin(ss, "I2C", BasePin.PinDirection.Out)));
             adi_a2b_peripheraldev_ss_ctrl ctrl2;
             BaseAlgorithm ss2 = Peripheral(out ctrl2);
-            Assert.NotNull(_project.Link(Pin(ss2, "I2C", BasePin.PinDirection.In), Pin(slave2, "I2C", BasePin.PinDirection.Out)));
+            Assert.NotNull(_project.Link(Pin(ss2, "I2C", BasePin.PinDirection.Out), Pin(slave2, "I2C", BasePin.PinDirection.In)));
             // A peripheral linked to a slave gets its channel counts unlocked.
             Assert.True(ctrl.NumTxtBoxRx1Ch.Enabled);
         }
@@ -65,21 +65,21 @@ namespace A2B.Tests.Cells
             BaseAlgorithm slave2 = Block("a2b_snode_algo");
             adi_a2b_peripheraldev_ss_ctrl ctrl;
             BaseAlgorithm ss = Peripheral(out ctrl);
-            BasePin masterRx0 = Pin(master, "Rx0", BasePin.PinDirection.In);
+            BasePin masterRx0 = Pin(master, "Rx0", BasePin.PinDirection.Out);
 
             // The master's stream pins stay off until their checkbox turns them on.
-            Assert.Null(_project.Link(Pin(slave, "Rx0", BasePin.PinDirection.Out), masterRx0));
+            Assert.Null(_project.Link(Pin(slave, "Rx0", BasePin.PinDirection.In), masterRx0));
             masterRx0.Active = true;
             // I2C to a stream pin, from either end.
-            Assert.Null(_project.Link(Pin(slave, "I2C", BasePin.PinDirection.Out), masterRx0));
-            Assert.Null(_project.Link(Pin(ss, "I2C", BasePin.PinDirection.In), Pin(slave, "Tx0", BasePin.PinDirection.Out)));
+            Assert.Null(_project.Link(Pin(slave, "I2C", BasePin.PinDirection.In), masterRx0));
+            Assert.Null(_project.Link(Pin(ss, "I2C", BasePin.PinDirection.Out), Pin(slave, "Tx0", BasePin.PinDirection.In)));
             // The bus ends meet nothing but each other.
-            Assert.Null(_project.Link(Pin(slave2, "Tx1", BasePin.PinDirection.Out), Pin(slave, "A", BasePin.PinDirection.In)));
-            Assert.Null(_project.Link(Pin(master, "B", BasePin.PinDirection.Out), Pin(ss, "Rx0", BasePin.PinDirection.In)));
+            Assert.Null(_project.Link(Pin(slave2, "Tx1", BasePin.PinDirection.In), Pin(slave, "A", BasePin.PinDirection.Out)));
+            Assert.Null(_project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(ss, "Rx0", BasePin.PinDirection.Out)));
             // A block never links to itself, and an output holds one link.
-            Assert.Null(_project.Link(Pin(slave, "B", BasePin.PinDirection.Out), Pin(slave, "A", BasePin.PinDirection.In)));
-            Assert.NotNull(_project.Link(Pin(master, "B", BasePin.PinDirection.Out), Pin(slave, "A", BasePin.PinDirection.In)));
-            Assert.Null(_project.Link(Pin(master, "B", BasePin.PinDirection.Out), Pin(slave2, "A", BasePin.PinDirection.In)));
+            Assert.Null(_project.Link(Pin(slave, "B", BasePin.PinDirection.In), Pin(slave, "A", BasePin.PinDirection.Out)));
+            Assert.NotNull(_project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave, "A", BasePin.PinDirection.Out)));
+            Assert.Null(_project.Link(Pin(slave2, "B", BasePin.PinDirection.In), Pin(slave, "A", BasePin.PinDirection.Out)));
         }
     }
 }

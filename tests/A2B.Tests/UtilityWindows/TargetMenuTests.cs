@@ -37,9 +37,9 @@ namespace A2B.Tests.UtilityWindows
             BaseCell master = place("ad242x_mnode_algo");
             BaseCell slave0 = place("ad242x_snode_algo");
             BaseCell slave1 = place("ad242x_snode_algo");
-            Assert.NotNull(project.Link(Pin(tp, "I2C", BasePin.PinDirection.Out), Pin(master, "I2C", BasePin.PinDirection.In)));
-            Assert.NotNull(project.Link(Pin(master, "B", BasePin.PinDirection.Out), Pin(slave0, "A", BasePin.PinDirection.In)));
-            Assert.NotNull(project.Link(Pin(slave0, "B", BasePin.PinDirection.Out), Pin(slave1, "A", BasePin.PinDirection.In)));
+            Assert.NotNull(project.Link(Pin(tp, "I2C", BasePin.PinDirection.In), Pin(master, "I2C", BasePin.PinDirection.Out)));
+            Assert.NotNull(project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave0, "A", BasePin.PinDirection.Out)));
+            Assert.NotNull(project.Link(Pin(slave0, "B", BasePin.PinDirection.In), Pin(slave1, "A", BasePin.PinDirection.Out)));
             project.Save(Path.GetTempFileName());
             Assert.Equal(Analog.SStudioScripting.HResult.S_OK, host.ProjectLinkCompile());
             return tp;
