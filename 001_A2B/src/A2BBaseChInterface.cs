@@ -665,7 +665,7 @@ namespace A2B
                         {
                             // An AD2410 is offered only remote-style entries, so ChipAddress maps
                             // its indexes straight onto the addresses.
-                            cbAddress.Items.Add(string.Format("Control at 0x{0:X}", addr));
+                            cbAddress.Items.Add(string.Format("Control at 0x{0:X} ({0})", addr));
                         }
                     }
                     else
@@ -699,7 +699,7 @@ namespace A2B
                             _A2BDefined = true;
                             foreach (int addr in driver.GetPartAddressSupported())
                             {
-                                cbAddress.Items.Add(string.Format("Control at 0x{0:X}", addr));
+                                cbAddress.Items.Add(string.Format("Control at 0x{0:X} ({0})", addr));
                             }
                         }
 
