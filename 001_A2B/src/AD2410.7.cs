@@ -149,10 +149,10 @@ namespace A2B
                     {
                         if ((_pin.LinkedAlg != null) && (_pin.Direction == BasePin.PinDirection.Out))
                         {
-                            // An "Add-on" or "Demeter" output pin carries the link that defines
-                            // this main node's place in the network. It is either the host (a root
-                            // main node) or a sub node (a cascaded main node).
-                            if ((_pin.GPToolTipName == "Add-on") || (_pin.GPToolTipName == "Demeter"))
+                            // The I2C output pin carries the link that defines this main node's
+                            // place in the network. It is either the host (a root main node) or a
+                            // sub node (a cascaded main node).
+                            if (_pin.Name == "I2C")
                             {
                                 IGoLink current = _pin.Links.First;
                                 if ((current.FromNode is a2b_tp_cell) || (current.ToNode is a2b_tp_cell))

@@ -1,9 +1,13 @@
 using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using A2B.NodeProperties;
 using A2B.utility;
+using Analog.BaseLib.Cell;
 using Analog.BaseLib.Channel;
+using Analog.BaseLib.Pin;
+using Analog.SStudioScripting;
 using Analog.Host;
 using Devices;
 using Northwoods.Go;
@@ -94,6 +98,51 @@ namespace A2B.Tests.IC
                     File.Delete(xml);
                     File.Delete(h);
                 }
+            }
+        }
+
+        private static BasePin Pin(BaseCell cell, string name)
+        {
+            return cell.AlgStack[0].Pins.Single(p => p.Name == name);
+        }
+
+        [Fact]
+        public void LinkCompileThroughTheHostBuildsTheGraphAndDownloads()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                HostProject project = host.Project;
+                BaseCell tp = project.Place(host.Catalog.FindType("a2b_tpnode_algo"), new PointF(20, 20));
+                ad242x_master_cell master = (ad242x_master_cell)project.Place(host.Catalog.FindType("ad242x_mnode_algo"), new PointF(120, 20));
+                BaseCell slave0 = project.Place(host.Catalog.FindType("ad242x_snode_algo"), new PointF(220, 20));
+                BaseCell slave1 = project.Place(host.Catalog.FindType("ad242x_snode_algo"), new PointF(320, 20));
+                Assert.NotNull(project.Link(Pin(tp, "I2C"), Pin(master, "I2C")));
+                Assert.NotNull(project.Link(Pin(master, "B"), Pin(slave0, "A")));
+                Assert.NotNull(project.Link(Pin(slave0, "B"), Pin(slave1, "A")));
+
+                // The processor chosen in the target's properties: the PC itself.
+                ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+                Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
+                AD2410 ic = project.ICs.OfType<AD2410>().Single();
+                Assert.Equal(new[] { tp.Text, master.Text, slave0.Text, slave1.Text },
+                    ic.A2BGraphNodes.Cast<object>().Select(n => n is ADI_A2B_NODE ? ((ADI_A2B_NODE)n).NodeName : ((ADI_A2B_TARGET_PROPERTIES)n).sTPName));
+                Assert.Equal(2, master.nNode.nNumSlaveNodesContdToMaster);
+                Assert.Equal(RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY, master.nNode.nProcessorID);
+
+                // The download over the USBi channel configures the bus stand-in.
+                A2BBus.Instance.Reset();
+                A2BBus.Instance.SlaveCount = 2;
+                // The slaves' authentication identity as the bus's slaves report it.
+                foreach (ad242x_slave_cell s in new[] { slave0, slave1 })
+                {
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_VENDOR = A2BBus.Instance.Slaves[0][A2BBus.REG_VENDOR];
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = A2BBus.Instance.Slaves[0][A2BBus.REG_PRODUCT];
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = A2BBus.Instance.Slaves[0][A2BBus.REG_VERSION];
+                }
+                Assert.True(project.Download(), string.Join(" / ", boxes.Texts));
+                Assert.Equal(2, A2BBus.Instance.DiscoveredSlaves);
+                Assert.Equal((byte)master.nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS, A2BBus.Instance.Master[0x0F]);
             }
         }
     }

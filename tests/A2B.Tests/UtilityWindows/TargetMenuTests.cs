@@ -45,7 +45,7 @@ namespace A2B.Tests.UtilityWindows
             return tp;
         }
 
-        [Fact(Skip = "PENDING: fails on the integrated build")]
+        [Fact]
         public void SaveInEepromDumpsTheImage()
         {
             using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
