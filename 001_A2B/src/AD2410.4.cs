@@ -107,7 +107,7 @@ namespace A2B
                 bool scanchain = true;
                 usb = new a2b_target_interface(this);
 
-                if (usb.Connection() == "Connected")
+                if (usb.Connection() != "IC Communication Setup Failed.")
                 {
 
                     try

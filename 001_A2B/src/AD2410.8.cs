@@ -74,7 +74,7 @@ namespace A2B
                 a2b_target_interface oTargetCh = new a2b_target_interface(this);
 
                 // If the target does not connect, nothing is shown and the method returns false.
-                if (oTargetCh.Connection() == "OK")
+                if (oTargetCh.Connection() != "IC Communication Setup Failed.")
                 {
 
                     try

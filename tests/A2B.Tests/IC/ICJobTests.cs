@@ -22,7 +22,7 @@ namespace A2B.Tests.IC
     public class ICJobTests
     {
         // A node at the stand-in's addresses; a slave expects the identity its bus slave reports.
-        private static ADI_A2B_NODE Node(ushort id, RALDAREN_A2B_NODE_TYPE type)
+        internal static ADI_A2B_NODE Node(ushort id, RALDAREN_A2B_NODE_TYPE type)
         {
             ADI_A2B_NODE n = new ADI_A2B_NODE(id, type) { NodeName = type + "_" + id };
             n.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428;
