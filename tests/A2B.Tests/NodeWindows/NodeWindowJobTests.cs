@@ -82,7 +82,7 @@ namespace A2B.Tests.NodeWindows
         }
 
         // AD242x: the I2C frequency choice goes into bit 0 of I2CCFG.
-        [Fact(Skip = "PENDING: fails on the integrated build")]
+        [Fact]
         public void Ad242xWindowI2cFrequency()
         {
             ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES);
@@ -97,7 +97,7 @@ namespace A2B.Tests.NodeWindows
 
         // AD243x: the GPIO mode chosen in the pin-mux tab goes into PINCFG bits 7:6 (index 1 is
         // field value 2).
-        [Fact(Skip = "PENDING: fails on the integrated build")]
+        [Fact(Skip = "PENDING: RegViewWinCtrls.Slave_TabRegIndexing indexes past the AD243x register groups it is built with")]
         public void Ad243xWindowGpioMode()
         {
             ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES);
