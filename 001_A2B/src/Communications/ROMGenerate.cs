@@ -807,11 +807,13 @@ namespace Communications
 							case A2BCmdInfo.sConst.CmdEnd:
 								break;
 							case A2BCmdInfo.sConst.CmdDelay:
+							case "DELAY":
 								cmdelm.AppendChild(doc.CreateTextNode(dataline));
 								break;
 							case A2BCmdInfo.sConst.CmdCustom:
 							case A2BCmdInfo.sConst.CmdWrite:
 							case A2BCmdInfo.sConst.CmdWriteOther:
+							case "WRITE":
 								cmdelm.SetAttribute(A2BCmdInfo.sConst.AddressWidthAttr, c.AddressWidth.ToString());
 								cmdelm.SetAttribute(A2BCmdInfo.sConst.DataWidthAttr, c.DataWidth.ToString());
 								cmdelm.SetAttribute(A2BCmdInfo.sConst.ByteLengthAttr, c.ByteLenght.ToString());
@@ -828,6 +830,7 @@ namespace Communications
 								cmdelm.AppendChild(doc.CreateTextNode(dataline));
 								break;
 							case A2BCmdInfo.sConst.CmdRead:
+							case "READ":
 								cmdelm.SetAttribute(A2BCmdInfo.sConst.AddressWidthAttr, c.AddressWidth.ToString());
 								cmdelm.SetAttribute(A2BCmdInfo.sConst.DataWidthAttr, c.DataWidth.ToString());
 								cmdelm.SetAttribute(A2BCmdInfo.sConst.ByteLengthAttr, c.ByteLenght.ToString());

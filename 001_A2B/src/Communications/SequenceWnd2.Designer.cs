@@ -501,7 +501,7 @@ namespace Communications
             //
             // nodeTextBox1
             //
-            this.nodeTextBox1.DataPropertyName = "CommModeStr";
+            this.nodeTextBox1.DataPropertyName = "ModeText";
             this.nodeTextBox1.EditEnabled = false;
             this.nodeTextBox1.IncrementalSearchEnabled = true;
             this.nodeTextBox1.LeftMargin = 3;
@@ -510,7 +510,7 @@ namespace Communications
             //
             // nodeTextBox5
             //
-            this.nodeTextBox5.DataPropertyName = "Address";
+            this.nodeTextBox5.DataPropertyName = "ParamAddress";
             this.nodeTextBox5.EditOnDblClick = true;
             this.nodeTextBox5.IncrementalSearchEnabled = true;
             this.nodeTextBox5.LeftMargin = 3;
@@ -519,7 +519,7 @@ namespace Communications
             //
             // nodeTextBox11
             //
-            this.nodeTextBox11.DataPropertyName = "I2CRegAddress";
+            this.nodeTextBox11.DataPropertyName = "I2CAddress";
             this.nodeTextBox11.EditOnDblClick = true;
             this.nodeTextBox11.IncrementalSearchEnabled = true;
             this.nodeTextBox11.LeftMargin = 3;
@@ -528,7 +528,7 @@ namespace Communications
             //
             // nodeTextBox6
             //
-            this.nodeTextBox6.DataPropertyName = "DataString";
+            this.nodeTextBox6.DataPropertyName = "DataText";
             this.nodeTextBox6.EditOnDblClick = true;
             this.nodeTextBox6.IncrementalSearchEnabled = true;
             this.nodeTextBox6.LeftMargin = 3;
@@ -537,7 +537,7 @@ namespace Communications
             //
             // nodeTextBox8
             //
-            this.nodeTextBox8.DataPropertyName = "NumWriteBytes";
+            this.nodeTextBox8.DataPropertyName = "ByteText";
             this.nodeTextBox8.EditOnDblClick = true;
             this.nodeTextBox8.IncrementalSearchEnabled = true;
             this.nodeTextBox8.LeftMargin = 3;
@@ -546,7 +546,7 @@ namespace Communications
             //
             // nodeTextBox9
             //
-            this.nodeTextBox9.DataPropertyName = "AddressWidth";
+            this.nodeTextBox9.DataPropertyName = "AddressWidthText";
             this.nodeTextBox9.EditOnDblClick = true;
             this.nodeTextBox9.IncrementalSearchEnabled = true;
             this.nodeTextBox9.LeftMargin = 3;
@@ -555,7 +555,7 @@ namespace Communications
             //
             // nodeTextBox10
             //
-            this.nodeTextBox10.DataPropertyName = "DataWidth";
+            this.nodeTextBox10.DataPropertyName = "DataWidthText";
             this.nodeTextBox10.EditOnDblClick = true;
             this.nodeTextBox10.IncrementalSearchEnabled = true;
             this.nodeTextBox10.LeftMargin = 3;
@@ -564,7 +564,7 @@ namespace Communications
             //
             // nodeTextBox12
             //
-            this.nodeTextBox12.DataPropertyName = "IncrAddr";
+            this.nodeTextBox12.DataPropertyName = "AddressIncrementText";
             this.nodeTextBox12.EditOnDblClick = true;
             this.nodeTextBox12.IncrementalSearchEnabled = true;
             this.nodeTextBox12.LeftMargin = 3;
@@ -573,7 +573,7 @@ namespace Communications
             //
             // nodeTextBox3
             //
-            this.nodeTextBox3.DataPropertyName = "DataCellString";
+            this.nodeTextBox3.DataPropertyName = "CellText";
             this.nodeTextBox3.EditOnDblClick = true;
             this.nodeTextBox3.IncrementalSearchEnabled = true;
             this.nodeTextBox3.LeftMargin = 3;
@@ -591,7 +591,7 @@ namespace Communications
             //
             // nodeTextBox2
             //
-            this.nodeTextBox2.DataPropertyName = "CommInterfaceString";
+            this.nodeTextBox2.DataPropertyName = "CommInterfaceText";
             this.nodeTextBox2.EditOnDblClick = true;
             this.nodeTextBox2.IncrementalSearchEnabled = true;
             this.nodeTextBox2.LeftMargin = 3;
@@ -614,7 +614,7 @@ namespace Communications
             //
             // nodeTextBox7
             //
-            this.nodeTextBox7.DataPropertyName = "SpiCmdString";
+            this.nodeTextBox7.DataPropertyName = "SpiCmdText";
             this.nodeTextBox7.EditOnDblClick = true;
             this.nodeTextBox7.IncrementalSearchEnabled = true;
             this.nodeTextBox7.LeftMargin = 3;
@@ -623,7 +623,7 @@ namespace Communications
             //
             // nodeTextBox13
             //
-            this.nodeTextBox13.DataPropertyName = "SpiCmdCountBits";
+            this.nodeTextBox13.DataPropertyName = "SpiCmdWidthText";
             this.nodeTextBox13.EditOnDblClick = true;
             this.nodeTextBox13.IncrementalSearchEnabled = true;
             this.nodeTextBox13.LeftMargin = 3;

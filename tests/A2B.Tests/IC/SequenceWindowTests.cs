@@ -1,0 +1,105 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Aga.Controls.Tree;
+using Aga.Controls.Tree.NodeControls;
+using Communications;
+using Infragistics.Win.UltraWinExplorerBar;
+using Xunit;
+
+namespace A2B.Tests.IC
+{
+    /// <summary>
+    /// The sequence window as the node window opens it: a list built from its menus and cells,
+    /// saved, and opened again in a new window.
+    /// </summary>
+    public class SequenceWindowTests
+    {
+        private static T Field<T>(SequenceWnd w, string name)
+        {
+            return (T)typeof(SequenceWnd).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+        }
+
+        // The window in its own form, set up as the AD242x node window's editor button does.
+        private static SequenceWnd Open(Form frm)
+        {
+            RegisterReadWrite comms = new RegisterReadWrite();
+            comms.comm_info._NumRegAddrBytes = 1;
+            comms.comm_info.RegAddress_Size = 8;
+            comms.comm_info.IC_Name = "";
+            SequenceWnd w = new SequenceWnd(comms);
+            w.I2CAddrFieldEdit(false);
+            w.setPeriperheralI2CAddress(0x68);
+            w.setDefaultCommandParams(1, 1);
+            frm.Controls.Add(w);
+            w.Dock = DockStyle.Fill;
+            w.setPeripheralCommInterface("I2C", true);
+            frm.Show();
+            return w;
+        }
+
+        private static ROMGenerate.ROMInfo Mode(SequenceWnd w)
+        {
+            return (ROMGenerate.ROMInfo)Field<UltraExplorerBarGroup>(w, "_Modes").CheckedItem.Tag;
+        }
+
+        private static object[] Entry(ROMGenerate.ROMInfo.CommandInfo c)
+        {
+            return new object[] { c.Command, c.Address, c.I2CAddress, c.AddressWidth, c.DataWidth, c.ByteLenght };
+        }
+
+        [Fact]
+        public void ListSavedAndReopenedGivesTheSameEntries()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "seq_" + Path.GetRandomFileName() + ".xml");
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form frm = new Form())
+            using (Form frm2 = new Form())
+            {
+                try
+                {
+                    SequenceWnd w = Open(frm);
+                    MenuItem add = Field<ContextMenu>(w, "_rClickMenu").MenuItems[0];
+                    add.MenuItems[0].PerformClick();
+                    add.MenuItems[1].PerformClick();
+                    add.MenuItems[2].PerformClick();
+                    TreeViewAdv pane = Field<TreeViewAdv>(w, "SequencePane");
+                    TreeNodeAdv[] rows = pane.AllNodes.ToArray();
+                    // Address width, data width and address typed into the write's and the read's cells.
+                    foreach (TreeNodeAdv row in rows.Take(2))
+                    {
+                        pane.SelectedNode = row;
+                        Field<NodeTextBox>(w, "nodeTextBox9").SetLabel(row, "1");
+                        Field<NodeTextBox>(w, "nodeTextBox10").SetLabel(row, "1");
+                        Field<NodeTextBox>(w, "nodeTextBox5").SetLabel(row, row.Index == 0 ? "0x12" : "0x13");
+                    }
+                    // The data cell parses with hidden patterns, so the data goes into the commands.
+                    ROMGenerate.ROMInfo list = Mode(w);
+                    list.Commands[0].Data = "5A";
+                    list.Commands[2].Data = "0A";
+                    Assert.Equal(new[] { "WRITE", "READ", "DELAY" }, list.Commands.Select(c => c.Command));
+
+                    w._filename = file;
+                    w.DoSave(file);
+                    SequenceWnd w2 = Open(frm2);
+                    w2.DoOpen(file);
+
+                    ROMGenerate.ROMInfo back = Mode(w2);
+                    Assert.Equal(list.ModeType, back.ModeType);
+                    Assert.Equal(list.Commands.Take(2).Select(Entry), back.Commands.Take(2).Select(Entry));
+                    Assert.Equal(new[] { "5A", "0A" }, new[] { back.Commands[0].Data, back.Commands[2].Data });
+                    Assert.Equal("DELAY", back.Commands[2].Command);
+                    // The new window lists the same three rows at the same addresses.
+                    Assert.Equal(new[] { "WRITE 12", "READ 13", "DELAY " }, Field<TreeViewAdv>(w2, "SequencePane").AllNodes.Select(n =>
+                        Field<NodeTextBox>(w2, "nodeTextBox1").GetLabel(n).ToUpper() + " " + Field<NodeTextBox>(w2, "nodeTextBox5").GetLabel(n)));
+                    Assert.Empty(boxes.Texts);
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            }
+        }
+    }
+}
