@@ -1,10 +1,19 @@
+using System;
+using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;
+using A2B.NodeProperties;
+using Analog.BaseLib.Channel;
+using Analog.BaseLib.Pin;
+using Analog.Host;
 using Communications;
+using Devices;
+using Northwoods.Go;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
 
@@ -12,7 +21,7 @@ namespace A2B.Tests.IC
 {
     /// <summary>
     /// The sequence window as the node window opens it: a list built from its menus and cells,
-    /// saved, and opened again in a new window.
+    /// saved and opened again in a new window, and a mode downloaded through its owner.
     /// </summary>
     public class SequenceWindowTests
     {
@@ -98,6 +107,62 @@ namespace A2B.Tests.IC
                 finally
                 {
                     File.Delete(file);
+                }
+            }
+        }
+
+        [Fact]
+        public void ModeDownloadedThroughTheNodeWindowReachesTheBus()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                HostProject project = new HostProject(new PluginCatalog(new[] { typeof(A2BPin).Assembly }));
+                AD2410 ic = (AD2410)project.AddIC(typeof(AD2410), new PointF(300, 40));
+                BaseChannel ch = project.AddChannel(typeof(USBA2BInterface), new PointF(40, 40), new GoView());
+                project.LinkHardware((BaseHWPin)ch.Pins[0], (BaseHWPin)ic.Pins[0]);
+                A2BBus.Instance.Reset();
+                A2BBus.Instance.SlaveCount = 2;
+                ADI_A2B_NODE master = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                master.nNumSlaveNodesContdToMaster = 2;
+                master.nA2BSrcNodeID = 0xFF;
+                ADI_A2B_NODE slave = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+                ic.A2BGraphNodes = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE), slave };
+                ADI_A2B_SharedObjects.A2BGraph = ic.A2BGraphNodes;
+                AD2410.algorithmarrayCopy = new ArrayList();
+                ic.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+                Assert.True(ic.DownLoad(), string.Join(" / ", boxes.Texts));
+
+                using (zaltemex42xnodeproperties_win win = new zaltemex42xnodeproperties_win(ref slave, ic))
+                {
+                    win.openSequenceWindow(new Button(), EventArgs.Empty);
+                    SequenceWnd w = (SequenceWnd)win.GetType().GetField("sequence_window", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(win);
+                    try
+                    {
+                        Field<ContextMenu>(w, "_rClickMenu").MenuItems[0].MenuItems[0].PerformClick();
+                        TreeViewAdv pane = Field<TreeViewAdv>(w, "SequencePane");
+                        TreeNodeAdv row = pane.AllNodes.Single();
+                        pane.SelectedNode = row;
+                        Field<NodeTextBox>(w, "nodeTextBox9").SetLabel(row, "1");
+                        Field<NodeTextBox>(w, "nodeTextBox10").SetLabel(row, "1");
+                        Field<NodeTextBox>(w, "nodeTextBox5").SetLabel(row, "0x19");
+                        // The data cell parses with hidden patterns: data and count go into the command.
+                        ROMGenerate.ROMInfo.CommandInfo write = Mode(w).Commands.Single();
+                        write.Data = "5A";
+                        write.ByteLenght = write.AddressWidth + 1;
+
+                        // "Write/Read This Group" on the mode's item: the node window selects its
+                        // slave and writes the slave's register 0x19.
+                        ContextMenu itemMenu = Field<ContextMenu>(w, "_rClickModeItemMenu");
+                        itemMenu.Tag = Field<UltraExplorerBarGroup>(w, "_Modes").CheckedItem;
+                        pane.ClearSelection();
+                        itemMenu.MenuItems[4].PerformClick();
+                        Assert.Equal(0x5A, A2BBus.Instance.Slaves[1][0x19]);
+                        Assert.NotEqual(0x5A, A2BBus.Instance.Slaves[0][0x19]);
+                    }
+                    finally
+                    {
+                        w.ParentForm.Dispose();
+                    }
                 }
             }
         }
