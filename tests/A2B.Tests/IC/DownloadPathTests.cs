@@ -19,7 +19,7 @@ namespace A2B.Tests.IC
     public class DownloadPathTests
     {
         // An AD2410 on the given channel with a master and two slaves in its graph.
-        private static AD2410 Setup(Type channel, RALDAREN_A2B_TARGET_PROCESSOR_ID processor, out ADI_A2B_NODE master)
+        internal static AD2410 Setup(Type channel, RALDAREN_A2B_TARGET_PROCESSOR_ID processor, out ADI_A2B_NODE master)
         {
             HostProject project = new HostProject(new PluginCatalog(new[] { typeof(A2BPin).Assembly }));
             AD2410 ic = (AD2410)project.AddIC(typeof(AD2410), new PointF(300, 40));
