@@ -483,8 +483,8 @@ namespace A2B
             }
 
 
-            //if this condition is "USBi TARGET", inordertoopt, after discover, write data to Peri device
-            if (a2bInterface == RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi.ToString() && peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
+            //if this condition is "I2C TARGET", inordertoopt, after discover, write data to Peri device
+            if (a2bInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C.ToString() && peridev.ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 currentInterface = a2bInterface;
                 // Over USBi the order matters. The master first gets the slave node ID in register
@@ -624,9 +624,9 @@ namespace A2B
                 return stat;
             }
 
-            // Over USBi with I2C, the caller has already set the addresses in A2BPeriWritePrep, so
+            // Over I2C with I2C, the caller has already set the addresses in A2BPeriWritePrep, so
             // the package is written unchanged.
-            if (a2bInterface == RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi.ToString() && ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
+            if (a2bInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C.ToString() && ePeriDevInterface == RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C)
             {
                 currentInterface = a2bInterface;
                 stat = base.Write(packWrite);

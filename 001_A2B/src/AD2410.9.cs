@@ -25,7 +25,7 @@ namespace A2B
       formated_data = "";
       Package package = new Package((object) this, (object) this, (string) null);
       uint address = cmd.I2CAddress;
-      if (cmd.Command == "WRITE")
+      if (cmd.Command == "WRITE" || cmd.Command == A2BCmdInfo.sConst.CmdWrite)
       {
         string[] strArray = cmd.Data.Split(new char[2]{ ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
         package.deviceAddress = (int) address;
@@ -100,7 +100,7 @@ namespace A2B
         }
         flag = base.Write(package);
       }
-      else if (cmd.Command == "DELAY")
+      else if (cmd.Command == "DELAY" || cmd.Command == A2BCmdInfo.sConst.CmdDelay)
       {
         // The delay is given in hex milliseconds, with or without a 0x prefix; for example "0x64"
         // waits 100 ms. A value that does not parse or is zero or negative waits nothing.
@@ -121,7 +121,7 @@ namespace A2B
         {
         }
       }
-      else if (cmd.Command == "READ")
+      else if (cmd.Command == "READ" || cmd.Command == A2BCmdInfo.sConst.CmdRead)
       {
         package = new Package((object) this, (object) this, (string) null);
         package.deviceAddress = (int) address;
