@@ -123,7 +123,7 @@ namespace A2B
             }
             else if (ext == AD2410Resources.FileExt_csv)
             {
-                ret = xmlROMimage.ReadCsvFile(sProgrmgFileName, nPeripheralI2CAddr);
+                ret = xmlROMimage.ReadCsvFile(sProgrmgFileName, nPeripheralI2CAddr, einterface);
             }
             // Only an XML read can clear bNoUsbiWorkaround. Answering No aborts with false.
             // Answering Yes turns the workaround off and returns the read result.

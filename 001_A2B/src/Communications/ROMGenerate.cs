@@ -163,7 +163,7 @@ namespace Communications
 
 		//Functions
 		#region Load CSV
-		public bool ReadCsvFile(string csvfile, uint nPeriI2CAddr)
+		public bool ReadCsvFile(string csvfile, uint nPeriI2CAddr, string commInterface = A2BCmdInfo.sConst.I2CInterface)
 		{
 			bool flag = true;
 
@@ -193,6 +193,7 @@ namespace Communications
 
 					ROMInfo.CommandInfo command =
 					    new ROMInfo.CommandInfo(cmd);
+					command.CommInterface = (commInterface == A2BCmdInfo.sConst.SpiInterface) ? A2BCmdInfo.sConst.SpiInterface : A2BCmdInfo.sConst.I2CInterface;
 
 					// 255 means "take the I2C address from column 0 of each row".
 					if (nPeriI2CAddr != 255)

@@ -11,11 +11,11 @@ using Xunit;
 
 namespace A2B.Tests.IC
 {
-    /// <summary>The IC's file jobs: a peripheral programmed from its file during the download.</summary>
+    /// <summary>The IC's file jobs: peripherals programmed from their files, and the exports made without hardware.</summary>
     public class IcFileJobTests
     {
         [Fact]
-        public void SlavePeripheralIsProgrammedFromItsXmlFileDuringDownload()
+        public void SlavePeripheralsAreProgrammedFromTheirXmlAndCsvFilesDuringDownload()
         {
             HostProject project = new HostProject(new PluginCatalog(new[] { typeof(A2BPin).Assembly }));
             AD2410 ic = (AD2410)project.AddIC(typeof(AD2410), new System.Drawing.PointF(300, 40));
@@ -37,7 +37,18 @@ namespace A2B.Tests.IC
             peri.bProgDuringDiscovery = true;
             peri.ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
             slave0.nConnectedToCount = 1;
-            ic.A2BGraphNodes = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, slave0, ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) };
+            // Slave 1's peripheral has its commands in a CSV file.
+            ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            string csv = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
+            File.WriteAllText(csv, "header\n0x50,Write,1,0x20,Volume,1,1,0x56,0\n");
+            RALDAREN_A2B_CONNECTED_DEVICE peri1 = slave1.nConnectedTo[0];
+            peri1.sDeviceName = "Amp";
+            peri1.nI2CAddress = 0x51;
+            peri1.sProgrammingFile = csv;
+            peri1.bProgDuringDiscovery = true;
+            peri1.ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
+            slave1.nConnectedToCount = 1;
+            ic.A2BGraphNodes = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, slave0, slave1 };
             ADI_A2B_SharedObjects.A2BGraph = ic.A2BGraphNodes;
             AD2410.algorithmarrayCopy = new ArrayList();
             ic.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
@@ -47,15 +58,61 @@ namespace A2B.Tests.IC
                 try
                 {
                     Assert.True(ic.DownLoad(), string.Join(" / ", boxes.Texts));
-                    PeripheralWrite write = A2BBus.Instance.PeripheralWrites.Single();
-                    Assert.Equal(0, write.Slave);
+                    Assert.Equal(2, A2BBus.Instance.PeripheralWrites.Count);
+                    PeripheralWrite write = A2BBus.Instance.PeripheralWrites.Single(w => w.Slave == 0);
                     Assert.Equal(0x50, write.ChipAddress);
                     Assert.Equal(new byte[] { 0x10, 0x12, 0x34 }, write.Bytes);
+                    write = A2BBus.Instance.PeripheralWrites.Single(w => w.Slave == 1);
+                    Assert.Equal(0x51, write.ChipAddress);
+                    Assert.Equal(new byte[] { 0x20, 0x56 }, write.Bytes);
                     Assert.Equal(1, peri.bActive);
                 }
                 finally
                 {
                     File.Delete(file);
+                    File.Delete(csv);
+                }
+            }
+        }
+
+        [Fact]
+        public void SchematicAndControlPortExportsAreWrittenFromTheGraph()
+        {
+            AD2410 ic = new AD2410();
+            ADI_A2B_NODE master = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            slave1.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = 0x55;
+            ArrayList graph = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE), slave1 };
+            // The control-port graph as the export window hands it on: node number, then its model.
+            aCPRegDB group = new aCPRegDB { aGrpName = "GPIO", isTabReq = true };
+            group.aRegisters.Add(new System.Collections.Generic.List<aCPRegsstruct> { new aCPRegsstruct { aReg = "1A", nRegVal = 5, isReadOnly = false }, new aCPRegsstruct { aReg = "1B", nRegVal = 6 } });
+            CPRegModel model = new CPRegModel { RegDB = new[] { group }, nI2CAddr = 0x40, sRxPortTab = "RxPort", sTxPortTab = "TxPort" };
+            ArrayList cpGraph = new ArrayList { (uint)1, model };
+            string c = Path.GetTempFileName(), h = Path.GetTempFileName(), cpC = Path.GetTempFileName(), cpH = Path.GetTempFileName();
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                try
+                {
+                    ic.WriteSchematicFile(graph, c, h, "1.0");
+                    Assert.Empty(boxes.Texts);
+                    string text = File.ReadAllText(c);
+                    Assert.Contains("#define TOTAL_SYSTEM_NODES 03", text);
+                    Assert.Contains("#define REG_A2B_RESPCYCS1\t\t85", text);
+                    Assert.NotEqual(0, new FileInfo(h).Length);
+
+                    ic.ExportCPConfigCFile(graph, cpGraph, cpC, cpH, "1.0");
+                    Assert.Empty(boxes.Texts);
+                    text = File.ReadAllText(cpC);
+                    Assert.Contains("net_1 = {\"net_1\", 64, ", text);
+                    Assert.Contains("gpio_0_Array[] = {\n\r{0x1A, 5},\n};", text);
+                    Assert.DoesNotContain("0x1B", text);
+                    Assert.Contains("\tNULL,\n\t&net_1,\n\tNULL", text);
+                    Assert.Contains("#define 1A_t", File.ReadAllText(cpH));
+                }
+                finally
+                {
+                    foreach (string f in new[] { c, h, cpC, cpH })
+                        File.Delete(f);
                 }
             }
         }
