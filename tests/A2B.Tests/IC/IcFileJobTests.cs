@@ -1,0 +1,120 @@
+using System.Collections;
+using System.IO;
+using System.Linq;
+using A2B.NodeProperties;
+using Analog.BaseLib.Channel;
+using Analog.BaseLib.Pin;
+using Analog.Host;
+using Devices;
+using Northwoods.Go;
+using Xunit;
+
+namespace A2B.Tests.IC
+{
+    /// <summary>The IC's file jobs: peripherals programmed from their files, and the exports made without hardware.</summary>
+    public class IcFileJobTests
+    {
+        [Fact]
+        public void SlavePeripheralsAreProgrammedFromTheirXmlAndCsvFilesDuringDownload()
+        {
+            HostProject project = new HostProject(new PluginCatalog(new[] { typeof(A2BPin).Assembly }));
+            AD2410 ic = (AD2410)project.AddIC(typeof(AD2410), new System.Drawing.PointF(300, 40));
+            BaseChannel ch = project.AddChannel(typeof(USBA2BInterface), new System.Drawing.PointF(40, 40), new GoView());
+            project.LinkHardware((BaseHWPin)ch.Pins[0], (BaseHWPin)ic.Pins[0]);
+
+            A2BBus.Instance.Reset();
+            A2BBus.Instance.SlaveCount = 2;
+            ADI_A2B_NODE master = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            master.nNumSlaveNodesContdToMaster = 2;
+            master.nA2BSrcNodeID = 0xFF;
+            ADI_A2B_NODE slave0 = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            string file = Path.ChangeExtension(Path.GetTempFileName(), ".xml");
+            File.WriteAllText(file, "<ROM IC_Address=\"160\" Address_byte_length=\"1\"><page modetype=\"Mode 0\"><action instr=\"writeXbytes\" len=\"3\" addr=\"16\" ParamName=\"Gain\" AddrIncr=\"0\">12 34</action></page></ROM>");
+            RALDAREN_A2B_CONNECTED_DEVICE peri = slave0.nConnectedTo[0];
+            peri.sDeviceName = "Codec";
+            peri.nI2CAddress = 0x50;
+            peri.sProgrammingFile = file;
+            peri.bProgDuringDiscovery = true;
+            peri.ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
+            slave0.nConnectedToCount = 1;
+            // Slave 1's peripheral has its commands in a CSV file.
+            ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            string csv = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
+            File.WriteAllText(csv, "header\n0x50,Write,1,0x20,Volume,1,1,0x56,0\n");
+            RALDAREN_A2B_CONNECTED_DEVICE peri1 = slave1.nConnectedTo[0];
+            peri1.sDeviceName = "Amp";
+            peri1.nI2CAddress = 0x51;
+            peri1.sProgrammingFile = csv;
+            peri1.bProgDuringDiscovery = true;
+            peri1.ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
+            slave1.nConnectedToCount = 1;
+            ic.A2BGraphNodes = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, slave0, slave1 };
+            ADI_A2B_SharedObjects.A2BGraph = ic.A2BGraphNodes;
+            AD2410.algorithmarrayCopy = new ArrayList();
+            ic.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                try
+                {
+                    Assert.True(ic.DownLoad(), string.Join(" / ", boxes.Texts));
+                    Assert.Equal(2, A2BBus.Instance.PeripheralWrites.Count);
+                    PeripheralWrite write = A2BBus.Instance.PeripheralWrites.Single(w => w.Slave == 0);
+                    Assert.Equal(0x50, write.ChipAddress);
+                    Assert.Equal(new byte[] { 0x10, 0x12, 0x34 }, write.Bytes);
+                    write = A2BBus.Instance.PeripheralWrites.Single(w => w.Slave == 1);
+                    Assert.Equal(0x51, write.ChipAddress);
+                    Assert.Equal(new byte[] { 0x20, 0x56 }, write.Bytes);
+                    Assert.Equal(1, peri.bActive);
+                }
+                finally
+                {
+                    File.Delete(file);
+                    File.Delete(csv);
+                }
+            }
+        }
+
+        [Fact]
+        public void SchematicAndControlPortExportsAreWrittenFromTheGraph()
+        {
+            AD2410 ic = new AD2410();
+            ADI_A2B_NODE master = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            slave1.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = 0x55;
+            ArrayList graph = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE), slave1 };
+            // The control-port graph as the export window hands it on: node number, then its model.
+            aCPRegDB group = new aCPRegDB { aGrpName = "GPIO", isTabReq = true };
+            group.aRegisters.Add(new System.Collections.Generic.List<aCPRegsstruct> { new aCPRegsstruct { aReg = "1A", nRegVal = 5, isReadOnly = false }, new aCPRegsstruct { aReg = "1B", nRegVal = 6 } });
+            CPRegModel model = new CPRegModel { RegDB = new[] { group }, nI2CAddr = 0x40, sRxPortTab = "RxPort", sTxPortTab = "TxPort" };
+            ArrayList cpGraph = new ArrayList { (uint)1, model };
+            string c = Path.GetTempFileName(), h = Path.GetTempFileName(), cpC = Path.GetTempFileName(), cpH = Path.GetTempFileName();
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                try
+                {
+                    ic.WriteSchematicFile(graph, c, h, "1.0");
+                    Assert.Empty(boxes.Texts);
+                    string text = File.ReadAllText(c);
+                    Assert.Contains("#define TOTAL_SYSTEM_NODES 03", text);
+                    Assert.Contains("#define REG_A2B_RESPCYCS1\t\t85", text);
+                    Assert.NotEqual(0, new FileInfo(h).Length);
+
+                    ic.ExportCPConfigCFile(graph, cpGraph, cpC, cpH, "1.0");
+                    Assert.Empty(boxes.Texts);
+                    text = File.ReadAllText(cpC);
+                    Assert.Contains("net_1 = {\"net_1\", 64, ", text);
+                    Assert.Contains("gpio_0_Array[] = {\n\r{0x1A, 5},\n};", text);
+                    Assert.DoesNotContain("0x1B", text);
+                    Assert.Contains("\tNULL,\n\t&net_1,\n\tNULL", text);
+                    Assert.Contains("#define 1A_t", File.ReadAllText(cpH));
+                }
+                finally
+                {
+                    foreach (string f in new[] { c, h, cpC, cpH })
+                        File.Delete(f);
+                }
+            }
+        }
+    }
+}
