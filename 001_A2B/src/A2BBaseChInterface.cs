@@ -509,14 +509,14 @@ namespace A2B
             {
                 if(a2bNetworkSettingsWin.Controls[i] is GroupBox)
                 {
-                    if(((GroupBox)a2bNetworkSettingsWin.Controls[i]).Name=="gboxA2Bmasters")
+                    if(((GroupBox)a2bNetworkSettingsWin.Controls[i]).Name=="gpBxA2BNetworkAddrs")
                     {
                         GroupBox mGBoxA2BMasters = (GroupBox)a2bNetworkSettingsWin.Controls[i];
                         for(int j = 0; j < mGBoxA2BMasters.Controls.Count;j++)
                         {
                             if(mGBoxA2BMasters.Controls[j] is TextBox)
                             {
-                                if (((TextBox)mGBoxA2BMasters.Controls[j]).Name=="tbMasterI2Caddr")
+                                if (((TextBox)mGBoxA2BMasters.Controls[j]).Name=="txtBxMasterI2CAddr")
                                 {
                                     // Substring(2) drops a two-character prefix such as "0x"
                                     // before the text is parsed as hex. Text shorter than two
@@ -540,7 +540,7 @@ namespace A2B
                                     }
                                     
                                 }
-                                else if (((TextBox)mGBoxA2BMasters.Controls[j]).Name == "tbSlaveI2Caddr")
+                                else if (((TextBox)mGBoxA2BMasters.Controls[j]).Name == "txtBxSlaveI2CAddr")
                                 {
                                     nSlaveI2CAddr = UInt32.Parse(((TextBox)mGBoxA2BMasters.Controls[j]).Text.Substring(2), NumberStyles.AllowHexSpecifier);
                                     // Only these four slave addresses are accepted. Any other
@@ -562,7 +562,7 @@ namespace A2B
                             }
                         }
                     }
-                    else if (((GroupBox)a2bNetworkSettingsWin.Controls[i]).Name == "gboxA2BNodes")
+                    else if (((GroupBox)a2bNetworkSettingsWin.Controls[i]).Name == "gpBxA2BNode")
                     {
                         GroupBox mGBoxA2BNode = (GroupBox)a2bNetworkSettingsWin.Controls[i];
                         for (int j = 0; j < mGBoxA2BNode.Controls.Count; j++)
@@ -571,9 +571,9 @@ namespace A2B
                             {
                                 for(int k=0;k < aRemoteIClist.Count;k++)
                                 {
-                                    // Text box names drop underscores from the IC name, so "U_1"
-                                    // matches "tbA2BNodeAttachedU1".
-                                    if(((TextBox)mGBoxA2BNode.Controls[j]).Name== "tbA2BNodeAttached"+ aRemoteIClist[k].bIc.Name.Replace("_",""))
+                                    // Text box names drop spaces from the IC name, as the window's AddICRow
+                                    // names them.
+                                    if(((TextBox)mGBoxA2BNode.Controls[j]).Name== "txtBx"+ aRemoteIClist[k].bIc.Name.Replace(" ",""))
                                     {
                                         try
                                         {
