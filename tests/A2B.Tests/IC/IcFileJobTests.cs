@@ -116,5 +116,53 @@ namespace A2B.Tests.IC
                 }
             }
         }
+
+        [Fact]
+        public void BusConfigCExportHoldsTheNodesSlotCounts()
+        {
+            AD2410 ic = new AD2410();
+            ADI_A2B_NODE master = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+            master.nNumSlaveNodesContdToMaster = 2;
+            master.nA2BSrcNodeID = 0xFF;
+            master.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = 2;
+            master.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 4;
+            ADI_A2B_NODE slave0 = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            slave0.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS = 6;
+            ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+            slave1.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 3;
+            // The user set every GPIO pin as an input or an output: an unused pin's usage needs a
+            // pin number the export has no table for.
+            foreach (ADI_A2B_NODE n in new[] { master, slave0, slave1 })
+            {
+                n.oProperties.nPINIORegister.nREG_A2B_GPIOOEN = 0xF0;
+                n.oProperties.nPINIORegister.nREG_A2B_GPIOIEN = 0x0F;
+            }
+            ADI_A2B_TARGET_PROPERTIES target = new ADI_A2B_TARGET_PROPERTIES();
+            ArrayList graph = new ArrayList { target, master, slave0, slave1 };
+            string c = Path.GetTempFileName(), h = Path.GetTempFileName();
+            File.Delete(h);
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                try
+                {
+                    // The parameters as the export window hands them on for one configuration.
+                    ic.ExportBusConfigCFile(new A2B.utility.export_busconfig_params { A2BGraph = graph, sCFileName = c, sHFileName = h, sVersionNum = "1.0", ConfigDataNameArray = new System.Collections.Generic.Dictionary<string, string>() });
+                    Assert.Empty(boxes.Texts);
+                    string text = File.ReadAllText(c);
+                    Assert.Contains("/* SLAVE UPSTREAM AUDIO SLOTS       */\r\n02,\r\n\r\n    /* SLAVE DOWNSTREAM AUDIO SLOTS       */\r\n04,", text);
+                    Assert.Matches("SETNODEADDR = 0x00;(?:(?!SETNODEADDR).)*LOCALUPCONTRIBUTESLOT = 0x06;(?:(?!SETNODEADDR).)*PASSDOWNSLOT = 0x00;", text.Replace("\r\n", " "));
+                    Assert.Matches("SETNODEADDR = 0x01;(?:(?!SETNODEADDR).)*LOCALUPCONTRIBUTESLOT = 0x00;(?:(?!SETNODEADDR).)*PASSDOWNSLOT = 0x03;", text.Replace("\r\n", " "));
+                    Assert.True(File.Exists(h));
+                    // The target's entry is back in the graph in its place.
+                    Assert.Same(target, graph[0]);
+                    Assert.Equal(4, graph.Count);
+                }
+                finally
+                {
+                    File.Delete(c);
+                    File.Delete(h);
+                }
+            }
+        }
     }
 }
