@@ -55,5 +55,34 @@ namespace A2B.Tests.IC
                 }
             }
         }
+
+        [Fact]
+        public void ACriticalFaultWithAutomaticRediscoveryDownloadsAgain()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                AD2410 ic = DownloadPathTests.Setup(typeof(USBA2BInterface), RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY, out ADI_A2B_NODE master);
+                ADI_A2B_LINE_FAULT_SETTINGS settings = ((ADI_A2B_TARGET_PROPERTIES)ic.A2BGraphNodes[0]).oLineFaultDbSettings;
+                settings.bEnablePostDiscFaultDiag = true;
+                settings.bAutoDiscoveryOnPDFault = true;
+                try
+                {
+                    Assert.True(ic.DownLoad(), string.Join(" / ", boxes.Texts));
+                    // The master loses its settings and raises a critical fault: the bus is
+                    // discovered and configured again without asking.
+                    A2BBus.Instance.Master[0x0F] = 0;
+                    A2BBus.Instance.Master[A2BBus.REG_INTSRC] = 0x00;
+                    A2BBus.Instance.Master[A2BBus.REG_INTTYPE] = 0x0F;
+                    A2BBus.Instance.Master[A2BBus.REG_INTSTAT] = A2BBus.INTSTAT_IRQ;
+                    Assert.True(Pump(8000, () => A2BBus.Instance.Master[0x0F] == (byte)master.oProperties.nCTLRegister.nREG_A2B_RESPCYCS), string.Join(" / ", boxes.Texts));
+                    Assert.Equal(2, A2BBus.Instance.DiscoveredSlaves);
+                }
+                finally
+                {
+                    ic.StopA2BNotifyBusEventsTh_LegacyStack();
+                    Pump(1500, () => false);
+                }
+            }
+        }
     }
 }
