@@ -1524,7 +1524,7 @@ namespace A2B.utility
                             xmlReader.MoveToContent();
                             // The root element name identifies a command list file. Every input is
                             // checked before any is read in full.
-                            if (xmlReader.IsStartElement() && string.Equals(xmlReader.Name, "DynamicI2CWriteReadAll")) {
+                            if (xmlReader.IsStartElement() && string.Equals(xmlReader.Name, "ROM")) {
                                 files.Add(text);
                             }
                             else {
