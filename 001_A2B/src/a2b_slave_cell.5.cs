@@ -29,9 +29,9 @@ namespace A2B
             {
                 // A missing or mismatched clipboard entry makes the cast yield null. The resulting
                 // exception is caught and ignored.
-                if (Clipboard.ContainsData("A2B.ADI_A2B_NODE"))
+                if (Clipboard.ContainsData("NodeProp"))
                 {
-                    ADI_A2B_NODE nSlaveNode = Clipboard.GetData("A2B.ADI_A2B_NODE") as ADI_A2B_NODE;
+                    ADI_A2B_NODE nSlaveNode = Clipboard.GetData("NodeProp") as ADI_A2B_NODE;
 
                     // Pasting between different part numbers is allowed only after the user
                     // confirms it. The registers are copied only when the node type also matches.

@@ -756,6 +756,7 @@ namespace A2B
                     return true;
                 }                
 				AddDevicePropertiesMenu( evt, view);                
+				AddAudioRoutingMenu(evt, view);
 				AddStreamConfigMenu();                
 				AddImportMenu();                
                 AddExportMenu();

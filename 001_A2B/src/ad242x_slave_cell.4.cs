@@ -20,11 +20,11 @@ namespace A2B
         {
             try
             {
-                if (Clipboard.ContainsData("A2B_Slave_Device_Properties_" + "Node"))
+                if (Clipboard.ContainsData("NodeProp"))
                 {
                     // The cast yields null if the clipboard holds another type; the resulting
                     // exception is swallowed by the catch below, so a failed paste is silent.
-                    ADI_A2B_NODE f1 = Clipboard.GetData("A2B_Slave_Device_Properties_" + "Node") as ADI_A2B_NODE;
+                    ADI_A2B_NODE f1 = Clipboard.GetData("NodeProp") as ADI_A2B_NODE;
                     // A part-number mismatch only asks the user; answering Yes still pastes.
                     // Registers are copied only when the node type also matches, otherwise nothing
                     // changes without any message.

@@ -506,9 +506,9 @@ namespace A2B
 			// leaves whatever was already assigned.
 			try
 			{
-				if (Clipboard.ContainsData("A2bNode"))
+				if (Clipboard.ContainsData("ADI_A2B_NODE"))
 				{
-					ADI_A2B_NODE nodeBuffer = Clipboard.GetData("A2bNode") as ADI_A2B_NODE;
+					ADI_A2B_NODE nodeBuffer = Clipboard.GetData("ADI_A2B_NODE") as ADI_A2B_NODE;
 					// A differing part number asks the user first, and answering No leaves every
 					// register untouched.
 					if(nodeBuffer.ePartNum != nNode.ePartNum)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -18,9 +19,10 @@ namespace A2B.Tests.Cells
     // until the cells come into A2B.dll (they wait for the IC and the TK/gz decoders).
     public class CellJobTests : IDisposable
     {
-        // Closes the message boxes the cells show (a failed load reports one), so a fault fails
-        // the test instead of waiting for a click.
+        // Closes the message boxes and dialogs the cells show modally (a failed load reports one),
+        // so a fault fails the test instead of waiting for a click; keeps each one's type and title.
         private readonly Timer _closer = new Timer { Interval = 50 };
+        private readonly List<string> _modals = new List<string>();
 
         private readonly PluginCatalog _catalog = new PluginCatalog(new[] { typeof(A2BPin).Assembly, Assembly.Load("A2BBF") });
         private readonly HostProject _project;
@@ -31,8 +33,9 @@ namespace A2B.Tests.Cells
             _project.AddIC(_catalog.ICTypes.First(), new PointF(320, 40));
             _closer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    _modals.Add(box.GetType().Name + " " + box.Text);
                     box.Close();
                 }
             };
@@ -106,15 +109,25 @@ namespace A2B.Tests.Cells
             Assert.Equal(1, ss.nConnectedTo.bRx1PinInUse);
         }
 
+        // The target processor cell's settings (the cell class is internal to the plug-in).
+        private static ADI_A2B_TARGET_PROPERTIES Target(BaseCell tp)
+        {
+            return (ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp);
+        }
+
         [Fact]
         public void SavedProjectOpensWithTheSameNodes()
         {
             ad242x_master_cell master = Place<ad242x_master_cell>("ad242x_mnode_algo");
             ad242x_slave_cell slave1 = Place<ad242x_slave_cell>("ad242x_snode_algo");
             a2b_slave_cell slave2 = Place<a2b_slave_cell>("a2b_snode_algo");
-            Place<BaseCell>("a2b_tpnode_algo");
+            BaseCell tp = Place<BaseCell>("a2b_tpnode_algo");
             a2b_pd_base_cell ss = Place<a2b_pd_base_cell>("a2b_pdnode_ss_algo");
             ((adi_a2b_peripheraldev_ss_ctrl)ss.controlarr[0]).chkBxI2C.Checked = true;
+            ((adi_a2b_peripheraldev_ss_ctrl)ss.controlarr[0]).chkBxTx0Pin.Checked = true;
+            ((adi_a2b_peripheraldev_ss_ctrl)ss.controlarr[0]).NumTxtBoxTx0Ch.Text = "3";
+            Target(tp).nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC;
+            Target(tp).nDiscoveryStartDelay = 12;
             Assert.NotNull(_project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave1, "A", BasePin.PinDirection.Out)));
             Assert.NotNull(_project.Link(Pin(slave1, "B", BasePin.PinDirection.In), Pin(slave2, "A", BasePin.PinDirection.Out)));
             Assert.NotNull(_project.Link(Pin(slave1, "I2C", BasePin.PinDirection.In), Pin(ss, "I2C", BasePin.PinDirection.Out)));
@@ -142,7 +155,12 @@ namespace A2B.Tests.Cells
             Assert.Equal(0x81, s1.nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG);
             Assert.Equal(0x33, s2.nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG);
             Assert.Equal(4, s2.nNode.nConnectedTo[2].nNumLocalTx0Chnls);
-            Assert.True(((adi_a2b_peripheraldev_ss_ctrl)opened.Cells.OfType<a2b_pd_base_cell>().Single().controlarr[0]).chkBxI2C.Checked);
+            a2b_pd_base_cell p = opened.Cells.OfType<a2b_pd_base_cell>().Single();
+            Assert.True(((adi_a2b_peripheraldev_ss_ctrl)p.controlarr[0]).chkBxI2C.Checked);
+            Assert.Equal(3, p.nConnectedTo.nNumLocalTx0Chnls);
+            ADI_A2B_TARGET_PROPERTIES target = Target(opened.Cells.Single(c => c.GetType().Name == "a2b_tp_cell"));
+            Assert.Equal(RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC, target.nProcessorID);
+            Assert.Equal(12, target.nDiscoveryStartDelay);
             Assert.Equal(3, opened.Schematic.LinksLayer.Count());
         }
 
@@ -175,6 +193,19 @@ namespace A2B.Tests.Cells
             return menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
         }
 
+        // Clicks the item and returns the windows it opened: the type names of the modeless ones
+        // (then closed), and the type and title of the modal ones the closer shut.
+        private List<string> Click(BaseCell cell, GoView view, string text)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            _modals.Clear();
+            MenuItem(cell, view, text).PerformClick();
+            Application.DoEvents();
+            List<Form> opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
+            opened.ForEach(f => f.Close());
+            return opened.Select(f => f.GetType().Name).Concat(_modals).ToList();
+        }
+
         [Fact]
         public void ContextMenuItemsReachTheirWindows()
         {
@@ -185,32 +216,82 @@ namespace A2B.Tests.Cells
                 HostProject project = host.Project;
                 GoView view = host.SchematicView;
                 Func<string, BaseCell> place = alg => project.Place(_catalog.FindType(alg), new PointF(20, 20));
+                // A linked AD241x network on a SHARC, so the exports, the slave's EEPROM and the
+                // audio routing have their processor; the other cells stand alone.
                 BaseCell tp = place("a2b_tpnode_algo");
-                BaseCell ahost = place("a2b_pdnode_ahost_algo");
-                BaseCell master = place("ad242x_mnode_algo");
-                BaseCell slave = place("ad242x_snode_algo");
+                a2b_master_cell master = (a2b_master_cell)place("a2b_mnode_algo");
+                a2b_slave_cell slave = (a2b_slave_cell)place("a2b_snode_algo");
+                Target(tp).nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC;
+                Assert.NotNull(project.Link(Pin(tp, "I2C", BasePin.PinDirection.In), Pin(master, "I2C", BasePin.PinDirection.Out)));
+                Assert.NotNull(project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave, "A", BasePin.PinDirection.Out)));
+                ad242x_master_cell m242 = (ad242x_master_cell)place("ad242x_mnode_algo");
+                ad242x_slave_cell s242 = (ad242x_slave_cell)place("ad242x_snode_algo");
+                BaseCell[] peripherals = new[] { "a2b_pdnode_ahost_algo", "a2b_pdnode_i2c_algo", "a2b_pdnode_src_algo", "a2b_pdnode_snk_algo", "a2b_pdnode_ss_algo" }.Select(place).ToArray();
                 project.Save(Path.GetTempFileName());
+                Assert.Equal(Analog.SStudioScripting.HResult.S_OK, host.ProjectLinkCompile());
 
-                MenuItem(tp, view, "TargetProcessorNode Properties").PerformClick();
-                MenuItem(ahost, view, "View A2B Properties...").PerformClick();
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is adi_a2b_target_properties_win);
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "adi_a2b_peripheralproperties_win");
-                foreach (string text in new[] { "Device Properties ...", "Configure Network Bandwidth/Slots", "Import Node configuration (.ncf) ...", "Exclude Device", "Copy Device Properties" })
-                {
-                    Assert.NotNull(MenuItem(master, view, text));
-                }
-                foreach (string text in new[] { "Device properties", "Import Properties ...", "Export Properties ...", "Save Configuration in EEPROM", "Copy device properties" })
-                {
-                    Assert.NotNull(MenuItem(slave, view, text));
-                }
+                // Device Properties opens the node window of each family (the AD243x window stops
+                // in its register view, a decided blocker).
+                Assert.Contains("adi_a2b_nodeproperties_win", Click(master, view, "Device Properties ..."));
+                Assert.Contains("adi_a2b_nodeproperties_win", Click(slave, view, "Device properties"));
+                Assert.Contains("zaltemex42xnodeproperties_win", Click(m242, view, "Device Properties ..."));
+                Assert.Contains("zaltemex42xnodeproperties_win", Click(s242, view, "Device properties"));
+                Assert.Contains("adi_a2b_calculate_properties", Click(master, view, "Configure Network Bandwidth/Slots"));
+                // Node import opens its file dialog, export the node export window (their .ncf
+                // files are a decided blocker); the slave saves in EEPROM through its editor (the item is
+                // greyed until the node is found on the bus).
+                Assert.Contains(Click(master, view, "Import Node configuration (.ncf) ..."), s => s.EndsWith(" Open"));
+                Assert.Contains(Click(master, view, "Export Node configuration ... "), s => s.StartsWith("NodeExportWin"));
+                Assert.Contains(Click(slave, view, "Import Properties ..."), s => s.Contains("Import Node Configuration File"));
+                Assert.Contains(Click(slave, view, "Export Properties ..."), s => s.StartsWith("NodeExportWin"));
+                Assert.Contains("EepromSave", Click(slave, view, "Save Configuration in EEPROM"));
+
+                // Exclude and include flip the node in and out of the network (a master offers
+                // them until the link gives it the master's ID).
+                Click(m242, view, "Exclude Device");
+                Click(slave, view, "Exclude this node in schematic");
+                Assert.True(m242.nNode.bDisabled && slave.nNode.bDisabled);
+                Click(m242, view, "Include Device");
+                Click(slave, view, "Include this node in schematic");
+                Assert.False(m242.nNode.bDisabled || slave.nNode.bDisabled);
+
                 // A copied node's properties paste onto a node of the same kind only.
-                MenuItem(master, view, "Copy Device Properties").PerformClick();
-                Assert.True(MenuItem(place("ad242x_mnode_algo"), view, "Paste Device Properties").Enabled);
-                Assert.False(MenuItem(slave, view, "Paste device properties").Enabled);
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
+                m242.nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = 0x61;
+                Click(m242, view, "Copy Device Properties");
+                ad242x_master_cell m242b = (ad242x_master_cell)place("ad242x_mnode_algo");
+                Assert.True(MenuItem(m242b, view, "Paste Device Properties").Enabled);
+                Assert.False(MenuItem(s242, view, "Paste device properties").Enabled);
+                Click(m242b, view, "Paste Device Properties");
+                Assert.Equal(0x61, m242b.nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
+                s242.nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 7;
+                Click(s242, view, "Copy device properties");
+                ad242x_slave_cell s242b = (ad242x_slave_cell)place("ad242x_snode_algo");
+                Click(s242b, view, "Paste device properties");
+                Assert.Equal(7, s242b.nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+
+                // The target processor's menu.
+                Assert.Contains("adi_a2b_target_properties_win", Click(tp, view, "TargetProcessorNode Properties"));
+                Assert.True(MenuItem(tp, view, "Audio Routing").Enabled);
+                Assert.Contains("adi_a2b_audioroutingtab", Click(tp, view, "Audio Routing"));
+                Assert.Contains("rennobex_stream_config", Click(tp, view, "Stream Configuration"));
+                Assert.Contains(Click(tp, view, "Import Topology"), s => s.EndsWith(" Import"));
+                Assert.Contains(Click(tp, view, "Export Topology"), s => s.StartsWith("raldaren_a2b_export_win"));
+                Assert.Contains("MSReportGen", Click(tp, view, "View Report"));
+                Assert.Contains("EepromSave", Click(tp, view, "Save in EEPROM"));
+
+                // The peripherals' properties, once their I2C pin is on; the source swaps its Tx
+                // ports to the other side (the host names that side In).
+                foreach (BaseCell p in peripherals.Skip(2))
                 {
-                    f.Close();
+                    ((CheckBox)((Control)p.controlarr[0]).Controls.Find("chkBxI2C", true).Single()).Checked = true;
                 }
+                Assert.Contains("adi_a2b_peripheralproperties_win", Click(peripherals[0], view, "View A2B Properties..."));
+                Assert.Contains("adi_a2b_peripheralproperties_win", Click(peripherals[1], view, "Peripheral Device Properties..."));
+                Assert.Contains("adi_a2b_peripheralproperties_win", Click(peripherals[2], view, "Source Properties"));
+                Assert.Contains("adi_a2b_peripheralproperties_win", Click(peripherals[3], view, "Device Properties Editor..."));
+                Assert.Contains("adi_a2b_peripheralproperties_win", Click(peripherals[4], view, "7-bit I2C Master address"));
+                Click(peripherals[2], view, "Swap Tx ports");
+                Assert.NotNull(Pin(peripherals[2], "Tx0", BasePin.PinDirection.In));
             }
         }
     }
