@@ -292,6 +292,9 @@ namespace A2B.Tests.Cells
                 Assert.Contains("adi_a2b_peripheralproperties_win", Click(peripherals[4], view, "7-bit I2C Master address"));
                 Click(peripherals[2], view, "Swap Tx ports");
                 Assert.NotNull(Pin(peripherals[2], "Tx0", BasePin.PinDirection.In));
+                // The link of a SHARC network marks the shared routing table built; later tests
+                // start without one.
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = false;
             }
         }
     }
