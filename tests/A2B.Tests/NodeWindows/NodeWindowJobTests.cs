@@ -1,10 +1,18 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using A2B.NodeProperties;
+using A2B.Tests.IC;
 using A2B.Tests.UtilityWindows;
+using Analog.BaseLib.Cell;
+using Analog.Host;
+using Analog.SStudioScripting;
+using Devices;
+using Northwoods.Go;
 using Xunit;
 
 namespace A2B.Tests.NodeWindows
@@ -48,19 +56,76 @@ namespace A2B.Tests.NodeWindows
             box.SelectedIndex = idx;
         }
 
-        // AD241x: a GPIO pin set to Output turns its output enable on and its input enable off.
+        // Places a target processor, a master and a slave through the host stand-in, link-compiles
+        // for the PC, downloads over its USBi channel to the bus stand-in (one slave) and opens the
+        // slave's window from the cell's context menu, as a right click would.
+        private static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, out a2b_slave_cell slave) where T : Form
+        {
+            HostProject project = host.Project;
+            Func<string, BaseCell> place = alg => project.Place(host.Catalog.FindType(alg), new PointF(20, 20));
+            BaseCell tp = place("a2b_tpnode_algo");
+            BaseCell master = place(masterAlg);
+            slave = (a2b_slave_cell)place(slaveAlg);
+            Assert.NotNull(project.Link(tp.AlgStack[0].Pins.Single(p => p.Name == "I2C"), master.AlgStack[0].Pins.Single(p => p.Name == "I2C")));
+            Assert.NotNull(project.Link(master.AlgStack[0].Pins.Single(p => p.Name == "B"), slave.AlgStack[0].Pins.Single(p => p.Name == "A")));
+            ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+            Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
+
+            A2BBus.Instance.Reset();
+            A2BBus.Instance.SlaveCount = 1;
+            slave.nNode.oProperties.nIDRegister.nREG_A2B_VENDOR = A2BBus.Instance.Slaves[0][A2BBus.REG_VENDOR];
+            slave.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = A2BBus.Instance.Slaves[0][A2BBus.REG_PRODUCT];
+            slave.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = A2BBus.Instance.Slaves[0][A2BBus.REG_VERSION];
+            Assert.True(project.Download());
+            Assert.Equal(1, A2BBus.Instance.DiscoveredSlaves);
+
+            // An unsaved project would be saved through a file dialog when the menu is built.
+            string file = System.IO.Path.GetTempFileName();
+            Assert.Equal(HResult.S_OK, host.ProjectSaveAs(file));
+            System.IO.File.Delete(file);
+            GoContextMenu menu = slave.BuildContextMenu(new GoInputEventArgs(), host.SchematicView);
+            menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == menuText).PerformClick();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        // AD241x, opened from its slave cell: a GPIO pin set to Output turns its output enable on
+        // and its input enable off; a register typed and ticked in the register view is written to
+        // the slave through the IC and read back from it.
         [Fact]
         public void Ad241xWindowGpioOutput()
         {
-            ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES);
-            node.oProperties.nPINIORegister.nREG_A2B_GPIOIEN = 0x04;
-            using (var win = new adi_a2b_nodeproperties_win(ref node, new AD2410()))
+            using (var boxes = new MessageBoxes())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
             {
+                host.Show();
+                a2b_slave_cell cell;
+                var win = OpenFromSlaveCell<adi_a2b_nodeproperties_win>(host, "a2b_mnode_algo", "a2b_snode_algo", "Device properties", out cell);
+                ADI_A2B_NODE node = cell.nNode;
+                TabControl tabs = Field<TabControl>(win, "MainTab");
+                Assert.Equal(new[] { "MainTab_GeneralView", "MainTab_RegisterView" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Name));
+
+                node.oProperties.nPINIORegister.nREG_A2B_GPIOIEN = 0x04;
                 Select(Field<ComboBox>(win, "CmbBx_GPIO2"), "Output");
                 Handler(win, "CmbBx_GPIO2_SelectedIndexChanged");
+                Assert.Equal(0x04, node.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x04);
+                Assert.Equal(0, node.oProperties.nPINIORegister.nREG_A2B_GPIOIEN & 0x04);
+
+                tabs.SelectedTab = tabs.TabPages["MainTab_RegisterView"];
+                TabControl groups = Field<TabControl>(win, "tabControl2");
+                groups.SelectedTab = groups.TabPages["tbPg_PinIOandInterrupt"];
+                TextBox pinten = Field<TextBox>(win, "textBoxRegPinten");
+                pinten.Text = "0x005A";
+                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+                Field<CheckBox>(win, "chkBxPinten").Checked = true;
+                Handler(win, "BtnWrite_Click");
+                Assert.Equal(0x5A, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN]);
+                pinten.Text = "0x0000";
+                Handler(win, "BtnRead_Click");
+                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+                Assert.Equal("0x005A", pinten.Text);
+                Assert.Empty(boxes.Texts);
+                win.Close();
             }
-            Assert.Equal(0x04, node.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x04);
-            Assert.Equal(0, node.oProperties.nPINIORegister.nREG_A2B_GPIOIEN & 0x04);
         }
 
         // AD241x: a single-register write with no target processor is refused with a message and
