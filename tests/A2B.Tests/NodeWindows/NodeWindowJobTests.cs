@@ -146,18 +146,43 @@ namespace A2B.Tests.NodeWindows
             Assert.Equal(before, node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG);
         }
 
-        // AD242x: the I2C frequency choice goes into bit 0 of I2CCFG.
+        // AD242x, opened from its slave cell: the I2C frequency choice goes into bit 0 of I2CCFG;
+        // a register typed and ticked in the register view is written to the slave through the
+        // IC and read back from it.
         [Fact]
         public void Ad242xWindowI2cFrequency()
         {
-            ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES);
-            node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG = 0x00;
-            using (var win = new zaltemex42xnodeproperties_win(ref node, new AD2410()))
+            using (var boxes = new MessageBoxes())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
             {
+                host.Show();
+                a2b_slave_cell cell;
+                var win = OpenFromSlaveCell<zaltemex42xnodeproperties_win>(host, "ad242x_mnode_algo", "ad242x_snode_algo", "Device properties", out cell);
+                ADI_A2B_NODE node = cell.nNode;
+                TabControl tabs = Field<TabControl>(win, "MainTab");
+                Assert.Equal(new[] { "MainTab_GeneralView", "MainTab_RegisterView" }, tabs.TabPages.Cast<TabPage>().Take(2).Select(t => t.Name));
+
+                node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG = 0x00;
                 Field<ComboBox>(win, "cb_I2CInterfaceFrequency").SelectedIndex = 1;
                 Handler(win, "cb_I2CInterfaceFrequency_SelectedIndexChanged");
+                Assert.Equal(0x01, node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 0x01);
+
+                tabs.SelectedTab = tabs.TabPages["MainTab_RegisterView"];
+                TabControl groups = Field<TabControl>(win, "tabControl2");
+                groups.SelectedTab = groups.TabPages["tbPg_PinIOandInterrupt"];
+                TextBox pinten = Field<TextBox>(win, "textBoxRegPinten");
+                pinten.Text = "0x005A";
+                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+                Field<CheckBox>(win, "chkBxPinten").Checked = true;
+                Handler(win, "BtnWrite_Click");
+                Assert.Equal(0x5A, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN]);
+                pinten.Text = "0x0000";
+                Handler(win, "BtnRead_Click");
+                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+                Assert.Equal("0x5A", pinten.Text);
+                Assert.Empty(boxes.Texts);
+                win.Close();
             }
-            Assert.Equal(0x01, node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 0x01);
         }
 
         // AD243x: the GPIO mode chosen in the pin-mux tab goes into PINCFG bits 7:6 (index 1 is
