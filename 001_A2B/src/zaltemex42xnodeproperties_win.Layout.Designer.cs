@@ -4737,6 +4737,8 @@ namespace A2B
             this.btnGenRegRead.Click += this.btnGenRegRead_Click;
             this.btnGenRegWrite.Click += this.btnGenRegWrite_Click;
             this.textBoxGenRegAddress.Leave += this.textBoxGenRegAddress_Leave;
+            this.textBoxGenRegAddress.TextChanged += this.textBoxAddress_TextChanged;
+            this.textBoxGenRegData.TextChanged += this.textBoxData_TextChanged;
             this.clearAllToolStripMenuItem.Click += this.clearAllToolStripMenuItem_Click;
             this.selectAllToolStripMenuItem.Click += this.selectAllToolStripMenuItem_Click;
             this.copyToolStripMenuItem.Click += this.copyToolStripMenuItem_Click;

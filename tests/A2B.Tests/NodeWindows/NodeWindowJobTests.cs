@@ -148,7 +148,7 @@ namespace A2B.Tests.NodeWindows
 
         // AD242x, opened from its slave cell: the I2C frequency choice goes into bit 0 of I2CCFG;
         // a register typed and ticked in the register view is written to the slave through the
-        // IC and read back from it.
+        // IC and read back from it; so is a register address and value typed in the Gen Reg tab.
         [Fact]
         public void Ad242xWindowI2cFrequency()
         {
@@ -180,6 +180,17 @@ namespace A2B.Tests.NodeWindows
                 Handler(win, "BtnRead_Click");
                 Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
                 Assert.Equal("0x5A", pinten.Text);
+
+                groups.SelectedTab = groups.TabPages["tbPg_GenReg"];
+                TextBox genAddr = Field<TextBox>(win, "textBoxGenRegAddress");
+                TextBox genData = Field<TextBox>(win, "textBoxGenRegData");
+                genAddr.Text = "0x1B";
+                genData.Text = "0x3C";
+                Handler(win, "btnGenRegWrite_Click");
+                Assert.Equal(0x3C, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_A2B0_INTMSK0]);
+                genData.Text = "0x00";
+                Handler(win, "btnGenRegRead_Click");
+                Assert.Equal("0x3C", genData.Text);
                 Assert.Empty(boxes.Texts);
                 win.Close();
             }
