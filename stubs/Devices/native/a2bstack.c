@@ -2,13 +2,21 @@
  * Stand-in for the native A2B stack library (A2BStack.dll) that the plug-in calls through
  * UnsafeNativeA2BStackMethods (001_A2B/src/UnsafeNativeA2BStackMethods.cs): the 12 cdecl entries,
  * plain. Starting the stack calls back the platform layer (PAL) it is handed to initialise and
- * open its memory manager, I2C port and timer; ticking reads the PAL timer; stopping closes and
- * shuts them down. Messages from the tool are answered with the paired response ID (request ID +
- * 0x1000). It does no discovery and encodes no network: the plug-in's own code discovers the bus
- * through the adapters. Built by Devices.csproj into libA2BStack.so.
+ * open its memory manager, I2C port and timer, then brings up the bus the bus description
+ * (bdd_t_Network) describes, only through the PAL's I2C callbacks: it soft-resets the master and
+ * waits for it to run; for each slave it turns on the switch of the node above it, starts discovery
+ * at the master and waits for the discovery-done interrupt (the PAL timer bounds each wait); then
+ * it selects each node through the master's NODEADR and writes the registers the description marks
+ * as set, and the downstream and upstream slot totals of the nodes below it. A changed description
+ * handed to a2b_update_bdd is brought up again. Ticking reads the PAL timer; stopping closes and
+ * shuts the PAL down. Messages from the tool are answered with the paired response ID (request ID
+ * + 0x1000). It encodes no network. Built by Devices.csproj into libA2BStack.so.
  *
  * The PAL table is read in the order the plug-in fills it (AD2410.37.cs, Stack_PreDownload);
- * a2b_StackPal must declare its delegate fields in this order, sequential layout.
+ * a2b_StackPal must declare its delegate fields in this order, sequential layout. bdd_Network
+ * mirrors the marshalled, sequential layout of bdd_t_Network and its element types
+ * (001_A2B/src/NodeProperties/bdd_t_Network.cs, bdd_Types.cs): enums are 4 bytes, each has_* flag
+ * is a byte followed by its 4-byte value.
  */
 #include <stdint.h>
 #include <string.h>
@@ -18,6 +26,7 @@
 #define STACK_OK 0
 #define STACK_NOT_STARTED 1
 #define STACK_PAL_FAILED 2
+#define STACK_DISC_FAILED 3
 
 #define MSG_BYTES 6000
 #define MSG_WORDS (MSG_BYTES / 4)
@@ -43,6 +52,76 @@ typedef struct
     uint32_t (*timerShutdown)(void *ecb);
 } a2b_StackPal;
 
+/* The graph's node limit (RALDAREN_A2B_MAX_GRAPH_NODES). */
+#define MAX_GRAPH_NODES 24
+#define NODE_TYPE_MASTER 1
+#define NODE_TYPE_SLAVE 2
+#define NODE_REGS 19
+
+/* A register of a node: written only when has is set. */
+typedef struct
+{
+    uint8_t has;
+    uint32_t value;
+} bdd_Reg;
+
+/* bdd_Node: its type, then bdd_CtrlRegs (3), bdd_I2cI2sRegs (10) and bdd_PinIoRegs (6). */
+typedef struct
+{
+    int32_t nodeType;
+    bdd_Reg regs[NODE_REGS];
+} bdd_Node;
+
+typedef struct
+{
+    uint32_t date;
+    uint32_t version;
+    uint32_t masterAddr;
+    int32_t discoveryMode;
+    int32_t cfgPriority;
+    int32_t cfgMethod;
+    int32_t cfgErrPolicy;
+    uint8_t has_has_common_SSSettings;
+    uint8_t has_common_SSSettings;
+    uint8_t has_bCrossTalkFixApply;
+    uint8_t bCrossTalkFixApply;
+    uint8_t has_discoveryStartDelay;
+    uint32_t discoveryStartDelay;
+    uint16_t nodes_count;
+    bdd_Node nodes[MAX_GRAPH_NODES];
+    uint16_t streams_count;
+    uint32_t sampleRate;
+} bdd_Network;
+
+/* The register each entry of bdd_Node.regs is written to, in the same order. */
+static const uint8_t nodeRegAddress[NODE_REGS] = {
+    0x0A, 0x0B, 0x0C,                                     /* BCDNSLOTS, LDNSLOTS, LUPSLOTS */
+    0x3F, 0x40, 0x41, 0x42, 0x43, 0x44, 0x45, 0x46, 0x47, 0x48, /* I2CCFG .. ERRMGMT */
+    0x4A, 0x4D, 0x4E, 0x50, 0x51, 0x52                    /* GPIODAT .. PINCFG */
+};
+#define REG_BCDNSLOTS 0
+#define REG_LDNSLOTS 1
+#define REG_LUPSLOTS 2
+#define SLOTS_MASK 0x3F
+
+/* Transceiver registers and bits the bring-up uses. */
+#define REG_NODEADR 0x01
+#define REG_SWCTL 0x09
+#define REG_DNSLOTS 0x0D
+#define REG_UPSLOTS 0x0E
+#define REG_CONTROL 0x12
+#define REG_DISCVRY 0x13
+#define REG_INTSRC 0x16
+#define REG_INTTYPE 0x17
+#define CONTROL_MSTR_SOFTRST 0x84
+#define SWCTL_ENSW 0x01
+#define INTSRC_MSTINT 0x80
+#define INTTYPE_DSCDONE 0x18
+#define INTTYPE_MSTR_RUNNING 0xFF
+/* The line timing is not modelled: every slave is discovered with one response-cycle count. */
+#define DISC_RESPCYCS 0x40
+#define WAIT_MS 100
+
 static a2b_StackPal pal;
 static int started;
 static int status = STACK_NOT_STARTED;
@@ -53,11 +132,98 @@ static int becntClearOnOverflow;
 static uint32_t overrides;
 static uint32_t reply[MSG_WORDS];
 static int replyReady;
+static bdd_Network net;
 
-EXPORT int a2b_stack_init(const a2b_StackPal *stackPal, void *ecb, void *bdd, void *appPal)
+/* Takes the fields the stack uses from a marshalled description; the rest stays zero. */
+static void loadBdd(bdd_Network *dst, const bdd_Network *src)
+{
+    int k, r;
+    memset(dst, 0, sizeof *dst);
+    dst->masterAddr = src->masterAddr;
+    dst->nodes_count = src->nodes_count < MAX_GRAPH_NODES ? src->nodes_count : MAX_GRAPH_NODES;
+    for (k = 0; k < dst->nodes_count; k++)
+    {
+        dst->nodes[k].nodeType = src->nodes[k].nodeType;
+        for (r = 0; r < NODE_REGS; r++)
+            if (src->nodes[k].regs[r].has)
+                dst->nodes[k].regs[r] = (bdd_Reg){ 1, src->nodes[k].regs[r].value };
+    }
+}
+
+static int writeReg(uint16_t addr, uint8_t reg, uint32_t value)
+{
+    uint8_t buf[2] = { reg, (uint8_t)value };
+    return pal.i2cWrite((void *)i2c, addr, 2, buf) == 0;
+}
+
+static int readReg(uint16_t addr, uint8_t reg, uint8_t *value)
+{
+    return pal.i2cWriteRead((void *)i2c, addr, 1, &reg, 1, value) == 0;
+}
+
+/* Waits, at most WAIT_MS of PAL time, for the master to raise an interrupt of the given type. */
+static int waitInterrupt(uint16_t master, uint8_t type)
+{
+    uint32_t start = pal.timerGetSysTime();
+    uint8_t src, got;
+    do
+    {
+        if (readReg(master, REG_INTSRC, &src) && (src & INTSRC_MSTINT) &&
+            readReg(master, REG_INTTYPE, &got) && got == type)
+            return 1;
+    } while (pal.timerGetSysTime() - start < WAIT_MS);
+    return 0;
+}
+
+/*
+ * Brings up the bus of net: node 0 is the master, the slaves follow it down the line. The slaves
+ * answer at the address after the master's (the PAL takes an odd address for a slave).
+ */
+static int discover(void)
+{
+    uint16_t master = (uint16_t)net.masterAddr, bus = (uint16_t)(net.masterAddr + 1);
+    uint32_t dn = 0, up = 0, bc = 0;
+    int slaves = 0, k, r, ok;
+    if (pal.i2cWrite == NULL || pal.i2cWriteRead == NULL || pal.timerGetSysTime == NULL)
+        return STACK_PAL_FAILED;
+    if (net.nodes_count == 0 || net.nodes[0].nodeType != NODE_TYPE_MASTER)
+        return STACK_DISC_FAILED;
+    while (slaves + 1 < net.nodes_count && net.nodes[slaves + 1].nodeType == NODE_TYPE_SLAVE)
+        slaves++;
+    if (!writeReg(master, REG_CONTROL, CONTROL_MSTR_SOFTRST) || !waitInterrupt(master, INTTYPE_MSTR_RUNNING))
+        return STACK_DISC_FAILED;
+    for (k = 0; k < slaves; k++)
+    {
+        /* The node above the new one, the master or the last slave found, turns its switch on. */
+        ok = k == 0 ? writeReg(master, REG_SWCTL, SWCTL_ENSW)
+                    : writeReg(master, REG_NODEADR, k - 1) && writeReg(bus, REG_SWCTL, SWCTL_ENSW);
+        if (!ok || !writeReg(master, REG_DISCVRY, DISC_RESPCYCS) || !waitInterrupt(master, INTTYPE_DSCDONE))
+            return STACK_DISC_FAILED;
+    }
+    /* From the last node up: its registers, then the slot totals of the nodes below it. */
+    for (k = slaves; k >= 0; k--)
+    {
+        const bdd_Reg *regs = net.nodes[k].regs;
+        uint16_t addr = k == 0 ? master : bus;
+        if (k > 0 && !writeReg(master, REG_NODEADR, k - 1))
+            return STACK_DISC_FAILED;
+        for (r = 0; r < NODE_REGS; r++)
+            if (regs[r].has && !writeReg(addr, nodeRegAddress[r], regs[r].value))
+                return STACK_DISC_FAILED;
+        /* The master also carries the largest broadcast slot count below it. */
+        if (!writeReg(addr, REG_DNSLOTS, k == 0 ? dn + bc : dn) || !writeReg(addr, REG_UPSLOTS, up))
+            return STACK_DISC_FAILED;
+        dn += regs[REG_LDNSLOTS].has ? regs[REG_LDNSLOTS].value & SLOTS_MASK : 0;
+        up += regs[REG_LUPSLOTS].has ? regs[REG_LUPSLOTS].value & SLOTS_MASK : 0;
+        if (regs[REG_BCDNSLOTS].has && (regs[REG_BCDNSLOTS].value & SLOTS_MASK) > bc)
+            bc = regs[REG_BCDNSLOTS].value & SLOTS_MASK;
+    }
+    return STACK_OK;
+}
+
+EXPORT int a2b_stack_init(const a2b_StackPal *stackPal, void *ecb, const bdd_Network *bdd, void *appPal)
 {
     void *ecbRef = NULL;
-    (void)bdd;
     (void)appPal;
     if (stackPal == NULL)
         return status = STACK_PAL_FAILED;
@@ -76,12 +242,22 @@ EXPORT int a2b_stack_init(const a2b_StackPal *stackPal, void *ecb, void *bdd, vo
     if (pal.timerInit == NULL || pal.timerInit(ecb) != 0)
         return status;
     started = 1;
-    return status = STACK_OK;
+    if (bdd == NULL)
+        return status = STACK_OK;
+    loadBdd(&net, bdd);
+    return status = discover();
 }
 
-EXPORT int a2b_update_bdd(void *bdd)
+EXPORT int a2b_update_bdd(const bdd_Network *bdd)
 {
-    return (started && bdd != NULL) ? STACK_OK : STACK_NOT_STARTED;
+    bdd_Network next;
+    if (!started || bdd == NULL)
+        return STACK_NOT_STARTED;
+    loadBdd(&next, bdd);
+    if (memcmp(&next, &net, sizeof net) == 0)
+        return status;
+    net = next;
+    return status = discover();
 }
 
 EXPORT int a2bapp_StopStack(void)

@@ -59,7 +59,18 @@ namespace A2B.Tests.IC
                 // download checks it by reading the master over the adapter.
                 RALDAREN_A2B_ID_REGISTERS id = master.oProperties.nIDRegister;
                 A2BBus.Instance.Master.SetIdentity((byte)id.nREG_A2B_VENDOR, (byte)id.nREG_A2B_PRODUCT, (byte)id.nREG_A2B_VERSION, 0);
+                ADI_A2B_NODE[] slaves = ic.A2BGraphNodes.OfType<ADI_A2B_NODE>().Where(n => n.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE).ToArray();
+                slaves[0].oProperties.nCTLRegister.nREG_A2B_LDNSLOTS = 2;
+                slaves[1].oProperties.nCTLRegister.nREG_A2B_LDNSLOTS = 3;
+                slaves[1].oProperties.nCTLRegister.nREG_A2B_LUPSLOTS = 4;
                 Assert.True(ic.DownLoad() && boxes.Texts.Count == 0, string.Join(" / ", boxes.Texts));
+                // The stack discovered both slaves through the plug-in's PAL and the USBi, wrote
+                // their slot registers and gave the master the slots of the whole line.
+                Assert.Equal(2, A2BBus.Instance.DiscoveredSlaves);
+                Assert.Equal(3, A2BBus.Instance.Slaves[1][0x0B]);
+                Assert.Equal(4, A2BBus.Instance.Slaves[1][0x0C]);
+                Assert.Equal(3, A2BBus.Instance.Slaves[0][0x0D]);
+                Assert.Equal(5, A2BBus.Instance.Master[0x0D]);
             }
         }
 
