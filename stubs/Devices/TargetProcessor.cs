@@ -2,7 +2,9 @@
 // request messages. A message is a frame of 6001 bytes: a 0xAD lead byte, 1500 little-endian
 // 32-bit words (request ID, word count, payload) and 0xAA 0xAA in the last two bytes. The target
 // records each request and answers with the frame it reads back: the request's words under the
-// paired response ID (request ID + 0x1000).
+// paired response ID (request ID + 0x1000). The software version request (0x300D) is answered with
+// the target's firmware version when one is set. The target runs no discovery: the node data it is
+// sent are register values by name, which only the maker's stack turns into bus transactions.
 using System;
 using System.Collections.Generic;
 
@@ -15,6 +17,7 @@ namespace Devices
         public const byte Lead = 0xAD;
         public const byte Trailer = 0xAA;
         public const uint ResponseOffset = 0x1000;
+        public const uint SoftwareVersionRequest = 0x300D;
 
         private readonly byte[] inbox = new byte[FrameLength];
         private readonly byte[] outbox = new byte[FrameLength];
@@ -24,9 +27,16 @@ namespace Devices
         /// <summary>Every request received, as its 1500 words.</summary>
         public List<uint[]> Requests { get; } = new List<uint[]>();
 
+        /// <summary>
+        /// The firmware version the target reports in the third word of its version reply; null
+        /// for a firmware built for the tool, which reports the version it is sent.
+        /// </summary>
+        public uint? FirmwareVersion { get; set; }
+
         internal void Reset()
         {
             Requests.Clear();
+            FirmwareVersion = null;
             Array.Clear(inbox, 0, inbox.Length);
             Array.Clear(outbox, 0, outbox.Length);
             writePointer = readPointer = 0;
@@ -60,6 +70,8 @@ namespace Devices
 
             uint[] reply = (uint[])words.Clone();
             reply[0] = words[0] + ResponseOffset;
+            if (words[0] == SoftwareVersionRequest && FirmwareVersion.HasValue)
+                reply[2] = FirmwareVersion.Value;
             outbox[0] = Lead;
             Buffer.BlockCopy(reply, 0, outbox, 1, Words * 4);
             outbox[FrameLength - 2] = Trailer;

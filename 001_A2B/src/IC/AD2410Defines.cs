@@ -1,14 +1,16 @@
 namespace A2B
 {
     /// <summary>
-    /// Message IDs of the requests the IC sends to the target processor.
+    /// Message IDs of the requests the IC's download sends to the target processor: the target's
+    /// command keys (RALDAREN_A2B_PropertyConstants). The network settings are the message the
+    /// target window sends as its target properties; the node data is the graph download.
     /// </summary>
     public enum A2BRequestID : uint
     {
-        A2B_ID_VERSION_REQUEST = 0x01,
-        A2B_ID_NETWORK_SET = 0x02,
-        A2B_ID_ROUTING_SET = 0x03,
-        A2B_ID_PERI_IC_SET = 0x04
+        A2B_ID_VERSION_REQUEST = NodeProperties.RALDAREN_A2B_PropertyConstants.RALDAREN_A2B_SOFTWARE_VERSION_NUMBER_REQUEST,
+        A2B_ID_NETWORK_SET = NodeProperties.RALDAREN_A2B_PropertyConstants.RALDAREN_A2B_UPDATE_TARGET_PROPERTIES,
+        A2B_ID_ROUTING_SET = NodeProperties.RALDAREN_A2B_PropertyConstants.RALDAREN_A2B_AUDIO_ROUTING_TABLE,
+        A2B_ID_PERI_IC_SET = NodeProperties.RALDAREN_A2B_PropertyConstants.RALDAREN_A2B_GRAPH_DOWNLOAD
     }
 
     /// <summary>
@@ -16,7 +18,7 @@ namespace A2B
     /// </summary>
     public enum A2BResponseID : uint
     {
-        A2B_ID_VERSION_RESPONSE = A2BRequestID.A2B_ID_VERSION_REQUEST + 0x1000
+        A2B_ID_VERSION_RESPONSE = NodeProperties.RALDAREN_A2B_PropertyConstants.RALDAREN_A2B_SOFTWARE_VERSION_NUMBER_RESPONSE
     }
 
     /// <summary>

@@ -72,8 +72,25 @@ namespace A2B.Tests.IC
                 // A target message is one 6001-byte transfer: the USBi's 64-byte split is off.
                 ic.EnableUsbiWorkaround(false);
                 Assert.True(ic.DownLoad(), string.Join(" / ", boxes.Texts));
-                // Version check, network settings, peripheral settings, then the discovery status.
-                Assert.Equal(new uint[] { 1, 2, 4, 12288 }, A2BBus.Instance.Target.Requests.Select(r => r[0]));
+                // Version check, target properties, graph download, then the discovery status.
+                Assert.Equal(new uint[] { 0x300D, 0x2003, 0x2000, 0x3000 }, A2BBus.Instance.Target.Requests.Select(r => r[0]));
+                // The graph download's first 16-bit value is the count of nodes that follow.
+                Assert.Equal(3u, A2BBus.Instance.Target.Requests[2][2] & 0xFFFF);
+            }
+        }
+
+        [Fact]
+        public void TargetFirmwareOfAnotherVersionStopsTheDownload()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                AD2410 ic = Setup(typeof(USBA2BInterface), RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527, out _);
+                ic.EnableUsbiWorkaround(false);
+                A2BBus.Instance.Target.FirmwareVersion = 0x010203;
+                Assert.False(ic.DownLoad());
+                Assert.Contains(boxes.Texts, t => t.Contains("Mismatch"));
+                // Nothing is sent after the version check fails.
+                Assert.Equal(new uint[] { 0x300D }, A2BBus.Instance.Target.Requests.Select(r => r[0]));
             }
         }
     }
