@@ -170,7 +170,7 @@ namespace A2B
                 {
                     a2b_target_interface ComPort = new a2b_target_interface(Ad2410IC);
 
-                    if (ComPort.Connection() == "SUCCESS")
+                    if (ComPort.Connection() != "IC Communication Setup Failed.")
                     {
                         bool bSuccess = false;
                         // This is a fixed-size buffer. The block layout written below uses far

@@ -396,7 +396,7 @@ namespace A2B
                     if ((nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.BF527) || (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC))
                     {
                         usbStatus = usb.Connection();
-                        if (usbStatus == "Connected")
+                        if (usbStatus != "IC Communication Setup Failed.")
                         {
                             BERTStart();
                             return;
@@ -435,7 +435,7 @@ namespace A2B
                         usbStatus = usb.Connection();
                         // bUSBTransInProgress keeps a second stop request from writing while one
                         // USB write is still outstanding.
-                        if ((usbStatus == "Connected") && (!bUSBTransInProgress))
+                        if ((usbStatus != "IC Communication Setup Failed.") && (!bUSBTransInProgress))
                         {
                             //tell the target to stop the BECNT timer as soon as possible
                             uint nCounter = 0;
