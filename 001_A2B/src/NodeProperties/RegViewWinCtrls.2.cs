@@ -230,7 +230,7 @@ namespace A2B.NodeProperties
                         Winrg.sRbBtn[nRegWinIdx].Text = TrimRegName(t.aReg);
                         Winrg.sRegName[nRegWinIdx].Text = "";
                         Winrg.sRegAddName[nRegWinIdx].Text = "Addr " + string.Format("0x{0:X2}", t.nRegAddr);
-                        Winrg.sRegValName[nRegWinIdx].Text = "Val " + string.Format("0x{0:X2}", lclNode.a2b_getRegval(t.nRegAddr));
+                        Winrg.sRegValName[nRegWinIdx].Text = string.Format("0x{0:X2}", lclNode.a2b_getRegval(t.nRegAddr));
                          
                         if( txtBoxColor != null)
                         {

@@ -129,12 +129,11 @@ namespace A2B.NodeProperties
 
             }
 
-            // Control names follow the pattern prefix_part_index, so the third
-            // underscore-separated token is the register row on the current tab; a name with fewer
-            // tokens throws here.
+            // The register row on the current tab is the box's place in the row list (the names
+            // "texBoxRegVal_0", "chkbox_0", "RB_reg0" carry no third token to read it from).
             string[] sVal = ((TextBoxBase)sender).Name.Split('_');
             int tabIdx = RegViewCtrl.SelectedIndex;
-            int regIdx = Convert.ToInt32(sVal[2]);
+            int regIdx = TabPagesCtrls.aTabRegs.sRegValName.IndexOf((TextBox)sender);
             uint m_LclRegAddr = a2b_getCurrRegDB(tabIdx, regIdx).nRegAddr;
             uint m_LcldTempVal = lclNode.a2b_getRegval(m_LclRegAddr);
 
@@ -202,7 +201,7 @@ namespace A2B.NodeProperties
             CheckBox cb = (CheckBox)sender;
 
             sVal = cb.Name.Split('_');
-            int regIdx = Convert.ToInt32(sVal[2]);
+            int regIdx = TabPagesCtrls.aTabRegs.schkboxName.IndexOf(cb);
 
             aCheckBoxSel[tabIdx][regIdx] = cb.Checked;
 
@@ -388,7 +387,7 @@ namespace A2B.NodeProperties
                 var txtName = (TextBox)sender;
                 string[] sVal = (txtName.Name).Split('_');
                 int tabIdx = RegViewCtrl.SelectedIndex;
-                int regIdx = Convert.ToInt32(sVal[2]);
+                int regIdx = TabPagesCtrls.aTabRegs.sRegValName.IndexOf(txtName);
                 uint tmp, m_LclRegAddr = 0;
 
                 aRegGUIComp TabPropWinCntrl = TabPagesCtrls.aTabRegs;
@@ -522,7 +521,7 @@ namespace A2B.NodeProperties
 
                 sVal = rbname.Name.Split('_');
                 int tabIdx = RegViewCtrl.SelectedIndex;
-                int mbitctrl = Convert.ToInt32(sVal[2]);
+                int mbitctrl = TabPagesCtrls.aTabRegs.sRbBtn.IndexOf(rbname);
 
                 nCurrRegIndSel = mbitctrl;
                 // Setting Checked again raises no CheckedChanged, since the value is already true.
