@@ -1234,6 +1234,7 @@ namespace A2B
             this.gp_Config.Controls.Add(this.bt_IO7);
             // cmbBxI2SInterface
             this.cmbBxI2SInterface.Name = "cmbBxI2SInterface";
+            this.cmbBxI2SInterface.Items.AddRange(new object[] { "0", "1" });
             this.cmbBxI2SInterface.Location = new Point(6, 315);
             this.tbInterrupConfig.Controls.Add(this.cmbBxI2SInterface);
             // trackBar_TxOffset
@@ -1727,6 +1728,7 @@ namespace A2B
             this.gp_PINCFG.Controls.Add(this.cb_I2CInterfaceFrequency);
             // cb_SuperframeRate
             this.cb_SuperframeRate.Name = "cb_SuperframeRate";
+            this.cb_SuperframeRate.Items.AddRange(new object[] { "0", "1" });
             this.cb_SuperframeRate.Location = new Point(6, 725);
             this.gp_PINCFG.Controls.Add(this.cb_SuperframeRate);
             // txtBxMasterRespCycs
@@ -1813,6 +1815,7 @@ namespace A2B
             this.gp_GPIO_Output.Controls.Add(this.ChkBxHighPassFilter);
             // cmbBxCornerFreq
             this.cmbBxCornerFreq.Name = "cmbBxCornerFreq";
+            this.cmbBxCornerFreq.Items.AddRange(new object[] { "0", "1", "2", "3" });
             this.cmbBxCornerFreq.Location = new Point(6, 202);
             this.gp_GPIO_Output.Controls.Add(this.cmbBxCornerFreq);
             // cmboBox_SsFreq
@@ -2542,6 +2545,7 @@ namespace A2B
             this.tbFuncAssign.AutoScroll = true;
             // DataGridPinAssign
             this.DataGridPinAssign.Name = "DataGridPinAssign";
+            this.DataGridPinAssign.AllowUserToAddRows = false;
             this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "Pin", HeaderText = "Pin", ReadOnly = true });
             this.DataGridPinAssign.Columns.Add(new DataGridViewTextBoxColumn { Name = "GPIO", HeaderText = "GPIO", ReadOnly = true });
             this.DataGridPinAssign.Columns.Add(new DataGridViewComboBoxColumn { Name = "Function", HeaderText = "Function" });
@@ -2659,16 +2663,17 @@ namespace A2B
             this.tbFuncAssign.Controls.Add(this.numUpDwnSpiFdSizeFdSize);
             // cmbBxSpiFdTargNode
             this.cmbBxSpiFdTargNode.Name = "cmbBxSpiFdTargNode";
-            this.cmbBxSpiFdTargNode.Items.AddRange(new object[] { "Broadcast" });
+            this.cmbBxSpiFdTargNode.Items.AddRange(new object[] { "Broadcast", "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15" });
             this.cmbBxSpiFdTargNode.Location = new Point(6, 1103);
             this.tbFuncAssign.Controls.Add(this.cmbBxSpiFdTargNode);
             // cmbBxSpiFdTargSsel
             this.cmbBxSpiFdTargSsel.Name = "cmbBxSpiFdTargSsel";
+            this.cmbBxSpiFdTargSsel.Items.AddRange(new object[] { "GSSEL0", "GSSEL2", "GSSEL3" });
             this.cmbBxSpiFdTargSsel.Location = new Point(6, 1129);
             this.tbFuncAssign.Controls.Add(this.cmbBxSpiFdTargSsel);
             // cmbBxSpiCfgSpiFdSs
             this.cmbBxSpiCfgSpiFdSs.Name = "cmbBxSpiCfgSpiFdSs";
-            this.cmbBxSpiCfgSpiFdSs.Items.AddRange(new object[] { "0" });
+            this.cmbBxSpiCfgSpiFdSs.Items.AddRange(new object[] { "Disabled", "GSSEL0", "GSSEL2" });
             this.cmbBxSpiCfgSpiFdSs.Location = new Point(6, 1155);
             this.tbFuncAssign.Controls.Add(this.cmbBxSpiCfgSpiFdSs);
             // panRegFD
@@ -2679,10 +2684,12 @@ namespace A2B
             this.tbFuncAssign.Controls.Add(this.panRegFD);
             // cmbBxSpiCfgTnlOwner
             this.cmbBxSpiCfgTnlOwner.Name = "cmbBxSpiCfgTnlOwner";
+            this.cmbBxSpiCfgTnlOwner.Items.AddRange(new object[] { "Self", "Master" });
             this.cmbBxSpiCfgTnlOwner.Location = new Point(6, 6);
             this.panRegFD.Controls.Add(this.cmbBxSpiCfgTnlOwner);
             // cmbBxDtCfg
             this.cmbBxDtCfg.Name = "cmbBxDtCfg";
+            this.cmbBxDtCfg.Items.AddRange(new object[] { "Discovery/none", "Program", "SelfProgram" });
             this.cmbBxDtCfg.Location = new Point(6, 32);
             this.panRegFD.Controls.Add(this.cmbBxDtCfg);
             // chkLstBxSpiInt
@@ -2776,7 +2783,7 @@ namespace A2B
             flowOther.Dock = DockStyle.Fill;
             flowOther.AutoScroll = true;
             tbPgOther.Controls.Add(flowOther);
-            this.MainTab.TabPages.Add(tbPgOther);
+            this.tabCntrl_GeneralView.TabPages.Add(tbPgOther);
             this.MainTab.BringToFront();
             this.Load += this.a2b_node_properties_win_load;
             this.FormClosing += this.a2b_node_properties_win_FormClosing;

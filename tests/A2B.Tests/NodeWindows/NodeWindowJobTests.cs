@@ -185,9 +185,46 @@ namespace A2B.Tests.NodeWindows
             }
         }
 
-        // AD243x: the GPIO mode chosen in the pin-mux tab goes into PINCFG bits 7:6 (index 1 is
-        // field value 2).
-        [Fact(Skip = "PENDING: RegViewWinCtrls.Slave_TabRegIndexing indexes past the AD243x register groups it is built with")]
+        // AD243x, opened from its slave cell: its general, register and stream views show; a
+        // register typed in the register view lands in the node, and ticked it is written to the
+        // slave through the IC and read back from it.
+        [Fact]
+        public void Ad243xWindowRegisterView()
+        {
+            using (var boxes = new MessageBoxes())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                host.Show();
+                a2b_slave_cell cell;
+                var win = OpenFromSlaveCell<zaltemex43xnodeproperties_win>(host, "ad243x_mnode_algo", "ad243x_snode_algo", "Device properties", out cell);
+                ADI_A2B_NODE node = cell.nNode;
+                TabControl tabs = Field<TabControl>(win, "MainTab");
+                Assert.Equal(new[] { "General View", "Register View", "Stream View" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+
+                // A slave's register view has its 16 address-range tabs and the generic tab; the
+                // first skips group positions 10 and 11, so its row 10 is register 0x0F.
+                tabs.SelectedIndex = 1;
+                RegViewWinCtrls regs = Field<RegViewWinCtrls>(win, "RegsCntrl");
+                Assert.Equal(17, regs.RegViewCtrl.TabPages.Count);
+                Assert.Equal("Addr 0x0F", regs.TabPagesCtrls.aTabRegs.sRegAddName[10].Text);
+                TextBox value = regs.TabPagesCtrls.aTabRegs.sRegValName[10];
+                value.Text = "0x5A";
+                Assert.Equal(0x5Au, node.a2b_getRegval(0x0F));
+                regs.TabPagesCtrls.aTabRegs.schkboxName[10].Checked = true;
+                Handler(win, "BtnWrite_Click");
+                Assert.Equal(0x5A, A2BBus.Instance.Slaves[0][0x0F]);
+                value.Text = "0x00";
+                Handler(win, "BtnRead_Click");
+                Assert.Equal(0x5Au, node.a2b_getRegval(0x0F));
+                Assert.Equal("0x5A", value.Text);
+                Assert.Empty(boxes.Texts);
+                win.Close();
+            }
+        }
+
+        // AD243x: the GPIO mode chosen in the pin-mux tab goes into bits 7:6 of the node's
+        // register 0x52 (index 1 is field value 2).
+        [Fact(Skip = "PENDING: SetRegfield drops writes until the General View is filled, and its fill (PopulateGeneralViewControls) stops in UpdateGPIOPinConfigGView, which looks for pins GPIO0..GPIO7 that the AD243x pin list (CreateFuncAssignInfo: SIO0-4, DATA0-3 P/N) does not hold")]
         public void Ad243xWindowGpioMode()
         {
             ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES);
@@ -195,10 +232,10 @@ namespace A2B.Tests.NodeWindows
             var model = new A2b243xRegModel(ref map);
             using (var win = new zaltemex43xnodeproperties_win(ref node, new AD2410(), ref model))
             {
+                Handler(win, "MainTab_Click");
                 Field<ComboBox>(win, "cmbBxGPIOModeSel").SelectedIndex = 1;
-                Handler(win, "cmbBxGPIOModeSel_SelectedIndexChanged");
+                Assert.Equal(2u, (node.a2b_getRegval(0x52) >> 6) & 0x03);
             }
-            Assert.Equal(2, (node.oProperties.nPINIORegister.nREG_A2B_PINCFG >> 6) & 0x03);
         }
     }
 }
