@@ -226,16 +226,19 @@ namespace A2B.Tests.Cells
                 Assert.NotNull(project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave, "A", BasePin.PinDirection.Out)));
                 ad242x_master_cell m242 = (ad242x_master_cell)place("ad242x_mnode_algo");
                 ad242x_slave_cell s242 = (ad242x_slave_cell)place("ad242x_snode_algo");
+                ad243x_master_cell m243 = (ad243x_master_cell)place("ad243x_mnode_algo");
+                ad243x_slave_cell s243 = (ad243x_slave_cell)place("ad243x_snode_algo");
                 BaseCell[] peripherals = new[] { "a2b_pdnode_ahost_algo", "a2b_pdnode_i2c_algo", "a2b_pdnode_src_algo", "a2b_pdnode_snk_algo", "a2b_pdnode_ss_algo" }.Select(place).ToArray();
                 project.Save(Path.GetTempFileName());
                 Assert.Equal(Analog.SStudioScripting.HResult.S_OK, host.ProjectLinkCompile());
 
-                // Device Properties opens the node window of each family (the AD243x window stops
-                // in its register view, a decided blocker).
+                // Device Properties opens the node window of each family.
                 Assert.Contains("adi_a2b_nodeproperties_win", Click(master, view, "Device Properties ..."));
                 Assert.Contains("adi_a2b_nodeproperties_win", Click(slave, view, "Device properties"));
                 Assert.Contains("zaltemex42xnodeproperties_win", Click(m242, view, "Device Properties ..."));
                 Assert.Contains("zaltemex42xnodeproperties_win", Click(s242, view, "Device properties"));
+                Assert.Contains("zaltemex43xnodeproperties_win", Click(m243, view, "Device Properties ..."));
+                Assert.Contains("zaltemex43xnodeproperties_win", Click(s243, view, "Device properties"));
                 Assert.Contains("adi_a2b_calculate_properties", Click(master, view, "Configure Network Bandwidth/Slots"));
                 // Node import opens its file dialog, export the node export window (their .ncf
                 // files are a decided blocker); the slave saves in EEPROM through its editor (the item is
