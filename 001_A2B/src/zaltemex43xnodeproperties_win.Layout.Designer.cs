@@ -842,7 +842,6 @@ namespace A2B
             // tabControl2
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Dock = DockStyle.Fill;
-            this.MainTab_RegisterView.Controls.Add(this.tabControl2);
             // tbPg_GenReg
             this.tbPg_GenReg.Name = "tbPg_GenReg";
             this.tbPg_GenReg.Text = "Gen Reg";
@@ -2770,14 +2769,14 @@ namespace A2B
             this.tabCntrl_GeneralView.TabPages.Add(this.tbInterrupConfig);
             this.tabCntrl_GeneralView.TabPages.Add(this.tbAudioConfig);
             this.tabCntrl_GeneralView.TabPages.Add(this.tbPinConfig);
-            this.tabControl2.TabPages.Add(this.tbPg_Status);
-            this.tabControl2.TabPages.Add(this.tbPg_PRBS);
-            this.tabControl2.TabPages.Add(this.tbPg_PinIOandInterrupt);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbPg_Status);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbPg_PRBS);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbPg_PinIOandInterrupt);
             this.tabControl2.TabPages.Add(this.tbPg_GenReg);
-            this.tabControl2.TabPages.Add(this.taPg_SlotEnhance);
+            this.tabCntrl_GeneralView.TabPages.Add(this.taPg_SlotEnhance);
             this.tabCntrl_GeneralView.TabPages.Add(this.tbXbarTx);
             this.tabCntrl_GeneralView.TabPages.Add(this.tbXBarRx);
-            this.tabControl2.TabPages.Add(this.tbFuncAssign);
+            this.tabCntrl_GeneralView.TabPages.Add(this.tbFuncAssign);
             TabPage tbPgOther = new TabPage();
             tbPgOther.Text = "Other Settings";
             flowOther.Dock = DockStyle.Fill;
