@@ -126,7 +126,7 @@ namespace A2B
     {
         public const string someString11 = "someString11";
         public const string someString13 = "someString13";
-        public const string someString2 = "someString2";
+        public const string someString2 = "IC Communication Setup (USBi) Successful.";
         public const string someString9 = "someString9";
         public const string someString6 = "someString6";
         public const string someString5 = "someString5";
