@@ -218,14 +218,14 @@ namespace A2B.NodeProperties
             int tabIdx = RegViewCtrl.SelectedIndex;
             int mbitctrl, regIdx;
 
-            regIdx = Convert.ToInt32(sVal[2]);
+            regIdx = TabPagesCtrls.aTabRegBitFields.sNewBitField.IndexOf(bt);
 
             ntag = (string)bt.Tag;
 
             string[] sVal1 = ntag.Split('_');
-            // The register row comes from the fourth token of the button's Tag, while the bit
-            // number comes from the third token of its Name.
-            mbitctrl = Convert.ToInt32(sVal1[3]);
+            // The bit number is the button's place in the bit list (UpdateSingleRegCntrl shows bit
+            // n on sNewBitField[n]); the register row is the second token of its Tag "Rg_<row>".
+            mbitctrl = Convert.ToInt32(sVal1[1]);
 
             aRegGUIComp TabPropWinCntrl = TabPagesCtrls.aTabRegs;
 

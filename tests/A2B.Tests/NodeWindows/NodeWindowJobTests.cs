@@ -198,7 +198,7 @@ namespace A2B.Tests.NodeWindows
 
         // AD243x, opened from its slave cell: its general, register and stream views show; a
         // register typed in the register view lands in the node, and ticked it is written to the
-        // slave through the IC and read back from it.
+        // slave through the IC and read back from it; a bit button toggles that bit in the node.
         [Fact]
         public void Ad243xWindowRegisterView()
         {
@@ -228,6 +228,14 @@ namespace A2B.Tests.NodeWindows
                 Handler(win, "BtnRead_Click");
                 Assert.Equal(0x5Au, node.a2b_getRegval(0x0F));
                 Assert.Equal("0x5A", value.Text);
+
+                // The row selected, the button of bit 2 sets bit 2 of that register in the node.
+                regs.TabPagesCtrls.aTabRegs.sRbBtn[10].Checked = true;
+                Button bit2 = regs.TabPagesCtrls.aTabRegBitFields.sNewBitField[2];
+                Assert.Equal("0", bit2.Text);
+                bit2.PerformClick();
+                Assert.Equal(0x5Eu, node.a2b_getRegval(0x0F));
+                Assert.Equal("1", bit2.Text);
                 Assert.Empty(boxes.Texts);
                 win.Close();
             }
