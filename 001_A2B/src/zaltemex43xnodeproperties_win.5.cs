@@ -371,7 +371,7 @@ namespace A2B
                 int rownum = ad243xPinAssign.IndexOf(result);
 
                 // Throws if the cell's Value is null, for example before the grid has been filled.
-                return ((DataGridViewComboBoxCell)DataGridPinAssign["Functionality", rownum]).Value.ToString();
+                return ((DataGridViewComboBoxCell)DataGridPinAssign["Function", rownum]).Value.ToString();
             } else {
                 return "";
             }
@@ -386,9 +386,9 @@ namespace A2B
                 // A value not among the cell's items is rejected with a message, but the method
                 // still returns true because the pin name was found. False means only that the pin
                 // name is unknown.
-                if (((DataGridViewComboBoxCell)DataGridPinAssign["Functionality", rownum]).Items.Contains(funcAssign)) {
-                    ((DataGridViewComboBoxCell)DataGridPinAssign["Functionality", rownum]).Value = funcAssign;
-                    ((DataGridViewComboBoxCell)DataGridPinAssign["Functionality", rownum]).ReadOnly = bReadonly;
+                if (((DataGridViewComboBoxCell)DataGridPinAssign["Function", rownum]).Items.Contains(funcAssign)) {
+                    ((DataGridViewComboBoxCell)DataGridPinAssign["Function", rownum]).Value = funcAssign;
+                    ((DataGridViewComboBoxCell)DataGridPinAssign["Function", rownum]).ReadOnly = bReadonly;
                     try {
                         // Find returns null when the pin has no entry yet. Setting Functionality
                         // on null throws, and the catch then adds a new PinInfo. A pin is
@@ -407,7 +407,7 @@ namespace A2B
 
         private string GetFuncAssign(int rownum)
         {
-            return ((DataGridViewComboBoxCell)DataGridPinAssign["Functionality", rownum]).Value.ToString();
+            return ((DataGridViewComboBoxCell)DataGridPinAssign["Function", rownum]).Value.ToString();
         }
         #endregion FuncAssignTab
     }
