@@ -88,6 +88,26 @@ namespace A2B.Tests.NodeWindows
             return Application.OpenForms.OfType<T>().Single();
         }
 
+        // In the register view of the AD241x and AD242x windows: PINTEN typed in its Pin IO and
+        // Interrupt group lands in the node; ticked, it is written to the slave through the IC and
+        // read back into the node and the box, shown as the window formats it.
+        private static void PintenWrittenAndReadBack(Form win, TabControl tabs, ADI_A2B_NODE node, string shown)
+        {
+            tabs.SelectedTab = tabs.TabPages["MainTab_RegisterView"];
+            TabControl groups = Field<TabControl>(win, "tabControl2");
+            groups.SelectedTab = groups.TabPages["tbPg_PinIOandInterrupt"];
+            TextBox pinten = Field<TextBox>(win, "textBoxRegPinten");
+            pinten.Text = "0x005A";
+            Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+            Field<CheckBox>(win, "chkBxPinten").Checked = true;
+            Handler(win, "BtnWrite_Click");
+            Assert.Equal(0x5A, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN]);
+            pinten.Text = "0x0000";
+            Handler(win, "BtnRead_Click");
+            Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+            Assert.Equal(shown, pinten.Text);
+        }
+
         // AD241x, opened from its slave cell: a GPIO pin set to Output turns its output enable on
         // and its input enable off; a register typed and ticked in the register view is written to
         // the slave through the IC and read back from it.
@@ -110,19 +130,7 @@ namespace A2B.Tests.NodeWindows
                 Assert.Equal(0x04, node.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x04);
                 Assert.Equal(0, node.oProperties.nPINIORegister.nREG_A2B_GPIOIEN & 0x04);
 
-                tabs.SelectedTab = tabs.TabPages["MainTab_RegisterView"];
-                TabControl groups = Field<TabControl>(win, "tabControl2");
-                groups.SelectedTab = groups.TabPages["tbPg_PinIOandInterrupt"];
-                TextBox pinten = Field<TextBox>(win, "textBoxRegPinten");
-                pinten.Text = "0x005A";
-                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
-                Field<CheckBox>(win, "chkBxPinten").Checked = true;
-                Handler(win, "BtnWrite_Click");
-                Assert.Equal(0x5A, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN]);
-                pinten.Text = "0x0000";
-                Handler(win, "BtnRead_Click");
-                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
-                Assert.Equal("0x005A", pinten.Text);
+                PintenWrittenAndReadBack(win, tabs, node, "0x005A");
                 Assert.Empty(boxes.Texts);
                 win.Close();
             }
@@ -167,20 +175,9 @@ namespace A2B.Tests.NodeWindows
                 Handler(win, "cb_I2CInterfaceFrequency_SelectedIndexChanged");
                 Assert.Equal(0x01, node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 0x01);
 
-                tabs.SelectedTab = tabs.TabPages["MainTab_RegisterView"];
-                TabControl groups = Field<TabControl>(win, "tabControl2");
-                groups.SelectedTab = groups.TabPages["tbPg_PinIOandInterrupt"];
-                TextBox pinten = Field<TextBox>(win, "textBoxRegPinten");
-                pinten.Text = "0x005A";
-                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
-                Field<CheckBox>(win, "chkBxPinten").Checked = true;
-                Handler(win, "BtnWrite_Click");
-                Assert.Equal(0x5A, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN]);
-                pinten.Text = "0x0000";
-                Handler(win, "BtnRead_Click");
-                Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
-                Assert.Equal("0x5A", pinten.Text);
+                PintenWrittenAndReadBack(win, tabs, node, "0x5A");
 
+                TabControl groups = Field<TabControl>(win, "tabControl2");
                 groups.SelectedTab = groups.TabPages["tbPg_GenReg"];
                 TextBox genAddr = Field<TextBox>(win, "textBoxGenRegAddress");
                 TextBox genData = Field<TextBox>(win, "textBoxGenRegData");
