@@ -222,7 +222,7 @@ namespace A2B
         internal const string ReadBackIDAndInfo = "ReadBackIDAndInfo";
         internal const string Resolution = "Resolution";
         internal const string Rising = "Rising";
-        internal const string Run_Monitor = "Run Monitor";
+        internal const string Run_Monitor = "Run";
         internal const string SPDIFRXMask = "SPDIFRXMask";
         internal const string SPDIFRXMode = "SPDIFRXMode";
         internal const string SPDIFStreamFormatRX = "SPDIFStreamFormatRX";

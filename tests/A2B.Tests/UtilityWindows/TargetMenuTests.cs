@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Reflection;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using A2B.Field_Mon;
 using A2B.NodeProperties;
 using A2B.utility;
+using Devices;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Pin;
 using Analog.Host;
@@ -94,6 +99,80 @@ namespace A2B.Tests.UtilityWindows
                 uint[] request = Devices.A2BBus.Instance.Target.Requests.Single();
                 Assert.Equal(0x300Au, request[0]);
                 Assert.Equal(1u, request[2]);
+            }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // Pumps the test thread's messages (the monitor's display runs there) until done or timed out.
+        private static bool Pump(int ms, Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms && !done())
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        // A slave register defined in the field-monitor dialog on the target window's grid lands in
+        // the monitored fields, and the window's monitor reads it from that slave on the bus.
+        [Fact]
+        public void FieldDefinedInTheDialogIsMonitoredFromTheBus()
+        {
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                host.Show();
+                BaseCell tp = Network(host, RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY);
+                A2BBus.Instance.Reset();
+                A2BBus.Instance.SlaveCount = 2;
+                foreach (ad242x_slave_cell s in host.Project.Cells.OfType<ad242x_slave_cell>())
+                {
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_VENDOR = A2BBus.Instance.Slaves[0][A2BBus.REG_VENDOR];
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = A2BBus.Instance.Slaves[0][A2BBus.REG_PRODUCT];
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = A2BBus.Instance.Slaves[0][A2BBus.REG_VERSION];
+                }
+                Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
+                Item(tp, host.SchematicView, "TargetProcessorNode Properties").PerformClick();
+                adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single();
+                DataGridView grid = Field<DataGridView>(window, "dgvFieldMonitor");
+
+                List<DeviceInfo> devices = new List<DeviceInfo>();
+                Assert.Equal(3, FieldMonitorDef.loadActiveDevices(devices));
+                DeviceInfo slave1 = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1);
+                // The operation the dialog takes as its add mode (a hidden string).
+                using (FieldMonitorDef dialog = new FieldMonitorDef(ref grid, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(286602), devices))
+                {
+                    dialog.Show();
+                    ComboBox device = Field<ComboBox>(dialog, "cmbxFieldOnDevice");
+                    device.SelectedIndex = device.Items.IndexOf(slave1.sDeviceName);
+                    Field<NumericUpDown>(dialog, "hexUpDownAddress").Value = 0x1B;
+                    Field<Button>(dialog, "btnFieldAdd").PerformClick();
+                }
+                FieldMonitor field = ADI_A2B_SharedObjects.fieldsToMonitor.Single();
+                Assert.Equal(slave1.sDeviceName, field.aDeviceInfo.sDeviceName);
+                Assert.Equal(0x1Bu, field.nFieldAddress);
+                Assert.Equal(1, grid.Rows.Count);
+
+                A2BBus.Instance.Slaves[1][0x1B] = 0x5A;
+                Field<TabControl>(window, "tabControl1").SelectedTab = Field<TabPage>(window, "tabPage3");
+                Button run = Field<Button>(window, "btnFieldMonitorRun");
+                run.PerformClick();
+                try
+                {
+                    Assert.True(Pump(5000, () => field.nFieldDataValue == 0x5A), field.nFieldDataValue.ToString("X") + " " + run.Text + " act=" + field.aDeviceInfo.bIsActive + " type=" + field.aDeviceInfo.nDeviceType + " addr=" + field.aDeviceInfo.nDeviceAddress + " node=" + field.aDeviceInfo.nConnectedNodeNum + " nodeadr=" + A2BBus.Instance.Master[1] + " " + string.Join(" / ", boxes.Captions));
+                }
+                finally
+                {
+                    run.PerformClick();
+                    Pump(2000, () => false);
+                    window.Close();
+                }
             }
         }
     }
