@@ -121,10 +121,9 @@ namespace A2B
                                 Int32 nDeviceAddress = Convert.ToInt32(fieldsSetReader.GetAttribute("DeviceAddress"));
                                 Byte nAddrWidth = Convert.ToByte(fieldsSetReader.GetAttribute("AddressWidth"));
                                 Byte nDataWidth = Convert.ToByte(fieldsSetReader.GetAttribute("DataWidth"));
-                                // NodeAddress is parsed only so that a malformed value fails the
-                                // import; its result is not used, and nConnectedNodeNum is set to
-                                // 0 below.
-                                Convert.ToByte(fieldsSetReader.GetAttribute("NodeAddress"));
+                                // The node number lets the search below tell apart devices of
+                                // the same address and type on different nodes.
+                                Byte nNodeAddress = Convert.ToByte(fieldsSetReader.GetAttribute("NodeAddress"));
 
                                 DeviceInfo devInfo = new DeviceInfo();
                                 devInfo.bIsActive = false;
@@ -135,7 +134,7 @@ namespace A2B
                                 devInfo.nDataWidth = nDataWidth;
                                 devInfo.sDeviceName = xmlDeviceName;
                                 devInfo.nDeviceType = nDeviceType;
-                                devInfo.nConnectedNodeNum = 0;
+                                devInfo.nConnectedNodeNum = nNodeAddress;
                                 devInfo.nMasterI2CAddress = 104;
 
                                 // searchActiveDevices takes devInfo by reference, so the stored

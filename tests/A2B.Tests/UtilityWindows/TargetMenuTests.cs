@@ -107,6 +107,11 @@ namespace A2B.Tests.UtilityWindows
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
         // Pumps the test thread's messages (the monitor's display runs there) until done or timed out.
         private static bool Pump(int ms, Func<bool> done)
         {
@@ -119,8 +124,10 @@ namespace A2B.Tests.UtilityWindows
             return done();
         }
 
-        // A slave register defined in the field-monitor dialog on the target window's grid lands in
-        // the monitored fields, and the window's monitor reads it from that slave on the bus.
+        // The field-monitor job: a register of the second slave is defined in the dialog on the
+        // target window's grid, goes through the window's fields file and back onto the same slave
+        // (the file's node number picks it from the slaves of the same address), and the window's
+        // monitor reads it from that slave on the bus until stopped.
         [Fact]
         public void FieldDefinedInTheDialogIsMonitoredFromTheBus()
         {
@@ -142,20 +149,27 @@ namespace A2B.Tests.UtilityWindows
                 adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single();
                 DataGridView grid = Field<DataGridView>(window, "dgvFieldMonitor");
 
+                // The window's Add opens the dialog with "ADD"; the dialog compares its operation
+                // with a hidden string, so the test hands it that string.
                 List<DeviceInfo> devices = new List<DeviceInfo>();
                 Assert.Equal(3, FieldMonitorDef.loadActiveDevices(devices));
-                DeviceInfo slave1 = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1);
-                // The operation the dialog takes as its add mode (a hidden string).
+                string slave1 = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1).sDeviceName;
                 using (FieldMonitorDef dialog = new FieldMonitorDef(ref grid, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(286602), devices))
                 {
                     dialog.Show();
                     ComboBox device = Field<ComboBox>(dialog, "cmbxFieldOnDevice");
-                    device.SelectedIndex = device.Items.IndexOf(slave1.sDeviceName);
+                    device.SelectedIndex = device.Items.IndexOf(slave1);
                     Field<NumericUpDown>(dialog, "hexUpDownAddress").Value = 0x1B;
                     Field<Button>(dialog, "btnFieldAdd").PerformClick();
                 }
+                Assert.Equal(slave1, ADI_A2B_SharedObjects.fieldsToMonitor.Single().aDeviceInfo.sDeviceName);
+
+                string file = Path.GetTempFileName();
+                Call(window, "ExportMonitorFieldsFile", file);
+                Assert.True((bool)Call(window, "ImportMonitorFieldsFile", file));
                 FieldMonitor field = ADI_A2B_SharedObjects.fieldsToMonitor.Single();
-                Assert.Equal(slave1.sDeviceName, field.aDeviceInfo.sDeviceName);
+                Assert.Equal(slave1, field.aDeviceInfo.sDeviceName);
+                Assert.Equal(1, field.aDeviceInfo.nConnectedNodeNum);
                 Assert.Equal(0x1Bu, field.nFieldAddress);
                 Assert.Equal(1, grid.Rows.Count);
 
@@ -165,12 +179,12 @@ namespace A2B.Tests.UtilityWindows
                 run.PerformClick();
                 try
                 {
-                    Assert.True(Pump(5000, () => field.nFieldDataValue == 0x5A), field.nFieldDataValue.ToString("X") + " " + run.Text + " act=" + field.aDeviceInfo.bIsActive + " type=" + field.aDeviceInfo.nDeviceType + " addr=" + field.aDeviceInfo.nDeviceAddress + " node=" + field.aDeviceInfo.nConnectedNodeNum + " nodeadr=" + A2BBus.Instance.Master[1] + " " + string.Join(" / ", boxes.Captions));
+                    Assert.True(Pump(5000, () => Field<RichTextBox>(window, "rchTxMonitorResults").Text.Contains("0x5A")));
                 }
                 finally
                 {
                     run.PerformClick();
-                    Pump(2000, () => false);
+                    Assert.True(Pump(5000, () => field.nFieldDataValue == 0xF0F0F0F0), "the monitor did not stop");
                     window.Close();
                 }
             }
