@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Reflection;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using A2B.Field_Mon;
 using A2B.NodeProperties;
 using A2B.utility;
+using Devices;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Pin;
 using Analog.Host;
@@ -94,6 +99,94 @@ namespace A2B.Tests.UtilityWindows
                 uint[] request = Devices.A2BBus.Instance.Target.Requests.Single();
                 Assert.Equal(0x300Au, request[0]);
                 Assert.Equal(1u, request[2]);
+            }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        // Pumps the test thread's messages (the monitor's display runs there) until done or timed out.
+        private static bool Pump(int ms, Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms && !done())
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        // The field-monitor job: a register of the second slave is defined in the dialog on the
+        // target window's grid, goes through the window's fields file and back onto the same slave
+        // (the file's node number picks it from the slaves of the same address), and the window's
+        // monitor reads it from that slave on the bus until stopped.
+        [Fact]
+        public void FieldDefinedInTheDialogIsMonitoredFromTheBus()
+        {
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                host.Show();
+                BaseCell tp = Network(host, RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY);
+                A2BBus.Instance.Reset();
+                A2BBus.Instance.SlaveCount = 2;
+                foreach (ad242x_slave_cell s in host.Project.Cells.OfType<ad242x_slave_cell>())
+                {
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_VENDOR = A2BBus.Instance.Slaves[0][A2BBus.REG_VENDOR];
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = A2BBus.Instance.Slaves[0][A2BBus.REG_PRODUCT];
+                    s.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = A2BBus.Instance.Slaves[0][A2BBus.REG_VERSION];
+                }
+                Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
+                Item(tp, host.SchematicView, "TargetProcessorNode Properties").PerformClick();
+                adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single();
+                DataGridView grid = Field<DataGridView>(window, "dgvFieldMonitor");
+
+                // The window's Add opens the dialog with "ADD"; the dialog compares its operation
+                // with a hidden string, so the test hands it that string.
+                List<DeviceInfo> devices = new List<DeviceInfo>();
+                Assert.Equal(3, FieldMonitorDef.loadActiveDevices(devices));
+                string slave1 = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1).sDeviceName;
+                using (FieldMonitorDef dialog = new FieldMonitorDef(ref grid, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(286602), devices))
+                {
+                    dialog.Show();
+                    ComboBox device = Field<ComboBox>(dialog, "cmbxFieldOnDevice");
+                    device.SelectedIndex = device.Items.IndexOf(slave1);
+                    Field<NumericUpDown>(dialog, "hexUpDownAddress").Value = 0x1B;
+                    Field<Button>(dialog, "btnFieldAdd").PerformClick();
+                }
+                Assert.Equal(slave1, ADI_A2B_SharedObjects.fieldsToMonitor.Single().aDeviceInfo.sDeviceName);
+
+                string file = Path.GetTempFileName();
+                Call(window, "ExportMonitorFieldsFile", file);
+                Assert.True((bool)Call(window, "ImportMonitorFieldsFile", file));
+                FieldMonitor field = ADI_A2B_SharedObjects.fieldsToMonitor.Single();
+                Assert.Equal(slave1, field.aDeviceInfo.sDeviceName);
+                Assert.Equal(1, field.aDeviceInfo.nConnectedNodeNum);
+                Assert.Equal(0x1Bu, field.nFieldAddress);
+                Assert.Equal(1, grid.Rows.Count);
+
+                A2BBus.Instance.Slaves[1][0x1B] = 0x5A;
+                Field<TabControl>(window, "tabControl1").SelectedTab = Field<TabPage>(window, "tabPage3");
+                Button run = Field<Button>(window, "btnFieldMonitorRun");
+                run.PerformClick();
+                try
+                {
+                    Assert.True(Pump(5000, () => Field<RichTextBox>(window, "rchTxMonitorResults").Text.Contains("0x5A")));
+                }
+                finally
+                {
+                    run.PerformClick();
+                    Assert.True(Pump(5000, () => field.nFieldDataValue == 0xF0F0F0F0), "the monitor did not stop");
+                    window.Close();
+                }
             }
         }
     }
