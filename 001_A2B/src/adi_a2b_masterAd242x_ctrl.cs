@@ -78,11 +78,17 @@ namespace A2B
 		/// </summary>
 		public void raldaren_a2b_updateForBF71x()
 		{
-			cmbxPartNum.SelectedIndexChanged -= new EventHandler(cmbxPartNum_SelectedIndexChanged);
-			cmbxPartNum.Items.Clear();
-			cmbxPartNum.Items.Add("BF71x");
-			cmbxPartNum.SelectedIndex = 0;
-			cmbxPartNum.Enabled = false;
+			ShowBF71xPart(cmbxPartNum, cmbxPartNum_SelectedIndexChanged);
+		}
+
+		/// <summary>The BF71x master's and slave's part list: the BF71x part alone, fixed.</summary>
+		internal static void ShowBF71xPart(ComboBox partNum, EventHandler changed)
+		{
+			partNum.SelectedIndexChanged -= changed;
+			partNum.Items.Clear();
+			partNum.Items.Add("BF71x");
+			partNum.SelectedIndex = 0;
+			partNum.Enabled = false;
 		}
 		public override void UpdateSelectedIndexfromPartNum(A2B.NodeProperties.RALDAREN_A2B_PART_NUM_TYPE ePartNum)
 		{

@@ -218,11 +218,7 @@ namespace A2B
         /// </summary>
         public void raldaren_a2b_updateForBF71x()
         {
-            cmbxPartNum.SelectedIndexChanged -= new EventHandler(cmbxPartNum_SelectedIndexChanged);
-            cmbxPartNum.Items.Clear();
-            cmbxPartNum.Items.Add("BF71x");
-            cmbxPartNum.SelectedIndex = 0;
-            cmbxPartNum.Enabled = false;
+            adi_a2b_masterAd242x_ctrl.ShowBF71xPart(cmbxPartNum, cmbxPartNum_SelectedIndexChanged);
         }
 
         #region Custom - updateForAD24xxGenerics

@@ -171,8 +171,8 @@ namespace A2B
                 Ad2410IC.currentInterface = Resources.Sigma_Systems_2KFPGA;  // Sigma board, native interface setting.
             }
 
-            // A new worker is made on every click. Disposing the old one does not stop its loop,
-            // and a later CancelAsync only reaches the new worker.
+            // A new worker is made on every click. The running loop checks the worker this field
+            // holds, so the CancelAsync of the click that stops it reaches that loop.
             if (BackgroundMonitorTh != null)
             {
                 BackgroundMonitorTh.Dispose();

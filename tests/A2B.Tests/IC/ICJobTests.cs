@@ -42,21 +42,8 @@ namespace A2B.Tests.IC
         [Fact]
         public void DownloadRegisterAccessBitErrorsAndCommandList()
         {
-            HostProject project = new HostProject(new PluginCatalog(new[] { typeof(A2BPin).Assembly }));
-            AD2410 ic = (AD2410)project.AddIC(typeof(AD2410), new PointF(300, 40));
-            BaseChannel ch = project.AddChannel(typeof(USBA2BInterface), new PointF(40, 40), new GoView());
-            project.LinkHardware((BaseHWPin)ch.Pins[0], (BaseHWPin)ic.Pins[0]);
-
-            A2BBus.Instance.Reset();
-            A2BBus.Instance.SlaveCount = 2;
-            ADI_A2B_NODE master = Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-            master.nNumSlaveNodesContdToMaster = 2;
-            master.nA2BSrcNodeID = 0xFF;
             // The graph the link-compile leaves: the target's properties first, then the nodes.
-            ic.A2BGraphNodes = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE), Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE) };
-            ADI_A2B_SharedObjects.A2BGraph = ic.A2BGraphNodes;
-            AD2410.algorithmarrayCopy = new ArrayList();
-            ic.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+            AD2410 ic = DownloadPathTests.Setup(typeof(USBA2BInterface), RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY, out ADI_A2B_NODE master);
 
             string xml = Path.GetTempFileName(), h = Path.GetTempFileName();
             using (MessageBoxes boxes = new MessageBoxes())

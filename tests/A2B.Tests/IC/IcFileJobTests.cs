@@ -17,41 +17,27 @@ namespace A2B.Tests.IC
         [Fact]
         public void SlavePeripheralsAreProgrammedFromTheirXmlAndCsvFilesDuringDownload()
         {
-            HostProject project = new HostProject(new PluginCatalog(new[] { typeof(A2BPin).Assembly }));
-            AD2410 ic = (AD2410)project.AddIC(typeof(AD2410), new System.Drawing.PointF(300, 40));
-            BaseChannel ch = project.AddChannel(typeof(USBA2BInterface), new System.Drawing.PointF(40, 40), new GoView());
-            project.LinkHardware((BaseHWPin)ch.Pins[0], (BaseHWPin)ic.Pins[0]);
-
-            A2BBus.Instance.Reset();
-            A2BBus.Instance.SlaveCount = 2;
-            ADI_A2B_NODE master = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-            master.nNumSlaveNodesContdToMaster = 2;
-            master.nA2BSrcNodeID = 0xFF;
-            ADI_A2B_NODE slave0 = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
-            string file = Path.ChangeExtension(Path.GetTempFileName(), ".xml");
-            File.WriteAllText(file, "<ROM IC_Address=\"160\" Address_byte_length=\"1\"><page modetype=\"Mode 0\"><action instr=\"writeXbytes\" len=\"3\" addr=\"16\" ParamName=\"Gain\" AddrIncr=\"0\">12 34</action></page></ROM>");
-            RALDAREN_A2B_CONNECTED_DEVICE peri = slave0.nConnectedTo[0];
-            peri.sDeviceName = "Codec";
-            peri.nI2CAddress = 0x50;
-            peri.sProgrammingFile = file;
-            peri.bProgDuringDiscovery = true;
-            peri.ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
-            slave0.nConnectedToCount = 1;
+            AD2410 ic = DownloadPathTests.Setup(typeof(USBA2BInterface), RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY, out _);
+            // Each slave's I2C peripheral is programmed during discovery from the file given.
+            var files = new System.Collections.Generic.List<string>();
+            System.Func<int, string, ushort, string, string, RALDAREN_A2B_CONNECTED_DEVICE> peripheral = (index, name, address, extension, text) =>
+            {
+                ADI_A2B_NODE slave = (ADI_A2B_NODE)ic.A2BGraphNodes[index];
+                string file = Path.ChangeExtension(Path.GetTempFileName(), extension);
+                File.WriteAllText(file, text);
+                files.Add(file);
+                RALDAREN_A2B_CONNECTED_DEVICE peri = slave.nConnectedTo[0];
+                peri.sDeviceName = name;
+                peri.nI2CAddress = address;
+                peri.sProgrammingFile = file;
+                peri.bProgDuringDiscovery = true;
+                peri.ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
+                slave.nConnectedToCount = 1;
+                return peri;
+            };
+            RALDAREN_A2B_CONNECTED_DEVICE codec = peripheral(2, "Codec", 0x50, ".xml", "<ROM IC_Address=\"160\" Address_byte_length=\"1\"><page modetype=\"Mode 0\"><action instr=\"writeXbytes\" len=\"3\" addr=\"16\" ParamName=\"Gain\" AddrIncr=\"0\">12 34</action></page></ROM>");
             // Slave 1's peripheral has its commands in a CSV file.
-            ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
-            string csv = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
-            File.WriteAllText(csv, "header\n0x50,Write,1,0x20,Volume,1,1,0x56,0\n");
-            RALDAREN_A2B_CONNECTED_DEVICE peri1 = slave1.nConnectedTo[0];
-            peri1.sDeviceName = "Amp";
-            peri1.nI2CAddress = 0x51;
-            peri1.sProgrammingFile = csv;
-            peri1.bProgDuringDiscovery = true;
-            peri1.ePeriDevInterface = RALDAREN_A2B_PERI_DEVICE_INTERFACE.I2C;
-            slave1.nConnectedToCount = 1;
-            ic.A2BGraphNodes = new ArrayList { new ADI_A2B_TARGET_PROPERTIES(), master, slave0, slave1 };
-            ADI_A2B_SharedObjects.A2BGraph = ic.A2BGraphNodes;
-            AD2410.algorithmarrayCopy = new ArrayList();
-            ic.nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY;
+            peripheral(3, "Amp", 0x51, ".csv", "header\n0x50,Write,1,0x20,Volume,1,1,0x56,0\n");
 
             using (MessageBoxes boxes = new MessageBoxes())
             {
@@ -65,12 +51,11 @@ namespace A2B.Tests.IC
                     write = A2BBus.Instance.PeripheralWrites.Single(w => w.Slave == 1);
                     Assert.Equal(0x51, write.ChipAddress);
                     Assert.Equal(new byte[] { 0x20, 0x56 }, write.Bytes);
-                    Assert.Equal(1, peri.bActive);
+                    Assert.Equal(1, codec.bActive);
                 }
                 finally
                 {
-                    File.Delete(file);
-                    File.Delete(csv);
+                    files.ForEach(File.Delete);
                 }
             }
         }
