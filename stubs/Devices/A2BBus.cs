@@ -50,6 +50,7 @@ namespace Devices
         private readonly object sync = new object();
         private readonly List<A2BNode> slaves = new List<A2BNode>();
         private readonly Dictionary<long, Peripheral> peripherals = new Dictionary<long, Peripheral>();
+        private byte[] identity = new byte[4];
 
         public A2BBus()
         {
@@ -84,7 +85,11 @@ namespace Devices
                 lock (sync)
                 {
                     while (slaves.Count > value) slaves.RemoveAt(slaves.Count - 1);
-                    while (slaves.Count < value) slaves.Add(new A2BNode(slaves.Count));
+                    while (slaves.Count < value)
+                    {
+                        slaves.Add(new A2BNode(slaves.Count));
+                        slaves[slaves.Count - 1].SetIdentity(identity[0], identity[1], identity[2], identity[3]);
+                    }
                     if (DiscoveredSlaves > value) DiscoveredSlaves = value;
                 }
             }
@@ -113,10 +118,23 @@ namespace Devices
         {
             lock (sync)
             {
+                identity = new[] { vendor, product, version, capability };
                 Master.SetIdentity(vendor, product, version, capability);
                 foreach (A2BNode slave in slaves)
                     slave.SetIdentity(vendor, product, version, capability);
             }
+        }
+
+        /// <summary>
+        /// Every transceiver answers as the part "AD24xy", or "AD24xy:vv" with a version in hex
+        /// (environment variable A2B_BUS_PART; by default AD2428, the part the AD242x cells place):
+        /// vendor 0xAD, product 0xxy, version 0xvv (0 when not given).
+        /// </summary>
+        public void SetIdentity(string part)
+        {
+            string[] name = part.Split(':');
+            byte product = Convert.ToByte(name[0].Substring(name[0].Length - 2), 16);
+            SetIdentity(0xAD, product, name.Length > 1 ? Convert.ToByte(name[1], 16) : (byte)0, 0x01);
         }
 
         /// <summary>
@@ -139,11 +157,15 @@ namespace Devices
             }
         }
 
-        /// <summary>The starting state: transceivers powered on, peripherals empty, nothing recorded.</summary>
+        /// <summary>
+        /// The starting state: the identity of the part A2B_BUS_PART names, transceivers powered
+        /// on, peripherals empty, nothing recorded.
+        /// </summary>
         public void Reset()
         {
             lock (sync)
             {
+                SetIdentity(Environment.GetEnvironmentVariable("A2B_BUS_PART") ?? "AD2428");
                 PowerOn();
                 peripherals.Clear();
                 PeripheralWrites.Clear();

@@ -55,10 +55,6 @@ namespace A2B.Tests.IC
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 AD2410 ic = Setup(typeof(USBA2BInterface), RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED, out ADI_A2B_NODE master);
-                // The bus's master carries the identity the master node expects; the stack's
-                // download checks it by reading the master over the adapter.
-                RALDAREN_A2B_ID_REGISTERS id = master.oProperties.nIDRegister;
-                A2BBus.Instance.Master.SetIdentity((byte)id.nREG_A2B_VENDOR, (byte)id.nREG_A2B_PRODUCT, (byte)id.nREG_A2B_VERSION, 0);
                 ADI_A2B_NODE[] slaves = ic.A2BGraphNodes.OfType<ADI_A2B_NODE>().Where(n => n.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE).ToArray();
                 slaves[0].oProperties.nCTLRegister.nREG_A2B_LDNSLOTS = 2;
                 slaves[1].oProperties.nCTLRegister.nREG_A2B_LDNSLOTS = 3;

@@ -29,13 +29,9 @@ namespace A2B.Tests.IC
             n.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES;
             n.oProperties.nMasterI2CAddress = (ushort)A2BBus.Instance.MasterAddress;
             n.oProperties.nBusI2CAddress = (ushort)A2BBus.Instance.BusAddress;
-            if (type == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
-            {
-                A2BNode b = A2BBus.Instance.Slaves[id];
-                n.oProperties.nIDRegister.nREG_A2B_VENDOR = b[A2BBus.REG_VENDOR];
-                n.oProperties.nIDRegister.nREG_A2B_PRODUCT = b[A2BBus.REG_PRODUCT];
-                n.oProperties.nIDRegister.nREG_A2B_VERSION = b[A2BBus.REG_VERSION];
-            }
+            // The identity the AD242x cells give an AD2428 node.
+            n.oProperties.nIDRegister.nREG_A2B_PRODUCT = 0x28;
+            n.oProperties.nIDRegister.nREG_A2B_VERSION = 0;
             return n;
         }
 
@@ -120,13 +116,6 @@ namespace A2B.Tests.IC
                 // The download over the USBi channel configures the bus stand-in.
                 A2BBus.Instance.Reset();
                 A2BBus.Instance.SlaveCount = 2;
-                // The slaves' authentication identity as the bus's slaves report it.
-                foreach (ad242x_slave_cell s in new[] { slave0, slave1 })
-                {
-                    s.nNode.oProperties.nIDRegister.nREG_A2B_VENDOR = A2BBus.Instance.Slaves[0][A2BBus.REG_VENDOR];
-                    s.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = A2BBus.Instance.Slaves[0][A2BBus.REG_PRODUCT];
-                    s.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = A2BBus.Instance.Slaves[0][A2BBus.REG_VERSION];
-                }
                 Assert.True(project.Download(), string.Join(" / ", boxes.Texts));
                 Assert.Equal(2, A2BBus.Instance.DiscoveredSlaves);
                 Assert.Equal((byte)master.nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS, A2BBus.Instance.Master[0x0F]);

@@ -59,7 +59,7 @@ namespace A2B.Tests.NodeWindows
         // Places a target processor, a master and a slave through the host stand-in, link-compiles
         // for the PC, downloads over its USBi channel to the bus stand-in (one slave) and opens the
         // slave's window from the cell's context menu, as a right click would.
-        private static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, out a2b_slave_cell slave) where T : Form
+        private static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, string busPart, out a2b_slave_cell slave) where T : Form
         {
             HostProject project = host.Project;
             Func<string, BaseCell> place = alg => project.Place(host.Catalog.FindType(alg), new PointF(20, 20));
@@ -73,9 +73,7 @@ namespace A2B.Tests.NodeWindows
 
             A2BBus.Instance.Reset();
             A2BBus.Instance.SlaveCount = 1;
-            slave.nNode.oProperties.nIDRegister.nREG_A2B_VENDOR = A2BBus.Instance.Slaves[0][A2BBus.REG_VENDOR];
-            slave.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = A2BBus.Instance.Slaves[0][A2BBus.REG_PRODUCT];
-            slave.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = A2BBus.Instance.Slaves[0][A2BBus.REG_VERSION];
+            A2BBus.Instance.SetIdentity(busPart);
             Assert.True(project.Download());
             Assert.Equal(1, A2BBus.Instance.DiscoveredSlaves);
 
@@ -119,7 +117,7 @@ namespace A2B.Tests.NodeWindows
             {
                 host.Show();
                 a2b_slave_cell cell;
-                var win = OpenFromSlaveCell<adi_a2b_nodeproperties_win>(host, "a2b_mnode_algo", "a2b_snode_algo", "Device properties", out cell);
+                var win = OpenFromSlaveCell<adi_a2b_nodeproperties_win>(host, "a2b_mnode_algo", "a2b_snode_algo", "Device properties", "AD2410:10", out cell);
                 ADI_A2B_NODE node = cell.nNode;
                 TabControl tabs = Field<TabControl>(win, "MainTab");
                 Assert.Equal(new[] { "MainTab_GeneralView", "MainTab_RegisterView" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Name));
@@ -165,7 +163,7 @@ namespace A2B.Tests.NodeWindows
             {
                 host.Show();
                 a2b_slave_cell cell;
-                var win = OpenFromSlaveCell<zaltemex42xnodeproperties_win>(host, "ad242x_mnode_algo", "ad242x_snode_algo", "Device properties", out cell);
+                var win = OpenFromSlaveCell<zaltemex42xnodeproperties_win>(host, "ad242x_mnode_algo", "ad242x_snode_algo", "Device properties", "AD2428", out cell);
                 ADI_A2B_NODE node = cell.nNode;
                 TabControl tabs = Field<TabControl>(win, "MainTab");
                 Assert.Equal(new[] { "MainTab_GeneralView", "MainTab_RegisterView" }, tabs.TabPages.Cast<TabPage>().Take(2).Select(t => t.Name));
@@ -204,7 +202,7 @@ namespace A2B.Tests.NodeWindows
             {
                 host.Show();
                 a2b_slave_cell cell;
-                var win = OpenFromSlaveCell<zaltemex43xnodeproperties_win>(host, "ad243x_mnode_algo", "ad243x_snode_algo", "Device properties", out cell);
+                var win = OpenFromSlaveCell<zaltemex43xnodeproperties_win>(host, "ad243x_mnode_algo", "ad243x_snode_algo", "Device properties", "AD2435:11", out cell);
                 ADI_A2B_NODE node = cell.nNode;
                 TabControl tabs = Field<TabControl>(win, "MainTab");
                 Assert.Equal(new[] { "General View", "Register View", "Stream View" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));

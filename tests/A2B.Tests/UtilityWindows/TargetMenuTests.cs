@@ -138,12 +138,6 @@ namespace A2B.Tests.UtilityWindows
                 BaseCell tp = Network(host, RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY);
                 A2BBus.Instance.Reset();
                 A2BBus.Instance.SlaveCount = 2;
-                foreach (ad242x_slave_cell s in host.Project.Cells.OfType<ad242x_slave_cell>())
-                {
-                    s.nNode.oProperties.nIDRegister.nREG_A2B_VENDOR = A2BBus.Instance.Slaves[0][A2BBus.REG_VENDOR];
-                    s.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT = A2BBus.Instance.Slaves[0][A2BBus.REG_PRODUCT];
-                    s.nNode.oProperties.nIDRegister.nREG_A2B_VERSION = A2BBus.Instance.Slaves[0][A2BBus.REG_VERSION];
-                }
                 Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
                 Item(tp, host.SchematicView, "TargetProcessorNode Properties").PerformClick();
                 adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single();
