@@ -73,12 +73,12 @@ namespace A2B
             // cmbxPartNum_SelectedIndexChanged and UpdateSelectedIndexfromPartNum. Reordering them
             // changes which part each index selects.
             cmbxPartNum.Items.AddRange(new object[] {
-                Resources.AD242X, 
-                Resources.AD2427, 
                 Resources.AD2425, 
+                "AD2421", 
+                "AD2422", 
                 Resources.AD2428,
-                Resources.AD2429W,
-                Resources.AD2426W,
+                "AD2426",
+                Resources.AD2427,
                 Resources.AD2420,
                 Resources.AD2423}); 	// add 242x devices
             if (bValidated == false)
@@ -147,20 +147,20 @@ namespace A2B
             // Case numbers must match the item order added in the constructor.
             switch (cmbxPartNum.SelectedIndex)
             {
-                case 0: //242x
-                    sPartNumber = Resources.AD242X;
+                case 0: //2425
+                    sPartNumber = Resources.AD2425;
                     lblBpin.Visible = true;
                     lblTx0.Visible = true;
                     lblTx1.Visible = true;
                     break;
-                case 1: //2427
-                    sPartNumber = Resources.AD2427;
+                case 1: //2421
+                    sPartNumber = "AD2421";
                     lblBpin.Visible = false;
                     lblTx0.Visible = false;
                     lblTx1.Visible = false;
                     break;
-                case 2: //2425
-                    sPartNumber = Resources.AD2425;
+                case 2: //2422
+                    sPartNumber = "AD2422";
                     lblBpin.Visible = true;
                     lblTx0.Visible = false;
                     lblTx1.Visible = false;
@@ -171,14 +171,14 @@ namespace A2B
                     lblTx0.Visible = true;
                     lblTx1.Visible = true;
                     break;
-                case 4: //2429W
-                    sPartNumber = Resources.AD2429W;
+                case 4: //2426
+                    sPartNumber = "AD2426";
                     lblBpin.Visible = false;
                     lblTx0.Visible = false;
                     lblTx1.Visible = false;
                     break;
-                case 5: //2426W
-                    sPartNumber = Resources.AD2426W;
+                case 5: //2427
+                    sPartNumber = Resources.AD2427;
                     lblBpin.Visible = true;
                     lblTx0.Visible = false;
                     lblTx1.Visible = false;
@@ -226,11 +226,11 @@ namespace A2B
         {
             // These five parts use the Data/Data1 labels at x=57 with RX disabled. Their TX1 label
             // is left as it was.
-            if ((sPartNumber == Resources.AD2429W) ||
-                (sPartNumber == Resources.AD2426W) ||
+            if ((sPartNumber == "AD2426") ||
+                (sPartNumber == Resources.AD2427) ||
                 (sPartNumber == Resources.AD2420) ||
-                (sPartNumber == Resources.AD2425) ||
-                (sPartNumber == Resources.AD2427))
+                (sPartNumber == "AD2422") ||
+                (sPartNumber == "AD2421"))
             {
                 lblRx0.Text = Resources.Data;
                 lblRx0.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(57, 26)); //r571
@@ -241,7 +241,7 @@ namespace A2B
             }
             else if (sPartNumber == Resources.AD2423)
             {
-                // AD2423 uses the Data2/Data3 labels at x=65 but keeps RX disabled. Unlike AD242X
+                // AD2423 uses the Data2/Data3 labels at x=65 but keeps RX disabled. Unlike AD2425
                 // and AD2428, it does not reset TX1.
                 lblRx0.Text = Resources.Data2;
                 lblRx0.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(65, 26)); //r571
@@ -250,7 +250,7 @@ namespace A2B
                 lblRx0.Enabled = false;
                 lblRx1.Enabled = false;
             }
-            else if (sPartNumber == Resources.AD242X) //0
+            else if (sPartNumber == Resources.AD2425) //0
             {
                 lblRx0.Text = Resources.Data2;
                 lblRx0.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(65, 26)); //r571
@@ -269,7 +269,7 @@ namespace A2B
                 lblRx1.Text = Resources.Data3;
                 lblRx1.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(65, 42));//r571
                 lblTx1.Text = Resources.Clock;
-                // AD2428 places TX1 at (66,73), the same point lblTx1_Click uses, whereas AD242X
+                // AD2428 places TX1 at (66,73), the same point lblTx1_Click uses, whereas AD2425
                 // uses (69,75).
                 lblTx1.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(66, 73));//r571
                 lblTx1.Size = new Size(24, 12);
@@ -286,17 +286,17 @@ namespace A2B
 
         #region Override - UpdateSelectedIndexfromPartNum
         /// <summary>
-        /// Maps the enum to a combo index as enum value minus 4. For example, an enum value of 7
-        /// gives index 3, which is AD2428.
+        /// Maps the enum to a combo index as enum value minus 4 for AD2425 to AD2427. For example,
+        /// an enum value of 7 gives index 3, which is AD2428.
         /// </summary>
         public override void UpdateSelectedIndexfromPartNum(RALDAREN_A2B_PART_NUM_TYPE ePartNum)
         {
             try
             {
-                // An index at or past the item count falls to the explicit AD2420 and AD2423
-                // checks. Without a license, AD2423 then asks for index 7 on a 7-item list, which
-                // throws.
-                if (cmbxPartNum.Items.Count > (int)ePartNum - 4)
+                // AD2420 and AD2423 take the explicit checks (with a license, AD2420's enum value
+                // minus 4 would be AD2423's index 7). Without a license, AD2423 asks for index 7
+                // on a 7-item list, which throws.
+                if (ePartNum < RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)
                 {
                     cmbxPartNum.SelectedIndex = (int)ePartNum - 4;
                 }
@@ -313,7 +313,7 @@ namespace A2B
             {
                 // Any out-of-range index throws ArgumentOutOfRangeException from SelectedIndex,
                 // including any value below -1. The control then falls back to the first item,
-                // AD242X.
+                // AD2425.
                 cmbxPartNum.SelectedIndex = 0;
             }
 

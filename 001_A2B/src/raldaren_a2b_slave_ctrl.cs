@@ -42,7 +42,7 @@ namespace A2B
 			//This call is required by the Component Designer.
 			InitializeComponent();
             // Setting index 0 raises SelectedIndexChanged here, so the part number and labels get
-            // their AD2420 defaults before the tooltips are assigned.
+            // their AD2410 defaults before the tooltips are assigned.
             this.cmbxPartNum.SelectedIndex = 0;
             this.updateToolTipForRxLabels();
 		}
@@ -67,10 +67,10 @@ namespace A2B
 
         protected void lblRx0_Click(object sender, EventArgs e)
         {
-            // The label flips between RXA0 and RXB0 on each click. On an AD2428 only the B-to-A
+            // The label flips between RXA0 and RXB0 on each click. On an AD2403 only the B-to-A
             // direction runs, so an RXA0 label stays as it is. The RXB label sits at x=57 and the
             // RXA label at x=65, so the longer text fits against the right edge.
-            if (this.lblRx0.Text == "RXA0" && this.sPartNumber != "AD2428")
+            if (this.lblRx0.Text == "RXA0" && this.sPartNumber != "AD2403")
             {
                 this.lblRx0.Text = "RXB0";
                 this.lblRx0.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(57, 26));
@@ -89,7 +89,7 @@ namespace A2B
         protected void lblRx1_Click(object sender, EventArgs e)
         {
             // This follows the same toggle rules as lblRx0_Click, one row lower (y=42).
-            if (lblRx1.Text == "RXA1" && this.sPartNumber != "AD2428")
+            if (lblRx1.Text == "RXA1" && this.sPartNumber != "AD2403")
             {
                 this.lblRx1.Text = "RXB1";
                 this.lblRx1.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(57, 42));
@@ -108,7 +108,7 @@ namespace A2B
 
         protected override void updateForAD24xxGenerics()
         {
-            if (sPartNumber == "AD2426" || sPartNumber == "AD2429")
+            if (sPartNumber == "AD2401" || sPartNumber == "AD2402")
             {
                 this.lblRx0.Text = "RXB0";
                 this.lblRx0.Location = ScaleCoordinates.ScaleLocCoordinates(this.CurrentAutoScaleDimensions, new Point(57, 26));
@@ -117,7 +117,7 @@ namespace A2B
                 this.lblRx0.Enabled = false;
                 this.lblRx1.Enabled = false;
             }
-            else if (sPartNumber == "AD2428")
+            else if (sPartNumber == "AD2403")
             {
                 
                 this.lblRx0.Text = "RXA0";
@@ -179,25 +179,25 @@ namespace A2B
             switch (this.cmbxPartNum.SelectedIndex)
             {
                 case 0:
-                    sPartNumber = "AD2420";
+                    sPartNumber = "AD2410";
                     this.lblBpin.Visible = true;
                     this.lblTx0.Visible = true;
                     this.lblTx1.Visible = true;
                     break;
                 case 1:
-                    sPartNumber = "AD2426";
+                    sPartNumber = "AD2401";
                     this.lblBpin.Visible = false;
                     this.lblTx0.Visible = false;
                     this.lblTx1.Visible = false;
                     break;
                 case 2:
-                    sPartNumber = "AD2429";
+                    sPartNumber = "AD2402";
                     this.lblBpin.Visible = true;
                     this.lblTx0.Visible = false;
                     this.lblTx1.Visible = false;
                     break;
                 case 3:
-                    sPartNumber = "AD2428";
+                    sPartNumber = "AD2403";
                     this.lblBpin.Visible = false;
                     this.lblTx0.Visible = true;
                     this.lblTx1.Visible = true;
@@ -467,10 +467,10 @@ namespace A2B
             this.cmbxPartNum.FormattingEnabled = true;
             this.cmbxPartNum.ItemHeight = 12;
             this.cmbxPartNum.Items.AddRange(new object[] {
-            "AD2420",
-            "AD2426",
-            "AD2429",
-            "AD2428"});
+            "AD2410",
+            "AD2401",
+            "AD2402",
+            "AD2403"});
             this.cmbxPartNum.Location = new System.Drawing.Point(-1, 87);
             this.cmbxPartNum.Name = "cmbxPartNum";
             this.cmbxPartNum.Size = new System.Drawing.Size(59, 20);

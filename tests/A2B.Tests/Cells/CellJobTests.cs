@@ -164,6 +164,33 @@ namespace A2B.Tests.Cells
             Assert.Equal(3, opened.Schematic.LinksLayer.Count());
         }
 
+        // The part chosen in a slave cell's part box is the node's part, with its product and
+        // version registers, and a saved project shows it in the box again.
+        [Fact]
+        public void SlavePartBoxesGiveTheNodeThePartTheyShow()
+        {
+            Devices.A2BBus.Instance.Reset();
+            ad242x_slave_cell s242 = Place<ad242x_slave_cell>("ad242x_snode_algo");
+            a2b_slave_cell s241 = Place<a2b_slave_cell>("a2b_snode_algo");
+            ComboBox box242 = ((raldaren_a2b_slave242x_ctrl)s242.controlarr[0]).cmbxPartNum;
+            ComboBox box241 = ((raldaren_a2b_slave_ctrl)s241.controlarr[0]).cmbxPartNum;
+            box242.SelectedIndex = box242.Items.IndexOf("AD2425");
+            box241.SelectedIndex = box241.Items.IndexOf("AD2403");
+            Assert.Equal(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425, s242.nNode.ePartNum);
+            Assert.Equal(0x25, s242.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
+            Assert.Equal(0x2, s242.nNode.oProperties.nIDRegister.nREG_A2B_VERSION);
+            Assert.Equal(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403, s241.nNode.ePartNum);
+
+            string file = Path.GetTempFileName();
+            _project.Save(file);
+            HostProject opened = HostProject.Open(file, _catalog, new GoView());
+            ad242x_slave_cell o242 = opened.Cells.OfType<ad242x_slave_cell>().Single();
+            a2b_slave_cell o241 = opened.Cells.OfType<a2b_slave_cell>().Single(c => !(c is ad242x_slave_cell));
+            Assert.Equal("AD2425", ((raldaren_a2b_slave242x_ctrl)o242.controlarr[0]).cmbxPartNum.Text);
+            Assert.Equal(0x25, o242.nNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
+            Assert.Equal("AD2403", ((raldaren_a2b_slave_ctrl)o241.controlarr[0]).cmbxPartNum.Text);
+        }
+
         [Fact]
         public void SlotCountsShowInThePinTooltips()
         {
