@@ -36,7 +36,22 @@ namespace A2B
             // nMaxCh.
             aChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh + 1];
             aChannelsUpStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG[nMaxCh];
-            AUDIO_ROUTING_MAPPING = new string[nMaxCh + nCodecDACCh];
+            // The mapping names set in Initialize_ObjectComponents are kept; the array follows the
+            // DAC count.
+            Array.Resize(ref AUDIO_ROUTING_MAPPING, nMaxCh + nCodecDACCh);
+
+            // CommentsART holds the codec DAC entries first, then one entry per node, for the
+            // current DAC count. If nCodecDACCh were 8, "Node0 slot" would land at index 8 and
+            // "Node3 slot" at index 11.
+            this.CommentsART = new String[nMaxCh + nCodecDACCh];
+            for (int i = 0; i < nCodecDACCh; i++)
+            {
+                CommentsART[i] = "ADAU1952_DAC" + i + " slot";
+            }
+            for (int i = 0; i < nMaxCh; i++)
+            {
+                CommentsART[i + nCodecDACCh] = "Node" + i + " slot";
+            }
 
             // The master node supplies the slot registers and the count of nodes connected to it.
             int idx = GraphUtility.raldaren_a2b_getMasterNodeIndex(ADI_A2B_SharedObjects.A2BGraph, 0);

@@ -596,6 +596,9 @@ namespace A2B
                 if (int.TryParse(Txtbox.Text, out nChannels) && (nChannels <= 8) && (nChannels >= 2))
                 {
                     NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh = Convert.ToInt32(Txtbox.Text);
+                    // The channel mapping holds the DAC channels and then the nMaxCh slots, as many
+                    // entries as the table written holds.
+                    Array.Resize(ref NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping, nMaxCh + NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh);
                     // The DAC rows sit at the front of aAudioRoutingTableVals, so growing inserts
                     // new unused rows right after the old DAC rows and shrinking removes rows at
                     // the new count. Example: going from 4 to 6 inserts rows at positions 4 and 5.

@@ -223,7 +223,7 @@ namespace A2B
             {
                 if (((TextBoxBase)sender).Text.Length == 1)
                 {
-                    ((TextBoxBase)sender).Text = "0" + ((TextBoxBase)sender).Text;
+                    ((TextBoxBase)sender).Text = "0x" + ((TextBoxBase)sender).Text;
                     ((TextBoxBase)sender).Select(3, 0);
                 }
                 try

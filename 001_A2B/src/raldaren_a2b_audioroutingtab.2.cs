@@ -370,21 +370,6 @@ namespace A2B
 			AUDIO_ROUTING_MAPPING[31] = "Slot 30";
 			AUDIO_ROUTING_MAPPING[32] = "Slot 31";
 			AUDIO_ROUTING_MAPPING[33] = "Slot 32";
-
-			// CommentsART holds the codec DAC entries first, then one entry per node. If
-			// nCodecDACCh were 8, "Node0 slot" would land at index 8 and "Node3 slot" at index 11.
-			// Code that looks up a node's comment has to add nCodecDACCh to the node number.
-			this.CommentsART = new String[nMaxCh+nCodecDACCh];
-			// The DAC comments fill indices 0 to nCodecDACCh - 1, and nothing else writes there.
-			// When nCodecDACCh is 0, this loop is skipped and the node entries start at index 0.
-			for (int i = 0; i < nCodecDACCh; i++)
-			{
-				CommentsART[i] = "ADAU1952_DAC" + i + " slot";
-			}
-			for (int i = 0; i < nMaxCh; i++)
-			{
-				CommentsART[i + nCodecDACCh] = "Node" + i + " slot";
-			}
 		}
 	}
 }

@@ -22,13 +22,13 @@ namespace A2B.Tests.UtilityWindows
     [Collection("UtilityWindows")]
     public class TargetMenuTests
     {
-        private static MenuItem Item(BaseCell cell, GoView view, string text)
+        internal static MenuItem Item(BaseCell cell, GoView view, string text)
         {
             GoContextMenu menu = cell.BuildContextMenu(new GoInputEventArgs(), view);
             return menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
         }
 
-        private static BasePin Pin(BaseCell cell, string name, BasePin.PinDirection dir)
+        internal static BasePin Pin(BaseCell cell, string name, BasePin.PinDirection dir)
         {
             return cell.AlgStack[0].Pins.Single(p => p.Name == name && p.Direction == dir);
         }

@@ -1,0 +1,114 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using A2B.NodeProperties;
+using Analog.BaseLib.Cell;
+using Analog.BaseLib.Pin;
+using Analog.Host;
+using Devices;
+using Xunit;
+
+namespace A2B.Tests.UtilityWindows
+{
+    /// <summary>The target processor's windows in the host stand-in: its properties and the audio routing.</summary>
+    [Collection("UtilityWindows")]
+    public class TargetWindowTests
+    {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // A wrong I2C address gives one message box, after which the box holds an address the
+        // handler takes; a typed digit gets the "0x" the handler parses after.
+        [Fact]
+        public void WrongI2CAddressIsReportedOnce()
+        {
+            A2BBus.Instance.Reset();
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                host.Show();
+                BaseCell tp = host.Project.Place(host.Catalog.FindType("a2b_tpnode_algo"), new PointF(20, 20));
+                TargetMenuTests.Item(tp, host.SchematicView, "TargetProcessorNode Properties").PerformClick();
+                using (adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single())
+                {
+                    TextBox address = Field<TextBox>(window, "txtBxI2CAddr");
+                    address.Text = "0xZZ";
+                    Assert.Single(boxes.Captions);
+                    Assert.Equal("0x0", address.Text);
+                    address.Text = "5";
+                    Assert.Equal("0x5", address.Text);
+                    Assert.Single(boxes.Captions);
+                }
+            }
+        }
+
+        // Answers the save dialog the next handler opens with the path, as a user types it.
+        private static Timer SaveAs(string path)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null) return;
+                timer.Stop();
+                Control[] all = dialog.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
+                all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // The audio routing of a linked AD241x network on a SHARC: after the DAC count changes in
+        // the window, its write button writes the table with a line per converter DAC and slot.
+        [Fact]
+        public void AudioRoutingWritesTheTableWithTheNewChannelCounts()
+        {
+            A2BBus.Instance.Reset();
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                host.Show();
+                Func<string, BaseCell> place = alg => host.Project.Place(host.Catalog.FindType(alg), new PointF(20, 20));
+                BaseCell tp = place("a2b_tpnode_algo");
+                BaseCell master = place("a2b_mnode_algo");
+                BaseCell slave = place("a2b_snode_algo");
+                ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.SHARC;
+                Assert.NotNull(host.Project.Link(TargetMenuTests.Pin(tp, "I2C", BasePin.PinDirection.In), TargetMenuTests.Pin(master, "I2C", BasePin.PinDirection.Out)));
+                Assert.NotNull(host.Project.Link(TargetMenuTests.Pin(master, "B", BasePin.PinDirection.In), TargetMenuTests.Pin(slave, "A", BasePin.PinDirection.Out)));
+                host.Project.Save(Path.GetTempFileName());
+                Assert.Equal(Analog.SStudioScripting.HResult.S_OK, host.ProjectLinkCompile());
+                string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".h");
+                try
+                {
+                    TargetMenuTests.Item(tp, host.SchematicView, "Audio Routing").PerformClick();
+                    using (adi_a2b_audioroutingtab window = Application.OpenForms.OfType<adi_a2b_audioroutingtab>().Single())
+                    using (SaveAs(file))
+                    {
+                        Field<TextBox>(window, "txtnDACCh").Text = "4";
+                        Field<TextBox>(window, "txtnADCCh").Text = "3";
+                        Field<Button>(window, "button1").PerformClick();
+                    }
+                    Assert.Empty(boxes.Captions);
+                    string[] lines = File.ReadAllLines(file);
+                    Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nMaxCh + 4, lines.Count(l => l.EndsWith(" slot")));
+                    Assert.Contains(lines, l => l.EndsWith("ADAU1952_DAC3 slot"));
+                    Assert.Contains(lines, l => l.EndsWith("Node31 slot"));
+                }
+                finally
+                {
+                    File.Delete(file);
+                    // The link of a SHARC network marks the shared routing table built; later
+                    // tests start without one, and with the default channel counts.
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = false;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh = 2;
+                }
+            }
+        }
+    }
+}
