@@ -137,8 +137,7 @@ namespace A2B
             {
                 // The fixed arguments (false, 0, 0, -1) and tDMFiles are passed as they are.
                 // bcfVersion is forwarded, but optimizeForMemory and bcfCompressed are not used.
-                ExportImportUtility.ExportBusConfigXMLFile(projectName, bcfXMLFileName, bcfVersion, ADI_A2B_SharedObjects.A2BGraph, false, 0, 0, -1, ref tDMFiles, ADI_A2B_SharedObjects.StreamInfo, a2bInterface, ADI_A2B_SharedObjects.tunnelList);
-                status = true;
+                status = ExportImportUtility.ExportBusConfigXMLFile(projectName, bcfXMLFileName, bcfVersion, ADI_A2B_SharedObjects.A2BGraph, false, 0, 0, -1, ref tDMFiles, ADI_A2B_SharedObjects.StreamInfo, a2bInterface, ADI_A2B_SharedObjects.tunnelList);
             }
             catch (Exception ex)
             {

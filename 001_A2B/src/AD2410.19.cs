@@ -803,12 +803,14 @@ namespace A2B
                     catch { }
                 }
 
-                // Puts the target entry back so the caller's graph is restored. This is skipped on
-                // any exception, which leaves the graph without its target entry.
+                // Puts the target entry back so the caller's graph is restored; the catch below
+                // puts it back when a failure skips this.
                 oGraph.Insert(targetnodeindex, targetNode);
             }
             catch (Exception ex)
             {
+                if (targetNode != null && !oGraph.Contains(targetNode))
+                    oGraph.Insert(targetnodeindex, targetNode);
                 // Every failure above, including null or missing target data and file I/O errors,
                 // ends here as a message box. Nothing is rethrown, so callers cannot tell that
                 // generation failed.

@@ -318,7 +318,7 @@ namespace A2B.NodeProperties
                     nPos += nPackValuesList[i].Count;
                 }
 
-                EEPROMCommandInfo.AddCommand("D", packWrite, 1, "", "W");
+                EEPROMCommandInfo.AddCommand("Write", packWrite, 1, "", "W");
 
                 if (!usbi.Write(packWrite, WriteSkip))
                 {
@@ -366,7 +366,7 @@ namespace A2B.NodeProperties
                                 packWrite.values = new byte[nMaxLen];
                                 System.Array.Copy(nData, packWrite.values, nMaxLen);
 
-                                EEPROMCommandInfo.AddCommand("D", packWrite, 1, "", "W");
+                                EEPROMCommandInfo.AddCommand("Write", packWrite, 1, "", "W");
 
                                 if (!usbi.Write(packWrite, WriteSkip))
                                 {
@@ -394,7 +394,7 @@ namespace A2B.NodeProperties
                                 packWrite.values = new byte[nRmd];
                                 System.Array.Copy(nData, packWrite.values, nRmd);
 
-                                EEPROMCommandInfo.AddCommand("D", packWrite, 1, "", "W");
+                                EEPROMCommandInfo.AddCommand("Write", packWrite, 1, "", "W");
 
                                 if (!usbi.Write(packWrite, WriteSkip))
                                 {

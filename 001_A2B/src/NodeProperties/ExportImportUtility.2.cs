@@ -100,7 +100,7 @@ namespace A2B.NodeProperties
                         }
                         nTargetPropertiesIndex = i;
                         // The entry is removed from the caller's list itself, so the list stays
-                        // altered until the insert after the master loop.
+                        // altered until the insert after the master loop (or the catch below).
                         A2BGraph.RemoveAt(i);
                         i--;
                     }
@@ -726,7 +726,10 @@ namespace A2B.NodeProperties
             catch (Exception err)
             {
                 // Any failure is reported in a message box and the method returns false. The file
-                // may still hold whatever earlier passes saved.
+                // may still hold whatever earlier passes saved. The target entry goes back into
+                // the caller's graph if the failure came before the insert after the master loop.
+                if (oTargetProperties != null && !A2BGraph.Contains(oTargetProperties))
+                    A2BGraph.Insert(nTargetPropertiesIndex, oTargetProperties);
                 SigmaMessageBox.Show(err.ToString());
                 return false;
             }

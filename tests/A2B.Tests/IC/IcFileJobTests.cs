@@ -7,6 +7,9 @@ using Analog.BaseLib.Pin;
 using Analog.Host;
 using Devices;
 using Northwoods.Go;
+using A2B.Tests.UtilityWindows;
+using A2B.utility;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace A2B.Tests.IC
@@ -146,6 +149,65 @@ namespace A2B.Tests.IC
                 {
                     File.Delete(c);
                     File.Delete(h);
+                }
+            }
+        }
+
+        // A script's exports through the IC's IA2BScripted methods after a USBi download from the
+        // host. The bus-configuration exports stop in the node sections with their own reports
+        // (README) and leave the graph whole; the command lists are then those the Export Topology
+        // dialog writes for the same network, the .dat holds the EEPROM image, and a list into a
+        // missing folder gets the list writer's own refusal.
+        [Fact]
+        public void ScriptedExportsWriteTheCommandListsAndTheEepromImage()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "a2b-script-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            System.Func<string, string> text = f => Regex.Replace(File.ReadAllText(Path.Combine(dir, f)), @"\d+:\d+:\d+:\d+", "");
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                try
+                {
+                    host.Show();
+                    TargetMenuTests.Network(host, RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY);
+                    A2BBus.Instance.Reset();
+                    A2BBus.Instance.SlaveCount = 2;
+                    Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
+                    AD2410 ic = host.Project.ICs.OfType<AD2410>().Single();
+
+                    Assert.False(ic.A2BExportBusConfigXMLFile("project", Path.Combine(dir, "bcf.xml"), "1.0", false, false));
+                    ic.A2BExportBusConfigCFile(Path.Combine(dir, "bcf.c"), "1.0", false, false);
+                    Assert.Equal(new[] { "", "Error" }, boxes.Captions);
+                    boxes.Captions.Clear();
+
+                    Assert.True(ic.A2BExportCommandListXMLFile(Path.Combine(dir, "script.xml"), "1.0", true, true, false));
+                    Assert.True(ic.A2BExportCommandListHFile(Path.Combine(dir, "script.h"), "1.0", true, true, false));
+                    raldaren_a2b_export_properties props = new raldaren_a2b_export_properties
+                    {
+                        sI2CList_XML_file = Path.Combine(dir, "dialog.xml"), sI2CList_H_file = Path.Combine(dir, "dialog.h"),
+                        sI2ClistVersionNumber = "1.0", bI2CModifiedA2BRegOnly = true, bI2CAddPeriI2Ccmmds = true
+                    };
+                    ExportDialogTests.Generate(props, boxes, d => ExportDialogTests.Select(d, "tbPgCmdLst", "tbPgI2CList"));
+                    Assert.Contains("instr=\"writeXbytes\"", text("script.xml"));
+                    Assert.Equal(text("dialog.xml"), text("script.xml"));
+                    Assert.Equal(text("dialog.h"), text("script.h"));
+
+                    // The image: its header (marker, 40, no stream info, one master, routing at
+                    // 0x40), then the master's routing block at 0x40.
+                    Assert.True(ic.A2BExportBusConfigDatFile(Path.Combine(dir, "bus.dat"), false));
+                    byte[] image = File.ReadAllBytes(Path.Combine(dir, "bus.dat"));
+                    Assert.Equal(new byte[] { 0xAB, 0x01, 0xAD, 40, 0, 0, 1, 0, 0, 0x40 }, image.Take(10));
+                    Assert.Equal(new byte[] { 0xAB, (byte)A2BBus.Instance.MasterAddress }, image.Skip(0x40).Take(2));
+                    Assert.Empty(boxes.Captions);
+
+                    Assert.True(ic.A2BExportCommandListHFile(Path.Combine(dir, "none", "script.h"), "1.0", true, true, false));
+                    Assert.Equal(new[] { "" }, boxes.Captions);
+                    Assert.False(Directory.Exists(Path.Combine(dir, "none")));
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
                 }
             }
         }

@@ -22,7 +22,7 @@ namespace A2B.Tests.UtilityWindows
             return dir;
         }
 
-        private static void Generate(raldaren_a2b_export_properties props, MessageBoxAnswerer boxes, System.Action<raldaren_a2b_export_win> fill = null)
+        internal static void Generate(raldaren_a2b_export_properties props, MessageBoxAnswerer boxes, System.Action<raldaren_a2b_export_win> fill = null)
         {
             using (raldaren_a2b_export_win dialog = new raldaren_a2b_export_win(ref props, new AD2410()))
             {
@@ -34,7 +34,7 @@ namespace A2B.Tests.UtilityWindows
             Assert.Empty(boxes.Captions);
         }
 
-        private static void Select(Form dialog, params string[] tabs)
+        internal static void Select(Form dialog, params string[] tabs)
         {
             foreach (string tab in tabs)
             {

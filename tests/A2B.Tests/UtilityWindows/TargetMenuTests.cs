@@ -33,7 +33,7 @@ namespace A2B.Tests.UtilityWindows
             return cell.AlgStack[0].Pins.Single(p => p.Name == name && p.Direction == dir);
         }
 
-        private static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID processor = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+        internal static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID processor = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
         {
             PluginCatalog catalog = host.Catalog;
             HostProject project = host.Project;
