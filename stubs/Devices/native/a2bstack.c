@@ -9,8 +9,14 @@
  * it selects each node through the master's NODEADR and writes the registers the description marks
  * as set, and the downstream and upstream slot totals of the nodes below it. A changed description
  * handed to a2b_update_bdd is brought up again. Ticking reads the PAL timer; stopping closes and
- * shuts the PAL down. Messages from the tool are answered with the paired response ID (request ID
- * + 0x1000). It encodes no network. Built by Devices.csproj into libA2BStack.so.
+ * shuts the PAL down. It encodes no network. Built by Devices.csproj into libA2BStack.so.
+ *
+ * Messages from the tool (adi_a2b_MsgFromSS, read back with adi_a2b_MsgToSS) are the requests the
+ * IC sends in message format on the PC_UNIFIED processor (AD2410.8.cs, AD2410.4.cs, AD2410.38.cs,
+ * the target window): 1500 words, the request ID, the word count, the payload. Each is carried
+ * out on the bus through the PAL and answered with the paired response ID (request ID + 0x1000)
+ * in the layout its caller parses; a request the stack does not know is answered with its own ID,
+ * which no caller takes for a response.
  *
  * The PAL table is read in the order the plug-in fills it (AD2410.37.cs, Stack_PreDownload);
  * a2b_StackPal must declare its delegate fields in this order, sequential layout. bdd_Network
@@ -31,6 +37,22 @@
 #define MSG_BYTES 6000
 #define MSG_WORDS (MSG_BYTES / 4)
 #define RESPONSE_OFFSET 0x1000u
+
+/* Request IDs (RALDAREN_A2B_PropertyConstants). */
+#define MSG_GRAPH_DOWNLOAD 0x2000u
+#define MSG_TARGET_PROPERTIES 0x2003u
+#define MSG_DISCOVERY_STATUS 0x3000u
+#define MSG_VERSION 0x300Du
+#define MSG_BUS_STATUS 0x300Eu
+/* Discovery status reply: 16 peripheral-link words per node, then 4 line-fault records of 7 words. */
+#define LINK_WORDS 16
+#define FAULT_WORDS (4 * 7)
+/* Bus status reply: mode 1 reports a fault of the given type; 238, a node not found on the bus. */
+#define FAULT_NODE_NOT_FOUND 238
+/* Graph download: 16-bit values after the two header words; the node count, then per node its
+ * ID, slave count, type (0 master), part, addresses, identity and control registers in order. */
+#define GRAPH_NODE_TYPE 2
+#define GRAPH_NODE_RESPCYCS 17
 
 typedef struct
 {
@@ -106,6 +128,8 @@ static const uint8_t nodeRegAddress[NODE_REGS] = {
 
 /* Transceiver registers and bits the bring-up uses. */
 #define REG_NODEADR 0x01
+#define REG_VENDOR 0x02
+#define REG_RESPCYCS 0x0F
 #define REG_SWCTL 0x09
 #define REG_DNSLOTS 0x0D
 #define REG_UPSLOTS 0x0E
@@ -286,15 +310,88 @@ EXPORT void a2bapp_manageBECOVF(int bEnableBECNTClear)
     becntClearOnOverflow = bEnableBECNTClear;
 }
 
+/*
+ * Reads the identity (VENDOR, PRODUCT, VERSION) of node k of the description (0: the master,
+ * k: slave k - 1) from the bus; false when the node does not answer.
+ */
+static int readIdentity(int k, uint8_t id[3])
+{
+    uint16_t master = (uint16_t)net.masterAddr;
+    uint16_t addr = k == 0 ? master : (uint16_t)(master + 1);
+    int r;
+    if (!started || (k > 0 && !writeReg(master, REG_NODEADR, k - 1)))
+        return 0;
+    for (r = 0; r < 3; r++)
+        if (!readReg(addr, REG_VENDOR + r, &id[r]))
+            return 0;
+    return 1;
+}
+
+/* Carries out one request into reply; returns its word count, 0 for a request it does not know. */
+static uint32_t carryOut(const uint32_t *msg)
+{
+    uint32_t n = 2, k, found = 0;
+    uint8_t id[3];
+    uint16_t graph[GRAPH_NODE_RESPCYCS + 2];
+    switch (msg[0])
+    {
+    case MSG_VERSION:
+        /* Built for the tool: it runs the version the tool asks for. */
+        reply[n++] = msg[2];
+        return n;
+    case MSG_TARGET_PROPERTIES:
+        /* Discovery mode, clock source and target settings: nothing here acts on them. */
+        return started ? n : 0;
+    case MSG_GRAPH_DOWNLOAD:
+        /* The node data; the master's response cycles, which the description lacks, go to the bus. */
+        memcpy(graph, &msg[2], sizeof graph);
+        if (!started || graph[0] == 0 || graph[1 + GRAPH_NODE_TYPE] != 0 ||
+            !writeReg((uint16_t)net.masterAddr, REG_RESPCYCS, graph[1 + GRAPH_NODE_RESPCYCS]))
+            return 0;
+        return n;
+    case MSG_DISCOVERY_STATUS:
+        /* Per node of the description: ID, type (0 master, 1 slave), active, identity, links. */
+        reply[n++] = net.nodes_count;
+        for (k = 0; k < net.nodes_count; k++)
+        {
+            memset(id, 0, sizeof id);
+            reply[n++] = k == 0 ? 0 : k - 1;
+            reply[n++] = k != 0;
+            reply[n++] = (uint32_t)readIdentity(k, id);
+            reply[n++] = id[0];
+            reply[n++] = id[1];
+            reply[n++] = id[2];
+            n += LINK_WORDS;
+        }
+        /* The stack runs no line diagnostics: no fault records. */
+        return n + FAULT_WORDS;
+    case MSG_BUS_STATUS:
+        /* Mode, status, fault type: a fault when a node of the description no longer answers. */
+        for (k = 0; k < net.nodes_count; k++)
+            found += (uint32_t)readIdentity(k, id);
+        reply[n++] = found < net.nodes_count;
+        reply[n++] = 0;
+        reply[n++] = found < net.nodes_count ? FAULT_NODE_NOT_FOUND : 0;
+        return n;
+    default:
+        return 0;
+    }
+}
+
 /* A request from the tool: 1500 words, the request ID first. */
 EXPORT int adi_a2b_MsgFromSS(uint8_t *pMsg)
 {
+    uint32_t msg[MSG_WORDS];
     if (pMsg == NULL)
         return STACK_PAL_FAILED;
-    memcpy(reply, pMsg, MSG_BYTES);
-    reply[0] += RESPONSE_OFFSET;
+    memcpy(msg, pMsg, MSG_BYTES);
+    memset(reply, 0, sizeof reply);
+    reply[1] = carryOut(msg);
+    reply[0] = reply[1] != 0 ? msg[0] + RESPONSE_OFFSET : msg[0];
+    if (reply[1] == 0)
+        reply[1] = 2;
     replyReady = 1;
-    return STACK_OK;
+    return reply[0] != msg[0] ? STACK_OK : STACK_NOT_STARTED;
 }
 
 /* The answer to the last request, into the caller's 6000 bytes. */

@@ -33,13 +33,15 @@ namespace A2B.Tests.UtilityWindows
             return cell.AlgStack[0].Pins.Single(p => p.Name == name && p.Direction == dir);
         }
 
-        private static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID processor = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+        // A null processor leaves the one the placed processor node starts on.
+        private static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID? processor = null)
         {
             PluginCatalog catalog = host.Catalog;
             HostProject project = host.Project;
             Func<string, BaseCell> place = alg => project.Place(catalog.FindType(alg), new PointF(20, 20));
             BaseCell tp = place("a2b_tpnode_algo");
-            ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = processor;
+            if (processor.HasValue)
+                ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = processor.Value;
             BaseCell master = place("ad242x_mnode_algo");
             BaseCell slave0 = place("ad242x_snode_algo");
             BaseCell slave1 = place("ad242x_snode_algo");
@@ -102,6 +104,29 @@ namespace A2B.Tests.UtilityWindows
             }
         }
 
+        // A download with the processor node on its default (the stack on the PC): the stack
+        // discovers both slaves and writes the master's response cycles, the IC's discovery-status
+        // request marks every node active, and no box shows.
+        [Fact]
+        public void DownloadOnTheDefaultProcessorDiscoversTheBus()
+        {
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                host.Show();
+                Network(host);
+                A2BBus.Instance.Reset();
+                A2BBus.Instance.SlaveCount = 2;
+                Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
+                Assert.Empty(boxes.Captions);
+                Assert.Equal(2, A2BBus.Instance.DiscoveredSlaves);
+                ADI_A2B_NODE[] nodes = ADI_A2B_SharedObjects.A2BGraph.OfType<ADI_A2B_NODE>().ToArray();
+                ADI_A2B_NODE master = nodes.Single(n => n.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+                Assert.Equal((byte)master.oProperties.nCTLRegister.nREG_A2B_RESPCYCS, A2BBus.Instance.Master[0x0F]);
+                Assert.All(nodes, n => Assert.Equal(1, n.bActive));
+            }
+        }
+
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
@@ -135,7 +160,7 @@ namespace A2B.Tests.UtilityWindows
             using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
             {
                 host.Show();
-                BaseCell tp = Network(host, RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY);
+                BaseCell tp = Network(host);
                 A2BBus.Instance.Reset();
                 A2BBus.Instance.SlaveCount = 2;
                 Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
