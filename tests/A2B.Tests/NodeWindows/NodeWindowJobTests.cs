@@ -58,8 +58,8 @@ namespace A2B.Tests.NodeWindows
 
         // Places a target processor, a master and a slave through the host stand-in, link-compiles
         // for the PC, downloads over its USBi channel to the bus stand-in (one slave) and opens the
-        // slave's window from the cell's context menu, as a right click would. A null processor
-        // leaves the one the placed processor node starts on.
+        // slave's window from the cell's context menu, as a right click would. A null bus part or
+        // processor leaves the bus's own identity and the processor the placed node starts on.
         internal static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, string busPart, out a2b_slave_cell slave, RALDAREN_A2B_TARGET_PROCESSOR_ID? processor = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY) where T : Form
         {
             HostProject project = host.Project;
@@ -75,7 +75,8 @@ namespace A2B.Tests.NodeWindows
 
             A2BBus.Instance.Reset();
             A2BBus.Instance.SlaveCount = 1;
-            A2BBus.Instance.SetIdentity(busPart);
+            if (busPart != null)
+                A2BBus.Instance.SetIdentity(busPart);
             Assert.True(project.Download());
             Assert.Equal(1, A2BBus.Instance.DiscoveredSlaves);
 
@@ -166,7 +167,7 @@ namespace A2B.Tests.NodeWindows
             {
                 host.Show();
                 a2b_slave_cell cell;
-                var win = OpenFromSlaveCell<zaltemex42xnodeproperties_win>(host, "ad242x_mnode_algo", "ad242x_snode_algo", "Device properties", "AD2428", out cell, null);
+                var win = OpenFromSlaveCell<zaltemex42xnodeproperties_win>(host, "ad242x_mnode_algo", "ad242x_snode_algo", "Device properties", null, out cell, null);
                 ADI_A2B_NODE node = cell.nNode;
                 TabControl tabs = Field<TabControl>(win, "MainTab");
                 Assert.Equal(new[] { "MainTab_GeneralView", "MainTab_RegisterView" }, tabs.TabPages.Cast<TabPage>().Take(2).Select(t => t.Name));
