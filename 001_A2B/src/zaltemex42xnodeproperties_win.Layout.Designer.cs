@@ -1601,6 +1601,7 @@ namespace A2B
             this.chkbxPrgmDuringDscvry.Text = "Prgm During Dscvry";
             this.chkbxPrgmDuringDscvry.AutoSize = true;
             flowOther.Controls.Add(this.chkbxPrgmDuringDscvry);
+            flowOther.Controls.AddRange(new Control[] { this.btnBrowse, this.btnBlockRegEdit, this.btnBlockRegProgram, this.lblBlockRegQmark });
             // trackBar_SyncOffset
             this.trackBar_SyncOffset.Name = "trackBar_SyncOffset";
             this.trackBar_SyncOffset.Location = new Point(6, 46);
@@ -2233,25 +2234,21 @@ namespace A2B
             this.btnBrowse.Text = "Browse";
             this.btnBrowse.Size = new Size(100, 23);
             this.btnBrowse.Location = new Point(6, 98);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBrowse);
             // btnBlockRegEdit
             this.btnBlockRegEdit.Name = "btnBlockRegEdit";
             this.btnBlockRegEdit.Text = "Block Reg Edit";
             this.btnBlockRegEdit.Size = new Size(100, 23);
             this.btnBlockRegEdit.Location = new Point(6, 124);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegEdit);
             // btnBlockRegProgram
             this.btnBlockRegProgram.Name = "btnBlockRegProgram";
             this.btnBlockRegProgram.Text = "Block Reg Program";
             this.btnBlockRegProgram.Size = new Size(100, 23);
             this.btnBlockRegProgram.Location = new Point(6, 150);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegProgram);
             // lblBlockRegQmark
             this.lblBlockRegQmark.Name = "lblBlockRegQmark";
             this.lblBlockRegQmark.Text = "Block Reg Qmark";
             this.lblBlockRegQmark.AutoSize = true;
             this.lblBlockRegQmark.Location = new Point(6, 176);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.lblBlockRegQmark);
             // tbPg_ID
             this.tbPg_ID.Name = "tbPg_ID";
             this.tbPg_ID.Text = "ID";

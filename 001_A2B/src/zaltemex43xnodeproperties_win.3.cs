@@ -486,8 +486,8 @@ namespace A2B
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.AddExtension = true;
             openFileDialog.Title = "Select A2B Programming Sequence Files";
-            // Multiple XML files may be chosen, but at most three are kept.
-            openFileDialog.Filter = "|*.xml";
+            // Multiple XML or CSV files may be chosen, but at most three are kept.
+            openFileDialog.Filter = "|*.xml;*.csv";
             openFileDialog.Multiselect = true;
             if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -500,9 +500,10 @@ namespace A2B
                 {
                     string sFileType = PeriConfigUtility.CheckPeripheralSequenceFileType(sFile);
                     string filename = Path.GetFileName(sFile);
-                    // Files that are not peripheral programming sequences are reported and
-                    // skipped. They do not count toward the three-file limit or take a colour.
-                    if (sFileType != "a2bPeripheralConfig")
+                    // Files that are not peripheral programming sequences (sequence XML or CSV,
+                    // the two Block Reg Program reads) are reported and skipped. They do not count
+                    // toward the three-file limit or take a colour.
+                    if (sFileType != PeriConfigUtility.XML_SEQ_FILE_EXT && sFileType != PeriConfigUtility.SSEPORT_SEQ_FILE_EXT)
                     {
                         SigmaMessageBox.Show(filename + " is not Peripheral Programming File, please choose corret xml file!", "A2B Analyzer Device Connection", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -536,15 +537,16 @@ namespace A2B
                         this.lclNode.sProgrammingFile   += xmlAbsPath;
 
                         cnt++;
-                        // A newline separates entries, but none follows the last one. The loop
-                        // stops at the last chosen file or at the third valid file. If the final
-                        // chosen file is rejected, the list ends with a trailing newline.
+                        // A ';' (the separator Block Reg Program, Edit and discovery split on)
+                        // goes between entries, but none follows the last one. The loop stops at
+                        // the last chosen file or at the third valid file. If the final chosen
+                        // file is rejected, the list ends with a trailing ';'.
                         if ((cnt == openFileDialog.FileNames.Length) || (cnt >= 3))
                         {
                             break;
                         }
-                        this.rchtextBxA2BRegFile.AppendText("\n");
-                        this.lclNode.sProgrammingFile   += "\n";
+                        this.rchtextBxA2BRegFile.AppendText(";");
+                        this.lclNode.sProgrammingFile   += ";";
 
                     }
 

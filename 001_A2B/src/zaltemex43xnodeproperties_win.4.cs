@@ -108,21 +108,7 @@ namespace A2B
 					uint prm_Address = 0xff;
 					bool bRtnValue = true;
 					bool bClear = true;
-					int mode = 0;
 
-					
-					 
-					// Writes the node ID into register 1 through the master before the file's
-					// commands are sent.
-					Analog.BaseLib.IC.Package package = new Package((object)this, (object)Ad2410IC, null);
-					package.deviceAddress = (lclNode.oProperties.nMasterI2CAddress << 1);
-					package.RegisterByteLength = 1;
-					package.values = new byte[1];
-					package.values[0] = (byte)(lclNode.nID & 0xff);
-					package.address = 1;
-					package.parameterName = "APP_ID";
-					package.mode = mode;
-					bRtnValue = Ad2410IC.Write(package);
 
 					Communications.ROMGenerate romgenerate = new Communications.ROMGenerate();
 
@@ -174,41 +160,7 @@ namespace A2B
 
 					foreach (Communications.ROMGenerate.ROMInfo RomInfo in romgenerate.Filvals)
 					{
-						foreach (Communications.ROMGenerate.ROMInfo.CommandInfo commandinfo in RomInfo.Commands)
-						{
-							//parameter name has unit index '[' to identify specific setting
-							string s_file_name = commandinfo.CellName;
-							// The cell name in brackets tells apart the same parameter coming from
-							// different cells.
-							commandinfo.ParamName = commandinfo.ParamName + "[" + s_file_name + "]";
-							string ReadData = "";
-
-							// Shifted into 8-bit form the same way as the APP_ID write; the
-							// command object is changed in place.
-							commandinfo.I2CAddress = (commandinfo.I2CAddress << 1);
-							bRtnValue = Ad2410IC.ProgramPeripheralXMLCommand(commandinfo, out ReadData);
-
-							// Only the codes 01, C0 and 7a get a label; the "7a" match is
-							// case-sensitive. Other codes show an empty label and are never copied
-							// back.
-							string sCmd = (commandinfo.Command == "01" ? "CLB_WT" : (commandinfo.Command == "C0" ? "CP_RD" : (commandinfo.Command == "7a" ? "CP_DLY" : "")));
-							string address = string.Format("0x{0:X2}", commandinfo.Address);
-							Dispaly_Peripheral_Result(sCmd, address, ReadData, bRtnValue);
-							node_displayBanner = false;
-
-							// Only successful writes reach the model, after masking for this part
-							// number and node type. ReadData must be hex text, otherwise Convert
-							// throws.
-							if(bRtnValue == true && sCmd == "CLB_WT")
-							{
-								uint reg_address = Convert.ToUInt32(address, 16);
-								uint reg_value = Convert.ToUInt32(ReadData, 16);
-                                
-                                uint value2assign = GraphUtility.ApplyMasksToAD242xRegister(reg_address, (int)reg_value, lclNode.ePartNum, lclNode.eType);
-                                GraphUtility.AssignValueToRegister(lclNode, reg_address, value2assign,false);
-								
-							}
-						}
+						DownloadSequencerCommand(RomInfo);
 					}
 					btnBlockRegProgram.Enabled = true;
 					btnBlockRegProgram.Focus();
@@ -217,6 +169,64 @@ namespace A2B
 				{
 					SigmaMessageBox.Show(this.Ad2410IC.nCommInterface + " not detected! \n \n Connect an adapter to PC.",
 						"CONFIG IC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Writes the node ID into register 1 through the master, then sends one page of commands
+		/// (from Block Reg Program's file or the sequence window's Download) and copies each
+		/// successful write back into the node's register model. The rows keep their 7-bit
+		/// addresses, so the sequence window can download them again.
+		/// </summary>
+		public void DownloadSequencerCommand(Communications.ROMGenerate.ROMInfo RomInfo)
+		{
+			Analog.BaseLib.IC.Package package = new Package((object)this, (object)Ad2410IC, null);
+			package.deviceAddress = (lclNode.oProperties.nMasterI2CAddress << 1);
+			package.RegisterByteLength = 1;
+			package.values = new byte[1];
+			package.values[0] = (byte)(lclNode.nID & 0xff);
+			package.address = 1;
+			package.parameterName = "APP_ID";
+			package.mode = 0;
+			bool bRtnValue = Ad2410IC.Write(package);
+
+			foreach (Communications.ROMGenerate.ROMInfo.CommandInfo commandinfo in RomInfo.Commands)
+			{
+				//parameter name has unit index '[' to identify specific setting
+				string s_file_name = commandinfo.CellName;
+				string sParamName = commandinfo.ParamName;
+				// The cell name in brackets tells apart the same parameter coming from
+				// different cells.
+				commandinfo.ParamName = commandinfo.ParamName + "[" + s_file_name + "]";
+				string ReadData = "";
+
+				// Shifted into 8-bit form the same way as the APP_ID write for the call, then
+				// the row gets its name and 7-bit address back.
+				commandinfo.I2CAddress = (commandinfo.I2CAddress << 1);
+				bRtnValue = Ad2410IC.ProgramPeripheralXMLCommand(commandinfo, out ReadData);
+				commandinfo.I2CAddress = (commandinfo.I2CAddress >> 1);
+				commandinfo.ParamName = sParamName;
+
+				// Only the codes 01, C0 and 7a get a label; the "7a" match is
+				// case-sensitive. Other codes show an empty label and are never copied
+				// back.
+				string sCmd = (commandinfo.Command == "01" ? "CLB_WT" : (commandinfo.Command == "C0" ? "CP_RD" : (commandinfo.Command == "7a" ? "CP_DLY" : "")));
+				string address = string.Format("0x{0:X2}", commandinfo.Address);
+				Dispaly_Peripheral_Result(sCmd, address, ReadData, bRtnValue);
+				node_displayBanner = false;
+
+				// Only successful writes reach the model, after masking for this part
+				// number and node type. ReadData must be hex text, otherwise Convert
+				// throws.
+				if(bRtnValue == true && sCmd == "CLB_WT")
+				{
+					uint reg_address = Convert.ToUInt32(address, 16);
+					uint reg_value = Convert.ToUInt32(ReadData, 16);
+                                
+                                uint value2assign = GraphUtility.ApplyMasksToAD242xRegister(reg_address, (int)reg_value, lclNode.ePartNum, lclNode.eType);
+                                GraphUtility.AssignValueToRegister(lclNode, reg_address, value2assign,false);
+					
 				}
 			}
 		}
@@ -333,7 +343,7 @@ namespace A2B
 		}
 
 		/// <summary>
-		/// Stores the text on leave and removes each entry that has no extension or is not CSV. A
+		/// Stores the text on leave and removes each entry that has no extension or is neither sequence XML nor CSV. A
 		/// missing extension also turns off programming during discovery.
 		/// </summary>
 		private void rchtextBxA2BRegFile_Leave(object sender, System.EventArgs e)
@@ -370,7 +380,7 @@ namespace A2B
 						if (chkbxPrgmDuringDscvry.Checked)
 							chkbxPrgmDuringDscvry.Checked = false;
 					}
-					else if (PeriConfigUtility.CheckPeripheralSequenceFileType(file_name) != ".CSV")
+					else if (PeriConfigUtility.CheckPeripheralSequenceFileType(file_name) != PeriConfigUtility.XML_SEQ_FILE_EXT && PeriConfigUtility.CheckPeripheralSequenceFileType(file_name) != PeriConfigUtility.SSEPORT_SEQ_FILE_EXT)
 					{
 						SigmaMessageBox.Show("Register file with extension '" + extension + "' can't be supported character", "Invalid extension",
 							MessageBoxButtons.OK, MessageBoxIcon.Error);

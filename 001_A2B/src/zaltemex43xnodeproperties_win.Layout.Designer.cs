@@ -855,6 +855,7 @@ namespace A2B
             this.chkbxPrgmDuringDscvry.Text = "Prgm During Dscvry";
             this.chkbxPrgmDuringDscvry.AutoSize = true;
             flowOther.Controls.Add(this.chkbxPrgmDuringDscvry);
+            flowOther.Controls.AddRange(new Control[] { this.btnBrowse, this.btnBlockRegEdit, this.btnBlockRegProgram, this.lblBlockRegQmark });
             // grpBox_TransAuthentication
             this.grpBox_TransAuthentication.Name = "grpBox_TransAuthentication";
             this.grpBox_TransAuthentication.Text = "Box Trans Authentication";
@@ -902,7 +903,6 @@ namespace A2B
             this.btnBlockRegProgram.Text = "Block Reg Program";
             this.btnBlockRegProgram.Size = new Size(100, 23);
             this.btnBlockRegProgram.Location = new Point(6, 20);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegProgram);
             // gp_Id
             this.gp_Id.Name = "gp_Id";
             this.gp_Id.Text = "Id";
@@ -2474,19 +2474,16 @@ namespace A2B
             this.btnBrowse.Text = "Browse";
             this.btnBrowse.Size = new Size(100, 23);
             this.btnBrowse.Location = new Point(6, 124);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBrowse);
             // btnBlockRegEdit
             this.btnBlockRegEdit.Name = "btnBlockRegEdit";
             this.btnBlockRegEdit.Text = "Block Reg Edit";
             this.btnBlockRegEdit.Size = new Size(100, 23);
             this.btnBlockRegEdit.Location = new Point(6, 150);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.btnBlockRegEdit);
             // lblBlockRegQmark
             this.lblBlockRegQmark.Name = "lblBlockRegQmark";
             this.lblBlockRegQmark.Text = "Block Reg Qmark";
             this.lblBlockRegQmark.AutoSize = true;
             this.lblBlockRegQmark.Location = new Point(6, 176);
-            this.grpBox_NodeIdFrmGPIO.Controls.Add(this.lblBlockRegQmark);
             // nupRegAddrGeneric
             this.nupRegAddrGeneric.Name = "nupRegAddrGeneric";
             this.nupRegAddrGeneric.Location = new Point(6, 20);

@@ -818,7 +818,8 @@ namespace Communications
                     SequencePane.BeginUpdate();
 
                     // bConnectedWinRef decides which peripheral window type aPeriProgWindow is
-                    // cast to. Values other than 0 to 2 send nothing.
+                    // cast to; 2 is a node window, AD242x or AD243x. Values other than 0 to 2 send
+                    // nothing.
                     if (0 == bConnectedWinRef)
                     {
                         ((A2B.adi_a2b_peripheralproperties_win)aPeriProgWindow).DownloadSequencerCommand(romInfo);
@@ -826,6 +827,10 @@ namespace Communications
                     else if (1 == bConnectedWinRef)
                     {
                         ((A2B.adi_a2b_target_properties_win)aPeriProgWindow).DownloadSequencerCommand(romInfo);
+                    }
+                    else if (2 == bConnectedWinRef && aPeriProgWindow is A2B.zaltemex43xnodeproperties_win)
+                    {
+                        ((A2B.zaltemex43xnodeproperties_win)aPeriProgWindow).DownloadSequencerCommand(romInfo);
                     }
                     else if (2 == bConnectedWinRef)
                     {

@@ -588,6 +588,13 @@ namespace A2B.utility
                                 break;
                             }
                         }
+                        else if (xmlrdr.Name == Communications.A2BCmdInfo.sConst.RootElement)
+                        {
+                            // The command list the plug-in itself writes and reads
+                            // (ROMGenerate.WriteXmlFile / ReadXmlFile) is sequence XML too.
+                            sResult = "XML";
+                            break;
+                        }
                     } 
 
                 }

@@ -48,7 +48,7 @@ namespace A2B.Tests.IC
             return w;
         }
 
-        private static ROMGenerate.ROMInfo Mode(SequenceWnd w)
+        internal static ROMGenerate.ROMInfo Mode(SequenceWnd w)
         {
             return (ROMGenerate.ROMInfo)Field<UltraExplorerBarGroup>(w, "_Modes").CheckedItem.Tag;
         }

@@ -37,7 +37,7 @@ namespace A2B.Tests.NodeWindows
             return slave;
         }
 
-        private static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             FieldInfo f = o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             return (T)f.GetValue(o);
@@ -59,7 +59,7 @@ namespace A2B.Tests.NodeWindows
         // Places a target processor, a master and a slave through the host stand-in, link-compiles
         // for the PC, downloads over its USBi channel to the bus stand-in (one slave) and opens the
         // slave's window from the cell's context menu, as a right click would.
-        private static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, string busPart, out a2b_slave_cell slave) where T : Form
+        internal static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, string busPart, out a2b_slave_cell slave) where T : Form
         {
             HostProject project = host.Project;
             Func<string, BaseCell> place = alg => project.Place(host.Catalog.FindType(alg), new PointF(20, 20));

@@ -1,0 +1,93 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using A2B.Tests.IC;
+using A2B.Tests.UtilityWindows;
+using Analog.BaseLib.Pin;
+using Analog.Host;
+using Communications;
+using Devices;
+using Infragistics.Win.UltraWinExplorerBar;
+using Xunit;
+using static A2B.Tests.NodeWindows.NodeWindowJobTests;
+
+namespace A2B.Tests.NodeWindows
+{
+    // The peripheral-programming part of a slave's node window: a file chosen with Browse, then
+    // Block Reg Program and Block Reg Edit.
+    public class PeripheralProgrammingTests
+    {
+        // Answers the file dialog Browse opens as a user does: types the path into its file-name
+        // box and presses Open.
+        private static void Browse(Button browse, string path)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null) return;
+                timer.Dispose();
+                Control[] controls = dialog.Controls.Cast<Control>().ToArray();
+                controls.First(c => c is ComboBox && c.Top == controls.First(l => l.Text == "File name:").Top).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            browse.PerformClick();
+        }
+
+        // AD243x slave window: a command-list XML and a CSV, each chosen with Browse, become the
+        // node's programming file and Block Reg Program writes their commands through the bus
+        // stand-in; Block Reg Edit opens the sequence window on the CSV, whose group download
+        // writes its row to the slave.
+        [Fact]
+        public void FilesChosenWithBrowseProgrammedAndEdited()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, "codec.xml");
+            string csv = Path.Combine(dir, "amp.csv");
+            // The plug-in's command list (ROMGenerate.ReadXmlFile) and its CSV (ReadCsvFile).
+            File.WriteAllText(xml, "<ROM Address_byte_length=\"1\"><page modetype=\"Mode 0\"><action instr=\"writeXbytes\" i2caddr=\"81\" addr=\"18\" AddrIncr=\"0\">AB CD</action></page></ROM>");
+            File.WriteAllText(csv, A2BCmdInfo.sConst.CsvHeader + "\n0x52,Write,1,0x20,Gain,1,1,0x66,0\n");
+            using (var answerer = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                try
+                {
+                    A2BBus.Instance.Reset();
+                    host.Show();
+                    a2b_slave_cell cell;
+                    var win = OpenFromSlaveCell<zaltemex43xnodeproperties_win>(host, "ad243x_mnode_algo", "ad243x_snode_algo", "Device properties", "AD2435:11", out cell);
+                    TabControl general = Field<TabControl>(win, "tabCntrl_GeneralView");
+                    general.SelectedTab = general.TabPages.Cast<TabPage>().Single(t => t.Text == "Other Settings");
+                    foreach (string file in new[] { xml, csv })
+                    {
+                        Browse(Field<Button>(win, "btnBrowse"), file);
+                        Assert.Equal(file, Field<RichTextBox>(win, "rchtextBxA2BRegFile").Text);
+                        Assert.Equal(file, cell.nNode.sProgrammingFile);
+                        Field<Button>(win, "btnBlockRegProgram").PerformClick();
+                    }
+                    Assert.Equal(new[] { "51: 12 AB CD", "52: 20 66" }, A2BBus.Instance.PeripheralWrites.Select(w =>
+                        w.ChipAddress.ToString("X") + ": " + string.Join(" ", w.Bytes.Select(b => b.ToString("X2")))));
+
+                    Field<Button>(win, "btnBlockRegEdit").PerformClick();
+                    SequenceWnd seq = Field<SequenceWnd>(win, "sequence_window");
+                    ROMGenerate.ROMInfo.CommandInfo row = SequenceWindowTests.Mode(seq).Commands.Single();
+                    Assert.Equal(new object[] { 0x20u, "66" }, new object[] { row.Address, row.Data });
+                    // "Write/Read This Group" on the group's item, as its right click offers it.
+                    ContextMenu itemMenu = Field<ContextMenu>(seq, "_rClickModeItemMenu");
+                    itemMenu.Tag = Field<UltraExplorerBarGroup>(seq, "_Modes").CheckedItem;
+                    itemMenu.MenuItems[4].PerformClick();
+                    Assert.Equal(0x66, A2BBus.Instance.Slaves[0][0x20]);
+                    Assert.Empty(answerer.Captions);
+                    seq.ParentForm.Close();
+                    win.Close();
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+    }
+}
