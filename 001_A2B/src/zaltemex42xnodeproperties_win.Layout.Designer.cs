@@ -2242,7 +2242,7 @@ namespace A2B
             // btnBlockRegProgram
             this.btnBlockRegProgram.Name = "btnBlockRegProgram";
             this.btnBlockRegProgram.Text = "Block Reg Program";
-            this.btnBlockRegProgram.Size = new Size(100, 23);
+            this.btnBlockRegProgram.Size = new Size(120, 23);
             this.btnBlockRegProgram.Location = new Point(6, 150);
             // lblBlockRegQmark
             this.lblBlockRegQmark.Name = "lblBlockRegQmark";

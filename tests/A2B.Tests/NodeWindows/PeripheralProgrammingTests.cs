@@ -33,15 +33,17 @@ namespace A2B.Tests.NodeWindows
             };
             timer.Start();
             browse.PerformClick();
+            timer.Dispose();
         }
 
         // AD243x slave window: a command-list XML and a CSV, each chosen with Browse, become the
         // node's programming file and Block Reg Program writes their commands through the bus
         // stand-in; Block Reg Edit opens the sequence window on the CSV, whose group download
-        // writes its row to the slave.
+        // writes its row to the slave; closing the window keeps the node's file.
         [Fact]
         public void FilesChosenWithBrowseProgrammedAndEdited()
         {
+            A2BBus.Instance.Reset();
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             string xml = Path.Combine(dir, "codec.xml");
@@ -54,10 +56,12 @@ namespace A2B.Tests.NodeWindows
             {
                 try
                 {
-                    A2BBus.Instance.Reset();
                     host.Show();
                     a2b_slave_cell cell;
                     var win = OpenFromSlaveCell<zaltemex43xnodeproperties_win>(host, "ad243x_mnode_algo", "ad243x_snode_algo", "Device properties", "AD2435:11", out cell);
+                    // General View, Other Settings: the window reopens on the pages last shown.
+                    TabControl main = Field<TabControl>(win, "MainTab");
+                    main.SelectedTab = main.TabPages.Cast<TabPage>().Single(t => t.Text == "General View");
                     TabControl general = Field<TabControl>(win, "tabCntrl_GeneralView");
                     general.SelectedTab = general.TabPages.Cast<TabPage>().Single(t => t.Text == "Other Settings");
                     foreach (string file in new[] { xml, csv })
@@ -79,9 +83,10 @@ namespace A2B.Tests.NodeWindows
                     itemMenu.Tag = Field<UltraExplorerBarGroup>(seq, "_Modes").CheckedItem;
                     itemMenu.MenuItems[4].PerformClick();
                     Assert.Equal(0x66, A2BBus.Instance.Slaves[0][0x20]);
-                    Assert.Empty(answerer.Captions);
-                    seq.ParentForm.Close();
+                    // Closing the window checks the box's files again and keeps the node's file.
                     win.Close();
+                    Assert.Equal(csv, cell.nNode.sProgrammingFile);
+                    Assert.Empty(answerer.Captions);
                 }
                 finally
                 {
