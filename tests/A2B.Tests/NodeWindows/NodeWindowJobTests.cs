@@ -37,7 +37,7 @@ namespace A2B.Tests.NodeWindows
             return slave;
         }
 
-        private static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             FieldInfo f = o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             return (T)f.GetValue(o);
