@@ -17,25 +17,6 @@ namespace A2B.Tests.NodeWindows
     // Block Reg Program and Block Reg Edit.
     public class PeripheralProgrammingTests
     {
-        // Answers the file dialog Browse opens as a user does: types the path into its file-name
-        // box and presses Open.
-        private static void Browse(Button browse, string path)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog == null) return;
-                timer.Dispose();
-                Control[] controls = dialog.Controls.Cast<Control>().ToArray();
-                controls.First(c => c is ComboBox && c.Top == controls.First(l => l.Text == "File name:").Top).Text = path;
-                ((Button)dialog.AcceptButton).PerformClick();
-            };
-            timer.Start();
-            browse.PerformClick();
-            timer.Dispose();
-        }
-
         // AD243x slave window: a command-list XML and a CSV, each chosen with Browse, become the
         // node's programming file and Block Reg Program writes their commands through the bus
         // stand-in; Block Reg Edit opens the sequence window on the CSV, whose group download
@@ -66,7 +47,8 @@ namespace A2B.Tests.NodeWindows
                     general.SelectedTab = general.TabPages.Cast<TabPage>().Single(t => t.Text == "Other Settings");
                     foreach (string file in new[] { xml, csv })
                     {
-                        Browse(Field<Button>(win, "btnBrowse"), file);
+                        using (FileDialogAnswerer.Answer(file))
+                            Field<Button>(win, "btnBrowse").PerformClick();
                         Assert.Equal(file, Field<RichTextBox>(win, "rchtextBxA2BRegFile").Text);
                         Assert.Equal(file, cell.nNode.sProgrammingFile);
                         Field<Button>(win, "btnBlockRegProgram").PerformClick();

@@ -47,23 +47,6 @@ namespace A2B.Tests.UtilityWindows
             }
         }
 
-        // Answers the save dialog the next handler opens with the path, as a user types it.
-        private static Timer SaveAs(string path)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog == null) return;
-                timer.Stop();
-                Control[] all = dialog.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
-                all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-            };
-            timer.Start();
-            return timer;
-        }
-
         // The audio routing of a linked AD241x network on a SHARC: after the DAC count changes in
         // the window, its write button writes the table with a line per converter DAC and slot.
         [Fact]
@@ -88,7 +71,7 @@ namespace A2B.Tests.UtilityWindows
                 {
                     TargetMenuTests.Item(tp, host.SchematicView, "Audio Routing").PerformClick();
                     using (adi_a2b_audioroutingtab window = Application.OpenForms.OfType<adi_a2b_audioroutingtab>().Single())
-                    using (SaveAs(file))
+                    using (FileDialogAnswerer.Answer(file))
                     {
                         Field<TextBox>(window, "txtnDACCh").Text = "4";
                         Field<TextBox>(window, "txtnADCCh").Text = "3";
