@@ -62,6 +62,7 @@ namespace A2B
         private UInt32[] aMasterNodeIndex;
 
         private EventHandler hs;
+        private bool bEndingEdit;
         /// <summary>
         /// Labels for the source combo box when names are not shown: "Node None" first, then one
         /// "Node n" per slave.
@@ -146,6 +147,9 @@ namespace A2B
             Ad2410IC = Ad2410Ic;
             InitializeComponent();
             CenterToScreen();
+            // Made before any edit: the source combo's first edit asks for it, and Mono's grid,
+            // told of a new binding context, ends that edit and drops its editing control.
+            BindingContext = new BindingContext();
             // Handlers are attached and then detached at once. Each load method clears and re-adds
             // them around its own programmatic cell writes, so that filling the grid does not run
             // the edit handlers.
@@ -162,8 +166,8 @@ namespace A2B
             btnStreamImport.Click += new System.EventHandler(btnStreamImport_Click);
             btnStreamExport.Click += new System.EventHandler(btnStreamExport_Click);
 
-            // During Selecting, SelectedTab is still the tab being left. Tab_changed therefore
-            // refreshes that tab, not e.TabPage.
+            // During Selecting, SelectedTab is still the tab being left on .NET (Mono has already
+            // moved it), so Tab_changed refreshes e.TabPage, the tab being entered.
             tbStreamConfiguration.Selecting += new TabControlCancelEventHandler(Tab_changed);
             dgStreamDefinition.CellDoubleClick += new DataGridViewCellEventHandler(dgStreamDefinition_CellDoubleClick);
             DataGridStreamAssign.DataError += new DataGridViewDataErrorEventHandler(DataGridStreamAssign_DataError);
@@ -241,17 +245,17 @@ namespace A2B
 
 
         /// <summary>
-        /// Reloads the view of whichever tab is selected when the event fires. Assignment and
-        /// definition are matched by the tab's text. Any other tab is treated as the tunnel tab.
+        /// Reloads the view of the tab being entered. Assignment and definition are matched by the
+        /// tab's text. Any other tab is treated as the tunnel tab.
         /// </summary>
         private void Tab_changed(object sender, TabControlCancelEventArgs e)
             {
-            if (tbStreamConfiguration.SelectedTab.Text == Strings.rennobex_stream_config_Assignment)
+            if (e.TabPage.Text == Strings.rennobex_stream_config_Assignment)
                 {
                     loadStreamAssignmentView(ref _StreamList, ref _A2BGraph);
                     
                 }
-            else if (tbStreamConfiguration.SelectedTab.Text == /*"DEFINITIONS"*/ Strings.rennobex_stream_config_DEFINITIONS)
+            else if (e.TabPage.Text == /*"DEFINITIONS"*/ Strings.rennobex_stream_config_DEFINITIONS)
                 {
                     loadStreamDefinitionView(ref _StreamList);
 
@@ -910,10 +914,11 @@ namespace A2B
                 sourceList = new List<string>(_SourceIDByName.Keys);
                 }
 
-            // Clearing the data source before assigning it again forces the combo column to pick
-            // up the new list.
-            StreamSource.DataSource = null;
-            StreamSource.DataSource = sourceList;
+            // Given as the column's items, in place of the layout's fixed "Node 0".."Node 3": a
+            // data source is bound through one position for all rows in Mono's combo editor, which
+            // then shows, and on leaving writes, the last row's choice instead of the cell's own.
+            StreamSource.Items.Clear();
+            StreamSource.Items.AddRange(sourceList.ToArray());
             }
 
         /// <summary>
@@ -1051,7 +1056,23 @@ namespace A2B
                 DataGridStreamAssign.Invalidate();
                 }
 
+            EndEditOnce(dataGridView);
+            }
+
+        /// <summary>
+        /// Ends the edit a committed value came from. Mono's EndEdit commits the value once more
+        /// while the cell is still in edit mode and raises CellValueChanged again for it, which
+        /// would end the edit again without end; .NET raises nothing for an unchanged value.
+        /// </summary>
+        private void EndEditOnce(DataGridView dataGridView)
+            {
+            if (bEndingEdit)
+                {
+                return;
+                }
+            bEndingEdit = true;
             dataGridView.EndEdit();
+            bEndingEdit = false;
             }
 
 
@@ -1206,8 +1227,8 @@ namespace A2B
                 sourceList = new List<string>(_SourceIDByName.Keys);
                 }
 
-            StreamSource.DataSource = null;
-            StreamSource.DataSource = sourceList;
+            StreamSource.Items.Clear();
+            StreamSource.Items.AddRange(sourceList.ToArray());
 
             for (int nStream = 0; nStream < _StreamList.Count; nStream++)
                 {
@@ -1893,17 +1914,23 @@ namespace A2B
                         _tunnellist[rowIndex].memberNodeID.Sort();
                     }
                     dgvCell.Style.BackColor = Color.LightSkyBlue;
+                    // Detached while the member cells are set again: Mono raises CellValueChanged
+                    // for a value set equal to the one the cell has.
+                    TunnelConfig_EventRemove();
                     updateTunnelConstraint(_tunnellist);
+                    TunnelConfig_EventAdd();
                 }
                 else
                 {
                     _tunnellist[rowIndex].memberNodeID.Remove(cellID);
                     _tunnellist[rowIndex].memberNodeID.Sort();
                     dgvCell.Style.BackColor = SystemColors.Window;
+                    TunnelConfig_EventRemove();
                     updateTunnelConstraint(_tunnellist);
+                    TunnelConfig_EventAdd();
                 }
                 dataGridView.Invalidate();
-                dataGridView.EndEdit();
+                EndEditOnce(dataGridView);
             }
 
 

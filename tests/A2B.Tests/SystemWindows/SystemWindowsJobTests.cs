@@ -7,7 +7,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using A2B.NodeProperties;
 using A2B.calc;
+using A2B.Tests.UtilityWindows;
+using Analog.BaseLib.Cell;
 using Analog.Host;
+using Devices;
 using Xunit;
 
 namespace A2B.Tests.SystemWindows
@@ -139,33 +142,137 @@ namespace A2B.Tests.SystemWindows
             }
         }
 
-        // Streams: a stream added through the window's Add dialog, sent from the master to the
-        // last slave, gets its downstream slots when Apply runs.
-        [Fact]
-        public void StreamAddedInTheWindowGetsItsSlots()
+        /// <summary>
+        /// A user's choice in a grid cell, raised as the grid's own editing raises it: the cell
+        /// becomes current (the source column's CellEnter opens its editor), the editor or the
+        /// check box takes the value, the grid hears the cell is dirty, and the edit ends.
+        /// </summary>
+        private static void Choose(DataGridView grid, int column, int row, object value)
         {
-            using (ShowHost())
+            grid.CurrentCell = grid[column, row];
+            ComboBox box = grid.EditingControl as ComboBox;
+            if (box != null)
             {
-                ArrayList graph = MasterWithTwoSlaves();
-                List<RALDAREN_A2B_STREAM> streams = ADI_A2B_SharedObjects.StreamInfo;
-                List<RALDAREN_A2B_TUNNEL_STREAM> tunnels = ADI_A2B_SharedObjects.tunnelList;
-                using (var win = new rennobex_stream_config(ref streams, ref tunnels, ref graph, new AD2410()))
-                {
-                    WithModal<StreamDef>(() => Handler(win, "btnStreamAdd_Click"), dlg =>
-                    {
-                        Field<NumericUpDown>(dlg, "nupdNumChn").Value = 2;
-                        Handler(dlg, "btnStreamAdd_Click");
-                    });
-                    Assert.Single(streams);
-                    Assert.Equal(2, streams[0].nNumCh);
+                box.SelectedItem = value;
+            }
+            else
+            {
+                grid.BeginEdit(false);
+                var cell = (IDataGridViewEditingCell)grid.CurrentCell;
+                cell.EditingCellFormattedValue = value;
+                cell.EditingCellValueChanged = true;
+            }
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+        }
 
-                    streams[0].StreamSourceNodeID = -1;
-                    streams[0].DestID.Add(1);
-                    Handler(win, "btSlotCalc_Click");
+        /// <summary>
+        /// A master and two slaves of the family placed, linked, link-compiled and downloaded
+        /// through the host stand-in to a bus of two slaves (of busPart, when given), and the
+        /// stream window opened from the processor's menu.
+        /// </summary>
+        private static rennobex_stream_config OpenStreams(HostForm host, string family, string busPart = null)
+        {
+            A2BBus.Instance.Reset();
+            A2BBus.Instance.SlaveCount = 2;
+            if (busPart != null)
+            {
+                A2BBus.Instance.SetIdentity(busPart);
+            }
+            BaseCell tp = TargetMenuTests.Network(host, family: family);
+            Assert.True(host.Project.Download());
+            TargetMenuTests.Item(tp, host.SchematicView, "Stream Configuration").PerformClick();
+            return Application.OpenForms.OfType<rennobex_stream_config>().Single();
+        }
+
+        // Streams: two streams added through the window's Add dialog are assigned on the
+        // Assignments tab as a user picks them (the source from the node list, which holds the
+        // master and the placed slaves, the sinks ticked): one from the master to both slaves,
+        // one from slave 0 to the master. Each keeps its source and sinks; Apply gives the nodes
+        // the slots they need and the window's Download writes them to the bus.
+        [Fact]
+        public void StreamsAssignedInTheWindowGetTheirSlotsOnTheBus()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            using (HostForm host = ShowHost())
+            {
+                rennobex_stream_config win = OpenStreams(host, "ad242x");
+                foreach (int channels in new[] { 2, 4 })
+                {
+                    WithModal<StreamDef>(() => Field<Button>(win, "btnStreamAdd").PerformClick(), dlg =>
+                    {
+                        Field<NumericUpDown>(dlg, "nupdNumChn").Value = channels;
+                        Field<Button>(dlg, "btnStreamAdd").PerformClick();
+                    });
                 }
-                var master = (ADI_A2B_NODE)graph[0];
-                Assert.Equal(2, master.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
-                Assert.Equal(2, ((ADI_A2B_NODE)graph[1]).oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+                Field<TabControl>(win, "tbStreamConfiguration").SelectedTab = Field<TabPage>(win, "tbPageStreamAssign");
+                // Columns: name, source, master, slave 0, slave 1.
+                DataGridView grid = Field<DataGridView>(win, "DataGridStreamAssign");
+                Choose(grid, 3, 0, true);
+                Choose(grid, 4, 0, true);
+                grid.CurrentCell = grid[1, 1];
+                Assert.Equal(3, ((ComboBox)grid.EditingControl).Items.Count);
+                Choose(grid, 1, 1, "Node 0");
+                Choose(grid, 2, 1, true);
+                // A look at the first stream's source leaves it as it was.
+                grid.CurrentCell = grid[1, 0];
+                grid.CurrentCell = grid[0, 0];
+
+                List<RALDAREN_A2B_STREAM> streams = ADI_A2B_SharedObjects.StreamInfo;
+                Assert.Equal(new[] { -1, 0 }, streams.Select(s => s.StreamSourceNodeID));
+                Assert.Equal(new[] { 0, 1 }, streams[0].DestID.OrderBy(d => d));
+                Assert.Equal(new[] { -1 }, streams[1].DestID);
+
+                Field<Button>(win, "btSlotCalc").PerformClick();
+                ADI_A2B_NODE[] nodes = ADI_A2B_SharedObjects.A2BGraph.OfType<ADI_A2B_NODE>().ToArray();
+                Assert.Equal(2, nodes[0].oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+                Assert.Equal(4, nodes[0].oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
+                Assert.Equal(4, nodes[1].oProperties.nCTLRegister.nREG_A2B_LUPSLOTS);
+
+                Field<Button>(win, "btStreamDownload").PerformClick();
+                Assert.Equal(2, A2BBus.Instance.Master[0x0D]);
+                Assert.Equal(4, A2BBus.Instance.Master[0x0E]);
+                Assert.Equal(2, A2BBus.Instance.Slaves[0][0x0D]);
+                Assert.Equal(4, A2BBus.Instance.Slaves[0][0x0C]);
+                win.Close();
+                Assert.Empty(boxes.Captions);
+            }
+        }
+
+        // Data tunnels: on an AD243x master and two slaves the Tunnels tab opens; a tunnel added
+        // there and ticked for the master and slave 1 lands in the graph when Apply runs (slave 0,
+        // between them, passes it) and the window's Download writes its registers to the bus.
+        [Fact]
+        public void TunnelDefinedOnTheTunnelsTabReachesTheBus()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            using (HostForm host = ShowHost())
+            {
+                rennobex_stream_config win = OpenStreams(host, "ad243x", "AD2435:11");
+                Field<TabControl>(win, "tbStreamConfiguration").SelectedTab = Field<TabPage>(win, "tbPageDataTunnel");
+                WithModal<TunnelDef>(() => Field<Button>(win, "btnTunnelAdd").PerformClick(), dlg =>
+                {
+                    Field<NumericUpDown>(dlg, "nupUpslots").Value = 3;
+                    Field<Button>(dlg, "btnTunnelAdd").PerformClick();
+                });
+                // Columns: ID, name, down, up, master, slave 0, slave 1.
+                DataGridView grid = Field<DataGridView>(win, "dataGridTunnel");
+                Choose(grid, 4, 0, true);
+                Choose(grid, 6, 0, true);
+                Assert.Equal(new[] { -1, 1 }, ADI_A2B_SharedObjects.tunnelList.Single().memberNodeID);
+
+                Field<Button>(win, "btSlotCalc").PerformClick();
+                ADI_A2B_NODE[] nodes = ADI_A2B_SharedObjects.A2BGraph.OfType<ADI_A2B_NODE>().ToArray();
+                Assert.Equal(new[] { "ACTIVE", "PASSIVE", "ACTIVE" }, nodes.Select(n => n.TunnelInfo.role.ToString()));
+                // Two slots down and three up.
+                Assert.Equal(0x32, nodes[0].oProperties.nDataTunlRegister.nREG_A2B_DTSLOTS);
+
+                Field<Button>(win, "btStreamDownload").PerformClick();
+                Assert.Equal(0x32, A2BBus.Instance.Master[0x7D]);
+                Assert.Equal(nodes[0].oProperties.nDataTunlRegister.nREG_A2B_DTCFG, A2BBus.Instance.Master[0x7C]);
+                Assert.Equal(0x32, A2BBus.Instance.Slaves[1][0x7D]);
+                win.Close();
+                Assert.Empty(boxes.Captions);
             }
         }
 

@@ -22,7 +22,7 @@ namespace A2B.Tests.UtilityWindows
     [Collection("UtilityWindows")]
     public class TargetMenuTests
     {
-        private static MenuItem Item(BaseCell cell, GoView view, string text)
+        internal static MenuItem Item(BaseCell cell, GoView view, string text)
         {
             GoContextMenu menu = cell.BuildContextMenu(new GoInputEventArgs(), view);
             return menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
@@ -33,16 +33,16 @@ namespace A2B.Tests.UtilityWindows
             return cell.AlgStack[0].Pins.Single(p => p.Name == name && p.Direction == dir);
         }
 
-        private static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID processor = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+        internal static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID processor = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED, string family = "ad242x")
         {
             PluginCatalog catalog = host.Catalog;
             HostProject project = host.Project;
             Func<string, BaseCell> place = alg => project.Place(catalog.FindType(alg), new PointF(20, 20));
             BaseCell tp = place("a2b_tpnode_algo");
             ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = processor;
-            BaseCell master = place("ad242x_mnode_algo");
-            BaseCell slave0 = place("ad242x_snode_algo");
-            BaseCell slave1 = place("ad242x_snode_algo");
+            BaseCell master = place(family + "_mnode_algo");
+            BaseCell slave0 = place(family + "_snode_algo");
+            BaseCell slave1 = place(family + "_snode_algo");
             Assert.NotNull(project.Link(Pin(tp, "I2C", BasePin.PinDirection.In), Pin(master, "I2C", BasePin.PinDirection.Out)));
             Assert.NotNull(project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave0, "A", BasePin.PinDirection.Out)));
             Assert.NotNull(project.Link(Pin(slave0, "B", BasePin.PinDirection.In), Pin(slave1, "A", BasePin.PinDirection.Out)));
