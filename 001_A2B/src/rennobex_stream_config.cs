@@ -736,7 +736,10 @@ namespace A2B
                         sinkHeader.Width = 50;
                         sinkHeader.Name = Strings.rennobex_stream_config_Sink + nAddr;
                         sinkHeader.DefaultCellStyle = DataGridViewCellStyle_sinkHeaderCell;
-                        sinkHeader.AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+                        // Fixed width, as the master column's: Mono sizes the name column's fill
+                        // without counting columns sized by their header, and so lays these
+                        // beyond the grid's view.
+                        sinkHeader.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         if (AudDispByName == false)
                             {
                             sinkHeader.HeaderText = /*"Node "*/ Strings.Node + nAddr;
@@ -1617,7 +1620,7 @@ namespace A2B
                         sinkHeader.Width = 50;
                         sinkHeader.Name = Strings.rennobex_stream_config_Sink + nAddr;
                         sinkHeader.DefaultCellStyle = DataGridViewCellStyle_sinkHeaderCell;
-                        sinkHeader.AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+                        sinkHeader.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         if (TunnelDispByName == false)
                         {
                             sinkHeader.HeaderText = Strings.Node + nAddr;
@@ -2240,7 +2243,7 @@ namespace A2B
             // 
             // Master
             // 
-            Master.AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+            Master.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle5.BackColor = SystemColors.Window;
             dataGridViewCellStyle5.Font = new Font(/*"Microsoft Sans Serif"*/ Strings.sMicrosoftSansSerif, 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -2691,7 +2694,7 @@ namespace A2B
             // 
             // datagridTunnelColumnMaster
             // 
-            datagridTunnelColumnMaster.AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+            datagridTunnelColumnMaster.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             dataGridViewCellStyle11.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle11.BackColor = SystemColors.Window;
             dataGridViewCellStyle11.Font = new Font(/*"Microsoft Sans Serif"*/ Strings.sMicrosoftSansSerif, 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

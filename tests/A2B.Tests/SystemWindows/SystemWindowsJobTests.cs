@@ -206,8 +206,10 @@ namespace A2B.Tests.SystemWindows
                     });
                 }
                 Field<TabControl>(win, "tbStreamConfiguration").SelectedTab = Field<TabPage>(win, "tbPageStreamAssign");
-                // Columns: name, source, master, slave 0, slave 1.
+                // Columns: name, source, master, slave 0, slave 1, all in the grid's view.
                 DataGridView grid = Field<DataGridView>(win, "DataGridStreamAssign");
+                Application.DoEvents();
+                Assert.True(grid.Columns.Cast<DataGridViewColumn>().All(c => c.Displayed));
                 Choose(grid, 3, 0, true);
                 Choose(grid, 4, 0, true);
                 grid.CurrentCell = grid[1, 1];
@@ -255,8 +257,10 @@ namespace A2B.Tests.SystemWindows
                     Field<NumericUpDown>(dlg, "nupUpslots").Value = 3;
                     Field<Button>(dlg, "btnTunnelAdd").PerformClick();
                 });
-                // Columns: ID, name, down, up, master, slave 0, slave 1.
+                // Columns: ID, name, down, up, master, slave 0, slave 1, all in the grid's view.
                 DataGridView grid = Field<DataGridView>(win, "dataGridTunnel");
+                Application.DoEvents();
+                Assert.True(grid.Columns.Cast<DataGridViewColumn>().All(c => c.Displayed));
                 Choose(grid, 4, 0, true);
                 Choose(grid, 6, 0, true);
                 Assert.Equal(new[] { -1, 1 }, ADI_A2B_SharedObjects.tunnelList.Single().memberNodeID);
