@@ -34,7 +34,7 @@ namespace A2B.Tests.UtilityWindows
         }
 
         // A null processor leaves the one the placed processor node starts on.
-        internal static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID? processor = null)
+        internal static BaseCell Network(HostForm host, RALDAREN_A2B_TARGET_PROCESSOR_ID? processor = null, string family = "ad242x")
         {
             PluginCatalog catalog = host.Catalog;
             HostProject project = host.Project;
@@ -42,9 +42,9 @@ namespace A2B.Tests.UtilityWindows
             BaseCell tp = place("a2b_tpnode_algo");
             if (processor.HasValue)
                 ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = processor.Value;
-            BaseCell master = place("ad242x_mnode_algo");
-            BaseCell slave0 = place("ad242x_snode_algo");
-            BaseCell slave1 = place("ad242x_snode_algo");
+            BaseCell master = place(family + "_mnode_algo");
+            BaseCell slave0 = place(family + "_snode_algo");
+            BaseCell slave1 = place(family + "_snode_algo");
             Assert.NotNull(project.Link(Pin(tp, "I2C", BasePin.PinDirection.In), Pin(master, "I2C", BasePin.PinDirection.Out)));
             Assert.NotNull(project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave0, "A", BasePin.PinDirection.Out)));
             Assert.NotNull(project.Link(Pin(slave0, "B", BasePin.PinDirection.In), Pin(slave1, "A", BasePin.PinDirection.Out)));
