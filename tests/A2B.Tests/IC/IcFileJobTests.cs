@@ -170,7 +170,7 @@ namespace A2B.Tests.IC
                 try
                 {
                     host.Show();
-                    TargetMenuTests.Network(host, RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY);
+                    TargetMenuTests.Network(host);
                     A2BBus.Instance.Reset();
                     A2BBus.Instance.SlaveCount = 2;
                     Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));

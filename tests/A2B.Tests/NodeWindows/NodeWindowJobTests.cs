@@ -57,10 +57,10 @@ namespace A2B.Tests.NodeWindows
         }
 
         // Places a target processor, a master and a slave through the host stand-in, link-compiles
-        // for the PC, downloads over its USBi channel to the bus stand-in (one slave) and opens the
-        // slave's window from the cell's context menu, as a right click would. A null bus part or
-        // processor leaves the bus's own identity and the processor the placed node starts on.
-        internal static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, string busPart, out a2b_slave_cell slave, RALDAREN_A2B_TARGET_PROCESSOR_ID? processor = RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY) where T : Form
+        // on the processor the placed node starts on, downloads over its USBi channel to the bus
+        // stand-in (one slave) and opens the slave's window from the cell's context menu, as a
+        // right click would. A null bus part leaves the bus's own identity.
+        internal static T OpenFromSlaveCell<T>(HostForm host, string masterAlg, string slaveAlg, string menuText, string busPart, out a2b_slave_cell slave) where T : Form
         {
             HostProject project = host.Project;
             Func<string, BaseCell> place = alg => project.Place(host.Catalog.FindType(alg), new PointF(20, 20));
@@ -69,8 +69,6 @@ namespace A2B.Tests.NodeWindows
             slave = (a2b_slave_cell)place(slaveAlg);
             Assert.NotNull(project.Link(tp.AlgStack[0].Pins.Single(p => p.Name == "I2C"), master.AlgStack[0].Pins.Single(p => p.Name == "I2C")));
             Assert.NotNull(project.Link(master.AlgStack[0].Pins.Single(p => p.Name == "B"), slave.AlgStack[0].Pins.Single(p => p.Name == "A")));
-            if (processor.HasValue)
-                ((ADI_A2B_TARGET_PROPERTIES)tp.GetType().GetField("oTargetProperties").GetValue(tp)).nProcessorID = processor.Value;
             Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
 
             A2BBus.Instance.Reset();
@@ -167,7 +165,7 @@ namespace A2B.Tests.NodeWindows
             {
                 host.Show();
                 a2b_slave_cell cell;
-                var win = OpenFromSlaveCell<zaltemex42xnodeproperties_win>(host, "ad242x_mnode_algo", "ad242x_snode_algo", "Device properties", null, out cell, null);
+                var win = OpenFromSlaveCell<zaltemex42xnodeproperties_win>(host, "ad242x_mnode_algo", "ad242x_snode_algo", "Device properties", null, out cell);
                 ADI_A2B_NODE node = cell.nNode;
                 TabControl tabs = Field<TabControl>(win, "MainTab");
                 Assert.Equal(new[] { "MainTab_GeneralView", "MainTab_RegisterView" }, tabs.TabPages.Cast<TabPage>().Take(2).Select(t => t.Name));
