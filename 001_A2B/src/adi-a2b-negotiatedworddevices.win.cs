@@ -998,9 +998,11 @@ namespace A2B
 
 			// This check turns off both buttons whenever the result is "INVALID ADDRESS". That
 			// includes the part-number branches above, which set only the text. The comparison
-			// depends on that exact string.
+			// depends on that exact string. A name missing from the list leaves no item selected
+			// under Mono (the list a Gen Reg tab click builds holds the hidden names), so the read
+			// takes that as "".
 			string reg = "";
-			reg = comboBxRegisterName.SelectedItem.ToString();
+			reg = Convert.ToString(comboBxRegisterName.SelectedItem);
 			if (reg == "INVALID ADDRESS")
 			{
 				this.btnGenRegRead.Enabled = false;

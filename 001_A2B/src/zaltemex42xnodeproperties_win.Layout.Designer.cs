@@ -652,6 +652,7 @@ namespace A2B
         {
             this.components = new System.ComponentModel.Container();
             FlowLayoutPanel flowOther = new FlowLayoutPanel();
+            FlowLayoutPanel flowRegView = new FlowLayoutPanel();
             this.gpMailBoxReg = new System.Windows.Forms.GroupBox();
             this.gpGpiodReg = new System.Windows.Forms.GroupBox();
             this.gpSlotEnhance = new System.Windows.Forms.GroupBox();
@@ -1336,7 +1337,7 @@ namespace A2B
             this.gp_PINCFG.Name = "gp_PINCFG";
             this.gp_PINCFG.Text = "PINCFG";
             this.gp_PINCFG.Size = new Size(520, 1502);
-            this.gp_PINCFG.Location = new Point(6, 6);
+            this.gp_PINCFG.Location = new Point(6, 2614);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_PINCFG);
             // bt_SyncMode
             this.bt_SyncMode.Name = "bt_SyncMode";
@@ -1454,16 +1455,19 @@ namespace A2B
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Dock = DockStyle.Fill;
             this.MainTab_RegisterView.Controls.Add(this.tabControl2);
+            flowRegView.Dock = DockStyle.Bottom;
+            flowRegView.Height = 30;
+            this.MainTab_RegisterView.Controls.Add(flowRegView);
             // BtnWrite
             this.BtnWrite.Name = "BtnWrite";
             this.BtnWrite.Text = "Btn Write";
             this.BtnWrite.Size = new Size(100, 23);
-            flowOther.Controls.Add(this.BtnWrite);
+            flowRegView.Controls.Add(this.BtnWrite);
             // BtnRead
             this.BtnRead.Name = "BtnRead";
             this.BtnRead.Text = "Btn Read";
             this.BtnRead.Size = new Size(100, 23);
-            flowOther.Controls.Add(this.BtnRead);
+            flowRegView.Controls.Add(this.BtnRead);
             // rdNodeIdString
             this.rdNodeIdString.Name = "rdNodeIdString";
             this.rdNodeIdString.Text = "rd Node Id String";
@@ -3288,7 +3292,7 @@ namespace A2B
             this.panel_AudioConfig.Size = new Size(520, 40);
             this.panel_AudioConfig.AutoScroll = true;
             this.panel_AudioConfig.Location = new Point(6, 1511);
-            this.tbPg_PinIOandInterrupt.Controls.Add(this.panel_AudioConfig);
+            this.gp_I2S.Controls.Add(this.panel_AudioConfig);
             // lb_TDMSlotSize
             this.lb_TDMSlotSize.Name = "lb_TDMSlotSize";
             this.lb_TDMSlotSize.Text = "TDMSlot Size";
@@ -4449,7 +4453,7 @@ namespace A2B
             this.gpPinIOandIntReg.Name = "gpPinIOandIntReg";
             this.gpPinIOandIntReg.Text = "Pin IOand Int Reg";
             this.gpPinIOandIntReg.Size = new Size(520, 1346);
-            this.gpPinIOandIntReg.Location = new Point(6, 2614);
+            this.gpPinIOandIntReg.Location = new Point(6, 6);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gpPinIOandIntReg);
             // chkBxVendor
             this.chkBxVendor.Name = "chkBxVendor";

@@ -178,9 +178,16 @@ namespace A2B.Tests.NodeWindows
                 Assert.Equal(0x01, node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 0x01);
 
                 PintenWrittenAndReadBack(win, tabs, node, "0x5A");
+                // The register view's Write button, pressed as a user presses it, is in view there.
+                Field<TextBox>(win, "textBoxRegPinten").Text = "0x0033";
+                Field<Button>(win, "BtnWrite").PerformClick();
+                Assert.Equal(0x33, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN]);
 
+                // A click on the Gen Reg tab selects it and runs its Click handler, which rebuilds
+                // the register-name list.
                 TabControl groups = Field<TabControl>(win, "tabControl2");
                 groups.SelectedTab = groups.TabPages["tbPg_GenReg"];
+                Handler(win, "tabControl2_Click");
                 TextBox genAddr = Field<TextBox>(win, "textBoxGenRegAddress");
                 TextBox genData = Field<TextBox>(win, "textBoxGenRegData");
                 genAddr.Text = "0x1B";
