@@ -14,8 +14,8 @@ namespace A2B.Tests.IC
     /// </summary>
     public class FaultMonitoringTests
     {
-        // Pumps the test thread's messages (the box answerer's timer) until done or timed out.
-        private static bool Pump(int ms, Func<bool> done)
+        // Pumps the test thread's messages (timers, displays) until done or timed out.
+        internal static bool Pump(int ms, Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < ms)

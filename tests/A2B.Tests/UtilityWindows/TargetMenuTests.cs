@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Reflection;
 using System.Drawing;
 using System.IO;
@@ -137,18 +136,6 @@ namespace A2B.Tests.UtilityWindows
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
-        // Pumps the test thread's messages (the monitor's display runs there) until done or timed out.
-        private static bool Pump(int ms, Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < ms && !done())
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
-
         // The field-monitor job: a register of the second slave is defined in the dialog on the
         // target window's grid, goes through the window's fields file and back onto the same slave
         // (the file's node number picks it from the slaves of the same address), and the window's
@@ -198,12 +185,12 @@ namespace A2B.Tests.UtilityWindows
                 run.PerformClick();
                 try
                 {
-                    Assert.True(Pump(5000, () => Field<RichTextBox>(window, "rchTxMonitorResults").Text.Contains("0x5A")));
+                    Assert.True(A2B.Tests.IC.FaultMonitoringTests.Pump(5000, () => Field<RichTextBox>(window, "rchTxMonitorResults").Text.Contains("0x5A")));
                 }
                 finally
                 {
                     run.PerformClick();
-                    Assert.True(Pump(5000, () => field.nFieldDataValue == 0xF0F0F0F0), "the monitor did not stop");
+                    Assert.True(A2B.Tests.IC.FaultMonitoringTests.Pump(5000, () => field.nFieldDataValue == 0xF0F0F0F0), "the monitor did not stop");
                     window.Close();
                 }
             }
