@@ -215,7 +215,7 @@ namespace Analog.Host
             }
         }
 
-        private void Print(string line)
+        internal void Print(string line)
         {
             if (_output.IsDisposed) return;
             if (_output.InvokeRequired)

@@ -403,6 +403,8 @@ namespace Analog.Host
             FilePath = Path.GetFullPath(path);
             Schematic.Name = Hardware.Name = Path.GetFileName(path);
             _modified = false;
+            // The plug-in reads relative file names against the working folder, the project's.
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(FilePath));
         }
 
         private static int[] Address(List<BaseCell> cells, BasePin pin)
@@ -427,6 +429,7 @@ namespace Analog.Host
             }
             HostProject p = new HostProject(catalog);
             p.FilePath = Path.GetFullPath(path);
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(p.FilePath));
             p.Schematic.Name = p.Hardware.Name = Path.GetFileName(path);
             foreach (BaseHWBlock block in file.Hardware)
             {

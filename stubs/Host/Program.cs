@@ -2,6 +2,7 @@
 // It is the program's start: it creates the plug-in's own classes and plays the host's part, no more.
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Analog.Host
@@ -14,6 +15,8 @@ namespace Analog.Host
         {
             Application.EnableVisualStyles();
             HostForm form = new HostForm(PluginFolder);
+            // As the host does, an exception from an event handler is reported and the program goes on.
+            Application.ThreadException += delegate(object s, ThreadExceptionEventArgs e) { form.Print(e.Exception.ToString()); };
             if (args.Length > 0)
             {
                 form.Shown += delegate { form.OpenProject(args[0]); };

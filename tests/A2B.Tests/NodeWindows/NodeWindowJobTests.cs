@@ -79,9 +79,12 @@ namespace A2B.Tests.NodeWindows
             Assert.Equal(1, A2BBus.Instance.DiscoveredSlaves);
 
             // An unsaved project would be saved through a file dialog when the menu is built.
-            string file = System.IO.Path.GetTempFileName();
-            Assert.Equal(HResult.S_OK, host.ProjectSaveAs(file));
-            System.IO.File.Delete(file);
+            if (project.FilePath == null)
+            {
+                string file = System.IO.Path.GetTempFileName();
+                Assert.Equal(HResult.S_OK, host.ProjectSaveAs(file));
+                System.IO.File.Delete(file);
+            }
             GoContextMenu menu = slave.BuildContextMenu(new GoInputEventArgs(), host.SchematicView);
             menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == menuText).PerformClick();
             return Application.OpenForms.OfType<T>().Single();

@@ -5,6 +5,7 @@ using A2B.Tests.IC;
 using A2B.Tests.UtilityWindows;
 using Analog.BaseLib.Pin;
 using Analog.Host;
+using Analog.SStudioScripting;
 using Communications;
 using Devices;
 using Infragistics.Win.UltraWinExplorerBar;
@@ -17,8 +18,9 @@ namespace A2B.Tests.NodeWindows
     // Block Reg Program and Block Reg Edit.
     public class PeripheralProgrammingTests
     {
-        // AD243x slave window: a command-list XML and a CSV, each chosen with Browse, become the
-        // node's programming file and Block Reg Program writes their commands through the bus
+        // AD243x slave window, its project saved beside the files: a command-list XML and a CSV,
+        // each chosen with Browse, become the node's programming file by the name relative to the
+        // project's folder and Block Reg Program writes their commands through the bus
         // stand-in; Block Reg Edit opens the sequence window on the CSV, whose group download
         // writes its row to the slave; closing the window keeps the node's file.
         [Fact]
@@ -32,12 +34,14 @@ namespace A2B.Tests.NodeWindows
             // The plug-in's command list (ROMGenerate.ReadXmlFile) and its CSV (ReadCsvFile).
             File.WriteAllText(xml, "<ROM Address_byte_length=\"1\"><page modetype=\"Mode 0\"><action instr=\"writeXbytes\" i2caddr=\"81\" addr=\"18\" AddrIncr=\"0\">AB CD</action></page></ROM>");
             File.WriteAllText(csv, A2BCmdInfo.sConst.CsvHeader + "\n0x52,Write,1,0x20,Gain,1,1,0x66,0\n");
+            string cwd = Directory.GetCurrentDirectory();
             using (var answerer = new MessageBoxAnswerer())
             using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
             {
                 try
                 {
                     host.Show();
+                    Assert.Equal(HResult.S_OK, host.ProjectSaveAs(Path.Combine(dir, "net.a2bproj")));
                     a2b_slave_cell cell;
                     var win = OpenFromSlaveCell<zaltemex43xnodeproperties_win>(host, "ad243x_mnode_algo", "ad243x_snode_algo", "Device properties", "AD2435:11", out cell);
                     // General View, Other Settings: the window reopens on the pages last shown.
@@ -49,8 +53,8 @@ namespace A2B.Tests.NodeWindows
                     {
                         using (FileDialogAnswerer.Answer(file))
                             Field<Button>(win, "btnBrowse").PerformClick();
-                        Assert.Equal(file, Field<RichTextBox>(win, "rchtextBxA2BRegFile").Text);
-                        Assert.Equal(file, cell.nNode.sProgrammingFile);
+                        Assert.Equal(Path.GetFileName(file), Field<RichTextBox>(win, "rchtextBxA2BRegFile").Text);
+                        Assert.Equal(Path.GetFileName(file), cell.nNode.sProgrammingFile);
                         Field<Button>(win, "btnBlockRegProgram").PerformClick();
                     }
                     Assert.Equal(new[] { "51: 12 AB CD", "52: 20 66" }, A2BBus.Instance.PeripheralWrites.Select(w =>
@@ -67,11 +71,12 @@ namespace A2B.Tests.NodeWindows
                     Assert.Equal(0x66, A2BBus.Instance.Slaves[0][0x20]);
                     // Closing the window checks the box's files again and keeps the node's file.
                     win.Close();
-                    Assert.Equal(csv, cell.nNode.sProgrammingFile);
+                    Assert.Equal("amp.csv", cell.nNode.sProgrammingFile);
                     Assert.Empty(answerer.Captions);
                 }
                 finally
                 {
+                    Directory.SetCurrentDirectory(cwd);
                     Directory.Delete(dir, true);
                 }
             }
