@@ -390,6 +390,7 @@ namespace A2B
         {
             this.components = new System.ComponentModel.Container();
             FlowLayoutPanel flowOther = new FlowLayoutPanel();
+            FlowLayoutPanel flowRegView = new FlowLayoutPanel();
             this.MainTab = new TabControl();
             this.tabCntrl_GeneralView = new TabControl();
             this.gpGenericRegReadWrite = new GroupBox();
@@ -824,12 +825,12 @@ namespace A2B
             this.BtnWrite.Name = "BtnWrite";
             this.BtnWrite.Text = "Btn Write";
             this.BtnWrite.Size = new Size(100, 23);
-            flowOther.Controls.Add(this.BtnWrite);
+            flowRegView.Controls.Add(this.BtnWrite);
             // BtnRead
             this.BtnRead.Name = "BtnRead";
             this.BtnRead.Text = "Btn Read";
             this.BtnRead.Size = new Size(100, 23);
-            flowOther.Controls.Add(this.BtnRead);
+            flowRegView.Controls.Add(this.BtnRead);
             // tbSPIConfig
             this.tbSPIConfig.Name = "tbSPIConfig";
             this.tbSPIConfig.Text = "SPIConfig";
@@ -839,6 +840,9 @@ namespace A2B
             this.MainTab_RegisterView.Name = "MainTab_RegisterView";
             this.MainTab_RegisterView.Text = "Register View";
             this.MainTab_RegisterView.AutoScroll = true;
+            flowRegView.Dock = DockStyle.Bottom;
+            flowRegView.Height = 30;
+            this.MainTab_RegisterView.Controls.Add(flowRegView);
             // tabControl2
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Dock = DockStyle.Fill;

@@ -226,10 +226,10 @@ namespace A2B.Tests.NodeWindows
                 value.Text = "0x5A";
                 Assert.Equal(0x5Au, node.a2b_getRegval(0x0F));
                 regs.TabPagesCtrls.aTabRegs.schkboxName[10].Checked = true;
-                Handler(win, "BtnWrite_Click");
+                Field<Button>(win, "BtnWrite").PerformClick();
                 Assert.Equal(0x5A, A2BBus.Instance.Slaves[0][0x0F]);
                 value.Text = "0x00";
-                Handler(win, "BtnRead_Click");
+                Field<Button>(win, "BtnRead").PerformClick();
                 Assert.Equal(0x5Au, node.a2b_getRegval(0x0F));
                 Assert.Equal("0x5A", value.Text);
 
