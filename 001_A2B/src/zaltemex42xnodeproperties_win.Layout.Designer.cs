@@ -1299,8 +1299,9 @@ namespace A2B
             // gpMailBoxReg
             this.gpMailBoxReg.Name = "gpMailBoxReg";
             this.gpMailBoxReg.Text = "Mail Box Reg";
-            this.gpMailBoxReg.Size = new Size(520, 40);
-            flowOther.Controls.Add(this.gpMailBoxReg);
+            this.gpMailBoxReg.Size = new Size(520, 360);
+            this.gpMailBoxReg.Location = new Point(6, 6);
+            this.tbPg_MailBox.Controls.Add(this.gpMailBoxReg);
             // gpGpiodReg
             this.gpGpiodReg.Name = "gpGpiodReg";
             this.gpGpiodReg.Text = "Gpiod Reg";
@@ -2384,11 +2385,11 @@ namespace A2B
             // textBoxRegTxactl
             this.textBoxRegTxactl.Name = "textBoxRegTxactl";
             this.textBoxRegTxactl.Location = new Point(6, 72);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegTxactl);
+            this.gpAnalogTuningRegs.Controls.Add(this.textBoxRegTxactl);
             // textBoxRegTxbctl
             this.textBoxRegTxbctl.Name = "textBoxRegTxbctl";
             this.textBoxRegTxbctl.Location = new Point(6, 98);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegTxbctl);
+            this.gpAnalogTuningRegs.Controls.Add(this.textBoxRegTxbctl);
             // textBoxRegSyncoffset
             this.textBoxRegSyncoffset.Name = "textBoxRegSyncoffset";
             this.textBoxRegSyncoffset.Location = new Point(6, 202);
@@ -2524,52 +2525,52 @@ namespace A2B
             this.gpStatusRegs.Controls.Add(this.textBoxRegGpiodInv);
             // textBoxRegMbox0Ctl
             this.textBoxRegMbox0Ctl.Name = "textBoxRegMbox0Ctl";
-            this.textBoxRegMbox0Ctl.Location = new Point(6, 488);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox0Ctl);
+            this.textBoxRegMbox0Ctl.Location = new Point(112, 20);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox0Ctl);
             // textBoxRegMbox0Stat
             this.textBoxRegMbox0Stat.Name = "textBoxRegMbox0Stat";
-            this.textBoxRegMbox0Stat.Location = new Point(6, 514);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox0Stat);
+            this.textBoxRegMbox0Stat.Location = new Point(112, 46);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox0Stat);
             // textBoxRegMbox0B0
             this.textBoxRegMbox0B0.Name = "textBoxRegMbox0B0";
-            this.textBoxRegMbox0B0.Location = new Point(6, 540);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox0B0);
+            this.textBoxRegMbox0B0.Location = new Point(112, 72);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox0B0);
             // textBoxRegMbox0B1
             this.textBoxRegMbox0B1.Name = "textBoxRegMbox0B1";
-            this.textBoxRegMbox0B1.Location = new Point(6, 566);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox0B1);
+            this.textBoxRegMbox0B1.Location = new Point(112, 98);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox0B1);
             // textBoxRegMbox0B2
             this.textBoxRegMbox0B2.Name = "textBoxRegMbox0B2";
-            this.textBoxRegMbox0B2.Location = new Point(6, 592);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox0B2);
+            this.textBoxRegMbox0B2.Location = new Point(112, 124);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox0B2);
             // textBoxRegMbox0B3
             this.textBoxRegMbox0B3.Name = "textBoxRegMbox0B3";
-            this.textBoxRegMbox0B3.Location = new Point(6, 618);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox0B3);
+            this.textBoxRegMbox0B3.Location = new Point(112, 150);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox0B3);
             // textBoxRegMbox1Ctl
             this.textBoxRegMbox1Ctl.Name = "textBoxRegMbox1Ctl";
-            this.textBoxRegMbox1Ctl.Location = new Point(6, 644);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox1Ctl);
+            this.textBoxRegMbox1Ctl.Location = new Point(112, 176);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox1Ctl);
             // textBoxRegMbox1Stat
             this.textBoxRegMbox1Stat.Name = "textBoxRegMbox1Stat";
-            this.textBoxRegMbox1Stat.Location = new Point(6, 670);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox1Stat);
+            this.textBoxRegMbox1Stat.Location = new Point(112, 202);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox1Stat);
             // textBoxRegMbox1B0
             this.textBoxRegMbox1B0.Name = "textBoxRegMbox1B0";
-            this.textBoxRegMbox1B0.Location = new Point(6, 696);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox1B0);
+            this.textBoxRegMbox1B0.Location = new Point(112, 228);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox1B0);
             // textBoxRegMbox1B1
             this.textBoxRegMbox1B1.Name = "textBoxRegMbox1B1";
-            this.textBoxRegMbox1B1.Location = new Point(6, 722);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox1B1);
+            this.textBoxRegMbox1B1.Location = new Point(112, 254);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox1B1);
             // textBoxRegMbox1B2
             this.textBoxRegMbox1B2.Name = "textBoxRegMbox1B2";
-            this.textBoxRegMbox1B2.Location = new Point(6, 748);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox1B2);
+            this.textBoxRegMbox1B2.Location = new Point(112, 280);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox1B2);
             // textBoxRegMbox1B3
             this.textBoxRegMbox1B3.Name = "textBoxRegMbox1B3";
-            this.textBoxRegMbox1B3.Location = new Point(6, 774);
-            this.gpStatusRegs.Controls.Add(this.textBoxRegMbox1B3);
+            this.textBoxRegMbox1B3.Location = new Point(112, 306);
+            this.gpMailBoxReg.Controls.Add(this.textBoxRegMbox1B3);
             // textBoxRegUpmask0
             this.textBoxRegUpmask0.Name = "textBoxRegUpmask0";
             this.textBoxRegUpmask0.Location = new Point(6, 800);
@@ -3339,8 +3340,8 @@ namespace A2B
             this.gpAnalogTuningRegs.Name = "gpAnalogTuningRegs";
             this.gpAnalogTuningRegs.Text = "Analog Tuning Regs";
             this.gpAnalogTuningRegs.Size = new Size(520, 228);
-            this.gpAnalogTuningRegs.Location = new Point(6, 367);
-            this.tbPinConfig.Controls.Add(this.gpAnalogTuningRegs);
+            this.gpAnalogTuningRegs.Location = new Point(6, 6);
+            this.tbPg_AnalogTuning.Controls.Add(this.gpAnalogTuningRegs);
             // lb_RegisterAddrHeader_AnalogTuning
             this.lb_RegisterAddrHeader_AnalogTuning.Name = "lb_RegisterAddrHeader_AnalogTuning";
             this.lb_RegisterAddrHeader_AnalogTuning.Text = "Register Addr Header Analog Tuning";
@@ -4489,8 +4490,8 @@ namespace A2B
             this.chkBxMailBoxgp.Name = "chkBxMailBoxgp";
             this.chkBxMailBoxgp.Text = "Mail Boxgp";
             this.chkBxMailBoxgp.AutoSize = true;
-            this.chkBxMailBoxgp.Location = new Point(6, 514);
-            this.gpPinIOandIntReg.Controls.Add(this.chkBxMailBoxgp);
+            this.chkBxMailBoxgp.Location = new Point(6, 332);
+            this.gpMailBoxReg.Controls.Add(this.chkBxMailBoxgp);
             // chkBoxGpiodgp
             this.chkBoxGpiodgp.Name = "chkBoxGpiodgp";
             this.chkBoxGpiodgp.Text = "Box Gpiodgp";
@@ -4512,74 +4513,74 @@ namespace A2B
             this.chkBxMbox0Ctl.Name = "chkBxMbox0Ctl";
             this.chkBxMbox0Ctl.Text = "Mbox0 Ctl";
             this.chkBxMbox0Ctl.AutoSize = true;
-            this.chkBxMbox0Ctl.Location = new Point(6, 592);
-            this.gpPinIOandIntReg.Controls.Add(this.chkBxMbox0Ctl);
+            this.chkBxMbox0Ctl.Location = new Point(6, 20);
+            this.gpMailBoxReg.Controls.Add(this.chkBxMbox0Ctl);
             // chkbxMbox0stat
             this.chkbxMbox0stat.Name = "chkbxMbox0stat";
             this.chkbxMbox0stat.Text = "Mbox0stat";
             this.chkbxMbox0stat.AutoSize = true;
-            this.chkbxMbox0stat.Location = new Point(6, 618);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMbox0stat);
+            this.chkbxMbox0stat.Location = new Point(6, 46);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMbox0stat);
             // chkbxMbox0B0
             this.chkbxMbox0B0.Name = "chkbxMbox0B0";
             this.chkbxMbox0B0.Text = "Mbox0 B0";
             this.chkbxMbox0B0.AutoSize = true;
-            this.chkbxMbox0B0.Location = new Point(6, 644);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMbox0B0);
+            this.chkbxMbox0B0.Location = new Point(6, 72);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMbox0B0);
             // chkBxMbox0b1
             this.chkBxMbox0b1.Name = "chkBxMbox0b1";
             this.chkBxMbox0b1.Text = "Mbox0b1";
             this.chkBxMbox0b1.AutoSize = true;
-            this.chkBxMbox0b1.Location = new Point(6, 670);
-            this.gpPinIOandIntReg.Controls.Add(this.chkBxMbox0b1);
+            this.chkBxMbox0b1.Location = new Point(6, 98);
+            this.gpMailBoxReg.Controls.Add(this.chkBxMbox0b1);
             // chkbxMbox0B2
             this.chkbxMbox0B2.Name = "chkbxMbox0B2";
             this.chkbxMbox0B2.Text = "Mbox0 B2";
             this.chkbxMbox0B2.AutoSize = true;
-            this.chkbxMbox0B2.Location = new Point(6, 696);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMbox0B2);
+            this.chkbxMbox0B2.Location = new Point(6, 124);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMbox0B2);
             // chkBxMboxB3
             this.chkBxMboxB3.Name = "chkBxMboxB3";
             this.chkBxMboxB3.Text = "Mbox B3";
             this.chkBxMboxB3.AutoSize = true;
-            this.chkBxMboxB3.Location = new Point(6, 722);
-            this.gpPinIOandIntReg.Controls.Add(this.chkBxMboxB3);
+            this.chkBxMboxB3.Location = new Point(6, 150);
+            this.gpMailBoxReg.Controls.Add(this.chkBxMboxB3);
             // chkbxMBox1Ctl
             this.chkbxMBox1Ctl.Name = "chkbxMBox1Ctl";
             this.chkbxMBox1Ctl.Text = "MBox1 Ctl";
             this.chkbxMBox1Ctl.AutoSize = true;
-            this.chkbxMBox1Ctl.Location = new Point(6, 748);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMBox1Ctl);
+            this.chkbxMBox1Ctl.Location = new Point(6, 176);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMBox1Ctl);
             // chkBxMBox1Stat
             this.chkBxMBox1Stat.Name = "chkBxMBox1Stat";
             this.chkBxMBox1Stat.Text = "MBox1 Stat";
             this.chkBxMBox1Stat.AutoSize = true;
-            this.chkBxMBox1Stat.Location = new Point(6, 774);
-            this.gpPinIOandIntReg.Controls.Add(this.chkBxMBox1Stat);
+            this.chkBxMBox1Stat.Location = new Point(6, 202);
+            this.gpMailBoxReg.Controls.Add(this.chkBxMBox1Stat);
             // chkbxMBox1B0
             this.chkbxMBox1B0.Name = "chkbxMBox1B0";
             this.chkbxMBox1B0.Text = "MBox1 B0";
             this.chkbxMBox1B0.AutoSize = true;
-            this.chkbxMBox1B0.Location = new Point(6, 800);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMBox1B0);
+            this.chkbxMBox1B0.Location = new Point(6, 228);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMBox1B0);
             // chkbxMBox1B1
             this.chkbxMBox1B1.Name = "chkbxMBox1B1";
             this.chkbxMBox1B1.Text = "MBox1 B1";
             this.chkbxMBox1B1.AutoSize = true;
-            this.chkbxMBox1B1.Location = new Point(6, 826);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMBox1B1);
+            this.chkbxMBox1B1.Location = new Point(6, 254);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMBox1B1);
             // chkbxMbox1B2
             this.chkbxMbox1B2.Name = "chkbxMbox1B2";
             this.chkbxMbox1B2.Text = "Mbox1 B2";
             this.chkbxMbox1B2.AutoSize = true;
-            this.chkbxMbox1B2.Location = new Point(6, 852);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMbox1B2);
+            this.chkbxMbox1B2.Location = new Point(6, 280);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMbox1B2);
             // chkbxMBox1B3
             this.chkbxMBox1B3.Name = "chkbxMBox1B3";
             this.chkbxMBox1B3.Text = "MBox1 B3";
             this.chkbxMBox1B3.AutoSize = true;
-            this.chkbxMBox1B3.Location = new Point(6, 878);
-            this.gpPinIOandIntReg.Controls.Add(this.chkbxMBox1B3);
+            this.chkbxMBox1B3.Location = new Point(6, 306);
+            this.gpMailBoxReg.Controls.Add(this.chkbxMBox1B3);
             // chkbxGpiodEn
             this.chkbxGpiodEn.Name = "chkbxGpiodEn";
             this.chkbxGpiodEn.Text = "Gpiod En";
@@ -4778,6 +4779,8 @@ namespace A2B
             this.tabControl2.Click += this.tabControl2_Click;
             this.MainTab.KeyDown += this.MainTab_KeyDown;
             this.txtBxMasterRespCycs.LostFocus += this.txtBxMasterRespCycs_LostFocus;
+            this.AutoScaleDimensions = new SizeF(96F, 96F);
+            this.AutoScaleMode = AutoScaleMode.Dpi;
             this.ClientSize = new Size(800, 640);
             this.Name = "zaltemex42xnodeproperties_win";
             this.Text = "Device Properties";
