@@ -458,7 +458,7 @@ namespace A2B
         }
 
         /// <summary>
-        /// Maps the input's format prefix to a code: 1 for "dec:", 2 for "hex:", 3 for "bin:", 4
+        /// Maps the input's format prefix to a code: 1 for "dec:", 2 for "0x", 3 for "bin:", 4
         /// for "float:". Anything else, including text under three characters, returns 0. The
         /// prefixes are matched case-sensitively and only at the start.
         /// </summary>
@@ -468,13 +468,13 @@ namespace A2B
 
             if (text.Length >= 3)
             {
-                if (Regex.IsMatch(text, @"^hex:") ||
+                if (Regex.IsMatch(text, @"^0x") ||
                     Regex.IsMatch(text, @"^dec:") ||
                     Regex.IsMatch(text, @"^bin:") ||
                     Regex.IsMatch(text, @"^float:"))
                 {
                     if (Regex.IsMatch(text, @"^dec:")) result = 1;
-                    else if (Regex.IsMatch(text, @"^hex:")) result = 2;
+                    else if (Regex.IsMatch(text, @"^0x")) result = 2;
                     else if (Regex.IsMatch(text, @"^bin:")) result = 3;
                     else if (Regex.IsMatch(text, @"^float:")) result = 4;
                 }

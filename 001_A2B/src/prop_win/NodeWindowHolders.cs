@@ -153,7 +153,7 @@ namespace A2B
     }
     public static partial class Constants
     {
-        public const string hexNumberSymbol = "hexNumberSymbol";
+        public const string hexNumberSymbol = "0x";
     }
     public static partial class NodePropHelper
     {

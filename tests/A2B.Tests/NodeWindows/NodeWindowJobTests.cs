@@ -198,6 +198,20 @@ namespace A2B.Tests.NodeWindows
                 genData.Text = "0x00";
                 Handler(win, "btnGenRegRead_Click");
                 Assert.Equal("0x3C", genData.Text);
+
+                // Mail Box page: the box shows the node's mailbox register in hex; a value typed in
+                // it is kept when the box is left, and ticked it is written to the slave.
+                groups.SelectedTab = groups.TabPages["tbPg_MailBox"];
+                TextBox mbox = Field<TextBox>(win, "textBoxRegMbox0B0");
+                CheckBox tick = Field<CheckBox>(win, "chkbxMbox0B0");
+                Assert.Equal("0x00", mbox.Text);
+                mbox.Focus();
+                mbox.Text = "0x12";
+                tick.Focus();
+                Assert.Equal("0x12", mbox.Text);
+                tick.Checked = true;
+                Field<Button>(win, "BtnWrite").PerformClick();
+                Assert.Equal(0x12, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_AD242X0_MBOX0B0]);
                 Assert.Empty(boxes.Texts);
                 win.Close();
             }
