@@ -16,6 +16,7 @@ using Devices;
 using Northwoods.Go;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
+using static A2B.Tests.NodeWindows.NodeWindowJobTests;
 
 namespace A2B.Tests.IC
 {
@@ -25,11 +26,6 @@ namespace A2B.Tests.IC
     /// </summary>
     public class SequenceWindowTests
     {
-        private static T Field<T>(SequenceWnd w, string name)
-        {
-            return (T)typeof(SequenceWnd).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
-        }
-
         // The window in its own form, set up as the AD242x node window's editor button does.
         private static SequenceWnd Open(Form frm)
         {

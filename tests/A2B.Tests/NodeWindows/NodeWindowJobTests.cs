@@ -159,7 +159,8 @@ namespace A2B.Tests.NodeWindows
         // AD242x, opened from its slave cell with the processor node on its default (the stack on
         // the PC): the I2C frequency choice goes into bit 0 of I2CCFG;
         // a register typed and ticked in the register view is written to the slave through the
-        // IC and read back from it; so is a register address and value typed in the Gen Reg tab.
+        // IC and read back from it; so is a register address and value typed in the Gen Reg tab,
+        // and a mailbox register typed and ticked on the Mail Box page is written.
         [Fact]
         public void Ad242xWindowI2cFrequency()
         {

@@ -12,6 +12,7 @@ using Analog.BaseLib.Cell;
 using Analog.Host;
 using Devices;
 using Xunit;
+using static A2B.Tests.NodeWindows.NodeWindowJobTests;
 
 namespace A2B.Tests.SystemWindows
 {
@@ -45,12 +46,6 @@ namespace A2B.Tests.SystemWindows
             var host = new HostForm(new PluginCatalog(new[] { typeof(AD2410).Assembly }));
             host.Show();
             return host;
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            FieldInfo f = o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return (T)f.GetValue(o);
         }
 
         private static void Handler(object o, string name)

@@ -14,6 +14,7 @@ using Analog.BaseLib.Pin;
 using Analog.Host;
 using Northwoods.Go;
 using Xunit;
+using static A2B.Tests.NodeWindows.NodeWindowJobTests;
 
 namespace A2B.Tests.UtilityWindows
 {
@@ -124,11 +125,6 @@ namespace A2B.Tests.UtilityWindows
                 Assert.Equal((byte)master.oProperties.nCTLRegister.nREG_A2B_RESPCYCS, A2BBus.Instance.Master[0x0F]);
                 Assert.All(nodes, n => Assert.Equal(1, n.bActive));
             }
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         private static object Call(object o, string name, params object[] args)

@@ -10,6 +10,7 @@ using Analog.BaseLib.Pin;
 using Analog.Host;
 using Devices;
 using Xunit;
+using static A2B.Tests.NodeWindows.NodeWindowJobTests;
 
 namespace A2B.Tests.UtilityWindows
 {
@@ -17,11 +18,6 @@ namespace A2B.Tests.UtilityWindows
     [Collection("UtilityWindows")]
     public class TargetWindowTests
     {
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         // A wrong I2C address gives one message box, after which the box holds an address the
         // handler takes; a typed digit gets the "0x" the handler parses after.
         [Fact]
