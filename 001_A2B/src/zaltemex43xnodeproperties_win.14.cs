@@ -19,9 +19,9 @@ namespace A2B
             // Get pin assignments for each GPIO
             for (int i = 0; i < 8; i++)
             {
-                // ad243xPinAssign must hold one entry named exactly "GPIO0" through "GPIO7". If it
-                // does not, Find returns null and the label assignment below throws.
+                // A pin that ad243xPinAssign does not hold as "GPIO0" through "GPIO7" is passed over.
                 FuncAssign assign = this.ad243xPinAssign.Find(item => item.pinname == "GPIO" + i);
+                if (assign == null) continue;
                 // The list position, not the loop counter, is what GetFuncAssign expects. Both
                 // agree only when the entries are stored in pin order.
                 int index = this.ad243xPinAssign.IndexOf(assign);

@@ -915,6 +915,7 @@ namespace A2B
             this.tbID.Controls.Add(this.gp_Id);
             // cmBx_Version
             this.cmBx_Version.Name = "cmBx_Version";
+            this.cmBx_Version.Items.AddRange(ADI_A2B_Analyzer.Constsettings.A2B_VERSIONS);
             this.cmBx_Version.Location = new Point(6, 20);
             this.gp_Id.Controls.Add(this.cmBx_Version);
             // tbPg_Status
@@ -1536,6 +1537,11 @@ namespace A2B
             this.gp_GPIO_Output.Size = new Size(520, 228);
             this.gp_GPIO_Output.Location = new Point(6, 1355);
             this.tbPg_PinIOandInterrupt.Controls.Add(this.gp_GPIO_Output);
+            // combox_GPIO_0 to combox_GPIO_7, the pin modes that tb_GviewGPIOD_Click reads
+            for (int i = 0; i < 8; i++)
+            {
+                this.gp_GPIO_Output.Controls.Add(new ComboBox { Name = "combox_GPIO_" + i, Location = new Point(140, 20 + 26 * i) });
+            }
             // nupDataTunnelDwnSlots
             this.nupDataTunnelDwnSlots.Name = "nupDataTunnelDwnSlots";
             this.nupDataTunnelDwnSlots.Location = new Point(6, 20);

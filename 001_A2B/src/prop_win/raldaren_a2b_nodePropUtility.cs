@@ -36,12 +36,9 @@ namespace A2B.prop_win
         /// </summary>
         public static void UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev(ADI_A2B_NODE lclNode, ComboBox cmbBoxVersion, ComboBox cmbBoxExpHpSwCfg)
         {
-            // Clears the list from the end so the remaining indices stay valid while items are
-            // removed.
-            for (int i = cmbBoxExpHpSwCfg.Items.Count; i > 0; i--)
-            {
-                cmbBoxExpHpSwCfg.Items.RemoveAt(i - 1);
-            }
+            // Clears the list in one step, which raises no SelectedIndexChanged; under Mono,
+            // removing the selected item alone raises it with nothing selected.
+            cmbBoxExpHpSwCfg.Items.Clear();
 
             switch (lclNode.ePartNum)
             {
@@ -93,13 +90,18 @@ namespace A2B.prop_win
             // The stored value is an index (0, 1 or 4), not the two-bit code at the start of each
             // item text. 4 maps to "11". Values 2 and 3 leave the selection as the revision helper
             // set it. An item text that is missing from the rebuilt list does not select anything.
+            string switchCfgItem = null;
             switch (lclNode.nHighPwrSwitchCfg)
             {
-                case 0: cmbBoxExpHpSwCfg.SelectedItem = @"00 - High-Power Switch pins unconnected (11V)"; break;
-                case 1: cmbBoxExpHpSwCfg.SelectedItem = @"01 - LGP output pin unused"; break;
+                case 0: switchCfgItem = @"00 - High-Power Switch pins unconnected (11V)"; break;
+                case 1: switchCfgItem = @"01 - LGP output pin unused"; break;
                 case 2:
                 case 3: break;
-                case 4: cmbBoxExpHpSwCfg.SelectedItem = @"11 - LGP and SWDN_B are used"; break;
+                case 4: switchCfgItem = @"11 - LGP and SWDN_B are used"; break;
+            }
+            if (switchCfgItem != null && cmbBoxExpHpSwCfg.Items.Contains(switchCfgItem))
+            {
+                cmbBoxExpHpSwCfg.SelectedItem = switchCfgItem;
             }
         }
 

@@ -258,6 +258,17 @@ namespace A2B.Tests.NodeWindows
                 bit2.PerformClick();
                 Assert.Equal(0x5Eu, node.a2b_getRegval(0x0F));
                 Assert.Equal("1", bit2.Text);
+
+                // The General View, clicked after the Register View, is filled to its end: the ID
+                // page shows the silicon revision that the node's VERSION register gives.
+                tabs.SelectedIndex = 0;
+                Handler(win, "MainTab_Click");
+                Assert.Equal(0x11u, node.oProperties.nIDRegister.nREG_A2B_VERSION & 0xFFu);
+                ComboBox version = Field<ComboBox>(win, "cmBx_Version");
+                Assert.Equal("Si Rev 1.1", version.Text);
+                // Another revision picked there rebuilds the high-power switch list for it.
+                Select(version, "Si Rev 1.3");
+                Assert.Equal("11 - LGP and SWDN_B are used", Field<ComboBox>(win, "cmbBoxExpHpSwCfg").Text);
                 Assert.Empty(boxes.Texts);
                 win.Close();
             }
@@ -265,7 +276,7 @@ namespace A2B.Tests.NodeWindows
 
         // AD243x: the GPIO mode chosen in the pin-mux tab goes into bits 7:6 of the node's
         // register 0x52 (index 1 is field value 2).
-        [Fact(Skip = "PENDING: SetRegfield drops writes until the General View is filled, and its fill (PopulateGeneralViewControls) stops in UpdateGPIOPinConfigGView, which looks for pins GPIO0..GPIO7 that the AD243x pin list (CreateFuncAssignInfo: SIO0-4, DATA0-3 P/N) does not hold")]
+        [Fact(Skip = "PENDING: SetRegfield drops writes until the General View is filled, and its fill (PopulateGeneralViewControls) stops on this made-up node: VERSION's reset value 0x10 selects \"Si Rev 1.0\", which the fill has just removed from cmBx_Version, so UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev reads a null SelectedItem")]
         public void Ad243xWindowGpioMode()
         {
             ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES);
