@@ -21,9 +21,10 @@ namespace A2B
 
         public static bool suspendTextChangedEvent;
         static internal bool bDebug = false;
-        /// <summary>The tab open when a window last closed, restored by the next one.</summary>
-        static string sMainTabpageText = "";
-        static string sSubTabPageText = "";
+        /// <summary>The tab open when a window last closed, restored by the next one; the first
+        /// window opens on the General View's first page.</summary>
+        static string sMainTabpageText = "General View";
+        static string sSubTabPageText = "tbConfigAndControl";
         static string usbStatus;
 
         /// <summary>Backing fields of CalcBandwidth_Event and RegisterView_Event.</summary>

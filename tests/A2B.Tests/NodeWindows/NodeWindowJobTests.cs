@@ -276,7 +276,7 @@ namespace A2B.Tests.NodeWindows
 
         // AD243x: the GPIO mode chosen in the pin-mux tab goes into bits 7:6 of the node's
         // register 0x52 (index 1 is field value 2).
-        [Fact(Skip = "PENDING: SetRegfield drops writes until the General View is filled, and its fill (PopulateGeneralViewControls) stops on this made-up node: VERSION's reset value 0x10 selects \"Si Rev 1.0\", which the fill has just removed from cmBx_Version, so UpdateHighPwrSwitchCfgBasedOnA2BNodeAndSiRev reads a null SelectedItem")]
+        [Fact]
         public void Ad243xWindowGpioMode()
         {
             ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES);
