@@ -43,7 +43,7 @@ namespace A2B.Tests.NodeWindows
             return (T)f.GetValue(o);
         }
 
-        private static void Handler(object o, string name)
+        internal static void Handler(object o, string name)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(o, new object[] { null, EventArgs.Empty });

@@ -48,12 +48,6 @@ namespace A2B.Tests.SystemWindows
             return host;
         }
 
-        private static void Handler(object o, string name)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>Runs a handler that opens a modal dialog of type T and lets act work it.</summary>
         private static void WithModal<T>(Action open, Action<T> act) where T : Form
         {
