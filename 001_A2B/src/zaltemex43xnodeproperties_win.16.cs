@@ -140,19 +140,19 @@ namespace A2B
             // register as it was, while the high-power switch update below still runs.
             switch (cmBx_Version.SelectedItem.ToString())
             {
-                case ("240"):
+                case ("Custom/Other/Unknown"):
                     lclNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x00;
                     break;
-                case ("241 Rev 0.0"):
+                case ("Si Rev 1.0"):
                     lclNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x10;
                     break;
-                case ("241 Rev 1.0"):
+                case ("Si Rev 1.1"):
                     lclNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x11;
                     break;
-                case ("242 Rev 1.0"):
+                case ("Si Rev 1.2"):
                     lclNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x12;
                     break;
-                case ("242 Rev 1.1"):
+                case ("Si Rev 1.3"):
                     lclNode.oProperties.nIDRegister.nREG_A2B_VERSION = 0x13;
                     break;
             }

@@ -266,8 +266,9 @@ namespace A2B.Tests.NodeWindows
                 Assert.Equal(0x11u, node.oProperties.nIDRegister.nREG_A2B_VERSION & 0xFFu);
                 ComboBox version = Field<ComboBox>(win, "cmBx_Version");
                 Assert.Equal("Si Rev 1.1", version.Text);
-                // Another revision picked there rebuilds the high-power switch list for it.
+                // Another revision picked there sets VERSION and rebuilds the high-power switch list.
                 Select(version, "Si Rev 1.3");
+                Assert.Equal(0x13u, node.oProperties.nIDRegister.nREG_A2B_VERSION & 0xFFu);
                 Assert.Equal("11 - LGP and SWDN_B are used", Field<ComboBox>(win, "cmbBoxExpHpSwCfg").Text);
                 Assert.Empty(boxes.Texts);
                 win.Close();
