@@ -99,9 +99,10 @@ namespace A2B
                 // shorter than four characters. The empty catch then skips the config entry.
                 string fileVersion = SchematicInfo.GetFileVersion("A2BAnalyzer.dll").Substring(0, 4);
 
-                // Opening the menu toggles the connection before it is checked. The config entry
+                // Opening the menu connects the adapter only if it is not connected yet. The config entry
                 // appears only if the adapter ends up connected.
-                AardvarkUSB.ConnectToggle();
+                if (!AardvarkUSB.IsDeivceConnected)
+                    AardvarkUSB.ConnectToggle();
                 if (AardvarkUSB.IsDeivceConnected)
                 {
                     miCmd = new MenuItem("Aardvark-I2C Config", new EventHandler(AardvarkConfig_Click));
@@ -166,8 +167,11 @@ namespace A2B
         }
         private void Connect_Click(object sender, EventArgs e)
         {
-            AardvarkUSB.ConnectToggle();
-            // Refresh the status colour right after toggling, instead of waiting for a plug event.
+            // Opening the menu leaves the adapter connected, so the first toggle closes it and
+            // the second opens it again.
+            if (!AardvarkUSB.ConnectToggle())
+                AardvarkUSB.ConnectToggle();
+            // Refresh the status colour right after reconnecting, instead of waiting for a plug event.
             this.WarningCom(-1, true, true);
         }
 
@@ -299,11 +303,12 @@ namespace A2B
 
             // Only packs[0] is written. An empty array throws here.
             Package[] pageArray = e.SliceInPages(packs[0]);
-            // The count i runs across all pages and is not reset per page. The line-end test
-            // against p.values.Length is therefore exact only on the first page.
+            // The count i is reset at the start of each page, so the line-end test
+            // against p.values.Length holds on every page.
             int i = 0;
             foreach (Package p in pageArray)
             {
+                i = 0;
                 foreach (byte b in p.values)
                 {
                     w.Write("0x");
