@@ -359,11 +359,10 @@ namespace A2B
                 {
                     cmd.AddressIncrement = (uint)cmd.DataWidth;
                 }
-                // AddressIncrement below DataWidth makes this 0, and the modulo on the next line
-                // then throws. The empty catch then returns whatever sub-commands were already
-                // built, which here is none.
+                // AddressIncrement below DataWidth makes this 0. Each item then spans several
+                // address steps, so no trimming is needed.
                 uint AddrnumInByts = (uint)cmd.AddressIncrement / (uint)cmd.DataWidth;
-                uint numberofreadbckInSubCmd = dataNumInSubCmd % AddrnumInByts;
+                uint numberofreadbckInSubCmd = AddrnumInByts == 0 ? 0 : dataNumInSubCmd % AddrnumInByts;
                 dataInBytes = datafull.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
                 // Trims each chunk to a whole number of address steps so the next chunk's start
                 // address lands on a step. Example: DataWidth 1 and AddressIncrement 2 give
@@ -376,7 +375,7 @@ namespace A2B
                 numLastRem = (uint)TotalNumData % dataNumInSubCmd;
                 // Address advance per full chunk. With 253 items and AddrnumInByts 1, the
                 // sub-commands start at Address, Address + 253 and Address + 506.
-                uint Addrinbyts = dataNumInSubCmd / AddrnumInByts;
+                uint Addrinbyts = AddrnumInByts == 0 ? dataNumInSubCmd * (uint)cmd.DataWidth / (uint)cmd.AddressIncrement : dataNumInSubCmd / AddrnumInByts;
                 for (i = 0; i < numOfSubCmds; i++)
                 {
                     Communications.ROMGenerate.ROMInfo.CommandInfo subCmd = new Communications.ROMGenerate.ROMInfo.CommandInfo(null);
@@ -485,6 +484,7 @@ namespace A2B
             }
             catch
             {
+                throw;
             }
             return spiFilevals;
         }
