@@ -229,6 +229,7 @@ namespace A2B
                         {
                             continue;
                         }
+                        nSectionCommandsIndex++;
                     }
 
                     // Each END command appends one closing brace, and this text is written near
@@ -296,7 +297,7 @@ namespace A2B
                         // parameter suffix. The trailing number is the entry's position within its
                         // section.
                         sSectionDataI2CSection += "\"" + sSectionI2CSection + seperator + sSectionNameSpaceSplitCompNew + "\",0x" + nSectionCommandsIndex.ToString();
-                        // The position counts only entries written in self-boot mode. It is stored
+                        // The position counts the entries of the current section. It is stored
                         // back per section at 381, so a section met again continues from where it
                         // stopped.
                         nSectionCommandsIndex++;
@@ -521,7 +522,7 @@ namespace A2B
                 sCommandStrings += " #define A2B_ENABLE_NOD9_ROM" + Environment.NewLine;
             }
             else
-                sCommandStrings += "extern I2C_COMMANDS_EXTERN const I2cCmd_t RENNOBEX_I2C_COMMANDS[A2B_MAX_COMMANDS] INITVAL({" + Environment.NewLine;
+                sCommandStrings += "I2C_COMMANDS_EXTERN const I2cCmd_t RENNOBEX_I2C_COMMANDS[A2B_MAX_COMMANDS] INITVAL({" + Environment.NewLine;
 
             sIncludeFileHeader += sCommandStrings;
             sIncludeFileHeader += Environment.NewLine;
@@ -688,8 +689,8 @@ namespace A2B
                 // carriage return on Windows, so trailing text ending in a newline is left as it
                 // is.
                 Char[] charsToTrim1 = { ',', '\n', '\t' };
-                sCommandStrings = sCommandStrings.TrimEnd(charsToTrim1);
-                sCommandStrings += "});" + Environment.NewLine;
+                sIncludeFileHeader = sIncludeFileHeader.TrimEnd(charsToTrim1);
+                sIncludeFileHeader += "});" + Environment.NewLine;
             }
             sIncludeFileHeader += "/* END NEW LIST */ " + Environment.NewLine + Environment.NewLine;
 
