@@ -124,6 +124,7 @@ namespace A2B
 
                             retCodeStrw += "data_" + sWriteName + ", ";
                             retCodeStrw += cmd_info.AddressIncrement.ToString("D3");
+                            retCodeStrw += (bAddMacro ? ")" : "}") + ",\n\t";
                         
                             nConfigCount++;
 
