@@ -45,16 +45,16 @@ namespace A2B
             sCfileMain += "#include \"A2BPersistentEEPROM_cfg.h\"\r\n";
             sCfileMain += "#include \"A2BNetworkPeripherals.h\"	// Peripheral configuration\r\n";
             sCfileMain += "\r\n";
-            sCfileMain += "Generated on " + DateTime.Now.ToLongDateString() + " at " + DateTime.Now.ToLongTimeString() + "\r\n";
+            sCfileMain += "// Generated on " + DateTime.Now.ToLongDateString() + " at " + DateTime.Now.ToLongTimeString() + "\r\n";
             sCfileMain += "#include \"A2BNetworkConfig.h\"";
             sCfileMain += "// Schematic version number ";
             sCfileMain += sVersionNum + "\r\n";
             sCfileMain += "//GUI Build\r\n";
-            sCfileMain += NodeProperties.VersionInfo.sGUIVersion + "\r\n";
+            sCfileMain += "// " + NodeProperties.VersionInfo.sGUIVersion + "\r\n";
             sCfileMain += "//BIN Build Info - \r\n";
-            sCfileMain += sBuildInfo + "\r\n";
+            sCfileMain += "// " + sBuildInfo + "\r\n";
             sCfileMain += "// Binary File Version - \r\n";
-            sCfileMain += sFileVersion + "\r\n";
+            sCfileMain += "// " + sFileVersion + "\r\n";
 
             sCfileMain += "// Conditional construct to protect against re-inclusion\r\n";
             sCfileMain += "#ifndef A2BNETWORKCONFIG_C\r\n";
@@ -715,7 +715,10 @@ namespace A2B
                 // Without a header name, the call ends here. The C file and its peripheral table
                 // are already written at that point.
                 if (sHFileName == "" || sHFileName == null)
+                {
+                    A2BGraph.Insert(npMasterIndex, pTargetProperties);
                     return;
+                }
 
                 sHfileMain = "/* DortaTor.\r\n";
                 sHfileMain += " * SigmaStudio is protected by United States and international copyright and other\r\n";
@@ -728,18 +731,18 @@ namespace A2B
                 sHfileMain += "#include <stdint.h>							// Includes to support building for 32-bit and 64-bit OS\r\n";
                 sHfileMain += "#include \"A2BConfig.h\"\r\n";
                 sHfileMain += "\r\n";
-                sHfileMain += "Generated on " + DateTime.Now.ToLongDateString() + " at " + DateTime.Now.ToLongTimeString() + "\r\n";
+                sHfileMain += "// Generated on " + DateTime.Now.ToLongDateString() + " at " + DateTime.Now.ToLongTimeString() + "\r\n";
                 sHfileMain += "// Schematic version number ";
                 sHfileMain += sVersionNum + "\r\n";
                 sHfileMain += "//GUI Build\r\n";
-                sHfileMain += NodeProperties.VersionInfo.sGUIVersion + "\r\n";
+                sHfileMain += "// " + NodeProperties.VersionInfo.sGUIVersion + "\r\n";
                 sHfileMain += "//BIN Build Info - \r\n";
-                sHfileMain += sBuildInfo + "\r\n";
+                sHfileMain += "// " + sBuildInfo + "\r\n";
                 sHfileMain += "// Binary File Version - \r\n";
-                sHfileMain += sFileVersion + "\r\n";
+                sHfileMain += "// " + sFileVersion + "\r\n";
                 sHfileMain += "// Conditional construct to protect against re-inclusion\r\n";
-                sHfileMain += "#ifndef A2BNETWORKCONFIG_C\r\n";
-                sHfileMain += "#define A2BNETWORKCONFIG_C\r\n";
+                sHfileMain += "#ifndef A2BNETWORKCONFIG_H\r\n";
+                sHfileMain += "#define A2BNETWORKCONFIG_H\r\n";
 
                 sHfileMain += "// ********" + "  Build this application with AD2428 Target library to generate the .c hw description file  ********" + "\r\n" +
                     "// ********" + "  Build subnet.exe to use the .h outputs for analysis" + "\r\n" +
@@ -877,7 +880,7 @@ namespace A2B
                 sHfileMain += "#include \"" + sPeripheralFileName + "\"" + "\r\n";
                 sHfileMain += "\r\n";
                 sHfileMain += "// Close conditional construct" + "\r\n";
-                sHfileMain += "#endif // A2BNETWORKCONFIG_C" + "\r\n";
+                sHfileMain += "#endif // A2BNETWORKCONFIG_H" + "\r\n";
                 sHfileMain += "\r\n";
                 sHfileMain += "/* End of File */" + "\r\n";
 
@@ -893,6 +896,7 @@ namespace A2B
                 // Every failure, including a file write error or a bad peripheral entry, is shown
                 // to the user as its message only. Files written before the failure stay on disk.
                 SigmaMessageBox.Show("ex: " + ex.Message);
+                A2BGraph.Insert(npMasterIndex, pTargetProperties);
             }
         }
 	}
