@@ -336,8 +336,8 @@ namespace A2B
 
                                                 if (nErrorHDMA0_23_16 == 0x05)
                                                 {
-                                                    // Re-reads the error code until the status is no
-                                                    // longer 0x01 or ten reads have returned 0x05. Only
+                                                    // Re-reads the error code while it reads 0x05 and the
+                                                    // status stays 0x01, up to ten 0x05 reads. Only
                                                     // 0x05 reads advance the counter, and there is no
                                                     // delay between reads. nDiscStatus starts at 0, so a
                                                     // failed status read on the first pass ends the loop
@@ -368,7 +368,7 @@ namespace A2B
                                                         if (Read(tPackage) != null)
                                                             nDiscStatus = tPackage.values[0];
 
-                                                    } while ((nDiscStatus == 0x01) && (nNoOfTmesWrongerrInDisccount < 10));
+                                                    } while ((nDiscStatus == 0x01) && (nNoOfTmesWrongerrInDisccount < 10) && (nErrorHDMA0_23_16 == 0x05));
                                                 }
                                             }
 
@@ -599,7 +599,8 @@ namespace A2B
                     // The argument is the negation of bExcludeDisconnect: false in exclude mode,
                     // true otherwise.
                     nStatus = ad_a2b_graph_download(!(bExcludeDisconnect));
-                    nNumReTriesDisc--;
+                    if (nNumReTriesDisc > 0)
+                        nNumReTriesDisc--;
                     nDisDownCount++;
 
                     // Waits DiscInterval after every attempt, including the last.
