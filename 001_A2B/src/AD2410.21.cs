@@ -114,7 +114,7 @@ namespace A2B
             {
                 datContent = datContent + "];\r\n\r\n";
 
-                datContent = datContent + @"// Passthrough Streams";
+                datContent = datContent + @"// Passthrough Streams" + "\r\n";
                 datContent = datContent + "                [" + (pNode.PassDNStreamList.Count + pNode.PassUPStreamList.Count).ToString("d2") + "]";
                 datContent = datContent + @" = [
                            ";
