@@ -604,7 +604,7 @@ namespace A2B
                     datContent += "\tA2B_CTRLBITGRP(PDM_CTRL, BITM_A2B_PDM_CTRL_HPFCORNER, 0, 0, ";
                     // The HPF corner is appended by converting the enum to its name, so the
                     // generated macro call relies on a C constant spelled the same way.
-                    datContent += pslvNCD.sPDMSettings.ePDMHpfCorner + ";" + "\r\n";
+                    datContent += pslvNCD.sPDMSettings.ePDMHpfCorner + "<<BITP_A2B_PDM_CTRL_HPFCORNER, 1);" + "\r\n";
                 }
                 datContent += "\r\n";
             }
