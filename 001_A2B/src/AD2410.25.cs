@@ -76,23 +76,23 @@ namespace A2B
                     sCFileData += "\"net_" + CPGraph[indx] + "\", ";
                     mBufRef = (NodeProperties.CPRegModel)CPGraph[indx + 1];
 
-                    // Register arrays are appended inside this initializer, before the closing
-                    // brace that follows the tab loop.
+                    // The initializer closes here, and the register arrays follow it.
                     sCFileData += "" + mBufRef.nI2CAddr + ", \n";
+                    sCFileData += "};\n";
                     // Creates Tab structure for each necessary Tab
                     for (int indy = 0; indy < mBufRef.RegDB.Count(); indy++)
                     {
                         if (mBufRef.RegDB[indy].isTabReq == true)
                         {
-                            // A port tab gets one array per Rx port. With nRxPort = 2 this emits
-                            // group_0_Array and group_1_Array.
+                            // A port tab gets one array per port of its kind. With nRxPort = 2 an Rx
+                            // tab emits group_0_Array and group_1_Array.
                             if ((mBufRef.RegDB[indy].aGrpName.Contains(mBufRef.sRxPortTab)) || (mBufRef.RegDB[indy].aGrpName.Contains(mBufRef.sTxPortTab)))
                             {
                                 int RxPortCnt;
 
-                                // Tx port tabs also take this branch, so their copy count comes
-                                // from nRxPort, not nTxPort.
-                                for (RxPortCnt = 0; RxPortCnt < mBufRef.nRxPort; RxPortCnt++)
+                                // Tx port tabs also take this branch, and their copy count comes
+                                // from nTxPort.
+                                for (RxPortCnt = 0; RxPortCnt < (mBufRef.RegDB[indy].aGrpName.Contains(mBufRef.sTxPortTab) ? mBufRef.nTxPort : mBufRef.nRxPort); RxPortCnt++)
                                 {
                                     sCFileData += "static RALDAREN_A2B_REGISTER " + mBufRef.RegDB[indy].aGrpName.ToLower() + "_" + RxPortCnt + "_" + "Array" + "[] = {";
                                     sCFileData += "\n\r";
@@ -132,8 +132,6 @@ namespace A2B
                             }
                         }
                     }
-                    // This brace closes the aDevice_t initializer opened above.
-                    sCFileData += "};\n";
                     sCFileData += "\n\r";
                 }
                 sCFileData += "//----------------------------- Node Map -------------------------------------//\n\r";
@@ -171,7 +169,7 @@ namespace A2B
                 }
 
                 sCFileData += "\n\r";
-                sCFileData += "};\n\n";
+                sCFileData += "}};\n\n";
                 sCFileData += "/****************************************************************************/\n\n";
 
 
@@ -238,13 +236,13 @@ namespace A2B
                                 // each port tab has one set of defines, not one set per port.
                                 if (mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].isReadOnly == false)
                                 {
-                                    sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].aReg + "_" + "t" + "\t\t" + "0x" + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].sRegDesc;
+                                    sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].sRegDesc + "_" + "t" + "\t\t" + "0x" + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].aReg;
                                     sHFileData += ", /* register in I2C */\n\r";
                                 }
                             }
 
-                            sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aGrpName + "A_NUM_REGISTERS";
-                            sHFileData += ", /* total register to be set */";
+                            sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aGrpName + "A_NUM_REGISTERS\t\t" + mBufRef.RegDB[I2CDevCnt].aRegisters[eType].Count(r => r.isReadOnly == false);
+                            sHFileData += " /* total register to be set */";
 
                             sHFileData += "\r\n\r\n";
 
@@ -263,13 +261,13 @@ namespace A2B
                             {
                                 if (mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].isReadOnly == false)
                                 {
-                                    sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].aReg + "_" + "t" + "\t\t" + "0x" + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].sRegDesc;
+                                    sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].sRegDesc + "_" + "t" + "\t\t" + "0x" + mBufRef.RegDB[I2CDevCnt].aRegisters[eType][indx].aReg;
                                     sHFileData += ", /* register in I2C */\n\r";
                                 }
                             }
 
-                            sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aGrpName + "A_NUM_REGISTERS";
-                            sHFileData += ", /* total register to be set */";
+                            sHFileData += "#define " + mBufRef.RegDB[I2CDevCnt].aGrpName + "A_NUM_REGISTERS\t\t" + mBufRef.RegDB[I2CDevCnt].aRegisters[eType].Count(r => r.isReadOnly == false);
+                            sHFileData += " /* total register to be set */";
 
                             sHFileData += "\r\n\r\n";
 

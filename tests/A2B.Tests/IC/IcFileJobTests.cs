@@ -95,7 +95,7 @@ namespace A2B.Tests.IC
                     Assert.Contains("gpio_0_Array[] = {\n\r{0x1A, 5},\n};", text);
                     Assert.DoesNotContain("0x1B", text);
                     Assert.Contains("\tNULL,\n\t&net_1,\n\tNULL", text);
-                    Assert.Contains("#define 1A_t", File.ReadAllText(cpH));
+                    Assert.Contains("_t\t\t0x1A", File.ReadAllText(cpH));
                 }
                 finally
                 {

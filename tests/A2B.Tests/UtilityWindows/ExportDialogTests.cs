@@ -133,7 +133,7 @@ namespace A2B.Tests.UtilityWindows
             Assert.NotEqual(0, new FileInfo(props.sGraphData_H_file).Length);
             Assert.Contains("net_0 = {\"net_0\", 64, ", File.ReadAllText(cpC));
             Assert.Contains("{0x1A, 5}", File.ReadAllText(cpC));
-            Assert.Contains("#define 1A_t", File.ReadAllText(cpH));
+            Assert.Contains("_t\t\t0x1A", File.ReadAllText(cpH));
         }
 
         private static void Type(Form dialog, string box, string text)
