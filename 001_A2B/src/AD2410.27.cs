@@ -163,7 +163,7 @@ namespace A2B
                             oPackage.deviceAddress = (byte)(bDevAddr << 1);
 
                             // Extract the PLLCTL value from register map again
-                            oPackage.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL; // Node specific register map should return PLL register value
+                            oPackage.values[0] = (byte)cNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL; // Node specific register map should return PLL register value
                             oPackage.address = 0x40; // PLLCTL register address
                             oPackage.parameterName = swoOEzC5vgZ1LMv5Ine + strSlaveID + sY32xeLVVecBSZj63GH;
                             oPackage.mode = 0;
