@@ -416,16 +416,23 @@ namespace A2B
 			}
 			if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES || pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
 			{
-				// The result of ad242xSlaveConfig is overwritten without being checked, so a
-				// failure there does not stop the rest of the sequence; for AD243x parts both this
-				// and the next helper run, in that order.
+				// A failure in ad242xSlaveConfig stops the rest of the sequence; for AD243x parts
+				// both this and the next helper run, in that order.
 				result = ad242xSlaveConfig(ref pNode, slaveAddress);
+				if (!result)
+				{
+					return result;
+				}
 			}
 			if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES)
 			{
 				// AD243x nodes get the AD242x settings first and then the AD243x-specific ones, so
 				// the later call can override registers the earlier one set.
 				result = ad243xSlaveConfig(ref pNode, slaveAddress);
+				if (!result)
+				{
+					return result;
+				}
 			}
 			// When line-fault diagnosis is enabled, bit 0x10 is forced on in the INTMSK0 value
 			// written to the node, without changing the stored property. For example, a configured
