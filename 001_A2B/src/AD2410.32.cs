@@ -578,7 +578,8 @@ namespace A2B
             {
                 // The master's downstream count is the summed local slots plus the largest
                 // broadcast count. For example, 4 summed and 2 broadcast give 6.
-                pMNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = (ushort)(acSlot_Down + acBCSlot_Down);
+                acSlot_Down = (ushort)(acSlot_Down + acBCSlot_Down);
+                pMNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = acSlot_Down;
                 pMNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = acSlot_Up;
             }
             else
