@@ -33,7 +33,7 @@ namespace A2B
                             int nSlaveCount = pNodeDiscover.nID & 0x00FF;
                             // The workaround is skipped for the last slave in the chain (count
                             // equal to the number connected minus one) and for slave number 0.
-                            if ((nSlaveCount > 0) && (nSlaveCount <= pNodeMaster.nNumSlaveNodesContdToMaster - 1))
+                            if ((nSlaveCount > 0) && (nSlaveCount < pNodeMaster.nNumSlaveNodesContdToMaster - 1))
                             {
                                 // The raised value is the configured RESPCYCS plus one, e.g. 0x3E
                                 // becomes 0x3F. The byte cast wraps 0xFF to 0x00.
