@@ -859,9 +859,8 @@ namespace A2B
 
             System.Runtime.InteropServices.Marshal.Copy(rBuf, inBuf, 0, nRead);
             ret = AArdvark.aardvarkUSB.AardvarkUSB.ReadData(ref inBuf, nRead, ref kbuf, nWrite, addr, AArdvark.aardvarkUSB.CommsFormat.CF_SPIM_1, (p.chip as BaseIC).Name, 4);
-            // This copy always writes 256 bytes back, independent of nRead, so both inBuf and rBuf
-            // must hold at least 256 bytes.
-            System.Runtime.InteropServices.Marshal.Copy(inBuf, 0, rBuf, 256);
+            // This copy writes nRead bytes back to rBuf.
+            System.Runtime.InteropServices.Marshal.Copy(inBuf, 0, rBuf, nRead);
             if (ret == false)
             {
                 return 0xFF;
