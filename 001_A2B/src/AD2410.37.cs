@@ -69,12 +69,13 @@ namespace A2B
         public IntPtr pal_MemMgrMallocFunc(IntPtr hnd, UInt32 size)
         {
             IntPtr retptr;
-            byte[] tmpbuf = new byte[size];
-            retptr = (IntPtr)tmpbuf[0];
+            retptr = Marshal.AllocHGlobal((int)size);
             return retptr;
         }
         public void pal_MemMgrFreeFunc(IntPtr hnd, IntPtr p)
-        { }
+        {
+            Marshal.FreeHGlobal(p);
+        }
 
         public uint pal_MemMgrCloseFunc(IntPtr hnd)
         {
