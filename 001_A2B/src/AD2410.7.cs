@@ -81,9 +81,8 @@ namespace A2B
             bool tpnodeadded = false;
             int count = graphNodes.Count;
             int index = 0;
-            // count is only decremented inside the type branches. An element matching none of them
-            // leaves count unchanged while index still advances, so the loop can run past the end
-            // of graphNodes.
+            // count is decremented in every branch, including the one for an element matching
+            // none of the node types, so the loop stops at the end of graphNodes.
             while (count != 0)
             {
                 BaseAlgorithm algo = (BaseAlgorithm)graphNodes[index];
@@ -709,6 +708,10 @@ namespace A2B
                             break;
                         }
                     }
+                    count--;
+                }
+                else
+                {
                     count--;
                 }
             }
