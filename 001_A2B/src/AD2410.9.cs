@@ -461,13 +461,20 @@ namespace A2B
       {
         byte address3 = 0;
         bool disableTunnel = true;
-        // Only a start asks about data tunneling. Cancel returns before anything is broadcast, but
-        // the master's data path has already been stopped by then.
+        // Only a start asks about data tunneling. Cancel clears the stored settings, restarts the
+        // master's data path and returns before anything is broadcast.
         if (bStart && this.CheckDataTunnelSettingsForBert(ADI_A2B_SharedObjects.A2BGraph))
         {
           DialogResult dialogResult = SigmaMessageBox.Show("Data Tunneling enabled. Do you wish to disable data tunneling automatically? \r\n\r\nSelect 'Yes' to disable automatically, 'No' to stay enabled & CANCEL to abort BERT.", "A2B BERT Test", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
           if (dialogResult == DialogResult.Cancel)
+          {
+            node1.oProperties.nINTRegister.nREG_A2B_BECCTL = (ushort) 0;
+            node1.oProperties.nPRBSRegister.nREG_A2B_TESTMODE = (ushort) 0;
+            this.A2BWrite(node1, (uint) address2, 17U, (byte) node1.oProperties.nCTLRegister.nREG_A2B_DATCTL);
+            this.A2BWrite(node1, (uint) address2, 18U, (byte) (129U | ((uint) node1.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U)));
+            Thread.Sleep(10);
             return false;
+          }
           if (dialogResult == DialogResult.No)
             disableTunnel = false;
         }
