@@ -87,7 +87,7 @@ namespace A2B
         {
             // Only these node algorithm types have a cell image and A2B pin slot info to refresh;
             // other graph entries are passed over.
-            for (int i = graphNodes.Count - 1; i > 0; i--)
+            for (int i = graphNodes.Count - 1; i >= 0; i--)
             {
                 BaseAlgorithm node = ((BaseAlgorithm)graphNodes[i]);
                 if ((node is a2b_mnode_basealgo) || (node is a2b_snode_basealgo) || (node is a2b_pdnode_ss_algo) || (node is a2b_pdnode_src_algo) || (node is a2b_pdnode_snk_algo) || (node is a2b_pdnode_ahost_algo) || (node is a2b_pdnode_i2c_algo))
