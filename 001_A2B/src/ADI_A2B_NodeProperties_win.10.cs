@@ -385,8 +385,8 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                 try
                 {
                     // This static flag blocks a second read from starting while one is in
-                    // progress. It is shared by every open dialog. It is cleared only at the end
-                    // of this block, so an exception thrown before that point leaves it set.
+                    // progress. It is shared by every open dialog. It is cleared at the end of
+                    // this block, or in the handler below when an exception is thrown.
                     if (suspendTextChangedEvent == false)
                     {
                         suspendTextChangedEvent = true;
@@ -470,7 +470,7 @@ Node not present", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon
                                                     byte l_data = (byte)(statusInfo & byte.MaxValue);
                                                     string tempVal = "";
                                                     tempVal = String.Format("0x{0:X2}", l_data);
-                                                    textBoxGenRegData.Text = "0x" + tempVal;
+                                                    textBoxGenRegData.Text = tempVal;
                                                     bFlag = true;
                                                 }
                                             }
@@ -506,6 +506,7 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                 }
                 catch (Exception ex)
                 {
+                    suspendTextChangedEvent = false;
                     SigmaMessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -632,7 +633,7 @@ Can not read node register properties.....", Application.ProductName, MessageBox
                                             l_data = (uint)(package.values[0]);
                                             string tempVal = "";
                                             tempVal = String.Format("0x{0:X2}", l_data);
-                                            textBoxGenRegData.Text = "0x" + tempVal;
+                                            textBoxGenRegData.Text = tempVal;
                                             bSuccess = true;
                                         }
                                         else
