@@ -69,8 +69,8 @@ namespace Communications
         }
 
         /// <summary>
-        /// Time, cell and value are not constructor arguments, so a new or cloned row leaves them
-        /// null.
+        /// Time, cell and value are not constructor arguments, so a new row leaves them null; a
+        /// cloned row copies them.
         /// </summary>
         private string _time;
         public virtual string TimeText
@@ -275,10 +275,16 @@ namespace Communications
         /// </summary>
         public object Clone()
         {
-            // Only constructor fields are copied; time, cell, value, the safe load and read flags
-            // and the capture type fall back to their defaults.
+            // Constructor fields are passed in; time, cell, value, the safe load and read flags
+            // and the capture type are copied afterwards.
             CaptureTreeNode node = new CaptureTreeNode(_modeText, _paramName, _paramAddress, _i2cAddress, _addressWidth,
                 _data, _dataWidth, _bytes, _addrIncr, _commInterface, _spiCmd, _spiCmdWidth);
+            node._time = _time;
+            node._cellName = _cellName;
+            node._value = _value;
+            node._bIsSafeLoad = _bIsSafeLoad;
+            node._bIsReadBack = _bIsReadBack;
+            node._type = _type;
             for (int i = 0; i < Nodes.Count; i++)
             {
                 // Every child must be a CaptureTreeNode; any other node type yields null from
@@ -290,7 +296,7 @@ namespace Communications
         }
 
         /// <summary>
-        /// No code here ever assigns this, so it stays at the enum default unless the type is set
+        /// Only Clone assigns this here, so it stays at the enum default unless the type is set
         /// elsewhere.
         /// </summary>
         private Analog.BaseLib.Capture.CaptureText.CaptureType _type;
