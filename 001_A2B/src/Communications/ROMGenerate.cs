@@ -729,9 +729,8 @@ namespace Communications
 						UInt32 aw = (UInt32)c.AddressWidth;
 						string address = string.Format(A2BCmdInfo.sConst.AddressFormat, c.Address);
 						UInt32 dw = (UInt32)c.DataWidth;
-						// Data width is multiplied by the data count, assuming ByteLenght minus
-						// the address width counts data words.
-						UInt32 len = (UInt32)((c.DataWidth) * (c.ByteLenght - c.AddressWidth));
+						// The length column is ByteLenght minus the address width, as ReadCsvFile reads it back.
+						UInt32 len = (UInt32)(c.ByteLenght - c.AddressWidth);
 						UInt32 ActionIncr = c.AddressIncrement;
 						string paramname = c.ParamName;
 						string cmd = "";
