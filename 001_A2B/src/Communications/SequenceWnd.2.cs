@@ -392,8 +392,9 @@ namespace Communications
                             return;
                         }
                         CaptureTreeNode child = tag.Clone() as CaptureTreeNode;
-                        // The index is not advanced between items. Once one item is appended, the
-                        // index becomes -1 and every later item is appended too.
+                        // The index is advanced after each inserted item, so the pasted commands
+                        // keep their order. Once one item is appended, the index becomes -1 and
+                        // every later item is appended too.
                         if ((index >= 0) && (index < this._model.Nodes.Count))
                         {
                             this._model.Nodes.Insert(index, child);
@@ -404,6 +405,10 @@ namespace Communications
                             this._model.Nodes.Add(child);
                         }
                         this.addModeCommand(child, index);
+                        if (index >= 0)
+                        {
+                            index++;
+                        }
                     }
                 }
                 catch (Exception)
