@@ -62,7 +62,7 @@ namespace Communications
 					LaunchButton.Enabled		= xmlROMimage != null;
 				}
 			}
-			catch(System.Exception){}
+			catch(System.Exception ex){ MessageBox.Show(this, ex.Message); }
 		}
 
 		#region Public Properties
