@@ -239,10 +239,10 @@ namespace Communications
                             }
                         }
 
-                        // For Move, the ROM list was already updated above. Copy and external
-                        // drops still need their command added to the mode at the same index as in
-                        // the tree.
-                        if (e.Effect != DragDropEffects.Move)
+                        // For a move within this tree, the ROM list was already updated above. Copy
+                        // and external drops still need their command added to the mode at the same
+                        // index as in the tree.
+                        if (e.Effect != DragDropEffects.Move || theNode != node)
                         {
                             addModeCommand(theNode, iDropIndex);
                         }
@@ -255,6 +255,10 @@ namespace Communications
                 }
                 catch
                 {
+                }
+                finally
+                {
+                    SequencePane.EndUpdate();
                 }
             }
         }
