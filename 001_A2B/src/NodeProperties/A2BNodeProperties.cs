@@ -780,7 +780,7 @@ namespace A2B.NodeProperties
             // The current value comes from the dictionary, not from the node field, so the two
             // need to agree before this call.
             UInt32 nRegVal = aA2BAddrRegValMap[RegAddr].nCurrRegVal;
-            nRegVal = ((nRegVal & mask) | (UInt32)(Val << (int)position));
+            nRegVal = ((nRegVal & ~mask) | (UInt32)(Val << (int)position));
 
             // No tags are passed here, so any bits from position 8 upward come only from nRegVal
             // itself.
