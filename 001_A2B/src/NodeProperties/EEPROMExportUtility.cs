@@ -789,6 +789,9 @@ namespace A2B.NodeProperties
                     // Every entry of nNodeCntOffset gets the same start address, but only entry 0
                     // is used as the write address.
                     nNodeCntOffset[i] = nAddrIfo;
+                    SNALnOffsetMap.Clear();
+                    tunnelPerBlockOffsetMap.Clear();
+                    nodePerBlockOffset.Clear();
                     nPackValuesMasterNodeTable[i] = new List<byte>();
 
                     uint masterNodeIndex = nMaster[i];
@@ -828,8 +831,8 @@ namespace A2B.NodeProperties
                     for (int j = 0; j < nMaxStreamCount; j++)
                     {
                         RALDAREN_A2B_STREAM tStreamInfo = ADI_A2B_SharedObjects.StreamInfo[j];
-                        // Dictionary.Add throws on a repeated key. These maps span all main nodes,
-                        // so a second main node adds the same stream IDs again and throws.
+                        // Dictionary.Add throws on a repeated key. These maps are cleared for each
+                        // main node, because each table's offsets are relative to its own start.
                         SNALnOffsetMap.Add(tStreamInfo.StreamID, nPackValuesMasterNodeTable[i].Count);
 
 
