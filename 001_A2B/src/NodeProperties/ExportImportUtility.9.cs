@@ -15,21 +15,21 @@ namespace A2B.NodeProperties
             datContent += "{\r\n";
             datContent += "\t\t";
 
-            // X8 gives eight uppercase hex digits with no prefix, so a value of 5 is written as
-            // "00000005".
-            datContent += $".nSPIMode = {oSpiSettings.nSPIMode.ToString("X8")},\r\n";
+            // X8 gives eight uppercase hex digits after a 0x prefix, so a value of 5 is written as
+            // "0x00000005".
+            datContent += $".nSPIMode = 0x{oSpiSettings.nSPIMode.ToString("X8")},\r\n";
             datContent += "\t\t";
-            datContent += $".nCPOL = {oSpiSettings.nCPOL.ToString("X8")},\r\n";
+            datContent += $".nCPOL = 0x{oSpiSettings.nCPOL.ToString("X8")},\r\n";
             datContent += "\t\t";
-            datContent += $".nCPHA = {oSpiSettings.nCPHA.ToString("X8")},\r\n";
+            datContent += $".nCPHA = 0x{oSpiSettings.nCPHA.ToString("X8")},\r\n";
             datContent += "\t\t";
-            datContent += $".nClkDivFactor = {oSpiSettings.nClkDivFactor.ToString("X8")},\r\n";
+            datContent += $".nClkDivFactor = 0x{oSpiSettings.nClkDivFactor.ToString("X8")},\r\n";
             datContent += "\t\t";
-            datContent += $".nFDSize = {oSpiSettings.nFDSize.ToString("X8")},\r\n";
+            datContent += $".nFDSize = 0x{oSpiSettings.nFDSize.ToString("X8")},\r\n";
             datContent += "\t\t";
-            datContent += $".nFDTargetNode = {oSpiSettings.nFDTargetNode.ToString("X8")},\r\n";
+            datContent += $".nFDTargetNode = 0x{oSpiSettings.nFDTargetNode.ToString("X8")},\r\n";
             datContent += "\t\t";
-            datContent += $".nTargetSSel = {oSpiSettings.nTargetSSel.ToString("X8")},\r\n";
+            datContent += $".nTargetSSel = 0x{oSpiSettings.nTargetSSel.ToString("X8")},\r\n";
             datContent += "\t\t";
             // Boolean flags are written through AD2410.function_EnableDisable rather than as
             // numbers, so the C text gets whatever token that helper returns.
@@ -60,7 +60,7 @@ namespace A2B.NodeProperties
             datContent += "\t\t\t\t";
             // Unlike the other flags, bDTEnable is formatted with X8, so it has to be an integer
             // type for this format to apply.
-            datContent += $".bDTEnable = {oSpiSettings.bDTEnable.ToString("X8")},\r\n";
+            datContent += $".bDTEnable = 0x{oSpiSettings.bDTEnable.ToString("X8")},\r\n";
             datContent += "\t\t\t\t";
             // Enum fields interpolate through ToString, which writes the member name, so the C
             // side needs an identifier with the same name.
@@ -68,13 +68,14 @@ namespace A2B.NodeProperties
             datContent += "\t\t\t\t";
             datContent += $".eTunnelPos = {oSpiSettings.eTunnelPos},\r\n";
             datContent += "\t\t\t\t";
-            datContent += $".nDTDwnstrmSlots = {oSpiSettings.nDTDwnstrmSlots.ToString("X8")},\r\n";
+            datContent += $".nDTDwnstrmSlots = 0x{oSpiSettings.nDTDwnstrmSlots.ToString("X8")},\r\n";
             datContent += "\t\t\t\t";
-            datContent += $".nDTDwnstrmOffset = {oSpiSettings.nDTDwnstrmOffset.ToString("X8")},\r\n";
+            datContent += $".nDTDwnstrmOffset = 0x{oSpiSettings.nDTDwnstrmOffset.ToString("X8")},\r\n";
             datContent += "\t\t\t\t";
-            datContent += $".nDTUpstrmSlots = {oSpiSettings.nDTUpstrmSlots.ToString("X8")},\r\n";
+            datContent += $".nDTUpstrmSlots = 0x{oSpiSettings.nDTUpstrmSlots.ToString("X8")},\r\n";
             datContent += "\t\t\t\t";
-            datContent += $".nDTUpstrmOffset = {oSpiSettings.nDTUpstrmOffset.ToString("X8")},\r\n";
+            datContent += $".nDTUpstrmOffset = 0x{oSpiSettings.nDTUpstrmOffset.ToString("X8")},\r\n";
+            datContent += "\t\t},\r\n";
             datContent += "};\r\n";
         }
 
@@ -108,9 +109,9 @@ namespace A2B.NodeProperties
                 {
                     byte un8 = (byte)oFieldVal;
                     datContent += "\t\t";
-                    datContent += " = ";
-                    // X2 writes a byte as two hex digits, so 10 becomes "0A".
-                    datContent += $"{un8.ToString("X2")},\r\n";
+                    datContent += $".{oInfo.Name} = ";
+                    // X2 writes a byte as two hex digits after a 0x prefix, so 10 becomes "0x0A".
+                    datContent += $"0x{un8.ToString("X2")},\r\n";
                 }
             }
 
@@ -130,8 +131,8 @@ namespace A2B.NodeProperties
             {
                 datContent += $"\t\t";
                 // The trailing //i comment records each entry's slot index, so entry 3 holding
-                // 0x1F is written as "1F, //3".
-                datContent += $"{anTxXbarSettings[i].ToString("X2")}, //{i}\r\n";
+                // 0x1F is written as "0x1F, //3".
+                datContent += $"0x{anTxXbarSettings[i].ToString("X2")}, //{i}\r\n";
             }
             datContent += "};\r\n";
         }
@@ -147,7 +148,7 @@ namespace A2B.NodeProperties
             for (int j = 0; j < 8; j++)
             {
                 datContent += $"\t\t";
-                datContent += $"{anRxXbarSettings[j].ToString("X2")}, //{j}\r\n";
+                datContent += $"0x{anRxXbarSettings[j].ToString("X2")}, //{j}\r\n";
             }
             datContent += "};\r\n";
         }
