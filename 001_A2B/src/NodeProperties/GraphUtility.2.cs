@@ -514,7 +514,7 @@ namespace A2B.NodeProperties
                 {
                   bool flag = false;
                   //Update Upstream
-                  for (int activeNodeIndex = firstNodeIndex - 1; activeNodeIndex > 0; activeNodeIndex--)
+                  for (int activeNodeIndex = firstNodeIndex - 1; activeNodeIndex >= 0; activeNodeIndex--)
                   {
                     slaveNodeID = (UInt16)(masterNode.nID + activeNodeIndex);
                     itemConstraint.pSlaveNode = raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, slaveNodeID);
