@@ -217,7 +217,7 @@ namespace A2B.NodeProperties
             bool bDwnConsumeOrContribute = false;
 
 
-            if (pNode.GetMaxDwnSlotsFromMask(ref maxDwnSlots) > DtUpOffSetOpt) {
+            if ((pNode.GetUPMask() >> DtUpOffSetOpt) != 0) {
 
                 offsetdn = pNode.GetUPMask();
                 int tmpMask = offsetdn & ((int)Math.Pow(2.0, (double)DtUpOffSetOpt) - 1);
@@ -372,7 +372,7 @@ namespace A2B.NodeProperties
                 }
 
                 //This portion of the code is to adjust PassUPStreamList
-                for (int T1 = currNode.nNumSlaveNodesContdToMaster - 2; T1 < currNode.nNumSlaveNodesContdToMaster; T1++)
+                for (int T1 = currNode.nNumSlaveNodesContdToMaster - 2; T1 >= 0; T1--)
                 {
                     nNodeID = (ushort)(currNode.nID + (ushort)T1);
                     nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraph, nNodeID);
