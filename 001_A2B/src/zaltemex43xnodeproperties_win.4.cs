@@ -665,10 +665,11 @@ namespace A2B
 		private void UpdateCrossbarReg(ArrayList data)
 		{
 			// Writes item i to REG_A2B_CONTROL_SRC_i, so data must hold int values and no more
-			// entries than there are such registers.
+			// entries than there are such registers. A name the register table lacks is skipped.
 			for (int i = 0; i < data.Count; i++)
-				SetReg((uint)RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}"),
-					(int)data[i], true);
+				if (RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}") >= 0)
+					SetReg((uint)RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}"),
+						(int)data[i], true);
 		}
 
 		/// <summary>
@@ -679,7 +680,10 @@ namespace A2B
 		{
 			ArrayList list = new ArrayList();
 			for (var i = 0; i < 8; ++i)
-				list.Add((int)lclNode.a2b_getRegval((uint)RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}")));
+			{
+				lclNode.a2b_getRegval((uint)RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegAddr($"REG_A2B_CONTROL_SRC_{i}"), out uint regVal);
+				list.Add((int)regVal);
+			}
 			return list;
 		}
 

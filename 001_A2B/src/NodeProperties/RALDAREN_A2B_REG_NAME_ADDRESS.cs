@@ -302,7 +302,7 @@ namespace A2B.NodeProperties
             return name;
         }
         /// <summary>
-        /// Returns the address whose stored name matches, or -1 when the name is null.
+        /// Returns the address whose stored name matches, or -1 when the name is null or not found.
         /// </summary>
         public static int a2b_getRegAddr(string name)
         {
@@ -312,7 +312,7 @@ namespace A2B.NodeProperties
                 // name passed in with surrounding spaces does not match. The comparison is
                 // case-sensitive. The scan follows the dictionary's enumeration order and takes
                 // the first match, so names must stay unique for the result to be predictable.
-                return dictionary.FirstOrDefault(x => x.Value.Trim() == name).Key;
+                return dictionary.Where(x => x.Value.Trim() == name).Select(x => x.Key).DefaultIfEmpty(-1).First();
             }
             return -1;
         }
