@@ -2020,6 +2020,7 @@ namespace A2B.NodeProperties
 
             // The last bit button. Both bit lists now hold 8 entries, indexes 0 to 7.
             TabPagesCtrls.sTabPanels[1].Controls.Add(TabPagesCtrls.aTabRegBitFields.sNewBitField[7]);
+            TabPagesCtrls.picBoxReg.SendToBack();
 
             // Add Tab Page panel 
             Tabs[0].Controls.Add(TabPagesCtrls.sTabPanels[0]);
