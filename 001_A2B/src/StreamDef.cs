@@ -225,13 +225,13 @@ namespace A2B
             {
                 for (int i = 0; i < tdgrid.Rows.Count; i++)
                 {
-                    // A clashing ID is replaced by the running counter. A clashing name is rebuilt
+                    // A clashing ID is replaced by the next unused ID. A clashing name is rebuilt
                     // from its prefix and the current ID, so the row adds instead of being
                     // rejected.
                     if (tdgrid.Rows[i].Cells[0].Value.ToString() == strID)
                     {
                         flag = true;
-                        strID = IDStartIndex.ToString();
+                        strID = getUniqueID().ToString();
                     }
                     if (tdgrid.Rows[i].Cells[1].Value.ToString() == name)
                     {
