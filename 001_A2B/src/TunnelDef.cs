@@ -194,9 +194,9 @@ namespace A2B
                     if (tdgrid.Rows[i].Cells[0].Value.ToString() == id)
                     {
                         found = true;
-                        // A duplicate ID falls back to the running IDStartIndex counter rather
-                        // than to the typed value.
-                        id = IDStartIndex.ToString();
+                        // A duplicate ID falls back to one above the largest ID in the grid
+                        // rather than to the typed value.
+                        id = getUniqueID().ToString();
                     }
                     if (tdgrid.Rows[i].Cells[1].Value.ToString() == name)
                     {
