@@ -245,6 +245,7 @@ namespace A2B.WelriRio
                 // dropped from the data stage. This replaces the caller's array through the ref
                 // parameter.
                 byteAddress = arraySlice(ref byteAddress, 1, len1);
+                len1--;
             }
             else
             {
