@@ -379,7 +379,7 @@ namespace A2B
                 case "txtBx_TxOffsetValue":
                     // An empty box or a value outside 0..63 resets the offset to 0. Any value left
                     // in the box is within the six-bit field and the trackbar range.
-                    if ((txtBx_TxOffsetValue.Text == "") || (Convert.ToInt32(txtBx_TxOffsetValue.Text) < 0) || (Convert.ToInt32(txtBx_TxOffsetValue.Text) > 63))
+                    if (!int.TryParse(txtBx_TxOffsetValue.Text, out int txOffset) || (txOffset < 0) || (txOffset > 63))
                     {
                         txtBx_TxOffsetValue.Text = "0";
                         trackBar_TxOffset.Value = 0;
@@ -395,7 +395,7 @@ namespace A2B
                     UpdateToRegister(68, 0x3F, (ushort)(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET & 0x3F), true);
                     break;
                 case "txtBx_RxOffsetValue":
-                    if ((txtBx_RxOffsetValue.Text == "") || (Convert.ToInt32(txtBx_RxOffsetValue.Text) < 0) || (Convert.ToInt32(txtBx_RxOffsetValue.Text) > 63))
+                    if (!int.TryParse(txtBx_RxOffsetValue.Text, out int rxOffset) || (rxOffset < 0) || (rxOffset > 63))
                     {
                         txtBx_RxOffsetValue.Text = "0";
                         trackBar_RxOffset.Value = 0;
@@ -416,11 +416,11 @@ namespace A2B
                     int[] SyncOffsetRange = SharedGraphUtility.getSyncOffsetRange(lclNode.nID&0xFF, lclNode.eGen, lclNode.ePartNum, lclNode.oProperties.nIDRegister.nREG_A2B_VERSION);
                     // An empty box counts as 0 here and is also rejected by the test below, so
                     // clearing the field always resets the offset to 0.
-                    int txtBox_val = (txtBx_SyncOffsetValue.Text == "") ? 0 : Convert.ToInt32(txtBx_SyncOffsetValue.Text);
+                    bool syncParsed = int.TryParse(txtBx_SyncOffsetValue.Text, out int txtBox_val);
                     int range_min = SyncOffsetRange[0];
                     int range_max = SyncOffsetRange[1];
 
-                    if ((txtBox_val < range_min) || (txtBox_val > range_max) || (txtBx_SyncOffsetValue.Text == ""))
+                    if (!syncParsed || (txtBox_val < range_min) || (txtBox_val > range_max) || (txtBx_SyncOffsetValue.Text == ""))
                     {
                         SigmaMessageBox.Show("Invalid SyncOffset value, valid values are in range <" + range_min + "," + range_max + "] for node " + (lclNode.nID & 0xFF) + ". Recommened value is -16", "Invalid SyncOffset", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
