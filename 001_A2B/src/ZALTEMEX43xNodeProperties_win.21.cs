@@ -195,12 +195,8 @@ namespace A2B
                 else { button.Enabled = false; }
                 button.Click += this.Bt_GPIODInv_Changed;
             }
-            // On the master node, the GPIO0 enable box is disabled here. tb_GviewGPIOD_Click runs
-            // afterwards and also sets Enabled on each enable box.
-            if (this.lclNode.eType == RALDAREN_A2B_DISCOVERY_STRUCT._RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_NODE_TYPE_MASTER)
-            {
-                this.ChkBoxGPIODEnable[0].Enabled = false;
-            }
+            // tb_GviewGPIOD_Click sets Enabled on each enable box; on the master node it disables
+            // the GPIO0 enable box afterwards.
             this.tb_GviewGPIOD_Click();
         }
 
@@ -373,6 +369,10 @@ namespace A2B
                     this.ChkBoxGPIODEnable[j].ForeColor = Color.DimGray;
                     this.ChkBoxGPIODEnable[j].Enabled = false;
                 }
+            }
+            if (this.lclNode.eType == RALDAREN_A2B_DISCOVERY_STRUCT._RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_NODE_TYPE_MASTER)
+            {
+                this.ChkBoxGPIODEnable[0].Enabled = false;
             }
 
         }
@@ -568,6 +568,7 @@ namespace A2B
                 this.chklbxDownslotsToConsume.BackColor = Color.LightGray;
                 this.nup_BroadcastDowstreamSlots.Enabled = true;
             }
+            this.UpdateToRegister(11, 128, (ushort)(this.lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 128), true);
             this.UpdateTxtBxDownSlotsRxAtASlotConfig();
             this.UpdateTxtBxDownSlotsTxAtBSlotConfig();
         }
