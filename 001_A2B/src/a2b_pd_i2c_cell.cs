@@ -279,9 +279,9 @@ namespace A2B
                         // Suppression stops the text change made here from re-entering this
                         // handler.
                         suspendTextChangedEvent = true;
-                        sControlI2CAddress = "0x" + ((TextBox)sender).Text;
+                        sControlI2CAddress = "0x" + ctrl.TextBoxI2CAdr.Text;
                         ctrl.TextBoxI2CAdr.Text = sControlI2CAddress;
-                        ((TextBox)sender).Select(3, 0);
+                        ctrl.TextBoxI2CAdr.Select(3, 0);
                         suspendTextChangedEvent = false;
                     }
 
@@ -305,7 +305,7 @@ namespace A2B
                 {
                     suspendTextChangedEvent = true;
                     ctrl.TextBoxI2CAdr.Text = "0x";
-                    ((TextBox)sender).Select(2, 0);
+                    ctrl.TextBoxI2CAdr.Select(2, 0);
                     suspendTextChangedEvent = false;
                 }
             }
