@@ -555,9 +555,9 @@ namespace A2B
                     if (address.Length == 1)
                     {
                         suspendTextChangedEvent = true;
-                        address = @"0x" + ((TextBox)sender).Text;
+                        address = @"0x" + ctrl.TextBoxI2CAdr.Text;
                         ctrl.TextBoxI2CAdr.Text = address;
-                        ((TextBox)sender).Select(3, 0);
+                        ctrl.TextBoxI2CAdr.Select(3, 0);
                         suspendTextChangedEvent = false;
                     }
 
@@ -579,7 +579,7 @@ namespace A2B
                 {
                     suspendTextChangedEvent = true;
                     ctrl.TextBoxI2CAdr.Text = "0x";
-                    ((TextBox)sender).Select(2, 0);
+                    ctrl.TextBoxI2CAdr.Select(2, 0);
                     suspendTextChangedEvent = false;
                 
 
