@@ -675,9 +675,9 @@ namespace A2B
                     if (adr.Length == 1)
                     {
                         suspendTextChangedEvent = true;
-                        adr = "0x" + ((TextBoxBase)sender).Text;
+                        adr = "0x" + ((TextBoxBase)sender1.TextBoxI2CAdr).Text;
                         sender1.TextBoxI2CAdr.Text = adr;
-                        ((TextBoxBase)sender).Select(3, 0);     // move caret to end of text
+                        ((TextBoxBase)sender1.TextBoxI2CAdr).Select(3, 0);     // move caret to end of text
                         suspendTextChangedEvent = false;
                     }
                     try
@@ -696,7 +696,7 @@ namespace A2B
                 {
                     suspendTextChangedEvent = true;
                     sender1.TextBoxI2CAdr.Text = "0x";
-                    ((TextBoxBase)sender).Select(2, 0);     // move caret to end of text
+                    ((TextBoxBase)sender1.TextBoxI2CAdr).Select(2, 0);     // move caret to end of text
                     suspendTextChangedEvent = false;
                 }
 
