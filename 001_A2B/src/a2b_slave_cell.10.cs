@@ -52,13 +52,13 @@ namespace A2B
             gView.sAuthSettings.nCapability = (byte)(nNode.oProperties.nIDRegister.nREG_A2B_CAPABILITY);
             ExportNodeParam["AUTH_CAPABILITY"] = "0x" + string.Format("{0:X}", gView.sAuthSettings.nCapability);
 
-            // Both auth flags are stored inverted. An ignored authentication gives 0, and
+            // The transceiver auth flag is stored inverted. An ignored authentication gives 0, and
             // bTransceiverAuth is 1 only when authentication is not ignored. bAnalyzerNode is
-            // likewise 1 when the analyze option is off.
+            // 1 when the analyze option is on.
             gView.sAuthSettings.bTransceiverAuth = Convert.ToByte(!(nNode.bIgnoreNodeAuthentication));
             ExportNodeParam["AUTH_TRANSAUTHEN"] = AD2410.function_EnableDisable(gView.sAuthSettings.bTransceiverAuth);
 
-            gView.sAuthSettings.bAnalyzerNode = Convert.ToByte(!(nNode.bEnableAnalyzeNode));
+            gView.sAuthSettings.bAnalyzerNode = Convert.ToByte(nNode.bEnableAnalyzeNode);
             ExportNodeParam["AUTH_ANALYZERNODE"] = AD2410.function_EnableDisable(gView.sAuthSettings.bAnalyzerNode);
 
             // The low 3 bits of I2SGCFG select the TDM mode, so values 0 to 7 are possible. Values
