@@ -663,7 +663,7 @@ namespace A2B
                                 // This error line has no indent and no tag, so a node with an
                                 // unmapped cutoff exports one line that does not follow the field
                                 // pattern.
-                                data.Add("<!-- Error: ");
+                                data.Add("<!-- Error: -->");
 
                             }
                         }
