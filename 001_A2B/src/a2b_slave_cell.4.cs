@@ -369,6 +369,8 @@ namespace A2B
             }
         }
 
+        private Form devPropsWinOpen;
+
         public virtual void OpenProps(object sender, EventArgs e)
         {
             string sResTitle = ((IDesignDoc)Document).Location + this.Text;
@@ -405,6 +407,7 @@ namespace A2B
                     // The window is named with document location plus cell text, and
                     // CloseChildForms and the focus branch below look it up by this same key.
                     win.Name = sResTitle;
+                    devPropsWinOpen = win;
 
                     win.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.a_FormClosed);
                     win.RegisterView_Event += new EventHandler(this.nregisterValChanged);
@@ -430,15 +433,19 @@ namespace A2B
             }
             else
             {
-                // This lookup relies on the window still being registered under sResTitle while
-                // DevPropWindowOpen is true.
-                Application.OpenForms[sResTitle].Focus();
+                // The window kept when it was opened is focused while DevPropWindowOpen is
+                // true.
+                if (devPropsWinOpen != null)
+                {
+                    devPropsWinOpen.Focus();
+                }
             }
         }
 
         protected virtual void a_FormClosed(object sender, System.EventArgs e)
         {
             DevPropWindowOpen = false;
+            devPropsWinOpen = null;
             ((UserControl)(this.controlarr[0])).Enabled = true;
         }
 
