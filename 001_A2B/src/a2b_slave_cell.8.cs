@@ -112,6 +112,11 @@ namespace A2B
 
 
                 }
+                if (textRead.EOF)
+                {
+                    Analog.Logging.SigmaMessageBox.Show("Incorrect XML Schema", "Import", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
                 // Both later steps report problems through this shared string, so it is reset
                 // first to drop messages from earlier calls.
                 exceptions = "";
