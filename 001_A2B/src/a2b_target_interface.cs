@@ -23,9 +23,10 @@ namespace A2B
         public a2b_usbi usbi;
         private AD2410 tAD2410;
         // These static flags coordinate foreground and background transfers across instances by
-        // busy-waiting. They are not locks, so two threads can pass the same check together.
-        private static bool bUSBWriteInProgress;
-        private static bool bUSBReadInProgress;
+        // busy-waiting; the device calls themselves are serialised by oUSBLock.
+        private static volatile bool bUSBWriteInProgress;
+        private static volatile bool bUSBReadInProgress;
+        private static readonly object oUSBLock = new object();
 
         private RALDAREN_A2B_TARGET_COMM_INTERFACE nCommInterface;
         public Stack_interface oStackInterface; //For USBAA-StackInterface
@@ -103,7 +104,8 @@ namespace A2B
 
                 try
                 {
-                    bool b = usbi.Write(pk, false);
+                    bool b;
+                    lock (oUSBLock) b = usbi.Write(pk, false);
                     bUSBWriteInProgress = false;
                     return b;
                 }
@@ -138,8 +140,8 @@ namespace A2B
             }
         }
         // Same packet as Write, but this method waits for any foreground write and then any
-        // foreground read to finish. It never sets the flags itself, so foreground calls do not
-        // wait for it.
+        // foreground read to finish. It never sets the flags itself, but its device call is
+        // serialised with the foreground calls by a shared lock.
         public bool BackgroundWrite(UInt32[] nreg)
         {
             if (nCommInterface == RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi)
@@ -167,7 +169,7 @@ namespace A2B
                     while (bUSBWriteInProgress) ;
                     System.Threading.Thread.Sleep(100);
                     while (bUSBReadInProgress) ;
-                   return  usbi.Write(pk, false);
+                    lock (oUSBLock) return usbi.Write(pk, false);
                 }
                 catch (Exception ex)
                 {
@@ -200,7 +202,9 @@ namespace A2B
                     pk.values = new byte[1502+3];
                     pk.RegisterByteLength = 0;
                     int nLength;
-                    if (usbi.Read(pk,false) != null)
+                    bool bRead;
+                    lock (oUSBLock) bRead = usbi.Read(pk,false) != null;
+                    if (bRead)
                     {
                         for (nLength = 0; nLength < 1500; nLength++)
                         {
@@ -253,7 +257,9 @@ namespace A2B
                     while (bUSBWriteInProgress) ;
                     System.Threading.Thread.Sleep(100);
                     while (bUSBReadInProgress) ;
-                    if (usbi.Read(pk, false) != null)
+                    bool bRead;
+                    lock (oUSBLock) bRead = usbi.Read(pk, false) != null;
+                    if (bRead)
                     {
                         for (nLength = 0; nLength < 1500; nLength++)
                         {
