@@ -616,7 +616,6 @@ namespace A2B
                     info.AddValue("RT_INIT", ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized);
                     info.AddValue("NUM_AUDIO_ADC_CH", ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh);
                     info.AddValue("NUM_AUDIO_DAC_CH", ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh);
-                    info.AddValue("UID_VALUE", ADI_A2B_SharedObjects.nUIDVal);
                     info.AddValue("AR_NUM_SLOTS_UPSTREAM", ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNumSlotsUpstream);
 
                     try
@@ -632,6 +631,7 @@ namespace A2B
                         ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved = new ArrayList();                        
                     }                  
                 }
+                info.AddValue("UID_VALUE", ADI_A2B_SharedObjects.nUIDVal);
                 info.AddValue("STACK_INTERFACE", oTargetProperties.eStackInterface);
                 info.AddValue("STACK_DEBUG", oTargetProperties.oStackDebug);
                 //Stream Configuration ConsolidationStream list
