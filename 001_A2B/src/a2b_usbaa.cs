@@ -72,6 +72,10 @@ namespace A2B
             var sendBuffer = a2b_baseHwDriverUtil.CreateWriteBuffer(spiCmdWidth, spiCmd, regByteLen, addr, size, data, prot.ToString());
 
             var target = this._chipAddress;
+            if (CommsFormat.SPI == prot)
+            {
+                target = this._chipAddress > 4 ? 2 : 1;
+            }
             return AardvarkUSB.WriteData(ref sendBuffer, sendBuffer.Length, regByteLen, target, prot, sIC, IcType);
         }
 
@@ -130,18 +134,19 @@ namespace A2B
             return flag1;
         }
 
-        // Per pack results are ignored, so this always returns true; an empty array throws when
+        // Returns false when any pack fails; an empty array throws when
         // packs[0] is touched.
         public override bool Write(Package[] packs)
         {
+            bool result = true;
             this.SetPackPartProtocol(packs);
             for (int index = 0; index < packs.Length; ++index)
             {
                 this._chipAddress = packs[index].deviceAddress;
-                this.Write(packs[index]);
+                result = this.Write(packs[index]) && result;
             }
             packs[0].status = ComStatus.MODIFIED_REMOTELY;
-            return true;
+            return result;
         }
 
 
