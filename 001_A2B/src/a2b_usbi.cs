@@ -138,17 +138,21 @@ namespace A2B
             return flag;
         }
 
-        // Per pack results are ignored, so this always returns true, and an empty array throws.
+        // Every pack is attempted, any failure makes the result false, and an empty array throws.
         public override bool Write(Package[] packs)
         {
             this.SetPackPartProtocol(packs);
+            bool flag = true;
             for (int i = 0; i < packs.Length; i++)
             {
                 this._chipAddress = packs[i].deviceAddress;
-                this.Write(packs[i],true);
+                if (!this.Write(packs[i],true))
+                {
+                    flag = false;
+                }
             }
             packs[0].status = ComStatus.MODIFIED_REMOTELY;
-            return true;
+            return flag;
         }
 
         protected bool ReadData(ref byte[] readBuf, int spiCmdWidth, uint spiCmd, uint addr, int size, int regByteLen, int addrIncr = 0)
@@ -255,7 +259,7 @@ namespace A2B
 
             int WordBytes = this.spiSpecMap.ParameterRam.BytesWrite;
             // The safe-load data register width beyond one RAM word counts as address bytes; it is
-            // passed as padding but WriteSafeLoad does not use it.
+            // passed to WriteSafeLoad as padding.
             int AddrBytes = safeLoadDataRegs.BytesWrite - this.spiSpecMap.ParameterRam.BytesWrite;
 
 
@@ -294,7 +298,7 @@ namespace A2B
             {
                 int num1 = pack.values.Length / WordBytes;
                 var addr2 = GetAddresses(pack, num1, true);
-                return WriteSafeLoad(0, num1, 0, addr2, pack);
+                return WriteSafeLoad(0, num1, AddrBytes, addr2, pack);
             }
 
             
@@ -344,15 +348,19 @@ namespace A2B
 
 
             int index1 = 0;
-            // Each word is copied at the data register width. With a single pack the words are
-            // taken from consecutive bytes; with several packs, each pack supplies one word.
+            // Each word is written at the data register width, led by zeroPading zero bytes. With a
+            // single pack the words are taken from consecutive bytes; with several packs, each pack
+            // supplies one word.
             byte[] data = new byte[numWordinPage * safeLoadDataRegs.BytesWrite];
             for (int index2 = 0; index2 < numWordinPage; ++index2)
             {
                 //dataSize
                 for (int index3 = 0; index3 < safeLoadDataRegs.BytesWrite; ++index3)
                 {
-                    data[index1] = packs.Length ==1 ?  packs[0].values[(pageNum * DSize + index2) * safeLoadDataRegs.BytesWrite + index3] : packs[pageNum * DSize + index2].values[index3];
+                    if (index3 < zeroPading)
+                        data[index1] = 0;
+                    else
+                        data[index1] = packs.Length ==1 ?  packs[0].values[(pageNum * DSize + index2) * (safeLoadDataRegs.BytesWrite - zeroPading) + index3 - zeroPading] : packs[pageNum * DSize + index2].values[index3 - zeroPading];
                     ++index1;
                 }
             }
