@@ -91,7 +91,7 @@ namespace A2B
                     gView.sCustomNodeAuthSettings.bCustomNodeIdAuth = Convert.ToByte(nNode.oCustomNodeID.bEnableNodeId);
                     ExportNodeParam["MasterSetting_CustomNodeIdAuth"] = AD2410.function_EnableDisable(gView.sCustomNodeAuthSettings.bCustomNodeIdAuth);
                     gView.sCustomNodeAuthSettings.bReadFrmMemory = Convert.ToByte(nNode.oCustomNodeID.bReadFromMem);
-                    ExportNodeParam["MasterSetting_ReadFrmMemory"] = "false";
+                    ExportNodeParam["MasterSetting_ReadFrmMemory"] = "true";
                     gView.sCustomNodeAuthSettings.nDeviceAddr = nNode.oCustomNodeID.nMemDevAddr;
                     ExportNodeParam["MasterSetting_DeviceAddr"] = @"0x" + String.Format("{0:X}", gView.sCustomNodeAuthSettings.nDeviceAddr);
                     // The format code is 0 for a string ID and 1 for a numeric ID, which is the
