@@ -889,6 +889,8 @@ namespace A2B
                 UInt16 nSrcStreamCnt = UInt16.Parse(ExportNodeParam["Slave_Eport1TabSourceStreams_SourceStreamCount"], System.Globalization.NumberStyles.AllowHexSpecifier);
                 nNode.DwnSourceStreamList.Clear();
                 nNode.UpSourceStreamList.Clear();
+                nNode.DwnContributeSlotIndexByName.Clear();
+                nNode.UpContributeSlotIndexByName.Clear();
                 // Each entry is parsed in its own try block, so a missing key or a malformed
                 // number skips only that direction of that entry. Entries already added stay in
                 // place. An entry is stored only when its direction matches. A stream name that is
@@ -937,6 +939,8 @@ namespace A2B
                 UInt16 nSnkStreamCnt = UInt16.Parse(ExportNodeParam["Slave_Eport1TabSinkStreams_SinkStreamCount"], System.Globalization.NumberStyles.AllowHexSpecifier);
                 nNode.DwnSinkStreamList.Clear();
                 nNode.UpSinkStreamList.Clear();
+                nNode.DwnConsumeSlotIndexByName.Clear();
+                nNode.UpConsumeSlotIndexByName.Clear();
                 for (int chan = 0; chan < nSnkStreamCnt; chan++)
                 {
                     try
@@ -980,7 +984,11 @@ namespace A2B
                 }
 
                 UInt16 nPassthroughStreamCnt = UInt16.Parse(ExportNodeParam["Slave_Eport1TabPassThroughStreams_PassThruStreamCount"], System.Globalization.NumberStyles.AllowHexSpecifier);
-                // These pass-through lists and maps are not cleared before they are filled.
+                // These pass-through lists and maps are cleared before they are filled.
+                nNode.PassDNStreamList.Clear();
+                nNode.PassUPStreamList.Clear();
+                nNode.PassDwnSlotIndexByName.Clear();
+                nNode.PassUpSlotIndexByName.Clear();
                 for (int chan = 0; chan < nPassthroughStreamCnt; chan++)
                 {
                     try
