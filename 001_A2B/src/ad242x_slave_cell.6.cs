@@ -90,13 +90,13 @@ namespace A2B
                     nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG |= (UInt16)(0x7 << 0);
                 }
 
-                if (ExportNodeParam["REG_A2B_I2SRATE_I2SRATE"] == "96 kHz")
+                if (ExportNodeParam["REG_A2B_I2SRATE_I2SRATE"] == "48 kHz")
                 {
-                    // The 96 kHz case ORs in zero, so it only gives a rate code of 0 if the low
+                    // The 48 kHz case ORs in zero, so it only gives a rate code of 0 if the low
                     // bits of I2SRATE are already clear.
                     nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE |= (UInt16)(0x0 << 0);
                 }
-                else if (ExportNodeParam["REG_A2B_I2SRATE_I2SRATE"] == "48 kHz")
+                else if (ExportNodeParam["REG_A2B_I2SRATE_I2SRATE"] == "96 kHz")
                 {
                     nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE |= (UInt16)(0x5 << 0);
                 }
@@ -221,10 +221,10 @@ namespace A2B
 			nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = UInt16.Parse((ExportNodeParam["REG_A2B_CTL_RESPCYCS"]).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
             // This list of part numbers differs from the list used for the I2S block: it adds
-            // AD2425W, and AD2428 appears here only as "AD2428WBCPZ-RL". The UPSLOTS, DNSLOTS and
+            // AD2425W. The UPSLOTS, DNSLOTS and
             // SWCTL keys are read only for these strings.
             if (prodNumStr == "AD2420W" || prodNumStr == "AD2425W" ||
-                prodNumStr == "AD2428WBCPZ-RL" || prodNumStr == "AD2429W")
+                prodNumStr == "AD2428W" || prodNumStr == "AD2429W")
             {
                 nNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = UInt16.Parse((ExportNodeParam["REG_A2B_SYSTEM_UPSLOTS"]).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
                 nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = UInt16.Parse((ExportNodeParam["REG_A2B_SYSTEM_DNSLOTS"]).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
@@ -642,7 +642,7 @@ namespace A2B
             }
 
             // Every part except the exact string "AD2428W" gets the PDMCTL mode and switch fields.
-            // That includes "AD2428WBCPZ-RL" and any part not named in the other lists.
+            // That includes any part not named in the other lists.
             if (prodNumStr != "AD2428W")
             {
                 //REG_A2B_PDMCTL_PDM0MODE
@@ -844,7 +844,7 @@ namespace A2B
             }
 
             if (prodNumStr == "AD2420W" || prodNumStr == "AD2425W" ||
-                prodNumStr == "AD2428WBCPZ-RL" || prodNumStr == "AD2429W")
+                prodNumStr == "AD2428W" || prodNumStr == "AD2429W")
             {
                 // SWCTL is read only for the same four part strings as the slot counts above.
                 nNode.oProperties.nCTLRegister.nREG_A2B_SWCTL =
@@ -866,7 +866,7 @@ namespace A2B
                 UInt16.Parse((ExportNodeParam["REG_A2B_PLLCTL"]).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
             // I2STEST uses the same three part strings as the I2S block, so it is skipped for
-            // AD2425W and AD2428WBCPZ-RL.
+            // AD2425W.
             if (prodNumStr == "AD2420W" || prodNumStr == "AD2428W" || prodNumStr == "AD2429W")
             {
                 nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STEST =
