@@ -126,8 +126,12 @@ namespace A2B
                 // cleared here so that only errors from this import are shown.
                 exceptions = "";
 
-                // If no CONFIG element was found, PARTNUM is still null, so the default extractor
-                // runs on a reader that is already at the end of the file.
+                // If no CONFIG element was found, PARTNUM is still null and the file is rejected.
+                if (PARTNUM == null)
+                {
+                    SigmaMessageBox.Show("Invalid Config File Imported", "Config File Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
                 if (PARTNUM == "AD2425W_MODE_0L")
                     ExtractSlaveNodeDataFrm_AD241x_Xml(ref ExportNodeParam, ref reader);
                 else
