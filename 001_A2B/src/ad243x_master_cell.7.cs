@@ -25,9 +25,9 @@ namespace A2B
             try
             {
 
-                // SelectNodes with a bare name matches only direct children called master_node, so
-                // deeper elements are reached only through the nested loops below.
-                foreach (XmlNode node in xmlNode.SelectNodes("master_node"))
+                // SelectNodes with "master_node/*" matches the child elements of each direct
+                // master_node child, so deeper elements are reached only through the nested loops below.
+                foreach (XmlNode node in xmlNode.SelectNodes("master_node/*"))
                 {
                     switch (node.Name)
                     {
