@@ -223,6 +223,7 @@ namespace A2B
         public const string sPin4OutInvert = "Pin4OutInvert";
         public const string sPin4OutValue = "Pin4OutValue";
         public const string sPin5Func = "Pin5Func";
+        public const string sPin5InInvert = "Pin5InInvert";
         public const string sPin5OutInvert = "Pin5OutInvert";
         public const string sPin5OutValue = "Pin5OutValue";
         public const string sPin6Func = "Pin6Func";

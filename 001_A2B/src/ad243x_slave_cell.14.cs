@@ -392,7 +392,7 @@ namespace A2B
                 }
                 else if (ExportNodeParam[AttribLiterals.sPin5Func] == VerbLiterals.sPinInput)
                 {
-                    xePin5.SetAttribute(AttribLiterals.sPinInInvert, ExportNodeParam[AttribLiterals.sPin4InInvert]);
+                    xePin5.SetAttribute(AttribLiterals.sPinInInvert, ExportNodeParam[AttribLiterals.sPin5InInvert]);
                 }
 
                 XmlElement xePin6 = xmlDoc.CreateElement(VerbLiterals.sNodeAttributeObj);
