@@ -394,7 +394,7 @@ namespace A2B
                     }
                     else
                     {
-                        NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[nSlotID + nSinkSlotOffset] = 255;
+                        NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[nCodecDACCh + nSlotID] = 255;
                         ((TextBox)aTxtBoxTxSlots[nSlotID + nSinkSlotOffset]).BackColor = System.Drawing.Color.LightGray;
 
                     }
@@ -402,7 +402,7 @@ namespace A2B
                     // isUpdateComBoBox is set while the table is refilled from stored data, so
                     // stored slot numbers are not overwritten during that refill.
                     if (!isUpdateComBoBox)
-                        NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[nSlotID + nSinkSlotOffset].nUpStrSlotNum = 0;
+                        NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[(lSinkID.Text == "ADAU1761") ? nSlotID : nCodecDACCh + nSlotID].nUpStrSlotNum = 0;
                 }
                 else
                     if (cbSource.SelectedItem.ToString() == "Master")
