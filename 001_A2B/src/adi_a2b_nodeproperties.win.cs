@@ -248,7 +248,7 @@ namespace A2B
         return;
       if (this.txtBox_NodeId.Text != "")
       {
-        byte[] numArray = adi_a2b_nodeproperties_win.StringToByteArray(this.txtBox_NodeId.Text);
+        byte[] numArray = adi_a2b_nodeproperties_win.StringToByteArray(this.txtBox_NodeId.Text.Replace(" ", ""));
         this.txtBox_NodeId.Text = this.GetByteArrayAsCharString(numArray);
       }
       else
@@ -333,8 +333,8 @@ namespace A2B
         string input1 = streamReader.ReadLine();
         Regex regex = new Regex("\"");
         string[] strArray = regex.Split(input1);
-        string str1 = strArray[1];
-        string str2 = strArray[3];
+        string str1 = strArray[3];
+        string str2 = strArray[7];
         A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE adiA2bNodeType = !("M" == str1) ? ("S" == str1 ? A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID) : A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER;
         string str3 = this.lclNode.eType == A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER ? "M" : "S";
         if (this.lclNode.eType != adiA2bNodeType)
@@ -349,7 +349,7 @@ namespace A2B
         {
           string[] strArray1 = regex.Split(input1);
           uint uint32_1 = Convert.ToUInt32(strArray1[0].Trim(), 16);
-          uint uint32_2 = Convert.ToUInt32(strArray1[2].Trim(), 16);
+          uint uint32_2 = Convert.ToUInt32(strArray1[4].Trim(), 16);
           uint registerValue = A2B.NodeProperties.GraphUtility.ApplyMasksToAD241xRegister(uint32_1, (int) uint32_2, this.lclNode.ePartNum, this.lclNode.eType, adi_a2b_nodeproperties_win.bDebug);
           this.AssignValueToRegister(uint32_1, registerValue, false);
         }
