@@ -144,8 +144,8 @@ namespace A2B
 
                 // The stored cable length is clamped to the control's Maximum, because assigning a
                 // NumericUpDown a value above Maximum throws ArgumentOutOfRangeException. That
-                // Maximum is only set further down, from the part number, so this test uses
-                // whatever Maximum was left from the previously shown node.
+                // Maximum is set here from this node's part number before the test.
+                this.nup_CableLen.Maximum = (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2403) ? (decimal)1 : (decimal)10;
                 if ((decimal)(lclNode.nAsideCableLen) <= nup_CableLen.Maximum)
                 {
                     this.nup_CableLen.Value = (decimal)(lclNode.nAsideCableLen);
@@ -1591,9 +1591,8 @@ namespace A2B
             // Properties Panel
             if (nNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2401)
             {
-                // The part number sets the product text and also the cable-length Maximum. This
-                // happens after the clamp above, so the clamp used the Maximum left from the
-                // previous node.
+                // The part number sets the product text and also the cable-length Maximum. The
+                // clamp above already set the same Maximum for slave nodes.
                 txtBx_Product.Text = "ADAU1767";
                 this.nup_CableLen.Maximum = (decimal)10;
             }
