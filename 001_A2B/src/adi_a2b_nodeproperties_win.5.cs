@@ -361,6 +361,8 @@ namespace A2B
                     if (suspendTextChangedEvent == false)
                     {
                         suspendTextChangedEvent = true;
+                        try
+                        {
                         // The read only goes ahead when the link reports exactly
                         // HWStatusConnected. Any other status string falls out of the switch and
                         // nothing is sent.
@@ -509,7 +511,11 @@ namespace A2B
                                     break;
                                 }
                         }
-                        suspendTextChangedEvent = false;
+                        }
+                        finally
+                        {
+                            suspendTextChangedEvent = false;
+                        }
                     }
                 }
 
