@@ -233,7 +233,8 @@ namespace A2B
 			case "txtBx_TxOffsetValue":
 				// The Tx offset must be 0-63 to fit the 6-bit field. An empty entry or one outside
 				// that range resets both the text box and the slider to 0.
-				if (txtBx_TxOffsetValue.Text == "" || Convert.ToInt32(txtBx_TxOffsetValue.Text) < 0 || Convert.ToInt32(txtBx_TxOffsetValue.Text) > 63)
+				int txValue;
+				if (txtBx_TxOffsetValue.Text == "" || !int.TryParse(txtBx_TxOffsetValue.Text, out txValue) || txValue < 0 || txValue > 63)
 				{
 					txtBx_TxOffsetValue.Text = "0";
 					trackBar_TxOffset.Value = 0;
@@ -250,7 +251,8 @@ namespace A2B
 			case "txtBx_RxOffsetValue":
 				// The same 0-63 rule applies to the Rx offset. Bits 6-7 are kept below, as they
 				// are on the slider path.
-				if (txtBx_RxOffsetValue.Text == "" || Convert.ToInt32(txtBx_RxOffsetValue.Text) < 0 || Convert.ToInt32(txtBx_RxOffsetValue.Text) > 63)
+				int rxValue;
+				if (txtBx_RxOffsetValue.Text == "" || !int.TryParse(txtBx_RxOffsetValue.Text, out rxValue) || rxValue < 0 || rxValue > 63)
 				{
 					txtBx_RxOffsetValue.Text = "0";
 					trackBar_RxOffset.Value = 0;
@@ -265,7 +267,8 @@ namespace A2B
 			case "txtBx_SyncOffsetValue":
 				// The sync offset is signed, so the accepted range is -127 to 127. Empty or
 				// out-of-range text falls back to 0 before the slider and register are updated.
-				if (txtBx_SyncOffsetValue.Text == "" || Convert.ToInt32(txtBx_SyncOffsetValue.Text) < -127 || Convert.ToInt32(txtBx_SyncOffsetValue.Text) > 127)
+				int syncValue;
+				if (txtBx_SyncOffsetValue.Text == "" || !int.TryParse(txtBx_SyncOffsetValue.Text, out syncValue) || syncValue < -127 || syncValue > 127)
 				{
 					txtBx_SyncOffsetValue.Text = "0";
 					trackBar_SyncOffset.Value = 0;
