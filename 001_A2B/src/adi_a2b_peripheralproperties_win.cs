@@ -54,7 +54,7 @@ namespace A2B
         internal string A2BSchematicPath = "";
         static string usbStatus = "";
         private a2b_target_interface usb;
-        ROMGenerate.ROMInfo i2cPeriResultsCommandInfo;
+        ROMGenerate.ROMInfo i2cPeriResultsCommandInfo = new ROMGenerate.ROMInfo() { ModeType = "WRITE" };
         ROMGenerate.ROMInfo i2cPeriXMLCommandInfo;
         public RALDAREN_A2B_TARGET_PROCESSOR_ID nProcessorID = RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID;
 
@@ -1175,7 +1175,7 @@ namespace A2B
                                             // one word later than on the node path, because the
                                             // frame carries the extra count word.
                                             sReadBackValLog = String.Format("0x{0:X2}", nReplyPayload[0x8]);
-                                            this.textBoxData.Text = "0x" + sReadBackValLog;
+                                            this.textBoxData.Text = sReadBackValLog;
                                             SetPeripheralOpStatus = 0;
                                             this.textBoxData.ForeColor = System.Drawing.Color.Blue;
                                             this.hexUpDownAddress.ForeColor = System.Drawing.Color.Blue;
@@ -1197,7 +1197,7 @@ namespace A2B
                                         if (nAdrsOf == 1)
                                         {
                                             sReadBackValLog = String.Format("0x{0:X2}", nReplyPayload[0x7]);
-                                            this.textBoxData.Text = "0x" + sReadBackValLog;
+                                            this.textBoxData.Text = sReadBackValLog;
                                             SetPeripheralOpStatus = 0;
                                             this.textBoxData.ForeColor = System.Drawing.Color.Blue;
                                             this.hexUpDownAddress.ForeColor = System.Drawing.Color.Blue;
@@ -1306,7 +1306,7 @@ namespace A2B
                             // The read value is logged even when the read failed, and in that case
                             // it is 0.
                             sReadBackValLog = String.Format("0x{0:X2}", nReadIcData);
-                            textBoxData.Text = "0x" + sReadBackValLog;
+                            textBoxData.Text = sReadBackValLog;
 
                             if (bStatus)
                             {
@@ -2291,9 +2291,8 @@ namespace A2B
                                     nTmp >>= 8;
                                 }
 
-                                // The return of the write is not checked. The Pass or Fail shown
-                                // reflects only the prep step.
-                                Ad2410IC.A2BPeriWrite(pkForCommandRead, lclConnectedDev.ePeriDevInterface, this.nConnectedNodeID, (byte)lclConnectedDev.nI2CAddress,
+                                // The Pass or Fail shown reflects the prep step and the write.
+                                bStatus = Ad2410IC.A2BPeriWrite(pkForCommandRead, lclConnectedDev.ePeriDevInterface, this.nConnectedNodeID, (byte)lclConnectedDev.nI2CAddress,
                                                                 lclConnectedDev.progMode, null);
 
                                 // Same as the read path: the result is stored with the 8-bit
