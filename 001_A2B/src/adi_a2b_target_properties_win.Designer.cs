@@ -456,7 +456,7 @@ namespace A2B
 
         private void chkBxEnableLineFaultDiag_CheckedChanged(object sender, EventArgs e)
         {
-            bEnableLineFaultChkStatus = true;
+            bEnableLineFaultChkStatus = chkBxEnableLineFaultDiag.Checked;
             lclTargetProperties.oLineFaultDbSettings.bEnableLineFaultDiag = bEnableLineFaultChkStatus;
             if (bEnableLineFaultChkStatus)
             {
@@ -469,6 +469,15 @@ namespace A2B
                 nupNumAttemptsFault.Value = nNumRediscoveryAttempts;
                 chkBxAutoApplyRegSettings.Enabled = true;
 
+            }
+            else
+            {
+                chkBxAutoDiscoveryOnPDFault.Enabled = false;
+                chBoxAutoResetCritical.Enabled = false;
+                chkBxPostDiscLineDiag.Enabled = false;
+                nUpReDiscInterval.Enabled = false;
+                nupNumAttemptsFault.Enabled = false;
+                chkBxAutoApplyRegSettings.Enabled = false;
             }
             if (lclTargetProperties.nProcessorID != NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID && usbStatus == Strings_en_US.Connection)
             {
