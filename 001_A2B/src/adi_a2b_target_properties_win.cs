@@ -820,7 +820,7 @@ namespace A2B
 							{
 								sRBuf = string.Format("0x{0:x}", nRbuf[8]);
 
-								txtBxRegData.Text = "0x" + sRBuf;
+								txtBxRegData.Text = sRBuf;
 								SetTargetOpStatus = (int)Analog.BaseLib.IC.DEVICE.STATUS.VALID;
 								txtBxRegData.ForeColor = System.Drawing.Color.Blue;
 								hexUpDownAddress.ForeColor = System.Drawing.Color.Blue;
@@ -930,7 +930,7 @@ namespace A2B
                         }
 
 						sRBuf = string.Format("0x{0:x}", rd_val);
-						txtBxRegData.Text = "0x" + sRBuf;
+						txtBxRegData.Text = sRBuf;
 						SetTargetOpStatus = (int)Analog.BaseLib.IC.DEVICE.STATUS.VALID;
 					}
 					else
