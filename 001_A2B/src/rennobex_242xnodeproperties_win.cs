@@ -52,8 +52,8 @@ namespace A2B
             // GPIO 7
             if ((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2 & 0x10) == 0)
             {
-                // GPIO 7 counts as a plain GPIO only while PDMCTL2 bit 4 is clear. When that bit
-                // is set, the pin shows as PDM if PDMCTL bit 0 or bit 2 is set.
+                // GPIO 7 counts as a plain GPIO while PDMCTL2 bit 4 is clear. When that bit
+                // is set, the pin shows as PDM if PDMCTL bit 0 or bit 2 is set, else as GPIO.
                 if ((lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x80) != 0)
                     txtGPIOPinCfg[7].Text = "<pin: gpio output>";
                 else
@@ -64,6 +64,10 @@ namespace A2B
             {
                 txtGPIOPinCfg[7].Text = "<pin: pdm>";
             }
+            else if ((lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN & 0x80) != 0)
+                txtGPIOPinCfg[7].Text = "<pin: gpio output>";
+            else
+                txtGPIOPinCfg[7].Text = "<pin: gpio>";
 
             // GPIO 3 and 4
             if (lclNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 ||
