@@ -563,11 +563,15 @@ namespace A2B.utility
                     {
                         if (xmlrdr.Name == "RegMeta")
                         {
-                            // The reader already sits on a RegMeta node, so this call moves to the
-                            // next RegMeta element. GetAttribute returns null when the attribute
+                            // An element is checked where it stands. From a RegMeta end tag, the
+                            // reader moves to the next RegMeta element, and stops if there is none.
+                            // GetAttribute returns null when the attribute
                             // is missing, and null is not equal to "", so a missing attribute also
                             // counts as having sequence entries.
-                            xmlrdr.ReadToFollowing("RegMeta");
+                            if (xmlrdr.NodeType != XmlNodeType.Element && !xmlrdr.ReadToFollowing("RegMeta"))
+                            {
+                                break;
+                            }
                             xmlrdr.MoveToFirstAttribute();
                             if (xmlrdr.GetAttribute("PeriSequenceEntries") != "")
                             {
