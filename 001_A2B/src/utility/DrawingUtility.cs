@@ -477,11 +477,11 @@ namespace A2B.utility
                         }
                         if (PortNames.ContainsKey("I2S Tx 0 LRSYNC"))
                         {
-                            ToolBoxReflection.ConnectAhtoMstr(periName, slvmstrName, 1, PortNames["I2S Tx 0 LRSYNC"], AllPorts[2].LinksCount);
+                            ToolBoxReflection.ConnectAhtoMstr(periName, slvmstrName, 2, PortNames["I2S Tx 0 LRSYNC"], AllPorts[3].LinksCount);
                         }
                         if (PortNames.ContainsKey("I2S Tx 0 SDATA"))
                         {
-                            ToolBoxReflection.ConnectAhtoMstr(periName, slvmstrName, 2, PortNames["I2S Tx 0 SDATA"], AllPorts[4].LinksCount);
+                            ToolBoxReflection.ConnectAhtoMstr(periName, slvmstrName, 3, PortNames["I2S Tx 0 SDATA"], AllPorts[4].LinksCount);
                         }
 
                         if (PortNames.ContainsKey("TDM Rx 0 MCLK"))
