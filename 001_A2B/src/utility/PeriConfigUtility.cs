@@ -20,9 +20,8 @@ namespace A2B.Utility
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void MoveToTextBoxEnd(TextBox txtbx)
         {
-            // The caret goes before the last character, not after it. Text of length 0 or 1 puts
-            // it at 0.
-            txtbx.SelectionStart = txtbx.Text.Length > 1 ? txtbx.Text.Length - 1 : 0;
+            // The caret goes after the last character. Empty text puts it at 0.
+            txtbx.SelectionStart = txtbx.Text.Length;
             txtbx.SelectionLength = 0;
         }  // MoveToTextBoxEnd ends here
 
@@ -33,7 +32,7 @@ namespace A2B.Utility
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void MoveToTextBoxEnd(RichTextBox rchtxtbx)
         {
-            rchtxtbx.SelectionStart = rchtxtbx.Text.Length > 1 ? rchtxtbx.Text.Length - 1 : 0;
+            rchtxtbx.SelectionStart = rchtxtbx.Text.Length;
             rchtxtbx.SelectionLength = 0;
         }  // MoveToTextBoxEnd Ends here
 
