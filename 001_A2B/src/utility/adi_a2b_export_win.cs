@@ -1175,8 +1175,8 @@ namespace A2B.utility
 
         }
         /// <summary>
-        /// Multi-master has no default entry, so the default column is hidden by setting its width
-        /// to 0; super BCF shows it at 45.
+        /// Multi-master has no default entry, so the default column is hidden; super BCF shows it
+        /// at width 45.
         /// </summary>
         private void LayoutChange()
         {
@@ -1184,6 +1184,7 @@ namespace A2B.utility
             {
                 lblSuperBusConfigXML.Text = "Export super bus configuration as xml file";
                 lblSuperBusConfigC.Text = "Export super bus configuration as c file";
+                ClmDefaultOption.Visible = true;
                 ClmDefaultOption.Width = 45;
 
             }
@@ -1191,7 +1192,7 @@ namespace A2B.utility
             {
                 lblSuperBusConfigXML.Text = "Export multi master configuration as xml file";
                 lblSuperBusConfigC.Text = "Export multi master configuration as c file";
-                ClmDefaultOption.Width = 0;
+                ClmDefaultOption.Visible = false;
             }
 
         }
