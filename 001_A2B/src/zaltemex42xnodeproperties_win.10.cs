@@ -505,9 +505,9 @@ namespace A2B
             {
                 case "txtBx_RxOffsetValue":
                     // An empty value or one outside 0..63 resets both box and slider to 0.
-                    // Non-numeric text makes Convert.ToInt32 throw FormatException before any
-                    // range check.
-                    if (txtBx_RxOffsetValue.Text == "" || Convert.ToInt32(txtBx_RxOffsetValue.Text) < 0 || Convert.ToInt32(txtBx_RxOffsetValue.Text) > 63)
+                    // Non-numeric text is treated the same way.
+                    int nRxOffsetInput;
+                    if (!int.TryParse(txtBx_RxOffsetValue.Text, out nRxOffsetInput) || nRxOffsetInput < 0 || nRxOffsetInput > 63)
                     {
                         txtBx_RxOffsetValue.Text = "0";
                         trackBar_RxOffset.Value = 0;
@@ -522,7 +522,8 @@ namespace A2B
 
                 case "txtBx_TxOffsetValue":
                     // Same 0..63 rule as the receive box. The result is written at 0x44.
-                    if (txtBx_TxOffsetValue.Text == "" || Convert.ToInt32(txtBx_TxOffsetValue.Text) < 0 || Convert.ToInt32(txtBx_TxOffsetValue.Text) > 63)
+                    int nTxOffsetInput;
+                    if (!int.TryParse(txtBx_TxOffsetValue.Text, out nTxOffsetInput) || nTxOffsetInput < 0 || nTxOffsetInput > 63)
                     {
                         txtBx_TxOffsetValue.Text = "0";
                         trackBar_TxOffset.Value = 0;
@@ -540,15 +541,16 @@ namespace A2B
                     // maximum.
                     int[] arSyncOffsetRange = SharedGraphUtility.getSyncOffsetRange(lclNode.nID & 0xFF, lclNode.eGen, lclNode.ePartNum, lclNode.oProperties.nIDRegister.nREG_A2B_VERSION);
 
-                    // Empty text is read as 0 here only so the range test can run. The check below
-                    // still treats empty text as invalid.
-                    int nSyncRangeInputValue = txtBx_SyncOffsetValue.Text == "" ? 0 : Convert.ToInt32(txtBx_SyncOffsetValue.Text);
+                    // Text that does not parse, empty text included, is read as 0 here only so the
+                    // range test can run. The check below still treats such text as invalid.
+                    int nSyncRangeInputValue;
+                    bool bSyncInputValid = int.TryParse(txtBx_SyncOffsetValue.Text, out nSyncRangeInputValue);
                     int nSyncRangeMin = arSyncOffsetRange[0];
                     int nSyncRangeMax = arSyncOffsetRange[1];
 
                     // Out-of-range or empty input shows the allowed range to the user and falls
                     // back to 0. No further message follows for a value that is in range.
-                    if ((nSyncRangeInputValue < nSyncRangeMin) || (nSyncRangeInputValue > nSyncRangeMax) || txtBx_SyncOffsetValue.Text == "")
+                    if ((nSyncRangeInputValue < nSyncRangeMin) || (nSyncRangeInputValue > nSyncRangeMax) || !bSyncInputValid)
                     {
                         SigmaMessageBox.Show("The value has to be between " + nSyncRangeMin + " and " + nSyncRangeMax
                             + " for the selected node " + (lclNode.nID & 0xFF) + "; the tool will set the sync offset to 0!", "Invalid value", MessageBoxButtons.OK, MessageBoxIcon.Error);
