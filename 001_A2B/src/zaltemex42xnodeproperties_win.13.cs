@@ -37,6 +37,8 @@ namespace A2B
                         if (suspendTextChangedEvent == false)
                         {
                             suspendTextChangedEvent = true;
+                            try
+                            {
                             usbStatus = usb.Connection();
 
                             // Only "Connected" is handled, so any other connection status ends the
@@ -151,7 +153,11 @@ namespace A2B
                             {
                                 SigmaMessageBox.Show("Write Bulk Failed ", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
-                            suspendTextChangedEvent = false;
+                            }
+                            finally
+                            {
+                                suspendTextChangedEvent = false;
+                            }
                         }
                     }
                     catch(Exception ex)
