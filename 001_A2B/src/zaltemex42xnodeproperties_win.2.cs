@@ -39,7 +39,7 @@ namespace A2B
         if ((int) num > 0)
         {
           if ((int) num == 3)
-            ((TextBoxBase) sender).Text = "c" + ((TextBoxBase) sender).Text.Substring(((TextBoxBase) sender).Text.Length - 1);
+            ((TextBoxBase) sender).Text = "0x0" + ((TextBoxBase) sender).Text.Substring(((TextBoxBase) sender).Text.Length - 1);
           else if ((int) num == 4)
             ((TextBoxBase) sender).Text = "0x" + ((TextBoxBase) sender).Text.Substring(1);
           else
