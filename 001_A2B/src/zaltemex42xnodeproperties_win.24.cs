@@ -164,8 +164,9 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
 
             // The cable length is clamped to the control's current Maximum. When it is clamped,
             // the clamped value is also written back into lclNode, so opening the dialog can
-            // change the stored length. The Maximum itself is set per part number further down,
-            // after this clamp has already run.
+            // change the stored length. The Maximum is set here for this node's part number
+            // before the clamp runs.
+            this.nup_CableLen.Maximum = ((nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420) || (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429)) ? 5 : 15;
             if ((decimal)lclNode.nAsideCableLen <= this.nup_CableLen.Maximum)
             {
                 this.nup_CableLen.Value = (decimal)lclNode.nAsideCableLen;
@@ -2173,7 +2174,7 @@ public partial class zaltemex42xnodeproperties_win : System.Windows.Forms.Form
 
         // The part number sets the product text and the cable-length Maximum. AD2420 and AD2429
         // get 5; every other part, including any part not listed, gets 15. The cable-length clamp
-        // above ran before this, so it used the Maximum the control held beforehand.
+        // above sets the same Maximum for slaves before it runs.
         if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421)
         {
             this.txtBx_Product.Text = global::A2B.Resources.ADAU2421;
