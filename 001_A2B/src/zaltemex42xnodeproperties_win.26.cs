@@ -731,6 +731,7 @@ namespace A2B
                     /* Enabling read write fields of List box */                                               
                     chklbxUpslotsToConsume.Enabled = true;
                     chklbxUpslotsToConsume.BackColor = System.Drawing.Color.White;
+                    nudDnSlotsOffset.Enabled = true;
 
                 } else {
 
