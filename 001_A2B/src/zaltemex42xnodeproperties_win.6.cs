@@ -558,6 +558,8 @@ namespace A2B
                                             // their change logic. They are attached again after
                                             // the block.
                                             RemoveCustomEvents();
+                                            try
+                                            {
                                             // Values are applied only if the node is active and
                                             // the reply is from this dialog's node. A reply from
                                             // another node disables Read and Write.
@@ -590,7 +592,11 @@ namespace A2B
                                                 BtnRead.Enabled = false;
                                                 BtnWrite.Enabled = false;
                                             }
+                                            }
+                                            finally
+                                            {
                                              AssignCustomEvents();
+                                            }
                                         }
                                     }
                                     // The register view is refreshed from lclNode even when the
@@ -607,13 +613,14 @@ namespace A2B
                             }
                         }
 
-                        // The flag is cleared only on this path. A thrown exception goes straight
-                        // to the catch and leaves it set.
+                        // The flag is cleared here on the normal path. A thrown exception goes
+                        // straight to the catch, which clears it there.
                         suspendTextChangedEvent = false;
                     }
                 }
                 catch (Exception ex)
                 {
+                    suspendTextChangedEvent = false;
                     SigmaMessageBox.Show(ex.Message, NodeProperties_A2B.NodeProperties_A2B_Msgs.MessageBoxErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
