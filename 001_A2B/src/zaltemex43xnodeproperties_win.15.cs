@@ -204,14 +204,14 @@ namespace A2B
                 lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG =
                   (ushort)(((int)lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 246) | cb_I2CInterfaceFrequency.SelectedIndex);
 
-                // This passes mask 1 with the index, so only bit 0 is pushed to register 63 here.
-                UpdateToRegister(63, 1, (ushort)cb_I2CInterfaceFrequency.SelectedIndex, true);
+                // This passes mask 9 with the index, so bit 0 is pushed and bit 3 is cleared in register 63 here.
+                UpdateToRegister(63, 9, (ushort)cb_I2CInterfaceFrequency.SelectedIndex, true);
             }
             else
             {
                 lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG =
                   (ushort)(((int)lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG & 246) | 8);
-                UpdateToRegister(63, 8, 8, true);
+                UpdateToRegister(63, 9, 8, true);
             }
         }
 
