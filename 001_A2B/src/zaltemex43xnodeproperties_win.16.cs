@@ -613,6 +613,10 @@ namespace A2B
                 if (txtBox_NodeId.Text != "")
                 {
                     byte[] retByte = StringToByteArray(txtBox_NodeId.Text);
+                    if (retByte == null)
+                    {
+                        retByte = lclNode.oCustomNodeID.NodeId;
+                    }
                     txtBox_NodeId.Text = GetByteArrayAsCharString(retByte);
                 }
                 else
