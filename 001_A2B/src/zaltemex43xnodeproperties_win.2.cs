@@ -248,6 +248,10 @@ namespace A2B
                         for (int i = 0; i < nRegCount; i++)
                         {
                             result = Ad2410IC.A2BRead(lclNode, addr, regAddr[i], ref data);
+                            if (result == false)
+                            {
+                                continue;
+                            }
                             // The comparison must come before a2b_setRegval at 217, because
                             // afterwards the cache already holds the value just read.
                             if (lclNode.a2b_getRegval(regAddr[i]) != data)
@@ -420,6 +424,7 @@ namespace A2B
                 }
                 catch (Exception ex)
                 {
+                    suspendTextChangedEvent = false;
                     Analog.Logging.SigmaMessageBox.Show(ex.Message, Varmgr.someString13, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
@@ -620,12 +625,12 @@ namespace A2B
 
                     string header = streamReader.ReadLine();
                     Regex regex = new Regex("\\|");
-                    // Fields are taken by position after splitting on '|'. A header with fewer
-                    // than four fields throws and is reported by the catch below.
-                    string[] headerLine = regex.Split(header);
+                    // Fields are taken by position after splitting on ':' and '|'. A header with
+                    // fewer than four fields throws and is reported by the catch below.
+                    string[] headerLine = Regex.Split(header, "[:|]");
 
-                    string nodeType = headerLine[1];
-                    string partNum = headerLine[3];
+                    string nodeType = headerLine[1].Trim();
+                    string partNum = headerLine[3].Trim();
                     // Any text other than "Master" or "Slave" maps to INVALID, which never equals
                     // the node type, so the mismatch prompt appears.
                     var enumNodeType = (nodeType == "Master") ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : ((nodeType == "Slave") ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE : RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID);
