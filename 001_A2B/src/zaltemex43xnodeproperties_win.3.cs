@@ -149,6 +149,7 @@ namespace A2B
                 }
                 catch (Exception exc)
                 {
+                    suspendTextChangedEvent = false;
                     SigmaMessageBox.Show(exc.Message, "A2B Analyzer Device Connection", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -457,7 +458,7 @@ namespace A2B
                 }
                 else
                 {
-                    Sequenc_Win_frm.Text = Path.GetFileName(rchtextBxA2BRegFile.Text);
+                    Sequenc_Win_frm.Text = Path.GetFileName(rchtextBxA2BRegFile.Lines[0]);
                 }
 
                 Sequenc_Win_frm.FormBorderStyle = FormBorderStyle.Sizable;
