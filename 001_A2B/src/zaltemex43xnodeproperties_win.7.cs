@@ -172,7 +172,7 @@ namespace A2B
             }
             // SNFSG priority is the SS fall bit, then the CLK2 bit-rate enable, then a function
             // already assigned to the pin.
-            strPin1 = spidisoutd == true ? "SSFALL1" :
+            strPin1 = spissfall == true ? "SSFALL1" :
                         clk2bitrateenable ? "NGD_CLK2" :"---";
 
             if (strPin1 == "---")
@@ -519,7 +519,7 @@ namespace A2B
                                 Value = selText;
 
                     // PDM_CLKIN1 sets the 0x10 bit of register 0x140 rather than a select value in
-                    // 0x141. That bit is not cleared here when another source is chosen later.
+                    // 0x141. That bit is cleared here when another source is chosen later.
                     if (selText == "PDM_CLKIN1")
                     {
                         SetRegfield(0x140, 0x01, 0x10, 0x04, true);
@@ -529,6 +529,7 @@ namespace A2B
                         int effSrcSel = ((DataGridViewComboBoxCell)(this.DataGridPwm.Rows[0].Cells["Column3"])).
                             Items.IndexOf(selText);
 
+                        SetRegfield(0x140, 0x00, 0x10, 0x04, true);
                         SetRegfield(0x141, effSrcSel, 0x0F, 0x00, true);
                     }
 
@@ -557,6 +558,7 @@ namespace A2B
                     int effSrcSel = ((DataGridViewComboBoxCell)(this.DataGridPwm.Rows[3].Cells["Column3"])).
                         Items.IndexOf(selText);
 
+                    SetRegfield(0x140, 0x00, 0x20, 0x05, true);
                     SetRegfield(0x141, effSrcSel, 0xF0, 0x04, true);
                 }
 
