@@ -138,9 +138,9 @@ namespace A2B
             lst.Add(nPWMOEDutyCycle);
 
             ((DataGridViewImageCell)DataGridPwm.Rows[0].Cells[nameof(Resources.Status)]).Value = GetFuncAssign("PWM").Contains("PWM0") ? A2B.Properties.Resources.Green_led : A2B.Properties.Resources.Red_led;
-            ((DataGridViewImageCell)DataGridPwm.Rows[1].Cells[nameof(Resources.Status)]).Value = GetFuncAssign("PWM1").Contains("PWM0") ? A2B.Properties.Resources.Green_led : A2B.Properties.Resources.Red_led;
-            ((DataGridViewImageCell)DataGridPwm.Rows[2].Cells[nameof(Resources.Status)]).Value = GetFuncAssign("PWM2").Contains("PWM0") ? A2B.Properties.Resources.Green_led : A2B.Properties.Resources.Red_led;
-            ((DataGridViewImageCell)DataGridPwm.Rows[3].Cells[nameof(Resources.Status)]).Value = GetFuncAssign("PWMOE").Contains("PWM0") ? A2B.Properties.Resources.Green_led : A2B.Properties.Resources.Red_led;
+            ((DataGridViewImageCell)DataGridPwm.Rows[1].Cells[nameof(Resources.Status)]).Value = GetFuncAssign("PWM1").Contains("PWM1") ? A2B.Properties.Resources.Green_led : A2B.Properties.Resources.Red_led;
+            ((DataGridViewImageCell)DataGridPwm.Rows[2].Cells[nameof(Resources.Status)]).Value = GetFuncAssign("PWM2").Contains("PWM2") ? A2B.Properties.Resources.Green_led : A2B.Properties.Resources.Red_led;
+            ((DataGridViewImageCell)DataGridPwm.Rows[3].Cells[nameof(Resources.Status)]).Value = GetFuncAssign("PWMOE").Contains("PWMOE") ? A2B.Properties.Resources.Green_led : A2B.Properties.Resources.Red_led;
 
             // The blink fields are 3 bits wide, so values 5..7 are possible. They are capped at 4,
             // which assumes each Blink combo has five items.
