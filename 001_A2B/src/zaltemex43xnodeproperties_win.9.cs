@@ -59,11 +59,11 @@ namespace A2B
         {
             get
             {
-                return cmbBxSpiCfgTnlOwner.SelectedText;
+                return (cmbBxSpiCfgTnlOwner.SelectedItem != null) ? cmbBxSpiCfgTnlOwner.SelectedItem.ToString() : "";
             }
             set
             {
-                cmbBxSpiCfgTnlOwner.SelectedText = value;
+                cmbBxSpiCfgTnlOwner.SelectedItem = value;
             }
         }
 
