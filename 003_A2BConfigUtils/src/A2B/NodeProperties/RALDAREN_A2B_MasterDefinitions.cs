@@ -118,9 +118,9 @@ namespace A2B.NodeProperties
         {
             byte mask = 0;
             mask |= (Rx0Mask == 1) ? (nI2SCFGRegVal |= Convert.ToByte(0x10)) : (byte)(nI2SCFGRegVal & 0xEF);
-            mask |= (Rx1Mask == 1) ? (mask |= Convert.ToByte(0x20)) : (byte)(mask & 0xDF);
-            mask |= (Tx0Mask == 1) ? (mask |= Convert.ToByte(0x01)) : (byte)(mask & 0xFE);
-            mask |= (Tx1Mask == 1) ? (mask |= Convert.ToByte(0x02)) : (byte)(mask & 0xFD);
+            mask = (Rx1Mask == 1) ? (mask |= Convert.ToByte(0x20)) : (byte)(mask & 0xDF);
+            mask = (Tx0Mask == 1) ? (mask |= Convert.ToByte(0x01)) : (byte)(mask & 0xFE);
+            mask = (Tx1Mask == 1) ? (mask |= Convert.ToByte(0x02)) : (byte)(mask & 0xFD);
             return mask;
         }
 
@@ -403,6 +403,7 @@ namespace A2B.NodeProperties
         }
         public RALDAREN_A2B_NODE(uint id, RALDAREN_A2B_NODE_TYPE type) : this()
         {
+            nID = (ushort)id;
             eType = type;
         }
 
