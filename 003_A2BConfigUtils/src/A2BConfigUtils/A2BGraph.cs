@@ -43,12 +43,15 @@ namespace A2BConfigUtils {
             _graph.Add(master.Node);
 
             // Add slave data to graph
+            // The first slave shares the master's ID; each slave's source is the node before it.
             ushort expectedSrcID = master.Node.nID;
+            ushort nSlaveID = master.Node.nID;
             foreach (Node s in model.SlaveNodes)
             {
                 A2b slave = A2b.CreateNode(s);
                 slave.Node.nA2BSrcNodeID = expectedSrcID;
-                slave.Node.nID = expectedSrcID++;
+                slave.Node.nID = nSlaveID++;
+                expectedSrcID = slave.Node.nID;
                 _graph.Add(slave.Node);
             }
         }
