@@ -157,11 +157,11 @@ namespace A2BConfigUtils
             }
             else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
-                i = 0x0014;
+                i = 0x0004;
             }
             else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
-                i = 0x0018;
+                i = 0x0008;
             }
 
             return i;
