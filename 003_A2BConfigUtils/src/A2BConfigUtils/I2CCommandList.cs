@@ -293,11 +293,11 @@ namespace A2BConfigUtils
                             string ss = "";
                             try
                             {
-                                HashData.TryGetValue(cmd.Data, out ss);
+                                HashData.TryGetValue(cmd.Data + "|" + cmd.DataWidth + "|" + (cmd.ByteLenght - cmd.AddressWidth), out ss);
                             }
                             catch { }
-                            // With memory optimisation, identical data text reuses the first array
-                            // through a #define alias instead of emitting a new array.
+                            // With memory optimisation, identical data text, width and count reuse
+                            // the first array through a #define alias instead of emitting a new array.
                             if ((ss != null) && (ss != ""))
                             {
                                 defineStr += "#define\t" + sData + "\t\t" + ss + "\n";
@@ -307,7 +307,7 @@ namespace A2BConfigUtils
 
                         if (bNew)
                         {
-                            HashData[cmd.Data] = sData;
+                            HashData[cmd.Data + "|" + cmd.DataWidth + "|" + (cmd.ByteLenght - cmd.AddressWidth)] = sData;
                             string[] DataList = new string[0];
                             cmd.Data = cmd.Data.Replace("0x", "");
                             DataList = Regex.Replace(cmd.Data, "[^a-zA-Z0-9]+", " ", RegexOptions.Compiled).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
