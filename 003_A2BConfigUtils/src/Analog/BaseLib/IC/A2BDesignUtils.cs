@@ -133,6 +133,11 @@ namespace Analog.BaseLib.IC
         }
         public void CopyValueTo(Package pack)
         {
+            if (this.values == null)
+            {
+                pack.values = null;
+                return;
+            }
             pack.values = new byte[this.values.Length];
             this.values.CopyTo(pack.values, 0);
         }
@@ -154,6 +159,8 @@ namespace Analog.BaseLib.IC
             int i = 0;
             foreach(byte b in packRet.ReturnBytes)
             {
+                if(refPack.values == null || i >= refPack.values.Length)
+                    return "Different Length";
                 if(b != refPack.values[i])
                     return "First mismatch value: " + b.ToString("X2") + " at index: " + i +
                     "\ndiffers from expected value: " + refPack.values[i].ToString("X2");
