@@ -701,24 +701,26 @@ namespace Communications
                 // header of one word per page. With 2 pages and cumulative counts of 9 and 15,
                 // page 0 spans 6 to 14, and page 1 spans 12 to 18, since the last page ends on +3
                 // instead of +2. Bytes_per_Page has one entry per page read from this file, so
-                // pages added earlier make the index run past its end.
-                for (int i = 0; i < filevalues.Count; i++)
+                // only the pages read from this file are given ranges.
+                int pageCount = Bytes_per_Page.Count;
+                int firstPage = filevalues.Count - pageCount;
+                for (int i = 0; i < pageCount; i++)
                 {
                     if (i == 0)
                     {
-                        ((ROMInfo)filevalues[i]).StartRomAddress = filevalues.Count * 3;
-                        ((ROMInfo)filevalues[i]).EndRomAddress = (((int)Bytes_per_Page[i] / 3) + (filevalues.Count - 1)) * 3 + 2;
+                        ((ROMInfo)filevalues[firstPage + i]).StartRomAddress = pageCount * 3;
+                        ((ROMInfo)filevalues[firstPage + i]).EndRomAddress = (((int)Bytes_per_Page[i] / 3) + (pageCount - 1)) * 3 + 2;
                     }
                     else
                     {
-                        ((ROMInfo)filevalues[i]).StartRomAddress = (((int)Bytes_per_Page[i - 1] / 3) + (filevalues.Count - 1)) * 3 + 3;
-                        if (i == filevalues.Count - 1)
+                        ((ROMInfo)filevalues[firstPage + i]).StartRomAddress = (((int)Bytes_per_Page[i - 1] / 3) + (pageCount - 1)) * 3 + 3;
+                        if (i == pageCount - 1)
                         {
-                            ((ROMInfo)filevalues[i]).EndRomAddress = (((int)Bytes_per_Page[i] / 3) + (filevalues.Count - 1)) * 3 + 3;
+                            ((ROMInfo)filevalues[firstPage + i]).EndRomAddress = (((int)Bytes_per_Page[i] / 3) + (pageCount - 1)) * 3 + 3;
                         }
                         else
                         {
-                            ((ROMInfo)filevalues[i]).EndRomAddress = (((int)Bytes_per_Page[i] / 3) + (filevalues.Count - 1)) * 3 + 2;
+                            ((ROMInfo)filevalues[firstPage + i]).EndRomAddress = (((int)Bytes_per_Page[i] / 3) + (pageCount - 1)) * 3 + 2;
                         }
                     }
                 }
