@@ -300,6 +300,7 @@ namespace A2B
                     return;
                 foreach (Package p in pageArray)
                 {
+                    i = 0;
                     if (p != null)
                     {
                         foreach (byte b in p.values)
