@@ -89,6 +89,7 @@ namespace A2B
                             pTargetProperties = (ADI_A2B_TARGET_PROPERTIES)A2BGraph[cn];
                         npMasterIndex = cn;
                         A2BGraph.RemoveAt(cn);
+                        cn--;
                     }
                 }
                 // This runs after the removal, so it sees only node entries. It fills each node's
