@@ -307,10 +307,10 @@ namespace A2B
                             String sTempCacheValue = "";
                             try
                             {
-                                // TryGetValue gives null when the key is absent. A null item.Data
-                                // throws and is swallowed here, so the value stays "" and a new
-                                // array is emitted.
-                                ConfigurationWriteCache.TryGetValue(item.Data, out sTempCacheValue);
+                                // TryGetValue gives null when the key is absent. The key joins the
+                                // data text with the data width and item count, so only an array
+                                // of the same size and layout is reused.
+                                ConfigurationWriteCache.TryGetValue(item.Data + "|" + item.DataWidth + "|" + (item.ByteLenght - item.AddressWidth), out sTempCacheValue);
                             }
                             catch { }
 
@@ -334,7 +334,7 @@ namespace A2B
                             // to that name instead of emitting a duplicate table. Without
                             // optimisation every entry still overwrites the cache but never reads
                             // it.
-                            ConfigurationWriteCache[item.Data] = sSectionI2CSection + seperator + sSectionNameSpaceSplitCompNew;
+                            ConfigurationWriteCache[item.Data + "|" + item.DataWidth + "|" + (item.ByteLenght - item.AddressWidth)] = sSectionI2CSection + seperator + sSectionNameSpaceSplitCompNew;
                             String[] sData = new string[] { };
                             // This rewrites item.Data on the caller's command object, so the "0x"
                             // prefixes are gone from cmds after this export.
