@@ -95,6 +95,10 @@ namespace A2B.Tests.IC
                     Assert.Contains("gpio_0_Array[] = {\n\r{0x1A, 5},\n};", text);
                     Assert.DoesNotContain("0x1B", text);
                     Assert.Contains("\tNULL,\n\t&net_1,\n\tNULL", text);
+                    // The device's initializer is closed before its register arrays, and the node
+                    // map closes both braces it opens.
+                    Assert.Contains("64, \n};\nstatic RALDAREN_A2B_REGISTER gpio_0_Array[]", text);
+                    Assert.Contains("\tNULL\n\r}};", text);
                     Assert.Contains("_t\t\t0x1A", File.ReadAllText(cpH));
                 }
                 finally
