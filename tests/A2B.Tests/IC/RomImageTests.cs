@@ -69,7 +69,9 @@ namespace A2B.Tests.IC
             string file = Path.Combine(Path.GetTempPath(), "ic_rom_" + Path.GetRandomFileName() + ".csv");
             try
             {
-                ROMGenerate rom = new ROMGenerate(new ArrayList { Mode("Mode 0", 0x84, 0x85) });
+                ROMGenerate.ROMInfo mode = Mode("Mode 0", 0x84, 0x85);
+                mode.AddCommand("Write", Pack("GAIN", 0x20, 0x12, 0x34, 0x56, 0x78), 2, "Master");
+                ROMGenerate rom = new ROMGenerate(new ArrayList { mode });
                 Assert.True(rom.WriteCsvFile(file));
 
                 ROMGenerate back = new ROMGenerate();
@@ -80,6 +82,9 @@ namespace A2B.Tests.IC
                 Assert.Equal(0x12u, info.Commands[0].Address);
                 Assert.Equal("84 85", info.Commands[0].Data);
                 Assert.Equal("delay", info.Commands[1].Command);
+                // A write of 16-bit values keeps its length.
+                Assert.Equal("1234 5678", info.Commands[2].Data);
+                Assert.Equal(mode.Commands[2].ByteLenght, info.Commands[2].ByteLenght);
             }
             finally
             {
