@@ -1060,8 +1060,7 @@ namespace A2BConfigUtils
                             byte nSlaveAddr = (byte)(SetSlaveAddressForDiscovery(ref tSlaveNode, A2BGraphNodes, this));
                             string sSlaveName = getNodeNameFromID(tSlaveNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                             packet.deviceAddress = (int)(nSlaveAddr << 1);
-                            // Every slave gets the master's PLLCTL value, not its own.
-                            packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
+                            packet.values[0] = (byte)tSlaveNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
                             packet.address = 0x40;
                             packet.parameterName = "REG_A2B0_PLLCTL (" + sSlaveName + ")";
                             packet.mode = 0;
