@@ -1552,17 +1552,27 @@ namespace A2BConfigUtils
                     i2cCommandInfo.AddI2CCommand("Write", packet, 1, sSlaveName);
                 }
 
-                // The ad242x/ad243x results overwrite boolRc and are not checked before INTMSK0 is
+                // A failure in the ad242x/ad243x helpers stops the sequence before INTMSK0 is
                 // written.
                 if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES ||
                     pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES)
                 {
                     boolRc = ad242xSlaveConfig(ref pNode, nSlaveAddr);
+
+                    if (boolRc == false)
+                    {
+                        return boolRc;
+                    }
                 }
 
                 if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES)
                 {
                     boolRc = ad243xSlaveConfig(ref pNode, nSlaveAddr);
+
+                    if (boolRc == false)
+                    {
+                        return boolRc;
+                    }
                 }
 
                 packet.values[0] = (byte)pNode.oProperties.nINTRegister.nREG_A2B_INTMSK0;
