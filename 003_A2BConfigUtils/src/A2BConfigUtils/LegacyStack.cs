@@ -3613,7 +3613,8 @@ namespace A2BConfigUtils
                 {
                     // The computed totals are stored on the master node so that a later run
                     // without bSlotCalc can replay them.
-                    tMasternode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = (ushort)(nLDnSlots + nBCDnSlots);
+                    nLDnSlots = (ushort)(nLDnSlots + nBCDnSlots);
+                    tMasternode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = nLDnSlots;
                     tMasternode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = nLUpSlots;
                 }
                 else
