@@ -128,7 +128,7 @@ namespace A2B.NodeProperties
         {
             byte mask = 0;
             mask |= (PDM0Mask == 1) ? (nPDMCTLRegVal |= Convert.ToByte(0x1)) : (byte)(nPDMCTLRegVal & 0xFE);
-            mask |= (PDM1Mask == 1) ? (mask |= Convert.ToByte(0x04)) : (byte)(mask & 0xFB);
+            mask = (PDM1Mask == 1) ? (mask |= Convert.ToByte(0x04)) : (byte)(mask & 0xFB);
             return mask;
         }
 
