@@ -71,6 +71,24 @@ namespace A2B.Tests.IC
         }
 
         [Fact]
+        public void LegacyDownloadGivesTheMasterTheBroadcastSlots()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                AD2410 ic = Setup(typeof(USBA2BInterface), RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY, out _);
+                ADI_A2B_NODE[] slaves = ic.A2BGraphNodes.OfType<ADI_A2B_NODE>().Where(n => n.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE).ToArray();
+                // A slave that configures itself automatically has the slot totals calculated.
+                slaves[1].bEnableAutoConfig = 1;
+                slaves[0].oProperties.nCTLRegister.nREG_A2B_LDNSLOTS = 2;
+                slaves[0].oProperties.nCTLRegister.nREG_A2B_BCDNSLOTS = 1;
+                slaves[1].oProperties.nCTLRegister.nREG_A2B_LDNSLOTS = 3;
+                Assert.True(ic.DownLoad(), string.Join(" / ", boxes.Texts));
+                // The master sends the slaves' local downstream slots and the broadcast ones.
+                Assert.Equal(6, A2BBus.Instance.Master[0x0D]);
+            }
+        }
+
+        [Fact]
         public void TargetProcessorDownloadIsAnswered()
         {
             using (MessageBoxes boxes = new MessageBoxes())
