@@ -77,6 +77,8 @@ namespace A2B.Tests.ConfigUtils
             Assert.Equal(new[] { RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE }, nodes.Select(n => n.eType).ToArray());
             Assert.Equal(2, nodes[0].nNumSlaveNodesContdToMaster);
             Assert.Equal(new ushort[] { 0, 0, 1 }, nodes.Select(n => n.nID));
+            // Each slave's source is the node before it: the master, then slave 0.
+            Assert.Equal(new ushort[] { 0xFF, 0, 0 }, nodes.Select(n => n.nA2BSrcNodeID));
             Assert.Equal(RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES, nodes[2].eGen);
             Assert.Equal(173, nodes[1].oProperties.nIDRegister.nREG_A2B_VENDOR);
             Assert.Equal(100, nodes[0].oProperties.nCTLRegister.nREG_A2B_RESPCYCS);
