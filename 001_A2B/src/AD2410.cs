@@ -86,7 +86,7 @@ namespace A2B
             public string sProjectName;
             public BwParams BwCalcParameters;
 
-            public static bool bLineFaultThreadInProgress;
+            public static volatile bool bLineFaultThreadInProgress;
             BackgroundWorker A2BNotifyBusEventsTh;
             uint nBusErrorCode;
             bool bReDownloadCriticalFault;
