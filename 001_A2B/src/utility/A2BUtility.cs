@@ -524,7 +524,7 @@ namespace A2B.utility
         /// <param name="txtbx">Text box</param>
         public static void MoveToTextBoxEnd(TextBox txtbx)
         {
-            txtbx.SelectionStart = txtbx.Text.Length > 1 ? txtbx.Text.Length - 1 : 0;
+            txtbx.SelectionStart = txtbx.Text.Length;
             txtbx.SelectionLength = 0;
         }
         /// <summary>
@@ -533,7 +533,7 @@ namespace A2B.utility
         /// <param name="rchtxtbx">Rich Text Box</param>
         public static void MoveToTextBoxEnd(RichTextBox rchtxtbx)
         {
-            rchtxtbx.SelectionStart = rchtxtbx.Text.Length > 1 ? rchtxtbx.Text.Length - 1 : 0;
+            rchtxtbx.SelectionStart = rchtxtbx.Text.Length;
             rchtxtbx.SelectionLength = 0;
         }
         /// <summary>
