@@ -221,7 +221,7 @@ namespace A2B.utility
             this.rbMultiMaster.Checked = ExportProps.bMultiMasterBcfEnable;
             this.rbSuperBCF.Checked = !this.rbMultiMaster.Checked;
 
-            // Labels and Default column width depend on the radio state, so this must run after
+            // Labels and the Default column depend on the radio state, so this must run after
             // both radios are set.
             this.LayoutChange();
 
@@ -1657,7 +1657,7 @@ namespace A2B.utility
         }
 
         /// <summary>
-        /// In multi-master mode the Default column is hidden by setting its width to 0. The
+        /// In multi-master mode the Default column is hidden. The
         /// multi-master output takes one shared default index instead of a choice per file.
         /// </summary>
         private void LayoutChange()
@@ -1665,12 +1665,13 @@ namespace A2B.utility
             if (this.rbSuperBCF.Checked) {
                 this.lblSuperBusConfigXML.Text = "Super BCF XML File:";
                 this.lblSuperBusConfigC.Text = "Super BCF C File:";
+                this.ClmDefaultOption.Visible = true;
                 this.ClmDefaultOption.Width = 45;
             }
             else {
                 this.lblSuperBusConfigXML.Text = "Multi Master BCF XML File:";
                 this.lblSuperBusConfigC.Text = "Multi Master BCF C File:";
-                this.ClmDefaultOption.Width = 0;
+                this.ClmDefaultOption.Visible = false;
             }
         }
 
