@@ -281,8 +281,8 @@ namespace Communications
                         topRowNode.Nodes.Add(childRowNode);
                     }
 
-                    // EndUpdate is not reached when an exception occurs above, and the catch below
-                    // returns null without calling it.
+                    // When an exception occurs above, the catch below ends the update before it
+                    // returns null.
                     SequencePane.EndUpdate();
 
                     // EnsureVisible scrolls the tree so the newly added top row is visible.
@@ -290,7 +290,7 @@ namespace Communications
 
                     return topRowNode;
                 }
-                catch { return null; }
+                catch { SequencePane.EndUpdate(); return null; }
             }
         }
 
