@@ -164,6 +164,22 @@ namespace A2B.Tests.Cells
             Assert.Equal(3, opened.Schematic.LinksLayer.Count());
         }
 
+        // The shared node UID counter comes back with the project whatever the target processor,
+        // so nodes added after opening do not reuse UIDs.
+        [Fact]
+        public void SavedProjectKeepsTheNodeUidCounter()
+        {
+            Place<BaseCell>("a2b_tpnode_algo");
+            ADI_A2B_SharedObjects.nUIDVal = 0x7005;
+
+            string file = Path.GetTempFileName();
+            _project.Save(file);
+            ADI_A2B_SharedObjects.nUIDVal = 0x7001;
+            HostProject.Open(file, _catalog, new GoView());
+
+            Assert.Equal(0x7005, ADI_A2B_SharedObjects.nUIDVal);
+        }
+
         // The part chosen in a slave cell's part box is the node's part, with its product and
         // version registers, and a saved project shows it in the box again.
         [Fact]
