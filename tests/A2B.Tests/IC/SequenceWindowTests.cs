@@ -107,6 +107,34 @@ namespace A2B.Tests.IC
             }
         }
 
+        // Copied rows pasted on a row go in before it in the order they were copied.
+        [Fact]
+        public void PastedRowsKeepTheirOrder()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form frm = new Form())
+            {
+                SequenceWnd w = Open(frm);
+                ContextMenu menu = Field<ContextMenu>(w, "_rClickMenu");
+                menu.MenuItems[0].MenuItems[0].PerformClick();
+                menu.MenuItems[0].MenuItems[1].PerformClick();
+                menu.MenuItems[0].MenuItems[2].PerformClick();
+                TreeViewAdv pane = Field<TreeViewAdv>(w, "SequencePane");
+                TreeNodeAdv[] rows = pane.AllNodes.ToArray();
+                pane.SelectedNode = rows[0];
+                rows[1].IsSelected = true;
+                menu.MenuItems[4].PerformClick();
+                // The menu was opened on the delay row.
+                Point onDelay = Enumerable.Range(0, pane.Height).Select(y => new Point(5, y)).First(p => pane.GetNodeAt(p) == rows[2]);
+                typeof(SequenceWnd).GetField("_ptMenuPosition", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w, onDelay);
+                menu.MenuItems[5].PerformClick();
+
+                Assert.Equal(new[] { "WRITE", "READ", "WRITE", "READ", "DELAY" }, Mode(w).Commands.Select(c => c.Command));
+                Assert.Equal(new[] { "WRITE", "READ", "WRITE", "READ", "DELAY" }, pane.AllNodes.Select(n => Field<NodeTextBox>(w, "nodeTextBox1").GetLabel(n).ToUpper()));
+                Assert.Empty(boxes.Texts);
+            }
+        }
+
         [Fact]
         public void ModeDownloadedThroughTheNodeWindowReachesTheBus()
         {
