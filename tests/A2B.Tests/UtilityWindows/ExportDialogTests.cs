@@ -136,6 +136,23 @@ namespace A2B.Tests.UtilityWindows
             Assert.Contains("_t\t\t0x1A", File.ReadAllText(cpH));
         }
 
+        // The dialog opens in multi-master mode, with the Default column hidden, and goes back to
+        // super BCF with it shown.
+        [Fact]
+        public void MultiMasterModeHidesTheDefaultColumn()
+        {
+            raldaren_a2b_export_properties props = new raldaren_a2b_export_properties();
+            props.bMultiMasterBcfEnable = true;
+            using (raldaren_a2b_export_win dialog = new raldaren_a2b_export_win(ref props, new AD2410()))
+            {
+                DataGridView grid = (DataGridView)dialog.Controls.Find("dgMergeBCFfiles", true).Single();
+                Assert.False(grid.Columns["ClmDefaultOption"].Visible);
+                ((RadioButton)dialog.Controls.Find("rbSuperBCF", true).Single()).Checked = true;
+                Assert.True(grid.Columns["ClmDefaultOption"].Visible);
+                Assert.False(props.bMultiMasterBcfEnable);
+            }
+        }
+
         private static void Type(Form dialog, string box, string text)
         {
             dialog.Controls.Find(box, true).Single().Text = text;
