@@ -524,9 +524,9 @@ namespace A2B
                     if (s.Length == 1)
                     {
                         suspendTextChangedEvent = true;
-                        s = "0x" + (sender as TextBox).Text;
+                        s = "0x" + miscC.TextBoxI2CAdr.Text;
                         miscC.TextBoxI2CAdr.Text = s;
-                        (sender as TextBox).Select(3, 0);
+                        miscC.TextBoxI2CAdr.Select(3, 0);
                         suspendTextChangedEvent = false;
                     }
 
@@ -546,7 +546,7 @@ namespace A2B
                 {
                     suspendTextChangedEvent = true;
                     miscC.TextBoxI2CAdr.Text = "0x";
-                    (sender as TextBox).Select(2, 0);
+                    miscC.TextBoxI2CAdr.Select(2, 0);
                     suspendTextChangedEvent = false;
                 }
 
