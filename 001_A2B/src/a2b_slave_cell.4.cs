@@ -369,7 +369,7 @@ namespace A2B
             }
         }
 
-        private Form devPropsWinOpen;
+        protected Form devPropsWinOpen;
 
         public virtual void OpenProps(object sender, EventArgs e)
         {

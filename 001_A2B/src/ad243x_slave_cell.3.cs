@@ -289,8 +289,8 @@ namespace A2B
 
         /// <summary>
         /// Opens the properties window only once per cell. The window's Name is the document
-        /// location plus the cell text, and that same key is used later to find and focus the open
-        /// window.
+        /// location plus the cell text; the window kept when it opens is focused on a later
+        /// request.
         /// </summary>
         public override void OpenProps(object sender, EventArgs e)
         {
@@ -320,6 +320,7 @@ namespace A2B
                     //Open Device Properties Window.
                     zaltemex43xnodeproperties_win win = new zaltemex43xnodeproperties_win(ref nNode, Ad2410IC, ref RegModelSlv);
                     win.Name = apPath;
+                    devPropsWinOpen = win;
                     win.CalcBandwidth_Event += new EventHandler(ndlvlStreamView_CalcBandwidth);
                     win.FormClosed += new FormClosedEventHandler(a_FormClosed);
                     win.RegisterView_Event += new EventHandler(nregisterValChanged);
@@ -344,7 +345,10 @@ namespace A2B
             }
             else
             {
-                Application.OpenForms[apPath].Focus();
+                if (devPropsWinOpen != null)
+                {
+                    devPropsWinOpen.Focus();
+                }
             }
         }
 
