@@ -396,6 +396,8 @@ namespace A2B
 		}
 
 
+		private Form propWinOpen;
+
 		public override void OpenProps(object sender, EventArgs e)
 		{
 			string strNodeProps = (Document as IDesignDoc).Location + this.Text;
@@ -426,6 +428,7 @@ namespace A2B
 					nNode.NodeName = this.Text;
 					zaltemex43xnodeproperties_win PropWin = new zaltemex43xnodeproperties_win(ref nNode, dsp, ref RegModelMstr);
 					PropWin.Name = strNodeProps;
+					propWinOpen = PropWin;
 					PropWin.CalcBandwidth_Event += ndlvlStreamView_CalcBandwidth;
 					PropWin.FormClosed += a_FormClosed;
 					PropWin.RegisterView_Event += nregisterValChanged;
@@ -439,7 +442,7 @@ namespace A2B
 						PropWin.Text = strAddrwithVer;
 					}
 					// This flag is set before Show, and it makes a second request focus the
-					// existing window found by its name.
+					// window kept above.
 					WindowAlreadyOpen = true;
 					PropWin.Show();
 				}
@@ -452,7 +455,10 @@ namespace A2B
 			}
 			else
 			{
-				Application.OpenForms[strNodeProps].Focus();
+				if (propWinOpen != null)
+				{
+					propWinOpen.Focus();
+				}
 			}
 		}
 
