@@ -333,6 +333,11 @@ namespace A2B
                         break;
                     }
                 }
+                if (textReader.EOF)
+                {
+                    SigmaMessageBox.Show("Imported file does not contain A2B Algorithm !", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return false;
+                }
                 // Cleared here so that the checks after each step only see messages written during
                 // this import.
                 exceptions = "";
