@@ -344,6 +344,19 @@ namespace A2B.Tests.Cells
             }
         }
 
+        // A file with no node configuration in it is refused, and the node keeps its settings.
+        [Fact]
+        public void NodeFileWithoutItsConfigurationIsRefused()
+        {
+            ad242x_slave_cell slave = Place<ad242x_slave_cell>("ad242x_snode_algo");
+            slave.nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 7;
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<A2B />");
+            Assert.False(slave.ImportSlaveConfigFile(file, ref slave.nNode));
+            Assert.Equal(7, slave.nNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+            File.Delete(file);
+        }
+
         // A node renamed while its properties window is open: Device properties again brings
         // that window forward.
         [Fact]
