@@ -327,6 +327,7 @@ namespace A2B
                 chklbxDownslotsToConsume.BackColor = Color.LightGray;
                 nup_BroadcastDowstreamSlots.Enabled = true;
             }
+            UpdateToRegister(11, 128, (ushort)(lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 128), true);
             UpdateTxtBxDownSlotsRxAtASlotConfig();
             if ((lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 0x80) == 0)
             {
