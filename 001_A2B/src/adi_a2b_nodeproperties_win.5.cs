@@ -451,7 +451,8 @@ namespace A2B
                                                     // reattached afterwards on both the active and
                                                     // inactive paths.
                                                     RemoveCustomEvents();
-                                                    
+                                                    try
+                                                    {
                                                     // Values are applied only if the node is still
                                                     // active and the reply is for this dialog's node.
                                                     // Otherwise both buttons are disabled.
@@ -492,7 +493,11 @@ namespace A2B
                                                         BtnRead.Enabled = false;
                                                         BtnWrite.Enabled = false;
                                                     }
+                                                    }
+                                                    finally
+                                                    {
                                                     AssignCustomEvents();
+                                                    }
                                                 }
                                             }
                                             // This runs whenever at least one register was
