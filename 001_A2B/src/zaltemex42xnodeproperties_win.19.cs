@@ -167,7 +167,7 @@ namespace A2B
 			Sequenc_Win_frm = new Form();
 			Sequenc_Win_frm.Controls.Add(sequence_window);
 			sequence_window.Dock = DockStyle.Fill;
-			Sequenc_Win_frm.Text = ((!(rchtextBxA2BRegFile.Text == "")) ? Path.GetFileName(rchtextBxA2BRegFile.Text) : mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230184));
+			Sequenc_Win_frm.Text = ((!(rchtextBxA2BRegFile.Text == "")) ? Path.GetFileName(rchtextBxA2BRegFile.Lines[0]) : mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230184));
 			Sequenc_Win_frm.FormBorderStyle = FormBorderStyle.Sizable;
 			Sequenc_Win_frm.Size = new System.Drawing.Size(Width, 240);
 			Sequenc_Win_frm.StartPosition = FormStartPosition.Manual;
