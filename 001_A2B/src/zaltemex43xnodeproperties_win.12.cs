@@ -171,7 +171,9 @@ namespace A2B
 
                         // The cable length is clamped to the control's Maximum, and the clamped
                         // value is written back to the node so the model matches what is
-                        // displayed.
+                        // displayed. The Maximum is first set to 15, the limit that
+                        // PopulateGeneralViewControls gives every part afterwards.
+                        nup_CableLen.Maximum = 15;
                         if ((decimal)lclNode.nAsideCableLen <= nup_CableLen.Maximum)
                         {
                             nup_CableLen.Value = (decimal)lclNode.nAsideCableLen;
