@@ -112,7 +112,7 @@ namespace A2B.Tests.NodeWindows
 
         // AD241x, opened from its slave cell: a GPIO pin set to Output turns its output enable on
         // and its input enable off; a register typed and ticked in the register view is written to
-        // the slave through the IC and read back from it.
+        // the slave through the IC and read back from it; GPIOIEN typed there lands in the node.
         [Fact]
         public void Ad241xWindowGpioOutput()
         {
@@ -133,6 +133,10 @@ namespace A2B.Tests.NodeWindows
                 Assert.Equal(0, node.oProperties.nPINIORegister.nREG_A2B_GPIOIEN & 0x04);
 
                 PintenWrittenAndReadBack(win, tabs, node, "0x005A");
+                // GPIOIEN typed in the same group keeps the input enables of pins that are no
+                // output (pin 2 is).
+                Field<TextBox>(win, "textBoxRegGpioien").Text = "0x0012";
+                Assert.Equal(0x12, node.oProperties.nPINIORegister.nREG_A2B_GPIOIEN);
                 Assert.Empty(boxes.Texts);
                 win.Close();
             }
