@@ -160,6 +160,34 @@ namespace A2B.Tests.NodeWindows
             Assert.Equal(before, node.oProperties.nI2CI2SRegister.nREG_A2B_I2CCFG);
         }
 
+        // AD241x: a node register file (.ANF), as the window's Download writes it, is loaded into
+        // the node by Upload.
+        [Fact]
+        public void Ad241xWindowRegisterFileLoaded()
+        {
+            ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".ANF");
+            System.IO.File.WriteAllLines(file, new[] {
+                "\"Type\",\"S\",\"Part ID\",\"RALDAREN_A2B_AD2410",
+                "\"Addr\",\"Register\",\"Value A\",\"Value B\"",
+                "0x" + ((uint)RALDAREN_A2B_RegAddress.REG_A2B0_PINTEN).ToString("X") + "\",\"PINTEN\",\"0x5A\",\"0x0" });
+            using (var answerer = new MessageBoxAnswerer())
+            using (var win = new adi_a2b_nodeproperties_win(ref node, new AD2410()))
+            {
+                try
+                {
+                    using (FileDialogAnswerer.Answer(file))
+                        Handler(win, "btnUploadRegisters_Click");
+                    Assert.Equal(0x5A, node.oProperties.nPINIORegister.nREG_A2B_PINTEN);
+                    Assert.Empty(answerer.Captions);
+                }
+                finally
+                {
+                    System.IO.File.Delete(file);
+                }
+            }
+        }
+
         // AD242x, opened from its slave cell with the processor node on its default (the stack on
         // the PC): the I2C frequency choice goes into bit 0 of I2CCFG;
         // a register typed and ticked in the register view is written to the slave through the
