@@ -307,6 +307,36 @@ namespace A2B.Tests.NodeWindows
             }
         }
 
+        // AD243x: the registers the window's Download saves to a node register file (.adinode)
+        // are loaded back into the node by Upload.
+        [Fact]
+        public void Ad243xWindowRegisterFileSavedAndLoaded()
+        {
+            ADI_A2B_NODE node = Slave(RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES);
+            var map = new Dictionary<uint, A2BRegNameValMap>();
+            var model = new A2b243xRegModel(ref map);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".adinode");
+            using (var answerer = new MessageBoxAnswerer())
+            using (var win = new zaltemex43xnodeproperties_win(ref node, new AD2410(), ref model))
+            {
+                try
+                {
+                    node.a2b_setRegval(0x0F, 0x5A, 0);
+                    using (FileDialogAnswerer.Answer(file))
+                        Handler(win, "btnDownloadRegisters_Click");
+                    node.a2b_setRegval(0x0F, 0x00, 0);
+                    using (FileDialogAnswerer.Answer(file))
+                        Handler(win, "btnUploadRegisters_Click");
+                    Assert.Equal(0x5Au, node.a2b_getRegval(0x0F));
+                    Assert.Empty(answerer.Captions);
+                }
+                finally
+                {
+                    System.IO.File.Delete(file);
+                }
+            }
+        }
+
         // AD243x: the GPIO mode chosen in the pin-mux tab goes into bits 7:6 of the node's
         // register 0x52 (index 1 is field value 2).
         [Fact]
