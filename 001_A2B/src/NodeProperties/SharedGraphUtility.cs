@@ -45,9 +45,9 @@ namespace A2B.NodeProperties
             }
             else
             {
-                // For later-generation parts the window is negative and shifts down 8 per node
-                // position while its width stays 32, e.g. node 0 gives -32..0 and node 2 gives
-                // -48..-16.
+                // For later-generation parts the window is negative: its lower bound moves down 8
+                // per node position and its upper bound stays 0, e.g. node 0 gives -32..0 and
+                // node 2 gives -48..0.
                 offsetRange[0] = -32 - (8 * nSlaveNodeIndex); offsetRange[1] = 00;
 
             }
