@@ -176,19 +176,19 @@ namespace A2B
     private bool getNetworkDiscoveryStatus(out int nActiveNodes)
     {
       nActiveNodes = this.getActiveA2BNodeCount();
-      bool flag = true;
-      int num = 0;
+      bool discovered = true;
+      int nodeCount = 0;
       if (ADI_A2B_SharedObjects.A2BGraph != null)
       {
         for (int index = 0; index < ADI_A2B_SharedObjects.A2BGraph.Count; ++index)
         {
           if (ADI_A2B_SharedObjects.A2BGraph[index] is ADI_A2B_NODE)
-            ++num;
+            ++nodeCount;
         }
       }
-      if (num != nActiveNodes || nActiveNodes == 0)
-        flag = false;
-      return flag;
+      if (nodeCount != nActiveNodes || nActiveNodes == 0)
+        discovered = false;
+      return discovered;
     }
 
     /// <summary>
@@ -198,39 +198,39 @@ namespace A2B
     /// </summary>
     public int getActiveA2BNodeCount()
     {
-      int num1 = 0;
+      int activeCount = 0;
       bool pass = true;
-      uint num2 = 0;
+      uint slaveCount = 0;
       if (ADI_A2B_SharedObjects.A2BGraph != null)
       {
         for (int index1 = 0; index1 < ADI_A2B_SharedObjects.A2BGraph.Count; ++index1)
         {
-          if (ADI_A2B_SharedObjects.A2BGraph[index1] is ADI_A2B_NODE node1)
+          if (ADI_A2B_SharedObjects.A2BGraph[index1] is ADI_A2B_NODE node)
           {
             Package package = new Package((object) this, (object) this, (string) null);
             package.RegisterByteLength = 1;
             package.values = new byte[1];
-            if (node1.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
+            if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
-              uint address = this.slaveWritePrep(node1, ref pass);
+              uint address = this.slaveWritePrep(node, ref pass);
               byte data = 0;
-              pass = this.A2BRead(node1, address, 20U, ref data);
-              node1.bActive = (byte) 0;
+              pass = this.A2BRead(node, address, 20U, ref data);
+              node.bActive = (byte) 0;
               if (pass)
               {
                 // A master counts as active when bit 0 of register 20 is set.
-                byte num3 = (byte) ((uint) data & 1U);
-                if ((int) num3 == 1)
+                byte activeBit = (byte) ((uint) data & 1U);
+                if ((int) activeBit == 1)
                 {
-                  node1.bActive = num3;
-                  ++num1;
+                  node.bActive = activeBit;
+                  ++activeCount;
                 }
               }
               else
               {
-                // num2 stays 0, so this loop and the one for slaves never run; only the break
+                // slaveCount stays 0, so this loop and the one for slaves never run; only the break
                 // takes effect.
-                for (int index2 = 0; (long) index2 < (long) num2; ++index2)
+                for (int index2 = 0; (long) index2 < (long) slaveCount; ++index2)
                 {
                   ADI_A2B_NODE node2 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort) index2)];
                   node2.bActive = (byte) 0;
@@ -240,33 +240,33 @@ namespace A2B
                 break;
               }
             }
-            else if (node1.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
+            else if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
-              uint address = this.slaveWritePrep(node1, ref pass);
+              uint address = this.slaveWritePrep(node, ref pass);
               byte data = 0;
-              pass = this.A2BRead(node1, address, 41U, ref data);
-              node1.bActive = (byte) 0;
+              pass = this.A2BRead(node, address, 41U, ref data);
+              node.bActive = (byte) 0;
               if (pass)
               {
                 // Bit 5 shifted right by 4 gives 2 exactly when bit 5 is set, so a slave is active
                 // when bit 5 of register 41 is set.
-                int num3 = ((int) data & 32) >> 4;
-                if (num3 == 2)
+                int statusBits = ((int) data & 32) >> 4;
+                if (statusBits == 2)
                 {
-                  node1.bActive = (byte) 1;
-                  ++num1;
+                  node.bActive = (byte) 1;
+                  ++activeCount;
                 }
               }
               else
               {
-                int nI2CAddress = (int) node1.nID & (int) byte.MaxValue;
-                while ((long) nI2CAddress < (long) num2)
+                int slaveId = (int) node.nID & (int) byte.MaxValue;
+                while ((long) slaveId < (long) slaveCount)
                 {
-                  ADI_A2B_NODE node2 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort) nI2CAddress)];
+                  ADI_A2B_NODE node2 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort) slaveId)];
                   node2.bActive = (byte) 0;
                   for (int index2 = 0; index2 < (int) node2.nConnectedToCount; ++index2)
                     node2.nConnectedTo[index2].bActive = (byte) 0;
-                  ++nI2CAddress;
+                  ++slaveId;
                 }
                 break;
               }
@@ -274,7 +274,7 @@ namespace A2B
           }
         }
       }
-      return num1;
+      return activeCount;
     }
 
     /// <summary>
@@ -286,24 +286,24 @@ namespace A2B
     {
       byte nBECTL = 0;
       byte nTESTMODE = 0;
-      byte num1 = 0;
-      byte num2 = 0;
-      byte num3 = 0;
-      byte num4 = 3;
-      byte num5 = 1;
+      byte enableDdErr = 0;
+      byte enableDpErr = 0;
+      byte enableCrcErr = 0;
+      byte prbsUpDown = 3;
+      byte prbsNodeToNode = 1;
       if (nBERMode == 0)
       {
-        nTESTMODE = (byte) (((int) num5 << 2) + (int) num4);
-        nBECTL = (byte) 0;
+        nTESTMODE = (byte) (((int) prbsNodeToNode << 2) + (int) prbsUpDown);
+        nBECTL = 0;
       }
       else
       {
-        byte num6 = 1;
-        num1 = (byte) num6;
-        num3 = (byte) num6;
-        num2 = (byte) num6;
-        nBECTL = (byte) ((int) num6 << 4 | (int) num2 << 3 | (int) num3 << 2 | (int) num1 << 1 | 224);
-        nTESTMODE = (byte) 0;
+        byte enableIcrcErr = 1;
+        enableDdErr = enableIcrcErr;
+        enableCrcErr = enableIcrcErr;
+        enableDpErr = enableIcrcErr;
+        nBECTL = (byte) ((int) enableIcrcErr << 4 | (int) enableDpErr << 3 | (int) enableCrcErr << 2 | (int) enableDdErr << 1 | 224);
+        nTESTMODE = 0;
       }
       return this.InitializeBERTest(masterAddress, nBECTL, nTESTMODE, true);
     }
@@ -326,17 +326,17 @@ namespace A2B
     private bool BertTestStop(int masterAddress)
     {
       int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
-      bool flag = true;
+      bool stopped = true;
       try
       {
         ADI_A2B_NODE masterNode = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
-        flag = this.InitializeBERTest(masterAddress, masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL, masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE, false);
+        stopped = this.InitializeBERTest(masterAddress, masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL, masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE, false);
       }
       catch
       {
-        flag = false;
+        stopped = false;
       }
-      return flag;
+      return stopped;
     }
 
     /// <summary>
@@ -352,7 +352,7 @@ namespace A2B
       int nNumSlaveNodesContdToMaster = (int) node.nNumSlaveNodesContdToMaster;
       byte MasterAddress = (byte) ((uint) node.oProperties.nMasterI2CAddress << 1);
       byte SlaveBusAddress = (byte) ((uint) node.oProperties.nBusI2CAddress << 1);
-      int num1 = nNumSlaveNodesContdToMaster + 1;
+      int nodeCount = nNumSlaveNodesContdToMaster + 1;
       BERCount = new uint[nNumSlaveNodesContdToMaster + 1];
       for (int index = 0; index < nNumSlaveNodesContdToMaster + 1; ++index)
         BERCount[index] = 0U;
@@ -370,7 +370,7 @@ namespace A2B
         else if (index != 0)
           BERCount[index] = (uint) this.ReadPRBSErrorcount(MasterAddress, SlaveBusAddress, (uint) ((int) node.nID + index - 1), false);
       }
-      return num1;
+      return nodeCount;
     }
 
     private int GetBitErrorCount(int masterAddress, out int[] BERCount)
@@ -381,18 +381,18 @@ namespace A2B
       int nNumSlaveNodesContdToMaster = (int) node.nNumSlaveNodesContdToMaster;
       // The mode is taken from the stored TESTMODE: if either low bit is set a PRBS test was
       // started, so PRBS counters are read.
-      int num1 = 0;
+      int prbsMode = 0;
       if (((long) node.oProperties.nPRBSRegister.nREG_A2B_TESTMODE & 3L) != 0L)
-        num1 = 1;
+        prbsMode = 1;
       byte MasterAddress = (byte) ((uint) node.oProperties.nMasterI2CAddress << 1);
       byte SlaveBusAddress = (byte) ((uint) node.oProperties.nBusI2CAddress << 1);
-      int num2 = nNumSlaveNodesContdToMaster + 1;
+      int nodeCount = nNumSlaveNodesContdToMaster + 1;
       BERCount = new int[nNumSlaveNodesContdToMaster + 1];
       for (int index = 0; index < nNumSlaveNodesContdToMaster + 1; ++index)
         BERCount[index] = 0;
       for (int index = 0; index < nNumSlaveNodesContdToMaster + 1; ++index)
       {
-        if (num1 == 0)
+        if (prbsMode == 0)
         {
           if (index == 0)
             BERCount[index] = this.ReadBitErrorcount(MasterAddress, SlaveBusAddress, (uint) node.nID, true);
@@ -404,7 +404,7 @@ namespace A2B
         else if (index != 0)
           BERCount[index] = this.ReadPRBSErrorcount(MasterAddress, SlaveBusAddress, (uint) ((int) node.nID + index - 1), false);
       }
-      return num2;
+      return nodeCount;
     }
 
     /// <summary>
@@ -418,48 +418,47 @@ namespace A2B
       ushort nTESTMODE,
       bool bStart)
     {
-      byte address1 = (byte) (nMasterAddr << 1);
       byte I2CAddressB = (byte) (nMasterAddr + 1 << 1);
       bool pass = true;
       Package package = new Package((object) this, (object) this, (string) null);
-      bool flag = false;
+      bool bPrbsTest = false;
       int bus = GraphUtility.raldaren_a2b_getMasterNodeIndexByI2CAddr(ADI_A2B_SharedObjects.A2BGraph, nMasterAddr);
-      ADI_A2B_NODE node1 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
-      string nodeNameFromId1 = this.getNodeNameFromID((ushort) node1.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
-      string nodeNameFromId2 = this.getNodeNameFromID((ushort) node1.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
-      byte address2 = (byte) (nMasterAddr << 1);
+      ADI_A2B_NODE masterNode = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[bus];
+      string nodeNameFromId1 = this.getNodeNameFromID((ushort) masterNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
+      string nodeNameFromId2 = this.getNodeNameFromID((ushort) masterNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
+      byte masterDevAddr = (byte) (nMasterAddr << 1);
       if (((int) nTESTMODE & 3) != 0)
-        flag = true;
+        bPrbsTest = true;
       if (bStart)
       {
         // The settings are stored on the master node so that a later stop or count read can tell
         // which test is running.
-        node1.oProperties.nINTRegister.nREG_A2B_BECCTL = nBECTL;
-        node1.oProperties.nPRBSRegister.nREG_A2B_TESTMODE = nTESTMODE;
+        masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL = nBECTL;
+        masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE = nTESTMODE;
       }
       else
       {
-        node1.oProperties.nINTRegister.nREG_A2B_BECCTL = (ushort) 0;
-        node1.oProperties.nPRBSRegister.nREG_A2B_TESTMODE = (ushort) 0;
-        node1.oProperties.nINTRegister.nREG_A2B_BECNT = 0;
+        masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL = (ushort) 0;
+        masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE = (ushort) 0;
+        masterNode.oProperties.nINTRegister.nREG_A2B_BECNT = 0;
       }
       if (pass)
-        this.A2BWrite(node1, (uint) address2, 1U, (byte) 0);
+        this.A2BWrite(masterNode, (uint) masterDevAddr, 1U, (byte) 0);
       if (pass)
-        this.A2BWrite(node1, (uint) address2, 17U, (byte) 0);
+        this.A2BWrite(masterNode, (uint) masterDevAddr, 17U, (byte) 0);
       if (pass)
       {
         byte data = 129;
         // Bits 3 and 4 of the saved CONTROL value are kept; 0x81 is ORed in with them.
-        byte num = (byte) ((uint) node1.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U);
-        byte add = (byte) ((uint) data | (uint) num);
-        this.A2BWrite(node1, (uint) address2, 18U, add);
+        byte keptControlBits = (byte) ((uint) masterNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U);
+        byte add = (byte) ((uint) data | (uint) keptControlBits);
+        this.A2BWrite(masterNode, (uint) masterDevAddr, 18U, add);
         Thread.Sleep(10);
       }
-      byte num1;
-      if (flag)
+      byte controlValue;
+      if (bPrbsTest)
       {
-        byte address3 = 0;
+        byte i2sCfg = 0;
         bool disableTunnel = true;
         // Only a start asks about data tunneling. Cancel clears the stored settings, restarts the
         // master's data path and returns before anything is broadcast.
@@ -468,10 +467,10 @@ namespace A2B
           DialogResult dialogResult = SigmaMessageBox.Show("Data Tunneling enabled. Do you wish to disable data tunneling automatically? \r\n\r\nSelect 'Yes' to disable automatically, 'No' to stay enabled & CANCEL to abort BERT.", "A2B BERT Test", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
           if (dialogResult == DialogResult.Cancel)
           {
-            node1.oProperties.nINTRegister.nREG_A2B_BECCTL = (ushort) 0;
-            node1.oProperties.nPRBSRegister.nREG_A2B_TESTMODE = (ushort) 0;
-            this.A2BWrite(node1, (uint) address2, 17U, (byte) node1.oProperties.nCTLRegister.nREG_A2B_DATCTL);
-            this.A2BWrite(node1, (uint) address2, 18U, (byte) (129U | ((uint) node1.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U)));
+            masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL = (ushort) 0;
+            masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE = (ushort) 0;
+            this.A2BWrite(masterNode, (uint) masterDevAddr, 17U, (byte) masterNode.oProperties.nCTLRegister.nREG_A2B_DATCTL);
+            this.A2BWrite(masterNode, (uint) masterDevAddr, 18U, (byte) (129U | ((uint) masterNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U)));
             Thread.Sleep(10);
             return false;
           }
@@ -485,65 +484,63 @@ namespace A2B
           if (ADI_A2B_SharedObjects.A2BGraph[index] is ADI_A2B_NODE)
           {
             pass = false;
-            ADI_A2B_NODE node2 = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[index];
-            if (node2.IsDemeter())
+            ADI_A2B_NODE node = (ADI_A2B_NODE) ADI_A2B_SharedObjects.A2BGraph[index];
+            if (node.IsDemeter())
             {
-              address3 = (byte) node2.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG;
+              i2sCfg = (byte) node.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG;
               if (disableTunnel)
               {
-                uint address4 = this.slaveWritePrep(node2, ref pass);
+                uint tunnelSlaveAddr = this.slaveWritePrep(node, ref pass);
                 // Starting writes zero to register 124; stopping writes back the saved DTCFG.
-                byte add = !bStart ? (byte) node2.oProperties.nDataTunlRegister.nREG_A2B_DTCFG : (byte) 0;
-                this.A2BWrite(node2, address4, 124U, add);
+                byte add = !bStart ? (byte) node.oProperties.nDataTunlRegister.nREG_A2B_DTCFG : (byte) 0;
+                this.A2BWrite(node, tunnelSlaveAddr, 124U, add);
               }
             }
             else
-              address3 = !bStart ? (byte) node2.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG : (byte) ((uint) node2.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 252U);
-            uint address5 = this.slaveWritePrep(node2, ref pass);
-            this.A2BWrite(node2, address5, 66U, address3);
+              i2sCfg = !bStart ? (byte) node.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG : (byte) ((uint) node.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG & 252U);
+            uint slaveAddr = this.slaveWritePrep(node, ref pass);
+            this.A2BWrite(node, slaveAddr, 66U, i2sCfg);
           }
         }
       }
       // PRBS uses only the TESTMODE broadcast. Bit-error counting writes BECCTL and then 0xFF to
       // register 31, which is the count register read by ReadBitErrorcount.
-      if (flag)
-        pass = this.A2BWriteBroadcast(node1, I2CAddressB, 32U, (byte) node1.oProperties.nPRBSRegister.nREG_A2B_TESTMODE);
+      if (bPrbsTest)
+        pass = this.A2BWriteBroadcast(masterNode, I2CAddressB, 32U, (byte) masterNode.oProperties.nPRBSRegister.nREG_A2B_TESTMODE);
       else
       {
-        pass = this.A2BWriteBroadcast(node1, I2CAddressB, 30U, (byte) node1.oProperties.nINTRegister.nREG_A2B_BECCTL);
-        pass = this.A2BWriteBroadcast(node1, I2CAddressB, 31U, byte.MaxValue);
+        pass = this.A2BWriteBroadcast(masterNode, I2CAddressB, 30U, (byte) masterNode.oProperties.nINTRegister.nREG_A2B_BECCTL);
+        pass = this.A2BWriteBroadcast(masterNode, I2CAddressB, 31U, byte.MaxValue);
       }
       if (pass)
       {
-        byte address3 = (byte) (nMasterAddr << 1);
-        pass = this.A2BWrite(node1, (uint) address3, 1U, (byte) 0);
+        pass = this.A2BWrite(masterNode, (uint) masterDevAddr, 1U, (byte) 0);
       }
-      byte num2 = (byte) ((uint) node1.oProperties.nIDRegister.nREG_A2B_VERSION & 240U);
-      int num3 = (int) node1.oProperties.nIDRegister.nREG_A2B_VERSION & 15;
+      byte versionHighNibble = (byte) ((uint) masterNode.oProperties.nIDRegister.nREG_A2B_VERSION & 240U);
       // Gen 1 parts whose version high nibble is not 2 get an extra write of 1 to register 17 and
       // a CONTROL pulse before the final restore.
-      if (node1.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES && (int) num2 != 0x20)
+      if (masterNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES && (int) versionHighNibble != 0x20)
       {
         if (pass)
-          this.A2BWrite(node1, (uint) address2, 17U, (byte) 1);
+          this.A2BWrite(masterNode, (uint) masterDevAddr, 17U, (byte) 1);
         if (pass)
         {
           byte data = 1;
-          byte num4 = (byte) ((uint) node1.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U);
-          byte add = (byte) ((uint) data | (uint) num4);
-          this.A2BWrite(node1, (uint) address2, 18U, add);
+          byte keptControlBits = (byte) ((uint) masterNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U);
+          byte add = (byte) ((uint) data | (uint) keptControlBits);
+          this.A2BWrite(masterNode, (uint) masterDevAddr, 18U, add);
           Thread.Sleep(10);
         }
       }
       if (pass)
-        this.A2BWrite(node1, (uint) address2, 17U, (byte) node1.oProperties.nCTLRegister.nREG_A2B_DATCTL);
+        this.A2BWrite(masterNode, (uint) masterDevAddr, 17U, (byte) masterNode.oProperties.nCTLRegister.nREG_A2B_DATCTL);
       if (pass)
       {
         byte data = 129;
-        byte num4 = (byte) ((uint) node1.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U);
-        num1 = (byte) ((uint) data | (uint) num4);
+        byte keptControlBits = (byte) ((uint) masterNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 24U);
+        controlValue = (byte) ((uint) data | (uint) keptControlBits);
         package.address = 18U;
-        this.A2BWrite(node1, (uint) address2, 18U, num1);
+        this.A2BWrite(masterNode, (uint) masterDevAddr, 18U, controlValue);
         Thread.Sleep(10);
       }
       return pass;
@@ -596,8 +593,8 @@ namespace A2B
       uint nNodeIdx,
       bool bMasterNode)
     {
-      uint address1 = 0;
-      byte data1 = 0;
+      uint slaveAddr = 0;
+      byte errorCount = 0;
       Package package = new Package((object) this, (object) this, (string) null);
       bool pass = true;
       string nodeNameFromId1 = this.getNodeNameFromID((ushort) ((int) nNodeIdx & (int) ushort.MaxValue), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
@@ -605,9 +602,9 @@ namespace A2B
       RALDAREN_A2B_NODE_TYPE type = bMasterNode ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
       ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(this.A2BGraphNodes, type, (ushort) nNodeIdx);
       if (pass)
-        address1 = this.slaveWritePrep(node, ref pass);
+        slaveAddr = this.slaveWritePrep(node, ref pass);
       if (pass)
-        pass = this.A2BRead(node, address1, 31U, ref data1);
+        pass = this.A2BRead(node, slaveAddr, 31U, ref errorCount);
       if (!pass)
       {
         if (bMasterNode)
@@ -615,7 +612,7 @@ namespace A2B
         else
           this.DropSlaveNodeFromNetwork(nNodeIdx);
       }
-      return (int) data1;
+      return (int) errorCount;
     }
 
     public int ReadPRBSErrorcount(
@@ -624,26 +621,26 @@ namespace A2B
       uint nNodeIdx,
       bool bMasterNode)
     {
-      uint address1 = 0;
-      byte data1 = 0;
-      byte data2 = 0;
-      byte data3 = 0;
-      byte data4 = 0;
+      uint slaveAddr = 0;
+      byte countByte0 = 0;
+      byte countByte1 = 0;
+      byte countByte2 = 0;
+      byte countByte3 = 0;
       bool pass = true;
       string nodeNameFromId1 = this.getNodeNameFromID((ushort) ((int) nNodeIdx & (int) ushort.MaxValue), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
       string nodeNameFromId2 = this.getNodeNameFromID((ushort) ((int) nNodeIdx & (int) ushort.MaxValue), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
       RALDAREN_A2B_NODE_TYPE type = bMasterNode ? RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER : RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE;
       ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(this.A2BGraphNodes, type, (ushort) nNodeIdx);
       if (pass)
-        address1 = this.slaveWritePrep(node, ref pass);
+        slaveAddr = this.slaveWritePrep(node, ref pass);
       if (pass)
       {
         // Only the last read sets pass, and on these read failures neither the stop nor the drop
         // is done.
-        pass = this.A2BRead(node, address1, 33U, ref data1);
-        pass = this.A2BRead(node, address1, 34U, ref data2);
-        pass = this.A2BRead(node, address1, 35U, ref data3);
-        pass = this.A2BRead(node, address1, 36U, ref data4);
+        pass = this.A2BRead(node, slaveAddr, 33U, ref countByte0);
+        pass = this.A2BRead(node, slaveAddr, 34U, ref countByte1);
+        pass = this.A2BRead(node, slaveAddr, 35U, ref countByte2);
+        pass = this.A2BRead(node, slaveAddr, 36U, ref countByte3);
       }
       else if (bMasterNode)
         this.BertTestStop((int) MasterAddress >> 1);
@@ -651,7 +648,7 @@ namespace A2B
         this.DropSlaveNodeFromNetwork(nNodeIdx);
       // The four count bytes are read from registers 33 to 36, lowest byte first; 0x01, 0x02,
       // 0x00, 0x00 gives 0x201 = 513. After a failed read the bytes not yet read stay zero.
-      return (int) data4 << 24 | (int) data3 << 16 | (int) data2 << 8 | (int) data1;
+      return (int) countByte3 << 24 | (int) countByte2 << 16 | (int) countByte1 << 8 | (int) countByte0;
     }
 
     /// <summary>
