@@ -20,14 +20,14 @@ namespace A2B
             byte[] Data = null;
             // The lookup asks for the master type using the slave's node ID. It only serves the
             // support check, and the read itself goes through the bus address and node ID.
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
-            if (this.APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+            if (this.APISupportCheck(masterNode))
             {
                 // Bit 5 of register 0x29 is the active flag. For example 0x20 or 0x3F reads as
                 // active, and 0x1F reads as inactive. A failed read short-circuits before Data is
                 // indexed.
-                bool flag = A2BSlaveICRegisterRead(masterAddress, busAddress, nodeID, 0x29, 1, ref Data) == HResult.S_OK && ((Data[0] & 0x20) >> 5) == 1;
-                if (flag)
+                bool bActive = A2BSlaveICRegisterRead(masterAddress, busAddress, nodeID, 0x29, 1, ref Data) == HResult.S_OK && ((Data[0] & 0x20) >> 5) == 1;
+                if (bActive)
                 {
                     bActiveStatus = true;
                     return HResult.S_OK;
@@ -74,14 +74,14 @@ namespace A2B
             faultNodeType = -1;
             faultNodePosition = -1;
             Int64 val = 0L;
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 int branchIndex = GraphUtility.getBranchIndexByMstrI2CAddr(ADI_A2B_SharedObjects.A2BGraph, masterAddress);
                 // A fault already stored for this master's branch takes priority over the
                 // registers, so the registers are only read when no stored fault exists.
-                bool flag = oLineFaultRes[branchIndex].bFaultFound == 1;
-                if (flag)
+                bool bStoredFault = oLineFaultRes[branchIndex].bFaultFound == 1;
+                if (bStoredFault)
                 {
                     faultCode = GraphUtility.getInttypeFaultCode(oLineFaultRes[branchIndex].nFaultCode, oLineFaultRes[branchIndex].bCriticalFault, oLineFaultRes[branchIndex].bConcealedFault);
                     // Node type 0 means the master and 1 means a slave. The stored node type is
@@ -92,33 +92,33 @@ namespace A2B
                 }
                 else
                 {
-                    bool flag2 = A2BMasterICRegisterRead(masterAddress, 0x15, 1, out val) == HResult.S_OK;
-                    if (flag2)
+                    bool bStatusRead = A2BMasterICRegisterRead(masterAddress, 0x15, 1, out val) == HResult.S_OK;
+                    if (bStatusRead)
                     {
                         // Bit 0 of register 0x15 says a line fault is pending. When it is clear
                         // the method returns S_OK with fault code 0 and node type and position
                         // left at -1.
-                        bool flag3 = (val & (long)1) == (long)1;
-                        if (flag3)
+                        bool bFaultPending = (val & (long)1) == (long)1;
+                        if (bFaultPending)
                         {
                             // Two bytes are read from 0x16 onward. Data[0] is the location byte
                             // and Data[1] is the fault code.
-                            bool flag4 = A2BMasterICRegisterRead(masterAddress, 0x16, 2, ref Data) == HResult.S_OK;
-                            if (flag4)
+                            bool bLocationRead = A2BMasterICRegisterRead(masterAddress, 0x16, 2, ref Data) == HResult.S_OK;
+                            if (bLocationRead)
                             {
                                 // Bit 7 marks a fault at the master, giving position 0. Bit 6
                                 // marks a fault at a slave, whose position is the low nibble. For
                                 // example 0x43 gives slave 3.
-                                bool flag5 = (byte)((Data[0] & 0x80) >> 7) == 1;
-                                if (flag5)
+                                bool bAtMaster = (byte)((Data[0] & 0x80) >> 7) == 1;
+                                if (bAtMaster)
                                 {
                                     faultNodeType = 0;
                                     faultNodePosition = 0;
                                 }
                                 else
                                 {
-                                    bool flag6 = (byte)((Data[0] & 0x40) >> 6) == 1;
-                                    if (flag6)
+                                    bool bAtSlave = (byte)((Data[0] & 0x40) >> 6) == 1;
+                                    if (bAtSlave)
                                     {
                                         faultNodeType = 1;
                                         faultNodePosition = Data[0] & 15;
@@ -127,8 +127,8 @@ namespace A2B
                                 // Only codes 9 to 15, 41 and 42 are accepted. Any other code
                                 // leaves faultCode at 0 and clears the location, and the method
                                 // still returns S_OK.
-                                bool flag7 = (Data[1] >= 9 && Data[1] <= 15) || Data[1] == 41 || Data[1] == 42;
-                                if (flag7)
+                                bool bKnownCode = (Data[1] >= 9 && Data[1] <= 15) || Data[1] == 41 || Data[1] == 42;
+                                if (bKnownCode)
                                 {
                                     faultCode = Data[1];
                                 }
@@ -173,22 +173,22 @@ namespace A2B
                 faultNodePosition = oLineFaultRes[branchIndex].bNodeID & 255;
             }
             else if (this.A2BRead(masterNode, masterAddress, 0x15, ref Data[0])) {     
-                bool flag3 = (Data[0] & 0x01) == 1;
-                if (flag3) {
+                bool bFaultPending = (Data[0] & 0x01) == 1;
+                if (bFaultPending) {
                     if (this.A2BRead(masterNode, masterAddress, 0x16, ref Data[0]))
                     {
                         if (this.A2BRead(masterNode, masterAddress, 0x17, ref Data[1]))
                         {
-                            bool flag5 = (byte)((Data[0] & 0x80) >> 7) == 1;
-                            if (flag5)
+                            bool bAtMaster = (byte)((Data[0] & 0x80) >> 7) == 1;
+                            if (bAtMaster)
                             {
                                 faultNodeType = 0;
                                 faultNodePosition = 0;
                             }
                             else
                             {
-                                bool flag6 = (byte)((Data[0] & 0x40) >> 6) == 1;
-                                if (flag6)
+                                bool bAtSlave = (byte)((Data[0] & 0x40) >> 6) == 1;
+                                if (bAtSlave)
                                 {
                                     faultNodeType = 1;
                                     faultNodePosition = (Data[0] & 0x0F);
@@ -196,8 +196,8 @@ namespace A2B
                             }
                             // This chip family also accepts codes 65 to 70 and code 80 on top of
                             // the older set.
-                            bool flag7 = (Data[1] >= 9 && Data[1] <= 15) || Data[1] == 41 || Data[1] == 42 || (Data[1] >= 65 && Data[1] <= 70) || Data[1] == 80;
-                            if (flag7)
+                            bool bKnownCode = (Data[1] >= 9 && Data[1] <= 15) || Data[1] == 41 || Data[1] == 42 || (Data[1] >= 65 && Data[1] <= 70) || Data[1] == 80;
+                            if (bKnownCode)
                             {
                                 faultCode = Data[1];
                             }
@@ -226,8 +226,8 @@ namespace A2B
             int faultCode = 0;
             int faultNodeType = 0;
             int faultNodePosition = 0;
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 // Comparing with 0 relies on S_OK being zero. Any failure from the code read is
                 // passed on as E_FAIL.
@@ -288,8 +288,8 @@ namespace A2B
                         return HResult.S_OK;
                     }
                     // Any node type other than 0, including -1, is described as a slave.
-                    string str2 = (faultNodeType == 0) ? EncodedStrings.Decoder.Decode(7912) : EncodedStrings.Decoder.Decode(17398);
-                    faultDescription = faultDescription + EncodedStrings.Decoder.Decode(220586) + str2 + EncodedStrings.Decoder.Decode(220616) + faultNodePosition.ToString();
+                    string nodeTypeName = (faultNodeType == 0) ? EncodedStrings.Decoder.Decode(7912) : EncodedStrings.Decoder.Decode(17398);
+                    faultDescription = faultDescription + EncodedStrings.Decoder.Decode(220586) + nodeTypeName + EncodedStrings.Decoder.Decode(220616) + faultNodePosition.ToString();
                     return HResult.S_OK;
                 }
                 return HResult.E_FAIL;
@@ -373,8 +373,8 @@ namespace A2B
                 faultDescription = EncodedStrings.Decoder.Decode(220548);
                 return faultDescription;
             }
-            string str2 = (faultResult.Item2 == 0) ? EncodedStrings.Decoder.Decode(7912) : EncodedStrings.Decoder.Decode(17398);
-            faultDescription = faultDescription + EncodedStrings.Decoder.Decode(220586) + str2 + EncodedStrings.Decoder.Decode(220616) + faultResult.Item3.ToString();
+            string nodeTypeName = (faultResult.Item2 == 0) ? EncodedStrings.Decoder.Decode(7912) : EncodedStrings.Decoder.Decode(17398);
+            faultDescription = faultDescription + EncodedStrings.Decoder.Decode(220586) + nodeTypeName + EncodedStrings.Decoder.Decode(220616) + faultResult.Item3.ToString();
             return faultDescription;
         }
 
@@ -383,8 +383,8 @@ namespace A2B
             faultCode = 0;
             faultNodeType = 0;
             faultNodePosition = 0;
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 if (A2BGetNetworkLineFaultCode(masterAddress, out faultCode, out faultNodeType, out faultNodePosition) == 0)
                 {
@@ -406,13 +406,13 @@ namespace A2B
 
         public HResult A2BStartBERTest(int masterAddress, int BERMode)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 try
                 {
-                    bool flag = BertTestStart(masterAddress, BERMode);
-                    if (flag)
+                    bool bStarted = BertTestStart(masterAddress, BERMode);
+                    if (bStarted)
                     {
                         return HResult.S_OK;
                     }
@@ -447,13 +447,13 @@ namespace A2B
 
         public HResult A2BStopBERTest(int masterAddress, int BERMode)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 try
                 {
-                    bool flag = BertTestStop(masterAddress, BERMode);
-                    if (flag)
+                    bool bStopped = BertTestStop(masterAddress, BERMode);
+                    if (bStopped)
                     {
                         return HResult.S_OK;
                     }
@@ -486,13 +486,13 @@ namespace A2B
 
         public HResult A2BStopBERTest(int masterAddress)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 try
                 {
-                    bool flag = BertTestStop(masterAddress);
-                    if (flag)
+                    bool bStopped = BertTestStop(masterAddress);
+                    if (bStopped)
                     {
                         return HResult.S_OK;
                     }
@@ -509,8 +509,8 @@ namespace A2B
 
         public HResult A2BGetBERCount(int masterAddress, int BERMode, out uint[] BERCount, out int nNodeCount)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 // This always returns S_OK. GetBitErrorCount sets both the node count and the
                 // per-node counts.
@@ -543,8 +543,8 @@ namespace A2B
 
         public HResult A2BGetBERCount(int masterAddress, out int[] BERCount)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 this.GetBitErrorCount(masterAddress, out BERCount);
                 return HResult.S_OK;
@@ -556,13 +556,13 @@ namespace A2B
 
         public HResult A2BResetNetwork(int masterAddress)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            if (APISupportCheck(masterNode))
             {
                 // Writing 4 to register 0x12 on the master resets the whole network. The value
                 // written is the same as for the single-node reset.
-                bool flag = A2BICRegisterWrite(masterAddress, 0x12, 1, 1, (Int64)4L) == HResult.S_OK;
-                if (flag)
+                bool bResetWritten = A2BICRegisterWrite(masterAddress, 0x12, 1, 1, (Int64)4L) == HResult.S_OK;
+                if (bResetWritten)
                 {
                     return HResult.S_OK;
                 }
@@ -574,13 +574,13 @@ namespace A2B
 
         public bool A2BResetNetwork243x()
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0);
             // The stored 7-bit I2C address is shifted left by one into the 8-bit address form that
             // A2BWrite takes. For example 0x68 becomes 0xD0.
-            uint i2cAddress = (uint)aDI_A2B_NODE.oProperties.nMasterI2CAddress << 1;
+            uint i2cAddress = (uint)masterNode.oProperties.nMasterI2CAddress << 1;
             try
             {
-                if (this.A2BWrite(aDI_A2B_NODE, i2cAddress, 0x12, 4))
+                if (this.A2BWrite(masterNode, i2cAddress, 0x12, 4))
                 {
                     return true;
                 }
@@ -595,22 +595,22 @@ namespace A2B
 
         public HResult A2BResetSlaveNode(int masterAddress, int busAddress, int nodeID)
         {
-            ADI_A2B_NODE aDI_A2B_NODE = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
-            if (APISupportCheck(aDI_A2B_NODE))
+            ADI_A2B_NODE masterNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, (ushort)nodeID);
+            if (APISupportCheck(masterNode))
             {
                 // Register 1 is loaded with the node ID before the reset is written to the bus
                 // address. The reset lands on that node only if this write succeeds first.
-                bool flag = A2BICRegisterWrite(masterAddress, 1, 1, 1, (Int64)nodeID) == HResult.S_OK;
-                if (flag)
+                bool bWritten = A2BICRegisterWrite(masterAddress, 1, 1, 1, (Int64)nodeID) == HResult.S_OK;
+                if (bWritten)
                 {
                     // The result of this reset write is not checked, so a failed node reset still
                     // goes on to the register 9 write and can report success.
                     A2BICRegisterWrite(busAddress, 0x12, 1, 1, (Int64)4L);
-                    bool flag2 = nodeID != 0;
-                    if (flag2)
+                    bool bNotFirstSlave = nodeID != 0;
+                    if (bNotFirstSlave)
                     {
-                        flag = (A2BICRegisterWrite(masterAddress, 1, 1, 1, (Int64)(nodeID - 1)) == HResult.S_OK);
-                        if (flag)
+                        bWritten = (A2BICRegisterWrite(masterAddress, 1, 1, 1, (Int64)(nodeID - 1)) == HResult.S_OK);
+                        if (bWritten)
                         {
                             return A2BICRegisterWrite(busAddress, 9, 1, 1, (Int64)0L);
                         }
@@ -639,8 +639,8 @@ namespace A2B
             {
                 // Casting to Byte keeps only the low eight bits of the node ID, so a high byte
                 // carried in the ID never reaches register 1.
-                bool flag = this.A2BWrite(masterNode, masterI2C, 1, (Byte)nodeID);
-                if (flag)
+                bool bWritten = this.A2BWrite(masterNode, masterI2C, 1, (Byte)nodeID);
+                if (bWritten)
                 {
                     ADI_A2B_NODE slaveNode = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
                     uint slaveI2C = this.slaveWritePrep(slaveNode, ref useHardwareAddress);
@@ -648,11 +648,11 @@ namespace A2B
                     // only the register 1 and register 9 writes decide the outcome.
                     this.A2BWrite(slaveNode, slaveI2C, 0x12, 4);
 
-                    bool flag2 = nodeID != 0;
-                    if (flag2)
+                    bool bNotFirstSlave = nodeID != 0;
+                    if (bNotFirstSlave)
                     {
-                        flag = (this.A2BWrite(masterNode, masterI2C, 1, (Byte)(nodeID - 1)));
-                        if (flag)
+                        bWritten = (this.A2BWrite(masterNode, masterI2C, 1, (Byte)(nodeID - 1)));
+                        if (bWritten)
                         {
                             // Both writes must succeed. Any false result is sent to the catch
                             // block, so the user sees the message box.
