@@ -50,9 +50,9 @@ namespace A2B.NodeProperties
             }
 
             // Adds PVVTP0 to PVVTP7, mapped the same way to their index.
-            for (uint num1 = 0; num1 < 8; num1++)
+            for (uint num = 0; num < 8; num++)
             {
-                ExportNodeParam.Add(string.Concat("PVVTP", num1), num1.ToString());
+                ExportNodeParam.Add(string.Concat("PVVTP", num), num.ToString());
             }
 
             ExportNodeParam.Add("pcmPlayer",
@@ -112,54 +112,54 @@ namespace A2B.NodeProperties
         {
             // Each flag read here comes from GetRegfield with a mask and shift; a mask of 16 with
             // shift 4 isolates bit 4, so any nonzero result converts to true.
-            bool registerValue =
+            bool bRrStrobe =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nI2CI2SRegister.nREG_AD242X0_I2SRRCTL, 16U, 4U));
-            bool num =
+            bool bPdmClk =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL2, 16U, 4U));
-            int registerValue1 =
+            int spiMode =
                 ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nSpiRegister.nREG_A2B_SPICFG,
                     3U, 0U);
-            int registerValue2 =
+            int pinCfgField =
                 ADI_A2B_REG_UTILITY.GetRegfield(nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG,
                     192U, 6U);
-            bool registerValue3 =
+            bool bSpiPinCfgBit4 =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, 16U, 4U));
-            bool registerValue4 =
+            bool bTdmDataPin =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nSpiRegister.nREG_A2B_SPIPINCFG, 64U, 6U));
-            bool registerValue5 =
+            bool bPwm0Enabled =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, 1U, 0U));
-            bool registerValue6 =
+            bool bPwm1Enabled =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, 2U, 1U));
-            bool registerValue7 =
+            bool bPwm2Enabled =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, 4U, 2U));
-            bool registerValue8 =
+            bool bPwm3Enabled =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nPwmRegister.nREG_A2B_PWMCFG, 8U, 3U));
-            bool registerValue9 =
+            bool bClk1Enabled =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG, 128U, 7U));
-            bool registerValue10 =
+            bool bClk2Enabled =
                 Convert.ToBoolean(ADI_A2B_REG_UTILITY.GetRegfield(
                     nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG, 128U, 7U));
             // The two-bit field from PINCFG is reduced by one when nonzero, then every
             // FindPinIOMapping call adds one back, so a raw field of 0 is passed as 1 while raw
             // values 1 to 3 are passed unchanged.
-            int num1 = (registerValue2 >= 1 ? registerValue2 - 1 : registerValue2);
+            int ioMapIndex = (pinCfgField >= 1 ? pinCfgField - 1 : pinCfgField);
             // The strobe setting wins over PDM clock when both bits are set; GPIO7 only falls back
             // to plain GPIO with its own mapping when neither is set.
-            if (registerValue)
+            if (bRrStrobe)
             {
                 oPinAssignConfig.oGPIO7.eFunc = A2B_PIN_FUNCTION.FUNC_RR_STRB;
                 oPinAssignConfig.oGPIO7.eIoMapping = A2B_PIN_IO_MAPPING.NA;
             }
-            else if (num)
+            else if (bPdmClk)
             {
                 oPinAssignConfig.oGPIO7.eFunc = A2B_PIN_FUNCTION.FUNC_PDM_CLK;
                 oPinAssignConfig.oGPIO7.eIoMapping = A2B_PIN_IO_MAPPING.NA;
@@ -211,8 +211,8 @@ namespace A2B.NodeProperties
 
             // Stays at the general I/O name unless the SPI mode switch below or the pin lookup
             // changes it; it feeds the ADR1 assignment.
-            string str = "NIVU";
-            string str1;
+            string funcName = "NIVU";
+            string adr2FuncName;
             // A main node on the SPI interface has its SPI pins and ADR1 fixed as slave pins,
             // ignoring the SPI mode field, and ADR1 is not recomputed afterwards.
             if (nNode.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER &&
@@ -232,7 +232,7 @@ namespace A2B.NodeProperties
                 // The SPI mode is the low two bits of SPICFG; a value of 3 matches no case, so the
                 // SPI pins keep whatever function they already had and ADR1 resolves from the
                 // default name.
-                switch (registerValue1)
+                switch (spiMode)
                 {
                     case 0:
                     {
@@ -244,7 +244,7 @@ namespace A2B.NodeProperties
                         oPinAssignConfig.oSCK.eIoMapping = A2B_PIN_IO_MAPPING.NA;
                         oPinAssignConfig.oADR1.eFunc = A2B_PIN_FUNCTION.FUNC_SS0;
                         oPinAssignConfig.oADR1.eIoMapping = A2B_PIN_IO_MAPPING.NA;
-                        str = "parallel";
+                        funcName = "parallel";
                         break;
                     }
                     case 1:
@@ -257,61 +257,61 @@ namespace A2B.NodeProperties
                         oPinAssignConfig.oSCK.eIoMapping = A2B_PIN_IO_MAPPING.NA;
                         // In master mode ADR1 becomes parallel if the SPI pin config bit 4 is set,
                         // otherwise the TDM clock if CLK1CFG bit 7 is set, otherwise general I/O.
-                        str = (registerValue3
+                        funcName = (bSpiPinCfgBit4
                             ? "parallel"
-                            : (registerValue9 ? "tdmclock" : "NIVU"));
+                            : (bClk1Enabled ? "tdmclock" : "NIVU"));
                         break;
                     }
                     case 2:
                     {
                         // In mode 2 each of MISO, MOSI and SCK follows its own PWM enable bit
                         // (bits 0 to 2 of PWMCFG) and falls back to GPIO0 to GPIO2 respectively.
-                        str = (registerValue5
+                        funcName = (bPwm0Enabled
                             ? "pwmout0" : "NIVU");
                         oPinAssignConfig.oMISO.eFunc =
-                            GetFuncEnumFromName(str);
+                            GetFuncEnumFromName(funcName);
                         // The IO mapping is only set for pins resolved to GPIO; PWM pins keep
                         // their previous mapping.
                         if (oPinAssignConfig.oMISO.eFunc == A2B_PIN_FUNCTION.FUNC_GPIO)
                         {
                             oPinAssignConfig.oMISO.eIoMapping =
-                                FindPinIOMapping("GPIO0", num1 + 1);
+                                FindPinIOMapping("GPIO0", ioMapIndex + 1);
                         }
 
-                        str = (registerValue6
+                        funcName = (bPwm1Enabled
                             ? "pwmout1"
                             : "NIVU");
                         oPinAssignConfig.oMOSI.eFunc =
-                            GetFuncEnumFromName(str);
+                            GetFuncEnumFromName(funcName);
                         if (oPinAssignConfig.oMOSI.eFunc == A2B_PIN_FUNCTION.FUNC_GPIO)
                         {
                             oPinAssignConfig.oMOSI.eIoMapping =
-                                FindPinIOMapping("GPIO1", num1 + 1);
+                                FindPinIOMapping("GPIO1", ioMapIndex + 1);
                         }
 
-                        str = (registerValue7
+                        funcName = (bPwm2Enabled
                             ? "pwmout2"
                             : "NIVU");
                         oPinAssignConfig.oSCK.eFunc =
-                            GetFuncEnumFromName(str);
+                            GetFuncEnumFromName(funcName);
                         if (oPinAssignConfig.oSCK.eFunc == A2B_PIN_FUNCTION.FUNC_GPIO)
                         {
                             oPinAssignConfig.oSCK.eIoMapping =
-                                FindPinIOMapping("GPIO2", num1 + 1);
+                                FindPinIOMapping("GPIO2", ioMapIndex + 1);
                         }
 
                         // ADR1 in mode 2 is checked for PWM bit 3 before the TDM clock, so PWM
                         // takes priority when both are enabled.
-                        str = (registerValue8
+                        funcName = (bPwm3Enabled
                             ? "pwmout3"
-                            : (registerValue9 ? "tdmclock" : "NIVU"));
+                            : (bClk1Enabled ? "tdmclock" : "NIVU"));
                         break;
                     }
                 }
 
                 // When the registers leave ADR1 as general I/O, the stored pin assignment for
                 // GPIO3 or ADR1 may still mark it as PWM channel 3.
-                if (str == "NIVU")
+                if (funcName == "NIVU")
                 {
                     try
                     {
@@ -324,7 +324,7 @@ namespace A2B.NodeProperties
                                 item.PinName == "ADR1").Functionality;
                         if (func == "amap_pwm_3")
                         {
-                            str = func;
+                            funcName = func;
                         }
                     }
                     catch
@@ -334,21 +334,21 @@ namespace A2B.NodeProperties
 
                 // The name is converted to a function enum here; only a GPIO result gets a
                 // mapping, to GPIO3.
-                oPinAssignConfig.oADR1.eFunc = GetFuncEnumFromName(str);
+                oPinAssignConfig.oADR1.eFunc = GetFuncEnumFromName(funcName);
                 if (oPinAssignConfig.oADR1.eFunc == A2B_PIN_FUNCTION.FUNC_GPIO)
                 {
                     oPinAssignConfig.oADR1.eIoMapping =
-                        FindPinIOMapping("GPIO3", num1 + 1);
+                        FindPinIOMapping("GPIO3", ioMapIndex + 1);
                 }
             }
 
             // ADR2 is decided for every node type and interface: TDM data when SPIPINCFG bit 6 is
             // set, otherwise the second TDM clock when CLK2CFG bit 7 is set, otherwise general
             // I/O.
-            str1 = (registerValue4
+            adr2FuncName = (bTdmDataPin
                 ? "TDM_Data"
-                : registerValue10 ? "tdmclock2" : "NIVU");
-            if (str1 == "NIVU")
+                : bClk2Enabled ? "tdmclock2" : "NIVU");
+            if (adr2FuncName == "NIVU")
             {
                 try
                 {
@@ -361,7 +361,7 @@ namespace A2B.NodeProperties
                     if (func1 == "amap_pwm_4" ||
                         func1 == "amap_pwm_5")
                     {
-                        str1 = func1;
+                        adr2FuncName = func1;
                     }
                 }
                 catch
@@ -369,13 +369,13 @@ namespace A2B.NodeProperties
                 }
             }
 
-            oPinAssignConfig.oADR2.eFunc = GetFuncEnumFromName(str1);
+            oPinAssignConfig.oADR2.eFunc = GetFuncEnumFromName(adr2FuncName);
             // As with ADR1, only a GPIO result receives an IO mapping, here to GPIO4 with the same
             // adjusted PINCFG value.
             if (oPinAssignConfig.oADR2.eFunc == A2B_PIN_FUNCTION.FUNC_GPIO)
             {
                 oPinAssignConfig.oADR2.eIoMapping =
-                    FindPinIOMapping("GPIO4", num1 + 1);
+                    FindPinIOMapping("GPIO4", ioMapIndex + 1);
             }
         }
     }
