@@ -57,7 +57,7 @@ namespace Communications {
 			string[] concat = new string[0];
 			concat = Hex.Split(new char[] {
 					','});
-			string num = "";
+			string digits = "";
 			if (concat.Length > 1)
 			{
 				// Reads exactly numBytes entries, so a comma list shorter than numBytes throws
@@ -71,7 +71,7 @@ namespace Communications {
 					s = s.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(200), string.Empty);
 					if (s.Length != 0)
 					{
-						num += s;
+						digits += s;
 					}
 				}
 			}
@@ -79,21 +79,21 @@ namespace Communications {
 			{
 				// A single value without commas is used whole, so numBytes only sets the padding
 				// width here.
-				num = concat[0];
-				num = num.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(162), string.Empty);
-				num = num.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1524), string.Empty);
-				num = num.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1530), string.Empty);
-				num = num.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(200), string.Empty);
+				digits = concat[0];
+				digits = digits.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(162), string.Empty);
+				digits = digits.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1524), string.Empty);
+				digits = digits.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1530), string.Empty);
+				digits = digits.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(200), string.Empty);
 			}
 			// Parsing as Int64 means the stripped hex must fit in 16 digits (8 bytes); a longer
 			// value throws OverflowException, and an empty one throws as well.
-			num = System.Convert.ToString(System.Convert.ToInt64(num, 16), 2);
+			digits = System.Convert.ToString(System.Convert.ToInt64(digits, 16), 2);
 			// Pads to whole bytes so leading zero bits are kept, e.g. hex "05" with numBytes 1
 			// gives "101", padded to "00000101".
-			num = num.PadLeft(numBytes * 8, '0');
-			num = num.Insert(0, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(7418));
-			num = this.FormatIntoEight(num);
-			return num;
+			digits = digits.PadLeft(numBytes * 8, '0');
+			digits = digits.Insert(0, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(7418));
+			digits = this.FormatIntoEight(digits);
+			return digits;
 		}
 		
 	    private void rw_CommError(object sender, System.EventArgs e)
@@ -110,18 +110,18 @@ namespace Communications {
             {
 				int safeloadaddress = (int)safeloads[0].Address;
 				// The payload length leaves out the address bytes, so the parsed data tokens must
-				// not number more than ByteLenght minus AddressWidth or the array write throws.
-				int num = safeloads[0].ByteLenght - safeloads[0].AddressWidth;
-				byte[] array = new byte[num];
-				string text = safeloads[0].Data.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1518), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(200)).Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1524), "").Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1530), "");
-				string[] array2 = text.Split(new char[]
+				// not number more than ByteLenght minus AddressWidth or the payload write throws.
+				int payloadLength = safeloads[0].ByteLenght - safeloads[0].AddressWidth;
+				byte[] payload = new byte[payloadLength];
+				string dataText = safeloads[0].Data.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1518), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(200)).Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1524), "").Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1530), "");
+				string[] tokens = dataText.Split(new char[]
 				{
 					'\u0020'
 				}, StringSplitOptions.RemoveEmptyEntries);
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < tokens.Length; i++)
 				{
-					string s = array2[i];
-					array[i] = (byte)System.Convert.ToInt32(s, 16);
+					string s = tokens[i];
+					payload[i] = (byte)System.Convert.ToInt32(s, 16);
 				}
 				result = true;
 			}
@@ -129,30 +129,30 @@ namespace Communications {
 			{
 				// Several safeloads are flattened into one byte list, with their addresses and
 				// payload lengths kept in matching order in parallel lists.
-				List<byte> list = new List<byte>();
-				List<int> list2 = new List<int>();
-				List<int> list3 = new List<int>();
+				List<byte> payloadBytes = new List<byte>();
+				List<int> addresses = new List<int>();
+				List<int> payloadLengths = new List<int>();
 				foreach (ROMGenerate.ROMInfo.CommandInfo current in safeloads)
 				{
-					list2.Add((int)current.Address);
-					list3.Add(current.ByteLenght - current.AddressWidth);
-					string text2 = current.Data.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1518), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(200)).Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1524), "").Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1530), "");
-					string[] array3 = text2.Split(new char[]
+					addresses.Add((int)current.Address);
+					payloadLengths.Add(current.ByteLenght - current.AddressWidth);
+					string dataText = current.Data.Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1518), l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(200)).Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1524), "").Replace(l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1530), "");
+					string[] tokens = dataText.Split(new char[]
 					{
 						'\u0020'
 					}, StringSplitOptions.RemoveEmptyEntries);
-					for (int j = 0; j < array3.Length; j++)
+					for (int j = 0; j < tokens.Length; j++)
 					{
-						string s2 = array3[j];
-						list.Add((byte)System.Convert.ToInt32(s2, 16));
+						string s = tokens[j];
+						payloadBytes.Add((byte)System.Convert.ToInt32(s, 16));
 					}
 				}
-				byte[] array4 = new byte[list.Count];
-				list.CopyTo(array4);
-				int[] array5 = new int[list2.Count];
-				list2.CopyTo(array5);
-				int[] array6 = new int[list3.Count];
-				list3.CopyTo(array6);
+				byte[] payloadArray = new byte[payloadBytes.Count];
+				payloadBytes.CopyTo(payloadArray);
+				int[] addressArray = new int[addresses.Count];
+				addresses.CopyTo(addressArray);
+				int[] lengthArray = new int[payloadLengths.Count];
+				payloadLengths.CopyTo(lengthArray);
 				result = true;
 			}
 			return result;

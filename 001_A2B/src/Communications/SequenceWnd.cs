@@ -429,36 +429,36 @@ namespace Communications
 						// Convert.ToInt32 with no base parses decimal text. If the text is already
 						// hex or not a number, it throws, and the empty catch leaves that node
 						// unchanged.
-						int num = Convert.ToInt32(node.ParamAddress);
-						int num2 = Convert.ToInt32(node.AddressWidthText);
+						int address = Convert.ToInt32(node.ParamAddress);
+						int addressWidth = Convert.ToInt32(node.AddressWidthText);
 						// The address width in bytes sets the number of hex digits. For example,
 						// 300 with width 1 is masked to 0x2c, and with width 2 it shows as 0x012c.
 						// Unknown widths fall back to the 2-byte format.
-						switch (num2)
+						switch (addressWidth)
 						{
 						case 1:
-							node.ParamAddress = $"0x{num & 0xFF:x2}";
+							node.ParamAddress = $"0x{address & 0xFF:x2}";
 							break;
 						case 2:
-							node.ParamAddress = $"0x{num & 0xFFFF:x4}";
+							node.ParamAddress = $"0x{address & 0xFFFF:x4}";
 							break;
 						case 3:
-							node.ParamAddress = $"0x{num & 0xFFFFFF:x6}";
+							node.ParamAddress = $"0x{address & 0xFFFFFF:x6}";
 							break;
 						case 4:
 							// A width of 4 needs no mask because the value is already a 32-bit
 							// int. A negative value therefore prints as its two's-complement form,
 							// for example 0xffffffff.
-							node.ParamAddress = $"0x{num:x8}";
+							node.ParamAddress = $"0x{address:x8}";
 							break;
 						default:
-							node.ParamAddress = $"0x{num & 0xFFFF:x4}";
+							node.ParamAddress = $"0x{address & 0xFFFF:x4}";
 							break;
 						}
 						// If the address conversion above throws, this line is skipped, so the I2C
 						// address keeps its previous format.
-						num = Convert.ToInt32(node.I2CAddress);
-						node.I2CAddress = $"0x{num & 0xFF:x2}";
+						address = Convert.ToInt32(node.I2CAddress);
+						node.I2CAddress = $"0x{address & 0xFF:x2}";
 					}
 					catch
 					{
@@ -469,10 +469,10 @@ namespace Communications
 				{
 					// Removing "0x" and parsing as base 16 turns "0x012c" back into "300". Text
 					// that is already decimal is misread as hex unless it throws.
-					int num3 = Convert.ToInt32(node.ParamAddress.Replace("0x", ""), 16);
-					node.ParamAddress = Convert.ToString(num3);
-					num3 = Convert.ToInt32(node.I2CAddress.Replace("0x", ""), 16);
-					node.I2CAddress = Convert.ToString(num3);
+					int address = Convert.ToInt32(node.ParamAddress.Replace("0x", ""), 16);
+					node.ParamAddress = Convert.ToString(address);
+					address = Convert.ToInt32(node.I2CAddress.Replace("0x", ""), 16);
+					node.I2CAddress = Convert.ToString(address);
 				}
 				catch
 				{
