@@ -31,12 +31,12 @@ namespace A2B
             a2b_master_cell _master_cell;
             a2b_slave_cell _slave_cell, _slave_cell_prev;
             a2b_tp_cell _tpcell;
-            // num counts the main nodes seen so far. num2 spaces their IDs 0x100 apart, so main
-            // node n gets ID n*0x100 (0, 0x100, 0x200...). Sub nodes below it number upward from
-            // that base.
-            uint num = 0x0;
-            uint num2 = 0x100;
-            bool flag = true;
+            // masterCount counts the main nodes seen so far. masterIdStep spaces their IDs 0x100
+            // apart, so main node n gets ID n*0x100 (0, 0x100, 0x200...). Sub nodes below it number
+            // upward from that base.
+            uint masterCount = 0x0;
+            uint masterIdStep = 0x100;
+            bool bValid = true;
             NodeArr.Clear();
             commandInfo.Commands.Clear();
 
@@ -176,9 +176,9 @@ namespace A2B
                                     }
                                     // Root main node: its ID comes from the running main counter,
                                     // e.g. the second main node seen gets 1*0x100 = 0x100.
-                                    _master_cell.nNode.nID = (ushort)(num * num2);
+                                    _master_cell.nNode.nID = (ushort)(masterCount * masterIdStep);
                                     _master_cell.nNode.NodeName = _master_cell.Text;
-                                    num++;
+                                    masterCount++;
                                     // 0xff as source ID marks a main node fed directly by the
                                     // host. Later passes test for this value to tell root main
                                     // nodes from cascaded ones.
@@ -213,10 +213,10 @@ namespace A2B
                                     // Cascaded main node: it gets the next 0x100 block and takes
                                     // its processor and source ID from the sub node it hangs off.
                                     // So the sub node must already have its ID at this point.
-                                    _master_cell.nNode.nID = (ushort)(num * num2);
+                                    _master_cell.nNode.nID = (ushort)(masterCount * masterIdStep);
                                     _master_cell.nNode.NodeName = _master_cell.Text;
                                     _master_cell.nNode.nProcessorID = _slave_cell.nNode.nProcessorID;
-                                    num++;
+                                    masterCount++;
                                     _master_cell.nNode.nA2BSrcNodeID = _slave_cell.nNode.nID;
                                     (algo.algcontrols[0] as adi_a2b_master_Base_ctrl).UpdateSelectedIndexfromPartNum(_master_cell.nNode.ePartNum);
                                     if (_channel != null)
@@ -716,17 +716,17 @@ namespace A2B
                 }
             }
             // Slot pass. First, every node's SWCTL bit 0 is cleared, and AD241x nodes have
-            // UPSLOTS/DNSLOTS zeroed. Then, once index2 reaches the end, slots are summed from the
+            // UPSLOTS/DNSLOTS zeroed. Then, once nodeIndex reaches the end, slots are summed from the
             // last node back toward the first.
             try
             {
                 ADI_A2B_NODE _node;
                 ADI_A2B_NODE _nodesrc;
                 ushort maxBcastSlotNum = 0;
-                int index2 = 0;
+                int nodeIndex = 0;
                 while (true)
                 {
-                    if (index2 >= NodeArr.Count)
+                    if (nodeIndex >= NodeArr.Count)
                     {
                         // Walking backward means downstream nodes are summed before their sources,
                         // so each total already holds everything below it.
@@ -906,7 +906,7 @@ namespace A2B
                                                                 "One or more nodes have combined Upstream + Downstream stream slots exceeding " + 64 + ".\nIn a mixed AD241x/AD242x network, this is an illegal configuration and will fail to run on a platform board.",
                                                                 "Warning",
                                                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                                            flag = false;
+                                                            bValid = false;
                                                         }
                                                     }
 
@@ -923,9 +923,9 @@ namespace A2B
                         }
                         break;
                     }
-                    else if (NodeArr[index2] is A2B.NodeProperties.ADI_A2B_NODE)
+                    else if (NodeArr[nodeIndex] is A2B.NodeProperties.ADI_A2B_NODE)
                     {
-                        _node = (ADI_A2B_NODE)NodeArr[index2];
+                        _node = (ADI_A2B_NODE)NodeArr[nodeIndex];
                         if (GraphUtility.CheckIfPartNumIsAD241x(_node.ePartNum))
                         {
                             _node.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = 0;
@@ -933,7 +933,7 @@ namespace A2B
                         }
                         _node.oProperties.nCTLRegister.nREG_A2B_SWCTL &= unchecked((byte)~1);
                     }
-                    index2++;
+                    nodeIndex++;
                 }
             }
             catch (Exception exception)
@@ -1093,8 +1093,8 @@ namespace A2B
 
             // The consistency check runs only when no slot-overflow warning has already failed the
             // result.
-            if (flag) flag = A2B.utility.schematicValidation.CheckForInconsistentSettings(A2BGraphNodes);
-            return flag;
+            if (bValid) bValid = A2B.utility.schematicValidation.CheckForInconsistentSettings(A2BGraphNodes);
+            return bValid;
 
         }
     }
