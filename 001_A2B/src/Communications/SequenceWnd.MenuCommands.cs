@@ -227,10 +227,10 @@ namespace Communications
                     this.IsModified = true;
                     // The selection is copied into an array first, because removing nodes changes
                     // SelectedNodes while it is being walked.
-                    TreeNodeAdv[] array = new TreeNodeAdv[this.SequencePane.SelectedNodes.Count];
-                    this.SequencePane.SelectedNodes.CopyTo(array, 0);
+                    TreeNodeAdv[] selection = new TreeNodeAdv[this.SequencePane.SelectedNodes.Count];
+                    this.SequencePane.SelectedNodes.CopyTo(selection, 0);
                     TreeNodeAdv nextNode = null;
-                    foreach (TreeNodeAdv adv2 in array)
+                    foreach (TreeNodeAdv adv2 in selection)
                     {
                         CaptureTreeNode tag = adv2.Tag as CaptureTreeNode;
                         // This returns at the first row that carries no CaptureTreeNode. Rows
@@ -256,7 +256,7 @@ namespace Communications
                     }
                     // The clipboard holds the removed tree nodes themselves, not copies. Paste
                     // clones each one, so the same clipboard can be pasted more than once.
-                    this._ClipBoard = array;
+                    this._ClipBoard = selection;
                     // Download, launch and export only make sense with at least one command, so
                     // they are disabled once the sequence is emptied.
                     this.downloadButton.Enabled = this._model.Nodes.Count > 0;
@@ -286,10 +286,10 @@ namespace Communications
                 {
                     this.SequencePane.BeginUpdate();
                     this.IsModified = true;
-                    TreeNodeAdv[] array = new TreeNodeAdv[this.SequencePane.SelectedNodes.Count];
-                    this.SequencePane.SelectedNodes.CopyTo(array, 0);
+                    TreeNodeAdv[] selection = new TreeNodeAdv[this.SequencePane.SelectedNodes.Count];
+                    this.SequencePane.SelectedNodes.CopyTo(selection, 0);
                     TreeNodeAdv nextNode = null;
-                    foreach (TreeNodeAdv adv2 in array)
+                    foreach (TreeNodeAdv adv2 in selection)
                     {
                         CaptureTreeNode tag = adv2.Tag as CaptureTreeNode;
                         if (tag == null)
@@ -437,12 +437,12 @@ namespace Communications
                 {
                     this.SequencePane.BeginUpdate();
                     this.IsModified = true;
-                    ArrayList list2 = new ArrayList(this.SequencePane.SelectedNodes);
+                    ArrayList selectedNodes = new ArrayList(this.SequencePane.SelectedNodes);
                     // The selection is sorted with NodeComparer before moving, so the order in
                     // which neighbouring selected nodes shift is fixed rather than left to
                     // selection order.
-                    list2.Sort(new NodeComparer(false));
-                    foreach (TreeNodeAdv adv in list2)
+                    selectedNodes.Sort(new NodeComparer(false));
+                    foreach (TreeNodeAdv adv in selectedNodes)
                     {
                         CaptureTreeNode tag = adv.Tag as CaptureTreeNode;
                         if ((tag != null) && !(tag.Parent is CaptureTreeNode))
@@ -497,9 +497,9 @@ namespace Communications
                 {
                     this.SequencePane.BeginUpdate();
                     this.IsModified = true;
-                    ArrayList list2 = new ArrayList(this.SequencePane.SelectedNodes);
-                    list2.Sort(new NodeComparer(true));
-                    foreach (TreeNodeAdv adv in list2)
+                    ArrayList selectedNodes = new ArrayList(this.SequencePane.SelectedNodes);
+                    selectedNodes.Sort(new NodeComparer(true));
+                    foreach (TreeNodeAdv adv in selectedNodes)
                     {
                         CaptureTreeNode tag = adv.Tag as CaptureTreeNode;
                         if ((tag != null) && !(tag.Parent is CaptureTreeNode))
@@ -617,26 +617,26 @@ namespace Communications
         {
             FileStream stream = null;
             StreamWriter writer = null;
-            bool flag = false;
+            bool bSaved = false;
             try
             {
                 // The suggested file name is the IC name with separators removed. For example,
                 // "Chip 1.0 (A)" becomes "Chip10A". If nothing is left, a fixed default name is
                 // used.
                 string[] strArray = this._window_comms.comm_info.IC_Name.Split(new char[] { ' ', ',', '.', ':', '(', ')', '[', ']', '/', '\\', '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
-                string text = "";
+                string baseName = "";
                 for (int i = 0; i < strArray.Length; i++)
                 {
-                    text = text + strArray[i];
+                    baseName = baseName + strArray[i];
                 }
-                if (text == "")
+                if (baseName == "")
                 {
-                    text = "A2BCaptureFile";
+                    baseName = "A2BCaptureFile";
                 }
                 SaveFileDialog dialog = new SaveFileDialog
                 {
                     AddExtension = true,
-                    FileName = "Select File Name to Save " + text + ".xml"
+                    FileName = "Select File Name to Save " + baseName + ".xml"
                 };
                 dialog.Filter = "XML file (*.xml)|*.xml|Delimited .csv file (*.csv)|*.csv";
                 if ((dialog.ShowDialog() != DialogResult.OK) || (dialog.FileName == ""))
@@ -664,22 +664,22 @@ namespace Communications
                         // then do the stored filename and window title change.
                         this.IsModified = !generate.WriteXmlFile(dialog.FileName);
                         xmlROMimage = generate;
-                        flag = !this.IsModified;
+                        bSaved = !this.IsModified;
                     }
                     else if (upper == ".CSV")
                     {
                         this.IsModified = !generate.WriteCsvFile(dialog.FileName);
                         xmlROMimage = generate;
-                        flag = !this.IsModified;
+                        bSaved = !this.IsModified;
                     }
                     else
                     {
                         // An unsupported extension writes nothing and keeps the current filename.
                         SigmaMessageBox.Show("Bad filename extension", "A2B", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        flag = false;
+                        bSaved = false;
                     }
                 }
-                if (flag)
+                if (bSaved)
                 {
                     this._filename = dialog.FileName;
                     this.ParentForm.Text = info.Name;
@@ -714,9 +714,9 @@ namespace Communications
                     string text = (o as MenuItem).Text;
                     this.SequencePane.BeginUpdate();
                     this.IsModified = true;
-                    TreeNodeAdv[] array = new TreeNodeAdv[this.SequencePane.SelectedNodes.Count];
-                    this.SequencePane.SelectedNodes.CopyTo(array, 0);
-                    foreach (TreeNodeAdv adv in array)
+                    TreeNodeAdv[] selection = new TreeNodeAdv[this.SequencePane.SelectedNodes.Count];
+                    this.SequencePane.SelectedNodes.CopyTo(selection, 0);
+                    foreach (TreeNodeAdv adv in selection)
                     {
                         CaptureTreeNode tag = adv.Tag as CaptureTreeNode;
                         if (tag != null)
@@ -784,18 +784,18 @@ namespace Communications
         {
             if (this.IsModified)
             {
-                bool flag = false;
+                bool bHasCommands = false;
                 foreach (UltraExplorerBarItem item in this._Modes.Items)
                 {
                     ROMGenerate.ROMInfo tag = item.Tag as ROMGenerate.ROMInfo;
                     if ((tag != null) && (tag.Commands.Count > 0))
                     {
-                        flag = true;
+                        bHasCommands = true;
                         break;
                     }
                 }
                 // A modified sequence with no commands in any mode is discarded without asking.
-                if (!flag)
+                if (!bHasCommands)
                 {
                     return true;
                 }
