@@ -20,21 +20,21 @@ namespace A2B
 			if (bOtherNodeListVisible)
 			{
 				int count = cklBxApplyToOtherNodes.Items.Count;
-				int num = 150;
+				int nListWidth = 150;
 				using (System.Drawing.Graphics graphics = cklBxApplyToOtherNodes.CreateGraphics())
 				{
 					for (int i = 0; i < count; i++)
 					{
 						// The list is as wide as its longest item plus 20 pixels of margin, and at
 						// least 150.
-						int val = Convert.ToInt32(graphics.MeasureString(Convert.ToString(cklBxApplyToOtherNodes.Items[i]), cklBxApplyToOtherNodes.Font).Width + 20f);
-						num = Math.Max(num, val);
+						int nItemWidth = Convert.ToInt32(graphics.MeasureString(Convert.ToString(cklBxApplyToOtherNodes.Items[i]), cklBxApplyToOtherNodes.Font).Width + 20f);
+						nListWidth = Math.Max(nListWidth, nItemWidth);
 					}
 				}
 				// The list grows upward by 16 pixels per extra item so its bottom stays near the
 				// button.
 				cklBxApplyToOtherNodes.Location = ScaleCoordinates.ScaleLocCoordinates(CurrentAutoScaleDimensions, new System.Drawing.Point(199, 516 - (count - 1) * 16));
-				cklBxApplyToOtherNodes.Size = new System.Drawing.Size(ScaleCoordinates.ScaleLocCoordinates(CurrentAutoScaleDimensions, new System.Drawing.Point(num, count * 18)));
+				cklBxApplyToOtherNodes.Size = new System.Drawing.Size(ScaleCoordinates.ScaleLocCoordinates(CurrentAutoScaleDimensions, new System.Drawing.Point(nListWidth, count * 18)));
 				// Handlers are added every time the list is shown, so after several openings each
 				// event runs the handler more than once.
 				cklBxApplyToOtherNodes.ItemCheck += cklBxApplyToOtherNodes_ItemCheck;
@@ -49,20 +49,20 @@ namespace A2B
 
 		private void cklBxApplyToOtherNodes_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
-			string text = "";
+			string sThisNodeEntry = "";
 			if (lclNode.eType == NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
 			{
-				text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(224910);
+				sThisNodeEntry = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(224910);
 			}
 			else
 			{
-				text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(224918) + (lclNode.nID & 0xFF) + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1908);
+				sThisNodeEntry = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(224918) + (lclNode.nID & 0xFF) + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1908);
 			}
-			text += lclNode.NodeName;
-			string value = Convert.ToString(cklBxApplyToOtherNodes.SelectedItem);
+			sThisNodeEntry += lclNode.NodeName;
+			string sSelectedEntry = Convert.ToString(cklBxApplyToOtherNodes.SelectedItem);
 			// The entry for this node itself cannot be unchecked: clicking it forces the new state
 			// back to checked.
-			if (text == value)
+			if (sThisNodeEntry == sSelectedEntry)
 			{
 				e.NewValue = CheckState.Checked;
 			}
@@ -104,19 +104,19 @@ namespace A2B
 			// After the editor closes, the file it saved replaces the one that was opened for
 			// editing in the list, keeping the other entries; if nothing was opened first, the
 			// saved file becomes the whole list.
-			string text = sequence_window._filename;
+			string sSavedPath = sequence_window._filename;
 			if (Ad2410IC.sProjectName != "")
 			{
 				string directoryName = Path.GetDirectoryName(Ad2410IC.sProjectName);
-				text = SchematicInfo.GetRelativePath(sequence_window._filename, directoryName);
+				sSavedPath = SchematicInfo.GetRelativePath(sequence_window._filename, directoryName);
 			}
-			string text2 = text;
+			string sFileList = sSavedPath;
 			if (sCurrentOpenXMLFileName != "")
 			{
-				text2 = rchtextBxA2BRegFile.Text.Replace(sCurrentOpenXMLFileName, sequence_window._filename);
+				sFileList = rchtextBxA2BRegFile.Text.Replace(sCurrentOpenXMLFileName, sequence_window._filename);
 			}
-			PeriConfigUtility.AssignMultiColorText(rchtextBxA2BRegFile, text2);
-			lclNode.sProgrammingFile = text2;
+			PeriConfigUtility.AssignMultiColorText(rchtextBxA2BRegFile, sFileList);
+			lclNode.sProgrammingFile = sFileList;
 			PeriConfigUtility.MoveToTextBoxEnd(rchtextBxA2BRegFile);
 			btnBrowse.Enabled = true;
 			btnBlockRegEdit.Enabled = true;
@@ -130,11 +130,10 @@ namespace A2B
 
 		private void closeSequencerWin()
 		{
-			string name = Name;
-			string text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(7358) + name;
+			string sFormName = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(7358) + Name;
 			foreach (Form openForm in System.Windows.Forms.Application.OpenForms)
 			{
-				if (openForm.Name == text)
+				if (openForm.Name == sFormName)
 				{
 					openForm.Close();
 					break;
@@ -157,11 +156,11 @@ namespace A2B
 			window_comms.comm_info.IC_Name = "";
 			sequence_window = new SequenceWnd(window_comms);
 			sequence_window.I2CAddrFieldEdit(false);
-			uint num = 104u;
+			uint nPeriI2CAddress = 104u;
 			// Both branches read the same bus I2C address, so the node type does not change what
 			// is passed.
-			num = ((lclNode.eType != NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
-			sequence_window.setPeriperheralI2CAddress(num);
+			nPeriI2CAddress = ((lclNode.eType != NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER) ? lclNode.oProperties.nBusI2CAddress : lclNode.oProperties.nBusI2CAddress);
+			sequence_window.setPeriperheralI2CAddress(nPeriI2CAddress);
 			sequence_window.setDefaultCommandParams(1, 1);
 			sequence_window.setPeripheralProgrammngWinRef(2, this);
 			Sequenc_Win_frm = new Form();
@@ -195,55 +194,55 @@ namespace A2B
 			{
 				rchtextBxA2BRegFile.Text = "";
 				lclNode.sProgrammingFile = "";
-				int num = 0;
+				int nFileCount = 0;
 				string[] fileNames = openFileDialog.FileNames;
-				foreach (string text in fileNames)
+				foreach (string filePath in fileNames)
 				{
-					string text2 = PeriConfigUtility.CheckPeripheralSequenceFileType(text);
-					string fileName = Path.GetFileName(text);
+					string fileType = PeriConfigUtility.CheckPeripheralSequenceFileType(filePath);
+					string fileName = Path.GetFileName(filePath);
 					// Files whose content is not a sequence file are reported and skipped without
 					// using up one of the three slots.
-					if (text2 != mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230328))
+					if (fileType != mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230328))
 					{
 						SigmaMessageBox.Show(fileName + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230366), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						continue;
 					}
-					string text3 = text;
-					string text4 = text;
+					string projectFolder = filePath;
+					string storedPath = filePath;
 					// With a project open, paths are stored relative to the project folder so the
 					// project can be moved.
 					if (Ad2410IC.sProjectName != "")
 					{
-						text3 = Path.GetDirectoryName(Ad2410IC.sProjectName);
-						text4 = SchematicInfo.GetRelativePath(text, text3);
+						projectFolder = Path.GetDirectoryName(Ad2410IC.sProjectName);
+						storedPath = SchematicInfo.GetRelativePath(filePath, projectFolder);
 					}
 					// Each of the up to three paths gets its own colour in the box: black, then
 					// dark green, then blue.
-					if (num == 0)
+					if (nFileCount == 0)
 					{
 						rchtextBxA2BRegFile.SelectionColor = System.Drawing.Color.Black;
 					}
 					else
 					{
-						if (num == 1)
+						if (nFileCount == 1)
 						{
 							rchtextBxA2BRegFile.SelectionColor = System.Drawing.Color.DarkGreen;
 						}
 						else
 						{
-							if (num == 2)
+							if (nFileCount == 2)
 							{
 								rchtextBxA2BRegFile.SelectionColor = System.Drawing.Color.Blue;
 							}
 						}
 					}
-					rchtextBxA2BRegFile.AppendText(text4);
-					lclNode.sProgrammingFile += text4;
-					num++;
+					rchtextBxA2BRegFile.AppendText(storedPath);
+					lclNode.sProgrammingFile += storedPath;
+					nFileCount++;
 					// At most three files are kept; a separator goes between them but not after
 					// the last, and the loop stops once three are written even if more were
 					// selected.
-					if (num != fileNames.Length && num < 3)
+					if (nFileCount != fileNames.Length && nFileCount < 3)
 					{
 						rchtextBxA2BRegFile.AppendText(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230548));
 						lclNode.sProgrammingFile += mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230548);
@@ -272,7 +271,7 @@ namespace A2B
 			if (usbStatus == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(24206))
 			{
 				Package package = new Package(this, Ad2410IC, null);
-				bool flag = true;
+				bool bSuccess = true;
 				package.deviceAddress = lclNode.oProperties.nMasterI2CAddress << 1;
 				package.RegisterByteLength = 1;
 				package.values = new byte[1];
@@ -280,7 +279,7 @@ namespace A2B
 				package.address = 1u;
 				package.parameterName = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230554);
 				package.mode = 0;
-				flag = Ad2410IC.Write(package);
+				bSuccess = Ad2410IC.Write(package);
 				{
 					foreach (ROMGenerate.ROMInfo.CommandInfo command in Rominfo.Commands)
 					{
@@ -301,23 +300,19 @@ namespace A2B
 						commandInfo.ParamName = commandInfo.ParamName + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(64238) + cellName + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(49658);
 						string data = "";
 						commandInfo.I2CAddress = commandInfo.I2CAddress << 1;
-						flag = Ad2410IC.ProgramPeripheralXMLCommand(commandInfo, out data);
-						string text = ((commandInfo.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(136)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276) : ((commandInfo.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(96)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(84) : ((commandInfo.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(122)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(108) : "")));
-						int addressWidth = commandInfo.AddressWidth;
+						bSuccess = Ad2410IC.ProgramPeripheralXMLCommand(commandInfo, out data);
+						string sOperation = ((commandInfo.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(136)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276) : ((commandInfo.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(96)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(84) : ((commandInfo.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(122)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(108) : "")));
 						string regAddr = string.Format(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1262), commandInfo.Address);
-						int dataWidth = commandInfo.DataWidth;
-						int byteLenght = commandInfo.ByteLenght;
-						int addressWidth2 = commandInfo.AddressWidth;
-						Dispaly_Peripheral_Result(text, regAddr, data, flag);
+						Dispaly_Peripheral_Result(sOperation, regAddr, data, bSuccess);
 						node_displayBanner = false;
 						// As in the button handler, only successful reads update the node's
 						// register model.
-						if (flag && text == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276))
+						if (bSuccess && sOperation == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276))
 						{
 							uint addr = Convert.ToUInt32(regAddr, 16);
 							uint regVal = Convert.ToUInt32(data, 16);
-							uint num = GraphUtility.ApplyMasksToAD242xRegister(addr, (int)regVal, lclNode.ePartNum, lclNode.eType);
-							GraphUtility.AssignValueToRegister(lclNode, addr, num, false);
+							uint maskedValue = GraphUtility.ApplyMasksToAD242xRegister(addr, (int)regVal, lclNode.ePartNum, lclNode.eType);
+							GraphUtility.AssignValueToRegister(lclNode, addr, maskedValue, false);
 						}
 					}
 					return;
@@ -335,66 +330,66 @@ namespace A2B
 			// The box holds up to three paths separated by ';' (browse writes that separator) and
 			// ',' is also accepted; empty entries are dropped, so a trailing separator does not
 			// count as a path.
-			string[] array = rchtextBxA2BRegFile.Text.Split(new char[2]
+			string[] asPaths = rchtextBxA2BRegFile.Text.Split(new char[2]
 			{
 				';',
 				','
 			}, StringSplitOptions.RemoveEmptyEntries);
-			string text = "";
+			string sFilePath = "";
 			// Four or more entries fall through every length check and leave the path empty, so
 			// File.Exists below fails and the missing-file message is shown.
-			if (array.Length != 0)
+			if (asPaths.Length != 0)
 			{
-				if (array.Length == 1)
+				if (asPaths.Length == 1)
 				{
-					text = array[0];
+					sFilePath = asPaths[0];
 				}
 				else
 				{
-					if (array.Length == 2)
+					if (asPaths.Length == 2)
 					{
 						// With several paths, the caret position picks which one is programmed:
 						// text before the first separator selects the first path, and so on.
 						int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-						int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
-						if (selectionStart < num)
+						int nFirstSeparator = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+						if (selectionStart < nFirstSeparator)
 						{
-							text = array[0].TrimEnd(' ');
+							sFilePath = asPaths[0].TrimEnd(' ');
 						}
 						else
 						{
-							text = array[1].TrimEnd(' ');
+							sFilePath = asPaths[1].TrimEnd(' ');
 						}
 					}
 					else
 					{
-						if (array.Length == 3)
+						if (asPaths.Length == 3)
 						{
 							int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-							int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+							int nFirstSeparator = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
 							// Searching from just past the first ';' finds the second one; with
 							// "a.xml;b.xml;c.xml" the indices are 5 and 11, so a caret at 7 picks
 							// "b.xml".
-							int num2 = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, num + 1);
-							if (selectionStart < num)
+							int nSecondSeparator = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, nFirstSeparator + 1);
+							if (selectionStart < nFirstSeparator)
 							{
-								text = array[0].TrimEnd(' ');
+								sFilePath = asPaths[0].TrimEnd(' ');
 							}
 							else
 							{
-								if (selectionStart < num2)
+								if (selectionStart < nSecondSeparator)
 								{
-									text = array[1].TrimEnd(' ');
+									sFilePath = asPaths[1].TrimEnd(' ');
 								}
 								else
 								{
-									text = array[2].TrimEnd(' ');
+									sFilePath = asPaths[2].TrimEnd(' ');
 								}
 							}
 						}
 					}
 				}
-				text = text.TrimStart(' ');
+				sFilePath = sFilePath.TrimStart(' ');
 				if (nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
 				{
 					SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(63904), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -419,8 +414,8 @@ namespace A2B
 							// node's configured one.
 							uint nMasterI2CAddress = 255u;
 							Package package = new Package(this, Ad2410IC, null);
-							bool flag = true;
-							bool flag2 = true;
+							bool bSuccess = true;
+							bool bAddrIncrAvailable = true;
 							package.deviceAddress = lclNode.oProperties.nMasterI2CAddress << 1;
 							package.RegisterByteLength = 1;
 							package.values = new byte[1];
@@ -432,41 +427,41 @@ namespace A2B
 							// before any peripheral command, so the commands that follow reach
 							// this node. The write result is overwritten by the file read below
 							// and does not stop the sequence.
-							flag = Ad2410IC.Write(package);
+							bSuccess = Ad2410IC.Write(package);
 							ROMGenerate rOMGenerate = new ROMGenerate();
-							FileInfo fileInfo = new FileInfo(text);
-							string text2 = fileInfo.Extension.ToUpper();
-							if (!File.Exists(text))
+							FileInfo fileInfo = new FileInfo(sFilePath);
+							string sExtension = fileInfo.Extension.ToUpper();
+							if (!File.Exists(sFilePath))
 							{
 								SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230590), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-								flag = false;
+								bSuccess = false;
 								return;
 							}
-							if (text2 == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3694))
+							if (sExtension == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3694))
 							{
-								flag = rOMGenerate.ReadXmlFile(text, nMasterI2CAddress, ref flag2, Ad2410IC.currentInterface, false);
+								bSuccess = rOMGenerate.ReadXmlFile(sFilePath, nMasterI2CAddress, ref bAddrIncrAvailable, Ad2410IC.currentInterface, false);
 							}
 							else
 							{
-								if (text2 == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3718))
+								if (sExtension == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3718))
 								{
-									flag = rOMGenerate.ReadCsvFile(text, nMasterI2CAddress);
+									bSuccess = rOMGenerate.ReadCsvFile(sFilePath, nMasterI2CAddress);
 								}
 								else
 								{
 									SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230626), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-									flag = false;
+									bSuccess = false;
 									return;
 								}
 							}
-							// When the USB workaround is active and the reader cleared flag2, the
+							// When the USB workaround is active and the reader cleared bAddrIncrAvailable, the
 							// user chooses: Yes turns the workaround off and continues, No aborts
 							// before anything is sent, and closing the box any other way continues
 							// with the workaround on.
-							if (Ad2410IC.CheckForUsbiWorkaround() && !flag2)
+							if (Ad2410IC.CheckForUsbiWorkaround() && !bAddrIncrAvailable)
 							{
 								DialogResult dialogResult = DialogResult.Cancel;
-								dialogResult = SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230682) + text + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(69734), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(14976), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+								dialogResult = SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230682) + sFilePath + mEqmoE9UxRmX9ogcto.qZdWvqGMnV(69734), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(14976), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 								if (dialogResult == DialogResult.Yes)
 								{
 									Ad2410IC.EnableUsbiWorkaround(false);
@@ -495,31 +490,27 @@ namespace A2B
 									// command object itself is changed, so running the same
 									// ROMInfo twice would shift it twice.
 									command.I2CAddress = command.I2CAddress << 1;
-									flag = Ad2410IC.ProgramPeripheralXMLCommand(command, out data);
-									string text3 = ((command.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(136)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276) : ((command.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(96)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(84) : ((command.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(122)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(108) : "")));
-									int addressWidth = command.AddressWidth;
+									bSuccess = Ad2410IC.ProgramPeripheralXMLCommand(command, out data);
+									string sOperation = ((command.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(136)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276) : ((command.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(96)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(84) : ((command.Command == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(122)) ? mEqmoE9UxRmX9ogcto.qZdWvqGMnV(108) : "")));
 									string regAddr = string.Format(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1262), command.Address);
-									int dataWidth = command.DataWidth;
-									int byteLenght = command.ByteLenght;
-									int addressWidth2 = command.AddressWidth;
-									Dispaly_Peripheral_Result(text3, regAddr, data, flag);
+									Dispaly_Peripheral_Result(sOperation, regAddr, data, bSuccess);
 									node_displayBanner = false;
 									// Only successful reads go back into the node model; writes
 									// and failed commands are just displayed.
-									if (!flag || !(text3 == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276)))
+									if (!bSuccess || !(sOperation == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1276)))
 									{
 										continue;
 									}
 									// regAddr was formatted from the command address, and the read
 									// data comes back as hex text, so both parse as base 16; data
 									// that is not hex throws here.
-									uint val = Convert.ToUInt32(regAddr, 16);
-									uint val2 = Convert.ToUInt32(data, 16);
+									uint addr = Convert.ToUInt32(regAddr, 16);
+									uint regVal = Convert.ToUInt32(data, 16);
 									// The read value is masked for this part number and node type
 									// before it is stored, so bits the model does not hold are not
 									// copied in.
-									uint num2 = GraphUtility.ApplyMasksToAD242xRegister(val, (int)val2, lclNode.ePartNum, lclNode.eType);
-									GraphUtility.AssignValueToRegister(lclNode, val, num2, false);
+									uint maskedValue = GraphUtility.ApplyMasksToAD242xRegister(addr, (int)regVal, lclNode.ePartNum, lclNode.eType);
+									GraphUtility.AssignValueToRegister(lclNode, addr, maskedValue, false);
 								}
 							}
 							btnBlockRegProgram.Enabled = true;
@@ -539,63 +530,63 @@ namespace A2B
 
 		private void btnBlockRegEdit_Click(object sender, EventArgs e)
 		{
-			string[] array = rchtextBxA2BRegFile.Text.Split(new char[2]
+			string[] asPaths = rchtextBxA2BRegFile.Text.Split(new char[2]
 			{
 				';',
 				','
 			}, StringSplitOptions.RemoveEmptyEntries);
-			string text = "";
-			if (array.Length != 0)
+			string sFilePath = "";
+			if (asPaths.Length != 0)
 			{
-				if (array.Length == 1)
+				if (asPaths.Length == 1)
 				{
-					text = array[0].TrimEnd(' ');
+					sFilePath = asPaths[0].TrimEnd(' ');
 				}
 				else
 				{
-					if (array.Length == 2)
+					if (asPaths.Length == 2)
 					{
 						int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-						int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
-						if (selectionStart < num)
+						int nFirstSeparator = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+						if (selectionStart < nFirstSeparator)
 						{
-							text = array[0].TrimEnd(' ');
+							sFilePath = asPaths[0].TrimEnd(' ');
 						}
 						else
 						{
-							text = array[1].TrimEnd(' ');
+							sFilePath = asPaths[1].TrimEnd(' ');
 						}
 					}
 					else
 					{
-						if (array.Length == 3)
+						if (asPaths.Length == 3)
 						{
 							int selectionStart = rchtextBxA2BRegFile.SelectionStart;
-							int num = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
-							int num2 = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, num + 1);
-							if (selectionStart < num)
+							int nFirstSeparator = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' });
+							int nSecondSeparator = rchtextBxA2BRegFile.Text.IndexOfAny(new char[] { ';', ',' }, nFirstSeparator + 1);
+							if (selectionStart < nFirstSeparator)
 							{
-								text = array[0].TrimEnd(' ');
+								sFilePath = asPaths[0].TrimEnd(' ');
 							}
 							else
 							{
-								if (selectionStart < num2)
+								if (selectionStart < nSecondSeparator)
 								{
-									text = array[1].TrimEnd(' ');
+									sFilePath = asPaths[1].TrimEnd(' ');
 								}
 								else
 								{
-									text = array[2].TrimEnd(' ');
+									sFilePath = asPaths[2].TrimEnd(' ');
 								}
 							}
 						}
 					}
 				}
-				text = text.TrimStart(' ');
+				sFilePath = sFilePath.TrimStart(' ');
 				sequence_window = null;
 				openSequenceWindow(sender, e);
-				sequence_window.DoOpen(text);
-				sCurrentOpenXMLFileName = text;
+				sequence_window.DoOpen(sFilePath);
+				sCurrentOpenXMLFileName = sFilePath;
 			}
 			else if (SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230864), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes)
 			{
@@ -642,29 +633,29 @@ namespace A2B
 			if (!(rchtextBxA2BRegFile.Text == ""))
 			{
 				lclNode.sProgrammingFile = rchtextBxA2BRegFile.Text;
-				string[] array = rchtextBxA2BRegFile.Text.Split(new char[2]
+				string[] asPaths = rchtextBxA2BRegFile.Text.Split(new char[2]
 				{
 					';',
 					','
 				}, StringSplitOptions.RemoveEmptyEntries);
-				foreach (string text in array)
+				foreach (string sEntry in asPaths)
 				{
-					string text2 = "";
-					string text3 = text.TrimEnd(' ');
-					text3 = text3.TrimStart(' ');
+					string sExtension = "";
+					string sPath = sEntry.TrimEnd(' ');
+					sPath = sPath.TrimStart(' ');
 					try
 					{
-						text2 = Path.GetExtension(text3).ToUpper();
+						sExtension = Path.GetExtension(sPath).ToUpper();
 					}
 					catch (Exception)
 					{
 					}
 					// A path with no extension is removed from the box, and programming during
 					// discovery is switched off since the list is no longer complete.
-					if (text2 == "")
+					if (sExtension == "")
 					{
 						SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(232260), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						rchtextBxA2BRegFile.Text = rchtextBxA2BRegFile.Text.Replace(text3, "");
+						rchtextBxA2BRegFile.Text = rchtextBxA2BRegFile.Text.Replace(sPath, "");
 						PeriConfigUtility.AssignMultiColorText(rchtextBxA2BRegFile, rchtextBxA2BRegFile.Text);
 						lclNode.sProgrammingFile = rchtextBxA2BRegFile.Text;
 						if (chkbxPrgmDuringDscvry.Checked)
@@ -672,10 +663,10 @@ namespace A2B
 							chkbxPrgmDuringDscvry.Checked = false;
 						}
 					}
-					else if (PeriConfigUtility.CheckPeripheralSequenceFileType(text3) != mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230328))
+					else if (PeriConfigUtility.CheckPeripheralSequenceFileType(sPath) != mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230328))
 					{
 						SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(232328), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						rchtextBxA2BRegFile.Text = rchtextBxA2BRegFile.Text.Replace(text3, "");
+						rchtextBxA2BRegFile.Text = rchtextBxA2BRegFile.Text.Replace(sPath, "");
 						PeriConfigUtility.AssignMultiColorText(rchtextBxA2BRegFile, rchtextBxA2BRegFile.Text);
 						lclNode.sProgrammingFile = rchtextBxA2BRegFile.Text;
 					}
