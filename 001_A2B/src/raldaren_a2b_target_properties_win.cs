@@ -20,48 +20,48 @@ namespace A2B
       if (this.rchtextBxPeripheralRegFile.Text == "")
         return;
       // The box may hold up to three file paths separated by ';' or ','. The caret position picks
-      // which one to program. With more than three entries, str stays empty, so the File.Exists
+      // which one to program. With more than three entries, sFilePath stays empty, so the File.Exists
       // check below shows the "file not specified" message.
-      string[] strArray = this.rchtextBxPeripheralRegFile.Text.Split(new char[2]
+      string[] asPaths = this.rchtextBxPeripheralRegFile.Text.Split(new char[2]
       {
         ';',
         ','
       }, StringSplitOptions.RemoveEmptyEntries);
-      string str = "";
-      if (strArray.Length == 0)
+      string sFilePath = "";
+      if (asPaths.Length == 0)
       {
         SigmaMessageBox.Show("No Settings!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
       }
-      if (strArray.Length == 1)
+      if (asPaths.Length == 1)
       {
-        str = strArray[0].TrimEnd(' ');
+        sFilePath = asPaths[0].TrimEnd(' ');
       }
-      else if (strArray.Length == 2)
+      else if (asPaths.Length == 2)
       {
         int selectionStart = this.rchtextBxPeripheralRegFile.SelectionStart;
         int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' });
         if (selectionStart < firstSeparator)
-          str = strArray[0].TrimEnd(' ');
+          sFilePath = asPaths[0].TrimEnd(' ');
         else
-          str = strArray[1].TrimEnd(' ');
+          sFilePath = asPaths[1].TrimEnd(' ');
       }
-      else if (strArray.Length == 3)
+      else if (asPaths.Length == 3)
       {
         int selectionStart = this.rchtextBxPeripheralRegFile.SelectionStart;
         int firstSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' });
         int secondSeparator = this.rchtextBxPeripheralRegFile.Text.IndexOfAny(new char[] { ';', ',' }, firstSeparator + 1);
         if (selectionStart < firstSeparator)
-          str = strArray[0].TrimEnd(' ');
+          sFilePath = asPaths[0].TrimEnd(' ');
         else if (selectionStart < secondSeparator)
-          str = strArray[1].TrimEnd(' ');
+          sFilePath = asPaths[1].TrimEnd(' ');
         else
-          str = strArray[2].TrimEnd(' ');
+          sFilePath = asPaths[2].TrimEnd(' ');
       }
-      str = str.TrimStart(' ');
+      sFilePath = sFilePath.TrimStart(' ');
       if (this.nProcessorID == NodeProperties.RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
       {
-        int num = (int) SigmaMessageBox.Show("Please select valid target processor to program the peripheral registers", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        SigmaMessageBox.Show("Please select valid target processor to program the peripheral registers", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
       // For these processors the click does nothing and no message is shown.
@@ -70,28 +70,28 @@ namespace A2B
       usbStatus = !this.Ad2410IC.GetPCComStatus() ? "" : "Initialized";
       if (usbStatus != "Initialized")
       {
-        int num = (int) SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please initialize the peripheral before reading/writing the registers", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please initialize the peripheral before reading/writing the registers", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
       }
       uint spiCmdWidth = 255;
       Package package = new Package((object) this, this.Ad2410IC, (string) null);
-      bool flag = true;
+      bool bSuccess = true;
       ROMGenerate romGenerate = new ROMGenerate();
-      if (!System.IO.File.Exists(str))
+      if (!System.IO.File.Exists(sFilePath))
       {
-        int num = (int) SigmaMessageBox.Show("ADSP-2147x registers file not specified. Please select valid ADSP-2147x output file.\r\nOnly XML file is supported.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        SigmaMessageBox.Show("ADSP-2147x registers file not specified. Please select valid ADSP-2147x output file.\r\nOnly XML file is supported.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
       }
-      FileInfo fileInfo = new FileInfo(str);
+      FileInfo fileInfo = new FileInfo(sFilePath);
       string upper = fileInfo.Extension.ToUpper();
       bool usbiWorkaroundRequired = true;
       if (upper == ".XML")
-        flag = romGenerate.ReadXmlFile(str, spiCmdWidth, ref usbiWorkaroundRequired, this.Ad2410IC.currentInterface, true);
+        bSuccess = romGenerate.ReadXmlFile(sFilePath, spiCmdWidth, ref usbiWorkaroundRequired, this.Ad2410IC.currentInterface, true);
       else if (upper == ".CSV")
-        flag = romGenerate.ReadCsvFile(str, spiCmdWidth);
+        bSuccess = romGenerate.ReadCsvFile(sFilePath, spiCmdWidth);
       else
       {
-        int num = (int) SigmaMessageBox.Show("Unsupported file type.\r\nOnly *.xml or *.csv output files of ADSP-2147x are supported.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        SigmaMessageBox.Show("Unsupported file type.\r\nOnly *.xml or *.csv output files of ADSP-2147x are supported.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
       }
       // This prompt appears only when the IC reports the workaround and the file said it was not
@@ -99,7 +99,7 @@ namespace A2B
       // continues programming.
       if (this.Ad2410IC.CheckForUsbiWorkaround() & !usbiWorkaroundRequired)
       {
-        DialogResult dialogResult = SigmaMessageBox.Show("PCB can have issues with GPIO-3 pin configured as output.\r\n So, the file \"" + str + "\" is not supported on current PCB version.\r\nY - Please update the PCB to enable all non spi commands, if its available. N - Close current file.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+        DialogResult dialogResult = SigmaMessageBox.Show("PCB can have issues with GPIO-3 pin configured as output.\r\n So, the file \"" + sFilePath + "\" is not supported on current PCB version.\r\nY - Please update the PCB to enable all non spi commands, if its available. N - Close current file.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
         if (dialogResult == DialogResult.Yes)
           this.Ad2410IC.EnableUsbiWorkaround(false);
         else if (dialogResult == DialogResult.No)
@@ -117,15 +117,15 @@ namespace A2B
           // becomes "Gain:Amp1=". Display_Peripheral_Result and the saved I2C list see this
           // decorated name.
           command.ParamName = command.ParamName + ":" + cellName + "=";
-          string val = "";
+          string sData = "";
           // This shifts the address left by one, for example 0x68 becomes 0xD0. The command
           // objects are newly parsed by this ROMGenerate on each click, so the shift happens once
           // per command. The shifted value is what gets stored in DirectI2CCommandInfo below.
           command.I2CAddress <<= 1;
-          flag = this.Ad2410IC.ProgramPeripheralXMLCommand(command, out val, command.CommInterface);
+          bSuccess = this.Ad2410IC.ProgramPeripheralXMLCommand(command, out sData, command.CommInterface);
           // The status is 0 on success and 1 on failure, and it reflects only the most recent
           // command.
-          this.SetTargetOpStatus = !flag ? 1 : 0;
+          this.SetTargetOpStatus = !bSuccess ? 1 : 0;
           this.SetTargetOpMode = command.Command == "setreg" ? "set_i2c" : (command.Command == "getreg" ? "get_i2c" : (command.Command == "spiconfig" ? "spi_cfg" : ""));
           uint DataWidth = (uint) command.DataWidth;
           // This is the byte length minus the address width, for example 6 - 2 = 4.
@@ -135,7 +135,7 @@ namespace A2B
           package.RegisterByteLength = command.AddressWidth;
           package.spiCmd = command.SpiCmd.GetCmdValue(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
           package.spiCmdWidth = (int) command.SpiCmd.GetCmdWidth(ADI_A2B_SPICMD_TYPE.CMD_TYPE_CUSTOM_ONLY);
-          this.Display_Peripheral_Result(package, DataWidth, AddressWidth, val, command.CommInterface);
+          this.Display_Peripheral_Result(package, DataWidth, AddressWidth, sData, command.CommInterface);
           this.DirectI2CCommandInfo.Commands.Add(command);
           this.Target_displayBanner = false;
         }
@@ -146,7 +146,7 @@ namespace A2B
 
     private void lblPeriRegQmark_Click(object sender, EventArgs e)
     {
-      int num = (int) SigmaMessageBox.Show("Selecting this option will configure the pheripheral registers as part of host config during node discovery.\r\nThis will not have any effect on subsequent or explitcit programming of the registers via explicit config or direct I2C\r\n\r\nThe register contents must be valid. If this option is checked, it will cancel all other WAPP config writes via explicit config. Direct I2C comm will continue to operate and user needs to explicitely program the registers\r\nas per required.", "Peripheral Register Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      SigmaMessageBox.Show("Selecting this option will configure the pheripheral registers as part of host config during node discovery.\r\nThis will not have any effect on subsequent or explitcit programming of the registers via explicit config or direct I2C\r\n\r\nThe register contents must be valid. If this option is checked, it will cancel all other WAPP config writes via explicit config. Direct I2C comm will continue to operate and user needs to explicitely program the registers\r\nas per required.", "Peripheral Register Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void lblPeriRegQmark_MouseLeave(object sender, EventArgs e) => this.Cursor = Cursors.Default;
@@ -246,25 +246,25 @@ namespace A2B
     {
       try
       {
-        string path1 = this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.json";
-        string path2 = this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.seq";
-        bool flag;
+        string sJsonPath = this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.json";
+        string sSeqPath = this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.seq";
+        bool bRegenerate;
         // The chart is regenerated when the JSON exists or when neither file exists. If only the
         // .seq file exists, it is opened as it is.
-        if (System.IO.File.Exists(path1))
-          flag = true;
-        else if (System.IO.File.Exists(path2))
-          flag = false;
+        if (System.IO.File.Exists(sJsonPath))
+          bRegenerate = true;
+        else if (System.IO.File.Exists(sSeqPath))
+          bRegenerate = false;
         else
-          flag = true;
-        if (flag)
+          bRegenerate = true;
+        if (bRegenerate)
         {
           this.btSeqView.Enabled = false;
           // The JSON is deleted only after a successful generation, so the next click opens the
           // .seq file directly. Any exception, including a missing .seq file, is swallowed
           // silently.
           if (this.GenerateSequenceChart())
-            System.IO.File.Delete(path1);
+            System.IO.File.Delete(sJsonPath);
           this.btSeqView.Enabled = true;
         }
         System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.seq")
@@ -315,17 +315,17 @@ namespace A2B
     private string LocateSeqChartExe()
     {
       System.Diagnostics.Process[] processesByName = System.Diagnostics.Process.GetProcessesByName("SCAnalyzer");
-      string input = (string) null;
+      string sAnalyzerFolder = null;
       if (processesByName.Length != 0)
       {
-        input = processesByName[0].MainModule.FileName;
-        input = System.Text.RegularExpressions.Regex.Replace(input, "SCAnalyzer.exe.*", string.Empty);
+        sAnalyzerFolder = processesByName[0].MainModule.FileName;
+        sAnalyzerFolder = System.Text.RegularExpressions.Regex.Replace(sAnalyzerFolder, "SCAnalyzer.exe.*", string.Empty);
       }
       string directoryName = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-      string str = Directory.GetParent(directoryName).ToString();
-      if (System.IO.File.Exists(str + "\\SeqChartHandler.jar"))
-        return str + "\\";
-      return System.IO.File.Exists(directoryName + "\\SeqChartHandler.jar") ? directoryName + "\\" : input;
+      string sParentFolder = Directory.GetParent(directoryName).ToString();
+      if (System.IO.File.Exists(sParentFolder + "\\SeqChartHandler.jar"))
+        return sParentFolder + "\\";
+      return System.IO.File.Exists(directoryName + "\\SeqChartHandler.jar") ? directoryName + "\\" : sAnalyzerFolder;
     }
 
     /// <summary>
@@ -335,16 +335,16 @@ namespace A2B
     /// </summary>
     private void LocateJava(ref string JavaFolder)
     {
-      foreach (string str in Environment.GetEnvironmentVariable("PATH").Split(';'))
+      foreach (string sPathEntry in Environment.GetEnvironmentVariable("PATH").Split(';'))
       {
-        if (System.IO.File.Exists(str + "\\java.exe"))
+        if (System.IO.File.Exists(sPathEntry + "\\java.exe"))
         {
-          JavaFolder = str;
+          JavaFolder = sPathEntry;
           break;
         }
-        if (System.IO.File.Exists(str + "\\javaw.exe"))
+        if (System.IO.File.Exists(sPathEntry + "\\javaw.exe"))
         {
-          JavaFolder = str + "\\";
+          JavaFolder = sPathEntry + "\\";
           break;
         }
       }
@@ -352,16 +352,16 @@ namespace A2B
 
     private void LocatePython(ref string PythonFolder)
     {
-      foreach (string str in Environment.GetEnvironmentVariable("PATH").Split(';'))
+      foreach (string sPathEntry in Environment.GetEnvironmentVariable("PATH").Split(';'))
       {
-        if (System.IO.File.Exists(str + "\\python.exe"))
+        if (System.IO.File.Exists(sPathEntry + "\\python.exe"))
         {
-          PythonFolder = str;
+          PythonFolder = sPathEntry;
           break;
         }
-        if (System.IO.File.Exists(str + "\\pythonw.exe"))
+        if (System.IO.File.Exists(sPathEntry + "\\pythonw.exe"))
         {
-          PythonFolder = str + "\\";
+          PythonFolder = sPathEntry + "\\";
           break;
         }
       }
@@ -374,16 +374,16 @@ namespace A2B
     /// </summary>
     public bool GenerateSequenceChart()
     {
-      bool flag = true;
-      string str1 = (string) null;
+      bool bResult = true;
+      string sSeqChartFolder = null;
       List<string> stringList = new List<string>();
       if (this.lclTargetProperties.oStackDebug.bSeqChart)
       {
         try
         {
-          str1 = this.LocateSeqChartExe();
+          sSeqChartFolder = this.LocateSeqChartExe();
           System.Diagnostics.ProcessStartInfo processStartInfo1 = new System.Diagnostics.ProcessStartInfo();
-          processStartInfo1.FileName = "\"" + str1 + "python.exe" + "\"";
+          processStartInfo1.FileName = "\"" + sSeqChartFolder + "python.exe" + "\"";
           processStartInfo1.Arguments = "--version \"" + this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.seq\"";
           processStartInfo1.UseShellExecute = false;
           processStartInfo1.CreateNoWindow = true;
@@ -396,13 +396,13 @@ namespace A2B
           try
           {
             System.Diagnostics.ProcessStartInfo processStartInfo3 = new System.Diagnostics.ProcessStartInfo();
-            string JavaFolder = (string) null;
+            string JavaFolder = null;
             this.LocateJava(ref JavaFolder);
             processStartInfo3.FileName = JavaFolder + "\\java.exe";
             // The --file-path argument is the bare name "SequenceChart.seq", so it is resolved
             // against the child process's working directory.
-            string str2 = string.Format("-jar {0} --file-path {1} --output-dir {2}", (object) ("\"" + str1 + "SeqChartHandler.jar" + "\""), (object) "SequenceChart.seq", (object) ("\"" + this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.json" + "\""));
-            processStartInfo3.Arguments = str2;
+            string sJavaArguments = string.Format("-jar {0} --file-path {1} --output-dir {2}", (object) ("\"" + sSeqChartFolder + "SeqChartHandler.jar" + "\""), (object) "SequenceChart.seq", (object) ("\"" + this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.json" + "\""));
+            processStartInfo3.Arguments = sJavaArguments;
             processStartInfo3.UseShellExecute = false;
             processStartInfo3.CreateNoWindow = true;
             System.Diagnostics.ProcessStartInfo processStartInfo4 = processStartInfo3;
@@ -415,18 +415,18 @@ namespace A2B
           catch
           {
             stringList.Add("Unable to convert sequence chart to json format.\r\nEnsure the authorized java location is set to the Intialization XML file at\\\r\n;\\Projects\\A2B Software\\InitFiles\\Init_A2B_SJTAG_CustomConfig.xml\r\nie: Add new read-only property to previledged section in above file");
-            int num = (int) SigmaMessageBox.Show(stringList[0], "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            SigmaMessageBox.Show(stringList[0], "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return false;
           }
         }
         catch
         {
           stringList.Add("Error!!! python does not exist in current path, Please use path containing python.exe file");
-          int num = (int) SigmaMessageBox.Show(stringList[0], "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          SigmaMessageBox.Show(stringList[0], "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           return false;
         }
       }
-      return flag;
+      return bResult;
     }
 
     private void chkBxAutoApplyRegSettings_CheckedChanged(object sender, EventArgs e) => this.lclTargetProperties.oLineFaultDbSettings.bAutoApplySettings = this.chkBxAutoApplyRegSettings.Checked;
@@ -440,7 +440,7 @@ namespace A2B
         else
         {
           usbStatus = "";
-          int num1 = (int) SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please do PC communication initialization first for LineFault Diagnosis", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          SigmaMessageBox.Show(this.Ad2410IC.nCommInterface.ToString() + " is not initialized, please do PC communication initialization first for LineFault Diagnosis", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           return;
         }
         // The node count is read before the refresh. If nodes were already active, line-fault
@@ -451,16 +451,16 @@ namespace A2B
         if (activeA2Bnodes > 0)
         {
           this.chkBxEnableLineFaultDiag.Checked = false;
-          int num2 = (int) SigmaMessageBox.Show("Target properties refreshed successfully\r\nNote: LineFault Diagnosis can not be enabled after PARM_RESPONSE state", "Note", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          SigmaMessageBox.Show("Target properties refreshed successfully\r\nNote: LineFault Diagnosis can not be enabled after PARM_RESPONSE state", "Note", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else
         {
-          int num3 = (int) SigmaMessageBox.Show("Target properties refreshed successfully", "Note", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          SigmaMessageBox.Show("Target properties refreshed successfully", "Note", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
       }
       else
       {
-        int num = (int) SigmaMessageBox.Show("Schematic compilation failure", "Note", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        SigmaMessageBox.Show("Schematic compilation failure", "Note", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
 
@@ -512,7 +512,7 @@ namespace A2B
           Field_Mon.FieldMonitorDef.loadActiveDevices(devices);
           // The selected row is found here only to confirm that one exists. The dialog receives
           // the grid by reference and works from it.
-          int num1 = (int) new Field_Mon.FieldMonitorDef(ref this.dgvFieldMonitor, "EDIT", devices).ShowDialog();
+          new Field_Mon.FieldMonitorDef(ref this.dgvFieldMonitor, "EDIT", devices).ShowDialog();
           break;
         }
       }
@@ -520,29 +520,29 @@ namespace A2B
 
     private void btnFieldMonitorAdd_Click(object sender, EventArgs e)
     {
-      bool flag = false;
+      bool bAlreadyOpen = false;
       // The dialog is matched by its form Name, so only one FieldMonitorDef is open at a time. An
       // already open one is focused instead of a new one being created.
       foreach (Form openForm in Application.OpenForms)
       {
         if (openForm.Name == "FieldMonitorDef")
         {
-          flag = true;
+          bAlreadyOpen = true;
           openForm.Focus();
           break;
         }
       }
-      if (flag)
+      if (bAlreadyOpen)
         return;
       List<DeviceInfo> devices = new List<DeviceInfo>();
       // The add dialog opens only when at least one active device is loaded.
       if (Field_Mon.FieldMonitorDef.loadActiveDevices(devices) > 0)
       {
-        int num = (int) new Field_Mon.FieldMonitorDef(ref this.dgvFieldMonitor, "ADD", devices).ShowDialog();
+        new Field_Mon.FieldMonitorDef(ref this.dgvFieldMonitor, "ADD", devices).ShowDialog();
       }
       else
       {
-        int num = (int) SigmaMessageBox.Show("No active target devices, please connect target with NEW_DISCOVERY", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        SigmaMessageBox.Show("No active target devices, please connect target with NEW_DISCOVERY", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
 
