@@ -18,7 +18,7 @@ namespace A2B
         // and the caret sent home.
         if (((TextBoxBase) sender).Text == "0x" && !this.MainTab.Focus())
         {
-          int num = (int) SigmaMessageBox.Show("The register field must include at least one character and begin with '0x'", "DortaTor", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          SigmaMessageBox.Show("The register field must include at least one character and begin with '0x'", "DortaTor", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           ((Control) sender).Focus();
           SendKeys.Send("{HOME}");
           this.bErrorInRegField = true;
@@ -35,12 +35,12 @@ namespace A2B
       {
         // Validate's result: 0 rejects, 3 and 4 rewrite the text, other non-zero values keep it as
         // typed.
-        byte num = this.Validate(((TextBoxBase) sender).Text);
-        if ((int) num > 0)
+        byte nValidateResult = this.Validate(((TextBoxBase) sender).Text);
+        if (nValidateResult > 0)
         {
-          if ((int) num == 3)
+          if (nValidateResult == 3)
             ((TextBoxBase) sender).Text = "0x0" + ((TextBoxBase) sender).Text.Substring(((TextBoxBase) sender).Text.Length - 1);
-          else if ((int) num == 4)
+          else if (nValidateResult == 4)
             ((TextBoxBase) sender).Text = "0x" + ((TextBoxBase) sender).Text.Substring(1);
           else
             ((TextBoxBase) sender).Text = ((TextBoxBase) sender).Text;
@@ -48,7 +48,7 @@ namespace A2B
         }
         else
         {
-          int num1 = (int) SigmaMessageBox.Show("The register field must include at least one character and begin with '0x'", "DortaTor", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          SigmaMessageBox.Show("The register field must include at least one character and begin with '0x'", "DortaTor", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           ((Control) sender).Text = "0x";
           ((Control) sender).Focus();
           // SendKeys queues HOME to the focused control, so focus must be returned first.

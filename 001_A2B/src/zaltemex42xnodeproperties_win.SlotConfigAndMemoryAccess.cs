@@ -150,20 +150,20 @@ namespace A2B
         /// </summary>
         private void chklbxDownslotsToConsume_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int n = 0;
+            int nMaxSlot = 0;
             int nOldSelectedIndex = chklbxDownslotsToConsume.SelectedIndex;
             for (int i = 0; i < chklbxDownslotsToConsume.CheckedItems.Count; i++)
             {
-                int m = int.Parse(chklbxDownslotsToConsume.CheckedItems[i].ToString());
-                if (n < m)
+                int nSlot = int.Parse(chklbxDownslotsToConsume.CheckedItems[i].ToString());
+                if (nMaxSlot < nSlot)
                 {
-                    n = m;
+                    nMaxSlot = nSlot;
                 }
             }
             // This runs before the masks are rebuilt. It reads only the checked items and the
             // registers, not the masks.
             UpdateTxtBxDownSlotsRxAtASlotConfig();
-            txtBxDownSlotsMax.Text = n.ToString();
+            txtBxDownSlotsMax.Text = nMaxSlot.ToString();
             if (nOldSelectedIndex != -1)
             {
                 txtBxDownSlotsCount.Text = chklbxDownslotsToConsume.CheckedItems.Count.ToString();
@@ -242,26 +242,26 @@ namespace A2B
         {
             lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS = (ushort)nudPassUp.Value;
             UpdateToRegister(14, ushort.MaxValue, lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS, true);
-            int n2 = 0;
-            int n3 = 0;
+            int nMaxSlot = 0;
+            int nSlotsRxAtB = 0;
             for (int i = 0; i < chklbxUpslotsToConsume.CheckedItems.Count; i++)
             {
-                int m = int.Parse(chklbxUpslotsToConsume.CheckedItems[i].ToString());
-                if (n2 < m)
+                int nSlot = int.Parse(chklbxUpslotsToConsume.CheckedItems[i].ToString());
+                if (nMaxSlot < nSlot)
                 {
-                    n2 = m;
+                    nMaxSlot = nSlot;
                 }
             }
-            n3 = n2;
+            nSlotsRxAtB = nMaxSlot;
             if (chklbxUpslotsToConsume.CheckedItems.Count > 0)
             {
-                n3 += 1;
+                nSlotsRxAtB += 1;
             }
-            if (lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS > n3)
+            if (lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS > nSlotsRxAtB)
             {
-                n3 = lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
+                nSlotsRxAtB = lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
             }
-            txtBxUpSlotsRxAtB.Text = n3.ToString();
+            txtBxUpSlotsRxAtB.Text = nSlotsRxAtB.ToString();
             txtBxUpSlotsTxAtA.Text = (lclNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS + lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS).ToString();
         }
 
