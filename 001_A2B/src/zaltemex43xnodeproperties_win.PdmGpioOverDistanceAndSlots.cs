@@ -127,7 +127,7 @@ namespace A2B
         {
             // Cached mask values for pins 0–7, in pin order, matching the first index of
             // ChkBoxGPIODMask.
-            ushort[] array = new ushort[8]
+            ushort[] anMasks = new ushort[8]
             {
             this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK,
             this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK,
@@ -147,7 +147,7 @@ namespace A2B
                     // Otherwise setting Checked would fire the handlers and write every bit back
                     // to the device.
                     checkBox.CheckedChanged -= this.ChkBx_GPIODMask_CheckedChanged;
-                    if ((array[j] >> i & 1) == 1)
+                    if ((anMasks[j] >> i & 1) == 1)
                     {
                         checkBox.Checked = true;
                     }
@@ -207,8 +207,8 @@ namespace A2B
         /// </summary>
         private void ChkBx_GPIODMask_CheckedChanged(object sender, EventArgs e)
         {
-            ushort[] array = new ushort[8];
-            ushort[] array2 = new ushort[8]
+            ushort[] anMasks = new ushort[8];
+            ushort[] anMaskRegAddrs = new ushort[8]
             {
                 129,
                 130,
@@ -220,14 +220,14 @@ namespace A2B
                 136
             };
 
-            array[0] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK;
-            array[1] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK;
-            array[2] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK;
-            array[3] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK;
-            array[4] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK;
-            array[5] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK;
-            array[6] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK;
-            array[7] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK;
+            anMasks[0] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK;
+            anMasks[1] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK;
+            anMasks[2] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK;
+            anMasks[3] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK;
+            anMasks[4] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK;
+            anMasks[5] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK;
+            anMasks[6] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK;
+            anMasks[7] = this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK;
 
             for (int j = 0; j < 8; j++)
             {
@@ -240,15 +240,15 @@ namespace A2B
                     {
                         if (checkBox.Checked)
                         {
-                            array[i] |= (ushort)(1 << j);
+                            anMasks[i] |= (ushort)(1 << j);
                         }
                         else
                         {
                             // Shift binds tighter than ^, so this is 255 ^ (1 << j). For j = 3
                             // that is 255 ^ 8 = 247, which clears only bit 3 within the low byte.
-                            array[i] &= (ushort)(255 ^ 1 << j);
+                            anMasks[i] &= (ushort)(255 ^ 1 << j);
                         }
-                        this.UpdateToRegister((ushort)array2[i], (ushort)(1 << j), (ushort)((int)array[i] & 1 << j), true);
+                        this.UpdateToRegister((ushort)anMaskRegAddrs[i], (ushort)(1 << j), (ushort)((int)anMasks[i] & 1 << j), true);
                         // This break leaves only the inner loop. The outer loop keeps scanning,
                         // but no other box can match the sender.
                         break;
@@ -257,14 +257,14 @@ namespace A2B
             }
 
             // All eight cached masks are written back. Only the sender's entry changed.
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK = array[0];
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK = array[1];
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK = array[2];
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK = array[3];
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK = array[4];
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK = array[5];
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK = array[6];
-            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK = array[7];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD0MSK = anMasks[0];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD1MSK = anMasks[1];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD2MSK = anMasks[2];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD3MSK = anMasks[3];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD4MSK = anMasks[4];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD5MSK = anMasks[5];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD6MSK = anMasks[6];
+            this.lclNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK = anMasks[7];
         }
 
         /// <summary>
@@ -427,30 +427,30 @@ namespace A2B
             for (int i = 0; i < this.chklbxUpslotsToConsume.CheckedItems.Count; i++)
             {
                 // Item text must parse as an integer, or int.Parse throws.
-                int num = int.Parse(this.chklbxUpslotsToConsume.CheckedItems[i].ToString());
-                if (num < 8)
+                int nSlot = int.Parse(this.chklbxUpslotsToConsume.CheckedItems[i].ToString());
+                if (nSlot < 8)
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK0 |= (ushort)(1 << num);
-                    this.UpdateToRegister(96, (ushort)(1 << num), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK0 & 1 << num), true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK0 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(96, (ushort)(1 << nSlot), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK0 & 1 << nSlot), true);
                 }
-                else if (num < 16)
+                else if (nSlot < 16)
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK1 |= (ushort)(1 << num);
-                    this.UpdateToRegister(97, (ushort)(1 << num), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK1 & 1 << num), true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK1 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(97, (ushort)(1 << nSlot), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK1 & 1 << nSlot), true);
                 }
-                else if (num < 24)
+                else if (nSlot < 24)
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK2 |= (ushort)(1 << num);
-                    this.UpdateToRegister(98, (ushort)(1 << num), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK2 & 1 << num), true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK2 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(98, (ushort)(1 << nSlot), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK2 & 1 << nSlot), true);
                 }
                 else
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK3 |= (ushort)(1 << num);
-                    this.UpdateToRegister(99, (ushort)(1 << num), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK3 & 1 << num), true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK3 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(99, (ushort)(1 << nSlot), (ushort)((int)this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_UPMASK3 & 1 << nSlot), true);
                 }
             }
         }
@@ -472,30 +472,30 @@ namespace A2B
             this.SetReg(104u, 0, true);
             for (int i = 0; i < this.chklbxDownslotsToConsume.CheckedItems.Count; i++)
             {
-                int num = int.Parse(this.chklbxDownslotsToConsume.CheckedItems[i].ToString());
-                if (num < 8)
+                int nSlot = int.Parse(this.chklbxDownslotsToConsume.CheckedItems[i].ToString());
+                if (nSlot < 8)
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK0 |= (ushort)(1 << num);
-                    this.UpdateToRegister(101, (ushort)(1 << num), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK0, true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK0 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(101, (ushort)(1 << nSlot), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK0, true);
                 }
-                else if (num < 16)
+                else if (nSlot < 16)
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK1 |= (ushort)(1 << num);
-                    this.UpdateToRegister(102, (ushort)(1 << num), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK1, true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK1 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(102, (ushort)(1 << nSlot), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK1, true);
                 }
-                else if (num < 24)
+                else if (nSlot < 24)
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK2 |= (ushort)(1 << num);
-                    this.UpdateToRegister(103, (ushort)(1 << num), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK2, true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK2 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(103, (ushort)(1 << nSlot), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK2, true);
                 }
                 else
                 {
-                    num %= 8;
-                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK3 |= (ushort)(1 << num);
-                    this.UpdateToRegister(104, (ushort)(1 << num), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK3, true);
+                    nSlot %= 8;
+                    this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK3 |= (ushort)(1 << nSlot);
+                    this.UpdateToRegister(104, (ushort)(1 << nSlot), this.lclNode.oProperties.nCTLRegister.nREG_AD242X0_DNMASK3, true);
                 }
             }
         }
@@ -581,14 +581,14 @@ namespace A2B
         {
             int regfield;
             regfield = (int)this.GetRegfield(this.lclNode.oProperties.nDataTunlRegister.nREG_A2B_DTSLOTS, 240u, 4u);
-            int num = (int)(this.lclNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS + this.lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS);
+            int nUpSlotsTxAtA = this.lclNode.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS + this.lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
             string tunnelPosition;
             tunnelPosition = this.lclNode.GetTunnelPosition();
             if (tunnelPosition == "1_" || tunnelPosition == "M_")
             {
-                num += regfield;
+                nUpSlotsTxAtA += regfield;
             }
-            this.txtBxUpSlotsTxAtA.Text = num.ToString();
+            this.txtBxUpSlotsTxAtA.Text = nUpSlotsTxAtA.ToString();
         }
 
         /// <summary>
@@ -600,24 +600,24 @@ namespace A2B
         {
             int regfield = this.GetRegfield(this.lclNode.oProperties.nDataTunlRegister.nREG_A2B_DTSLOTS, 15u, 0u);
             string tunnelPosition = this.lclNode.GetTunnelPosition();
-            int num = 0;
+            int nDownSlotsTxAtB = 0;
             if (tunnelPosition == "1_" || tunnelPosition == "2_")
             {
-                num = regfield;
+                nDownSlotsTxAtB = regfield;
             }
             else if (tunnelPosition == "M_")
             {
-                num = 0;
+                nDownSlotsTxAtB = 0;
             }
             if ((this.lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 128) == 0)
             {
-                num += (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
+                nDownSlotsTxAtB += (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
             }
             else
             {
-                num += (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS + ((int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 127);
+                nDownSlotsTxAtB += (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS + ((int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 127);
             }
-            this.txtBxDownSlotsTxAtB.Text = num.ToString();
+            this.txtBxDownSlotsTxAtB.Text = nDownSlotsTxAtB.ToString();
         }
 
         /// <summary>
@@ -629,10 +629,10 @@ namespace A2B
             int result = 0;
             for (int i = 0; i < this.chklbxDownslotsToConsume.CheckedItems.Count; i++)
             {
-                int num = int.Parse(this.chklbxDownslotsToConsume.CheckedItems[i].ToString());
-                if (result < num)
+                int nSlot = int.Parse(this.chklbxDownslotsToConsume.CheckedItems[i].ToString());
+                if (result < nSlot)
                 {
-                    result = num;
+                    result = nSlot;
                 }
             }
             return result;
@@ -643,10 +643,10 @@ namespace A2B
             int result = 0;
             for (int i = 0; i < this.chklbxUpslotsToConsume.CheckedItems.Count; i++)
             {
-                int num = int.Parse(this.chklbxUpslotsToConsume.CheckedItems[i].ToString());
-                if (result < num)
+                int nSlot = int.Parse(this.chklbxUpslotsToConsume.CheckedItems[i].ToString());
+                if (result < nSlot)
                 {
-                    result = num;
+                    result = nSlot;
                 }
             }
             return result;
@@ -661,15 +661,15 @@ namespace A2B
         private void UpdateTxtBxUpSlotsRxAtBSlotConfig()
         {
             int maxCheckedUpslots = this.GetMaxCheckedUpslots();
-            int num = 0;
-            num = maxCheckedUpslots;
+            int nUpSlotsRxAtB = 0;
+            nUpSlotsRxAtB = maxCheckedUpslots;
             if (this.chklbxUpslotsToConsume.CheckedItems.Count > 0)
             {
-                num++;
+                nUpSlotsRxAtB++;
             }
-            if (this.lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS > num)
+            if (this.lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS > nUpSlotsRxAtB)
             {
-                num = (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
+                nUpSlotsRxAtB = (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
             }
             int regfield = this.GetRegfield(this.lclNode.oProperties.nDataTunlRegister.nREG_A2B_DTSLOTS, 240u, 4u);
             string tunnelPosition = this.lclNode.GetTunnelPosition();
@@ -677,10 +677,10 @@ namespace A2B
             {
                 if (!this.lclNode.IsDtUpOffsetPartOfMask())
                 {
-                    num += regfield;
+                    nUpSlotsRxAtB += regfield;
                 }
             }
-            this.txtBxUpSlotsRxAtB.Text = num.ToString();
+            this.txtBxUpSlotsRxAtB.Text = nUpSlotsRxAtB.ToString();
         }
 
         /// <summary>
@@ -692,26 +692,26 @@ namespace A2B
         private void UpdateTxtBxDownSlotsRxAtASlotConfig()
         {
             int maxCheckedDwnslots = this.GetMaxCheckedDwnslots();
-            int num;
-            int num2;
+            int nConsumedDownSlots;
+            int nDownSlotsRxAtA;
             if (this.chkBxDnConsumeViaMask.Checked)
             {
-                num = maxCheckedDwnslots;
+                nConsumedDownSlots = maxCheckedDwnslots;
                 // The +1 applies only when something is checked. With nothing checked,
                 // GetMaxCheckedDwnslots returns 0, and that 0 must not become 1.
                 if (this.chklbxDownslotsToConsume.CheckedItems.Count > 0)
                 {
-                    num++;
+                    nConsumedDownSlots++;
                 }
-                if (this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS > num)
+                if (this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS > nConsumedDownSlots)
                 {
-                    num = (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
+                    nConsumedDownSlots = (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
                 }
-                num2 = num;
+                nDownSlotsRxAtA = nConsumedDownSlots;
             }
             else
             {
-                num2 = (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS + ((int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 127);
+                nDownSlotsRxAtA = (int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS + ((int)this.lclNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 127);
             }
             int regfield = this.GetRegfield(this.lclNode.oProperties.nDataTunlRegister.nREG_A2B_DTSLOTS, 15u, 0u);
             string tunnelPosition = this.lclNode.GetTunnelPosition();
@@ -719,10 +719,10 @@ namespace A2B
             {
                 if (!this.lclNode.IsDtDnOffsetPartOfMask())
                 {
-                    num2 += regfield;
+                    nDownSlotsRxAtA += regfield;
                 }
             }
-            this.txtBxDownSlotsRxAtA.Text = num2.ToString();
+            this.txtBxDownSlotsRxAtA.Text = nDownSlotsRxAtA.ToString();
         }
 
         private void nup_BroadcastDownStreamValueChanged(object sender, EventArgs e)

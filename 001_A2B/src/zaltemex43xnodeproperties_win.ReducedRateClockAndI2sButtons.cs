@@ -87,9 +87,9 @@ public partial class zaltemex43xnodeproperties_win : Form
 		// The divisor is (pre index * 30 + 2) * (post index + 1) * 2 and divides a fixed 98304000.
 		// For example, pre 0 and post 0 give 4, so the output is 24576000; pre 1 and post 15 give
 		// 32 * 16 * 2 = 1024, so the output is 96000.
-		int num = (cb_PreDivFactor1.SelectedIndex * 30 + 2) * (cb_PostDivFactor1.SelectedIndex + 1) * 2;
-		int num2 = 98304000 / num;
-		txtBxClk1Out.Text = num2.ToString();
+		int nDivider = (cb_PreDivFactor1.SelectedIndex * 30 + 2) * (cb_PostDivFactor1.SelectedIndex + 1) * 2;
+		int nClkOutFreq = 98304000 / nDivider;
+		txtBxClk1Out.Text = nClkOutFreq.ToString();
 	}
 
 	private void cb_PostDivFactor1_SelectedIndexChanged(object sender, EventArgs e)
@@ -102,9 +102,9 @@ public partial class zaltemex43xnodeproperties_win : Form
 		// The output is recomputed here because either list changes the divisor. If the
 		// pre-divider list has no selection, its index is -1 and the divisor turns negative. If
 		// the post-divider list has no selection, the divisor is 0 and the division throws.
-		int num = (cb_PreDivFactor1.SelectedIndex * 30 + 2) * (cb_PostDivFactor1.SelectedIndex + 1) * 2;
-		int num2 = 98304000 / num;
-		txtBxClk1Out.Text = num2.ToString();
+		int nDivider = (cb_PreDivFactor1.SelectedIndex * 30 + 2) * (cb_PostDivFactor1.SelectedIndex + 1) * 2;
+		int nClkOutFreq = 98304000 / nDivider;
+		txtBxClk1Out.Text = nClkOutFreq.ToString();
 	}
 
 	private void cb_PreDivFactor2_SelectedIndexChanged(object sender, EventArgs e)
@@ -114,9 +114,9 @@ public partial class zaltemex43xnodeproperties_win : Form
 		UpdateToRegister(90, 32, (ushort)(lclNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG & 0x20), bWrite: true);
 		// This uses the same formula as CLK1, with the CLK2 lists, so the two output boxes follow
 		// the same arithmetic.
-		int num = (cb_PreDivFactor2.SelectedIndex * 30 + 2) * (cb_PostDivFactor2.SelectedIndex + 1) * 2;
-		int num2 = 98304000 / num;
-		txtBxClk2Out.Text = num2.ToString();
+		int nDivider = (cb_PreDivFactor2.SelectedIndex * 30 + 2) * (cb_PostDivFactor2.SelectedIndex + 1) * 2;
+		int nClkOutFreq = 98304000 / nDivider;
+		txtBxClk2Out.Text = nClkOutFreq.ToString();
 	}
 
 	private void cb_PostDivFactor2_SelectedIndexChanged(object sender, EventArgs e)
@@ -124,9 +124,9 @@ public partial class zaltemex43xnodeproperties_win : Form
 		lclNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG &= 240;
 		lclNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG |= (ushort)cb_PostDivFactor2.SelectedIndex;
 		UpdateToRegister(90, 15, (ushort)(lclNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG & 0xF), bWrite: true);
-		int num = (cb_PreDivFactor2.SelectedIndex * 30 + 2) * (cb_PostDivFactor2.SelectedIndex + 1) * 2;
-		int num2 = 98304000 / num;
-		txtBxClk2Out.Text = num2.ToString();
+		int nDivider = (cb_PreDivFactor2.SelectedIndex * 30 + 2) * (cb_PostDivFactor2.SelectedIndex + 1) * 2;
+		int nClkOutFreq = 98304000 / nDivider;
+		txtBxClk2Out.Text = nClkOutFreq.ToString();
 	}
 
 	private void bt_Clk1Invert_Click(object sender, EventArgs e)
@@ -192,16 +192,16 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void btEarlySync_Click(object sender, EventArgs e)
 	{
-		string text = btEarlySync.Text;
+		string sButtonText = btEarlySync.Text;
 		// If the caption matches neither string, neither branch runs. The current bit is still
 		// written unchanged.
-		if (text == StringDecoder.Instance.GetString(9814))
+		if (sButtonText == StringDecoder.Instance.GetString(9814))
 		{
 			btEarlySync.Text = StringDecoder.Instance.GetString(10014);
 			btEarlySync.BackColor = Color.LightCoral;
 			lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG = (ushort)(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 0xBF);
 		}
-		else if (text == StringDecoder.Instance.GetString(10014))
+		else if (sButtonText == StringDecoder.Instance.GetString(10014))
 		{
 			btEarlySync.Text = StringDecoder.Instance.GetString(9814);
 			btEarlySync.BackColor = Color.LightGreen;
@@ -214,8 +214,8 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void bt_RXInterleave_Click(object sender, EventArgs e)
 	{
-		string text = bt_RXInterleave.Text;
-		if (text == StringDecoder.Instance.GetString(9814))
+		string sButtonText = bt_RXInterleave.Text;
+		if (sButtonText == StringDecoder.Instance.GetString(9814))
 		{
 			bt_RXInterleave.Text = StringDecoder.Instance.GetString(10014);
 			bt_RXInterleave.BackColor = Color.LightCoral;
@@ -223,7 +223,7 @@ public partial class zaltemex43xnodeproperties_win : Form
 			// the two states this button switches between.
 			SetRegfield(66u, 2, 112u, 4u, true);
 		}
-		else if (text == StringDecoder.Instance.GetString(10014))
+		else if (sButtonText == StringDecoder.Instance.GetString(10014))
 		{
 			bt_RXInterleave.Text = StringDecoder.Instance.GetString(9814);
 			bt_RXInterleave.BackColor = Color.LightGreen;
@@ -236,8 +236,8 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void bt_TXInterleave_Click(object sender, EventArgs e)
 	{
-		string text = bt_TXInterleave.Text;
-		if (text == StringDecoder.Instance.GetString(9814))
+		string sButtonText = bt_TXInterleave.Text;
+		if (sButtonText == StringDecoder.Instance.GetString(9814))
 		{
 			bt_TXInterleave.Text = StringDecoder.Instance.GetString(10014);
 			bt_TXInterleave.BackColor = Color.LightCoral;
@@ -245,7 +245,7 @@ public partial class zaltemex43xnodeproperties_win : Form
 			// does not call UpdateToRegister afterwards.
 			SetRegfield(66u, 2, 7u, 0u, true);
 		}
-		else if (text == StringDecoder.Instance.GetString(10014))
+		else if (sButtonText == StringDecoder.Instance.GetString(10014))
 		{
 			bt_TXInterleave.Text = StringDecoder.Instance.GetString(9814);
 			bt_TXInterleave.BackColor = Color.LightGreen;
@@ -255,14 +255,14 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void bt_ReduceRetransmit_Click(object sender, EventArgs e)
 	{
-		string text = bt_ReduceRetransmit.Text;
-		if (text == StringDecoder.Instance.GetString(9814))
+		string sButtonText = bt_ReduceRetransmit.Text;
+		if (sButtonText == StringDecoder.Instance.GetString(9814))
 		{
 			bt_ReduceRetransmit.Text = StringDecoder.Instance.GetString(10014);
 			bt_ReduceRetransmit.BackColor = Color.LightCoral;
 			lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE = (ushort)(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE & 0xBF);
 		}
-		else if (text == StringDecoder.Instance.GetString(10014))
+		else if (sButtonText == StringDecoder.Instance.GetString(10014))
 		{
 			bt_ReduceRetransmit.Text = StringDecoder.Instance.GetString(9814);
 			bt_ReduceRetransmit.BackColor = Color.LightGreen;
@@ -273,14 +273,14 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void bt_TXTristateBefore_Click(object sender, EventArgs e)
 	{
-		string text = bt_TXTristateBefore.Text;
-		if (text == StringDecoder.Instance.GetString(9814))
+		string sButtonText = bt_TXTristateBefore.Text;
+		if (sButtonText == StringDecoder.Instance.GetString(9814))
 		{
 			bt_TXTristateBefore.Text = StringDecoder.Instance.GetString(10014);
 			bt_TXTristateBefore.BackColor = Color.LightCoral;
 			lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET = (ushort)(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET & 0x7F);
 		}
-		else if (text == StringDecoder.Instance.GetString(10014))
+		else if (sButtonText == StringDecoder.Instance.GetString(10014))
 		{
 			bt_TXTristateBefore.Text = StringDecoder.Instance.GetString(9814);
 			bt_TXTristateBefore.BackColor = Color.LightGreen;
@@ -291,14 +291,14 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void bt_TXTristateAfter_Click(object sender, EventArgs e)
 	{
-		string text = bt_TXTristateAfter.Text;
-		if (text == StringDecoder.Instance.GetString(9814))
+		string sButtonText = bt_TXTristateAfter.Text;
+		if (sButtonText == StringDecoder.Instance.GetString(9814))
 		{
 			bt_TXTristateAfter.Text = StringDecoder.Instance.GetString(10014);
 			bt_TXTristateAfter.BackColor = Color.LightCoral;
 			lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET = (ushort)(lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2STXOFFSET & 0xBF);
 		}
-		else if (text == StringDecoder.Instance.GetString(10014))
+		else if (sButtonText == StringDecoder.Instance.GetString(10014))
 		{
 			bt_TXTristateAfter.Text = StringDecoder.Instance.GetString(9814);
 			bt_TXTristateAfter.BackColor = Color.LightGreen;
@@ -309,8 +309,8 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void bt_ClockSustain_Click(object sender, EventArgs e)
 	{
-		string text = bt_ClockSustain.Text;
-		if (text == StringDecoder.Instance.GetString(9814))
+		string sButtonText = bt_ClockSustain.Text;
+		if (sButtonText == StringDecoder.Instance.GetString(9814))
 		{
 			bt_ClockSustain.Text = StringDecoder.Instance.GetString(10014);
 			bt_ClockSustain.BackColor = Color.LightCoral;
@@ -318,7 +318,7 @@ public partial class zaltemex43xnodeproperties_win : Form
 			// clears it. The 0x1F mask also clears bits 6 and 7 in the stored value.
 			lclNode.oProperties.nI2CI2SRegister.nREG_AD242X0_SUSCFG = (ushort)((lclNode.oProperties.nI2CI2SRegister.nREG_AD242X0_SUSCFG & 0x1F) | 0x20);
 		}
-		else if (text == StringDecoder.Instance.GetString(10014))
+		else if (sButtonText == StringDecoder.Instance.GetString(10014))
 		{
 			bt_ClockSustain.Text = StringDecoder.Instance.GetString(9814);
 			bt_ClockSustain.BackColor = Color.LightGreen;
@@ -329,8 +329,7 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void ChkBxHighPassFilter_CheckedChanged(object sender, EventArgs e)
 	{
-		bool flag = true;
-		if (ChkBxHighPassFilter.Checked && ChkBxHighPassFilter.Checked == flag)
+		if (ChkBxHighPassFilter.Checked)
 		{
 			cmbBxCornerFreq.Enabled = true;
 			// The corner-frequency list is only enabled while the filter is checked, so a corner
@@ -346,16 +345,16 @@ public partial class zaltemex43xnodeproperties_win : Form
 
 	private void bt_SyncMode_Click(object sender, EventArgs e)
 	{
-		string text = bt_SyncMode.Text;
+		string sButtonText = bt_SyncMode.Text;
 		// This toggle uses the 14472 and 9672 captions instead of the on/off pair, with the
 		// background colour marking the state.
-		if (text == StringDecoder.Instance.GetString(14472))
+		if (sButtonText == StringDecoder.Instance.GetString(14472))
 		{
 			bt_SyncMode.Text = StringDecoder.Instance.GetString(9672);
 			bt_SyncMode.BackColor = Color.Transparent;
 			lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG = (ushort)((lclNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG & 0xDF) | 0x20);
 		}
-		else if (text == StringDecoder.Instance.GetString(9672))
+		else if (sButtonText == StringDecoder.Instance.GetString(9672))
 		{
 			bt_SyncMode.Text = StringDecoder.Instance.GetString(14472);
 			bt_SyncMode.BackColor = SystemColors.GradientActiveCaption;
