@@ -187,7 +187,7 @@ namespace A2B
 
         private void adi_a2b_RegTextBox_Leave(object sender, EventArgs e)
         {
-            byte b = 0;
+            byte nFormat = 0;
             // Text that equals this value is treated as an error, and the user is kept in the
             // field until it changes. Text shorter than three characters that differs from this
             // value is left as it is.
@@ -215,16 +215,16 @@ namespace A2B
             {
                 // Codes 3 and 4 rewrite the text into a normalized form, while codes 1 and 2 keep
                 // the text as typed and only clear the error flag.
-                b = this.Validate(((TextBoxBase)sender).Text);
-                if (b > 0)
+                nFormat = this.Validate(((TextBoxBase)sender).Text);
+                if (nFormat > 0)
                 {
                     // Code 3 keeps only the last typed character after the prefix, so a single
                     // digit entered after that prefix is rebuilt into the full field text.
-                    if (b == 3)
+                    if (nFormat == 3)
                     {
                         ((TextBoxBase)sender).Text = EncodedStrings.Get(7312) + ((TextBoxBase)sender).Text.Substring(((TextBoxBase)sender).Text.Length - 1);
                     }
-                    else if (b == 4)
+                    else if (nFormat == 4)
                     {
                         ((TextBoxBase)sender).Text = EncodedStrings.Get(162) + ((TextBoxBase)sender).Text.Substring(1);
                     }
