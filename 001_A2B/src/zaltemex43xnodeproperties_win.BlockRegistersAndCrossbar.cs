@@ -524,7 +524,7 @@ namespace A2B
 		/// </summary>
 		byte Validate(string text)
 		{
-			byte b = 0;
+			byte nFormat = 0;
 			if (text.Length >= 3)
 			{
 				// Check to see if the text begins with 'b'  '0x' or '$'
@@ -535,32 +535,32 @@ namespace A2B
 				{
 					if (Regex.IsMatch(text, @"^0x"))
 					{
-						b = 1;  // Hex
+						nFormat = 1;  // Hex
 					}
 					else if (Regex.IsMatch(text, @"^b"))
 					{
-						b = 2;  // Binary
+						nFormat = 2;  // Binary
 					}
 					else if (Regex.IsMatch(text, @"[^0123456789abcdefABCDEF$]"))
 					{
-						b = 3;
+						nFormat = 3;
 					}
 					else if (Regex.IsMatch(text, @"[^0123456789]"))
 					{
-						b = 4;
+						nFormat = 4;
 					}
 				}
 				else
 				{
-					b = 0;
+					nFormat = 0;
 				}
 			}
-			return b;
+			return nFormat;
 		}
 
 		private void adi_a2b_RegTextBox_Leave(object sender, System.EventArgs e)
 		{
-			byte b = 0;
+			byte nFormat = 0;
 			// Check to see if the register has been left blank
 			if (((TextBoxBase)sender).Text == "-")
 			{
@@ -582,14 +582,14 @@ namespace A2B
 			// check for valid value
 			else if (((TextBoxBase)sender).Text.Length >= 3)
 			{
-				b = Validate(((TextBoxBase)sender).Text);
-				if (b > 0)
+				nFormat = Validate(((TextBoxBase)sender).Text);
+				if (nFormat > 0)
 				{
 					// Code 3 keeps only the last character behind "0x"; code 4 puts "-" in place
 					// of the first character.
-					if (b == 3)
+					if (nFormat == 3)
 						((TextBoxBase)sender).Text = "0x" + ((TextBoxBase)sender).Text.Substring(((TextBoxBase)sender).Text.Length - 1);
-					else if (b == 4)
+					else if (nFormat == 4)
 						((TextBoxBase)sender).Text = "-" + ((TextBoxBase)sender).Text.Substring(1);
 					else
 						((TextBoxBase)sender).Text = ((TextBoxBase)sender).Text;
