@@ -154,8 +154,8 @@ namespace A2B
         {
             String currentLocation = (this.Document as IDesignDoc).Location;
             string sName = currentLocation + ((GoNode)this).Text;
-            string sText = ((GoNode)this).Text + @"_properties";
-            string sText2 = sText + " " + @"for rev." + nNode.sVersionNum;
+            string sTitle = ((GoNode)this).Text + @"_properties";
+            string sTitleWithRev = sTitle + " " + @"for rev." + nNode.sVersionNum;
             ((adi_a2b_master_Base_ctrl)this.controlarr[0]).Enabled = false;
             AD2410 Dsp = (this.AlgStack[0] as BaseAlgorithm).Dsp as AD2410;
             if (WindowAlreadyOpen == false)
@@ -186,11 +186,11 @@ namespace A2B
                     // A blank version leaves the "for rev." suffix out of the title.
                     if (nNode.sVersionNum == "")
                     {
-                        p_win.Text = sText;
+                        p_win.Text = sTitle;
                     }
                     else
                     {
-                        p_win.Text = sText2;
+                        p_win.Text = sTitleWithRev;
                     }
                     p_win.Show();
                 }
@@ -269,7 +269,7 @@ namespace A2B
 
         protected void AddCalculateA2BMenu(GoInputEventArgs evt, GoView view)
         {
-            MenuItem item5 = new MenuItem("Configure Network Bandwidth/Slots", new System.EventHandler(this.OpenCalculateOptions));
+            MenuItem calculateItem = new MenuItem("Configure Network Bandwidth/Slots", new System.EventHandler(this.OpenCalculateOptions));
 
             // Opening the menu links a stale schematic before the processor ID is checked, so the
             // Enabled state reflects the linked values.
@@ -280,13 +280,13 @@ namespace A2B
 
             if (this.nNode.nProcessorID != RALDAREN_A2B_TARGET_PROCESSOR_ID.INVALID)
             {
-                item5.Enabled = true;
+                calculateItem.Enabled = true;
             }
             else
             {
-                item5.Enabled = false;
+                calculateItem.Enabled = false;
             }
-            this.cm.MenuItems.Add(item5);
+            this.cm.MenuItems.Add(calculateItem);
         }
 
         protected virtual void ndlvlStreamView_CalcBandwidth(object sender, EventArgs e)
@@ -531,19 +531,19 @@ namespace A2B
 
         protected void AddImportMenu(GoInputEventArgs evt, GoView view)
         {
-            MenuItem item4 = new MenuItem("Import Node configuration (.ncf) ...", new System.EventHandler(this.OpenImportProps));
+            MenuItem importItem = new MenuItem("Import Node configuration (.ncf) ...", new System.EventHandler(this.OpenImportProps));
 
             if (this.CheckLinkDone() == false)
             {
                 utility.SchematicInfo.CompileCurrentSchematic();
             }
 
-            this.cm.MenuItems.Add(item4);
+            this.cm.MenuItems.Add(importItem);
         }
 
         protected void AddExportMenu(GoInputEventArgs evt, GoView view)
         {
-            MenuItem item4 = new MenuItem("Export Node configuration ... ", new System.EventHandler(this.OpenExportProps));
+            MenuItem exportItem = new MenuItem("Export Node configuration ... ", new System.EventHandler(this.OpenExportProps));
 
             // Export compiles when either the document is unsaved or the link is stale. Import
             // checks only the link.
@@ -552,7 +552,7 @@ namespace A2B
                 utility.SchematicInfo.CompileCurrentSchematic();
             }
 
-            this.cm.MenuItems.Add(item4);
+            this.cm.MenuItems.Add(exportItem);
         }
         
         public void OpenExcludeProps(Object sender, EventArgs e)
