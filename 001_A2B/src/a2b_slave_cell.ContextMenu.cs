@@ -596,8 +596,8 @@ namespace A2B
 
         protected void AddDevicePropertiesMenu(GoInputEventArgs evt, GoView view)
         {
-            MenuItem MenuItem1 = new MenuItem("Device properties", new EventHandler(OpenProps));
-            cm.MenuItems.Add(MenuItem1);
+            MenuItem devicePropsItem = new MenuItem("Device properties", new EventHandler(OpenProps));
+            cm.MenuItems.Add(devicePropsItem);
         }
 
         protected override void AddCutCopyPasteMenuItems(GoInputEventArgs evt, GoView view)
