@@ -339,27 +339,27 @@ namespace A2B
             if (pin.GPToolTipName == "Inbound" ||
                 pin.GPToolTipName == "In-Out")
             {
-                Pen p1 = new Pen(Color.PowderBlue);
-                p1.Width = 3;
-                Pen p2 = new Pen(Color.Black);
-                p2.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
+                Pen highlightPen = new Pen(Color.PowderBlue);
+                highlightPen.Width = 3;
+                Pen linkPen = new Pen(Color.Black);
+                linkPen.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
                 // Both branches draw the link as a thin black dash-dot line; only the 3-wide
                 // highlight colour tells the pin direction apart.
-                p2.Width = 1;
-                ((pin.Link as BaseLink) as Northwoods.Go.GoShape).Pen = p2;
-                ((pin.Link as BaseLink) as Northwoods.Go.GoStroke).HighlightPen = p1;
+                linkPen.Width = 1;
+                ((pin.Link as BaseLink) as Northwoods.Go.GoShape).Pen = linkPen;
+                ((pin.Link as BaseLink) as Northwoods.Go.GoStroke).HighlightPen = highlightPen;
             }
             else if (pin.GPToolTipName != "VDD1" &&
                     pin.GPToolTipName != "VDD2")
             {
 
-                Pen p1 = new Pen(Color.Wheat);
-                p1.Width = 3;
-                Pen p2 = new Pen(Color.Black);
-                p2.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
-                p2.Width = 1;
-                ((pin.Link as BaseLink) as Northwoods.Go.GoShape).Pen = p2;
-                ((pin.Link as BaseLink) as Northwoods.Go.GoStroke).HighlightPen = p1;
+                Pen highlightPen = new Pen(Color.Wheat);
+                highlightPen.Width = 3;
+                Pen linkPen = new Pen(Color.Black);
+                linkPen.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
+                linkPen.Width = 1;
+                ((pin.Link as BaseLink) as Northwoods.Go.GoShape).Pen = linkPen;
+                ((pin.Link as BaseLink) as Northwoods.Go.GoStroke).HighlightPen = highlightPen;
             }
         }
 
