@@ -276,9 +276,9 @@ namespace A2B
             // from the document. Only the first link on the port is looked at.
             if (((GoPort)((Analog.BaseLib.Pin.BasePin)base.AlgStack[0].Pins[4])).LinksCount > 0)
             {
-                string ya = ((Analog.BaseLib.Pin.BasePin)base.AlgStack[0].Pins[4]).GPToolTipName;
-                string xa = ((Analog.BaseLib.Pin.BasePin)base.AlgStack[0].Pins[4]).LinkedPin.GPToolTipName;
-                if (ya == xa)
+                string pinName = ((Analog.BaseLib.Pin.BasePin)base.AlgStack[0].Pins[4]).GPToolTipName;
+                string linkedPinName = ((Analog.BaseLib.Pin.BasePin)base.AlgStack[0].Pins[4]).LinkedPin.GPToolTipName;
+                if (pinName == linkedPinName)
                 {
                     GoPortLinkEnumerator LinkEnum = (GoPortLinkEnumerator)((GoPort)((Analog.BaseLib.Pin.BasePin)base.AlgStack[0].Pins[4])).Links;
                     LinkEnum.MoveNext();
