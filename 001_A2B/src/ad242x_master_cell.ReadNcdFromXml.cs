@@ -506,7 +506,7 @@ namespace A2B
                                         // Stays true only if none of the numbered bus-control
                                         // attributes below exists on this element. In that case
                                         // the element counts as unrecognised.
-                                        bool swBlah = true;
+                                        bool noBusControlAttributeFound = true;
                                         // ptr runs from 1 to 7. Unlike the first two forms, one
                                         // element can supply several of these keys, because every
                                         // form is tried for every ptr.
@@ -519,13 +519,13 @@ namespace A2B
                                             if ((sValue = textReader.GetAttribute("nBCTxRx" + ptr.ToString())) != null)
                                             {
                                                 ExportNodeParam["nBCTxRx" + ptr] = sValue;
-                                                swBlah = false;
+                                                noBusControlAttributeFound = false;
                                                 continue;
                                             }
                                             else if ((sValue = textReader.GetAttribute("nBCTxRx" + ptr + "_")) != null)
                                             {
                                                 ExportNodeParam["nBCTxRx" + ptr + "_"] = sValue;
-                                                swBlah = false;
+                                                noBusControlAttributeFound = false;
                                                 continue;
                                             }
                                             else
@@ -537,7 +537,7 @@ namespace A2B
                                                     if ((sValue = textReader.GetAttribute("nBCTxRx" + ptr + "_" + i)) != null)
                                                     {
                                                         ExportNodeParam["nBCTxRx" + ptr + "_" + i] = sValue;
-                                                        swBlah = false;
+                                                        noBusControlAttributeFound = false;
                                                         continue;
                                                     }
                                                 }
@@ -549,7 +549,7 @@ namespace A2B
                                         if ((sValue = textReader.GetAttribute("nBCRxCRCIE")) != null)
                                         {
                                             ExportNodeParam["nBCRxCRCIE"] = sValue;
-                                            swBlah = false;
+                                            noBusControlAttributeFound = false;
                                         }
 
                                         // This index starts at 0, so "nBCTxRx0_CRCIE" is accepted
@@ -559,7 +559,7 @@ namespace A2B
                                             if ((sValue = textReader.GetAttribute("nBCTxRx" + i + "_CRCIE")) != null)
                                             {
                                                 ExportNodeParam["nBCTxRx" + i + "_CRCIE"] = sValue;
-                                                swBlah = false;
+                                                noBusControlAttributeFound = false;
                                                 continue;
                                             }
                                         }
@@ -567,7 +567,7 @@ namespace A2B
                                         // Reached only when the element matched none of the known
                                         // names. The user is told once, and reading stops so no
                                         // later settings are taken.
-                                        if (swBlah)
+                                        if (noBusControlAttributeFound)
                                         {
                                             // sValue holds the result of the last lookup here, not
                                             // the name of the unrecognised attribute.
