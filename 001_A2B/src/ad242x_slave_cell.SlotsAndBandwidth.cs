@@ -24,39 +24,39 @@ namespace A2B
                 {
                     // The cast yields null if the clipboard holds another type; the resulting
                     // exception is swallowed by the catch below, so a failed paste is silent.
-                    ADI_A2B_NODE f1 = Clipboard.GetData("NodeProp") as ADI_A2B_NODE;
+                    ADI_A2B_NODE pastedNode = Clipboard.GetData("NodeProp") as ADI_A2B_NODE;
                     // A part-number mismatch only asks the user; answering Yes still pastes.
                     // Registers are copied only when the node type also matches, otherwise nothing
                     // changes without any message.
-                    if (f1.ePartNum != nNode.ePartNum) {
-                        string oldPN = f1.ePartNum.ToString().Replace("AD_A2B_PARTNUM_", ""), newPN = nNode.ePartNum.ToString().Replace("AD_A2B_PARTNUM_", "");
+                    if (pastedNode.ePartNum != nNode.ePartNum) {
+                        string oldPN = pastedNode.ePartNum.ToString().Replace("AD_A2B_PARTNUM_", ""), newPN = nNode.ePartNum.ToString().Replace("AD_A2B_PARTNUM_", "");
                         DialogResult dr = SigmaMessageBox.Show("The slave being pasted is for " + oldPN + " while this slave is " + newPN + ".\nDo you want to paste anyway?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dr == DialogResult.No) return;
                     }
-                    if (f1.eType == nNode.eType)
+                    if (pastedNode.eType == nNode.eType)
                     {
-                        nNode.oProperties.nCTLRegister = f1.oProperties.nCTLRegister;
-                        nNode.oProperties.nSTATRegister = f1.oProperties.nSTATRegister;
-                        nNode.oProperties.nINTRegister = f1.oProperties.nINTRegister;
-                        nNode.oProperties.nPRBSRegister = f1.oProperties.nPRBSRegister;
-                        nNode.oProperties.nGPIODRegister = f1.oProperties.nGPIODRegister;
-                        nNode.oProperties.nMailBoxRegister = f1.oProperties.nMailBoxRegister;
-                        nNode.oProperties.nTUNINGRegister = f1.oProperties.nTUNINGRegister;
-                        nNode.oProperties.nSHADOWRegister = f1.oProperties.nSHADOWRegister;
-                        nNode.oProperties.nI2CI2SRegister = f1.oProperties.nI2CI2SRegister;
-                        nNode.oProperties.nPINIORegister = f1.oProperties.nPINIORegister;
-                        nNode.oProperties.nCHIPTSTRegister = f1.oProperties.nCHIPTSTRegister;
-                        nNode.oProperties.nEFUSERegister = f1.oProperties.nEFUSERegister;
-                        if (f1.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
+                        nNode.oProperties.nCTLRegister = pastedNode.oProperties.nCTLRegister;
+                        nNode.oProperties.nSTATRegister = pastedNode.oProperties.nSTATRegister;
+                        nNode.oProperties.nINTRegister = pastedNode.oProperties.nINTRegister;
+                        nNode.oProperties.nPRBSRegister = pastedNode.oProperties.nPRBSRegister;
+                        nNode.oProperties.nGPIODRegister = pastedNode.oProperties.nGPIODRegister;
+                        nNode.oProperties.nMailBoxRegister = pastedNode.oProperties.nMailBoxRegister;
+                        nNode.oProperties.nTUNINGRegister = pastedNode.oProperties.nTUNINGRegister;
+                        nNode.oProperties.nSHADOWRegister = pastedNode.oProperties.nSHADOWRegister;
+                        nNode.oProperties.nI2CI2SRegister = pastedNode.oProperties.nI2CI2SRegister;
+                        nNode.oProperties.nPINIORegister = pastedNode.oProperties.nPINIORegister;
+                        nNode.oProperties.nCHIPTSTRegister = pastedNode.oProperties.nCHIPTSTRegister;
+                        nNode.oProperties.nEFUSERegister = pastedNode.oProperties.nEFUSERegister;
+                        if (pastedNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                         {
                             // For a generation 1 source, clock settings from CLKCFG are carried
                             // over into the AD242x CLK2CFG bits after the bulk copy, since the
                             // plain copy alone would leave CLK2CFG as the source held it.
-                            if ((f1.oProperties.nPINIORegister.nREG_A2B_CLKCFG & (byte)0x1) == 1)
+                            if ((pastedNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG & (byte)0x1) == 1)
                                 nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG |= 0x80;
                             // Note the opposite test here: bit 0x1 is set in CLK2CFG when CLKCFG
                             // bit 0x2 is clear, not when it is set.
-                            if ((f1.oProperties.nPINIORegister.nREG_A2B_CLKCFG & (byte)0x2) != 2)
+                            if ((pastedNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG & (byte)0x2) != 2)
                                 nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG |= 0x1;
                         }
                     }
