@@ -242,11 +242,11 @@ namespace A2B
                 // raldaren_a2b_master_ctrl, or it throws InvalidCastException.
                 if (((adi_a2b_master_ctrl)oNode.algcontrols[0]).lblRx0.Text == gz("\u9811\u7b62\u8250\u85ac\u604f"))
                 {
-                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= ((UInt16)0x10);
+                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x10;
                 }
                 else
                 {
-                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL |= ((UInt16)0x1);
+                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL |= 0x1;
                 }
             }
             else if (nodePin.GPToolTipName == gz("\u9809\u7b54\u8276\u85ec\u6040"))
@@ -257,24 +257,24 @@ namespace A2B
                 // UpdatePinCheckedStatus. Any other index changes no register.
                 if (oCtrl.lblRx1.Text == gz("\u9809\u7b54\u8276\u85ec\u6040") && nodePin.PinIndex == 2)
                 {
-                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= ((UInt16)0x20);
+                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x20;
                 }
                 else if (oCtrl.lblRx1.Text == gz("\u9809\u7b54\u826a\u85e1\u6049") && nodePin.PinIndex == 2)
                 {
-                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL |= ((UInt16)0x4);
+                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_PDMCTL |= 0x4;
                 }
                 else if (oCtrl.lblTx1.Text == gz("\u9808\u7b57\u827c\u85e3\u604f") && nodePin.PinIndex == 4)
                 {
-                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG |= ((UInt16)0x8);
+                    nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG |= 0x8;
                 }
             }
             else if (nodePin.GPToolTipName == gz("\u9811\u7b62\u826a\u85e2\u6054"))
             {
-                nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= ((UInt16)0x1);
+                nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x1;
             }
             else if (nodePin.GPToolTipName == gz("\u9808\u7b57\u827c\u85f9\u604f"))
             {
-                nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= ((UInt16)0x2);
+                nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SCFG |= 0x2;
             }
         }
 
