@@ -52,11 +52,11 @@ namespace A2B
                             // For a generation 1 source, clock settings from CLKCFG are carried
                             // over into the AD242x CLK2CFG bits after the bulk copy, since the
                             // plain copy alone would leave CLK2CFG as the source held it.
-                            if ((pastedNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG & (byte)0x1) == 1)
+                            if ((pastedNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG & 0x1) == 1)
                                 nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG |= 0x80;
                             // Note the opposite test here: bit 0x1 is set in CLK2CFG when CLKCFG
                             // bit 0x2 is clear, not when it is set.
-                            if ((pastedNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG & (byte)0x2) != 2)
+                            if ((pastedNode.oProperties.nPINIORegister.nREG_A2B_CLKCFG & 0x2) != 2)
                                 nNode.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG |= 0x1;
                         }
                     }
@@ -129,7 +129,7 @@ namespace A2B
             if (nNode.IsDwnMaskUsed())
             {
                 nNode.BWInfo.nConsumeDwn = nMaskedSlots;
-                nNode.BWInfo.nContributedDwn = (nNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & ((byte)0x7F));
+                nNode.BWInfo.nContributedDwn = (nNode.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS & 0x7F);
             }
             else
             {
