@@ -432,7 +432,7 @@ namespace A2B
             //PIN_CFG
             if (ExportNodeParam["eGPIO10Direction"] == "HIGH")
             {
-                nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG |= (ushort)0x01;
+                nNode.oProperties.nPINIORegister.nREG_A2B_PINCFG |= 0x01;
             }
             else
             {
