@@ -195,7 +195,7 @@ namespace A2B
                     GoPortLinkEnumerator LinkEnum = ((GoPort)pinVddExt).Links;
                     LinkEnum.MoveNext();
                     IGoLink Link = LinkEnum.Current;
-                    Document.Remove((GoObject)(object)Link);
+                    Document.Remove((GoObject)Link);
                 }
             }
             else
@@ -222,7 +222,7 @@ namespace A2B
                     GoPortLinkEnumerator LinkEnum = ((GoPort)pinTx1).Links;
                     LinkEnum.MoveNext();
                     IGoLink Link = LinkEnum.Current;
-                    Document.Remove((GoObject)(object)Link);
+                    Document.Remove((GoObject)Link);
                 }
 
                 pinRx.Active = false;
@@ -233,7 +233,7 @@ namespace A2B
                     GoPortLinkEnumerator LinkEnum = ((GoPort)pinRx).Links;
                     LinkEnum.MoveNext();
                     IGoLink Link = LinkEnum.Current;
-                    Document.Remove((GoObject)(object)Link);
+                    Document.Remove((GoObject)Link);
                 }
                 if (nNode.ePartNum == NodeProperties.RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2420)
                 {
@@ -245,7 +245,7 @@ namespace A2B
                         GoPortLinkEnumerator LinkEnum = ((GoPort)pinBoostEn).Links;
                         LinkEnum.MoveNext();
                         IGoLink Link = LinkEnum.Current;
-                        Document.Remove((GoObject)(object)Link);
+                        Document.Remove((GoObject)Link);
                     }
                 }
                 else
@@ -343,7 +343,7 @@ namespace A2B
                     GoPortLinkEnumerator LinkEnum = ((GoPort)((BasePin)((BaseAlgorithm)AlgStack[0]).Pins[5])).Links;
                     LinkEnum.MoveNext();
                     IGoLink Link = LinkEnum.Current;
-                    Document.Remove((GoObject)(object)Link);
+                    Document.Remove((GoObject)Link);
                 }
             }
 
@@ -376,12 +376,12 @@ namespace A2B
         {
             // The form name is the document location plus the node text, so two documents with the
             // same node name still get separate windows.
-            string openformname = ((Analog.BaseLib.IDesignDoc)(object)Document).Location + Text;
+            string openformname = ((Analog.BaseLib.IDesignDoc)Document).Location + Text;
             bool Ad2410_open = false;
             string baseTitle = Text + " register view";
             string title = baseTitle + " ver. " + nNode.sVersionNum;
             ((adi_a2b_slave_Base_ctrl)controlarr[0]).Enabled = false;
-            Ad2410IC = (object)(AlgStack[0] as BaseAlgorithm).Dsp as AD2410;
+            Ad2410IC = (AlgStack[0] as BaseAlgorithm).Dsp as AD2410;
             FormCollection fc = Application.OpenForms;
             // Register views of other nodes with the same base title are closed, but program
             // register frames and this node's own view stay open.
