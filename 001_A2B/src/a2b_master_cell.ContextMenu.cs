@@ -590,16 +590,16 @@ namespace A2B
 
         protected override bool copyCellAttributes(BaseCell cellNew, bool bPasting)
         {
-            a2b_master_cell o = (a2b_master_cell)cellNew;
+            a2b_master_cell newCell = (a2b_master_cell)cellNew;
 
             if (bPasting == true)
             {
                 // A paste deep-copies the node so the two cells never share register objects. The
                 // control's part selection and the I2S pins are then synced to it.
-                o.nNode = utility.DeepCopier.Duplicate<ADI_A2B_NODE>(nNode);
-                o.a2bInterface = a2bInterface;
+                newCell.nNode = utility.DeepCopier.Duplicate<ADI_A2B_NODE>(nNode);
+                newCell.a2bInterface = a2bInterface;
                 ((adi_a2b_master_Base_ctrl)cellNew.controlarr[0]).UpdateSelectedIndexfromPartNum(nNode.ePartNum);
-                UpdateI2SPinCheckBoxStatus(o);
+                UpdateI2SPinCheckBoxStatus(newCell);
             }
             else
             {
@@ -611,10 +611,10 @@ namespace A2B
                  
                 // This value is overwritten by the duplicate two lines further on, which also
                 // carries nProcessorID.
-                o.nNode.nProcessorID = nNode.nProcessorID;
+                newCell.nNode.nProcessorID = nNode.nProcessorID;
 
-                o.a2bInterface = a2bInterface; 
-                o.nNode = utility.DeepCopier.Duplicate<ADI_A2B_NODE>(nNode);
+                newCell.a2bInterface = a2bInterface; 
+                newCell.nNode = utility.DeepCopier.Duplicate<ADI_A2B_NODE>(nNode);
             }
 
             return true;
