@@ -12,17 +12,18 @@
  * shuts the PAL down. It encodes no network. Built by Devices.csproj into libA2BStack.so.
  *
  * Messages from the tool (adi_a2b_MsgFromSS, read back with adi_a2b_MsgToSS) are the requests the
- * IC sends in message format on the PC_UNIFIED processor (AD2410.8.cs, AD2410.4.cs, AD2410.38.cs,
- * the target window): 1500 words, the request ID, the word count, the payload. Each is carried
- * out on the bus through the PAL and answered with the paired response ID (request ID + 0x1000)
- * in the layout its caller parses; a request the stack does not know is answered with its own ID,
- * which no caller takes for a response.
+ * IC sends in message format on the PC_UNIFIED processor (AD2410.GraphDownload.cs,
+ * AD2410.DiscoveryStatus.cs, AD2410.ScriptRegisterAccess.cs, the target window): 1500 words, the
+ * request ID, the word count, the payload. Each is carried out on the bus through the PAL and
+ * answered with the paired response ID (request ID + 0x1000) in the layout its caller parses; a
+ * request the stack does not know is answered with its own ID, which no caller takes for a
+ * response.
  *
- * The PAL table is read in the order the plug-in fills it (AD2410.37.cs, Stack_PreDownload);
- * a2b_StackPal must declare its delegate fields in this order, sequential layout. bdd_Network
- * mirrors the marshalled, sequential layout of bdd_t_Network and its element types
- * (001_A2B/src/NodeProperties/bdd_t_Network.cs, bdd_Types.cs): enums are 4 bytes, each has_* flag
- * is a byte followed by its 4-byte value.
+ * The PAL table is read in the order the plug-in fills it (AD2410.PalTimersAndStackDownload.cs,
+ * Stack_PreDownload); a2b_StackPal must declare its delegate fields in this order, sequential
+ * layout. bdd_Network mirrors the marshalled, sequential layout of bdd_t_Network and its element
+ * types (001_A2B/src/NodeProperties/bdd_t_Network.cs, bdd_Types.cs): enums are 4 bytes, each has_*
+ * flag is a byte followed by its 4-byte value.
  */
 #include <stdint.h>
 #include <string.h>
