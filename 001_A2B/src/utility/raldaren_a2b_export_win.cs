@@ -536,11 +536,11 @@ namespace A2B.utility
                 if (this.tbCtrlA2BConfigExport.SelectedTab == this.tbCtrlA2BConfigExport.TabPages["tbPgBCF"]) {
                     // Relative paths of all rows in the BCF grid, worked out against the project
                     // folder. They are built for both sub-tabs and passed to the XML exporters.
-                    string[] array = new string[this.dgMergeBCFfiles.RowCount];
+                    string[] bcfRelativePaths = new string[this.dgMergeBCFfiles.RowCount];
                     for (int i = 0; i < this.dgMergeBCFfiles.RowCount; i++) {
                         // Cells[3] is the hidden full-path column. A null value there throws and
                         // lands in the catch below.
-                        array[i] = SchematicInfo.GetRelativePath(this.dgMergeBCFfiles.Rows[i].Cells[3].Value.ToString(), this.A2BSchematicFolder);
+                        bcfRelativePaths[i] = SchematicInfo.GetRelativePath(this.dgMergeBCFfiles.Rows[i].Cells[3].Value.ToString(), this.A2BSchematicFolder);
                     }
                     // Single BCF export. Each output is written only when its path is not empty,
                     // so any combination of C, XML and binary data can be produced.
@@ -581,7 +581,7 @@ namespace A2B.utility
 
                             ExportImportUtility.ExportBusConfigXMLFile(Ad2410IC.sProjectName, this.lclExportProps.sBCF_XML_file,
                                 this.lclExportProps.sBCFVersionNumber, ADI_A2B_SharedObjects.A2BGraph,
-                                false, lAddingA2Bnodes, lXMLnumNodes, lDefaultBCFIdx, ref array,
+                                false, lAddingA2Bnodes, lXMLnumNodes, lDefaultBCFIdx, ref bcfRelativePaths,
                                 ADI_A2B_SharedObjects.StreamInfo, Ad2410IC.a2bInterface, ADI_A2B_SharedObjects.tunnelList);
                         }
                         if (this.lclExportProps.sBCF_Dat_file != "") {
@@ -600,7 +600,7 @@ namespace A2B.utility
                         this.lclExportProps.sSBCFVersionNumber = this.textBoxVersion.Text;
                         // Both Super and multi-master modes go through this call. The mode is read
                         // from bMultiMasterBcfEnable inside.
-                        this.ExportSuperBusConfigFiles(this.lclExportProps, ref array);
+                        this.ExportSuperBusConfigFiles(this.lclExportProps, ref bcfRelativePaths);
                         // Checked after the export has already run, so this only warns. It does
                         // not stop the export. Example: 41 input rows produce the message.
                         if (this.dgMergeBCFfiles.Rows.Count > 40) {
@@ -610,9 +610,9 @@ namespace A2B.utility
                 }
                 else if (this.tbCtrlA2BConfigExport.SelectedTab == this.tbCtrlA2BConfigExport.TabPages["tbPgCmdLst"]) {
                     // Relative paths for the command list grid, built the same way as for BCFs.
-                    string[] array2 = new string[this.dgMergeCLFfiles.RowCount];
+                    string[] clfRelativePaths = new string[this.dgMergeCLFfiles.RowCount];
                     for (int j = 0; j < this.dgMergeCLFfiles.RowCount; j++) {
-                        array2[j] = SchematicInfo.GetRelativePath(this.dgMergeCLFfiles.Rows[j].Cells[3].Value.ToString(), this.A2BSchematicFolder);
+                        clfRelativePaths[j] = SchematicInfo.GetRelativePath(this.dgMergeCLFfiles.Rows[j].Cells[3].Value.ToString(), this.A2BSchematicFolder);
                     }
                     if (this.tbCtrlCmdLst_CmdLstExport.SelectedTab == this.tbCtrlCmdLst_CmdLstExport.TabPages["tbPgI2CList"]) {
                         this.lclExportProps.sI2CList_H_file = this.textBoxExpI2cH.Text;
@@ -626,7 +626,7 @@ namespace A2B.utility
                         this.lclExportProps.sMergedI2CList_H_file = this.textBoxMergedCmdLstH.Text;
                         this.lclExportProps.sMergedI2CList_XML_file = this.textBoxMergedCmdLstXML.Text;
                         this.lclExportProps.sMergedI2ClistVersionNumber = this.textBoxVersion.Text;
-                        this.ExportMergedCLF(this.lclExportProps, ref array2);
+                        this.ExportMergedCLF(this.lclExportProps, ref clfRelativePaths);
                     }
                 }
                 else if (this.tbCtrlA2BConfigExport.SelectedTab == this.tbCtrlA2BConfigExport.TabPages["tbPgGraphData"]) {
@@ -662,12 +662,12 @@ namespace A2B.utility
         /// </summary>
         private void ExportSuperBusConfigFiles(raldaren_a2b_export_properties ExportProps, ref string[] BCFs)
         {
-            ArrayList[] array = null;
-            List<RALDAREN_A2B_STREAM>[] array2 = null;
-            List<RALDAREN_A2B_TUNNEL_STREAM>[] array3 = null;
+            ArrayList[] graphs = null;
+            List<RALDAREN_A2B_STREAM>[] streams = null;
+            List<RALDAREN_A2B_TUNNEL_STREAM>[] tunnels = null;
             // Counts inputs that imported successfully. Every failure returns at once, so whenever
-            // the writing code below is reached, num equals RowCount.
-            int num = 0;
+            // the writing code below is reached, importedCount equals RowCount.
+            int importedCount = 0;
             // The caller re-enables btnGenerate after this returns, including on the early
             // returns.
             btnGenerate.Enabled = false;
@@ -680,22 +680,21 @@ namespace A2B.utility
                 // Merging needs two or more inputs. With 0 or 1 rows this skips to the message at
                 // the end.
                 if (this.dgMergeBCFfiles.RowCount > 1) {
-                    array = new ArrayList[this.dgMergeBCFfiles.RowCount];
-                    array2 = new List<RALDAREN_A2B_STREAM>[this.dgMergeBCFfiles.RowCount];
-                    array3 = new List<RALDAREN_A2B_TUNNEL_STREAM>[this.dgMergeBCFfiles.RowCount];
-                    int num2;
-                    for (num2 = 0; num2 < this.dgMergeBCFfiles.RowCount; num2++) {
-                        array[num2] = new ArrayList(); // Use _A2BGraph
-                        array2[num2] = new List<RALDAREN_A2B_STREAM>(); // Use _StreamInfo
-                        array3[num2] = new List<RALDAREN_A2B_TUNNEL_STREAM>();
+                    graphs = new ArrayList[this.dgMergeBCFfiles.RowCount];
+                    streams = new List<RALDAREN_A2B_STREAM>[this.dgMergeBCFfiles.RowCount];
+                    tunnels = new List<RALDAREN_A2B_TUNNEL_STREAM>[this.dgMergeBCFfiles.RowCount];
+                    for (int row = 0; row < this.dgMergeBCFfiles.RowCount; row++) {
+                        graphs[row] = new ArrayList(); // Use _A2BGraph
+                        streams[row] = new List<RALDAREN_A2B_STREAM>(); // Use _StreamInfo
+                        tunnels[row] = new List<RALDAREN_A2B_TUNNEL_STREAM>();
                     }
-                    for (int num3 = 0; num3 < this.dgMergeBCFfiles.RowCount; num3++) {
+                    for (int row = 0; row < this.dgMergeBCFfiles.RowCount; row++) {
                         try {
-                            string text = this.dgMergeBCFfiles.Rows[num3].Cells[3].Value.ToString();
-                            if (File.Exists(text)) {
+                            string bcfPath = this.dgMergeBCFfiles.Rows[row].Cells[3].Value.ToString();
+                            if (File.Exists(bcfPath)) {
                                 // Only the root element is read, to confirm this is a bus
                                 // configuration file before the full import runs.
-                                XmlReader xmlReader = XmlReader.Create(text);
+                                XmlReader xmlReader = XmlReader.Create(bcfPath);
                                 xmlReader.MoveToContent();
                                 if (xmlReader.IsStartElement() && string.Equals(xmlReader.Name, "RALDAREN_A2B_BusConfig")){
                                     if (xmlReader != null) {
@@ -710,25 +709,25 @@ namespace A2B.utility
                                     // The graph is then rebuilt from streams and tunnels and its
                                     // slots are recalculated, so each input is complete on its own
                                     // before merging.
-                                    ExportImportUtility.ImportBusConfigFile(text, ref array[num3], ref array2[num3], true, ref a2bInterface, ref array3[num3]);
-                                    GraphUtility.GraphUpdateFromStreamInfo(ref array2[num3], ref array[num3], false);
-                                    GraphUtility.GraphUpdateFromTunnelInfo(ref array3[num3], ref array[num3], false);
-                                    GraphUtility.AutoSlotCalcFromStream(array[num3], false);
+                                    ExportImportUtility.ImportBusConfigFile(bcfPath, ref graphs[row], ref streams[row], true, ref a2bInterface, ref tunnels[row]);
+                                    GraphUtility.GraphUpdateFromStreamInfo(ref streams[row], ref graphs[row], false);
+                                    GraphUtility.GraphUpdateFromTunnelInfo(ref tunnels[row], ref graphs[row], false);
+                                    GraphUtility.AutoSlotCalcFromStream(graphs[row], false);
                                     // The interface name is overwritten by each file in turn, so
                                     // the last valid input decides the value used for all XML
                                     // outputs.
                                     this.Ad2410IC.a2bInterface = a2bInterface; // To update the new graph with the old interface name.
-                                    num++;
+                                    importedCount++;
                                     continue;
                                 }
                                 if (xmlReader != null) {
                                     xmlReader.Close();
                                 }
-                                Analog.Logging.SigmaMessageBox.Show("\"" + text + "\" is not a valid Bus Config file. Please check the XML files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                Analog.Logging.SigmaMessageBox.Show("\"" + bcfPath + "\" is not a valid Bus Config file. Please check the XML files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                 return;
                             }
                             else {
-                                Analog.Logging.SigmaMessageBox.Show("\"" + text + "\" is not a valid Bus Config file. Please check the XML files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                Analog.Logging.SigmaMessageBox.Show("\"" + bcfPath + "\" is not a valid Bus Config file. Please check the XML files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                 return;
                             }
                         }
@@ -739,7 +738,7 @@ namespace A2B.utility
                     }
                     // Joined graph for multi-master mode. The XML step below reuses it if the C
                     // step already filled it.
-                    ArrayList arrayList = new ArrayList();
+                    ArrayList joinedGraph = new ArrayList();
                     if (ExportProps.sSBCF_C_file != "") {
                         Dictionary<string, string> dictConfigDataNameArray = new Dictionary<string, string>();
                         dictConfigDataNameArray.Clear();
@@ -750,7 +749,7 @@ namespace A2B.utility
                             for (int i = 0; i < this.dgMergeBCFfiles.RowCount; i++) {
 
                                 export_busconfig_params BusCfgprms = new export_busconfig_params();
-                                BusCfgprms.A2BGraph = array[i];                                                 //each _A2BGraph
+                                BusCfgprms.A2BGraph = graphs[i];                                                //each _A2BGraph
                                 BusCfgprms.bCompressionEnable = this.chkBxSuperBdd.Checked;                     // compression flag
                                 BusCfgprms.bSuperBCFEnable = true;                                              // Super BCF enable
                                 BusCfgprms.bOptimizeForMem = this.lclExportProps.bSBCFOptimizeForMem;           //Optimize for memory flag
@@ -764,7 +763,7 @@ namespace A2B.utility
                                 BusCfgprms.sVersionNum = this.lclExportProps.sSBCFVersionNumber;                // version number
                                 BusCfgprms.nDefaultBCFIndex = ExportProps.nDefaultBCFIndex;                     // default BCF
                                 BusCfgprms.nCurrBCFIndex = i;                                                   // current BCF
-                                BusCfgprms.nMaxBCF = num;                                                       // maximum number of Bcfs.
+                                BusCfgprms.nMaxBCF = importedCount;                                             // maximum number of Bcfs.
 
                                 this.Ad2410IC.ExportBusConfigCFile(BusCfgprms);
                             }
@@ -779,7 +778,7 @@ namespace A2B.utility
 
                                 // Gives every node of this input the chain ID of its grid
                                 // position. The grid order therefore decides each master's chain.
-                                if (!ExportImportUtility.UpdateChainID(ref array[mm_master], mm_master)) {
+                                if (!ExportImportUtility.UpdateChainID(ref graphs[mm_master], mm_master)) {
                                     Analog.Logging.SigmaMessageBox.Show("Memory allocation failed while updating chainID for master: " + mm_master, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return;
                                 }
@@ -788,12 +787,12 @@ namespace A2B.utility
                                     Analog.Logging.SigmaMessageBox.Show($"Number of BCF files selected exceeded maximum allowed index ({MAX_ALLOWED_BCF + 1}). Additional BCFs will not be processed", "Caution", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     break;
                                 }
-                                arrayList.AddRange(array[mm_master]);
+                                joinedGraph.AddRange(graphs[mm_master]);
                             }
 
                             export_busconfig_params BusCfgprms = new export_busconfig_params();
 
-                            BusCfgprms.A2BGraph = arrayList; //each _A2BGraph, Dynamic memory list from all BCFs.
+                            BusCfgprms.A2BGraph = joinedGraph; //each _A2BGraph, Dynamic memory list from all BCFs.
                             BusCfgprms.bCompressionEnable = this.chkBxSuperBdd.Checked;
                             // The joined graph is exported as one ordinary configuration, so Super
                             // mode is off and the current index is 0.
@@ -805,31 +804,31 @@ namespace A2B.utility
                             BusCfgprms.sVersionNum = this.lclExportProps.sSBCFVersionNumber;
                             BusCfgprms.nDefaultBCFIndex = ExportProps.nDefaultBCFIndex;
                             BusCfgprms.nCurrBCFIndex = 0;
-                            BusCfgprms.nMaxBCF = num;
+                            BusCfgprms.nMaxBCF = importedCount;
 
                             this.Ad2410IC.ExportBusConfigCFile(BusCfgprms);
                         }
                     }
                     // XML output. In Super mode each input is written with its own position j and
-                    // total num, together with its own streams and tunnels.
+                    // total importedCount, together with its own streams and tunnels.
                     if (ExportProps.sSBCF_XML_file != "") {
                         if (!ExportProps.bMultiMasterBcfEnable) {
-                            for (int j = 0; j < num; j++) {
+                            for (int j = 0; j < importedCount; j++) {
                                 ExportImportUtility.ExportBusConfigXMLFile(Ad2410IC.sProjectName, this.lclExportProps.sSBCF_XML_file,
-                                    this.lclExportProps.sSBCFVersionNumber, array[j],
-                                    true, num, j, ExportProps.nDefaultBCFIndex,
-                                    ref BCFs, array2[j], Ad2410IC.a2bInterface, array3[j]);
+                                    this.lclExportProps.sSBCFVersionNumber, graphs[j],
+                                    true, importedCount, j, ExportProps.nDefaultBCFIndex,
+                                    ref BCFs, streams[j], Ad2410IC.a2bInterface, tunnels[j]);
                             }
                         }
                         else {
-                            // arrayList is empty only when the C step did not run. The chain IDs
+                            // joinedGraph is empty only when the C step did not run. The chain IDs
                             // are then updated and the nodes joined here. When the C step did run,
                             // the graph it built is reused, so chain IDs are not updated twice.
-                            if (arrayList.Count == 0) { // When multi master bcf is enabled, number of input bcf files cannot exceed 5. Preventing memory exceptions.
-                                for (int mm_master_idx = 0; mm_master_idx < num; mm_master_idx++)
+                            if (joinedGraph.Count == 0) { // When multi master bcf is enabled, number of input bcf files cannot exceed 5. Preventing memory exceptions.
+                                for (int mm_master_idx = 0; mm_master_idx < importedCount; mm_master_idx++)
                                 {
                                     //Also update the master nodes in each BCF with its new chain ID.//
-                                    if (!ExportImportUtility.UpdateChainID(ref array[mm_master_idx], mm_master_idx)) {
+                                    if (!ExportImportUtility.UpdateChainID(ref graphs[mm_master_idx], mm_master_idx)) {
                                         Analog.Logging.SigmaMessageBox.Show("Memory allocation failed while updating chainID for master: " + mm_master_idx, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         return;
                                     }
@@ -842,14 +841,14 @@ namespace A2B.utility
                                         return;
                                     }
 
-                                    arrayList.AddRange(array[mm_master_idx]);
+                                    joinedGraph.AddRange(graphs[mm_master_idx]);
                                 }
                             }
 
                             // The joined multi-master XML uses the stream and tunnel lists of the
                             // current shared network, not those read from the inputs.
                             ExportImportUtility.ExportBusConfigXMLFile(Ad2410IC.sProjectName, ExportProps.sSBCF_XML_file,
-                                ExportProps.sSBCFVersionNumber, arrayList,
+                                ExportProps.sSBCFVersionNumber, joinedGraph,
                                 false, 0, 0, -1,
                                 ref BCFs, ADI_A2B_SharedObjects.StreamInfo, Ad2410IC.a2bInterface,
                                 ADI_A2B_SharedObjects.tunnelList);
@@ -923,12 +922,12 @@ namespace A2B.utility
             // A single element instance is filled and added once per selected file. If the element
             // type is a class, every list entry is the same object, and all of them would show the
             // last file.
-            RALDAREN_A2B_BCF_LIST_ELEMENT aDILST1 = new RALDAREN_A2B_BCF_LIST_ELEMENT();
+            RALDAREN_A2B_BCF_LIST_ELEMENT listElement = new RALDAREN_A2B_BCF_LIST_ELEMENT();
             if (openFileDialogBCFfiles.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 bool visible = false;
                 try {
-                    foreach (string text in openFileDialogBCFfiles.FileNames){
-                        var lclBCFFile = new FileInfo(text);
+                    foreach (string filePath in openFileDialogBCFfiles.FileNames){
+                        var lclBCFFile = new FileInfo(filePath);
                         // Scroll bar state before the rows are added. It is compared afterwards to
                         // widen the grid once, when the bar first appears.
                         visible = this.dgMergeBCFfiles.Controls.OfType<VScrollBar>().First().Visible;
@@ -940,10 +939,10 @@ namespace A2B.utility
                         this.dgMergeBCFfiles.Rows[this.dgMergeBCFfiles.Rows.Count - 1].Cells[2].Value = false;
                         this.dgMergeBCFfiles.Rows[this.dgMergeBCFfiles.Rows.Count - 1].Cells[3].Value = lclBCFFile.FullName;
                         this.dgMergeBCFfiles.ClearSelection();
-                        aDILST1.FileName = text;
-                        aDILST1.IsDefault = false;
+                        listElement.FileName = filePath;
+                        listElement.IsDefault = false;
                         //Add BCF to the list.
-                        this.lclExportProps.lBCFFileList.Add(aDILST1);
+                        this.lclExportProps.lBCFFileList.Add(listElement);
                     }
                     if ((this.dgMergeBCFfiles.Controls.OfType<VScrollBar>().First().Visible) && (visible == false))
                     {
@@ -1026,7 +1025,7 @@ namespace A2B.utility
         /// </summary>
         private void btnBCFMoveUp_Click(object sender, System.EventArgs e)
         {
-            RALDAREN_A2B_BCF_LIST_ELEMENT aDILST2 = new RALDAREN_A2B_BCF_LIST_ELEMENT();
+            RALDAREN_A2B_BCF_LIST_ELEMENT listElement = new RALDAREN_A2B_BCF_LIST_ELEMENT();
             foreach (DataGridViewRow dataGridViewRow in this.dgMergeBCFfiles.Rows)
             {
                 if (dataGridViewRow.Selected && dataGridViewRow.Index - 1 >= 0) {
@@ -1050,9 +1049,9 @@ namespace A2B.utility
                     // The same row object is removed and inserted again, so its cell values,
                     // including the default tick, stay with it.
                     this.dgMergeBCFfiles.Rows.Remove(dataGridViewRow_new);
-                    aDILST2.FileName = fileName;
-                    aDILST2.IsDefault = isDefault;
-                    this.lclExportProps.lBCFFileList.Insert(rowIndex - 1, aDILST2);
+                    listElement.FileName = fileName;
+                    listElement.IsDefault = isDefault;
+                    this.lclExportProps.lBCFFileList.Insert(rowIndex - 1, listElement);
                     this.dgMergeBCFfiles.Rows.Insert(rowIndex - 1, dataGridViewRow_new);
                     // Update selected Row S.No
                     this.dgMergeBCFfiles.Rows[rowIndex - 1].Cells[0].Value = rowIndex;
@@ -1073,7 +1072,7 @@ namespace A2B.utility
         /// </summary>
         private void btnBCFMoveDown_Click(object sender, System.EventArgs e)
         {
-            RALDAREN_A2B_BCF_LIST_ELEMENT aDILST3 = new RALDAREN_A2B_BCF_LIST_ELEMENT();
+            RALDAREN_A2B_BCF_LIST_ELEMENT listElement = new RALDAREN_A2B_BCF_LIST_ELEMENT();
             foreach (DataGridViewRow dataGridViewRow in this.dgMergeBCFfiles.Rows)
             {
                 if (dataGridViewRow.Selected && dataGridViewRow.Index + 1 < this.dgMergeBCFfiles.Rows.Count) {
@@ -1093,9 +1092,9 @@ namespace A2B.utility
                         this.lclExportProps.nDefaultBCFIndex -= 1;
                     }
                     this.dgMergeBCFfiles.Rows.Remove(dataGridViewRow_new);
-                    aDILST3.FileName = fileName;
-                    aDILST3.IsDefault = isDefault;
-                    this.lclExportProps.lBCFFileList.Insert(rowIndex + 1, aDILST3);
+                    listElement.FileName = fileName;
+                    listElement.IsDefault = isDefault;
+                    this.lclExportProps.lBCFFileList.Insert(rowIndex + 1, listElement);
                     this.dgMergeBCFfiles.Rows.Insert(rowIndex + 1, dataGridViewRow_new);
                     // Update selected row S.No (show move down row S.no as dataGridViewRow.Index + 1 already this is increment the sno value as there is movedown action)
                     this.dgMergeBCFfiles.Rows[rowIndex + 1].Cells[0].Value = (rowIndex + 2);
@@ -1124,10 +1123,10 @@ namespace A2B.utility
                 if (lBCFListFile.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     this.lclExportProps.lBCFFileList.Clear();
                     for (int i = 0; i < this.dgMergeBCFfiles.RowCount; i++) {
-                        RALDAREN_A2B_BCF_LIST_ELEMENT aDILST4 = new RALDAREN_A2B_BCF_LIST_ELEMENT();
-                        aDILST4.FileName = SchematicInfo.GetRelativePath(this.dgMergeBCFfiles.Rows[i].Cells[3].Value.ToString(), this.A2BSchematicFolder);
-                        aDILST4.IsDefault = Convert.ToBoolean(this.dgMergeBCFfiles.Rows[i].Cells[2].Value);
-                        this.lclExportProps.lBCFFileList.Add(aDILST4);
+                        RALDAREN_A2B_BCF_LIST_ELEMENT listElement = new RALDAREN_A2B_BCF_LIST_ELEMENT();
+                        listElement.FileName = SchematicInfo.GetRelativePath(this.dgMergeBCFfiles.Rows[i].Cells[3].Value.ToString(), this.A2BSchematicFolder);
+                        listElement.IsDefault = Convert.ToBoolean(this.dgMergeBCFfiles.Rows[i].Cells[2].Value);
+                        this.lclExportProps.lBCFFileList.Add(listElement);
                     }
                     // lBCFFileList now holds relative paths. LoadInputBCFfileNames resolves them
                     // through FileInfo against the process working directory.
@@ -1176,9 +1175,9 @@ namespace A2B.utility
             if (this.dgMergeBCFfiles.Columns[e.ColumnIndex].Name == "ClmDefaultOption" && this.dgMergeBCFfiles.Rows.Count != 0) {
                 // A new row's cell holds false, not null, so this cast is valid for rows added by
                 // this dialog.
-                bool flag = (bool)this.dgMergeBCFfiles.Rows[this.dgMergeBCFfiles.CurrentCell.RowIndex].Cells[2].Value;
-                this.dgMergeBCFfiles.Rows[this.dgMergeBCFfiles.CurrentCell.RowIndex].Cells[2].Value = !flag;
-                if (!flag) {
+                bool wasDefault = (bool)this.dgMergeBCFfiles.Rows[this.dgMergeBCFfiles.CurrentCell.RowIndex].Cells[2].Value;
+                this.dgMergeBCFfiles.Rows[this.dgMergeBCFfiles.CurrentCell.RowIndex].Cells[2].Value = !wasDefault;
+                if (!wasDefault) {
                     //Updating default bcf index if the default option is selected for one.
                     this.lclExportProps.nDefaultBCFIndex = (Convert.ToByte(this.dgMergeBCFfiles.CurrentCell.RowIndex));
                     //If the current option is selected for one option, set others to false.
@@ -1190,7 +1189,7 @@ namespace A2B.utility
                     return;
                 }
                 //If the default selection is deselected, set the default bcf to unavailable.
-                if (flag) {
+                if (wasDefault) {
                     this.lclExportProps.nDefaultBCFIndex = 255;
                 }
             }
@@ -1261,9 +1260,9 @@ namespace A2B.utility
         /// </summary>
         private void dgMergeCLFFiles_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e) {
             if (this.dgMergeCLFfiles.Columns[e.ColumnIndex].Name == "dgClmCmdLstFileDefault" && this.dgMergeCLFfiles.Rows.Count != 0) {
-                bool flag = (bool)this.dgMergeCLFfiles.Rows[this.dgMergeCLFfiles.CurrentCell.RowIndex].Cells[2].Value;
-                this.dgMergeCLFfiles.Rows[this.dgMergeCLFfiles.CurrentCell.RowIndex].Cells[2].Value = !flag;
-                if (!flag) {
+                bool wasDefault = (bool)this.dgMergeCLFfiles.Rows[this.dgMergeCLFfiles.CurrentCell.RowIndex].Cells[2].Value;
+                this.dgMergeCLFfiles.Rows[this.dgMergeCLFfiles.CurrentCell.RowIndex].Cells[2].Value = !wasDefault;
+                if (!wasDefault) {
                     this.lclExportProps.nDefaultCLFIndex = (Convert.ToByte(this.dgMergeCLFfiles.CurrentCell.RowIndex));
                     for (int i = 0; i < this.dgMergeCLFfiles.Rows.Count; i++) {
                         if (i != this.dgMergeCLFfiles.CurrentCell.RowIndex) {
@@ -1272,7 +1271,7 @@ namespace A2B.utility
                     }
                     return;
                 }
-                if (flag) {
+                if (wasDefault) {
                     this.lclExportProps.nDefaultCLFIndex = 255;
                 }
             }
@@ -1287,12 +1286,12 @@ namespace A2B.utility
             openFileDialogBCFfiles.Title = "Choose Input Command List XML File(s)";
             openFileDialogBCFfiles.FileName = "";
             openFileDialogBCFfiles.Multiselect = true;
-            RALDAREN_A2B_CLF_LIST_ELEMENT aDILST5 = new RALDAREN_A2B_CLF_LIST_ELEMENT();
+            RALDAREN_A2B_CLF_LIST_ELEMENT listElement = new RALDAREN_A2B_CLF_LIST_ELEMENT();
             if (openFileDialogBCFfiles.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 bool visible = false;
                 try {
-                    foreach (string text in openFileDialogBCFfiles.FileNames) {
-                        var lclBCFFile = new FileInfo(text);
+                    foreach (string filePath in openFileDialogBCFfiles.FileNames) {
+                        var lclBCFFile = new FileInfo(filePath);
                         visible = this.dgMergeCLFfiles.Controls.OfType<VScrollBar>().First().Visible;
                         this.dgMergeCLFfiles.Rows.Add();
                         this.dgMergeCLFfiles.Rows[this.dgMergeCLFfiles.Rows.Count - 1].Cells[0].Value = this.dgMergeCLFfiles.Rows.Count;
@@ -1300,9 +1299,9 @@ namespace A2B.utility
                         this.dgMergeCLFfiles.Rows[this.dgMergeCLFfiles.Rows.Count - 1].Cells[2].Value = false;
                         this.dgMergeCLFfiles.Rows[this.dgMergeCLFfiles.Rows.Count - 1].Cells[3].Value = lclBCFFile.FullName;
                         this.dgMergeCLFfiles.ClearSelection();
-                        aDILST5.FileName = text;
-                        aDILST5.IsDefault = false;
-                        this.lclExportProps.lCLFFileList.Add(aDILST5);
+                        listElement.FileName = filePath;
+                        listElement.IsDefault = false;
+                        this.lclExportProps.lCLFFileList.Add(listElement);
                     }
                     if ((this.dgMergeCLFfiles.Controls.OfType<VScrollBar>().First().Visible) && (visible == false)) {
                         this.dgMergeCLFfiles.Width += (SystemInformation.VerticalScrollBarWidth - 2);
@@ -1364,7 +1363,7 @@ namespace A2B.utility
         /// Command list version of btnBCFMoveUp_Click.
         /// </summary>
         private void btnCLFMoveUp_Click(object sender, System.EventArgs e) {
-            RALDAREN_A2B_CLF_LIST_ELEMENT aDILST6 = new RALDAREN_A2B_CLF_LIST_ELEMENT();
+            RALDAREN_A2B_CLF_LIST_ELEMENT listElement = new RALDAREN_A2B_CLF_LIST_ELEMENT();
             foreach (DataGridViewRow dataGridViewRow in this.dgMergeCLFfiles.Rows) {
                 if (dataGridViewRow.Selected && dataGridViewRow.Index - 1 >= 0) {
                     int rowIndex = dataGridViewRow.Index;
@@ -1379,9 +1378,9 @@ namespace A2B.utility
                         this.lclExportProps.nDefaultCLFIndex += 1;
                     }
                     this.dgMergeCLFfiles.Rows.Remove(dataGridViewRow_new);
-                    aDILST6.FileName = fileName;
-                    aDILST6.IsDefault = isDefault;
-                    this.lclExportProps.lCLFFileList.Insert(rowIndex - 1, aDILST6);
+                    listElement.FileName = fileName;
+                    listElement.IsDefault = isDefault;
+                    this.lclExportProps.lCLFFileList.Insert(rowIndex - 1, listElement);
                     this.dgMergeCLFfiles.Rows.Insert(rowIndex - 1, dataGridViewRow_new);
                     this.dgMergeCLFfiles.Rows[rowIndex - 1].Cells[0].Value = rowIndex;
                     this.dgMergeCLFfiles.Rows[rowIndex].Cells[0].Value = (rowIndex + 1);
@@ -1397,7 +1396,7 @@ namespace A2B.utility
         /// Command list version of btnBCFMoveDown_Click.
         /// </summary>
         private void btnCLFMoveDown_Click(object sender, System.EventArgs e) {
-            RALDAREN_A2B_CLF_LIST_ELEMENT aDILST7 = new RALDAREN_A2B_CLF_LIST_ELEMENT();
+            RALDAREN_A2B_CLF_LIST_ELEMENT listElement = new RALDAREN_A2B_CLF_LIST_ELEMENT();
             foreach (DataGridViewRow dataGridViewRow in this.dgMergeCLFfiles.Rows) {
                 if (dataGridViewRow.Selected && dataGridViewRow.Index + 1 < this.dgMergeCLFfiles.Rows.Count) {
                     int rowIndex = dataGridViewRow.Index;
@@ -1412,9 +1411,9 @@ namespace A2B.utility
                         this.lclExportProps.nDefaultCLFIndex -= 1;
                     }
                     this.dgMergeCLFfiles.Rows.Remove(dataGridViewRow_new);
-                    aDILST7.FileName = fileName;
-                    aDILST7.IsDefault = isDefault;
-                    this.lclExportProps.lCLFFileList.Insert(rowIndex + 1, aDILST7);
+                    listElement.FileName = fileName;
+                    listElement.IsDefault = isDefault;
+                    this.lclExportProps.lCLFFileList.Insert(rowIndex + 1, listElement);
                     this.dgMergeCLFfiles.Rows.Insert(rowIndex + 1, dataGridViewRow_new);
                     this.dgMergeCLFfiles.Rows[rowIndex + 1].Cells[0].Value = (rowIndex + 2);
                     this.dgMergeCLFfiles.Rows[rowIndex].Cells[0].Value = (rowIndex + 1);
@@ -1439,10 +1438,10 @@ namespace A2B.utility
                 if (lCLFListFile.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     this.lclExportProps.lCLFFileList.Clear();
                     for (int i = 0; i < this.dgMergeCLFfiles.RowCount; i++) {
-                        RALDAREN_A2B_CLF_LIST_ELEMENT aDILST8 = new RALDAREN_A2B_CLF_LIST_ELEMENT();
-                        aDILST8.FileName = SchematicInfo.GetRelativePath(this.dgMergeCLFfiles.Rows[i].Cells[3].Value.ToString(), this.A2BSchematicFolder);
-                        aDILST8.IsDefault = Convert.ToBoolean(this.dgMergeCLFfiles.Rows[i].Cells[2].Value);
-                        this.lclExportProps.lCLFFileList.Add(aDILST8);
+                        RALDAREN_A2B_CLF_LIST_ELEMENT listElement = new RALDAREN_A2B_CLF_LIST_ELEMENT();
+                        listElement.FileName = SchematicInfo.GetRelativePath(this.dgMergeCLFfiles.Rows[i].Cells[3].Value.ToString(), this.A2BSchematicFolder);
+                        listElement.IsDefault = Convert.ToBoolean(this.dgMergeCLFfiles.Rows[i].Cells[2].Value);
+                        this.lclExportProps.lCLFFileList.Add(listElement);
                     }
                     ExportImportUtility.ExportCLFListFile(lCLFListFile.FileName, this.lclExportProps.lCLFFileList);
                 }
@@ -1518,17 +1517,17 @@ namespace A2B.utility
             if (this.dgMergeCLFfiles.RowCount > 1) {
                 for (int i = 0; i < this.dgMergeCLFfiles.RowCount; i++){
                     try {
-                        string text = this.dgMergeCLFfiles.Rows[i].Cells[3].Value.ToString();
-                        if (File.Exists(text)) {
-                            XmlReader xmlReader = XmlReader.Create(text);
+                        string clfPath = this.dgMergeCLFfiles.Rows[i].Cells[3].Value.ToString();
+                        if (File.Exists(clfPath)) {
+                            XmlReader xmlReader = XmlReader.Create(clfPath);
                             xmlReader.MoveToContent();
                             // The root element name identifies a command list file. Every input is
                             // checked before any is read in full.
                             if (xmlReader.IsStartElement() && string.Equals(xmlReader.Name, "ROM")) {
-                                files.Add(text);
+                                files.Add(clfPath);
                             }
                             else {
-                                Analog.Logging.SigmaMessageBox.Show("\"" + text + "\" is not a valid Command List file. Please check the XML command list files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                Analog.Logging.SigmaMessageBox.Show("\"" + clfPath + "\" is not a valid Command List file. Please check the XML command list files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                 // Returning here skips the Close below, so this reader is left
                                 // open.
                                 return;
@@ -1538,7 +1537,7 @@ namespace A2B.utility
                             }
                         }
                         else {
-                            Analog.Logging.SigmaMessageBox.Show("\"" + text + "\" is not a valid Command List file. Please check the XML command list files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                            Analog.Logging.SigmaMessageBox.Show("\"" + clfPath + "\" is not a valid Command List file. Please check the XML command list files selected.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             return;
                         }
                     }
@@ -1550,14 +1549,14 @@ namespace A2B.utility
 
                 if ((ExportProps.sMergedI2CList_XML_file != "") || (ExportProps.sMergedI2CList_H_file != "")) {
                     ROMGenerate romGenerate = new ROMGenerate();
-                    ROMGenerate.ROMInfo rOMInfo = new ROMGenerate.ROMInfo();
+                    ROMGenerate.ROMInfo mergedRomInfo = new ROMGenerate.ROMInfo();
                     // Passed unchanged for every input file.
-                    uint num = 255u;
+                    uint periI2CAddr = 255u;
                     bool rev10base = true;
                     // Files are read in grid order, so the order of commands in the merged output
                     // follows the grid.
                     for (int j = 0; j < files.Count; j++){
-                        romGenerate.ReadXmlFile(files[j], num, ref rev10base, this.Ad2410IC.currentInterface, true);
+                        romGenerate.ReadXmlFile(files[j], periI2CAddr, ref rev10base, this.Ad2410IC.currentInterface, true);
                     }
                     if (ExportProps.sMergedI2CList_XML_file != "") {
                         romGenerate.WriteXmlFile(ExportProps.sMergedI2CList_XML_file, VersionInfo.sGUIVersion, GraphUtility.GetProductVersion("RALDAREN_A2B_SETTINGS"), GraphUtility.GetFileVersion("RALDAREN_A2B_SETTINGS.dll"));
@@ -1565,14 +1564,14 @@ namespace A2B.utility
                     if (ExportProps.sMergedI2CList_H_file != "") {
                         // The header is built from every command of every file, flattened into one
                         // list in read order.
-                        foreach (ROMGenerate.ROMInfo rOMInfo2 in romGenerate.Filvals)
+                        foreach (ROMGenerate.ROMInfo fileRomInfo in romGenerate.Filvals)
                         {
-                            foreach (ROMGenerate.ROMInfo.CommandInfo item in rOMInfo2.Commands)
+                            foreach (ROMGenerate.ROMInfo.CommandInfo command in fileRomInfo.Commands)
                             {
-                                rOMInfo.Commands.Add(item);
+                                mergedRomInfo.Commands.Add(command);
                             }
                         }
-                        this.Ad2410IC.saveI2ClistAsHfile1(ExportProps, ExportProps.sMergedI2CList_H_file, ref rOMInfo);
+                        this.Ad2410IC.saveI2ClistAsHfile1(ExportProps, ExportProps.sMergedI2CList_H_file, ref mergedRomInfo);
                     }
 
                     return;
