@@ -165,7 +165,7 @@ namespace Communications
 		#region Load CSV
 		public bool ReadCsvFile(string csvfile, uint nPeriI2CAddr, string commInterface = A2BCmdInfo.sConst.I2CInterface)
 		{
-			bool flag = true;
+			bool success = true;
 
 			StreamReader sr = new StreamReader(csvfile);
 
@@ -233,7 +233,7 @@ namespace Communications
 			}
 			catch (Exception ex)
 			{
-				flag = false;
+				success = false;
 				// The row number reported is the number of commands read plus 2, counting the
 				// header line and using 1-based numbering. Example: a failure on the 3rd data row
 				// reports line 5.
@@ -244,7 +244,7 @@ namespace Communications
 			// are kept.
 			filevalues.Add(RI);
 			sr.Close();
-			return flag;
+			return success;
 		}
 		#endregion
 
@@ -253,7 +253,7 @@ namespace Communications
 			string commInterface = A2BCmdInfo.sConst.I2CInterface, bool ReadCommInterfaceFieldFromXml = false)
 		{
 
-			bool flag = true;
+			bool success = true;
 			XmlTextReader r = new XmlTextReader(xmlfile);
 			// Setting the resolver to null means no external DTDs or entities are fetched while
 			// reading.
@@ -674,7 +674,7 @@ namespace Communications
 				{
 					Analog.Logging.SigmaMessageBox.Show(A2BCmdInfo.sConst.XmlReadErrorPrefix
 						+ xmlfile + A2BCmdInfo.sConst.XmlReadErrorSuffix, A2BCmdInfo.sConst.XmlReadErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-					flag = false;
+					success = false;
 				}
 				for (int i = 0; i < filevalues.Count; i++)
 				{
@@ -707,14 +707,14 @@ namespace Communications
 				r.Close();
 			}
 
-			return flag;
+			return success;
 		}
 		#endregion
 
 		#region Write CSV
 		public bool WriteCsvFile(string csvfile)
 		{
-			bool flag = true;
+			bool success = true;
 			StreamWriter sw = new StreamWriter(csvfile);
 			try
 			{
@@ -757,10 +757,10 @@ namespace Communications
 			catch (Exception ee)
 			{
 				sw.Close();
-				flag = false;
+				success = false;
 				Analog.Logging.SigmaMessageBox.Show(A2BCmdInfo.sConst.CsvWriteErrorPrefix + ee.Message);
 			}
-			return flag;
+			return success;
 		}
 		#endregion
 
