@@ -384,13 +384,12 @@ namespace A2B.Field_Mon
         /// </summary>
         private void cmbxFieldAddrWidth_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int num = 1;
-            num = ((ComboBox)sender).SelectedIndex + 1;
-            string text = "";
+            int addrWidth = ((ComboBox)sender).SelectedIndex + 1;
+            string hexValue = "";
             // selectionStart is the digit count plus 2, which places the caret after the text
             // prefix and digits. Width 2 gives 4 + 2 = 6.
             int selectionStart = 4;
-            switch (num)
+            switch (addrWidth)
             {
                 case 4:
                     selectionStart = 10;
@@ -421,8 +420,8 @@ namespace A2B.Field_Mon
 
             // The current value is reformatted with the new digit count so that the displayed text
             // matches the new length.
-            text = Convert.ToInt64(hexUpDownAddress.Value).ToString(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290) + hexUpDownAddress.m_nHexLength);
-            hexUpDownAddress.Text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(162) + text;
+            hexValue = Convert.ToInt64(hexUpDownAddress.Value).ToString(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(1290) + hexUpDownAddress.m_nHexLength);
+            hexUpDownAddress.Text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(162) + hexValue;
             hexUpDownAddress.Select(selectionStart, 0);
         }
 
