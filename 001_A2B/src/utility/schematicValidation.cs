@@ -97,8 +97,8 @@ namespace A2B.utility
         public static bool CheckForInconsistentSettings(ArrayList A2BGraph)
         {
             bool nretVal = true;
-            UInt32[] author = new UInt32[4];
-            byte num;
+            UInt32[] masterIndices = new UInt32[4];
+            byte masterCount;
             int ind;
             ADI_A2B_NODE pNodeMaster = null;
             bool valid;
@@ -107,15 +107,15 @@ namespace A2B.utility
             ValidationDB.ValidationDBInit();
             ValidationDB.SchematicRulesInit();
 
-            num = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
-                   ref author);
+            masterCount = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
+                   ref masterIndices);
             targProp = GraphUtility.getTargetPropertiesObj(A2BGraph);
 
 
             // With no masters there is nothing to check, so the network counts as valid.
-            if (num > 0)
+            if (masterCount > 0)
             {
-                ind = (int)author[0];
+                ind = (int)masterIndices[0];
                 pNodeMaster = (ADI_A2B_NODE)A2BGraph[ind];
             }
             else
@@ -301,22 +301,22 @@ namespace A2B.utility
         public static bool CheckSpreadSpectrum(ArrayList A2BGraph)
         {
             bool retVal = false;
-            byte num;
-            UInt32[] author = new UInt32[4];
+            byte masterCount;
+            UInt32[] masterIndices = new UInt32[4];
             ADI_A2B_NODE pNode = null;
             ADI_A2B_NODE pNodeSlave;
             ADI_A2B_TARGET_PROPERTIES pTarInfo = null;
             string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_DT_1];
 
-            num = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
-            ref author);
+            masterCount = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
+            ref masterIndices);
 
             // Get the target properties object
             pTarInfo = GraphUtility.getTargetPropertiesObj(A2BGraph);
 
-            for (int j = 0; j < num; j++)
+            for (int j = 0; j < masterCount; j++)
             {
-                UInt32 index = author[j];
+                UInt32 index = masterIndices[j];
                 pNode = (ADI_A2B_NODE)A2BGraph[(int)index];
                 // In consolidated stack mode, the interrupt bit that the BOOL TRUE value masks in
                 // INTMSK2 is forced on when it is clear. Other stack modes leave the register
@@ -511,13 +511,13 @@ namespace A2B.utility
         /// </summary>
         public static bool CheckCableLength(ArrayList A2BGraph)
         {
-            byte num;
-            UInt32[] author = new UInt32[4];
+            byte masterCount;
+            UInt32[] masterIndices = new UInt32[4];
             ADI_A2B_NODE pNodeSlave;
             ADI_A2B_NODE pNode = null;
             ADI_A2B_TARGET_PROPERTIES pTarInfo = null;
-            num = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
-          ref author);
+            masterCount = (byte)SharedGraphUtility.getAlltheMasters(A2BGraph,
+          ref masterIndices);
 
             // Get the target properties object
             pTarInfo = GraphUtility.getTargetPropertiesObj(A2BGraph);
@@ -534,9 +534,9 @@ namespace A2B.utility
 
             string ruleIDbase = ValidationDB.ruleIDDictionary[ADI_A2B_SharedObjects.RULE_ID_DT_1];
 
-            for (int j = 0; j < num; j++)
+            for (int j = 0; j < masterCount; j++)
             {
-                UInt32 index = author[j];
+                UInt32 index = masterIndices[j];
                 pNode = (ADI_A2B_NODE)A2BGraph[(int)index];
                 nTotalCableLen = 0;
                 nMinimumCableLength = 15;
