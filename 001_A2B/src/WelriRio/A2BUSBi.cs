@@ -167,7 +167,7 @@ namespace A2B.WelriRio
 
                 // The first two bytes of byteAddress are read as a big-endian 16-bit register
                 // address. This path therefore needs at least two address bytes.
-                ushort addr = (ushort)((((int)byteAddress[0]) << 8) | (int)byteAddress[1]);
+                ushort addr = (ushort)((byteAddress[0] << 8) | byteAddress[1]);
                 int lenSegments = (int)Math.Ceiling((float)len / (float)a);
 
                 byte[] segment = new byte[a];
@@ -234,26 +234,26 @@ namespace A2B.WelriRio
             }
             
 
-            int len1;
+            int addressLength;
             if (CommsFormat.I2C != format)
             {
                 // For non-I2C formats, the index low byte is fixed at 0x02, whatever the format
                 // value is.
                 _ctrlEndPt.Index = (ushort)(0xFF02 & clatchMask);
-                len1 = byteAddress.Length;
+                addressLength = byteAddress.Length;
                 // For non-I2C formats, byteAddress[0] has already been sent as wValue, so it is
                 // dropped from the data stage. This replaces the caller's array through the ref
                 // parameter.
-                byteAddress = arraySlice(ref byteAddress, 1, len1);
-                len1--;
+                byteAddress = arraySlice(ref byteAddress, 1, addressLength);
+                addressLength--;
             }
             else
             {
                 _ctrlEndPt.Index = indexLSB;
-                len1 = byteAddress.Length;
+                addressLength = byteAddress.Length;
             }
 
-            if (!_ctrlEndPt.Write(ref byteAddress, ref len1))
+            if (!_ctrlEndPt.Write(ref byteAddress, ref addressLength))
             {
                 return false;
             }
@@ -369,7 +369,7 @@ namespace A2B.WelriRio
 
                 // buf starts with a two-byte big-endian register address, and the payload follows
                 // from index 2.
-                ushort addr = (ushort)((((int)buf[0]) << 8) | (int)buf[1]);
+                ushort addr = (ushort)((buf[0] << 8) | buf[1]);
                 // The leading address bytes are left out of the count, so segments cover only the
                 // payload. For example, 122 payload bytes at 60 per segment gives 3 segments.
                 int lenSegments = (int)Math.Ceiling((float)(len - 2) / (float)(a - 2));
