@@ -105,7 +105,7 @@ namespace A2B.utility
             // Starts as the stream's own source text and is replaced below only when the source
             // node ID is -1 to 9.
             StreamSource = streamItem.StreamSource;
-            SlaveNodesConnectedToMaster = (int)nSlavesConnected;
+            SlaveNodesConnectedToMaster = nSlavesConnected;
 
             // Example: an ID of 3 gives "Slave3"; an ID of 12 keeps the value copied from
             // streamItem.
