@@ -131,7 +131,7 @@ namespace A2B.calc {
 
             // Fixed at 1024 bit times with 128 steps; bars whose stacked parts sum past this are
             // clipped.
-            BwChart.ChartAreas[0].AxisY.Maximum = 1024;
+            BwChart.ChartAreas[0].AxisY.Maximum = BwCalcConsts.SF;
             BwChart.ChartAreas[0].AxisY.Title = "Bit times";
             BwChart.ChartAreas[0].AxisY.Interval = 128;
 

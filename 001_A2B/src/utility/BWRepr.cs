@@ -1,6 +1,7 @@
 namespace A2B.utility;
 
 using System;
+using A2B.calc;
 
 /// <summary>
 /// Per-side bandwidth budget for one node, built from its BW_Info for transceiver side "A" or any
@@ -181,13 +182,13 @@ public class BWRepr
                 upstreambits = res.nUSDataA;
                 // Fixed 64 bits each for scfbits and srfbits and 10 each for the turnarounds
                 // whenever the side carries data.
-                scfbits = 64;
-                srfbits = 64;
+                scfbits = BwCalcConsts.Scf;
+                srfbits = BwCalcConsts.Srf;
                 dwnstreamguard = res.nDSMarginA;
                 upstreamguard = res.nUSMarginA;
                 dsdelay = res.nDSDelayA;
-                dsturnaround = 10;
-                usturnaround = 10;
+                dsturnaround = BwCalcConsts.TT;
+                usturnaround = BwCalcConsts.TT;
             }
             else
             {
@@ -206,15 +207,15 @@ public class BWRepr
         {
             dwnstreambits = res.nDSDataB;
             upstreambits = res.nUSDataB;
-            scfbits = 64;
-            srfbits = 64;
+            scfbits = BwCalcConsts.Scf;
+            srfbits = BwCalcConsts.Srf;
             dwnstreamguard = res.nDSMarginB;
             // On side B the upstream guard also counts nUSTDMIdleB as spare room; side A has no
             // such term. For example, a margin of -4 with 6 idle bits gives a guard of 2.
             upstreamguard = res.nUSMarginB + res.nUSTDMIdleB;
             dsdelay = res.nDSDelayB;
-            dsturnaround = 10;
-            usturnaround = 10;
+            dsturnaround = BwCalcConsts.TT;
+            usturnaround = BwCalcConsts.TT;
         }
         else
         {
