@@ -22,41 +22,41 @@ namespace A2B.prop_win
         /// Backing delegate for CrossbarTxChanged. It is raised after every drop with the current
         /// channel mapping.
         /// </summary>
-        private CrossbarTxChangedHandler nh = null;
+        private CrossbarTxChangedHandler _crossbarTxChanged = null;
 
         public event CrossbarTxChangedHandler CrossbarTxChanged
         {
-            // Lock-free add: the compare-exchange retries until no other thread has replaced nh
-            // between the read and the write.
+            // Lock-free add: the compare-exchange retries until no other thread has replaced
+            // _crossbarTxChanged between the read and the write.
             add
             {
-                CrossbarTxChangedHandler __handler__ = nh;
-                CrossbarTxChangedHandler __prevhandler__;
-                CrossbarTxChangedHandler __newhandler__;
+                CrossbarTxChangedHandler current = _crossbarTxChanged;
+                CrossbarTxChangedHandler previous;
+                CrossbarTxChangedHandler updated;
 
                 do
                 {
-                    __prevhandler__ = __handler__;
-                    __newhandler__ = (CrossbarTxChangedHandler)System.Delegate.Combine(__prevhandler__, value);
-                    __handler__ = System.Threading.Interlocked.CompareExchange<CrossbarTxChangedHandler>(ref nh,
-                        __newhandler__, __prevhandler__);
+                    previous = current;
+                    updated = (CrossbarTxChangedHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<CrossbarTxChangedHandler>(ref _crossbarTxChanged,
+                        updated, previous);
                 }
-                while (__handler__ != __prevhandler__);
+                while (current != previous);
             }
             remove
             {
-                CrossbarTxChangedHandler __handler__ = nh;
-                CrossbarTxChangedHandler __prevhandler__;
-                CrossbarTxChangedHandler __newhandler__;
+                CrossbarTxChangedHandler current = _crossbarTxChanged;
+                CrossbarTxChangedHandler previous;
+                CrossbarTxChangedHandler updated;
 
                 do
                 {
-                    __prevhandler__ = __handler__;
-                    __newhandler__ = (CrossbarTxChangedHandler)System.Delegate.Remove(__prevhandler__, value);
-                    __handler__ = System.Threading.Interlocked.CompareExchange<CrossbarTxChangedHandler>(ref nh,
-                        __newhandler__, __prevhandler__);
+                    previous = current;
+                    updated = (CrossbarTxChangedHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<CrossbarTxChangedHandler>(ref _crossbarTxChanged,
+                        updated, previous);
                 }
-                while (__handler__ != __prevhandler__);
+                while (current != previous);
             }
         }
 
@@ -113,7 +113,7 @@ namespace A2B.prop_win
                 {
                     CopyInfo(sender, dragSourceData, false);
                     // Handlers receive the mapping taken after the target label has been updated.
-                    nh?.Invoke(this, GetChMapping());
+                    _crossbarTxChanged?.Invoke(this, GetChMapping());
                 }
             }
         }
