@@ -237,29 +237,29 @@ namespace A2B.Field_Mon
                     {
                         if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER && node.bActive == 1)
                         {
-                            DeviceInfo deviceInfo = new DeviceInfo();
-                            deviceInfo.sDeviceName = node.NodeName;
-                            deviceInfo.nDeviceAddress = node.oProperties.nMasterI2CAddress;
-                            deviceInfo.nDeviceType = 0;
-                            deviceInfo.nAddressWidth = 1;
-                            deviceInfo.nDataWidth = 1;
-                            deviceInfo.nConnectedNodeNum = (byte)(node.nID & 0xFF);
-                            deviceInfo.nMasterI2CAddress = node.oProperties.nMasterI2CAddress;
-                            deviceInfo.bIsActive = true;
-                            aDeviceLst.Add(deviceInfo);
+                            DeviceInfo masterDevice = new DeviceInfo();
+                            masterDevice.sDeviceName = node.NodeName;
+                            masterDevice.nDeviceAddress = node.oProperties.nMasterI2CAddress;
+                            masterDevice.nDeviceType = 0;
+                            masterDevice.nAddressWidth = 1;
+                            masterDevice.nDataWidth = 1;
+                            masterDevice.nConnectedNodeNum = (byte)(node.nID & 0xFF);
+                            masterDevice.nMasterI2CAddress = node.oProperties.nMasterI2CAddress;
+                            masterDevice.bIsActive = true;
+                            aDeviceLst.Add(masterDevice);
                         }
                         else if (node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE && node.bActive == 1)
                         {
-                            DeviceInfo deviceInfo2 = new DeviceInfo();
-                            deviceInfo2.sDeviceName = node.NodeName;
-                            deviceInfo2.nDeviceAddress = node.oProperties.nBusI2CAddress;
-                            deviceInfo2.nDeviceType = 1;
-                            deviceInfo2.nAddressWidth = 1;
-                            deviceInfo2.nDataWidth = 1;
-                            deviceInfo2.nConnectedNodeNum = (byte)(node.nID & 0xFF);
-                            deviceInfo2.nMasterI2CAddress = node.oProperties.nMasterI2CAddress;
-                            deviceInfo2.bIsActive = true;
-                            aDeviceLst.Add(deviceInfo2);
+                            DeviceInfo slaveDevice = new DeviceInfo();
+                            slaveDevice.sDeviceName = node.NodeName;
+                            slaveDevice.nDeviceAddress = node.oProperties.nBusI2CAddress;
+                            slaveDevice.nDeviceType = 1;
+                            slaveDevice.nAddressWidth = 1;
+                            slaveDevice.nDataWidth = 1;
+                            slaveDevice.nConnectedNodeNum = (byte)(node.nID & 0xFF);
+                            slaveDevice.nMasterI2CAddress = node.oProperties.nMasterI2CAddress;
+                            slaveDevice.bIsActive = true;
+                            aDeviceLst.Add(slaveDevice);
                         }
 
                         // Devices connected to a slave are listed whether or not the slave itself
@@ -274,14 +274,14 @@ namespace A2B.Field_Mon
                                     continue;
                                 }
 
-                                DeviceInfo deviceInfo3 = new DeviceInfo();
-                                deviceInfo3.sDeviceName = node.nConnectedTo[j].sDeviceName;
-                                deviceInfo3.nDeviceAddress = node.nConnectedTo[j].nI2CAddress;
-                                deviceInfo3.nDeviceType = 2;
-                                deviceInfo3.nConnectedNodeNum = (byte)(node.nID & 0xFF);
-                                deviceInfo3.nMasterI2CAddress = node.oProperties.nMasterI2CAddress;
-                                deviceInfo3.bIsActive = true;
-                                aDeviceLst.Add(deviceInfo3);
+                                DeviceInfo slavePeripheral = new DeviceInfo();
+                                slavePeripheral.sDeviceName = node.nConnectedTo[j].sDeviceName;
+                                slavePeripheral.nDeviceAddress = node.nConnectedTo[j].nI2CAddress;
+                                slavePeripheral.nDeviceType = 2;
+                                slavePeripheral.nConnectedNodeNum = (byte)(node.nID & 0xFF);
+                                slavePeripheral.nMasterI2CAddress = node.oProperties.nMasterI2CAddress;
+                                slavePeripheral.bIsActive = true;
+                                aDeviceLst.Add(slavePeripheral);
                             }
                         }
 
@@ -301,15 +301,15 @@ namespace A2B.Field_Mon
                             continue;
                         }
 
-                        DeviceInfo deviceInfo4 = new DeviceInfo();
-                        deviceInfo4.sDeviceName = targetProperties.nConnectedTo[k].sDeviceName;
-                        deviceInfo4.nDeviceAddress = targetProperties.nConnectedTo[k].nI2CAddress;
-                        deviceInfo4.nDeviceType = 2;
+                        DeviceInfo targetPeripheral = new DeviceInfo();
+                        targetPeripheral.sDeviceName = targetProperties.nConnectedTo[k].sDeviceName;
+                        targetPeripheral.nDeviceAddress = targetProperties.nConnectedTo[k].nI2CAddress;
+                        targetPeripheral.nDeviceType = 2;
                         // Target-connected devices have no node, so they get 255 as their node
                         // number.
-                        deviceInfo4.nConnectedNodeNum = byte.MaxValue;
-                        deviceInfo4.bIsActive = true;
-                        aDeviceLst.Add(deviceInfo4);
+                        targetPeripheral.nConnectedNodeNum = byte.MaxValue;
+                        targetPeripheral.bIsActive = true;
+                        aDeviceLst.Add(targetPeripheral);
                     }
                 }
             }
