@@ -150,61 +150,61 @@ public class NodeStreamviewInfo
         }
         else if (streamType == "E")
         {
-            string action2 = "";
-            string SlotInfo2 = "";
-            int slotIndex2 = 0;
-            A2B.NodeProperties.RALDAREN_A2B_STREAM currStream2 = pNode.UpSinkStreamList[index];
-            action2 = "Consumed By";
-            string streamName2 = currStream2.StreamName;
-            slotIndex2 = pNode.UpConsumeSlotIndexByName[streamName2];
-            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo2, currStream2.nNumSlots, slotIndex2, "At Upstream");
-            DisplayNodeStreamInfo(currStream2, Color.LightGreen, action2, SlotInfo2, "{}<-{}", pNodeName);
+            string action = "";
+            string SlotInfo = "";
+            int slotIndex = 0;
+            A2B.NodeProperties.RALDAREN_A2B_STREAM currStream = pNode.UpSinkStreamList[index];
+            action = "Consumed By";
+            string streamName = currStream.StreamName;
+            slotIndex = pNode.UpConsumeSlotIndexByName[streamName];
+            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo, currStream.nNumSlots, slotIndex, "At Upstream");
+            DisplayNodeStreamInfo(currStream, Color.LightGreen, action, SlotInfo, "{}<-{}", pNodeName);
         }
         else if (streamType == "A")
         {
-            string action3 = "";
-            int SlotIndex = 0;
-            string SlotInfo3 = "";
+            string action = "";
+            int slotIndex = 0;
+            string SlotInfo = "";
             A2B.NodeProperties.RALDAREN_A2B_STREAM sourceStream = pNode.DwnSourceStreamList[index];
-            SlotIndex = pNode.DwnContributeSlotIndexByName[sourceStream.StreamName];
-            action3 = "Contributed From";
-            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo3, sourceStream.nNumSlots, SlotIndex, "At Downstream");
-            DisplayNodeStreamInfo(sourceStream, Color.LightGreen, action3, SlotInfo3, "[]->[]", pNodeName);
+            slotIndex = pNode.DwnContributeSlotIndexByName[sourceStream.StreamName];
+            action = "Contributed From";
+            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo, sourceStream.nNumSlots, slotIndex, "At Downstream");
+            DisplayNodeStreamInfo(sourceStream, Color.LightGreen, action, SlotInfo, "[]->[]", pNodeName);
         }
         else if (streamType == "B")
         {
-            string action4 = "";
-            int SlotIndex2 = 0;
-            string SlotInfo4 = "";
-            A2B.NodeProperties.RALDAREN_A2B_STREAM sourceStream2 = pNode.UpSourceStreamList[index];
-            action4 = "Contributed From";
-            SlotIndex2 = pNode.UpContributeSlotIndexByName[sourceStream2.StreamName];
-            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo4, sourceStream2.nNumSlots, SlotIndex2, "At Upstream");
-            DisplayNodeStreamInfo(sourceStream2, Color.LightGreen, action4, SlotInfo4, "{}<-{}", pNodeName);
+            string action = "";
+            int slotIndex = 0;
+            string SlotInfo = "";
+            A2B.NodeProperties.RALDAREN_A2B_STREAM sourceStream = pNode.UpSourceStreamList[index];
+            action = "Contributed From";
+            slotIndex = pNode.UpContributeSlotIndexByName[sourceStream.StreamName];
+            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo, sourceStream.nNumSlots, slotIndex, "At Upstream");
+            DisplayNodeStreamInfo(sourceStream, Color.LightGreen, action, SlotInfo, "{}<-{}", pNodeName);
         }
         else if (streamType == "PD")
         {
-            string action5 = "";
+            string action = "";
             int passSlotIndex = 0;
-            string SlotInfo5 = "";
+            string SlotInfo = "";
             A2B.NodeProperties.RALDAREN_A2B_STREAM passStream = pNode.PassDNStreamList[index];
-            action5 = "Passed Through";
+            action = "Passed Through";
             passSlotIndex = pNode.PassDwnSlotIndexByName[passStream.StreamName];
-            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo5, passStream.nNumSlots, passSlotIndex, "At Downstream");
+            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo, passStream.nNumSlots, passSlotIndex, "At Downstream");
             // Pass-through rows get Yellow while the others get LightGreen. DisplayNodeStreamInfo
             // ignores the colour.
-            DisplayNodeStreamInfo(passStream, Color.Yellow, action5, SlotInfo5, "[]->[]", pNodeName);
+            DisplayNodeStreamInfo(passStream, Color.Yellow, action, SlotInfo, "[]->[]", pNodeName);
         }
         else if (streamType == "PU")
         {
-            string action6 = "";
-            int passSlotIndex2 = 0;
-            string SlotInfo6 = "";
-            A2B.NodeProperties.RALDAREN_A2B_STREAM passStream2 = pNode.PassUPStreamList[index];
-            action6 = "Passed Through";
-            passSlotIndex2 = pNode.PassUpSlotIndexByName[passStream2.StreamName];
-            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo6, passStream2.nNumSlots, passSlotIndex2, "At Upstream");
-            DisplayNodeStreamInfo(passStream2, Color.Yellow, action6, SlotInfo6, "{}<-{}", pNodeName);
+            string action = "";
+            int passSlotIndex = 0;
+            string SlotInfo = "";
+            A2B.NodeProperties.RALDAREN_A2B_STREAM passStream = pNode.PassUPStreamList[index];
+            action = "Passed Through";
+            passSlotIndex = pNode.PassUpSlotIndexByName[passStream.StreamName];
+            NodeStreamviewInfo.GenerateSlotInfo(ref SlotInfo, passStream.nNumSlots, passSlotIndex, "At Upstream");
+            DisplayNodeStreamInfo(passStream, Color.Yellow, action, SlotInfo, "{}<-{}", pNodeName);
         }
     }
 
