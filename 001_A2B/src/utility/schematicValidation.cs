@@ -441,10 +441,10 @@ namespace A2B.utility
                                     }
                                     else
                                     {
-                                        nodevalidationRes ruleno2 = new nodevalidationRes();
-                                        ruleno2.compliance = false;
-                                        ruleno2.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_9;
-                                        pNodeSlave.validationRes.Add(ruleno2);
+                                        nodevalidationRes spreadSpectrumRule = new nodevalidationRes();
+                                        spreadSpectrumRule.compliance = false;
+                                        spreadSpectrumRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_9;
+                                        pNodeSlave.validationRes.Add(spreadSpectrumRule);
                                         // A true return means the user refused a spread-spectrum
                                         // fix. The caller then stops the whole validation and
                                         // returns false.
@@ -475,10 +475,10 @@ namespace A2B.utility
                                             }
                                             else
                                             {
-                                                nodevalidationRes ruleno2 = new nodevalidationRes();
-                                                ruleno2.compliance = false;
-                                                ruleno2.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_9;
-                                                pNodeSlave.validationRes.Add(ruleno2);
+                                                nodevalidationRes spreadSpectrumRule = new nodevalidationRes();
+                                                spreadSpectrumRule.compliance = false;
+                                                spreadSpectrumRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_9;
+                                                pNodeSlave.validationRes.Add(spreadSpectrumRule);
                                                 retVal = true;
                                             }
                                             CorrectNodeName += " and " + pNodeSlave.NodeName;
@@ -556,10 +556,10 @@ namespace A2B.utility
 
                 for (int i = 0; i < pNode.nNumSlaveNodesContdToMaster; i++)
                 {
-                    nodevalidationRes ruleList = new nodevalidationRes();
+                    nodevalidationRes minLengthRule = new nodevalidationRes();
 
-                    ruleList.compliance = true;
-                    ruleList.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_1;
+                    minLengthRule.compliance = true;
+                    minLengthRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_1;
 
                     ushort nCurrentNodeID = (ushort)(pNode.nID + (ushort)i);
 
@@ -577,14 +577,14 @@ namespace A2B.utility
                     // as written.
                     if (pNodeSlave.nAsideCableLen > nMinimumCableLength)
                     {
-                        ruleList.compliance = false;
+                        minLengthRule.compliance = false;
                         SigmaMessageBox.Show("A side cable length of node " + pNodeSlave.NodeName + " violates minimum cable length( " + nMinimumCableLength.ToString()+ ")." +
                             " You can continue to include this node in this network. " +
                       "Deviation from the recommended limit can affect network performance in certain cases.",
                        Analog.A2B.Common.Language.Resources.WAIT, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
-                    pNodeSlave.validationRes.Add(ruleList);
+                    pNodeSlave.validationRes.Add(minLengthRule);
 
                     nTotalCableLen = nTotalCableLen + pNodeSlave.nAsideCableLen;
 
@@ -597,25 +597,25 @@ namespace A2B.utility
                         nCableLen = nCableSlaveToSlaveLen;
                 }
 
-                nodevalidationRes ruleList2 = new nodevalidationRes();
+                nodevalidationRes totalLengthRule = new nodevalidationRes();
 
-                ruleList2.compliance = true;
-                ruleList2.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2;
+                totalLengthRule.compliance = true;
+                totalLengthRule.ruleKey = ruleIDbase + ADI_A2B_SharedObjects.RULE_ID_2;
 
                 // For example, slaves of 12 and 20 m give 32 m, which passes the 40 m limit but
                 // fails an AD2429's 10 m.
                 if (nTotalCableLen > nCableLen)
                 {
-                    ruleList2.compliance = false;
+                    totalLengthRule.compliance = false;
                     if (SigmaMessageBox.Show(Analog.A2B.Common.Language.Resources.CABLE_LENGTH_OVER + nCableLen.ToString() +
                         "m. Would you like to continue? Deviation from the recommended limit can affect network performance in certain cases.",
                        Analog.A2B.Common.Language.Resources.WAIT, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     {
-                        pNode.validationRes.Add(ruleList2);
+                        pNode.validationRes.Add(totalLengthRule);
                         return false;
                     }
                 }
-                pNode.validationRes.Add(ruleList2);
+                pNode.validationRes.Add(totalLengthRule);
             }
             return true;
         }
