@@ -456,36 +456,36 @@ namespace A2B.utility
         }
         public static void TimeStamp(XmlDocument xmlDoc, string sprojectname)
         {
-            DateTime mydate = DateTime.Now;
+            DateTime now = DateTime.Now;
             // The timestamp is appended after the document element's existing children. In a
             // signed document, signing after this call keeps the stamp covered by the signature.
-            XmlElement resxnShitElt = xmlDoc.CreateElement("TimeStamp");
+            XmlElement timeStampElement = xmlDoc.CreateElement("TimeStamp");
 
             if (xmlDoc.DocumentElement != null)
             {
-                xmlDoc.DocumentElement.AppendChild(resxnShitElt);
+                xmlDoc.DocumentElement.AppendChild(timeStampElement);
             }
 
             // Then create a tag.
-            var onetime = xmlDoc.CreateElement("TimeStamp1");
-            resxnShitElt.AppendChild(onetime);
+            var projectStampElement = xmlDoc.CreateElement("TimeStamp1");
+            timeStampElement.AppendChild(projectStampElement);
             // Finally add some attributes.
-            onetime.SetAttribute("ProjectName", sprojectname);
+            projectStampElement.SetAttribute("ProjectName", sprojectname);
             // The time is formatted with the current culture, so the text differs between
             // machines.
-            onetime.SetAttribute("Time_Stamp", mydate.ToString());
+            projectStampElement.SetAttribute("Time_Stamp", now.ToString());
         }
 
         public static readonly string WarningMsg = "REV1.0_WP_20161110\r\n. \r\n. -----------------------------------------------------------------------------\r\n. WARNING NOTETHE FILE IS NOT XML STANDARD, DO NOT MODIFY OR EXTRRACT ANY PORTION OF THIS FILE. \r\n. ATTENTION: IF YOU DO SO, THE NODE'S BEHAVIOR WOULD BE UNDEFINED.\r\n. -----------------------------------------------------------------------------\r\n. END OF NOTE"; 
 
         public static void SBCFTimeStamp(XmlDocument xmlDoc, string[] BCFs, int nTotBCF)
         {
-            DateTime mydate = DateTime.Now;
-            XmlElement resxnShitElt = xmlDoc.CreateElement("TimeStamp");
+            DateTime now = DateTime.Now;
+            XmlElement timeStampElement = xmlDoc.CreateElement("TimeStamp");
 
             if (xmlDoc.DocumentElement != null)
             {
-                xmlDoc.DocumentElement.AppendChild(resxnShitElt);
+                xmlDoc.DocumentElement.AppendChild(timeStampElement);
             }
 
             // Only the first nTotBCF entries are written. nTotBCF must not exceed BCFs.Length, or
@@ -497,13 +497,13 @@ namespace A2B.utility
                 // BCFFileList1, and so on.
                 string sBcfXmlid = "BCFFileList" + i.ToString();
                 // Then create a tag.
-                var dummy = xmlDoc.CreateElement(sBcfXmlid);
-                resxnShitElt.AppendChild(dummy);
+                var bcfFileElement = xmlDoc.CreateElement(sBcfXmlid);
+                timeStampElement.AppendChild(bcfFileElement);
                 // Finally add some attributes.
-                dummy.SetAttribute("FileName_of_BCF_in_SBCF", BCFs[i]);
+                bcfFileElement.SetAttribute("FileName_of_BCF_in_SBCF", BCFs[i]);
             }
 
-            resxnShitElt.SetAttribute("Time_Stamp", mydate.ToString());
+            timeStampElement.SetAttribute("Time_Stamp", now.ToString());
         }               
     }
 
