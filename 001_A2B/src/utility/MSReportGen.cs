@@ -125,7 +125,7 @@ namespace A2B.utility
         //update the data here, based on the node name,
         private void ReportDataRefresh()
         {
-            List<ValdnResRepr> bndwth = new List<ValdnResRepr>();
+            List<ValdnResRepr> validationRows = new List<ValdnResRepr>();
             List<BWRepr> bwidth = new List<BWRepr>();
             IndicatorRepr Rep = new IndicatorRepr(pNode, ViewByName);
             List<IndicatorRepr> NwcompSummary = new List<IndicatorRepr>();
@@ -147,12 +147,12 @@ namespace A2B.utility
                 {
                     if (!item.compliance)
                     {
-                        bndwth.Add(new ValdnResRepr(item));
+                        validationRows.Add(new ValdnResRepr(item));
                     }
                 }
                 else
                 {
-                    bndwth.Add(new ValdnResRepr(item));
+                    validationRows.Add(new ValdnResRepr(item));
                 }
             }
             //Take the master node into the report first
@@ -194,7 +194,7 @@ namespace A2B.utility
             failurePresent |= NwcompSummary.Any(x => x.nodebandwidth > 0);
             // Validation rows are sorted by rule ID so the table order does not depend on the
             // order the checks were stored in.
-            ValdnResReprBindingSource.DataSource = bndwth.OrderBy(x => x.ruleID).ToList();
+            ValdnResReprBindingSource.DataSource = validationRows.OrderBy(x => x.ruleID).ToList();
             bWInfoBindingSource.DataSource = bwidth;
             IndicatorResBindingSource.DataSource = Rep;
             NwSummaryResBindingSource.DataSource = NwcompSummary;
