@@ -247,9 +247,9 @@ namespace A2B.utility
                     ToolBoxReflection.RemoveItem(mstrCell.Text);
                     for (int i = 0; i < CurrentMaster.nNumSlaveNodesContdToMaster; i++)
                     {
-                        ADI_A2B_NODE n = (ADI_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, (ushort)i)];
+                        ADI_A2B_NODE slaveNode = (ADI_A2B_NODE)a2bGraphCurrent[GraphUtility.raldaren_a2b_getSlaveNodeIndex(a2bGraphCurrent, (ushort)i)];
                         //Delete the slaves
-                        DeleteCellAndConnectedPeripheral(GetSlvCell(algNodes, n.NodeName));
+                        DeleteCellAndConnectedPeripheral(GetSlvCell(algNodes, slaveNode.NodeName));
                     }
 
                 }
