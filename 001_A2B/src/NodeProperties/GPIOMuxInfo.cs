@@ -136,45 +136,39 @@ public class GPIOMuxInfo
 
 	public byte getI2SMuxValue(byte nI2SCFGRegVal)
 	{
-		byte b = 0;
-		// Only the Rx0 step reads the register argument. The later steps build on b, so the result
+		byte muxValue = 0;
+		// Only the Rx0 step reads the register argument. The later steps build on muxValue, so the result
 		// keeps every other input bit Rx0 passes through. A mask counts as selected only when it
 		// equals exactly 1; any other value clears the bit.
-		b |= (byte)((Rx0Mask != 1) ? (nI2SCFGRegVal & -17) : (nI2SCFGRegVal |= 16));
-		b = (byte)((Rx1Mask != 1) ? (b & -33) : (b | 32));
-		b = (byte)((Tx0Mask != 1) ? (b & -2) : (b | 1));
-		return (byte)((Tx1Mask != 1) ? (b & -3) : (b | 2));
+		muxValue |= (byte)((Rx0Mask != 1) ? (nI2SCFGRegVal & -17) : (nI2SCFGRegVal |= 16));
+		muxValue = (byte)((Rx1Mask != 1) ? (muxValue & -33) : (muxValue | 32));
+		muxValue = (byte)((Tx0Mask != 1) ? (muxValue & -2) : (muxValue | 1));
+		return (byte)((Tx1Mask != 1) ? (muxValue & -3) : (muxValue | 2));
 	}
 
 	public byte getPDMMuxValue(byte nPDMCTLRegVal)
 	{
-		byte b = 0;
+		byte muxValue = 0;
 		// As with the I2S value, only the PDM0 step takes bits from the argument, and PDM1 then
 		// sets or clears 0x04 on that result.
-		b |= (byte)((PDM0Mask != 1) ? (nPDMCTLRegVal & -2) : (nPDMCTLRegVal |= 1));
-		return (byte)((PDM1Mask != 1) ? (b & -5) : (b | 4));
+		muxValue |= (byte)((PDM0Mask != 1) ? (nPDMCTLRegVal & -2) : (nPDMCTLRegVal |= 1));
+		return (byte)((PDM1Mask != 1) ? (muxValue & -5) : (muxValue | 4));
 	}
 
 	public byte getCLK1MuxValue(byte nCLKOUT1RegVal)
 	{
-		byte b = 0;
 		// Bit 0x80 follows ClkOut1Mask, and all other input bits pass through unchanged.
-		byte b2 = (byte)((ClkOut1Mask != 1) ? (nCLKOUT1RegVal & -129) : (nCLKOUT1RegVal |= 128));
-		return (byte)(b | b2);
+		return (byte)((ClkOut1Mask != 1) ? (nCLKOUT1RegVal & -129) : (nCLKOUT1RegVal |= 128));
 	}
 
 	public byte getCLK2MuxValue(byte nCLKOUT2RegVal)
 	{
-		byte b = 0;
-		byte b2 = (byte)((ClkOut2Mask != 1) ? (nCLKOUT2RegVal & -129) : (nCLKOUT2RegVal |= 128));
-		return (byte)(b | b2);
+		return (byte)((ClkOut2Mask != 1) ? (nCLKOUT2RegVal & -129) : (nCLKOUT2RegVal |= 128));
 	}
 
 	public byte getPDM2MuxValue(byte nPDMCTL2RegVal)
 	{
-		byte b = 0;
-		byte b2 = (byte)((PDMAltClkMask != 1) ? (nPDMCTL2RegVal & -17) : (nPDMCTL2RegVal |= 16));
-		return (byte)(b | b2);
+		return (byte)((PDMAltClkMask != 1) ? (nPDMCTL2RegVal & -17) : (nPDMCTL2RegVal |= 16));
 	}
 
 	/// <summary>
@@ -185,54 +179,54 @@ public class GPIOMuxInfo
 	/// </summary>
 	public byte getGPIOMuxValue(byte nGPIORegVal)
 	{
-		byte b = byte.MaxValue;
-		byte b2 = byte.MaxValue;
-		byte b3 = byte.MaxValue;
-		byte b4 = byte.MaxValue;
-		byte b5 = byte.MaxValue;
-		byte b6 = byte.MaxValue;
-		byte b7 = byte.MaxValue;
-		byte b8 = byte.MaxValue;
-		byte b9 = byte.MaxValue;
-		byte b10 = byte.MaxValue;
+		byte tx0Cleared = byte.MaxValue;
+		byte tx1Cleared = byte.MaxValue;
+		byte rx0Cleared = byte.MaxValue;
+		byte rx1Cleared = byte.MaxValue;
+		byte pdm0Cleared = byte.MaxValue;
+		byte pdm1Cleared = byte.MaxValue;
+		byte clkOut1Cleared = byte.MaxValue;
+		byte clkOut2Cleared = byte.MaxValue;
+		byte pdmAltClkCleared = byte.MaxValue;
+		byte pinBitsMask = byte.MaxValue;
 		if (Tx0Mask == 1)
 		{
-			b = (byte)(nGPIORegVal & -9);
+			tx0Cleared = (byte)(nGPIORegVal & -9);
 		}
 		if (Tx1Mask == 1)
 		{
-			b2 = (byte)(nGPIORegVal & -17);
+			tx1Cleared = (byte)(nGPIORegVal & -17);
 		}
 		if (Rx0Mask == 1)
 		{
-			b3 = (byte)(nGPIORegVal & -33);
+			rx0Cleared = (byte)(nGPIORegVal & -33);
 		}
 		if (Rx1Mask == 1)
 		{
-			b4 = (byte)(nGPIORegVal & -65);
+			rx1Cleared = (byte)(nGPIORegVal & -65);
 		}
 		if (PDM0Mask == 1)
 		{
-			b5 = (byte)(nGPIORegVal & -33);
+			pdm0Cleared = (byte)(nGPIORegVal & -33);
 		}
 		if (PDM1Mask == 1)
 		{
-			b6 = (byte)(nGPIORegVal & -65);
+			pdm1Cleared = (byte)(nGPIORegVal & -65);
 		}
 		if (ClkOut1Mask == 1)
 		{
-			b7 = (byte)(nGPIORegVal & -3);
+			clkOut1Cleared = (byte)(nGPIORegVal & -3);
 		}
 		if (ClkOut2Mask == 1)
 		{
-			b8 = (byte)(nGPIORegVal & -5);
+			clkOut2Cleared = (byte)(nGPIORegVal & -5);
 		}
 		if (PDMAltClkMask == 1)
 		{
-			b9 = (byte)(nGPIORegVal & -129);
+			pdmAltClkCleared = (byte)(nGPIORegVal & -129);
 		}
-		b10 = (byte)(b & b2 & (b3 & b4) & (b5 & b6) & (b7 & b8) & b9);
-		return (byte)(nGPIORegVal & b10);
+		pinBitsMask = (byte)(tx0Cleared & tx1Cleared & (rx0Cleared & rx1Cleared) & (pdm0Cleared & pdm1Cleared) & (clkOut1Cleared & clkOut2Cleared) & pdmAltClkCleared);
+		return (byte)(nGPIORegVal & pinBitsMask);
 	}
 
 	public void clearAllMasks()
