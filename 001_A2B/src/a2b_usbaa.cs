@@ -114,7 +114,7 @@ namespace A2B
         // result stays true for them.
         public bool Write(Package pack, bool bCaptureEnable = true)
         {
-            bool flag1 = true;
+            bool written = true;
             this._chipAddress = pack.deviceAddress;
             this.SetPackPartProtocol(pack);
             pack.status = ComStatus.MODIFIED_REMOTELY;
@@ -122,7 +122,7 @@ namespace A2B
             {
                 if (!(pack is PackDelay))
                 {
-                    flag1 = this.WriteData(pack.spiCmdWidth, pack.spiCmd, pack.address, pack.RegisterByteLength, pack.values, pack.values.Length, (pack.chip as BaseIC).Name, this._IcType);
+                    written = this.WriteData(pack.spiCmdWidth, pack.spiCmd, pack.address, pack.RegisterByteLength, pack.values, pack.values.Length, (pack.chip as BaseIC).Name, this._IcType);
                 }
                 
                 
@@ -131,7 +131,7 @@ namespace A2B
                     a2b_baseHwDriverUtil.WriteToCaptureWindow(pack);
                 }
             }
-            return flag1;
+            return written;
         }
 
         // Returns false when any pack fails; an empty array throws when

@@ -90,35 +90,35 @@ namespace A2B
 
         protected bool WriteData(int spiCmdWidth, UInt32 spiCmd, UInt32 addr, int regByteLen, byte[] data, int size, int AddrIncr)
         {
-            // Under I2C size1 stays 1. Under SPI it carries a select index: address 6 gives target
+            // Under I2C selectIndex stays 1. Under SPI it carries a select index: address 6 gives target
             // 2 and index 2, and address 3 gives target 1 and index 4.
-            int size1 = 1;
+            int selectIndex = 1;
             A2B.WelriRio.A2BUSBi.CommsFormat commsFormat = getCommsFormat(this._partProtocol);
                       
             byte[] buffer = a2b_baseHwDriverUtil.CreateWriteBuffer(spiCmdWidth,  spiCmd, regByteLen, addr, size, data, commsFormat.ToString());
 
-            var CurTarget2 = this._chipAddress;
+            var target = this._chipAddress;
             if (A2B.WelriRio.A2BUSBi.CommsFormat.SPI == commsFormat)
             {
                 if (this._chipAddress > 4)
                 {
-                    CurTarget2 = 2;
-                    size1 = this._chipAddress - 4;
+                    target = 2;
+                    selectIndex = this._chipAddress - 4;
                 }
                 else
                 {
-                    CurTarget2 = 1;
-                    size1 = this._chipAddress + 1;
+                    target = 1;
+                    selectIndex = this._chipAddress + 1;
                 }
             }
             
-                return A2B.WelriRio.A2BUSBi.USBi.WriteData(ref buffer, buffer.Length, AddrIncr, commsFormat, CurTarget2, size1); //always use only this function
+                return A2B.WelriRio.A2BUSBi.USBi.WriteData(ref buffer, buffer.Length, AddrIncr, commsFormat, target, selectIndex); //always use only this function
             
         }
 
         public bool Write(Package pack, bool bCaptureEnable = true)
         {
-            bool flag = true;
+            bool written = true;
             this._chipAddress = pack.deviceAddress;
             this.SetPackPartProtocol(pack);
             pack.status = ComStatus.MODIFIED_REMOTELY;
@@ -129,30 +129,30 @@ namespace A2B
                 A2B.WelriRio.A2BUSBi.USBi.SetSplitPackDelay(pack.SplitDelay);
 
                 // ReadBackAddress is passed as the address increment argument of the USBi write.
-                flag = this.WriteData(pack.spiCmdWidth, pack.spiCmd, pack.address, pack.RegisterByteLength, pack.values, pack.values.Length, pack.ReadBackAddress);
+                written = this.WriteData(pack.spiCmdWidth, pack.spiCmd, pack.address, pack.RegisterByteLength, pack.values, pack.values.Length, pack.ReadBackAddress);
                 if (bCaptureEnable)
                 {
                     a2b_baseHwDriverUtil.WriteToCaptureWindow(pack);
                 }
             }
-            return flag;
+            return written;
         }
 
         // Every pack is attempted, any failure makes the result false, and an empty array throws.
         public override bool Write(Package[] packs)
         {
             this.SetPackPartProtocol(packs);
-            bool flag = true;
+            bool allWritten = true;
             for (int i = 0; i < packs.Length; i++)
             {
                 this._chipAddress = packs[i].deviceAddress;
                 if (!this.Write(packs[i],true))
                 {
-                    flag = false;
+                    allWritten = false;
                 }
             }
             packs[0].status = ComStatus.MODIFIED_REMOTELY;
-            return flag;
+            return allWritten;
         }
 
         protected bool ReadData(ref byte[] readBuf, int spiCmdWidth, uint spiCmd, uint addr, int size, int regByteLen, int addrIncr = 0)
@@ -171,7 +171,7 @@ namespace A2B
 
             int target = this._chipAddress;
             
-            int size1 = 1;
+            int selectIndex = 1;
             // Same SPI target and select index mapping as WriteData, so a read goes to the device
             // the matching write addressed.
             if (A2B.WelriRio.A2BUSBi.CommsFormat.SPI == commsFormat)
@@ -179,16 +179,16 @@ namespace A2B
                 if (this._chipAddress > 4)
                 {
                     target = 2;
-                    size1 = this._chipAddress - 4;
+                    selectIndex = this._chipAddress - 4;
                 }
                 else
                 {
                     target = 1;
-                    size1 = this._chipAddress + 1;
+                    selectIndex = this._chipAddress + 1;
                 }
             }
 
-            return A2B.WelriRio.A2BUSBi.USBi.ReadData(ref readBuf, size, ref addr_buf, addrIncr, commsFormat, target, size1);
+            return A2B.WelriRio.A2BUSBi.USBi.ReadData(ref readBuf, size, ref addr_buf, addrIncr, commsFormat, target, selectIndex);
         }
 
         public PackageReturn Read(Package pack, bool bCaptureEnable = true)
@@ -286,25 +286,25 @@ namespace A2B
 
             // One page holds DSize words. For example, with DSize 5 and 4-byte words a page is 20
             // bytes, so 45 bytes make 2 full pages and a 5-byte remainder.
-            var X2 = DSize * WordBytes;
+            var pageBytes = DSize * WordBytes;
             var numPages = 0;
-            if (X2 > 0)
-                numPages = pack.values.Length / X2;
+            if (pageBytes > 0)
+                numPages = pack.values.Length / pageBytes;
 
 
             // With less than one full page, everything goes in a single page 0 with the word count
             // taken from the byte length.
             if (numPages < 1)
             {
-                int num1 = pack.values.Length / WordBytes;
-                var addr2 = GetAddresses(pack, num1, true);
-                return WriteSafeLoad(0, num1, AddrBytes, addr2, pack);
+                int numWords = pack.values.Length / WordBytes;
+                var singlePageAddresses = GetAddresses(pack, numWords, true);
+                return WriteSafeLoad(0, numWords, AddrBytes, singlePageAddresses, pack);
             }
 
             
-            var mod1 = pack.values.Length % X2;
+            var remainderBytes = pack.values.Length % pageBytes;
             // One address entry is requested per page, with an extra one for a partial last page.
-            var addr = GetAddresses(pack, numPages + ((mod1 == 0)?0:1), true);
+            var addr = GetAddresses(pack, numPages + ((remainderBytes == 0)?0:1), true);
             bool err = false;
             
             //Writing all but the last page
@@ -320,11 +320,11 @@ namespace A2B
             }
 
             //Writing the Last page  
-            if ( mod1 > 0)
+            if ( remainderBytes > 0)
             {
                 // A remainder that is not a whole number of words is truncated by the integer
                 // division.
-                if (!WriteSafeLoad(numPages, mod1 / WordBytes, AddrBytes, addr, pack))
+                if (!WriteSafeLoad(numPages, remainderBytes / WordBytes, AddrBytes, addr, pack))
                 {
                     err = true;
                 }
@@ -347,43 +347,43 @@ namespace A2B
             int DSize = (int)safeLoadDataRegs.Size;
 
 
-            int index1 = 0;
+            int dataIndex = 0;
             // Each word is written at the data register width, led by zeroPading zero bytes. With a
             // single pack the words are taken from consecutive bytes; with several packs, each pack
             // supplies one word.
             byte[] data = new byte[numWordinPage * safeLoadDataRegs.BytesWrite];
-            for (int index2 = 0; index2 < numWordinPage; ++index2)
+            for (int wordIndex = 0; wordIndex < numWordinPage; ++wordIndex)
             {
                 //dataSize
-                for (int index3 = 0; index3 < safeLoadDataRegs.BytesWrite; ++index3)
+                for (int byteIndex = 0; byteIndex < safeLoadDataRegs.BytesWrite; ++byteIndex)
                 {
-                    if (index3 < zeroPading)
-                        data[index1] = 0;
+                    if (byteIndex < zeroPading)
+                        data[dataIndex] = 0;
                     else
-                        data[index1] = packs.Length ==1 ?  packs[0].values[(pageNum * DSize + index2) * (safeLoadDataRegs.BytesWrite - zeroPading) + index3 - zeroPading] : packs[pageNum * DSize + index2].values[index3 - zeroPading];
-                    ++index1;
+                        data[dataIndex] = packs.Length ==1 ?  packs[0].values[(pageNum * DSize + wordIndex) * (safeLoadDataRegs.BytesWrite - zeroPading) + byteIndex - zeroPading] : packs[pageNum * DSize + wordIndex].values[byteIndex - zeroPading];
+                    ++dataIndex;
                 }
             }
             bool err = false;
-            if (!this.WriteData( (int)safeLoadDataRegs.Start, 0, data, index1))
+            if (!this.WriteData( (int)safeLoadDataRegs.Start, 0, data, dataIndex))
             {
                 err = true;
             }
 
 
             byte[] buffer = new byte[8];
-            BitVector32 bitVector32 = new BitVector32(numWordinPage);
-            buffer[0] = (byte)0;
-            buffer[1] = (byte)0;
+            BitVector32 wordCount = new BitVector32(numWordinPage);
+            buffer[0] = 0;
+            buffer[1] = 0;
             // Each page uses two bytes of the address array, at 2*pageNum and 2*pageNum+1.
             buffer[2] = addresses[pageNum * 2];
             buffer[3] = addresses[(pageNum * 2+1)];
-            buffer[4] = (byte)0;
-            buffer[5] = (byte)0;
+            buffer[4] = 0;
+            buffer[5] = 0;
             // The word count goes in the last two bytes, high byte first, using the base driver's
             // byte sections.
-            buffer[6] = (byte)bitVector32[BaseHWdriver.byte1];
-            buffer[7] = (byte)bitVector32[BaseHWdriver.byte0];
+            buffer[6] = (byte)wordCount[BaseHWdriver.byte1];
+            buffer[7] = (byte)wordCount[BaseHWdriver.byte0];
             if (!this.WriteData((int)safeLoadAddrRegs.Start, 0, buffer, 8))
             {
                 err = true;
