@@ -151,12 +151,12 @@ namespace A2B
         /// </summary>
         private string getUniqueName(string name, int id)
         {
-            bool flag = true;
+            bool nameTaken = true;
             int count = 4;
-            while (flag)
+            while (nameTaken)
             {
-                flag = checkforexistingstreamname(name);
-                if (flag)
+                nameTaken = checkforexistingstreamname(name);
+                if (nameTaken)
                 {
                     name = name + "_" + id;
                 }
@@ -195,21 +195,21 @@ namespace A2B
         /// </summary>
         private bool checkforexistingstreamname(string streamname)
         {
-            bool flag = false;
+            bool exists = false;
             for (int i = 0; i < tdgrid.Rows.Count; i++)
             {
                 if (tdgrid.Rows[i].Cells[1].Value.ToString() == streamname)
                 {
-                    flag = true;
+                    exists = true;
                     break;
                 }
             }
-            return flag;
+            return exists;
         }
 
         private void btnStreamAdd_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool clashFound = false;
             int id;
             string strID, name;
             char[] delimiter = new char[] { '_' };
@@ -230,12 +230,12 @@ namespace A2B
                     // rejected.
                     if (tdgrid.Rows[i].Cells[0].Value.ToString() == strID)
                     {
-                        flag = true;
+                        clashFound = true;
                         strID = getUniqueID().ToString();
                     }
                     if (tdgrid.Rows[i].Cells[1].Value.ToString() == name)
                     {
-                        flag = true;
+                        clashFound = true;
                         string[] namePartCollection = name.Split(delimiter);
                         name = namePartCollection[0] + "_" + strID;
                     }
@@ -287,8 +287,8 @@ namespace A2B
                 // name, so several streams can be added in a row.
                 IDStartIndex++;
                 txtBxStreamID.Text = IDStartIndex.ToString();
-                string[] namePartCollection1 = name.Split(delimiter);
-                txtBxStreamName.Text = namePartCollection1[0] + "_" + IDStartIndex.ToString();
+                string[] nameParts = name.Split(delimiter);
+                txtBxStreamName.Text = nameParts[0] + "_" + IDStartIndex.ToString();
                 txtBxStreamName.Focus();
                 if (eStreamEdit_Event != null)
                 {
@@ -306,13 +306,13 @@ namespace A2B
                         // other row with the same name blocks the update.
                         if (tdgrid.Rows[i].Cells[1].Value.ToString() == txtBxStreamName.Text)
                         {
-                            flag = true;
+                            clashFound = true;
                             SigmaMessageBox.Show("Another stream having this name already exist", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
                         }
                     }
                 }
-                if (!flag)
+                if (!clashFound)
                 {
                     strID = txtBxStreamID.Text;
                     id = int.Parse(strID);
