@@ -575,17 +575,17 @@ namespace A2B
         /// </summary>
         void pd_Rx0ValueChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_ss_ctrl sender1 = (adi_a2b_peripheraldev_ss_ctrl)sender;
+            adi_a2b_peripheraldev_ss_ctrl ssCtrl = (adi_a2b_peripheraldev_ss_ctrl)sender;
             if (((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx0ChVal != 99)
             { 
-                sender1.NumTxtBoxTx0Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx0ChVal;
-                ((TextBox)sender1.NumTxtBoxTx0Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx0ChVal.ToString();
+                ssCtrl.NumTxtBoxTx0Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx0ChVal;
+                ((TextBox)ssCtrl.NumTxtBoxTx0Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx0ChVal.ToString();
                 nConnectedTo.nNumLocalTx0Chnls = (ushort)((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx0ChVal;
             }
             else
             {
-                sender1.NumTxtBoxTx0Ch.Value = 0;
-                ((TextBox)sender1.NumTxtBoxTx0Ch).Text = "";
+                ssCtrl.NumTxtBoxTx0Ch.Value = 0;
+                ((TextBox)ssCtrl.NumTxtBoxTx0Ch).Text = "";
                 nConnectedTo.nNumLocalTx0Chnls = 0;
             }
         }
@@ -595,17 +595,17 @@ namespace A2B
         /// </summary>
         void pd_Tx0ValueChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_ss_ctrl sender1 = (adi_a2b_peripheraldev_ss_ctrl)sender;
+            adi_a2b_peripheraldev_ss_ctrl ssCtrl = (adi_a2b_peripheraldev_ss_ctrl)sender;
             if (((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx0ChVal != 99)
             {
-                sender1.NumTxtBoxRx0Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx0ChVal;
-                ((TextBox)sender1.NumTxtBoxRx0Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx0ChVal.ToString();
+                ssCtrl.NumTxtBoxRx0Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx0ChVal;
+                ((TextBox)ssCtrl.NumTxtBoxRx0Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx0ChVal.ToString();
                 nConnectedTo.nNumLocalRx0Chnls = (ushort)((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx0ChVal;
             }
             else
             {
-                sender1.NumTxtBoxRx0Ch.Value = 0;
-                ((TextBox)sender1.NumTxtBoxRx0Ch).Text = "";
+                ssCtrl.NumTxtBoxRx0Ch.Value = 0;
+                ((TextBox)ssCtrl.NumTxtBoxRx0Ch).Text = "";
                 nConnectedTo.nNumLocalRx0Chnls = 0;
             }
 
@@ -616,17 +616,17 @@ namespace A2B
         /// </summary>
         void pd_Rx1ValueChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_ss_ctrl sender1 = (adi_a2b_peripheraldev_ss_ctrl)sender;
+            adi_a2b_peripheraldev_ss_ctrl ssCtrl = (adi_a2b_peripheraldev_ss_ctrl)sender;
             if (((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx1ChVal != 99)
             {
-                sender1.NumTxtBoxTx1Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx1ChVal;
-                ((TextBox)sender1.NumTxtBoxTx1Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx1ChVal.ToString();
+                ssCtrl.NumTxtBoxTx1Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx1ChVal;
+                ((TextBox)ssCtrl.NumTxtBoxTx1Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx1ChVal.ToString();
                 nConnectedTo.nNumLocalTx1Chnls = (ushort)((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Tx1ChVal;
             }
             else
             {
-                sender1.NumTxtBoxTx1Ch.Value = 0;
-                ((TextBox)sender1.NumTxtBoxTx1Ch).Text = "";
+                ssCtrl.NumTxtBoxTx1Ch.Value = 0;
+                ((TextBox)ssCtrl.NumTxtBoxTx1Ch).Text = "";
                 nConnectedTo.nNumLocalTx1Chnls = 0;
             }
         }
@@ -636,17 +636,17 @@ namespace A2B
         /// </summary>
         void pd_Tx1ValueChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_ss_ctrl sender1 = (adi_a2b_peripheraldev_ss_ctrl)sender;
+            adi_a2b_peripheraldev_ss_ctrl ssCtrl = (adi_a2b_peripheraldev_ss_ctrl)sender;
             if (((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx1ChVal != 99)
             {
-                sender1.NumTxtBoxRx1Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx1ChVal;
-                ((TextBox)sender1.NumTxtBoxRx1Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx1ChVal.ToString();
+                ssCtrl.NumTxtBoxRx1Ch.Value = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx1ChVal;
+                ((TextBox)ssCtrl.NumTxtBoxRx1Ch).Text = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx1ChVal.ToString();
                 nConnectedTo.nNumLocalRx1Chnls = (ushort)((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).Rx1ChVal;
             }
             else
             {
-                sender1.NumTxtBoxRx1Ch.Value = 0;
-                ((TextBox)sender1.NumTxtBoxRx1Ch).Text = "";
+                ssCtrl.NumTxtBoxRx1Ch.Value = 0;
+                ((TextBox)ssCtrl.NumTxtBoxRx1Ch).Text = "";
                 nConnectedTo.nNumLocalRx1Chnls = 0;
             }
         }
@@ -661,7 +661,7 @@ namespace A2B
 
         void pd_I2CAddressChanged(object sender, EventArgs e)
         {
-            adi_a2b_peripheraldev_ss_ctrl sender1 = (adi_a2b_peripheraldev_ss_ctrl)sender;
+            adi_a2b_peripheraldev_ss_ctrl ssCtrl = (adi_a2b_peripheraldev_ss_ctrl)sender;
             string adr = ((adi_a2b_peripheraldev_ss_ctrl)controlarr[0]).I2CAdr;
             // Setting the Text below raises this event again, so this flag stops the nested call
             // from reprocessing the text.
@@ -675,9 +675,9 @@ namespace A2B
                     if (adr.Length == 1)
                     {
                         suspendTextChangedEvent = true;
-                        adr = "0x" + ((TextBoxBase)sender1.TextBoxI2CAdr).Text;
-                        sender1.TextBoxI2CAdr.Text = adr;
-                        ((TextBoxBase)sender1.TextBoxI2CAdr).Select(3, 0);     // move caret to end of text
+                        adr = "0x" + ((TextBoxBase)ssCtrl.TextBoxI2CAdr).Text;
+                        ssCtrl.TextBoxI2CAdr.Text = adr;
+                        ((TextBoxBase)ssCtrl.TextBoxI2CAdr).Select(3, 0);     // move caret to end of text
                         suspendTextChangedEvent = false;
                     }
                     try
@@ -689,14 +689,14 @@ namespace A2B
                     catch (Exception)
                     {
                         SigmaMessageBox.Show("I2C Address must be Hexadecimal", "Invalid Configuration", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        sender1.TextBoxI2CAdr.Text = "0x";
+                        ssCtrl.TextBoxI2CAdr.Text = "0x";
                     }
                 }
                 else
                 {
                     suspendTextChangedEvent = true;
-                    sender1.TextBoxI2CAdr.Text = "0x";
-                    ((TextBoxBase)sender1.TextBoxI2CAdr).Select(2, 0);     // move caret to end of text
+                    ssCtrl.TextBoxI2CAdr.Text = "0x";
+                    ((TextBoxBase)ssCtrl.TextBoxI2CAdr).Select(2, 0);     // move caret to end of text
                     suspendTextChangedEvent = false;
                 }
 
