@@ -755,20 +755,20 @@ namespace A2B.NodeProperties
                 //Register Names in the NodeMap have nReg prefix. A2b_SetReg function is generic,
                 //Since Node Properties Regs have nReg and DSP has n prefix for registers.
                 string sRegNamePrefix = "nReg" + aA2BAddrRegValMap[RegAddr].sRegName;
-                FieldInfo item_f = oValue.GetType().GetField(sRegNamePrefix);
-                if (item_f != null)
+                FieldInfo regField = oValue.GetType().GetField(sRegNamePrefix);
+                if (regField != null)
                 {
                     // The cast to ushort keeps the low 16 bits, so tag bits at 16 and above reach
                     // the dictionary but not the node field.
-                    item_f.SetValue(oValue, (ushort)nRegVal);
+                    regField.SetValue(oValue, (ushort)nRegVal);
                     return;
                 }
 
                 sRegNamePrefix = "n" + aA2BAddrRegValMap[RegAddr].sRegName;
-                item_f = oValue.GetType().GetField(sRegNamePrefix);
-                if (item_f != null)
+                regField = oValue.GetType().GetField(sRegNamePrefix);
+                if (regField != null)
                 {
-                    item_f.SetValue(oValue, (ushort)nRegVal);
+                    regField.SetValue(oValue, (ushort)nRegVal);
                     return;
                 }
             }
@@ -799,11 +799,11 @@ namespace A2B.NodeProperties
             {
                 object oValue = item.GetValue(this.oProperties);
                 FieldInfo[] nRegInfo = oValue.GetType().GetFields();
-                foreach (var item_1 in nRegInfo)
+                foreach (var regField in nRegInfo)
                 {
-                    if (item_1 != null)
+                    if (regField != null)
                     {
-                        string RegName = item_1.Name;
+                        string RegName = regField.Name;
                         string sharcprefix = "nReg";
                         // The match uses Contains, not a prefix test, and then the first four
                         // characters are removed. The rest of the name must equal sRegName exactly
@@ -821,7 +821,7 @@ namespace A2B.NodeProperties
                                 UInt32 RegAddress = value.Key;
                                 // Unboxing with a ushort cast throws InvalidCastException if the
                                 // field is of any other type.
-                                aA2BAddrRegValMap[RegAddress].nCurrRegVal = (ushort)item_1.GetValue(oValue);
+                                aA2BAddrRegValMap[RegAddress].nCurrRegVal = (ushort)regField.GetValue(oValue);
                             }
                         }
                         else if (RegName.Contains("n"))
@@ -834,7 +834,7 @@ namespace A2B.NodeProperties
                             if (value.Value != null)
                             {
                                 UInt32 RegAddress = value.Key;
-                                aA2BAddrRegValMap[RegAddress].nCurrRegVal = (ushort)item_1.GetValue(oValue);
+                                aA2BAddrRegValMap[RegAddress].nCurrRegVal = (ushort)regField.GetValue(oValue);
                             }
                         }
                     }
@@ -852,25 +852,25 @@ namespace A2B.NodeProperties
 
             //Registers don't have nSHARCReg_ Prefix. To be successful in assigning reset value we are using register prefix.
             FieldInfo[] nRegFieldsInfo = this.oProperties.GetType().GetFields();
-            FieldInfo item_f;
+            FieldInfo regField;
             foreach (var item in nRegFieldsInfo)
             {
                 string sharcPrefix = "nReg";
                 object oValue = item.GetValue(this.oProperties);
                 string RegName = sharcPrefix + aA2BAddrRegValMap[RegAddr].sRegName;
-                item_f = oValue.GetType().GetField(RegName);
-                if (item_f != null)
+                regField = oValue.GetType().GetField(RegName);
+                if (regField != null)
                 {
-                    item_f.SetValue(oValue, (ushort)ResetValue);
+                    regField.SetValue(oValue, (ushort)ResetValue);
                     return;
                 }
 
                 sharcPrefix = "n";
                 RegName = sharcPrefix + aA2BAddrRegValMap[RegAddr].sRegName;
-                item_f = oValue.GetType().GetField(RegName);
-                if (item_f != null)
+                regField = oValue.GetType().GetField(RegName);
+                if (regField != null)
                 {
-                    item_f.SetValue(oValue, (ushort)ResetValue);
+                    regField.SetValue(oValue, (ushort)ResetValue);
                     return;
                 }
             }
