@@ -364,14 +364,14 @@ namespace A2B
                 aStreamList = new List<RALDAREN_A2B_STREAM>();
                 for (int i = 0; i < nStreamCount; i++)
                 {
-                    RALDAREN_A2B_STREAM info2 = (RALDAREN_A2B_STREAM)info.GetValue("STREAM_INFO"+i.ToString(), typeof(RALDAREN_A2B_STREAM));
+                    RALDAREN_A2B_STREAM stream = (RALDAREN_A2B_STREAM)info.GetValue("STREAM_INFO"+i.ToString(), typeof(RALDAREN_A2B_STREAM));
                     // Streams saved without destinations get an empty list so later code can add
                     // to DestID without a null check.
-                    if(info2.DestID==null)
+                    if(stream.DestID==null)
                     {
-                        info2.DestID =new List<int>(); 
+                        stream.DestID =new List<int>(); 
                     }
-                    aStreamList.Add(info2);
+                    aStreamList.Add(stream);
                 }
                 aStreamSettings = (RALDAREN_A2B_STREAM_SETTINGS)info.GetValue("STREAM_SETTINGS", typeof(RALDAREN_A2B_STREAM_SETTINGS));
             }

@@ -22,8 +22,8 @@ namespace A2B
                 do
                 {
                     eventHandler = handler;
-                    EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref _I2CAddressChanged, value2, eventHandler);
+                    EventHandler updated = (EventHandler)Delegate.Combine(eventHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _I2CAddressChanged, updated, eventHandler);
                 }
                 while ((object)handler != eventHandler);
             }
@@ -34,8 +34,8 @@ namespace A2B
                 do
                 {
                     eventHandler = handler;
-                    EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref _I2CAddressChanged, value2, eventHandler);
+                    EventHandler updated = (EventHandler)Delegate.Remove(eventHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _I2CAddressChanged, updated, eventHandler);
                 }
                 while ((object)handler != (object)eventHandler);
             }
