@@ -246,8 +246,7 @@ namespace A2B
                 foreach (byte b in pkg.values)
                 {
                     dataRead <<= 8;
-                    System.Int64 temp = b;
-                    dataRead |= temp;
+                    dataRead |= b;
                 }
                 return HResult.S_OK;
             }
@@ -365,8 +364,7 @@ namespace A2B
                 foreach (byte b in pkg.values)
                 {
                     dataRead <<= 8;
-                    System.Int64 temp = b;
-                    dataRead |= temp;
+                    dataRead |= b;
                 }
             }
             return HResult.S_OK;
