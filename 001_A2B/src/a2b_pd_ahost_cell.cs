@@ -199,7 +199,7 @@ namespace A2B
                 string strResourceLabel = this.Label.Text;
                 
                 string[] splits = strResourceLabel.Split('_');
-                int num = 0;
+                int labelNumber = 0;
                 try
                 {
                     if (splits.Length > 1)
@@ -207,7 +207,7 @@ namespace A2B
                         string snum = splits[splits.Length - 1];
                         // A non-numeric last part throws here, which leaves the label and count
                         // unchanged, so numbering starts at "_1" on the full label.
-                        num = int.Parse(snum);
+                        labelNumber = int.Parse(snum);
                         // Removes the number and the underscore before it: the length minus one
                         // minus the digit count.
                         strResourceLabel = strResourceLabel.Remove(strResourceLabel.Length - 1 - snum.Length);
@@ -217,7 +217,7 @@ namespace A2B
                 while (layerContains(cellNew.Layer, cellNew, strNewLabel))
                 {
                     strNewLabel = strResourceLabel + "_";
-                    strNewLabel = strNewLabel + (++num);
+                    strNewLabel = strNewLabel + (++labelNumber);
                 }
             }
 

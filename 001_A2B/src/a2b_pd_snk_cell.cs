@@ -173,17 +173,17 @@ namespace A2B
                 // name tried is then "Sink_4". A label whose last part is not a number keeps the
                 // full text as base and starts counting from 1.
                 string[] splitString = adjustableString.Split('_');
-                int j = 0;
+                int suffixNumber = 0;
 
                 try
                 {
                     if (splitString.Length > 1)
                     {
-                        string modString = splitString[splitString.Length - 1];
-                        j = int.Parse(modString);
+                        string suffix = splitString[splitString.Length - 1];
+                        suffixNumber = int.Parse(suffix);
                         // Removes the counter and the underscore before it, hence the extra 1 in
                         // the length.
-                        adjustableString = adjustableString.Remove(adjustableString.Length - 1 - modString.Length);
+                        adjustableString = adjustableString.Remove(adjustableString.Length - 1 - suffix.Length);
                     }
                 }
                 catch
@@ -197,7 +197,7 @@ namespace A2B
                 while (layerContains(cellNew.Layer, cellNew, label))
                 {
                     label = adjustableString + @"_";
-                    label = label + (++j);
+                    label = label + (++suffixNumber);
                 }
             }
 

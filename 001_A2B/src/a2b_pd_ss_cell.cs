@@ -148,20 +148,20 @@ namespace A2B
                 // generate a new unique name in the new layer
                 string name = this.Label.Text;
                 // The name is split on '_' so that a numeric suffix can be bumped. "Amp_3" gives
-                // the base "Amp" with i = 3, and the loop then tries "Amp_4", "Amp_5" and so on.
-                string[] lis = name.Split('_');
+                // the base "Amp" with suffix 3, and the loop then tries "Amp_4", "Amp_5" and so on.
+                string[] nameParts = name.Split('_');
 
-                int i = 0;
+                int suffixNumber = 0;
                 try
                 {
-                    if (lis.Length > 1)
+                    if (nameParts.Length > 1)
                     {
-                        string ss = lis[lis.Length - 1];
-                        i = int.Parse(ss);
+                        string suffix = nameParts[nameParts.Length - 1];
+                        suffixNumber = int.Parse(suffix);
                         // This removes the underscore together with the suffix. If the last part
-                        // is not a number, int.Parse throws before the removal, so i stays 0 and
+                        // is not a number, int.Parse throws before the removal, so the count stays 0 and
                         // the whole name is kept: "Amp_x" becomes "Amp_x_1".
-                        name = name.Remove(name.Length - 1 - ss.Length);
+                        name = name.Remove(name.Length - 1 - suffix.Length);
                     }
                 }
                 catch
@@ -172,7 +172,7 @@ namespace A2B
                 while (layerContains(cellNew.Layer, cellNew, sname))
                 {
                     sname = name + "_";
-                    sname += (++i).ToString();
+                    sname += (++suffixNumber).ToString();
                 }
             }
             cellNew.Label.Text = sname;
