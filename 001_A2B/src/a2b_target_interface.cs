@@ -104,10 +104,10 @@ namespace A2B
 
                 try
                 {
-                    bool b;
-                    lock (oUSBLock) b = usbi.Write(pk, false);
+                    bool written;
+                    lock (oUSBLock) written = usbi.Write(pk, false);
                     bUSBWriteInProgress = false;
-                    return b;
+                    return written;
                 }
                 catch (Exception ex)
                 {
