@@ -768,16 +768,16 @@ namespace A2B.NodeProperties
                 Dictionary<int, int> tunnelPerBlockOffsetMap = new Dictionary<int, int>();
                 Dictionary<int, int> nodePerBlockOffset = new Dictionary<int, int>();
 
-                int fcnt1 = 0;
+                int nPeriBlockBytes = 0;
                 foreach (List<byte> tmpList in nPackValuesPeri)
                 {
                     if (tmpList != null)
-                        fcnt1 += tmpList.Count;
+                        nPeriBlockBytes += tmpList.Count;
                 }
 
                 // The info block starts on the 64-byte boundary after the host peripheral block.
                 // Its size count includes any stale lists left in the array.
-                int nAddrIfo = (nTarPeriAddress + fcnt1 + 64) & ~0x3F;
+                int nAddrIfo = (nTarPeriAddress + nPeriBlockBytes + 64) & ~0x3F;
 
                 int nPosMaster = nPackValuesMaster[nIndex].Count;
                 // The info address goes into the last 2 bytes of the main header, big-endian.
@@ -1017,26 +1017,26 @@ namespace A2B.NodeProperties
                         nodePerBlockOffset.Add(tSlaveRelNode.nID, nPackValuesMasterNodeTable[i].Count);
                         nPackValuesMasterNodeTable[i].Add((Byte)0xAB);
 
-                        var tLeak1 = 0;
+                        var tSlaveLeak = 0;
 
                         tTempArray = tSlaveRelNode.TunnelInfo.dwnstreamLeak.Count + tSlaveRelNode.TunnelInfo.UpstreamLeak.Count;
 
-                        tLeak1 = tTempArray == 0 ? 0 : 1;
-                        nPackValuesMasterNodeTable[i].Add((Byte)(tLeak1));
+                        tSlaveLeak = tTempArray == 0 ? 0 : 1;
+                        nPackValuesMasterNodeTable[i].Add((Byte)(tSlaveLeak));
 
                         nPackValuesMasterNodeTable[i].Add((Byte)(tSlaveRelNode.nID));
 
-                        byte[] tNodeName1 = new byte[64];
-                        byte[] strNodeName1 = Encoding.ASCII.GetBytes(tSlaveRelNode.NodeName);
-                        Array.Copy(strNodeName1, tNodeName1, strNodeName1.Count());
-                        nPackValuesMasterNodeTable[i].AddRange(tNodeName1);
+                        byte[] tSlaveNodeName = new byte[64];
+                        byte[] strSlaveNodeName = Encoding.ASCII.GetBytes(tSlaveRelNode.NodeName);
+                        Array.Copy(strSlaveNodeName, tSlaveNodeName, strSlaveNodeName.Count());
+                        nPackValuesMasterNodeTable[i].AddRange(tSlaveNodeName);
 
 
                         nPackValuesMasterNodeTable[i].Add((Byte)(tSlaveRelNode.DwnSinkStreamList.Count + tSlaveRelNode.UpSinkStreamList.Count));
 
-                        for (int j1 = 0; j1 < tSlaveRelNode.DwnSinkStreamList.Count; j1++)
+                        for (int nStreamIdx = 0; nStreamIdx < tSlaveRelNode.DwnSinkStreamList.Count; nStreamIdx++)
                         {
-                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSinkStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSinkStreamList[nStreamIdx];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -1050,9 +1050,9 @@ namespace A2B.NodeProperties
                             nPackValuesMasterNodeTable[i].Add((Byte)0x00);
                         }
 
-                        for (int j1 = 0; j1 < tSlaveRelNode.UpSinkStreamList.Count; j1++)
+                        for (int nStreamIdx = 0; nStreamIdx < tSlaveRelNode.UpSinkStreamList.Count; nStreamIdx++)
                         {
-                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.UpSinkStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.UpSinkStreamList[nStreamIdx];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -1067,9 +1067,9 @@ namespace A2B.NodeProperties
 
                         nPackValuesMasterNodeTable[i].Add((Byte)(tSlaveRelNode.DwnSourceStreamList.Count + tSlaveRelNode.UpSourceStreamList.Count));
 
-                        for (int j1 = 0; j1 < tSlaveRelNode.DwnSourceStreamList.Count; j1++)
+                        for (int nStreamIdx = 0; nStreamIdx < tSlaveRelNode.DwnSourceStreamList.Count; nStreamIdx++)
                         {
-                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSourceStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.DwnSourceStreamList[nStreamIdx];
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
                             nSnOff[1] = (byte)((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff);
@@ -1081,9 +1081,9 @@ namespace A2B.NodeProperties
                             nPackValuesMasterNodeTable[i].Add((Byte)0x00);
                         }
 
-                        for (int j1 = 0; j1 < tSlaveRelNode.UpSourceStreamList.Count; j1++)
+                        for (int nStreamIdx = 0; nStreamIdx < tSlaveRelNode.UpSourceStreamList.Count; nStreamIdx++)
                         {
-                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.UpSourceStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.UpSourceStreamList[nStreamIdx];
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
                             nSnOff[1] = (byte)((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff);
@@ -1097,9 +1097,9 @@ namespace A2B.NodeProperties
 
                         nPackValuesMasterNodeTable[i].Add((Byte)(tSlaveRelNode.PassDNStreamList.Count + tSlaveRelNode.PassUPStreamList.Count));
 
-                        for (int j1 = 0; j1 < tSlaveRelNode.PassDNStreamList.Count; j1++)
+                        for (int nStreamIdx = 0; nStreamIdx < tSlaveRelNode.PassDNStreamList.Count; nStreamIdx++)
                         {
-                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.PassDNStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.PassDNStreamList[nStreamIdx];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
@@ -1112,9 +1112,9 @@ namespace A2B.NodeProperties
                             nPackValuesMasterNodeTable[i].Add((Byte)0x00);
                         }
 
-                        for (int j1 = 0; j1 < tSlaveRelNode.PassUPStreamList.Count; j1++)
+                        for (int nStreamIdx = 0; nStreamIdx < tSlaveRelNode.PassUPStreamList.Count; nStreamIdx++)
                         {
-                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.PassUPStreamList[j1];
+                            RALDAREN_A2B_STREAM tSinkStream = tSlaveRelNode.PassUPStreamList[nStreamIdx];
 
                             byte[] nSnOff = new byte[2];
                             nSnOff[0] = (byte)(((nAddrIfo + SNALnOffsetMap[tSinkStream.StreamID]) & 0xff00) >> 8);
