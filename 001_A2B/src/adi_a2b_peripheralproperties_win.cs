@@ -1997,11 +1997,11 @@ namespace A2B
                                     // Bit 5 (0x20) is set in register 1 on top of the node number,
                                     // so accesses then reach the peripheral. For example, node 2
                                     // gives 0x22.
-                                    UInt32 nTmp1 = ((this.nConnectedNodeID & 0xff) | 0x20);
+                                    UInt32 nNodeIdWithPeriBit = ((this.nConnectedNodeID & 0xff) | 0x20);
                                     PreparePackageInfo.deviceAddress = (int)(Ad2410IC.SetMasterAddressForDiscovery(ref oMasterNode, ADI_A2B_SharedObjects.A2BGraph, Ad2410IC)) << 1;
                                     PreparePackageInfo.RegisterByteLength = 1;
                                     PreparePackageInfo.values = new byte[1];
-                                    PreparePackageInfo.values[0] = (byte)nTmp1;
+                                    PreparePackageInfo.values[0] = (byte)nNodeIdWithPeriBit;
                                     PreparePackageInfo.address = 1;
                                     PreparePackageInfo.parameterName = "WRITE";
                                     PreparePackageInfo.mode = 0;
@@ -3307,15 +3307,15 @@ namespace A2B
         /// </summary>
         private void btnSchematicOpen_Click(object sender, EventArgs e)
         {
-            string sTmp1 = lclConnectedDev.sSchematicFile;
+            string sSchematicFile = lclConnectedDev.sSchematicFile;
             String sFilePath = "";
             try
             {
-                sFilePath = sTmp1;
+                sFilePath = sSchematicFile;
                 if (A2BSchematicFolder != "")
                 {
                     Directory.SetCurrentDirectory(A2BSchematicFolder);
-                    sFilePath = Path.GetFullPath(sTmp1);
+                    sFilePath = Path.GetFullPath(sSchematicFile);
                 }
                 if (sFilePath != "")
                 {
