@@ -91,7 +91,7 @@ namespace A2B
                 pk.values = new byte[6001];
 
                 pk.values[0] = 0xAD;
-                for (nLength = 0; nLength < 1500; nLength++)
+                for (nLength = 0; nLength < RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT; nLength++)
                 {
                     pk.values[4 * nLength + 1] = (byte)nreg[nLength];
                     pk.values[4 * nLength + 2] = (byte)(nreg[nLength] >> 8);
@@ -126,8 +126,8 @@ namespace A2B
                 // The USBAA path sends the 1500 words without the lead byte or trailer markers.
                 // The buffer is exactly 6000 bytes.
                 int nLength = 0;
-                byte[] byBuffer = new byte[6000];
-                for (nLength = 0; nLength < 1500; nLength++)
+                byte[] byBuffer = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
+                for (nLength = 0; nLength < RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT; nLength++)
                 {
                     byBuffer[4 * nLength] = (byte)nreg[nLength];
                     byBuffer[4 * nLength + 1] = (byte)(nreg[nLength] >> 8);
@@ -153,7 +153,7 @@ namespace A2B
                 pk.values = new byte[6001];
 
                 pk.values[0] = 0xAD;
-                for (nLength = 0; nLength < 1500; nLength++)
+                for (nLength = 0; nLength < RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT; nLength++)
                 {
                     pk.values[4 * nLength + 1] = (byte)nreg[nLength];
                     pk.values[4 * nLength + 2] = (byte)(nreg[nLength] >> 8);
@@ -189,7 +189,7 @@ namespace A2B
         // returned bytes are filled on USBi. Byte 0 of the received packet is skipped.
         public byte[] Read(ref bool readSuccess)
         {
-            byte[] readBuffer = new byte[6000];
+            byte[] readBuffer = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
             if (nCommInterface == RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi)
             {
                while (AD2410.bLineFaultThreadInProgress) ;//wait till LFD thread is finished FQMS-4084
@@ -246,7 +246,7 @@ namespace A2B
         {
             if (nCommInterface == RALDAREN_A2B_TARGET_COMM_INTERFACE.USBi)
             {
-                byte[] readBuffer = new byte[6000];
+                byte[] readBuffer = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
                 try
                 {
                     Package pk = new Package(this, tAD2410);
@@ -277,7 +277,7 @@ namespace A2B
             }
             else
             {
-                return new byte[6000];
+                return new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
             }
             
         }

@@ -441,7 +441,7 @@ namespace A2B
                             uint nCounter = 0;
                             // The buffer holds three words: two fixed words followed by the master
                             // node ID. The rest of the array stays zero.
-                            uint[] nAValueToWrite = new uint[1500];
+                            uint[] nAValueToWrite = new uint[NodeProperties.RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT];
                             nAValueToWrite[nCounter++] = 0x3004;
                             nAValueToWrite[nCounter++] = 0x0800;
                             nAValueToWrite[nCounter++] = lclNode.nID;

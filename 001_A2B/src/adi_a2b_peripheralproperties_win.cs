@@ -1080,7 +1080,7 @@ namespace A2B
                             string sReadBackValLog = "0";
                             int nLclDatIdx = 0;
                             bool bOpStatus = false;
-                            uint[] nCmd4PrgmPeripheral = new uint[1500];
+                            uint[] nCmd4PrgmPeripheral = new uint[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT];
 
                             // Node ID 255 addresses a peripheral on the processor itself. That
                             // frame carries the processor ID and a value count of 1 where the node
@@ -1115,7 +1115,7 @@ namespace A2B
                             nCmd4PrgmPeripheral[1] = (uint)nLclDatIdx;
 
                             bool bStatus1 = usb.Write(nCmd4PrgmPeripheral);
-                            byte[] readBytes = new byte[6000];
+                            byte[] readBytes = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
 
                             if (bStatus1)
                             {
@@ -1421,8 +1421,8 @@ namespace A2B
                                     data = info.Data.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                     uint nDataOffset = 0;
                                     uint nDataCntIdx = 0;
-                                    uint[] nCmd4PrgmPeripheral = new uint[1500];
-                                    byte[] readBytes = new byte[6000];
+                                    uint[] nCmd4PrgmPeripheral = new uint[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT];
+                                    byte[] readBytes = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
                                     uint nReplyCnt = 0;
 
                                     do
@@ -1669,8 +1669,8 @@ namespace A2B
                                     this.SetPeripheralOpMode = "READ";
                                     uint nDataOffset = 0;
                                     uint nDataCntIdx = 0;
-                                    uint[] nCmd4PrgmPeripheral = new uint[1500];
-                                    byte[] readBytes = new byte[6000];
+                                    uint[] nCmd4PrgmPeripheral = new uint[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT];
+                                    byte[] readBytes = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
                                     uint nReplyCnt = 0;
 
                                     do
@@ -2119,8 +2119,8 @@ namespace A2B
 
                             bool bOpStatus = false;
                             uint nLclDatIdx = 0;
-                            uint[] nCmd4PrgmPeripheral = new uint[1500];
-                            byte[] readBytes = new byte[6000];
+                            uint[] nCmd4PrgmPeripheral = new uint[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT];
+                            byte[] readBytes = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
 
                             if (this.nConnectedNodeID == 255)
                             {
@@ -2644,8 +2644,8 @@ namespace A2B
                                         data = info1.Data.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                         uint nDataOffset = 0;
                                         uint nDataCntIdx = 0;
-                                        uint[] nCmd4PrgmPeripheral = new uint[1500];
-                                        byte[] readBytes = new byte[6000];
+                                        uint[] nCmd4PrgmPeripheral = new uint[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT];
+                                        byte[] readBytes = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
                                         uint nReplyCnt = 0;
 
                                         do
@@ -2863,8 +2863,8 @@ namespace A2B
                                         this.SetPeripheralOpMode = "READ";
                                         uint nDataOffset = 0;
                                         uint nDataCntIdx = 0;
-                                        uint[] nCmd4PrgmPeripheral = new uint[1500];
-                                        byte[] readBytes = new byte[6000];
+                                        uint[] nCmd4PrgmPeripheral = new uint[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_UINT];
+                                        byte[] readBytes = new byte[RALDAREN_A2B_PropertyConstants.MAX_USB_BUFFER_SIZE_BYTE];
                                         uint nReplyCnt = 0;
 
                                         do
