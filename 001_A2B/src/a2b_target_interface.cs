@@ -208,7 +208,7 @@ namespace A2B
                     {
                         for (nLength = 0; nLength < 1500; nLength++)
                         {
-                            readBuffer[nLength] = (byte)pk.values[nLength + 1];
+                            readBuffer[nLength] = pk.values[nLength + 1];
                         }
                         readSuccess = true;
                     }
@@ -263,7 +263,7 @@ namespace A2B
                     {
                         for (nLength = 0; nLength < 1500; nLength++)
                         {
-                            readBuffer[nLength] = (byte)pk.values[nLength + 1];
+                            readBuffer[nLength] = pk.values[nLength + 1];
                         }
                         readSuccess = true;
                     }
