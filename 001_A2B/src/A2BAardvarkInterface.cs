@@ -74,9 +74,9 @@ namespace A2B
         /// </summary>
         protected override void WarningCom(int cs, bool noCom, bool noConnect)
         {
-            bool a = AardvarkUSB.IsDeivceConnected;
+            bool connected = AardvarkUSB.IsDeivceConnected;
 
-            if (a)
+            if (connected)
             {
                 if (this.commonCtrl != null)
                     commonCtrl.BackColor = Color.LightGreen;

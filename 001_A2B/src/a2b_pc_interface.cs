@@ -376,8 +376,7 @@ namespace A2B
                     }
                 }
                 sb.Append("\n");
-                int nn = pack.values.Length;
-               ct.numBytes = nn.ToString();
+               ct.numBytes = pack.values.Length.ToString();
             }
             catch { }
             try
