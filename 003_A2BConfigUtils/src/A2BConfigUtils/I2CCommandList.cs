@@ -57,15 +57,15 @@ namespace A2BConfigUtils
             {
                 // Whitespace is stripped from the parameter name so part names match even when
                 // written with spaces; an empty name never matches.
-                string st2 = "";
+                string sParamName = "";
                 if (cmd.ParamName != "")
                 {
-                    st2 = Regex.Replace(cmd.ParamName, @"\s+", "");
+                    sParamName = Regex.Replace(cmd.ParamName, @"\s+", "");
                 }
                 // Short register names ("CONTROL", "INTPND2") match the register-name table at
                 // the command's address, digits aside.
-                if (st2.Contains("AD243X") || st2.Contains("A2B") || st2.Contains("AD242X")
-                    || (st2 != "" && Regex.Replace(RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)cmd.Address), "\\d", "").Contains(Regex.Replace(st2, "\\d", ""))))
+                if (sParamName.Contains("AD243X") || sParamName.Contains("A2B") || sParamName.Contains("AD242X")
+                    || (sParamName != "" && Regex.Replace(RALDAREN_A2B_REG_NAME_ADDRESS.a2b_getRegName((int)cmd.Address), "\\d", "").Contains(Regex.Replace(sParamName, "\\d", ""))))
                 {
                     return true;
                 }
@@ -146,12 +146,12 @@ namespace A2BConfigUtils
             {
                 // The header is built from the already filtered list, and it filters again itself
                 // when peripherals are excluded.
-                saveI2ClistAsHfile1(exportProps);
+                saveI2ClistAsHfile(exportProps);
             }
         }
 
 
-        private void saveI2ClistAsHfile1(raldaren_a2b_export_properties ExportProps)
+        private void saveI2ClistAsHfile(raldaren_a2b_export_properties ExportProps)
         {
             string sHfile = ExportProps.sI2CList_H_file;
             string sVersion = ExportProps.sI2ClistVersionNumber;
@@ -169,15 +169,15 @@ namespace A2BConfigUtils
             string year = DateTime.Now.Year.ToString();
             string DataArrayStr = "";
             string ConfigDataStr = "";
-            string temp12 = "";
-            UInt32 ID = 0;
-            UInt32 ID0 = 0;
+            string sCellName = "";
+            UInt32 nDataIndex = 0;
+            UInt32 nPrevI2CAddress = 0;
             ArrayList ConfigArrayList = new ArrayList();
 
-            string sSStudioVer = GraphUtility.GetProductVersion("A2BStack.dll");
-            string sA2BAPIVer = GraphUtility.GetFileVersion("SStudio.exe");
+            string sStackVer = GraphUtility.GetProductVersion("A2BStack.dll");
+            string sSStudioVer = GraphUtility.GetFileVersion("SStudio.exe");
 
-            string rbyTopComment =
+            string sHeaderText =
             "/*******************************************************************************\n"
             + "Copyright (c) " + year + " - Contoso Audio Ltd. All Rights Reserved.\n"
             + "This software is proprietary & confidential to Contoso Audio Ltd.\n"
@@ -189,8 +189,8 @@ namespace A2BConfigUtils
             + "* @date: " + DateTime.Now.ToLongDateString() + "-" + DateTime.Now.ToLongTimeString() + "\n"
             + "* I2C Command File Version - " + sVersion + "\n"
             + "* A2B DLL version- " + VersionInfo.sGUIVersion + "\n"
-            + "* A2B Stack DLL version- " + sSStudioVer + "\n"
-            + "* SigmaStudio version- " + sA2BAPIVer + "\n"
+            + "* A2B Stack DLL version- " + sStackVer + "\n"
+            + "* SigmaStudio version- " + sSStudioVer + "\n"
             + "* Developed by: Automotive Software and Systems team, Springfield\n"
             + "* THIS IS A SIGMASTUDIO GENERATED FILE\n"
             + "*****************************************************************************/\n\n"
@@ -209,28 +209,28 @@ namespace A2BConfigUtils
                 {
                     if (bAddPeri)
                     {
-                        temp12 = "";
+                        sCellName = "";
                         try
                         {
-                            temp12 = Regex.Replace(cmd.CellName, "[^a-zA-Z0-9_]+", "", RegexOptions.Compiled);
+                            sCellName = Regex.Replace(cmd.CellName, "[^a-zA-Z0-9_]+", "", RegexOptions.Compiled);
                         }
                         catch
                         {
-                            temp12 = "";
+                            sCellName = "";
                         }
                         // A zero index means this cell name has not been seen yet, so it is
                         // registered with index zero.
-                        ID = (UInt32)getIndexForConfigArray(temp12, ConfigArrayList);
-                        if (ID == 0)
+                        nDataIndex = (UInt32)getIndexForConfigArray(sCellName, ConfigArrayList);
+                        if (nDataIndex == 0)
                         {
-                            NameIndex ni = new NameIndex(temp12, 0);
+                            NameIndex ni = new NameIndex(sCellName, 0);
                             ConfigArrayList.Add(ni);
                         }
                         // A device banner comment is emitted each time the I2C address changes
                         // from the previous command.
-                        if (ID0 != cmd.I2CAddress)
+                        if (nPrevI2CAddress != cmd.I2CAddress)
                         {
-                            ID0 = cmd.I2CAddress;
+                            nPrevI2CAddress = cmd.I2CAddress;
                             cmdH += "\n\t/*-- COMMANDS FOR DEVICE - " + cmd.CellName + " --*/\n";
                         }
                     }
@@ -284,23 +284,23 @@ namespace A2BConfigUtils
                         // The array name joins the cleaned cell name, the first two parts of the
                         // parameter name and a running per-cell index, which keeps names unique
                         // per cell.
-                        string sData = "gaConfig_" + temp12 + "_" + sSignal + "_Data" + ID.ToString();
+                        string sData = "gaConfig_" + sCellName + "_" + sSignal + "_Data" + nDataIndex.ToString();
                         cmdH += "&" + sData + "[0]},\t";
-                        ID++;
+                        nDataIndex++;
 
                         if (bOptimizeMem)
                         {
-                            string ss = "";
+                            string sFirstArrayName = "";
                             try
                             {
-                                HashData.TryGetValue(cmd.Data + "|" + cmd.DataWidth + "|" + (cmd.ByteLenght - cmd.AddressWidth), out ss);
+                                HashData.TryGetValue(cmd.Data + "|" + cmd.DataWidth + "|" + (cmd.ByteLenght - cmd.AddressWidth), out sFirstArrayName);
                             }
                             catch { }
                             // With memory optimisation, identical data text, width and count reuse
                             // the first array through a #define alias instead of emitting a new array.
-                            if ((ss != null) && (ss != ""))
+                            if ((sFirstArrayName != null) && (sFirstArrayName != ""))
                             {
-                                defineStr += "#define\t" + sData + "\t\t" + ss + "\n";
+                                defineStr += "#define\t" + sData + "\t\t" + sFirstArrayName + "\n";
                                 bNew = false;
                             }
                         }
@@ -401,7 +401,7 @@ namespace A2BConfigUtils
                 // The next free index for this cell is stored back so later commands of the same
                 // cell continue its numbering.
                 if (bAddPeri)
-                    updateConfigArray(temp12, ID, ConfigArrayList);
+                    updateConfigArray(sCellName, nDataIndex, ConfigArrayList);
             }
 
             string SInterfaceStruct = "";
@@ -435,34 +435,34 @@ namespace A2BConfigUtils
             }
             SInterfaceStruct += "\n} ADI_A2B_DISCOVERY_CONFIG;\n\n";
 
-            string defineStr1 = "";
-            defineStr1 += "#define WRITE   ((unsigned char) 0x00u)\n";
-            defineStr1 += "#define READ    ((unsigned char) 0x01u)\n";
-            defineStr1 += "#define DELAY   ((unsigned char) 0x02u)\n";
-            defineStr1 += "#define INVALID ((unsigned char) 0xffu)\n\n";
+            string sOpCodeDefines = "";
+            sOpCodeDefines += "#define WRITE   ((unsigned char) 0x00u)\n";
+            sOpCodeDefines += "#define READ    ((unsigned char) 0x01u)\n";
+            sOpCodeDefines += "#define DELAY   ((unsigned char) 0x02u)\n";
+            sOpCodeDefines += "#define INVALID ((unsigned char) 0xffu)\n\n";
 
-            defineStr1 += "#define CONFIG_LEN (" + EntryCnt.ToString() + ") \n\n";
+            sOpCodeDefines += "#define CONFIG_LEN (" + EntryCnt.ToString() + ") \n\n";
 
-            char[] tchar2 = { ',', '\n' };
+            char[] trailingChars = { ',', '\n' };
             // Trailing commas and newlines are trimmed so the last initializer entry has no
             // trailing comma before the closing brace.
-            cmdH = cmdH.TrimEnd(tchar2);
+            cmdH = cmdH.TrimEnd(trailingChars);
             cmdH += "\n};\n\n";
             cmdH += "#endif /* _ADI_A2B_I2C_LIST_H_ */\n\n";
             string ArrayDecStr = "\nADI_A2B_DISCOVERY_CONFIG gaA2BConfig[CONFIG_LEN] =\n{\n";
 
-            rbyTopComment += SInterfaceStruct;
-            rbyTopComment += defineStr1;
+            sHeaderText += SInterfaceStruct;
+            sHeaderText += sOpCodeDefines;
             // Data arrays must come before the alias defines and the table that takes their
             // addresses, as C needs declarations before use.
             if (bAddPeri)
-                rbyTopComment += ConfigDataStr;
+                sHeaderText += ConfigDataStr;
             if (bOptimizeMem)
-                rbyTopComment += "\n" + defineStr + "\n";
-            rbyTopComment += ArrayDecStr;
-            rbyTopComment += cmdH;
+                sHeaderText += "\n" + defineStr + "\n";
+            sHeaderText += ArrayDecStr;
+            sHeaderText += cmdH;
 
-            File.WriteAllText(sHfile, rbyTopComment);
+            File.WriteAllText(sHfile, sHeaderText);
         }
         /// <summary>
         /// Returns the stored next index for a name, or zero when the name is unknown; zero is also
