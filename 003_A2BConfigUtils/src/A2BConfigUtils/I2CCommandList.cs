@@ -47,11 +47,9 @@ namespace A2BConfigUtils
         {
             // A delay named "A2B_Delay" always counts as an A2B register command, whatever its I2C
             // address.
-            bool retVal = false;
             if (cmd.ParamName == "A2B_Delay")
             {
-                retVal = true;
-                return retVal;
+                return true;
             }
             if (cmd.I2CAddress == nA2BMasterI2CAddress || cmd.I2CAddress == nA2BBusI2CAddress)
             {
@@ -70,7 +68,7 @@ namespace A2BConfigUtils
                     return true;
                 }
             }
-            return retVal;
+            return false;
         }
 
         /// <summary>
@@ -220,7 +218,7 @@ namespace A2BConfigUtils
                         }
                         // A zero index means this cell name has not been seen yet, so it is
                         // registered with index zero.
-                        nDataIndex = (UInt32)getIndexForConfigArray(sCellName, ConfigArrayList);
+                        nDataIndex = getIndexForConfigArray(sCellName, ConfigArrayList);
                         if (nDataIndex == 0)
                         {
                             NameIndex ni = new NameIndex(sCellName, 0);
@@ -470,7 +468,6 @@ namespace A2BConfigUtils
         /// </summary>
         private uint getIndexForConfigArray(string sName, ArrayList ConfigArrayList)
         {
-            uint idx = 0;
             for (int l = 0; l < ConfigArrayList.Count; l++)
             {
                 if (ConfigArrayList[l] is NameIndex)
@@ -482,7 +479,7 @@ namespace A2BConfigUtils
                     }
                 }
             }
-            return idx;
+            return 0;
         }
         /// <summary>
         /// Updates every entry with a matching name; names not in the list are ignored.
