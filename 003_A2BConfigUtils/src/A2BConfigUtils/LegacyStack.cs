@@ -191,7 +191,7 @@ namespace A2BConfigUtils
                     {
                         #region Local Variables
                         int nMasterNodeIndex = 0;
-                        int nMasterNodeIndex1 = 0;
+                        int nSrcNodeIndex = 0;
                         #endregion
                         // Get the master node index for a given slave nodeID and its i2c addresses.
                         nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
@@ -203,8 +203,8 @@ namespace A2BConfigUtils
                         }
                         else
                         {
-                            nMasterNodeIndex1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph,((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
-                            tMasterNode = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
+                            nSrcNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph,((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
+                            tMasterNode = (RALDAREN_A2B_NODE)aA2BGraph[nSrcNodeIndex];
                             newI2CAddress = tMasterNode.oProperties.nMasterI2CAddress;
                             oldI2CAddress = tMasterNode.oProperties.nBusI2CAddress;
                             nMasterNodeID = pNode.oProperties.nMasterI2CAddress;
@@ -705,7 +705,7 @@ namespace A2BConfigUtils
                 {
                     #region Local Variables
                     int nMasterNodeIndex = 0;
-                    int nMasterNodeIndex1 = 0;
+                    int nSrcNodeIndex = 0;
                     #endregion
 
                     nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(aA2BGraph, Convert.ToUInt16(pNode.nID & 0xFF00));
@@ -717,8 +717,8 @@ namespace A2BConfigUtils
                     }
                     else
                     {
-                        nMasterNodeIndex1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, ((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
-                        tNode = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
+                        nSrcNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, ((RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex]).nA2BSrcNodeID);
+                        tNode = (RALDAREN_A2B_NODE)aA2BGraph[nSrcNodeIndex];
                         newI2CAddress = tNode.oProperties.nMasterI2CAddress;
                         oldI2CAddress = tNode.oProperties.nBusI2CAddress;
                         // The CHIP value here is pNode's own bus address.
@@ -3046,10 +3046,10 @@ namespace A2BConfigUtils
                         else // switch address of the parent master.
                         {
                             // Get the master node index for a given slave nodeID and its i2c addresses.
-                            int nMasterNodeIndex1 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, tMasterNode.nA2BSrcNodeID);
-                            RALDAREN_A2B_NODE tMasterNode1 = (RALDAREN_A2B_NODE)aA2BGraph[nMasterNodeIndex1];
-                            newI2CAddress = tMasterNode1.oProperties.nMasterI2CAddress;
-                            oldI2CAddress = tMasterNode1.oProperties.nBusI2CAddress;
+                            int nSrcNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(aA2BGraph, tMasterNode.nA2BSrcNodeID);
+                            RALDAREN_A2B_NODE tSrcNode = (RALDAREN_A2B_NODE)aA2BGraph[nSrcNodeIndex];
+                            newI2CAddress = tSrcNode.oProperties.nMasterI2CAddress;
+                            oldI2CAddress = tSrcNode.oProperties.nBusI2CAddress;
                             boolRc = true;
                         }
                     }
@@ -3328,13 +3328,13 @@ namespace A2BConfigUtils
                 {
                     // Clear the previously read IDs held in the upper byte before comparing.
                     pNode.oProperties.nIDRegister.nREG_A2B_VENDOR &= 0xFF;
-                    byte value1 = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_VENDOR);
+                    byte nExpectedVendorID = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_VENDOR);
                     pNode.oProperties.nIDRegister.nREG_A2B_PRODUCT &= 0xFF;
-                    byte value2 = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
+                    byte nExpectedProductID = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_PRODUCT);
                     pNode.oProperties.nIDRegister.nREG_A2B_VERSION &= 0xFF;
-                    byte value3 = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_VERSION);
+                    byte nExpectedVersionID = (byte)(pNode.oProperties.nIDRegister.nREG_A2B_VERSION);
 
-                    if (vendorID != value1)
+                    if (vendorID != nExpectedVendorID)
                     {
                         // Stored as read << 8 beside the expected value. For example, expected
                         // 0xAD and read 0x12 give 0x12AD. A later step can then show both.
@@ -3343,7 +3343,7 @@ namespace A2BConfigUtils
                         pNode.oProperties.nIDRegister.nREG_A2B_VERSION |= (ushort)(versionID << 8);
                         boolRc = false;
                     }
-                    if (productID != value2)
+                    if (productID != nExpectedProductID)
                     {
                         pNode.oProperties.nIDRegister.nREG_A2B_VENDOR |= (ushort)(vendorID << 8);
                         pNode.oProperties.nIDRegister.nREG_A2B_PRODUCT |= (ushort)(productID << 8);
@@ -3351,7 +3351,7 @@ namespace A2BConfigUtils
                         boolRc = false;
                     }
 
-                    if (versionID != value3)
+                    if (versionID != nExpectedVersionID)
                     {
                         pNode.oProperties.nIDRegister.nREG_A2B_VENDOR |= (ushort)(vendorID << 8);
                         pNode.oProperties.nIDRegister.nREG_A2B_PRODUCT |= (ushort)(productID << 8);
@@ -4572,7 +4572,7 @@ namespace A2BConfigUtils
                 #region Local Variables
                 PackageReturn retPack;
                 bool bSuccess = true;
-                bool bSuccess1 = true;
+                bool bEepromConfigOk = true;
                 #endregion
 
                 // ensure the interface is setup
@@ -4589,14 +4589,14 @@ namespace A2BConfigUtils
                     if (pNode.nID != 255)
                     {
                         #region Local Variables
-                        ushort msid = (ushort)(pNode.nID & 0xFF00);
+                        ushort nMasterNodeID = (ushort)(pNode.nID & 0xFF00);
                         string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                         string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                         #endregion
 
                         // get the master node information
-                        int MS = GraphUtility.raldaren_a2b_getMasterNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, msid);
-                        RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[MS];
+                        int nMasterNodeIndex = GraphUtility.raldaren_a2b_getMasterNodeIndex(RALDAREN_A2B_SharedObjects.A2BGraph, nMasterNodeID);
+                        RALDAREN_A2B_NODE tMasterNodeForUpdate = (RALDAREN_A2B_NODE)RALDAREN_A2B_SharedObjects.A2BGraph[nMasterNodeIndex];
 
                         // set the master node address
                         nMasterI2CAddr = SetMasterAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
@@ -4682,12 +4682,12 @@ namespace A2BConfigUtils
                                 if (nCRCcheck == packet.values[packet.values.Length - 1])
                                 {
                                     bSuccess = true;
-                                    bSuccess1 = true;
+                                    bEepromConfigOk = true;
                                 }
                                 else
                                 {
                                     bSuccess = false;
-                                    bSuccess1 = false;
+                                    bEepromConfigOk = false;
                                     errMsg = "CRCs doesn't match";
                                 }
                                 if (true == bSuccess)
@@ -4698,11 +4698,11 @@ namespace A2BConfigUtils
                                     if (false == bSuccess)
                                     {
                                         errMsg = "Module IDs doesn't match";
-                                        bSuccess1 = false;
+                                        bEepromConfigOk = false;
                                     }
                                 }
 
-                                if (bSuccess1 == false)
+                                if (bEepromConfigOk == false)
                                 {
                                     SigmaMessageBox.Show(errMsg, "Auto-Configuration Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -4791,7 +4791,7 @@ namespace A2BConfigUtils
                                                     bSuccess = Write(packet);
                                                     p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this) << 1;
                                                     bSuccess = Write(p);
-                                                    bSuccess1 = bSuccess;
+                                                    bEepromConfigOk = bSuccess;
                                                 }
                                                 else
                                                 {
@@ -4858,7 +4858,7 @@ namespace A2BConfigUtils
 
                                                         bSuccess = Write(packet);
                                                     }
-                                                    bSuccess1 = bSuccess;
+                                                    bEepromConfigOk = bSuccess;
 
                                                 }
                                             }
@@ -4928,7 +4928,7 @@ namespace A2BConfigUtils
 
                                                     p.deviceAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this) << 1;
                                                     bSuccess = Write(p);
-                                                    bSuccess1 = bSuccess;
+                                                    bEepromConfigOk = bSuccess;
                                                 }
                                                 else
                                                 {
@@ -4996,7 +4996,7 @@ namespace A2BConfigUtils
 
                                                         bSuccess = Write(packet);
                                                     }
-                                                    bSuccess1 = bSuccess;
+                                                    bEepromConfigOk = bSuccess;
 
                                                 }
 
@@ -5005,7 +5005,7 @@ namespace A2BConfigUtils
                                             {
                                                 bSuccess = false;
                                                 errMsg = "CRCs doesn't match";
-                                                bSuccess1 = false;
+                                                bEepromConfigOk = false;
                                             }
                                         }
 
@@ -5078,7 +5078,7 @@ namespace A2BConfigUtils
                     }
 
                     // All good, so mark the peripherals that need no programming as active
-                    if (bSuccess == true && bSuccess1 == true)
+                    if (bSuccess == true && bEepromConfigOk == true)
                     {
                         // Peripherals without a file, or not programmed during discovery, are
                         // marked active. The loop assumes 16 entries in nConnectedTo.
@@ -5644,14 +5644,14 @@ namespace A2BConfigUtils
                 ushort nCntOfSlaves = tMasterNodeForUpdate.nNumSlaveNodesContdToMaster;
                 // Starts at the last slave. For example, master 0x0100 with 3 slaves starts at
                 // 0x0102.
-                ushort payLoadLen = (ushort)((tMasterNodeForUpdate.nID & 0xFF00) + nCntOfSlaves);
+                ushort nSlaveNodeID = (ushort)((tMasterNodeForUpdate.nID & 0xFF00) + nCntOfSlaves);
 
-                payLoadLen--;
-                for (int i1 = 0; i1 < nCntOfSlaves; i1++)
+                nSlaveNodeID--;
+                for (int nSlave = 0; nSlave < nCntOfSlaves; nSlave++)
                 {
-                    int MS = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, payLoadLen);
-                    payLoadLen--;
-                    tNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[MS];
+                    int nSlaveNodeIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(A2BGraphNodes, nSlaveNodeID);
+                    nSlaveNodeID--;
+                    tNodeForUpdate = (RALDAREN_A2B_NODE)A2BGraphNodes[nSlaveNodeIndex];
 
                     if (eDiscoveryMode == RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY)
                     {
