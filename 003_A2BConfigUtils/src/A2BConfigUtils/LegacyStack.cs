@@ -5277,13 +5277,13 @@ namespace A2BConfigUtils
                 formated_data = "";
                 Package pack = new Package(this, this, null);
                 #endregion
-                uint deviceAddress = (uint)cmd.I2CAddress;
+                uint deviceAddress = cmd.I2CAddress;
                 if (cmd.Command == "writeXbytes")
                 {
-                    string[] strvals = new string[0];
+                    string[] sTokens = new string[0];
                     // Values may be separated by spaces or commas. Missing values become "0", and
                     // values that fail to parse become 0.
-                    strvals = cmd.Data.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    sTokens = cmd.Data.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
                     pack.deviceAddress = (int)deviceAddress;
                     pack.RegisterByteLength = cmd.AddressWidth;
                     pack.ReadBackAddress = (int)cmd.AddressIncrement;
@@ -5297,46 +5297,46 @@ namespace A2BConfigUtils
 
                     for (int iIndexBytes = 0; iIndexBytes < (cmd.ByteLenght - cmd.AddressWidth); iIndexBytes++)
                     {
-                        string contant;
-                        UInt32 tmp = 0;
+                        string sToken;
+                        UInt32 nValue = 0;
                         try
                         {
-                            contant = strvals[iIndexBytes];
+                            sToken = sTokens[iIndexBytes];
                         }
                         catch
                         {
-                            contant = "0";
+                            sToken = "0";
                         }
                         try
                         {
                             if (cmd.DataWidth == 1)
                             {
-                                tmp = Convert.ToByte(contant, 16);
-                                formated_data = formated_data + string.Format("{0:X2}", tmp);
+                                nValue = Convert.ToByte(sToken, 16);
+                                formated_data = formated_data + string.Format("{0:X2}", nValue);
                             }
                             else if (cmd.DataWidth == 2)
                             {
-                                tmp = Convert.ToUInt16(contant, 16);
-                                formated_data = formated_data + string.Format("{0:X4}", tmp);
+                                nValue = Convert.ToUInt16(sToken, 16);
+                                formated_data = formated_data + string.Format("{0:X4}", nValue);
                             }
                             else if (cmd.DataWidth == 3)
                             {
-                                tmp = Convert.ToUInt32(contant, 16);
-                                formated_data = formated_data + string.Format("{0:X6}", tmp);
+                                nValue = Convert.ToUInt32(sToken, 16);
+                                formated_data = formated_data + string.Format("{0:X6}", nValue);
                             }
                             else if (cmd.DataWidth == 4)
                             {
-                                tmp = Convert.ToUInt32(contant, 16);
-                                formated_data = formated_data + string.Format("{0:X8}", tmp);
+                                nValue = Convert.ToUInt32(sToken, 16);
+                                formated_data = formated_data + string.Format("{0:X8}", nValue);
                             }
                             else
                             {
-                                formated_data = formated_data + string.Format("{0:X}", tmp);
+                                formated_data = formated_data + string.Format("{0:X}", nValue);
                             }
                         }
                         catch
                         {
-                            tmp = 0;
+                            nValue = 0;
                         }
 
                         if (iIndexBytes != (cmd.ByteLenght - cmd.AddressWidth - 1))
@@ -5348,77 +5348,77 @@ namespace A2BConfigUtils
                         {
                             // Each value is stored big-endian. For example, DataWidth 2 and "1234"
                             // give 0x12, 0x34.
-                            pack.values[(iIndexBytes + 1) * (cmd.DataWidth) - (j + 1)] = (byte)(tmp & 0xff);
-                            tmp = tmp >> 8;
+                            pack.values[(iIndexBytes + 1) * (cmd.DataWidth) - (j + 1)] = (byte)(nValue & 0xff);
+                            nValue = nValue >> 8;
                         }
                     }
                     boolRc = Write(pack);
                 }
                 else if (cmd.Command == "delay")
                 {
-                    string afreed = cmd.Data;
-                    afreed = afreed.Replace(" ", "");
+                    string sDelay = cmd.Data;
+                    sDelay = sDelay.Replace(" ", "");
                     try
                     {
                         // The delay text is read as hex milliseconds. For example, "0A" sleeps 10
                         // ms.
-                        int t = Convert.ToInt32(afreed, 16);
-                        if (t > 0)
+                        int nDelayMs = Convert.ToInt32(sDelay, 16);
+                        if (nDelayMs > 0)
                         {
-                            System.Threading.Thread.Sleep(t);
-                            PackDelay DelayPack = new PackDelay(this, this, cmd.ParamName, t);
+                            System.Threading.Thread.Sleep(nDelayMs);
+                            PackDelay DelayPack = new PackDelay(this, this, cmd.ParamName, nDelayMs);
                             Write(DelayPack);
                         }
 
-                        string[] strvals = new string[0];
-                        strvals = cmd.Data.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] sTokens = new string[0];
+                        sTokens = cmd.Data.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
 
-                        pack.values = new byte[strvals.Length];
+                        pack.values = new byte[sTokens.Length];
 
-                        for (int i = 0; i < strvals.Length; i++)
+                        for (int i = 0; i < sTokens.Length; i++)
                         {
-                            string contant;
+                            string sToken;
                             try
                             {
-                                contant = strvals[i];
+                                sToken = sTokens[i];
                             }
                             catch
                             {
-                                contant = "0";
+                                sToken = "0";
                             }
-                            UInt32 tmp = 0;
+                            UInt32 nValue = 0;
                             try
                             {
-                                tmp = Convert.ToUInt32(contant, 16);
-                                pack.values[i] = (byte)(tmp & 0xff);
+                                nValue = Convert.ToUInt32(sToken, 16);
+                                pack.values[i] = (byte)(nValue & 0xff);
                             }
                             catch
                             {
-                                tmp = 0;
+                                nValue = 0;
                             }
 
                             if (cmd.DataWidth == 1)
                             {
-                                formated_data = formated_data + string.Format("{0:X2}", tmp);
+                                formated_data = formated_data + string.Format("{0:X2}", nValue);
                             }
                             else if (cmd.DataWidth == 2)
                             {
-                                formated_data = formated_data + string.Format("{0:X4}", tmp);
+                                formated_data = formated_data + string.Format("{0:X4}", nValue);
                             }
                             else if (cmd.DataWidth == 3)
                             {
-                                formated_data = formated_data + string.Format("{0:X6}", tmp);
+                                formated_data = formated_data + string.Format("{0:X6}", nValue);
                             }
                             else if (cmd.DataWidth == 4)
                             {
-                                formated_data = formated_data + string.Format("{0:X8}", tmp);
+                                formated_data = formated_data + string.Format("{0:X8}", nValue);
                             }
                             else
                             {
-                                formated_data = formated_data + string.Format("{0:X}", tmp);
+                                formated_data = formated_data + string.Format("{0:X}", nValue);
                             }
 
-                            if (i != strvals.Length - 1)
+                            if (i != sTokens.Length - 1)
                             {
                                 formated_data = formated_data + ",";
                             }
