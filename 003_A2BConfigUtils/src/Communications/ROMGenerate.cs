@@ -248,18 +248,18 @@ namespace Communications
             Regex r = new Regex(",(?=(?:[^\"]*\"[^\"]*\")*(?![^\"]*\"))");
             // The header row is split but not used. An empty file makes myLine null, and Split
             // then throws before the try block is reached.
-            string[] strarray = r.Split(myLine);
+            string[] sFields = r.Split(myLine);
             try
             {
                 while ((myLine = myFile.ReadLine()) != null)
                 {
-                    strarray = r.Split(myLine);
+                    sFields = r.Split(myLine);
                     string cmd = "";
-                    if (strarray[1] == "Read")
+                    if (sFields[1] == "Read")
                     {
                         cmd = "read";
                     }
-                    else if (strarray[1] == "Delay")
+                    else if (sFields[1] == "Delay")
                     {
                         cmd = "delay";
                     }
@@ -276,19 +276,19 @@ namespace Communications
                     {
                         // A field containing "0x" is parsed as hex, and any other field as
                         // decimal. The same rule applies to the columns that follow.
-                        Command.I2CAddress = strarray[0].Contains("0x") ? Convert.ToUInt32(strarray[0], 16) : uint.Parse(strarray[0]);
+                        Command.I2CAddress = sFields[0].Contains("0x") ? Convert.ToUInt32(sFields[0], 16) : uint.Parse(sFields[0]);
                     }
-                    Command.AddressWidth = strarray[2].Contains("0x") ? Convert.ToInt32(strarray[2], 16) : int.Parse(strarray[2]);
-                    Command.Address = strarray[3].Contains("0x") ? Convert.ToUInt32(strarray[3], 16) : uint.Parse(strarray[3]);
-                    Command.ParamName = strarray[4];
-                    Command.DataWidth = strarray[5].Contains("0x") ? Convert.ToInt32(strarray[5], 16) : int.Parse(strarray[5]);
-                    int d = strarray[6].Contains("0x") ? Convert.ToInt32(strarray[6], 16) : int.Parse(strarray[6]);
+                    Command.AddressWidth = sFields[2].Contains("0x") ? Convert.ToInt32(sFields[2], 16) : int.Parse(sFields[2]);
+                    Command.Address = sFields[3].Contains("0x") ? Convert.ToUInt32(sFields[3], 16) : uint.Parse(sFields[3]);
+                    Command.ParamName = sFields[4];
+                    Command.DataWidth = sFields[5].Contains("0x") ? Convert.ToInt32(sFields[5], 16) : int.Parse(sFields[5]);
+                    int nDataCount = sFields[6].Contains("0x") ? Convert.ToInt32(sFields[6], 16) : int.Parse(sFields[6]);
                     // The data-count column holds bytes of data, so ByteLenght becomes the data
                     // count plus the address width. For example, 4 + 2 = 6.
-                    Command.ByteLenght = d + Command.AddressWidth;
-                    if (strarray[1] != "Read")
+                    Command.ByteLenght = nDataCount + Command.AddressWidth;
+                    if (sFields[1] != "Read")
                     {
-                        String s = strarray[7].Replace("0x", "");
+                        String s = sFields[7].Replace("0x", "");
                         // Removes each "0x" and turns every run of non-alphanumeric characters
                         // into one space, so "0x12,0x34" becomes "12 34".
                         Command.Data = Regex.Replace(s, @"[^a-zA-Z0-9]+", " ", RegexOptions.Compiled);
@@ -298,7 +298,7 @@ namespace Communications
                     {
                         // The address-increment column is optional. When it is missing or can't be
                         // parsed, the increment is 0.
-                        Command.AddressIncrement = strarray[8].Contains("0x") ? Convert.ToUInt32(strarray[8], 16) : uint.Parse(strarray[8]);
+                        Command.AddressIncrement = sFields[8].Contains("0x") ? Convert.ToUInt32(sFields[8], 16) : uint.Parse(sFields[8]);
                     }
                     catch
                     {
@@ -348,8 +348,8 @@ namespace Communications
             }
             try
             {
-                Int32 rompgcount = 0;
-                string[] temp = new string[2];
+                Int32 nPageByteCount = 0;
+                string[] sHexBytes = new string[2];
 
                 _RomContents = new List<String>();
                 Bytes_per_Page = new List<Int32>();
@@ -379,7 +379,7 @@ namespace Communications
                             RI = new ROMInfo();
                             RI.ModeType = xmlReader.GetAttribute("modetype");
                             _ActionIndex = 0;
-                            rompgcount = 0;
+                            nPageByteCount = 0;
                         }
                         ROMInfo.CommandInfo Command = null;
                         if (xmlReader.Name == "action" && xmlReader.NodeType == XmlNodeType.Element)
@@ -513,15 +513,15 @@ namespace Communications
                                 }
                             }
 
-                            string[] byteArray1;
+                            string[] sDataTokens;
                             // When len is missing or 0, the length is worked out from the data
                             // tokens plus the address width. For example, "12 34 56" with width 2
                             // gives 5. The split keeps empty tokens, so doubled spaces add to the
                             // count.
                             if(Command.ByteLenght == 0)
                             {
-                                byteArray1 = Command.Data.Split(new string[] { " ", "\r\n\t\t" }, System.StringSplitOptions.None);
-                                    Command.ByteLenght = Command.AddressWidth + byteArray1.Length;
+                                sDataTokens = Command.Data.Split(new string[] { " ", "\r\n\t\t" }, System.StringSplitOptions.None);
+                                    Command.ByteLenght = Command.AddressWidth + sDataTokens.Length;
                             }
 
                             // _ActionIndex counts actions in the current page, so this picks up
@@ -531,54 +531,54 @@ namespace Communications
                             {
                                 case "end":
                                     _RomContents.Add("00");
-                                    rompgcount++;
+                                    nPageByteCount++;
                                     break;
                                 case "writeXbytes":
                                     _RomContents.Add("01");
-                                    rompgcount++;
+                                    nPageByteCount++;
                                     // Byte layout for writeXbytes: opcode, two bytes of device
                                     // address, two bytes of address width, the register address at
                                     // address-width bytes, two bytes of data width, two bytes of
                                     // length, then the data words.
-                                    temp = ConvertInttoHexString((int)Command.I2CAddress);
-                                    _RomContents.Add(temp[0]);
-                                    _RomContents.Add(temp[1]);
-                                    rompgcount += 2;
-                                    temp = ConvertInttoHexString(Command.AddressWidth);
-                                    _RomContents.Add(temp[0]);
-                                    _RomContents.Add(temp[1]);
-                                    rompgcount += 2;
+                                    sHexBytes = ConvertInttoHexString((int)Command.I2CAddress);
+                                    _RomContents.Add(sHexBytes[0]);
+                                    _RomContents.Add(sHexBytes[1]);
+                                    nPageByteCount += 2;
+                                    sHexBytes = ConvertInttoHexString(Command.AddressWidth);
+                                    _RomContents.Add(sHexBytes[0]);
+                                    _RomContents.Add(sHexBytes[1]);
+                                    nPageByteCount += 2;
                                     // The address is padded to AddressWidth bytes. Width 2 gives 2
                                     // entries, 3 gives 3 and 4 gives 4, so only 2, 3 and 4 add all
                                     // of their bytes.
-                                    temp = ConvertInttoHexString((int)Command.Address,Command.AddressWidth);
-                                    _RomContents.Add(temp[0]);
-                                    _RomContents.Add(temp[1]);
-                                    rompgcount += 2;
+                                    sHexBytes = ConvertInttoHexString((int)Command.Address,Command.AddressWidth);
+                                    _RomContents.Add(sHexBytes[0]);
+                                    _RomContents.Add(sHexBytes[1]);
+                                    nPageByteCount += 2;
                                     if (Command.AddressWidth == 3)
                                     {
-                                        _RomContents.Add(temp[2]);
-                                        rompgcount += 1;
+                                        _RomContents.Add(sHexBytes[2]);
+                                        nPageByteCount += 1;
                                     }
                                     if (Command.AddressWidth == 4)
                                     {
-                                        _RomContents.Add(temp[2]);
-                                        _RomContents.Add(temp[3]);
-                                        rompgcount += 2;
+                                        _RomContents.Add(sHexBytes[2]);
+                                        _RomContents.Add(sHexBytes[3]);
+                                        nPageByteCount += 2;
                                     }
 
-                                    temp = ConvertInttoHexString(Command.DataWidth);
-                                    _RomContents.Add(temp[0]);
-                                    _RomContents.Add(temp[1]);
-                                    rompgcount += 2;
-                                    temp = ConvertInttoHexString(Command.ByteLenght);
-                                    _RomContents.Add(temp[0]);
-                                    _RomContents.Add(temp[1]);
-                                    rompgcount += 2;
-                                    byteArray1 = Command.Data.Split(new string[] { " ", "\r\n\t\t" }, System.StringSplitOptions.None);
-                                    for (int i = 0; i < byteArray1.Length; i++)
+                                    sHexBytes = ConvertInttoHexString(Command.DataWidth);
+                                    _RomContents.Add(sHexBytes[0]);
+                                    _RomContents.Add(sHexBytes[1]);
+                                    nPageByteCount += 2;
+                                    sHexBytes = ConvertInttoHexString(Command.ByteLenght);
+                                    _RomContents.Add(sHexBytes[0]);
+                                    _RomContents.Add(sHexBytes[1]);
+                                    nPageByteCount += 2;
+                                    sDataTokens = Command.Data.Split(new string[] { " ", "\r\n\t\t" }, System.StringSplitOptions.None);
+                                    for (int i = 0; i < sDataTokens.Length; i++)
                                     {
-                                        String str = byteArray1[i];
+                                        String str = sDataTokens[i];
                                         if (str != "")
                                         {
                                             // Each token is parsed as hex and split into DataWidth
@@ -586,68 +586,68 @@ namespace Communications
                                             // they must already be two hex digits.
                                             if (Command.DataWidth != 1)
                                             {
-                                                int data_conv = Convert.ToInt32("0x" + str, 16);
-                                                temp = ConvertInttoHexString(data_conv, Command.DataWidth);
+                                                int nDataValue = Convert.ToInt32("0x" + str, 16);
+                                                sHexBytes = ConvertInttoHexString(nDataValue, Command.DataWidth);
                                                 if (Command.DataWidth == 2)
                                                 {
-                                                    _RomContents.Add(temp[0]);
-                                                    _RomContents.Add(temp[1]);
-                                                    rompgcount = rompgcount + 2;
+                                                    _RomContents.Add(sHexBytes[0]);
+                                                    _RomContents.Add(sHexBytes[1]);
+                                                    nPageByteCount = nPageByteCount + 2;
                                                 }
                                                 else if (Command.DataWidth == 3)
                                                 {
-                                                    _RomContents.Add(temp[0]);
-                                                    _RomContents.Add(temp[1]);
-                                                    _RomContents.Add(temp[2]);
-                                                    rompgcount = rompgcount + 3;
+                                                    _RomContents.Add(sHexBytes[0]);
+                                                    _RomContents.Add(sHexBytes[1]);
+                                                    _RomContents.Add(sHexBytes[2]);
+                                                    nPageByteCount = nPageByteCount + 3;
                                                 }
                                                 else if (Command.DataWidth == 4)
                                                 {
-                                                    _RomContents.Add(temp[0]);
-                                                    _RomContents.Add(temp[1]);
-                                                    _RomContents.Add(temp[2]);
-                                                    _RomContents.Add(temp[3]);
-                                                    rompgcount = rompgcount + 4;
+                                                    _RomContents.Add(sHexBytes[0]);
+                                                    _RomContents.Add(sHexBytes[1]);
+                                                    _RomContents.Add(sHexBytes[2]);
+                                                    _RomContents.Add(sHexBytes[3]);
+                                                    nPageByteCount = nPageByteCount + 4;
                                                 }
                                             }
                                             else
                                             {
                                                 _RomContents.Add(str);
-                                                rompgcount++;
+                                                nPageByteCount++;
                                             }
                                         }
                                     }
                                     break;
                                 case "delay":
                                     _RomContents.Add("02");
-                                    rompgcount++;
+                                    nPageByteCount++;
                                     // Delay data is split on spaces only, and each token is copied
                                     // as one ROM byte, empty tokens included.
-                                    byteArray1 = Command.Data.Split(new string[] { " " }, System.StringSplitOptions.None);
-                                    for (int index = 0; index < byteArray1.Length; index++)
+                                    sDataTokens = Command.Data.Split(new string[] { " " }, System.StringSplitOptions.None);
+                                    for (int index = 0; index < sDataTokens.Length; index++)
                                     {
-                                        String str = byteArray1[index];
+                                        String str = sDataTokens[index];
                                         _RomContents.Add(str);
-                                        rompgcount++;
+                                        nPageByteCount++;
                                     }
                                     break;
                                 case "NOOP":
                                     _RomContents.Add("03");
-                                    rompgcount++;
+                                    nPageByteCount++;
                                     break;
                                 case "pllwait":
                                     _RomContents.Add("04");
-                                    rompgcount++;
+                                    nPageByteCount++;
                                     break;
                                 case "writeSingle":
                                     _RomContents.Add("05");
-                                    temp = ConvertInttoHexString((int)Command.Address);
-                                    _RomContents.Add(temp[0]);
-                                    _RomContents.Add(temp[1]);
+                                    sHexBytes = ConvertInttoHexString((int)Command.Address);
+                                    _RomContents.Add(sHexBytes[0]);
+                                    _RomContents.Add(sHexBytes[1]);
                                     _RomContents.Add(Command.Data);
                                     // Counts the opcode, two address bytes and the data byte. The
                                     // data string is added as one entry whatever its length.
-                                    rompgcount = rompgcount + 4;
+                                    nPageByteCount = nPageByteCount + 4;
                                     break;
                             }
                             _ActionIndex++;
@@ -664,12 +664,12 @@ namespace Communications
                                 {
                                     _RomContents.Add("FF");
                                     _RomContents.Add("FF");
-                                    rompgcount = rompgcount + 2;
+                                    nPageByteCount = nPageByteCount + 2;
                                 }
                                 if (_RomContents.Count % 3 == 2)
                                 {
                                     _RomContents.Add("FF");
-                                    rompgcount++;
+                                    nPageByteCount++;
                                 }
                             }
                             // Records the cumulative entry count after this page, not this page's
@@ -679,7 +679,7 @@ namespace Communications
                             // it is null. PageBytes is therefore set only if this node is also an
                             // action.
                             if (Command != null)
-                                Command.PageBytes = rompgcount;
+                                Command.PageBytes = nPageByteCount;
                             filevalues.Add(RI);
                             if (filevalues.Count != 0)
                             {
