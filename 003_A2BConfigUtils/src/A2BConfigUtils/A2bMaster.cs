@@ -67,38 +67,38 @@ namespace A2BConfigUtils
                         // Downstream slot size is bits 0 to 2 of SLOTFMT. The mask clears them and
                         // the code is then added, for example 16-bit gives (x & 0xFFF8) + 2.
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFFF8;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x00;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x00;
                         break;
 
                     case ("12-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFFF8;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x01;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x01;
                         break;
 
                     case ("16-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFFF8;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x02;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x02;
                         break;
 
                     case ("20-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFFF8;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x03;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x03;
                         break;
 
                     case ("24-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFFF8;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x04;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x04;
                         break;
 
                     case ("28-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFFF8;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x05;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x05;
                         break;
 
                     // Any other size text, such as "32-bit", selects code 6.
                     default:
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFFF8;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x06;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x06;
                         break;
                 }
             }
@@ -111,37 +111,37 @@ namespace A2BConfigUtils
                         // Upstream slot size is bits 4 to 6. The mask clears them and the code
                         // times 16 is added, for example 24-bit adds 0x40.
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFF8F;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x00;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x00;
                         break;
 
                     case ("12-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFF8F;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x10;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x10;
                         break;
 
                     case ("16-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFF8F;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x20;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x20;
                         break;
 
                     case ("20-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFF8F;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x30;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x30;
                         break;
 
                     case ("24-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFF8F;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x40;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x40;
                         break;
 
                     case ("28-bit"):
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFF8F;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x50;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x50;
                         break;
 
                     default:
                         Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT &= 0xFF8F;
-                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += (ushort)0x60;
+                        Node.oProperties.nCTLRegister.nREG_A2B_SLOTFMT += 0x60;
                         break;
                 }
             }

@@ -15,9 +15,9 @@ namespace A2BConfigUtils {
         public static byte function_ReverseEnableDisable(string s) {
             // Every string other than exactly "DISABLED", including empty or null, maps to 1.
             if (s == "DISABLED") {
-                return (byte)0;
+                return 0;
             } else {
-                return (byte)1;
+                return 1;
             }
         }
 
@@ -45,11 +45,11 @@ namespace A2BConfigUtils {
 
         public static byte function_ReverseHighLow(string s) {
             if (s == "A2B_LOW") {
-                return (byte)0;
+                return 0;
             } else if (s == "A2B_HIGH") {
-                return (byte)1;
+                return 1;
             } else {
-                return (byte)2;
+                return 2;
             }
         }
 

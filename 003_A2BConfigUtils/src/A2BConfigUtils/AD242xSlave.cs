@@ -1166,32 +1166,32 @@ namespace A2BConfigUtils
 
             // Entry k of each of these three tables is simply 1 << k, so bit k stands for the GPIO
             // or flag of that index.
-            nGpioDConfig[0] = ((uint) (1 << 0));
-            nGpioDConfig[1] = ((uint) (1 << 1));
-            nGpioDConfig[2] = ((uint) (1 << 2));
-            nGpioDConfig[3] = ((uint) (1 << 3));
-            nGpioDConfig[4] = ((uint) (1 << 4));
-            nGpioDConfig[5] = ((uint) (1 << 5));
-            nGpioDConfig[6] = ((uint) (1 << 6));
-            nGpioDConfig[7] = ((uint) (1 << 7));
+            nGpioDConfig[0] = 1 << 0;
+            nGpioDConfig[1] = 1 << 1;
+            nGpioDConfig[2] = 1 << 2;
+            nGpioDConfig[3] = 1 << 3;
+            nGpioDConfig[4] = 1 << 4;
+            nGpioDConfig[5] = 1 << 5;
+            nGpioDConfig[6] = 1 << 6;
+            nGpioDConfig[7] = 1 << 7;
 
-            nGpioDInvConfig[0] = ((uint) (1 << 0));  
-            nGpioDInvConfig[1] = ((uint) (1 << 1));  
-            nGpioDInvConfig[2] = ((uint) (1 << 2));  
-            nGpioDInvConfig[3] = ((uint) (1 << 3));  
-            nGpioDInvConfig[4] = ((uint) (1 << 4));  
-            nGpioDInvConfig[5] = ((uint) (1 << 5));  
-            nGpioDInvConfig[6] = ((uint) (1 << 6));  
-            nGpioDInvConfig[7] = ((uint) (1 << 7));  
+            nGpioDInvConfig[0] = 1 << 0;  
+            nGpioDInvConfig[1] = 1 << 1;  
+            nGpioDInvConfig[2] = 1 << 2;  
+            nGpioDInvConfig[3] = 1 << 3;  
+            nGpioDInvConfig[4] = 1 << 4;  
+            nGpioDInvConfig[5] = 1 << 5;  
+            nGpioDInvConfig[6] = 1 << 6;  
+            nGpioDInvConfig[7] = 1 << 7;  
 
-            nGpioDFlagConfig[0] = ((uint) (1 << 0));
-            nGpioDFlagConfig[1] = ((uint) (1 << 1));
-            nGpioDFlagConfig[2] = ((uint) (1 << 2));
-            nGpioDFlagConfig[3] = ((uint) (1 << 3));
-            nGpioDFlagConfig[4] = ((uint) (1 << 4));
-            nGpioDFlagConfig[5] = ((uint) (1 << 5));
-            nGpioDFlagConfig[6] = ((uint) (1 << 6));
-            nGpioDFlagConfig[7] = ((uint) (1 << 7));
+            nGpioDFlagConfig[0] = 1 << 0;
+            nGpioDFlagConfig[1] = 1 << 1;
+            nGpioDFlagConfig[2] = 1 << 2;
+            nGpioDFlagConfig[3] = 1 << 3;
+            nGpioDFlagConfig[4] = 1 << 4;
+            nGpioDFlagConfig[5] = 1 << 5;
+            nGpioDFlagConfig[6] = 1 << 6;
+            nGpioDFlagConfig[7] = 1 << 7;
 
             // The masks are edited in this array and only reach the registers through the
             // write-backs after the loop.

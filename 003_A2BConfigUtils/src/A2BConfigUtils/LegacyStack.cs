@@ -924,7 +924,7 @@ namespace A2BConfigUtils
                     }
 
                     // Start the data flow by writing CONTROL with the new structure bit.
-                    packet.values[0] = (byte)0x01;
+                    packet.values[0] = 0x01;
                     packet.values[0] |= (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 0x18);
                     packet.address = 0x12;
                     packet.parameterName = "REG_A2B0_CONTROL (" + sMasterName + ")";
@@ -983,7 +983,7 @@ namespace A2BConfigUtils
                     if (pNode.bCommnSpreadSpectSettings == true)
                     {
                         // Broadcast the spread spectrum settings to all slaves.
-                        packet.values[0] = (byte)0x80;
+                        packet.values[0] = 0x80;
                         packet.address = 0x1;
                         packet.parameterName = "REG_A2B0_NODEADR (" + sMasterName + ")";
                         packet.mode = 0;
@@ -2715,7 +2715,7 @@ namespace A2BConfigUtils
                 {
                     // Non-AD2401 parts get 0x84 and AD2401 gets 0x04. The two values differ only
                     // in bit 7.
-                    packet.values[0] = (byte)0x84;
+                    packet.values[0] = 0x84;
                     packet.address = 0x12;
                     packet.mode = 0;
                     packet.parameterName = "REG_A2B0_CONTROL (" + sMasterName + ")";
@@ -2737,7 +2737,7 @@ namespace A2BConfigUtils
                 }
                 else
                 {
-                    packet.values[0] = (byte)0x04;
+                    packet.values[0] = 0x04;
                     packet.address = 0x12;
                     packet.mode = 0;
                     packet.parameterName = "REG_A2B0_CONTROL (" + sMasterName + ")";
@@ -2948,7 +2948,7 @@ namespace A2BConfigUtils
                 }
 
                 // Write 0x01 to REG_A2B0_CONTROL register
-                packet.values[0] = (byte)0x01;
+                packet.values[0] = 0x01;
                 // Same CONTROL composition as EnableDataFlow: 0x01 plus the configured bits 3 and
                 // 4.
                 packet.values[0] |= (byte)(pNode.oProperties.nCTLRegister.nREG_A2B_CONTROL & 0x18);
@@ -3062,7 +3062,7 @@ namespace A2BConfigUtils
 
                         // Write NODEADR with node address 0.
                         packet.deviceAddress = newI2CAddress << 1;
-                        packet.values[0] = (byte)(0);
+                        packet.values[0] = 0;
                         packet.address = 0x1;
                         packet.parameterName = "REG_A2B0_NODEADR (" + sMasterName + ")";
                         packet.mode = 0;
@@ -4721,7 +4721,7 @@ namespace A2BConfigUtils
                                         packet.RegisterByteLength = 2;
                                         packet.address = addr;
                                         packet.values = new byte[3];
-                                        addr = (uint)(addr + 3);
+                                        addr = addr + 3;
                                         packet.parameterName = "Address 0x" + addr.ToString("X");
                                         retPack = Read(packet);
 
@@ -4736,7 +4736,7 @@ namespace A2BConfigUtils
                                         {
                                             packet.address = addr;
                                             packet.values = new byte[1];
-                                            addr += (uint)(1);
+                                            addr += 1;
                                             packet.parameterName = "Address 0x" + addr.ToString("X");
                                             retPack = Read(packet);
 
@@ -4884,7 +4884,7 @@ namespace A2BConfigUtils
                                             packet.address = addr;
                                             packet.parameterName = "Address 0x" + addr.ToString("X");
                                             packet.values = new byte[1];
-                                            addr += (uint)(1);
+                                            addr += 1;
                                             retPack = Read(packet);
 
                                             registerAddr = packet.values[0];
@@ -5086,7 +5086,7 @@ namespace A2BConfigUtils
                         {
                             if (pNode.nConnectedTo[i].sProgrammingFile == "" || pNode.nConnectedTo[i].bProgDuringDiscovery == false)
                             {
-                                pNode.nConnectedTo[i].bActive = (ushort)(1);
+                                pNode.nConnectedTo[i].bActive = 1;
                             }
                         }
                     }
@@ -5618,7 +5618,7 @@ namespace A2BConfigUtils
                         }
                         else
                         {
-                            pNode.nConnectedTo[i].bActive = (ushort)(1);
+                            pNode.nConnectedTo[i].bActive = 1;
                         }
 
                     }
@@ -5849,7 +5849,7 @@ namespace A2BConfigUtils
                         }
                         else
                         {
-                            tprop.nConnectedTo[i].bActive = (ushort)1;
+                            tprop.nConnectedTo[i].bActive = 1;
                         }
                     }
                 }
