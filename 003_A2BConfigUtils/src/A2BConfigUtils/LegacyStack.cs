@@ -222,7 +222,7 @@ namespace A2BConfigUtils
                         packet.values = new byte[1];
 
                         // Extend zero crossing and write NODEADR with new address.
-                        packet.deviceAddress = (int)(newI2CAddress << 1);
+                        packet.deviceAddress = newI2CAddress << 1;
                         // The low byte of the relay node's nID selects which slave the upstream
                         // master talks to.
                         packet.values[0] = (byte)(tMasterNode.nID & 0xFF);
@@ -245,7 +245,7 @@ namespace A2BConfigUtils
                         } 
 
                         // Write CHIP with new address.
-                        packet.deviceAddress = (int)(oldI2CAddress << 1);
+                        packet.deviceAddress = oldI2CAddress << 1;
                         packet.values[0] = (byte)(nMasterNodeID);
                         packet.address = 0x0;
                         packet.parameterName = "REG_A2B0_CHIP (" + sSlaveName + ")";
@@ -264,7 +264,7 @@ namespace A2BConfigUtils
                             i2cCommandInfo.AddI2CCommand("Write", packet, 1, sSlaveName);
                         }
                         // Revert zero crossing, write NODEADR with DIV bit toggled.
-                        packet.deviceAddress = (int)(newI2CAddress << 1);
+                        packet.deviceAddress = newI2CAddress << 1;
                         // Bit 0x20 is set on top of the same node number. For example, node 3 is
                         // written as 0x23. This is the form the peripheral path in
                         // A2BPeriWritePrep also uses to reach CHIP's target.
@@ -312,7 +312,7 @@ namespace A2BConfigUtils
                 // never occur in I2C, so nothing is lost.
                 byte nMasterAddr = (byte)(SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this));
                 Package packet = new Package(this, this, null);
-                packet.deviceAddress = (int)(nMasterAddr << 1);
+                packet.deviceAddress = nMasterAddr << 1;
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 #endregion
@@ -757,7 +757,7 @@ namespace A2BConfigUtils
                     packet.values = new byte[1];
 
                     // Extend zero crossing and write NODEADR with new address.
-                    packet.deviceAddress = (int)(newI2CAddress << 1);
+                    packet.deviceAddress = newI2CAddress << 1;
                     packet.values[0] = (byte)(tNode.nID & 0xFF);
                     packet.address = 0x1;
                     packet.parameterName = "REG_A2B0_NODEADR (" + sMasterName + ")";
@@ -777,7 +777,7 @@ namespace A2BConfigUtils
                     } // else Log command
 
                     // Write CHIP with new address.
-                    packet.deviceAddress = (int)(oldI2CAddress << 1);
+                    packet.deviceAddress = oldI2CAddress << 1;
                     packet.values[0] = (byte)(nNodeI2CAddr);
                     packet.address = 0x0;
                     packet.parameterName = "REG_A2B0_CHIP (" + sSlaveName + ")";
@@ -797,7 +797,7 @@ namespace A2BConfigUtils
                     } // else Log command
 
                     // Revert zero crossing, write NODEADR with DIV bit toggled.
-                    packet.deviceAddress = (int)(newI2CAddress << 1);
+                    packet.deviceAddress = newI2CAddress << 1;
                     packet.values[0] = (byte)((tNode.nID & 0xFF) | 0x20);
                     packet.address = 0x1;
                     packet.parameterName = "REG_A2B0_NODEADR (" + sMasterName + ")";
@@ -836,7 +836,7 @@ namespace A2BConfigUtils
                 bool boolRc = true;
                 byte nMasterAddr = (byte)(SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this));
                 Package packet = new Package(this, this, null);
-                packet.deviceAddress = (int)(nMasterAddr << 1);
+                packet.deviceAddress = nMasterAddr << 1;
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 #endregion
@@ -954,7 +954,7 @@ namespace A2BConfigUtils
                 #region Local Variables
                 Package packet = new Package(this, this, null);
                 byte nMasterAddr = (byte)(SetMasterAddressForDiscovery(ref pNode, A2BGraphNodes, this));
-                packet.deviceAddress = (int)(nMasterAddr << 1);
+                packet.deviceAddress = nMasterAddr << 1;
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 #endregion
@@ -1002,7 +1002,7 @@ namespace A2BConfigUtils
                         }
 
                         byte nSlaveAddr = (byte)(SetSlaveAddressForDiscovery(ref pNode, A2BGraphNodes, this));
-                        packet.deviceAddress = (int)(nSlaveAddr << 1);
+                        packet.deviceAddress = nSlaveAddr << 1;
                         packet.values[0] = (byte)pNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
                         packet.address = 0x40;
                         packet.parameterName = "REG_A2B0_PLLCTL (" + sMasterName + ")";
@@ -1038,7 +1038,7 @@ namespace A2BConfigUtils
                         if (tSlaveNode.bActive == 1 && tSlaveNode.IsChiron() == true)
                         {
                             nMasterAddr = (byte)(SetMasterAddressForDiscovery(ref tSlaveNode, A2BGraphNodes, this));
-                            packet.deviceAddress = (int)(nMasterAddr << 1);
+                            packet.deviceAddress = nMasterAddr << 1;
                             packet.values[0] = (byte)(nSlaveNodeID & 0xFF);
                             packet.address = 0x1;
                             packet.parameterName = "REG_A2B0_NODEADR (" + sMasterName + ")";
@@ -1059,7 +1059,7 @@ namespace A2BConfigUtils
 
                             byte nSlaveAddr = (byte)(SetSlaveAddressForDiscovery(ref tSlaveNode, A2BGraphNodes, this));
                             string sSlaveName = getNodeNameFromID(tSlaveNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
-                            packet.deviceAddress = (int)(nSlaveAddr << 1);
+                            packet.deviceAddress = nSlaveAddr << 1;
                             packet.values[0] = (byte)tSlaveNode.oProperties.nI2CI2SRegister.nREG_A2B_PLLCTL;
                             packet.address = 0x40;
                             packet.parameterName = "REG_A2B0_PLLCTL (" + sSlaveName + ")";
@@ -1099,7 +1099,7 @@ namespace A2BConfigUtils
                 string sMasterName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
                 string sSlaveName = getNodeNameFromID(pNode.nID, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
 
-                packet.deviceAddress = (int)(nMasterAddr << 1);
+                packet.deviceAddress = nMasterAddr << 1;
                 packet.RegisterByteLength = 1;
                 packet.values = new byte[1];
                 // The cast keeps only the low byte of nID, which is the slave's position on its
@@ -1127,7 +1127,7 @@ namespace A2BConfigUtils
                 // Must follow the NODEADR write. The bus address reaches whichever slave NODEADR
                 // just selected.
                 byte nSlaveAddr = (byte)(SetSlaveAddressForDiscovery(ref pNode, A2BGraphNodes, this));
-                packet.deviceAddress = (int)(nSlaveAddr << 1);
+                packet.deviceAddress = nSlaveAddr << 1;
 
                 if (pNode.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES)
                 {
@@ -4658,7 +4658,7 @@ namespace A2BConfigUtils
                             nBusI2CAddress = SetSlaveAddressForDiscovery(ref tMasterNodeForUpdate, RALDAREN_A2B_SharedObjects.A2BGraph, this);
 
                             //use multibyte write
-                            packet.deviceAddress = (int)(nBusI2CAddress << 1);
+                            packet.deviceAddress = nBusI2CAddress << 1;
                             // EEPROM offsets are sent as two-byte register addresses.
                             packet.RegisterByteLength = 2;
                             packet.address = 0;
