@@ -86,9 +86,8 @@ namespace A2BConfigUtils {
             // Dictionary of target properties
             Dictionary<string, string> NodeParams = new Dictionary<string, string>();
             // Target properties from the dictionary
-            string discoveryMode = String.Empty,
-                   connection = String.Empty;
-           ushort nodeCount = 0;
+            string targetValue = String.Empty,
+                   peripheralValue = String.Empty;
 
             // Fill the dictionary from the register list
             foreach (Property p in netcfg.Registers) {
@@ -98,31 +97,30 @@ namespace A2BConfigUtils {
             }
 
             // Set discovery mode
-            if (_check(NodeParams, "Discovery_Mode", ref discoveryMode)) {
+            if (_check(NodeParams, "Discovery_Mode", ref targetValue)) {
                 // Any value other than the three named modes, such as "Simple" or a misspelling,
                 // selects simple discovery.
-                if (discoveryMode == "Advanced")
+                if (targetValue == "Advanced")
                     tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
-                else if (discoveryMode == "Modified")
+                else if (targetValue == "Modified")
                     tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_MODIFIED_DISCOVERY;
-                else if (discoveryMode == "Optimized")
+                else if (targetValue == "Optimized")
                     tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_OPTIMIZED_DISCOVERY;
                 else
                     tprop.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_SIMPLE_DISCOVERY;
             }
 
             // Set discovery start delay
-            if (_check(NodeParams, "Discovery_StartDelay_ms", ref discoveryMode)) {
-                // The variable is reused as scratch text here. ushort.Parse throws on non-numeric
-                // or out-of-range text, for example "70000".
-                tprop.nDiscoveryStartDelay = ushort.Parse(discoveryMode);
+            if (_check(NodeParams, "Discovery_StartDelay_ms", ref targetValue)) {
+                // ushort.Parse throws on non-numeric or out-of-range text, for example "70000".
+                tprop.nDiscoveryStartDelay = ushort.Parse(targetValue);
             }
 
             // Set post discovery fault diagnostics
-            if (_check(NodeParams, "Line_Diagnostics", ref discoveryMode)) {
+            if (_check(NodeParams, "Line_Diagnostics", ref targetValue)) {
                 // Only the exact text "Enable" turns the option on; any other non-empty value
                 // turns it off.
-                if (discoveryMode == "Enable") {
+                if (targetValue == "Enable") {
                     tprop.oLineFaultDbSettings.bEnablePostDiscFaultDiag =  true;
                 }
                 else {
@@ -131,8 +129,8 @@ namespace A2BConfigUtils {
             }
             
             // Set auto rediscovery upon critical fault
-            if (_check(NodeParams, "Auto_Rediscovery_upon_Critical_Fault", ref discoveryMode)) {
-                if (discoveryMode == "Enable") {
+            if (_check(NodeParams, "Auto_Rediscovery_upon_Critical_Fault", ref targetValue)) {
+                if (targetValue == "Enable") {
                     tprop.oLineFaultDbSettings.bAutoDiscforInDiscFault = true;
                 }
                 else {
@@ -141,15 +139,15 @@ namespace A2BConfigUtils {
             }
             
             // Set num discovery attempts on critical fault
-            if (_check(NodeParams, "Number_of_Discovery_Attempts_on_Critical_Fault", ref discoveryMode)) {
+            if (_check(NodeParams, "Number_of_Discovery_Attempts_on_Critical_Fault", ref targetValue)) {
                 // int.Parse throws FormatException on a non-numeric value, aborting graph
                 // construction.
-                tprop.oLineFaultDbSettings.nNumAttemptsCritical = int.Parse(discoveryMode);
+                tprop.oLineFaultDbSettings.nNumAttemptsCritical = int.Parse(targetValue);
             }
             
             // Set auto rediscovery upon post discovery fault
-            if (_check(NodeParams, "Auto_Rediscovery_upon_Post_Discovery_Fault", ref discoveryMode)) {
-                if (discoveryMode == "Enable") {
+            if (_check(NodeParams, "Auto_Rediscovery_upon_Post_Discovery_Fault", ref targetValue)) {
+                if (targetValue == "Enable") {
                     tprop.oLineFaultDbSettings.bAutoDiscoveryOnPDFault = true;
                 }
                 else {
@@ -158,16 +156,15 @@ namespace A2BConfigUtils {
             }
             
             // Set num rediscovery interval
-            if (_check(NodeParams, "Rediscovery_Interval_ms", ref discoveryMode)) {
-                tprop.oLineFaultDbSettings.RediscoveryInterval = int.Parse(discoveryMode);
+            if (_check(NodeParams, "Rediscovery_Interval_ms", ref targetValue)) {
+                tprop.oLineFaultDbSettings.RediscoveryInterval = int.Parse(targetValue);
             }
             
             // The count is cast to ushort, so more than 65535 peripherals would wrap.
-            nodeCount = (ushort)netcfg.Peripherals.Count;
-            tprop.nConnectedToCount = nodeCount;
+            tprop.nConnectedToCount = (ushort)netcfg.Peripherals.Count;
             List<Peripheral> peripherals = new List<Peripheral>(netcfg.Peripherals);
 
-            // This assumes nConnectedTo already has room for nodeCount entries. It is indexed
+            // This assumes nConnectedTo already has room for nConnectedToCount entries. It is indexed
             // directly and never resized here.
             for (int i = 0; i < tprop.nConnectedToCount; ++i) {
                 // The dictionary is reused per peripheral, so keys from one peripheral never leak
@@ -179,10 +176,10 @@ namespace A2BConfigUtils {
                 // Named as a slave's peripherals are, so its commands carry the device's name.
                 tprop.nConnectedTo[i].sDeviceName = peripherals[i].Name;
 
-                // Set I2C connection
-                if (_check(NodeParams, "I2C_Interface_in_Use", ref connection)) {
+                // Set I2C peripheralValue
+                if (_check(NodeParams, "I2C_Interface_in_Use", ref peripheralValue)) {
                     // The match is case-sensitive, so "true" sets 0.
-                    if (connection == "True") {
+                    if (peripheralValue == "True") {
                         tprop.nConnectedTo[i].bI2CInterfaceInUse = 1;
                     }
                     else {
@@ -191,31 +188,31 @@ namespace A2BConfigUtils {
                 }
 
                 // Set I2C address
-                if (_check(NodeParams, "I2C_Address", ref connection)) {
-                    tprop.nConnectedTo[i].nI2CAddress = ushort.Parse(connection);
+                if (_check(NodeParams, "I2C_Address", ref peripheralValue)) {
+                    tprop.nConnectedTo[i].nI2CAddress = ushort.Parse(peripheralValue);
                 }
 
                 // Set device type
-                if (_check(NodeParams, "Device_Type", ref connection)) {
+                if (_check(NodeParams, "Device_Type", ref peripheralValue)) {
                     // An unrecognised non-empty device type becomes a generic I2C device rather
                     // than unknown.
-                    if (connection == "AudioHost")
+                    if (peripheralValue == "AudioHost")
                         tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_HOST;
-                    else if (connection == "Source")
+                    else if (peripheralValue == "Source")
                         tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;
-                    else if (connection == "Sink")
+                    else if (peripheralValue == "Sink")
                         tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SINK;
-                    else if (connection == "SourceAndSink")
+                    else if (peripheralValue == "SourceAndSink")
                         tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE_SINK;
-                    else if (connection == "Unknown")
+                    else if (peripheralValue == "Unknown")
                         tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_UNKNOWN;
                     else
                         tprop.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_GENERIC_I2C_DEVICE;
                 }
 
                 // Set Tx0 pin use
-                if (_check(NodeParams, "Tx0_Pin_Use", ref connection)) {
-                    if (connection == "True") {
+                if (_check(NodeParams, "Tx0_Pin_Use", ref peripheralValue)) {
+                    if (peripheralValue == "True") {
                         tprop.nConnectedTo[i].bTx0PinInUse = 1;
                     }
                     else {
@@ -224,8 +221,8 @@ namespace A2BConfigUtils {
                 }
 
                 // Set Rx0 pin use
-                if (_check(NodeParams, "Rx0_Pin_Use", ref connection)) {
-                    if (connection == "True") {
+                if (_check(NodeParams, "Rx0_Pin_Use", ref peripheralValue)) {
+                    if (peripheralValue == "True") {
                         tprop.nConnectedTo[i].bRx0PinInUse = 1;
                     }
                     else {
@@ -234,8 +231,8 @@ namespace A2BConfigUtils {
                 }
 
                 // Set Tx1 pin use
-                if (_check(NodeParams, "Tx1_Pin_Use", ref connection)) {
-                    if (connection == "True") {
+                if (_check(NodeParams, "Tx1_Pin_Use", ref peripheralValue)) {
+                    if (peripheralValue == "True") {
                         tprop.nConnectedTo[i].bTx1PinInUse = 1;
                     }
                     else {
@@ -244,8 +241,8 @@ namespace A2BConfigUtils {
                 }
 
                 // Set Rx1 pin use
-                if (_check(NodeParams, "Rx1_Pin_Use", ref connection)) {
-                    if (connection == "True") {
+                if (_check(NodeParams, "Rx1_Pin_Use", ref peripheralValue)) {
+                    if (peripheralValue == "True") {
                         tprop.nConnectedTo[i].bRx1PinInUse = 1;
                     }
                     else {
@@ -254,28 +251,28 @@ namespace A2BConfigUtils {
                 }
 
                 // Set local Tx0 channels
-                if (_check(NodeParams, "No_of_Tx0_Channels", ref connection)) {
-                    tprop.nConnectedTo[i].nNumLocalTx0Chnls = ushort.Parse(connection);
+                if (_check(NodeParams, "No_of_Tx0_Channels", ref peripheralValue)) {
+                    tprop.nConnectedTo[i].nNumLocalTx0Chnls = ushort.Parse(peripheralValue);
                 }
 
                 // Set local Rx0 channels
-                if (_check(NodeParams, "No_of_Rx0_Channels", ref connection)) {
-                    tprop.nConnectedTo[i].nNumLocalRx0Chnls = ushort.Parse(connection);
+                if (_check(NodeParams, "No_of_Rx0_Channels", ref peripheralValue)) {
+                    tprop.nConnectedTo[i].nNumLocalRx0Chnls = ushort.Parse(peripheralValue);
                 }
 
                 // Set local Tx1 channels
-                if (_check(NodeParams, "No_of_Tx1_Channels", ref connection)) {
-                    tprop.nConnectedTo[i].nNumLocalTx1Chnls = ushort.Parse(connection);
+                if (_check(NodeParams, "No_of_Tx1_Channels", ref peripheralValue)) {
+                    tprop.nConnectedTo[i].nNumLocalTx1Chnls = ushort.Parse(peripheralValue);
                 }
 
                 // Set local Rx1 channels
-                if (_check(NodeParams, "No_of_Rx1_Channels", ref connection)) {
-                    tprop.nConnectedTo[i].nNumLocalRx1Chnls = ushort.Parse(connection);
+                if (_check(NodeParams, "No_of_Rx1_Channels", ref peripheralValue)) {
+                    tprop.nConnectedTo[i].nNumLocalRx1Chnls = ushort.Parse(peripheralValue);
                 }
 
                 // Program discovery
-                if (_check(NodeParams, "Program_Discovery", ref connection)) {
-                    if (connection == "True") {
+                if (_check(NodeParams, "Program_Discovery", ref peripheralValue)) {
+                    if (peripheralValue == "True") {
                         tprop.nConnectedTo[i].bProgDuringDiscovery = true;
                     }
                     else {
@@ -284,8 +281,8 @@ namespace A2BConfigUtils {
                 }
 
                 // Config filename
-                if (_check(NodeParams, "Config_Filename", ref connection)) {
-                    tprop.nConnectedTo[i].sProgrammingFile = connection;
+                if (_check(NodeParams, "Config_Filename", ref peripheralValue)) {
+                    tprop.nConnectedTo[i].sProgrammingFile = peripheralValue;
                 }
             }
         }
