@@ -145,26 +145,26 @@ namespace A2BConfigUtils
             // combined with a node-type bit, 0x01 master and 0x02 slave for AD241X, 0x04 and 0x08
             // for AD242X; for example AD241X master is 0x10 | 0x01 = 0x11. Property.Family masks
             // are tested against it with a bitwise AND.
-            uint i = 0;
+            uint nFamily = 0;
 
             if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
-                i = 0x0011;
+                nFamily = 0x0011;
             }
             else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
-                i = 0x0012;
+                nFamily = 0x0012;
             }
             else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
             {
-                i = 0x0004;
+                nFamily = 0x0004;
             }
             else if (Node.eGen == RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES && Node.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE)
             {
-                i = 0x0008;
+                nFamily = 0x0008;
             }
 
-            return i;
+            return nFamily;
         }
     }
 }
