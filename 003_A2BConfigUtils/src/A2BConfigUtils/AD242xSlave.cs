@@ -1385,7 +1385,7 @@ namespace A2BConfigUtils
                 Node.nConnectedTo[i].nI2CAddress = ushort.Parse(NodeParams["P" + i + "_I2C_Address"]);
                 // The device type is captured before it is overwritten, so it can be compared with
                 // the newly chosen type.
-                byte loadDeviceType= (byte)Node.nConnectedTo[i].eDeviceType;
+                byte previousDeviceType= (byte)Node.nConnectedTo[i].eDeviceType;
                 if(NodeParams["P" + i + "_Device_Type"] == "Source")
                 {
                     Node.nConnectedTo[i].eDeviceType = RALDAREN_A2B_DEVICE_TYPE.A2B_AUDIO_SOURCE;                            
@@ -1414,18 +1414,18 @@ namespace A2BConfigUtils
 
                 if(returnVal == false)
                 {
-                    if(loadDeviceType != (byte)Node.nConnectedTo[i].eDeviceType)
+                    if(previousDeviceType != (byte)Node.nConnectedTo[i].eDeviceType)
                     {
-                        string portnum = "";
+                        string sNodePosition = "";
                         if((Node.nID & 0xFF00) >> 8 == 0)
                         {
-                            portnum += "at Slave" + (Node.nID & 0xFF);
+                            sNodePosition += "at Slave" + (Node.nID & 0xFF);
                         }
                         else
                         {
-                            portnum += "at Branch "+ ((Node.nID & 0xFF) )+" Slave Node "+ ((Node.nID & 0xFF));
+                            sNodePosition += "at Branch "+ ((Node.nID & 0xFF) )+" Slave Node "+ ((Node.nID & 0xFF));
                         }
-                        exceptions += "Import Error " + portnum+ ": Expected Peripheral of Type - '" +  NodeParams["P" + i + "_Device_Type"] +"' at Position " +  i +"\n";
+                        exceptions += "Import Error " + sNodePosition+ ": Expected Peripheral of Type - '" +  NodeParams["P" + i + "_Device_Type"] +"' at Position " +  i +"\n";
                         return;
                     }
                 }
