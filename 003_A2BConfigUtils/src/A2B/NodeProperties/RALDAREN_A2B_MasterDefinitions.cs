@@ -116,20 +116,20 @@ namespace A2B.NodeProperties
 
         public Byte getI2SMuxValue(Byte nI2SCFGRegVal)
         {
-            byte mask = 0;
-            mask |= (Rx0Mask == 1) ? (nI2SCFGRegVal |= Convert.ToByte(0x10)) : (byte)(nI2SCFGRegVal & 0xEF);
-            mask = (Rx1Mask == 1) ? (mask |= Convert.ToByte(0x20)) : (byte)(mask & 0xDF);
-            mask = (Tx0Mask == 1) ? (mask |= Convert.ToByte(0x01)) : (byte)(mask & 0xFE);
-            mask = (Tx1Mask == 1) ? (mask |= Convert.ToByte(0x02)) : (byte)(mask & 0xFD);
-            return mask;
+            byte regValue = 0;
+            regValue |= (Rx0Mask == 1) ? (nI2SCFGRegVal |= Convert.ToByte(0x10)) : (byte)(nI2SCFGRegVal & 0xEF);
+            regValue = (Rx1Mask == 1) ? (regValue |= Convert.ToByte(0x20)) : (byte)(regValue & 0xDF);
+            regValue = (Tx0Mask == 1) ? (regValue |= Convert.ToByte(0x01)) : (byte)(regValue & 0xFE);
+            regValue = (Tx1Mask == 1) ? (regValue |= Convert.ToByte(0x02)) : (byte)(regValue & 0xFD);
+            return regValue;
         }
 
         public Byte getPDMMuxValue(Byte nPDMCTLRegVal)
         {
-            byte mask = 0;
-            mask |= (PDM0Mask == 1) ? (nPDMCTLRegVal |= Convert.ToByte(0x1)) : (byte)(nPDMCTLRegVal & 0xFE);
-            mask = (PDM1Mask == 1) ? (mask |= Convert.ToByte(0x04)) : (byte)(mask & 0xFB);
-            return mask;
+            byte regValue = 0;
+            regValue |= (PDM0Mask == 1) ? (nPDMCTLRegVal |= Convert.ToByte(0x1)) : (byte)(nPDMCTLRegVal & 0xFE);
+            regValue = (PDM1Mask == 1) ? (regValue |= Convert.ToByte(0x04)) : (byte)(regValue & 0xFB);
+            return regValue;
         }
 
         /// <summary>
@@ -139,9 +139,9 @@ namespace A2B.NodeProperties
         /// </summary>
         public Byte getCLK1MuxValue(Byte nCLKOUT1RegVal)
         {
-            int mask = 0;
-            mask |= (ClkOut1Mask == 1) ? (nCLKOUT1RegVal |= Convert.ToByte(0x80)) : (byte)(nCLKOUT1RegVal & 0x7F);
-            return (byte)(mask);
+            int regValue = 0;
+            regValue |= (ClkOut1Mask == 1) ? (nCLKOUT1RegVal |= Convert.ToByte(0x80)) : (byte)(nCLKOUT1RegVal & 0x7F);
+            return (byte)(regValue);
         }
         /// <summary>
         /// Same rule as the CLKOUT1 variant, applied to the CLKOUT2 register: bit 7 follows
@@ -149,9 +149,9 @@ namespace A2B.NodeProperties
         /// </summary>
         public Byte getCLK2MuxValue(Byte nCLKOUT2RegVal)
         {
-            int mask = 0;
-            mask |= (ClkOut2Mask == 1) ? (nCLKOUT2RegVal |= Convert.ToByte(0x80)) : (byte)(nCLKOUT2RegVal & 0x7F);
-            return (byte)(mask);
+            int regValue = 0;
+            regValue |= (ClkOut2Mask == 1) ? (nCLKOUT2RegVal |= Convert.ToByte(0x80)) : (byte)(nCLKOUT2RegVal & 0x7F);
+            return (byte)(regValue);
         }
         /// <summary>
         /// Returns the PDMCTL2 value with bit 4 (0x10) set when PDMAltClkMask is 1, or cleared
@@ -159,9 +159,9 @@ namespace A2B.NodeProperties
         /// </summary>
         public Byte getPDM2MuxValue(Byte nPDMCTL2RegVal)
         {
-            int mask = 0;
-            mask |= (PDMAltClkMask == 1) ? (nPDMCTL2RegVal |= Convert.ToByte(0x10)) : (byte)(nPDMCTL2RegVal & 0xEF);
-            return (byte)(mask);
+            int regValue = 0;
+            regValue |= (PDMAltClkMask == 1) ? (nPDMCTL2RegVal |= Convert.ToByte(0x10)) : (byte)(nPDMCTL2RegVal & 0xEF);
+            return (byte)(regValue);
         }
 
         /// <summary>
