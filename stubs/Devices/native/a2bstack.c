@@ -1,6 +1,6 @@
 /*
  * Stand-in for the native A2B stack library (A2BStack.dll) that the plug-in calls through
- * UnsafeNativeA2BStackMethods (001_A2B/src/UnsafeNativeA2BStackMethods.cs): the 12 cdecl entries,
+ * UnsafeNativeA2BStackMethods (A2B/src/UnsafeNativeA2BStackMethods.cs): the 12 cdecl entries,
  * plain. Starting the stack calls back the platform layer (PAL) it is handed to initialise and
  * open its memory manager, I2C port and timer, then brings up the bus the bus description
  * (bdd_t_Network) describes, only through the PAL's I2C callbacks: it soft-resets the master and
@@ -22,7 +22,7 @@
  * The PAL table is read in the order the plug-in fills it (AD2410.PalTimersAndStackDownload.cs,
  * Stack_PreDownload); a2b_StackPal must declare its delegate fields in this order, sequential
  * layout. bdd_Network mirrors the marshalled, sequential layout of bdd_t_Network and its element
- * types (001_A2B/src/NodeProperties/bdd_t_Network.cs, bdd_Types.cs): enums are 4 bytes, each has_*
+ * types (A2B/src/NodeProperties/bdd_t_Network.cs, bdd_Types.cs): enums are 4 bytes, each has_*
  * flag is a byte followed by its 4-byte value.
  */
 #include <stdint.h>

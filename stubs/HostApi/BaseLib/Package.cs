@@ -1,6 +1,6 @@
 // Stand-in for the host's Analog.BaseLib.IC packages: the units of data the host's ICs write to
-// and read from the hardware through a channel. Shapes taken from 003_A2BConfigUtils'
-// Analog/BaseLib/IC (PackageEnums.cs, Package.cs), which keeps its own copy, and from 001's calls.
+// and read from the hardware through a channel. Shapes taken from A2BConfigUtils'
+// Analog/BaseLib/IC (PackageEnums.cs, Package.cs), which keeps its own copy, and from A2B's calls.
 using System;
 
 namespace Analog.BaseLib.IC

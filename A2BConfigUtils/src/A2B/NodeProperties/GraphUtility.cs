@@ -7,13 +7,13 @@ using System.Reflection;
 namespace A2B.NodeProperties
 {
     /// <summary>
-    /// The four graph helpers of 001's GraphUtility that this library calls; 001's own file pulls in
-    /// the host, so 003 carries them here.
+    /// The four graph helpers of the plug-in's GraphUtility that this library calls; the plug-in's
+    /// own file pulls in the host, so this library carries them here.
     /// </summary>
     public static class GraphUtility
     {
         /// <summary>
-        /// Returns 0 when no slave has this ID, as 001's does.
+        /// Returns 0 when no slave has this ID, as the plug-in's does.
         /// </summary>
         public static int raldaren_a2b_getSlaveNodeIndex(ArrayList A2BGraph, ushort nNodeID)
         {
