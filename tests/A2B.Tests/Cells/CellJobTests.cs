@@ -365,21 +365,9 @@ namespace A2B.Tests.Cells
             using (HostForm host = new HostForm(_catalog))
             {
                 host.Show();
-                HostProject project = host.Project;
-                GoView view = host.SchematicView;
-                Func<string, BaseCell> place = alg => project.Place(_catalog.FindType(alg), new PointF(20, 20));
-                BaseCell tp = place("a2b_tpnode_algo");
-                a2b_master_cell master = (a2b_master_cell)place("a2b_mnode_algo");
-                a2b_slave_cell slave = (a2b_slave_cell)place("a2b_snode_algo");
-                Assert.NotNull(project.Link(Pin(tp, "I2C", BasePin.PinDirection.In), Pin(master, "I2C", BasePin.PinDirection.Out)));
-                Assert.NotNull(project.Link(Pin(master, "B", BasePin.PinDirection.In), Pin(slave, "A", BasePin.PinDirection.Out)));
-                project.Save(Path.GetTempFileName());
-                Assert.Equal(Analog.SStudioScripting.HResult.S_OK, host.ProjectLinkCompile());
-
-                MenuItem(slave, view, "Device properties").PerformClick();
-                adi_a2b_nodeproperties_win win = Application.OpenForms.OfType<adi_a2b_nodeproperties_win>().Single();
+                adi_a2b_nodeproperties_win win = NodeWindows.NodeWindowJobTests.OpenFromSlaveCell<adi_a2b_nodeproperties_win>(host, "a2b_mnode_algo", "a2b_snode_algo", "Device properties", null, out a2b_slave_cell slave);
                 slave.Rename("Renamed slave");
-                MenuItem(slave, view, "Device properties").PerformClick();
+                MenuItem(slave, host.SchematicView, "Device properties").PerformClick();
                 Assert.Same(win, Application.OpenForms.OfType<adi_a2b_nodeproperties_win>().Single());
                 win.Close();
             }
