@@ -221,8 +221,7 @@ namespace A2B
 			nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS = UInt16.Parse((ExportNodeParam["REG_A2B_CTL_RESPCYCS"]).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
             // This list of part numbers differs from the list used for the I2S block: it adds
-            // AD2425W. The UPSLOTS, DNSLOTS and
-            // SWCTL keys are read only for these strings.
+            // AD2425W. The UPSLOTS, DNSLOTS and SWCTL keys are read only for these strings.
             if (prodNumStr == "AD2420W" || prodNumStr == "AD2425W" ||
                 prodNumStr == "AD2428W" || prodNumStr == "AD2429W")
             {

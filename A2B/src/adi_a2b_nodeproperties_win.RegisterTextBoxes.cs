@@ -361,9 +361,9 @@ namespace A2B {
                         UInt16 uii = lclNode.gpioMuxInfo.getGPIOMuxValue((Byte)lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN);
                         lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN = uii;
 
-                        // The GPIO mux value is computed again from the GPIOOEN value
-                        // written above. Those bits are then cleared from uii. For example, uii = 0x0F
-                        // and uig = 0x05 gives 0x0A. The result is cut to a byte.
+                        // The GPIO mux value is computed again from the GPIOOEN value written above.
+                        // Those bits are then cleared from uii. For example, uii = 0x0F and uig = 0x05
+                        // gives 0x0A. The result is cut to a byte.
                         uig = lclNode.gpioMuxInfo.getGPIOMuxValue((Byte)lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOOEN);
                         lclNode.oProperties.nPINIORegister.nREG_A2B_GPIOIEN = (Byte)(uii & ~uig);
                     }

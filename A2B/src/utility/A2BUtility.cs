@@ -565,9 +565,8 @@ namespace A2B.utility
                         {
                             // An element is checked where it stands. From a RegMeta end tag, the
                             // reader moves to the next RegMeta element, and stops if there is none.
-                            // GetAttribute returns null when the attribute
-                            // is missing, and null is not equal to "", so a missing attribute also
-                            // counts as having sequence entries.
+                            // GetAttribute returns null when the attribute is missing, and null is not
+                            // equal to "", so a missing attribute also counts as having sequence entries.
                             if (xmlrdr.NodeType != XmlNodeType.Element && !xmlrdr.ReadToFollowing("RegMeta"))
                             {
                                 break;
