@@ -26,61 +26,61 @@ namespace A2B.NodeProperties
             datContent += "#define A2B_MIN_STAT_PWR \t"
                 + "(" + oVmtrSettings.nMinStat.ToString("d") + ")\n";
             // The VTG0 to VTG6 blocks all have the same layout: a heading, the VMIN and VMAX
-            // lines, then a blank line.
+            // lines named with the block's number, then a blank line.
             datContent += "/* VTG0 Settings */\n";
             datContent += "/* VTG Minimum Voltage: 000b = 8.2V; 111b = 6.0V */\n";
-            datContent += "#define A2B_VTG_VMIN\t\t "
+            datContent += "#define A2B_VTG0_VMIN\t\t "
                 + "(" + oVmtrSettings.oVtg0.nVmin.ToString("d") + ")\n";
             datContent += "/* VTG Maximum Voltage: 000b = 8.7V; 111b = 9.8V */\n";
-            datContent += "#define A2B_VTG_VMAX\t\t "
+            datContent += "#define A2B_VTG0_VMAX\t\t "
                 + "(" + oVmtrSettings.oVtg0.nVmax.ToString("d") + ")\n";
             datContent += "\n";
             datContent += "/* VTG1 Settings */\n";
             datContent += "/* VTG Minimum Voltage: 000b = 8.2V; 111b = 6.0V */\n";
-            datContent += "#define A2B_VTG_VMIN\t\t "
+            datContent += "#define A2B_VTG1_VMIN\t\t "
                 + "(" + oVmtrSettings.oVtg1.nVmin.ToString("d") + ")\n";
             datContent += "/* VTG Maximum Voltage: 000b = 8.7V; 111b = 9.8V */\n";
-            datContent += "#define A2B_VTG_VMAX\t\t "
+            datContent += "#define A2B_VTG1_VMAX\t\t "
                 + "(" + oVmtrSettings.oVtg1.nVmax.ToString("d") + ")\n";
             datContent += "\n";
             datContent += "/* VTG2 Settings */\n";
             datContent += "/* VTG Minimum Voltage: 000b = 8.2V; 111b = 6.0V */\n";
-            datContent += "#define A2B_VTG_VMIN\t\t "
+            datContent += "#define A2B_VTG2_VMIN\t\t "
                 + "(" + oVmtrSettings.oVtg2.nVmin.ToString("d") + ")\n";
             datContent += "/* VTG Maximum Voltage: 000b = 8.7V; 111b = 9.8V */\n";
-            datContent += "#define A2B_VTG_VMAX\t\t "
+            datContent += "#define A2B_VTG2_VMAX\t\t "
                 + "(" + oVmtrSettings.oVtg2.nVmax.ToString("d") + ")\n";
             datContent += "\n";
             datContent += "/* VTG3 Settings */\n";
             datContent += "/* VTG Minimum Voltage: 000b = 8.2V; 111b = 6.0V */\n";
-            datContent += "#define A2B_VTG_VMIN\t\t "
+            datContent += "#define A2B_VTG3_VMIN\t\t "
                 + "(" + oVmtrSettings.oVtg3.nVmin.ToString("d") + ")\n";
             datContent += "/* VTG Maximum Voltage: 000b = 8.7V; 111b = 9.8V */\n";
-            datContent += "#define A2B_VTG_VMAX\t\t "
+            datContent += "#define A2B_VTG3_VMAX\t\t "
                 + "(" + oVmtrSettings.oVtg3.nVmax.ToString("d") + ")\n";
             datContent += "\n";
             datContent += "/* VTG4 Settings */\n";
             datContent += "/* VTG Minimum Voltage: 000b = 8.2V; 111b = 6.0V */\n";
-            datContent += "#define A2B_VTG_VMIN\t\t "
+            datContent += "#define A2B_VTG4_VMIN\t\t "
                 + "(" + oVmtrSettings.oVtg4.nVmin.ToString("d") + ")\n";
             datContent += "/* VTG Maximum Voltage: 000b = 8.7V; 111b = 9.8V */\n";
-            datContent += "#define A2B_VTG_VMAX\t\t "
+            datContent += "#define A2B_VTG4_VMAX\t\t "
                 + "(" + oVmtrSettings.oVtg4.nVmax.ToString("d") + ")\n";
             datContent += "\n";
             datContent += "/* VTG5 Settings */\n";
             datContent += "/* VTG Minimum Voltage: 000b = 8.2V; 111b = 6.0V */\n";
-            datContent += "#define A2B_VTG_VMIN\t\t "
+            datContent += "#define A2B_VTG5_VMIN\t\t "
                 + "(" + oVmtrSettings.oVtg5.nVmin.ToString("d") + ")\n";
             datContent += "/* VTG Maximum Voltage: 000b = 8.7V; 111b = 9.8V */\n";
-            datContent += "#define A2B_VTG_VMAX\t\t "
+            datContent += "#define A2B_VTG5_VMAX\t\t "
                 + "(" + oVmtrSettings.oVtg5.nVmax.ToString("d") + ")\n";
             datContent += "\n";
             datContent += "/* VTG6 Settings */\n";
             datContent += "/* VTG Minimum Voltage: 000b = 8.2V; 111b = 6.0V */\n";
-            datContent += "#define A2B_VTG_VMIN\t\t "
+            datContent += "#define A2B_VTG6_VMIN\t\t "
                 + "(" + oVmtrSettings.oVtg6.nVmin.ToString("d") + ")\n";
             datContent += "/* VTG Maximum Voltage: 000b = 8.7V; 111b = 9.8V */\n";
-            datContent += "#define A2B_VTG_VMAX\t\t "
+            datContent += "#define A2B_VTG6_VMAX\t\t "
                 + "(" + oVmtrSettings.oVtg6.nVmax.ToString("d") + ")\n";
             datContent += "\n";
             datContent += "#endif\n";
