@@ -730,9 +730,9 @@ namespace A2B.NodeProperties
 
                             if ((ns100Value = xmlReader.GetAttribute(DISCOVERY_MODE_ATTRIB)) != null)
                             {
-                                // Simple mode in the file maps to advanced discovery, and an
-                                // unknown value maps to simple discovery. Changing this mapping
-                                // changes how every existing file is read back.
+                                // SIMPLE_DISCOVERY_MODE holds the text the export writes for
+                                // advanced discovery. The export writes simple discovery as
+                                // basic, which no constant names, so it takes the last branch.
                                 if (ns100Value == SIMPLE_DISCOVERY_MODE)
                                 {
                                     t0.eDsvryMode = RALDAREN_A2B_DISCOVERY_MODE.A2B_ADVANCED_DISCOVERY;
