@@ -188,11 +188,12 @@ namespace A2B.NodeProperties
                 if (ADI_A2B_SharedObjects.A2BGraph[i] is ADI_A2B_NODE)
                 {
                     ADI_A2B_NODE tmpNode = ((ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i]);
-                    ADI_A2B_NODE nextNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[i + 1];
+                    ADI_A2B_NODE nextNode = ADI_A2B_SharedObjects.A2BGraph[i + 1] as ADI_A2B_NODE;
 
                     // This relies on graph order: the element right after a powering node is the
-                    // one it feeds. The last element is never checked as the powering node.
-                    if (tmpNode.IsDemeter() && tmpNode.nHighPwrSwitchCfg != 0 && nextNode.bLocalPowered == 0)
+                    // one it feeds, and a non-node entry there feeds nothing. The last element is
+                    // never checked as the powering node.
+                    if (tmpNode.IsDemeter() && tmpNode.nHighPwrSwitchCfg != 0 && nextNode != null && nextNode.bLocalPowered == 0)
                     {
                         retval = true;
                         break;

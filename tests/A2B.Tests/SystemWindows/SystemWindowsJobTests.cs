@@ -2,12 +2,14 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using A2B.NodeProperties;
 using A2B.calc;
 using A2B.Tests.UtilityWindows;
 using Analog.BaseLib.Cell;
+using Analog.BaseLib.Pin;
 using Analog.Host;
 using Devices;
 using Xunit;
@@ -94,6 +96,23 @@ namespace A2B.Tests.SystemWindows
                     Assert.True(props.oStackDebug.TraceLevel[1]);
                     Assert.False(props.oStackDebug.TraceLevel[0]);
                 }
+            }
+        }
+
+        // Link-compile of a network whose processor node was placed after the nodes: the graph
+        // holds the processor's properties after the last slave, and the compile goes through.
+        [Fact]
+        public void ProcessorPlacedLastLinkCompiles()
+        {
+            using (HostForm host = ShowHost())
+            {
+                Func<string, BaseCell> place = alg => host.Project.Place(host.Catalog.FindType(alg), new PointF(20, 20));
+                BaseCell master = place("ad242x_mnode_algo");
+                BaseCell slave = place("ad242x_snode_algo");
+                BaseCell tp = place("a2b_tpnode_algo");
+                Assert.NotNull(host.Project.Link(TargetMenuTests.Pin(tp, "I2C", BasePin.PinDirection.In), TargetMenuTests.Pin(master, "I2C", BasePin.PinDirection.Out)));
+                Assert.NotNull(host.Project.Link(TargetMenuTests.Pin(master, "B", BasePin.PinDirection.In), TargetMenuTests.Pin(slave, "A", BasePin.PinDirection.Out)));
+                Assert.Equal(Analog.SStudioScripting.HResult.S_OK, host.ProjectLinkCompile());
             }
         }
 
