@@ -521,7 +521,7 @@ namespace A2B
                             if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved != null && ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Contains(idxOfSlave))
                                 idxOfSlave++;
                             if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded != null && ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Contains(aChannelsUpStr[i].nSlaveID))
-                                i++;
+                                continue;
                             else
                             {
                                 // When a node's upstream slot count has changed, rows sourced from
