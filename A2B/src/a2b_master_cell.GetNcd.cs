@@ -672,17 +672,15 @@ namespace A2B
 				ExportNodeParam["i2cerr"] =  "Disable";
 			}
 
-			// This check writes to the "dd" key, which the INTMSK0 bit 1 check also writes.
-			// Because this step runs later, its text is what ends up in the export.
 			if ((nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2 & 0x01) != 0)
 			{
 				gView.sInterruptSettings.bDiscComplete = 1;
-				ExportNodeParam["dd"] =  "Enable";
+				ExportNodeParam["dscdone"] =  "Enable";
 			}
 			else
 			{
 				gView.sInterruptSettings.bDiscComplete = 0;
-				ExportNodeParam["dd"] =  "Disable";
+				ExportNodeParam["dscdone"] =  "Disable";
 			}
 
 			if ((nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2 & 0x04) != 0)
