@@ -209,9 +209,7 @@ namespace A2B
                 AppendSelectableField(xmlDoc, selectNode, ExportNodeParam, "Str11100", "Str11150", "Str11194", "Str11236");
                 AppendSelectableField(xmlDoc, selectNode, ExportNodeParam, "Str11272", "Str11322", "Str11366", "Str11408");
                 AppendSelectableField(xmlDoc, selectNode, ExportNodeParam, "Str11444", "Str11494", "Str11538", "Str11580");
-                // This row uses the same alternate key, Str11580, as the row above it, so both can
-                // carry the same alternate value.
-                AppendSelectableField(xmlDoc, selectNode, ExportNodeParam, "Str11616", "Str11666", "Str11710", "Str11580");
+                AppendSelectableField(xmlDoc, selectNode, ExportNodeParam, "Str11616", "Str11666", "Str11710", "Str11752");
                 AppendSelectableField(xmlDoc, selectNode, ExportNodeParam, "Str11788", "Str11838", "Str11882", "Str11924");
                 AppendSelectableField(xmlDoc, selectNode, ExportNodeParam, "Str11960", "Str12010", "Str12054", "Str12096");
                 AppendField(xmlDoc, selectNode, "Unknown", "Str12132", ExportNodeParam, "Str12132");
