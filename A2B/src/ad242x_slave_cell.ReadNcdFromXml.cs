@@ -882,9 +882,9 @@ namespace A2B
                                 if ((tempAttr = textReader.GetAttribute("Addr")) != null)
                                 { Addr = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG0")) != null)
-                                { PG1 = tempAttr; }
-                                if ((tempAttr = textReader.GetAttribute("PG1")) != null)
                                 { PG0 = tempAttr; }
+                                if ((tempAttr = textReader.GetAttribute("PG1")) != null)
+                                { PG1 = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG2")) != null)
                                 { PG2 = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG3")) != null)
@@ -952,9 +952,9 @@ namespace A2B
                                 if ((tempAttr = textReader.GetAttribute("Addr")) != null)
                                 { Addr = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG0")) != null)
-                                { PG1 = tempAttr; }
-                                if ((tempAttr = textReader.GetAttribute("PG1")) != null)
                                 { PG0 = tempAttr; }
+                                if ((tempAttr = textReader.GetAttribute("PG1")) != null)
+                                { PG1 = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG2")) != null)
                                 { PG2 = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG3")) != null)
@@ -1019,9 +1019,9 @@ namespace A2B
                                 if ((tempAttr = textReader.GetAttribute("Addr")) != null)
                                 { Addr = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG0")) != null)
-                                { PG1 = tempAttr; }
-                                if ((tempAttr = textReader.GetAttribute("PG1")) != null)
                                 { PG0 = tempAttr; }
+                                if ((tempAttr = textReader.GetAttribute("PG1")) != null)
+                                { PG1 = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG2")) != null)
                                 { PG2 = tempAttr; }
                                 if ((tempAttr = textReader.GetAttribute("PG3")) != null)
