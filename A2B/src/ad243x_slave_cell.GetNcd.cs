@@ -356,7 +356,7 @@ namespace A2B
             else if ((nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE & 0x07) == 0x03)
             {
                 gView.sI2SSettings.sI2SRateConfig.nSamplingRate = 0x03;
-                ExportNodeParam["AD243X_I2SRATE"] = "RATE_48KHZ";
+                ExportNodeParam["AD243X_I2SRATE"] = "RATE_RRDIV";
             }
             if ((nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SRATE & 0x40) == 0x00)
             {
