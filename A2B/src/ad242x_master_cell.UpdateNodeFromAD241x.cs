@@ -33,7 +33,7 @@ public partial class ad242x_master_cell : a2b_master_cell
         {
             // The part number is read here, before any key lookups. It is used only at the end, to
             // decide whether the I2S overlay control value is applied to PDMCTL.
-            String mPartNum = nNode.ePartNum.ToString();
+            String mPartNum = nNode.ePartNum.ToString().Replace("RALDAREN_A2B_", "");
             // The format occupies the low three bits, values 0 to 7. Any text that matches none of
             // the named formats falls through to 0x07. Because each branch ORs into the register,
             // the result is only exact if those bits are clear in the default. RIGHTWORD ORs 0x00
