@@ -357,6 +357,37 @@ namespace A2B.Tests.Cells
             File.Delete(file);
         }
 
+        // A node file's interrupt-request pins keep each PG attribute under its own key.
+        [Fact]
+        public void NodeFileKeepsEachRequestPinGroup()
+        {
+            ad242x_slave_cell slave = Place<ad242x_slave_cell>("ad242x_snode_algo");
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<A2B><CONFIG TAG=\"CSS\" PARTNUM=\"AD2428W_MODE_0\" /><DeviceData Type=\"AD2428\" />"
+                + "<DeviceData GeneratePSYNCTDM=\"1\" /><Node Count=\"0x00\" /><Node /><MISCELLANEOUS>"
+                + "<SLAVE_EEPROM_CURRENT_INTERRUPT_REQUESTED_PINS Name=\"P\" Addr=\"0x1\" PG0=\"0x10\" PG1=\"0x20\" Valid=\"Yes\" />"
+                + "</MISCELLANEOUS></A2B>");
+            slave.ImportSlaveConfigFile(file, ref slave.nNode);
+            Assert.Equal("0x10", slave.ExportNodeParam["CurrOReqPin_0_PG0"]);
+            Assert.Equal("0x20", slave.ExportNodeParam["CurrOReqPin_0_PG1"]);
+            File.Delete(file);
+        }
+
+        // The settings a master export gathers keep the data decoding error mask apart from the
+        // discovery-done mask.
+        [Fact]
+        public void ExportedMasterSettingsKeepTheDataDecodingErrorMask()
+        {
+            a2b_master_cell master = Place<a2b_master_cell>("a2b_mnode_algo");
+            master.nNode.oProperties.nINTRegister.nREG_A2B_INTMSK0 = 0x02;
+            master.nNode.oProperties.nINTRegister.nREG_A2B_INTMSK2 = 0x00;
+            Dictionary<string, string> settings = new Dictionary<string, string>();
+            a2b_master_cell.CreateDictionary(ref settings);
+            ADI_A2B_MASTER_NCD mncd = new ADI_A2B_MASTER_NCD();
+            a2b_master_cell.GetMasterNCD(ref mncd, master.nNode, ref settings);
+            Assert.Equal("Enable", settings["dd"]);
+        }
+
         // A node renamed while its properties window is open: Device properties again brings
         // that window forward.
         [Fact]
