@@ -387,8 +387,8 @@ namespace A2B
                 slaveWritePrep(parentNode, ref rv);
 
                 // If no connected device has a matching I2C address, the loop leaves the last
-                // device in the list, or the default device when the list is empty, and the write
-                // goes on with that one.
+                // device in the list, or the default device when the list is empty; the write
+                // fails below unless that device has the address asked for.
                 for (int i = 0; i < parentNode.nConnectedToCount; i++)
                 {
                     connectedParent = (RALDAREN_A2B_CONNECTED_DEVICE)parentNode.nConnectedTo[i];
@@ -401,9 +401,13 @@ namespace A2B
                 // There is a 20 ms pause between the slave preparation and the peripheral
                 // preparation.
                 System.Threading.Thread.Sleep(20);
-                // The prep call puts the address used for the peripheral request into dummy; its
-                // return value is kept in rv but the request is sent whatever it is.
+                // The prep call puts the address used for the peripheral request into dummy; when
+                // it fails, or the device is not the one asked for, nothing is sent.
                 rv = A2BPeriWritePrep(parentNode, connectedParent, ref dummy, (uint)nodeID);
+                if (!rv || connectedParent.nI2CAddress != (ushort)chipAddress)
+                {
+                    throw new Exception();
+                }
 
                 requestPkg = new Package(this, this, null);
 
@@ -479,6 +483,10 @@ namespace A2B
 
                 System.Threading.Thread.Sleep(20);
                 rv = A2BPeriWritePrep(parentNode, connectedParent, ref dummy, (uint)nodeID);
+                if (!rv || connectedParent.nI2CAddress != (ushort)chipAddress)
+                {
+                    throw new Exception();
+                }
 
                 requestPkg = new Package(this, this, null);
                 requestPkg.deviceAddress = (int)dummy;

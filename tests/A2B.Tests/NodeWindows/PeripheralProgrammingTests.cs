@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using A2B.NodeProperties;
 using A2B.Tests.IC;
 using A2B.Tests.UtilityWindows;
 using Analog.BaseLib.Pin;
@@ -79,6 +80,26 @@ namespace A2B.Tests.NodeWindows
                     Directory.SetCurrentDirectory(cwd);
                     Directory.Delete(dir, true);
                 }
+            }
+        }
+
+        // The scripting API's I2C register write and read on a slave's peripheral: a chip address
+        // that no peripheral of the node has fails and reaches nothing; the node's own one is written.
+        [Fact]
+        public void ScriptedPeripheralWriteReachesOnlyTheChipAsked()
+        {
+            AD2410 ic = DownloadPathTests.Setup(typeof(USBA2BInterface), RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_LEGACY, out _);
+            ADI_A2B_NODE slave = (ADI_A2B_NODE)ic.A2BGraphNodes[2];
+            slave.nConnectedTo[0].nI2CAddress = 0x50;
+            slave.nConnectedToCount = 1;
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                Assert.True(ic.DownLoad());
+                Assert.False(ic.A2BPeriI2CRegWrite243x(0, 0x51, 0x10, new byte[] { 0x34 }));
+                Assert.Null(ic.A2BPeriI2CRegRead243x(0, 0x51, 0x10));
+                Assert.True(ic.A2BPeriI2CRegWrite243x(0, 0x50, 0x10, new byte[] { 0x12 }));
+                Assert.Equal(new[] { "50: 10 12" }, A2BBus.Instance.PeripheralWrites.Select(w =>
+                    w.ChipAddress.ToString("X") + ": " + string.Join(" ", w.Bytes.Select(b => b.ToString("X2")))));
             }
         }
     }
