@@ -181,11 +181,10 @@ namespace A2B
         {
             TextBox aTxtBx = (TextBox)sender;
             string sIcNum = aTxtBx.Text.Replace("0x", "");
-            // \G ties the match to the start of the string and \p{N} takes a single numeric
-            // character, so m.Length is at most 1. Any entry of two or more characters after "0x"
-            // is removed, such as "0x0F" becoming "0F", counts as invalid, and so does a hex
-            // letter.
-            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(sIcNum, @"\G\p{N}");
+            // \G ties the match to the start of the string. What is left after "0x" is removed
+            // must be FF or one hex digit with an optional leading 0, the entries the message
+            // names; a shorter match means the entry is invalid.
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(sIcNum, @"\G([Ff]{2}|0?[0-9A-Fa-f])");
             // An empty box is accepted, so the user can clear it and type again.
             if (aTxtBx.Text.Length > 0 && m.Length != sIcNum.Length)
             {
