@@ -285,7 +285,7 @@ namespace A2B
                         {
                             for (int i = 0; i < ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Count; i++)
                             {
-                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Add(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray[i + k]);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Add(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray[k]);
                                 k = k + 1;
                             }
 
@@ -296,7 +296,7 @@ namespace A2B
                         {
                             for (int i = 0; i < aSlaveUIDs.Count; i++)
                             {
-                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[i + z]);
+                                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[z]);
                                 z = z + 1;
                             }
                         }

@@ -121,5 +121,40 @@ namespace A2B.Tests.IC
                 Assert.Equal((byte)master.nNode.oProperties.nCTLRegister.nREG_A2B_RESPCYCS, A2BBus.Instance.Master[0x0F]);
             }
         }
+
+        [Fact]
+        public void LinkCompileRecordsTheDeletedSlavesAsRemoved()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                HostProject project = host.Project;
+                BaseCell tp = project.Place(host.Catalog.FindType("a2b_tpnode_algo"), new PointF(20, 20));
+                BaseCell master = project.Place(host.Catalog.FindType("a2b_mnode_algo"), new PointF(120, 20));
+                BaseCell[] slaves = Enumerable.Range(0, 3).Select(i => project.Place(host.Catalog.FindType("a2b_snode_algo"), new PointF(220 + 100 * i, 20))).ToArray();
+                Assert.NotNull(project.Link(Pin(tp, "I2C"), Pin(master, "I2C")));
+                Assert.NotNull(project.Link(Pin(master, "B"), Pin(slaves[0], "A")));
+                Assert.NotNull(project.Link(Pin(slaves[0], "B"), Pin(slaves[1], "A")));
+                Assert.NotNull(project.Link(Pin(slaves[1], "B"), Pin(slaves[2], "A")));
+                Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
+
+                // The last two slaves deleted: the next link-compile records both stored addresses
+                // as removed.
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Clear();
+                project.Remove(slaves[1]);
+                project.Remove(slaves[2]);
+                Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
+                Assert.Equal(new object[] { 1, 2 }, ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Cast<object>());
+
+                // Two slaves placed again: the next link-compile records both addresses as added.
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Clear();
+                BaseCell slave1 = project.Place(host.Catalog.FindType("a2b_snode_algo"), new PointF(320, 20));
+                BaseCell slave2 = project.Place(host.Catalog.FindType("a2b_snode_algo"), new PointF(420, 20));
+                Assert.NotNull(project.Link(Pin(slaves[0], "B"), Pin(slave1, "A")));
+                Assert.NotNull(project.Link(Pin(slave1, "B"), Pin(slave2, "A")));
+                Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
+                Assert.Equal(new object[] { 1, 2 }, ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Cast<object>());
+            }
+        }
     }
 }
