@@ -1233,7 +1233,7 @@ namespace A2B
                 datContent += "\r\n";
                 // The divider is written as (field + 1) * 2 in decimal, not hex. For example, a
                 // field of 3 gives 8 and a field of 0 gives 2.
-                datContent += "\tpADI_A2B0->SLAVE_CLKDIV = " + ((pslvNCD.sClkOutSettings.bClk1Div + 1) * 2).ToString() + ";" + "\r\n";
+                datContent += "\tpADI_A2B0->SLAVE_CLK1DIV = " + ((pslvNCD.sClkOutSettings.bClk1Div + 1) * 2).ToString() + ";" + "\r\n";
                 datContent += "\t// Clock 2 invert\r\n";
                 datContent += "\tpADI_A2B0->SLAVE_CLK2INV = ";
                 datContent += function_EnableDisable(pslvNCD.sClkOutSettings.bClk2Inv) + ";" + "\r\n";
@@ -1251,7 +1251,7 @@ namespace A2B
                 datContent += "\r\n";
                 // Clock 2's divider uses the same (field + 1) * 2 rule. For example, a field of 7
                 // gives 16.
-                datContent += "\tpADI_A2B0->SLAVE_CLKDIV = " + ((pslvNCD.sClkOutSettings.bClk2Div + 1) * 2).ToString() + ";" + "\r\n";
+                datContent += "\tpADI_A2B0->SLAVE_CLK2DIV = " + ((pslvNCD.sClkOutSettings.bClk2Div + 1) * 2).ToString() + ";" + "\r\n";
                 datContent += "\r\n";
             }
 

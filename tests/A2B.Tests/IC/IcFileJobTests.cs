@@ -120,6 +120,8 @@ namespace A2B.Tests.IC
             master.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 4;
             ADI_A2B_NODE slave0 = ICJobTests.Node(0, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             slave0.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS = 6;
+            slave0.oProperties.nPINIORegister.nREG_AD242X0_CLK1CFG = 3;
+            slave0.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG = 7;
             ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             slave1.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 3;
             // The user set every GPIO pin as an input or an output: an unused pin's usage needs a
@@ -143,6 +145,9 @@ namespace A2B.Tests.IC
                     string text = File.ReadAllText(c);
                     Assert.Contains("/* SLAVE UPSTREAM AUDIO SLOTS       */\r\n02,\r\n\r\n    /* SLAVE DOWNSTREAM AUDIO SLOTS       */\r\n04,", text);
                     Assert.Matches("SETNODEADDR = 0x00;(?:(?!SETNODEADDR).)*LOCALUPCONTRIBUTESLOT = 0x06;(?:(?!SETNODEADDR).)*PASSDOWNSLOT = 0x00;", text.Replace("\r\n", " "));
+                    // Each clock output's divider, (field + 1) * 2, in its own field.
+                    Assert.Contains("SLAVE_CLK1DIV = 8;", text);
+                    Assert.Contains("SLAVE_CLK2DIV = 16;", text);
                     Assert.Matches("SETNODEADDR = 0x01;(?:(?!SETNODEADDR).)*LOCALUPCONTRIBUTESLOT = 0x00;(?:(?!SETNODEADDR).)*PASSDOWNSLOT = 0x03;", text.Replace("\r\n", " "));
                     Assert.True(File.Exists(h));
                     // The target's entry is back in the graph in its place.
