@@ -736,6 +736,7 @@ namespace A2B
                     nRegVal = packWrite.values[0];
                     return true;
                 }
+                return false;
             }
             else
             {
