@@ -73,6 +73,11 @@ namespace A2B.Tests.IC
                 Assert.Equal(1u, remote.nConnectedA2BNodeId);
                 Assert.Equal(0x68u, remote.nMasterI2CAddr);
                 Assert.Equal(0x69u, remote.nSlaveI2CAddr);
+                // Reopened and closed, the window keeps the node id it shows, with no error box.
+                Call(ch, "A2BNetworkSettingsWnd_Click", ch, EventArgs.Empty);
+                ((Form)typeof(A2BBaseChInterface).GetField("a2bNetworkSettingsWin", priv).GetValue(ch)).Close();
+                Assert.Equal(1u, remote.nConnectedA2BNodeId);
+                Assert.Empty(boxes.Texts);
             }
         }
     }
