@@ -274,7 +274,13 @@ namespace A2B
 
                 // Nodes are walked from last to first, and slot numbers count on from the running
                 // totals plus one. The farther node therefore gets the lower numbers, and each
-                // lower node ID gets higher ones.
+                // lower node ID gets higher ones. Totals and node lists start afresh on each call.
+                nTotalRxSlots = -1;
+                nTotalTxSlots = -1;
+                aNodesDwnStr.Clear();
+                aNodesUpStr.Clear();
+                aNodesDwnStrLbl.Clear();
+                aNodesUpStrLbl.Clear();
                 for (int i = nSlaveNodes - 1; i >= 0; i--)
                 {
                     oChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
