@@ -23,13 +23,13 @@ namespace A2B
 					// gives 0xf3.
 					NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[i] = (int)0xf0 + NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum;					
 				}
-				else if (NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -3)//if Channel is routed to other time slots
+				else if (NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID == -3 || NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID >= 0)//if Channel is routed to other time slots
 				{
 					NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[i] = NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum;
 				}
 				else
 				{
-					// Any source ID other than -1 or -3 marks the channel unused as 0xff.
+					// The ambient backbone (-2) or any other source ID marks the channel unused as 0xff.
 					NodeProperties.ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aChannelMapping[i] = (int)0xff;
 				}
 			}

@@ -117,7 +117,8 @@ namespace A2B.Tests.SystemWindows
         }
 
         // Audio routing: the window shows the codec channel counts and writes the routing header
-        // with one line per converter DAC and network slot between its include guard.
+        // with one line per converter DAC and network slot between its include guard; a route the
+        // user sets (slave 1's first slot from slave 0's slot 3) is still there when it reopens.
         [Fact]
         public void AudioRoutingWritesTheRoutingFile()
         {
@@ -126,6 +127,11 @@ namespace A2B.Tests.SystemWindows
                 ArrayList graph = MasterWithTwoSlaves();
                 ((ADI_A2B_NODE)graph[0]).oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 2;
                 ((ADI_A2B_NODE)graph[0]).oProperties.nCTLRegister.nREG_A2B_UPSLOTS = 2;
+                foreach (ADI_A2B_NODE n in graph)
+                {
+                    n.oProperties.nCTLRegister.nREG_A2B_LDNSLOTS = 2;
+                    n.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS = 2;
+                }
                 new ADI_A2B_AUDIO_ROUTING_TABLE_PROP();
                 string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".h");
                 try
@@ -134,7 +140,14 @@ namespace A2B.Tests.SystemWindows
                     {
                         Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nADCCh.ToString(), Field<TextBox>(win, "txtnADCCh").Text);
                         Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh.ToString(), Field<TextBox>(win, "txtnDACCh").Text);
+                        Field<ComboBox>(win, "comboBoxSrc3").SelectedItem = "Slave 0";
+                        Field<ComboBox>(win, "comboBoxRxSlot3").SelectedItem = 3;
                         win.WriteAudioRoutingTabFile(file);
+                    }
+                    using (var win = new adi_a2b_audioroutingtab(new AD2410()))
+                    {
+                        Assert.Equal("Slave 0", Field<ComboBox>(win, "comboBoxSrc3").SelectedItem);
+                        Assert.Equal(3, Field<ComboBox>(win, "comboBoxRxSlot3").SelectedItem);
                     }
                     string[] lines = File.ReadAllLines(file);
                     Assert.Contains("#ifndef ADI_AUDIO_ROUTING_TABLE_H_", lines);
