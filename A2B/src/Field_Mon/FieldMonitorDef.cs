@@ -119,11 +119,13 @@ namespace A2B.Field_Mon
 
                     txtBxFieldName.Text = ADI_A2B_SharedObjects.fieldsToMonitor[j].sFieldName;
                     cmbxFieldOnDevice.SelectedIndex = cmbxFieldOnDevice.Items.IndexOf(ADI_A2B_SharedObjects.fieldsToMonitor[j].aDeviceInfo.sDeviceName);
-                    hexUpDownAddress.Value = ADI_A2B_SharedObjects.fieldsToMonitor[j].nFieldAddress;
                     // Stored widths are 1-based byte counts, so they are shifted down to combo
                     // indexes. For example, width 2 becomes index 1. This must come after the
                     // device selection above, whose handler overwrites these combos.
                     cmbxFieldAddrWidth.SelectedIndex = ADI_A2B_SharedObjects.fieldsToMonitor[j].aDeviceInfo.nAddressWidth - 1;
+                    // Set after the address width, whose handler sets the Maximum this address
+                    // must fit. For example, 0x123456 needs the 3-byte maximum of 16777215.
+                    hexUpDownAddress.Value = ADI_A2B_SharedObjects.fieldsToMonitor[j].nFieldAddress;
                     cmbxFieldDataWidth.SelectedIndex = ADI_A2B_SharedObjects.fieldsToMonitor[j].aDeviceInfo.nDataWidth - 1;
                     nupdReadIntervals.Value = ADI_A2B_SharedObjects.fieldsToMonitor[j].nFieldReadInterval;
                     btnFieldAdd.Text = mEqmoE9UxRmX9ogcto.qZdWvqGMnV(33282);
