@@ -118,11 +118,12 @@ namespace A2B
             RALDAREN_A2B_STREAM item = null;
             SearchStreamName = "";
             SearchStreamId = 0xfffff;
-            // Only the first selected row is used. With no selection, the search keeps the 0xfffff
-            // ID and an empty name, so normally no stream matches and no dialog opens.
+            // The double-clicked row is used, as SelectionChanged clears every selection at once.
+            // On the header row (index -1) the search keeps the 0xfffff ID and an empty name, so
+            // normally no stream matches and no dialog opens.
             for (int i = 0; i < dgNodeLevelStreamView.Rows.Count; i++)
             {
-                if (dgNodeLevelStreamView.Rows[i].Selected == true)
+                if (i == e.RowIndex)
                 {
                     // This cast needs cell 0 to hold an int. Stream and tunnel IDs are written to
                     // that cell by the row builders.
@@ -1108,6 +1109,7 @@ namespace A2B
             dgNodeLevelStreamView.Size = new Size(505, 382);
             dgNodeLevelStreamView.TabIndex = 41;
             dgNodeLevelStreamView.SelectionChanged += new EventHandler(dgNodeLevelStreamView_SelectionChanged);
+            dgNodeLevelStreamView.CellDoubleClick += new DataGridViewCellEventHandler(dgNodeLevelStreamView_CellDoubleClick);
             // 
             // dgStreamID
             // 

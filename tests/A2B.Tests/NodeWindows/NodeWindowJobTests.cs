@@ -250,6 +250,41 @@ namespace A2B.Tests.NodeWindows
             }
         }
 
+        // AD243x: on the stream view a double-click on a stream row (its first click selects the
+        // row, which the view clears at once) opens that stream's definition.
+        [Fact]
+        public void Ad243xWindowStreamRowOpensItsDefinition()
+        {
+            ADI_A2B_NODE node = TestNetwork.Find(TestNetwork.MasterTwoSlavesAndStreams(), "Slave01");
+            node.ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433;
+            node.eGen = RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES;
+            var map = new Dictionary<uint, A2BRegNameValMap>();
+            var model = new A2b243xRegModel(ref map);
+            using (var answerer = new MessageBoxAnswerer())
+            using (var win = new zaltemex43xnodeproperties_win(ref node, new AD2410(), ref model))
+            {
+                win.Show();
+                DataGridView grid = (DataGridView)win.Controls.Find("dgNodeLevelStreamView", true).Single();
+                Assert.Equal("Down", grid[1, 0].Value);
+                string opened = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    StreamDef dlg = Application.OpenForms.OfType<StreamDef>().FirstOrDefault();
+                    if (dlg == null) return;
+                    timer.Stop();
+                    opened = Field<TextBox>(dlg, "txtBxStreamName").Text;
+                    dlg.Close();
+                };
+                timer.Start();
+                grid.CurrentCell = grid[1, 0];
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                timer.Dispose();
+                Assert.Equal("Down", opened);
+            }
+        }
+
         // AD243x, opened from its slave cell: its general, register and stream views show; a
         // register typed in the register view lands in the node, and ticked it is written to the
         // slave through the IC and read back from it; a bit button toggles that bit in the node.
