@@ -13,21 +13,20 @@ namespace A2B
         /// </summary>
         private void Btn_GPIO6_interrupt_Click(object sender, EventArgs e)
         {
-            // A label of "Disabled" clears the bit, and the button then reads "Enabled". The
-            // labels on the interrupt buttons are the reverse of those on the error-interrupt
-            // buttons further down, which clear their bit when the label reads "Enabled".
-            if (Btn_GPIO6_interrupt.Text == "Disabled")
+            // A label of "Enabled" clears the bit, and the button then reads "Disabled", as on the
+            // GPIO0 to GPIO5 interrupt buttons and the error-interrupt buttons further down.
+            if (Btn_GPIO6_interrupt.Text == "Enabled")
             {
                 // 0xbf is 0x40 inverted within a byte. For example, 0x7f & 0xbf = 0x3f, so the
                 // other six pins' bits stay as they were.
                 lclNode.oProperties.nPINIORegister.nREG_A2B_PINTEN &= 0xbf;
-                Btn_GPIO6_interrupt.Text = "Enabled";
+                Btn_GPIO6_interrupt.Text = "Disabled";
                 Btn_GPIO6_interrupt.BackColor = System.Drawing.Color.LightCoral;
             }
-            else if (Btn_GPIO6_interrupt.Text == "Enabled")
+            else if (Btn_GPIO6_interrupt.Text == "Disabled")
             {
                 lclNode.oProperties.nPINIORegister.nREG_A2B_PINTEN |= 0x40;
-                Btn_GPIO6_interrupt.Text = "Disabled";
+                Btn_GPIO6_interrupt.Text = "Enabled";
                 Btn_GPIO6_interrupt.BackColor = System.Drawing.Color.LightGreen;
             }
             // The write runs even when the label matches neither string. The device then receives
