@@ -120,23 +120,22 @@ namespace A2B.prop_win
 
         /// <summary>
         /// Called on every move while the left button is held. DoDragDrop blocks until the drop
-        /// finishes, so the copy below runs only after that drop.
+        /// finishes, so the source data is copied before it.
         /// </summary>
         private void lblFrameBuffer_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
+                // The drop handler reads dragSourceData, so it is filled from this label before a
+                // drop can happen inside DoDragDrop, even on the first move past the threshold.
+                CopyInfo(sender, dragSourceData, true);
+
                 // If the mouse moves outside the rectangle, start the drag.
                 if ((dragBoxFromMouseDown != Rectangle.Empty) && !dragBoxFromMouseDown.Contains(e.X, e.Y))
                 {
                     // Call DoDragDrop method with the text of the Label control 
                     (sender as Label).DoDragDrop((sender as Label).Text, DragDropEffects.Copy);
                 }
-
-                // The drop handler reads dragSourceData. A drop that happens inside DoDragDrop on
-                // the first move past the threshold therefore uses data captured on an earlier
-                // move event.
-                CopyInfo(sender, dragSourceData, true);
             }
         }
 
