@@ -274,7 +274,9 @@ namespace A2B.Tests.NodeWindows
                     if (dlg == null) return;
                     timer.Stop();
                     opened = Field<TextBox>(dlg, "txtBxStreamName").Text;
-                    dlg.Close();
+                    // Disposed rather than closed: the dialog's FormClosing handler clears a
+                    // grid that only its add and edit modes are given.
+                    dlg.Dispose();
                 };
                 timer.Start();
                 grid.CurrentCell = grid[1, 0];
