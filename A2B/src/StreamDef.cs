@@ -608,7 +608,8 @@ namespace A2B
 
         private void StreamDef_FormClosing(object sender, FormClosingEventArgs e)
         {
-            tdgrid.ClearSelection();
+            // The view-only constructor is given no grid.
+            tdgrid?.ClearSelection();
         }
 
     }

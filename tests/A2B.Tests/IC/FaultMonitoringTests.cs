@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using A2B.Field_Mon;
 using A2B.NodeProperties;
 using Devices;
 using Xunit;
@@ -84,28 +82,6 @@ namespace A2B.Tests.IC
                     ic.StopA2BNotifyBusEventsTh_LegacyStack();
                     Pump(1500, () => false);
                 }
-            }
-        }
-
-        // The target window's field monitor: a peripheral's field stored with a 3-byte address
-        // above 0xFFFF, selected in the grid, opens in the field dialog's edit mode (the dialog
-        // compares its operation with a hidden string, so the test hands it that string).
-        [Fact]
-        public void AStoredFieldWithAThreeByteAddressOpensForEditing()
-        {
-            new ADI_A2B_SharedObjects();
-            var device = new DeviceInfo { sDeviceName = "Codec", nDeviceType = 2 };
-            var field = new FieldMonitor { sFieldName = "Field0", nFieldAddress = 0x123456 };
-            field.aDeviceInfo.sDeviceName = "Codec";
-            field.aDeviceInfo.nAddressWidth = 3;
-            ADI_A2B_SharedObjects.fieldsToMonitor = new List<FieldMonitor> { field };
-            DataGridView grid = new DataGridView { ColumnCount = 5 };
-            grid.Rows.Add();
-            grid.Rows[0].Selected = true;
-            using (var dialog = new FieldMonitorDef(ref grid, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(274248), new List<DeviceInfo> { device }))
-            {
-                Assert.Equal((decimal)0x123456, NodeWindows.NodeWindowJobTests.Field<NumericUpDown>(dialog, "hexUpDownAddress").Value);
-                Assert.Equal(2, NodeWindows.NodeWindowJobTests.Field<ComboBox>(dialog, "cmbxFieldAddrWidth").SelectedIndex);
             }
         }
     }

@@ -274,9 +274,7 @@ namespace A2B.Tests.NodeWindows
                     if (dlg == null) return;
                     timer.Stop();
                     opened = Field<TextBox>(dlg, "txtBxStreamName").Text;
-                    // Disposed rather than closed: the dialog's FormClosing handler clears a
-                    // grid that only its add and edit modes are given.
-                    dlg.Dispose();
+                    dlg.Close();
                 };
                 timer.Start();
                 grid.CurrentCell = grid[1, 0];
@@ -284,6 +282,7 @@ namespace A2B.Tests.NodeWindows
                     .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
                 timer.Dispose();
                 Assert.Equal("Down", opened);
+                Assert.Empty(answerer.Captions);
             }
         }
 
