@@ -133,6 +133,9 @@ namespace A2B.Tests.SystemWindows
                     n.oProperties.nCTLRegister.nREG_A2B_LUPSLOTS = 2;
                 }
                 new ADI_A2B_AUDIO_ROUTING_TABLE_PROP();
+                // No nodes added or removed by an earlier link-compile, as in a fresh program.
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded = ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved = null;
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = false;
                 string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".h");
                 try
                 {
