@@ -1009,29 +1009,28 @@ namespace A2B
             nGpiodGpioxMsk[7] = nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIOD7MSK;
             for (int nIndex = 0; nIndex < 8; ++nIndex)
             {
-                // The exported GPIOD string is the opposite of the bGPIODistance value stored
-                // beside it: a clear enable bit stores 0 but exports TRUE. The invert flag below
-                // follows the same pattern.
+                // The exported GPIOD string follows the bGPIODistance value stored beside it: a
+                // clear enable bit stores 0 and exports FALSE. The invert flag below does the same.
                 if ((nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODEN & (1 << nIndex)) == 0x00)
                 {
                     gpiodConfig[nIndex].bGPIODistance = 0x00;
-                    ExportNodeParam["AD243X_GPIOD" + nIndex] = "TRUE";
+                    ExportNodeParam["AD243X_GPIOD" + nIndex] = "FALSE";
                 }
                 else
                 {
                     gpiodConfig[nIndex].bGPIODistance = 0x01;
-                    ExportNodeParam["AD243X_GPIOD" + nIndex] = "FALSE";
+                    ExportNodeParam["AD243X_GPIOD" + nIndex] = "TRUE";
                 }
 
                 if ((nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODINV & (1 << nIndex)) == 0x00)
                 {
                     gpiodConfig[nIndex].bGPIOSignalInv = 0x00;
-                    ExportNodeParam["AD243X_GPIOD" + nIndex + "SIGNAL_INVERT"] = "TRUE";
+                    ExportNodeParam["AD243X_GPIOD" + nIndex + "SIGNAL_INVERT"] = "FALSE";
                 }
                 else
                 {
                     gpiodConfig[nIndex].bGPIOSignalInv = 0x01;
-                    ExportNodeParam["AD243X_GPIOD" + nIndex + "SIGNAL_INVERT"] = "FALSE";
+                    ExportNodeParam["AD243X_GPIOD" + nIndex + "SIGNAL_INVERT"] = "TRUE";
                 }
                 // Bit n of GPIODnMSK fills abBusPortMask[n] and the key DEST_GPIOn. For example, a
                 // mask of 0x05 sets entries 0 and 2.
