@@ -388,6 +388,23 @@ namespace A2B.Tests.Cells
             Assert.Equal("Enable", settings["dd"]);
         }
 
+        // The settings an AD243x slave export gathers give each GPIO-over-distance pin the enable
+        // and invert flags its registers hold.
+        [Fact]
+        public void ExportedAD243xSlaveSettingsKeepTheGpioOverDistanceFlags()
+        {
+            ad243x_slave_cell slave = Place<ad243x_slave_cell>("ad243x_snode_algo");
+            slave.nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODEN = 0x01;
+            slave.nNode.oProperties.nGPIODRegister.nREG_AD242X0_GPIODINV = 0x02;
+            string file = Path.GetTempFileName();
+            slave.ExportSlaveNodeConfigFile(file, "1");
+            File.Delete(file);
+            Assert.Equal("TRUE", slave.ExportNodeParam["AD243X_GPIOD0"]);
+            Assert.Equal("FALSE", slave.ExportNodeParam["AD243X_GPIOD1"]);
+            Assert.Equal("FALSE", slave.ExportNodeParam["AD243X_GPIOD0SIGNAL_INVERT"]);
+            Assert.Equal("TRUE", slave.ExportNodeParam["AD243X_GPIOD1SIGNAL_INVERT"]);
+        }
+
         // A node renamed while its properties window is open: Device properties again brings
         // that window forward.
         [Fact]
