@@ -171,10 +171,12 @@ namespace A2B
                 Ad2410IC.currentInterface = Resources.Sigma_Systems_2KFPGA;  // Sigma board, native interface setting.
             }
 
-            // A new worker is made on every click. The running loop checks the worker this field
-            // holds, so the CancelAsync of the click that stops it reaches that loop.
+            // A new worker is made on every click. The worker it replaces is cancelled, and each
+            // loop checks its own worker, so a loop still sleeping after Stop ends when Run starts
+            // the next one.
             if (BackgroundMonitorTh != null)
             {
+                BackgroundMonitorTh.CancelAsync();
                 BackgroundMonitorTh.Dispose();
                 BackgroundMonitorTh = null;
             }
@@ -236,7 +238,7 @@ namespace A2B
 
             while (true)
             {
-                if (BackgroundMonitorTh.CancellationPending)
+                if (((BackgroundWorker)sender).CancellationPending)
                 {
                     e.Cancel = true;
                     return;
