@@ -297,8 +297,12 @@ namespace A2B
 
                                     // You want to avoid this while loop unless it's for a high priority event.
                                     // This blocks it from executing for potentially several seconds potentially.
-                                    while (ADI_A2B_SharedObjects.I2Clock) { };
-                                    ADI_A2B_SharedObjects.I2Clock = true;
+                                    // Checked and set under one lock, so only one thread takes the flag.
+                                    lock (typeof(ADI_A2B_SharedObjects))
+                                    {
+                                        while (ADI_A2B_SharedObjects.I2Clock) { };
+                                        ADI_A2B_SharedObjects.I2Clock = true;
+                                    }
 
                                     // The node number is written to register 0x01 first so that
                                     // the following write to the base + 1 address reaches the
