@@ -9,8 +9,8 @@ namespace A2B.NodeProperties
     /// or the collector can free it.
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    public unsafe delegate void a2b_PalGetBuildFunc(uint* buildNum, char** buildDate, char** buildOwner,
-                                         char** buildSrcRev, char** buildHost);
+    public unsafe delegate void a2b_PalGetBuildFunc(uint* buildNum, sbyte** buildDate, sbyte** buildOwner,
+                                         sbyte** buildSrcRev, sbyte** buildHost);
     
     /// <summary>
     /// All three outputs are pointers the callee writes through. The caller owns the storage.
@@ -23,7 +23,7 @@ namespace A2B.NodeProperties
     /// argument is passed as raw text.
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    public unsafe delegate uint a2b_LogOpenFunc(char* url);
+    public unsafe delegate uint a2b_LogOpenFunc(sbyte* url);
     
     /// <summary>
     /// The handle is passed as an untyped pointer. The close and write callbacks receive it exactly
@@ -36,7 +36,7 @@ namespace A2B.NodeProperties
     /// Both arguments are raw pointers. Nothing here checks for null.
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    public unsafe delegate uint a2b_LogWriteFunc(void* hnd, char* msg);
+    public unsafe delegate uint a2b_LogWriteFunc(void* hnd, sbyte* msg);
 
     //! Callback function for msg block allocation
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
