@@ -171,10 +171,12 @@ namespace A2B
                 Ad2410IC.currentInterface = Resources.Sigma_Systems_2KFPGA;  // Sigma board, native interface setting.
             }
 
-            // A new worker is made on every click. The running loop checks the worker this field
-            // holds, so the CancelAsync of the click that stops it reaches that loop.
+            // A new worker is made on every click. The worker it replaces is cancelled, and each
+            // loop checks its own worker, so a loop still sleeping after Stop ends when Run starts
+            // the next one.
             if (BackgroundMonitorTh != null)
             {
+                BackgroundMonitorTh.CancelAsync();
                 BackgroundMonitorTh.Dispose();
                 BackgroundMonitorTh = null;
             }
@@ -236,7 +238,7 @@ namespace A2B
 
             while (true)
             {
-                if (BackgroundMonitorTh.CancellationPending)
+                if (((BackgroundWorker)sender).CancellationPending)
                 {
                     e.Cancel = true;
                     return;
@@ -295,8 +297,12 @@ namespace A2B
 
                                     // You want to avoid this while loop unless it's for a high priority event.
                                     // This blocks it from executing for potentially several seconds potentially.
-                                    while (ADI_A2B_SharedObjects.I2Clock) { };
-                                    ADI_A2B_SharedObjects.I2Clock = true;
+                                    // Checked and set under one lock, so only one thread takes the flag.
+                                    lock (typeof(ADI_A2B_SharedObjects))
+                                    {
+                                        while (ADI_A2B_SharedObjects.I2Clock) { };
+                                        ADI_A2B_SharedObjects.I2Clock = true;
+                                    }
 
                                     // The node number is written to register 0x01 first so that
                                     // the following write to the base + 1 address reaches the
