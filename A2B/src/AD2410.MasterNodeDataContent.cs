@@ -125,9 +125,7 @@ namespace A2B
                 // initializer is shorter on this path.
                 if (pNode.oCustomNodeID.bEnableNodeId == false)
                 {
-                    // The soft-config marker text contains a nested comment opener. Because C
-                    // comments do not nest, the first closing sequence ends the comment.
-                    datContent += "    /* /* SOFT NODE CONFIG START */ */\r\n";
+                    datContent += "    /* SOFT NODE CONFIG START */\r\n";
                     datContent += "    NULL,\r\n";
                     datContent += "    /* ENABLE READING CUSTOM NODE ID */\r\n";
                     datContent += "    /* CUSTOM NODE ID DETECTION DISABLED */\r\n";
@@ -137,7 +135,7 @@ namespace A2B
                 {
                     if (pNode.oCustomNodeID.bReadFromGpio == true)
                     {
-                        datContent += "    /* /* SOFT NODE CONFIG START */ */\r\n";
+                        datContent += "    /* SOFT NODE CONFIG START */\r\n";
                         datContent += "    NULL,\r\n";
                         datContent += "    /* ENABLE READING CUSTOM NODE ID */\r\n";
                         datContent += function_EnableDisable(Convert.ToByte(pNode.oCustomNodeID.bEnableNodeId)) + ",\r\n";
@@ -166,7 +164,7 @@ namespace A2B
                     }
                     else
                     {
-                        datContent += "    /* /* SOFT NODE CONFIG START */ */\r\n";
+                        datContent += "    /* SOFT NODE CONFIG START */\r\n";
                         datContent += "    NULL,\r\n";
                         datContent += "    /* ENABLE READING CUSTOM NODE ID */\r\n";
                         datContent += function_EnableDisable(Convert.ToByte(pNode.oCustomNodeID.bEnableNodeId)) + ",\r\n";
@@ -248,7 +246,7 @@ namespace A2B
                             datContent += string.Concat("    ", pNode.oCustomNodeID.nMemAddr.ToString("X2"), ",\r\n");
                         }
                     }
-                    datContent += "    /* /* SOFT NODE CONFIG END */ */\r\n";
+                    datContent += "    /* SOFT NODE CONFIG END */\r\n";
                     datContent += "\r\n";
                     datContent += "    /* NUMBER OF RETRIES */\r\n";
                     // The retry count is written on both the GPIO and the memory/device paths, but

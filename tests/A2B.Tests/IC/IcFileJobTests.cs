@@ -148,6 +148,8 @@ namespace A2B.Tests.IC
                     // Each clock output's divider, (field + 1) * 2, in its own field.
                     Assert.Contains("SLAVE_CLK1DIV = 8;", text);
                     Assert.Contains("SLAVE_CLK2DIV = 16;", text);
+                    // The master's soft node configuration marker is one C comment.
+                    Assert.Contains("    /* SOFT NODE CONFIG START */\r\n    NULL,", text);
                     Assert.Matches("SETNODEADDR = 0x01;(?:(?!SETNODEADDR).)*LOCALUPCONTRIBUTESLOT = 0x00;(?:(?!SETNODEADDR).)*PASSDOWNSLOT = 0x03;", text.Replace("\r\n", " "));
                     Assert.True(File.Exists(h));
                     // The target's entry is back in the graph in its place.
