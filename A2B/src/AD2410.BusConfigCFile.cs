@@ -70,7 +70,7 @@ namespace A2B
             uint[] slave_list = new uint[4];
             ADI_A2B_TARGET_PROPERTIES targetNode = null;
             uint nPeriConfigCount = 0;
-            int targetnodeindex = 0;
+            SortedList removedEntries = new SortedList();
 
             // The master-to-sub link counts are refreshed only on the first pass. Later
             // configurations reuse the counts that pass left on the nodes.
@@ -83,8 +83,8 @@ namespace A2B
             {
                 // Takes every entry that is not a node out of the graph, so the casts to
                 // ADI_A2B_NODE below do not throw. The index steps back after RemoveAt, so the
-                // entry that slides into the freed slot is checked too. Only the last removed
-                // position is kept for the re-insert at the end.
+                // entry that slides into the freed slot is checked too. Each removed entry is kept
+                // under its position in the caller's graph for the re-insert at the end.
                 for (int A = 0; A < oGraph.Count; A++)
                 {
                     if (!(oGraph[A] is ADI_A2B_NODE))
@@ -94,7 +94,7 @@ namespace A2B
                         {
                             targetNode = (ADI_A2B_TARGET_PROPERTIES)oGraph[A];
                         }
-                        targetnodeindex = A;
+                        removedEntries.Add(A + removedEntries.Count, oGraph[A]);
                         oGraph.RemoveAt(A);
                         A--;
                     }
@@ -803,14 +803,15 @@ namespace A2B
                     catch { }
                 }
 
-                // Puts the target entry back so the caller's graph is restored; the catch below
-                // puts it back when a failure skips this.
-                oGraph.Insert(targetnodeindex, targetNode);
+                // Puts the removed entries back in their places so the caller's graph is
+                // restored; the catch below puts them back when a failure skips this.
+                foreach (DictionaryEntry removed in removedEntries)
+                    oGraph.Insert((int)removed.Key, removed.Value);
             }
             catch (Exception ex)
             {
-                if (targetNode != null && !oGraph.Contains(targetNode))
-                    oGraph.Insert(targetnodeindex, targetNode);
+                foreach (DictionaryEntry removed in removedEntries)
+                    oGraph.Insert((int)removed.Key, removed.Value);
                 // Every failure above, including null or missing target data and file I/O errors,
                 // ends here as a message box. Nothing is rethrown, so callers cannot tell that
                 // generation failed.

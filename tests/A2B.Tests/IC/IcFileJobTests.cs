@@ -124,9 +124,10 @@ namespace A2B.Tests.IC
             slave0.oProperties.nPINIORegister.nREG_AD242X0_CLK2CFG = 7;
             ADI_A2B_NODE slave1 = ICJobTests.Node(1, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
             slave1.oProperties.nCTLRegister.nREG_A2B_DNSLOTS = 3;
+            ADI_A2B_NODE master1 = ICJobTests.Node(0x100, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER);
             // The user set every GPIO pin as an input or an output: an unused pin's usage needs a
             // pin number the export has no table for.
-            foreach (ADI_A2B_NODE n in new[] { master, slave0, slave1 })
+            foreach (ADI_A2B_NODE n in new[] { master, slave0, slave1, master1 })
             {
                 n.oProperties.nPINIORegister.nREG_A2B_GPIOOEN = 0xF0;
                 n.oProperties.nPINIORegister.nREG_A2B_GPIOIEN = 0x0F;
@@ -155,6 +156,14 @@ namespace A2B.Tests.IC
                     // The target's entry is back in the graph in its place.
                     Assert.Same(target, graph[0]);
                     Assert.Equal(4, graph.Count);
+
+                    // The Super BCF tab's multi-master mode joins the files' graphs, each with its
+                    // target first: every target's entry is back in its place.
+                    ArrayList joined = new ArrayList(graph) { new ADI_A2B_TARGET_PROPERTIES(), master1 };
+                    object[] entries = joined.ToArray();
+                    ic.ExportBusConfigCFile(new A2B.utility.export_busconfig_params { A2BGraph = joined, sCFileName = c, sVersionNum = "1.0", ConfigDataNameArray = new System.Collections.Generic.Dictionary<string, string>() });
+                    Assert.Equal(entries, joined.ToArray());
+                    Assert.Empty(boxes.Texts);
                 }
                 finally
                 {
