@@ -589,11 +589,19 @@ namespace A2B
                     }
                     else
                     {
-                        // The slave branch has no such guard, so a stored slave record whose owner
-                        // is missing will throw here.
+                        // As in the master branch, a stored slave record whose owner is missing
+                        // falls back to master number 0.
                         int node_index = GraphUtility.raldaren_a2b_getMasterNodeIndex(A2BNetwrk, (ushort)bNodeID1);
 
-                        ushort masterNode = ((ADI_A2B_NODE)A2BNetwrk[node_index]).nA2BSrcNodeID;
+                        ushort masterNode;
+                        try
+                        {
+                            masterNode = ((ADI_A2B_NODE)A2BNetwrk[node_index]).nA2BSrcNodeID;
+                        }
+                        catch
+                        {
+                            masterNode = 0;
+                        }
 
                         string faultnodename = getNodeNameFromID((ushort)(bNodeID1 & 0xFF), RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE);
                         if (((bNodeID1 & 0xFF00) >> 8) == 0)
