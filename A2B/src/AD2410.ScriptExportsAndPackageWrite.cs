@@ -507,6 +507,8 @@ namespace A2B
                 else
                 {
                     stat = base.Write(packWrite);
+                    if (stat != true)
+                        return stat;
                 }
 
 
