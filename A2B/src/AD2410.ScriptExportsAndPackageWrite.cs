@@ -118,10 +118,8 @@ namespace A2B
                 {
                     // to create the file
                     EEPROMExportUtility.a2b_dumpDat(bitbuffer, bcfDatFileName);
+                    status = true;
                 }
-                // Success is reported even if E2PromWrite returns false and no file is written.
-                // Only an exception gives false.
-                status = true;
             }
             catch (Exception ex)
             {
