@@ -118,10 +118,8 @@ namespace A2B
                 {
                     // to create the file
                     EEPROMExportUtility.a2b_dumpDat(bitbuffer, bcfDatFileName);
+                    status = true;
                 }
-                // Success is reported even if E2PromWrite returns false and no file is written.
-                // Only an exception gives false.
-                status = true;
             }
             catch (Exception ex)
             {
@@ -507,6 +505,8 @@ namespace A2B
                 else
                 {
                     stat = base.Write(packWrite);
+                    if (stat != true)
+                        return stat;
                 }
 
 
