@@ -372,8 +372,8 @@ namespace A2B.calc
 
             for (int i = 0; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
             {
-                // Nodes are fetched here by id i.
-                ADI_A2B_NODE pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (UInt16)i);
+                // Slave ids count on from the master's id.
+                ADI_A2B_NODE pNode = GraphUtility.raldaren_a2bGetNode(A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (UInt16)(pNodeMaster.nID + i));
 
                 //Use a formula 
                 pNode.BWInfo.CableDelayBwBits =

@@ -348,6 +348,20 @@ namespace A2B.Tests.SystemWindows
                     Handler(pwr, "btnPWRRun_Click");
                     Assert.Contains("Maximum Power", Field<RichTextBox>(pwr, "rchBoxPWRResults").Text);
                 }
+
+                // A second master's network gives the result its chain gives as the only one.
+                var results = new List<string>();
+                foreach (int m in new[] { 0, 1 })
+                {
+                    graph = m == 0 ? TestNetwork.Chains(new float[] { 4, 12 }) : TestNetwork.Chains(new float[] { 4, 4 }, new float[] { 4, 12 });
+                    using (var win = new adi_a2b_calculate_properties(TestNetwork.Find(graph, "Master" + m), new AD2410()))
+                    {
+                        var bw = (BwCalcUsrCntrl)Field<TabPage>(win, "tabBandwidth").Controls[0];
+                        Handler(bw, "btnBwRun_Click");
+                        results.Add(Field<RichTextBox>(bw, "rchBoxBwResults").Text);
+                    }
+                }
+                Assert.Equal(results[0], results[1]);
             }
         }
 
