@@ -642,13 +642,13 @@ namespace A2B
                         }
                         else
                         {
-                            // Node got removed when assigned to the codec
-                            if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID <= -3)
+                            // Node got removed when assigned to the codec, or it has no upstream slots left
+                            if (!aNodesUpStr.Contains(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID))
                             {
                                 ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID = (int)aNodesUpStr[0];
                                 ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nUpStrSlotNum = (int)aChannelsUpStr[(int)aNodesUpStr[0]].aSlots[0];
                             }
-                            // A source ID not found in aNodesUpStr gives -1 here.
+                            // The source ID is in aNodesUpStr by now.
                             int idxSlave = aNodesUpStr.IndexOf(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals[i].nSrcSlaveID);
                             cmboSrcSlave.SelectedItem = aNodesUpStrLbl[idxSlave];
                         }

@@ -152,6 +152,12 @@ namespace A2B.Tests.SystemWindows
                         Assert.Equal("Slave 0", Field<ComboBox>(win, "comboBoxSrc3").SelectedItem);
                         Assert.Equal(3, Field<ComboBox>(win, "comboBoxRxSlot3").SelectedItem);
                     }
+                    // Slave 0 then sends nothing upstream: the route falls back to slave 1.
+                    ((ADI_A2B_NODE)graph[1]).oProperties.nCTLRegister.nREG_A2B_LUPSLOTS = 0;
+                    using (var win = new adi_a2b_audioroutingtab(new AD2410()))
+                    {
+                        Assert.Equal("Slave 1", Field<ComboBox>(win, "comboBoxSrc3").SelectedItem);
+                    }
                     string[] lines = File.ReadAllLines(file);
                     Assert.Contains("#ifndef ADI_AUDIO_ROUTING_TABLE_H_", lines);
                     Assert.Contains("#endif", lines);
