@@ -118,7 +118,8 @@ namespace A2B.Tests.SystemWindows
 
         // Audio routing: the window shows the codec channel counts and writes the routing header
         // with one line per converter DAC and network slot between its include guard; a route the
-        // user sets (slave 1's first slot from slave 0's slot 3) is still there when it reopens.
+        // user sets (slave 1's first slot from slave 0's slot 3) is still there when it reopens,
+        // and falls back to slave 1 once slave 0 has no upstream slots.
         [Fact]
         public void AudioRoutingWritesTheRoutingFile()
         {
