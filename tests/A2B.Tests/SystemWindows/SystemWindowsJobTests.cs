@@ -118,7 +118,8 @@ namespace A2B.Tests.SystemWindows
 
         // Audio routing: the window shows the codec channel counts and writes the routing header
         // with one line per converter DAC and network slot between its include guard; a route the
-        // user sets (slave 1's first slot from slave 0's slot 3) is still there when it reopens.
+        // user sets (slave 1's first slot from slave 0's slot 3) is still there when it reopens,
+        // and falls back to slave 1 once slave 0 has no upstream slots.
         [Fact]
         public void AudioRoutingWritesTheRoutingFile()
         {
@@ -151,6 +152,12 @@ namespace A2B.Tests.SystemWindows
                     {
                         Assert.Equal("Slave 0", Field<ComboBox>(win, "comboBoxSrc3").SelectedItem);
                         Assert.Equal(3, Field<ComboBox>(win, "comboBoxRxSlot3").SelectedItem);
+                    }
+                    // Slave 0 then sends nothing upstream: the route falls back to slave 1.
+                    ((ADI_A2B_NODE)graph[1]).oProperties.nCTLRegister.nREG_A2B_LUPSLOTS = 0;
+                    using (var win = new adi_a2b_audioroutingtab(new AD2410()))
+                    {
+                        Assert.Equal("Slave 1", Field<ComboBox>(win, "comboBoxSrc3").SelectedItem);
                     }
                     string[] lines = File.ReadAllLines(file);
                     Assert.Contains("#ifndef ADI_AUDIO_ROUTING_TABLE_H_", lines);
@@ -348,6 +355,20 @@ namespace A2B.Tests.SystemWindows
                     Handler(pwr, "btnPWRRun_Click");
                     Assert.Contains("Maximum Power", Field<RichTextBox>(pwr, "rchBoxPWRResults").Text);
                 }
+
+                // A second master's network gives the result its chain gives as the only one.
+                var results = new List<string>();
+                foreach (int m in new[] { 0, 1 })
+                {
+                    graph = m == 0 ? TestNetwork.Chains(new float[] { 4, 12 }) : TestNetwork.Chains(new float[] { 4, 4 }, new float[] { 4, 12 });
+                    using (var win = new adi_a2b_calculate_properties(TestNetwork.Find(graph, "Master" + m), new AD2410()))
+                    {
+                        var bw = (BwCalcUsrCntrl)Field<TabPage>(win, "tabBandwidth").Controls[0];
+                        Handler(bw, "btnBwRun_Click");
+                        results.Add(Field<RichTextBox>(bw, "rchBoxBwResults").Text);
+                    }
+                }
+                Assert.Equal(results[0], results[1]);
             }
         }
 
