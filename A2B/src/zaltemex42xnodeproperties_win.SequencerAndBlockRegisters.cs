@@ -429,14 +429,14 @@ namespace A2B
 							// and does not stop the sequence.
 							bSuccess = Ad2410IC.Write(package);
 							ROMGenerate rOMGenerate = new ROMGenerate();
-							FileInfo fileInfo = new FileInfo(sFilePath);
-							string sExtension = fileInfo.Extension.ToUpper();
 							if (!File.Exists(sFilePath))
 							{
 								SigmaMessageBox.Show(mEqmoE9UxRmX9ogcto.qZdWvqGMnV(230590), mEqmoE9UxRmX9ogcto.qZdWvqGMnV(984), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 								bSuccess = false;
 								return;
 							}
+							FileInfo fileInfo = new FileInfo(sFilePath);
+							string sExtension = fileInfo.Extension.ToUpper();
 							if (sExtension == mEqmoE9UxRmX9ogcto.qZdWvqGMnV(3694))
 							{
 								bSuccess = rOMGenerate.ReadXmlFile(sFilePath, nMasterI2CAddress, ref bAddrIncrAvailable, Ad2410IC.currentInterface, false);

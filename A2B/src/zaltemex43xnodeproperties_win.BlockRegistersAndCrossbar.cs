@@ -112,16 +112,16 @@ namespace A2B
 
 					Communications.ROMGenerate romgenerate = new Communications.ROMGenerate();
 
-					FileInfo fInfo = new FileInfo(file_name);
-
-					string extension = fInfo.Extension.ToUpper();
-
 					if (!File.Exists(file_name))
 					{
 						SigmaMessageBox.Show("Specified A2B Register file is missing!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						bRtnValue = false;
 						return;
 					}
+
+					FileInfo fInfo = new FileInfo(file_name);
+
+					string extension = fInfo.Extension.ToUpper();
 
 					// XML reading may clear bClear, which marks the file as combining register
 					// defaults with custom settings; the warning below depends on it.

@@ -246,6 +246,13 @@ namespace A2B.Tests.NodeWindows
                 Field<Button>(win, "BtnWrite").PerformClick();
                 Assert.Equal(0x12, A2BBus.Instance.Slaves[0][(int)RALDAREN_A2B_RegAddress.REG_AD242X0_MBOX0B0]);
                 Assert.Empty(boxes.Texts);
+
+                // Four files in the register-file box pick none: Block Reg Program reports the
+                // file missing.
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "Other Settings");
+                Field<RichTextBox>(win, "rchtextBxA2BRegFile").Text = "a.xml;b.xml;c.xml;d.xml";
+                Field<Button>(win, "btnBlockRegProgram").PerformClick();
+                Assert.Single(boxes.Texts);
                 win.Close();
             }
         }
@@ -339,6 +346,14 @@ namespace A2B.Tests.NodeWindows
                 Assert.Equal(0x13u, node.oProperties.nIDRegister.nREG_A2B_VERSION & 0xFFu);
                 Assert.Equal("11 - LGP and SWDN_B are used", Field<ComboBox>(win, "cmbBoxExpHpSwCfg").Text);
                 Assert.Empty(boxes.Texts);
+
+                // Four files in the register-file box pick none: Block Reg Program reports the
+                // file missing.
+                TabControl general = Field<TabControl>(win, "tabCntrl_GeneralView");
+                general.SelectedTab = general.TabPages.Cast<TabPage>().Single(t => t.Text == "Other Settings");
+                Field<RichTextBox>(win, "rchtextBxA2BRegFile").Text = "a.xml;b.xml;c.xml;d.xml";
+                Field<Button>(win, "btnBlockRegProgram").PerformClick();
+                Assert.Single(boxes.Texts);
                 win.Close();
             }
         }
