@@ -15,10 +15,10 @@ namespace A2B
                 this.bt_downstreamEnable.Text = "Disable Slot";
                 this.bt_downstreamEnable.BackColor = System.Drawing.Color.LightCoral;
 
-                // The button text holds the state. "Enable Slot" becomes "Disable Slot", which
-                // means the slot is now enabled, yet bit 0 of DATCTL is cleared here and set in
-                // the other branch. The text and the bit move in opposite directions.
-                this.lclNode.oProperties.nCTLRegister.nREG_A2B_DATCTL &= 0xFE;
+                // The button text names the next action. "Enable Slot" becomes "Disable Slot",
+                // which means the slot is now enabled, so bit 0 of DATCTL is set here and cleared
+                // in the other branch.
+                this.lclNode.oProperties.nCTLRegister.nREG_A2B_DATCTL |= 0x01;
                 // This only warns. The downstream slot still ends up enabled when the upstream one
                 // is already on.
                 if (bt_upstreamEnable.Text == "Disable Slot")
@@ -31,7 +31,7 @@ namespace A2B
             {
                 this.bt_downstreamEnable.Text = "Enable Slot";
                 this.bt_downstreamEnable.BackColor = System.Drawing.Color.LightGreen;
-                this.lclNode.oProperties.nCTLRegister.nREG_A2B_DATCTL |= 0x01;
+                this.lclNode.oProperties.nCTLRegister.nREG_A2B_DATCTL &= 0xFE;
             }
 
             // Every register write here is wrapped the same way: NODEADR is written with 0 before
