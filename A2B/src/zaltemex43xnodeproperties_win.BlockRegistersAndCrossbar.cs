@@ -585,12 +585,12 @@ namespace A2B
 				nFormat = Validate(((TextBoxBase)sender).Text);
 				if (nFormat > 0)
 				{
-					// Code 3 keeps only the last character behind "0x"; code 4 puts "-" in place
-					// of the first character.
+					// Codes 3 and 4 put "0x" in place of the '#' or '$' prefix and keep every
+					// digit after it.
 					if (nFormat == 3)
-						((TextBoxBase)sender).Text = "0x" + ((TextBoxBase)sender).Text.Substring(((TextBoxBase)sender).Text.Length - 1);
+						((TextBoxBase)sender).Text = "0x" + ((TextBoxBase)sender).Text.Substring(1);
 					else if (nFormat == 4)
-						((TextBoxBase)sender).Text = "-" + ((TextBoxBase)sender).Text.Substring(1);
+						((TextBoxBase)sender).Text = "0x" + ((TextBoxBase)sender).Text.Substring(1);
 					else
 						((TextBoxBase)sender).Text = ((TextBoxBase)sender).Text;
 					bErrorInRegField = false;
