@@ -585,12 +585,12 @@ namespace A2B
 				nFormat = Validate(((TextBoxBase)sender).Text);
 				if (nFormat > 0)
 				{
-					// Codes 3 and 4 put "0x" in place of the '#' or '$' prefix and keep every
-					// digit after it.
+					// Code 3 puts "0x" in place of the '#' prefix and keeps every digit after it;
+					// code 4 puts "-" in place of the first character.
 					if (nFormat == 3)
 						((TextBoxBase)sender).Text = "0x" + ((TextBoxBase)sender).Text.Substring(1);
 					else if (nFormat == 4)
-						((TextBoxBase)sender).Text = "0x" + ((TextBoxBase)sender).Text.Substring(1);
+						((TextBoxBase)sender).Text = "-" + ((TextBoxBase)sender).Text.Substring(1);
 					else
 						((TextBoxBase)sender).Text = ((TextBoxBase)sender).Text;
 					bErrorInRegField = false;

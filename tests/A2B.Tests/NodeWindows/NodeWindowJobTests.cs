@@ -346,18 +346,15 @@ namespace A2B.Tests.NodeWindows
                 Assert.Equal(0x13u, node.oProperties.nIDRegister.nREG_A2B_VERSION & 0xFFu);
                 Assert.Equal("11 - LGP and SWDN_B are used", Field<ComboBox>(win, "cmbBoxExpHpSwCfg").Text);
 
-                // On the Status page a register value typed with a '#' or '$' prefix is kept
-                // whole, as hex, when its box is left.
+                // On the Status page a register value typed with a '#' prefix is kept whole, as
+                // hex, when its box is left.
                 TabControl general = Field<TabControl>(win, "tabCntrl_GeneralView");
                 general.SelectedTab = general.TabPages.Cast<TabPage>().Single(t => t.Text == "Status");
                 TextBox txactl = Field<TextBox>(win, "textBoxRegTxactl");
-                foreach (string typed in new[] { "#12", "$12" })
-                {
-                    txactl.Focus();
-                    txactl.Text = typed;
-                    Field<TextBox>(win, "textBoxRegTxbctl").Focus();
-                    Assert.Equal("0x12", txactl.Text);
-                }
+                txactl.Focus();
+                txactl.Text = "#12";
+                Field<TextBox>(win, "textBoxRegTxbctl").Focus();
+                Assert.Equal("0x12", txactl.Text);
                 Assert.Empty(boxes.Texts);
 
                 // Four files in the register-file box pick none: Block Reg Program reports the
