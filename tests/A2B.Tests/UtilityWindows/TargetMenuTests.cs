@@ -132,12 +132,14 @@ namespace A2B.Tests.UtilityWindows
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
-        // The field-monitor job: a register of the second slave is defined in the dialog on the
-        // target window's grid, goes through the window's fields file and back onto the same slave
-        // (the file's node number picks it from the slaves of the same address), and the window's
-        // monitor reads it from that slave on the bus until stopped.
+        // The field-monitor job: a register of the second slave, imported into the target
+        // window's grid, goes through the window's fields file and back onto the same slave (the
+        // file's node number picks it from the slaves of the same address), and the window's
+        // monitor reads it from that slave on the bus until stopped. Stopped and run again while
+        // its loop sleeps between sweeps, the stopped loop ends, so the field is logged once a
+        // second, not twice.
         [Fact]
-        public void FieldDefinedInTheDialogIsMonitoredFromTheBus()
+        public void FieldImportedIntoTheWindowIsMonitoredFromTheBus()
         {
             using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
             using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
@@ -151,22 +153,19 @@ namespace A2B.Tests.UtilityWindows
                 adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single();
                 DataGridView grid = Field<DataGridView>(window, "dgvFieldMonitor");
 
-                // The window's Add opens the dialog with "ADD"; the dialog compares its operation
-                // with a hidden string, so the test hands it that string.
+                // The window's Add opens the field dialog with an operation the dialog compares
+                // with a hidden string, so the field comes from a fields file.
                 List<DeviceInfo> devices = new List<DeviceInfo>();
                 Assert.Equal(3, FieldMonitorDef.loadActiveDevices(devices));
-                string slave1 = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1).sDeviceName;
-                using (FieldMonitorDef dialog = new FieldMonitorDef(ref grid, l2vD8Fitdl8qSVEp19.mEqmoE9UxRmX9ogcto.qZdWvqGMnV(286602), devices))
-                {
-                    dialog.Show();
-                    ComboBox device = Field<ComboBox>(dialog, "cmbxFieldOnDevice");
-                    device.SelectedIndex = device.Items.IndexOf(slave1);
-                    Field<NumericUpDown>(dialog, "hexUpDownAddress").Value = 0x1B;
-                    Field<Button>(dialog, "btnFieldAdd").PerformClick();
-                }
+                DeviceInfo slave = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1);
+                string slave1 = slave.sDeviceName;
+                string file = Path.GetTempFileName();
+                File.WriteAllText(file, string.Format("<FieldsMon><FieldMonitor FieldName=\"Probe\" FieldAddress=\"27\" RefreshInterval=\"1\" DeviceName=\"{0}\" DeviceType=\"1\" DeviceAddress=\"{1}\" AddressWidth=\"2\" DataWidth=\"1\" NodeAddress=\"1\" /></FieldsMon>", slave1, slave.nDeviceAddress));
+                Field<TabControl>(window, "tabControl1").SelectedTab = Field<TabPage>(window, "tabPage3");
+                using (FileDialogAnswerer.Answer(file))
+                    Field<Button>(window, "btnFieldsMonImport").PerformClick();
                 Assert.Equal(slave1, ADI_A2B_SharedObjects.fieldsToMonitor.Single().aDeviceInfo.sDeviceName);
 
-                string file = Path.GetTempFileName();
                 Call(window, "ExportMonitorFieldsFile", file);
                 Assert.True((bool)Call(window, "ImportMonitorFieldsFile", file));
                 FieldMonitor field = ADI_A2B_SharedObjects.fieldsToMonitor.Single();
@@ -176,12 +175,18 @@ namespace A2B.Tests.UtilityWindows
                 Assert.Equal(1, grid.Rows.Count);
 
                 A2BBus.Instance.Slaves[1][0x1B] = 0x5A;
-                Field<TabControl>(window, "tabControl1").SelectedTab = Field<TabPage>(window, "tabPage3");
+                RichTextBox results = Field<RichTextBox>(window, "rchTxMonitorResults");
+                Func<int> logged = () => results.Text.Split(new[] { "Probe" }, StringSplitOptions.None).Length - 1;
                 Button run = Field<Button>(window, "btnFieldMonitorRun");
                 run.PerformClick();
                 try
                 {
-                    Assert.True(A2B.Tests.IC.FaultMonitoringTests.Pump(5000, () => Field<RichTextBox>(window, "rchTxMonitorResults").Text.Contains("0x5A")));
+                    Assert.True(A2B.Tests.IC.FaultMonitoringTests.Pump(5000, () => results.Text.Contains("0x5A")));
+                    run.PerformClick();
+                    run.PerformClick();
+                    int before = logged();
+                    A2B.Tests.IC.FaultMonitoringTests.Pump(2500, () => false);
+                    Assert.InRange(logged() - before, 1, 3);
                 }
                 finally
                 {

@@ -1,12 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using A2B.Field_Mon;
 using A2B.NodeProperties;
-using A2B.Tests.IC;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Pin;
 using Analog.Host;
@@ -41,47 +38,6 @@ namespace A2B.Tests.UtilityWindows
                     address.Text = "5";
                     Assert.Equal("0x5", address.Text);
                     Assert.Single(boxes.Captions);
-                }
-            }
-        }
-
-        // The field monitor stopped and run again while its loop sleeps between sweeps: the
-        // stopped loop ends, so the one field is logged once a second, not twice.
-        [Fact]
-        public void FieldMonitorRunAgainAfterStopLogsOnceASecond()
-        {
-            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
-            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
-            {
-                host.Show();
-                BaseCell tp = TargetMenuTests.Network(host);
-                A2BBus.Instance.Reset();
-                A2BBus.Instance.SlaveCount = 2;
-                Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
-                List<DeviceInfo> devices = new List<DeviceInfo>();
-                FieldMonitorDef.loadActiveDevices(devices);
-                DeviceInfo slave = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1);
-                string file = Path.GetTempFileName();
-                File.WriteAllText(file, string.Format("<FieldsMon><FieldMonitor FieldName=\"Probe\" FieldAddress=\"27\" RefreshInterval=\"1\" DeviceName=\"{0}\" DeviceType=\"1\" DeviceAddress=\"{1}\" AddressWidth=\"2\" DataWidth=\"1\" NodeAddress=\"1\" /></FieldsMon>", slave.sDeviceName, slave.nDeviceAddress));
-                TargetMenuTests.Item(tp, host.SchematicView, "TargetProcessorNode Properties").PerformClick();
-                using (adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single())
-                {
-                    Field<TabControl>(window, "tabControl1").SelectedTab = Field<TabPage>(window, "tabPage3");
-                    using (FileDialogAnswerer.Answer(file))
-                        Field<Button>(window, "btnFieldsMonImport").PerformClick();
-                    RichTextBox results = Field<RichTextBox>(window, "rchTxMonitorResults");
-                    Func<int> logged = () => results.Text.Split(new[] { "Probe" }, StringSplitOptions.None).Length - 1;
-                    Button run = Field<Button>(window, "btnFieldMonitorRun");
-                    run.PerformClick();
-                    Assert.True(FaultMonitoringTests.Pump(5000, () => logged() > 0));
-                    run.PerformClick();
-                    run.PerformClick();
-                    int before = logged();
-                    FaultMonitoringTests.Pump(2500, () => false);
-                    int after = logged();
-                    run.PerformClick();
-                    Assert.True(FaultMonitoringTests.Pump(5000, () => ADI_A2B_SharedObjects.fieldsToMonitor.Single().nFieldDataValue == 0xF0F0F0F0), "the monitor did not stop");
-                    Assert.InRange(after - before, 1, 3);
                 }
             }
         }
