@@ -309,9 +309,7 @@ namespace A2B
                     ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray = new List<ushort>();
                     for (int k = 0; k < nNumSlaves; k++)
                     {
-                        // Here a slave address from nSlaveNodes is used as the index into
-                        // A2BGraph.
-                        pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nSlaveNodes[k]];
+                        pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)k)];
                         pNode.nUID = ADI_A2B_SharedObjects.nUIDVal++;
                         ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.Add(pNode.nUID);
                     }
@@ -326,8 +324,6 @@ namespace A2B
                     ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray = new List<ushort>();
                     for (int k = 0; k < nNumSlaves; k++)
                     {
-                        // Unlike the try path, graph indices come from getSlaveNodeIndex here
-                        // rather than from node addresses.
                         int nSlaveIndex = GraphUtility.raldaren_a2b_getSlaveNodeIndex(ADI_A2B_SharedObjects.A2BGraph, (ushort)k);
                         pNode = (ADI_A2B_NODE)ADI_A2B_SharedObjects.A2BGraph[nSlaveIndex];
                         pNode.nUID = ADI_A2B_SharedObjects.nUIDVal++;

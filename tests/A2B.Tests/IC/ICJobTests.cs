@@ -129,9 +129,10 @@ namespace A2B.Tests.IC
             using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
             {
                 HostProject project = host.Project;
-                BaseCell tp = project.Place(host.Catalog.FindType("a2b_tpnode_algo"), new PointF(20, 20));
                 BaseCell master = project.Place(host.Catalog.FindType("a2b_mnode_algo"), new PointF(120, 20));
                 BaseCell[] slaves = Enumerable.Range(0, 3).Select(i => project.Place(host.Catalog.FindType("a2b_snode_algo"), new PointF(220 + 100 * i, 20))).ToArray();
+                // The processor placed last: the graph holds the nodes ahead of its properties.
+                BaseCell tp = project.Place(host.Catalog.FindType("a2b_tpnode_algo"), new PointF(20, 20));
                 Assert.NotNull(project.Link(Pin(tp, "I2C"), Pin(master, "I2C")));
                 Assert.NotNull(project.Link(Pin(master, "B"), Pin(slaves[0], "A")));
                 Assert.NotNull(project.Link(Pin(slaves[0], "B"), Pin(slaves[1], "A")));
