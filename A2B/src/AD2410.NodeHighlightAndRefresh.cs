@@ -255,14 +255,19 @@ namespace A2B
                                 {
                                     // The new head is unknown, so new entries up to the stored
                                     // head are recorded as added. IndexOf returns -1 when the
-                                    // stored head is absent from the new list, and then the inner
-                                    // loop does not run.
+                                    // stored head is absent from the new list; then the stored
+                                    // head is recorded as removed and the new head as added.
                                     h = aSlaveUIDs.IndexOf(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray[b]);
                                     for (int i = 0; i < (h - b); i++)
                                     {
                                         ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[z]);
                                         z = z + 1;
                                         aSlaveUIDs.RemoveAt(b);
+                                    }
+                                    if (h < 0)
+                                    {
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Add(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveNodesCpyArray[k]);
+                                        ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Add(nSlaveNodes[z]);
                                     }
                                     k = k + 1;
                                     ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aSlaveCpyUIDArray.RemoveAt(b);

@@ -155,6 +155,22 @@ namespace A2B.Tests.IC
                 Assert.NotNull(project.Link(Pin(slave1, "B"), Pin(slave2, "A")));
                 Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
                 Assert.Equal(new object[] { 1, 2 }, ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Cast<object>());
+
+                // Down to one slave, which is then replaced by a slave placed after another that
+                // was deleted again: the old slave's address is recorded as removed and the new
+                // one's as added.
+                project.Remove(slave1);
+                project.Remove(slave2);
+                Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Clear();
+                ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Clear();
+                project.Remove(slaves[0]);
+                project.Remove(project.Place(host.Catalog.FindType("a2b_snode_algo"), new PointF(220, 20)));
+                BaseCell slave = project.Place(host.Catalog.FindType("a2b_snode_algo"), new PointF(220, 20));
+                Assert.NotNull(project.Link(Pin(master, "B"), Pin(slave, "A")));
+                Assert.Equal(HResult.S_OK, host.ProjectLinkCompile());
+                Assert.Equal(new object[] { 0 }, ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesRemoved.Cast<object>());
+                Assert.Equal(new object[] { 0 }, ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aNodesAdded.Cast<object>());
             }
         }
     }
