@@ -130,13 +130,13 @@ namespace A2B
                         // packWrite.values after this method returns.
                         packCmd.values.CopyTo(packWrite.values, 0);
                     }
+                    else
+                        bRet = false;
                 }
                 else
                 {
                     overrideSettings.cmdInfo.AddCommand("Read", packCmd, 1, "Master", "SPI");
                 }
-                // bRet reflects only the command write in Step 2. A failed read in Step 3 does not
-                // change the return value.
                 return bRet;
             }
             else if (a2bInterface == "SPI" && ePeriDevInterface == A2B.NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI)
@@ -196,6 +196,8 @@ namespace A2B
                     {
                         packCmd.values.CopyTo(packWrite.values, 0);
                     }
+                    else
+                        bRet = false;
                 }
                 else
                 {
