@@ -534,11 +534,9 @@ namespace A2B
             {
                 if ((nRegAddr & 0x100) != 0)
                 {
-                    A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
-                    A2BReadSPI(lclNode.eType, lclNode.nID, nRegAddr, ref nRegVal, sParamName, CellName);
-                    // On a paged read, the return value comes from the restoring write, not from
-                    // the read. A failed read can therefore still return true.
-                    return A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    bool bRet = A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    bRet &= A2BReadSPI(lclNode.eType, lclNode.nID, nRegAddr, ref nRegVal, sParamName, CellName);
+                    return A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName) && bRet;
                 }
                 else
                     return A2BReadSPI(lclNode.eType, lclNode.nID, nRegAddr, ref nRegVal, sParamName, CellName);
@@ -546,9 +544,9 @@ namespace A2B
 
             if ((nRegAddr & 0x100) != 0)
             {
-                A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
-                A2BReadI2C(DevAddr, nRegAddr, ref nRegVal, sParamName, CellName);
-                return A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                bool bRet = A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                bRet &= A2BReadI2C(DevAddr, nRegAddr, ref nRegVal, sParamName, CellName);
+                return A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName) && bRet;
             }
             else
                 return A2BReadI2C(DevAddr, nRegAddr, ref nRegVal, sParamName, CellName);
