@@ -449,20 +449,18 @@ namespace A2B
             {
                 if ((nRegAddr & 0x100) != 0)
                 {
-                    A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
-                    A2BWriteSPI(lclNode.eType, lclNode.nID, nRegAddr, nRegVal, sParamName, CellName);
-                    // Only the result of the restoring write is returned. A failure of the data
-                    // write itself is not reported.
-                    return A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    bool bRet = A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    bRet &= A2BWriteSPI(lclNode.eType, lclNode.nID, nRegAddr, nRegVal, sParamName, CellName);
+                    return A2BWriteSPI(lclNode.eType, lclNode.nID, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName) && bRet;
                 }
                 else
                     return A2BWriteSPI(lclNode.eType, lclNode.nID, nRegAddr, nRegVal, sParamName, CellName);
             }
             if ( ( nRegAddr & 0x100 ) != 0) // for register addresses >= 0x100, need to select node 0 as well
             {
-                A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
-                A2BWriteI2C(DevAddr, nRegAddr, nRegVal, sParamName, CellName);
-                return A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                bool bRet = A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                bRet &= A2BWriteI2C(DevAddr, nRegAddr, nRegVal, sParamName, CellName);
+                return A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName) && bRet;
             }
             else
                 return A2BWriteI2C(DevAddr, nRegAddr, nRegVal, sParamName, CellName);
@@ -491,9 +489,9 @@ namespace A2B
             {
                 if ((nRegAddr & 0x100) != 0)
                 {
-                    A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
-                    A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, nRegAddr, nRegVal, sParamName, CellName);
-                    return A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    bool bRet = A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                    bRet &= A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, nRegAddr, nRegVal, sParamName, CellName);
+                    return A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName) && bRet;
                 }
                 else
                     return A2BWriteSPI(A2B.NodeProperties.RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, 0x80 /* NODE_ADDR */, nRegAddr, nRegVal, sParamName, CellName);
@@ -504,9 +502,9 @@ namespace A2B
             A2BWriteI2C(DevAddr & 0xFC, 0x01 /* NODE_ADDR */, 0x80, "NODE_SCRATCH0:" + CellName + "_WRITE", CellName);
             if ((nRegAddr & 0x100) != 0)
             {
-                A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
-                A2BWriteI2C(DevAddr, nRegAddr, nRegVal, sParamName, CellName);
-                return A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:"+ CellName + "_WRITE", CellName);
+                bool bRet = A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x1, "NODE_SCRATCH1:" + CellName + "_WRITE", CellName);
+                bRet &= A2BWriteI2C(DevAddr, nRegAddr, nRegVal, sParamName, CellName);
+                return A2BWriteI2C(DevAddr, 0xE0 /* NODE_ADDR */, 0x0, "NODE_SCRATCH1:"+ CellName + "_WRITE", CellName) && bRet;
             }
             else
                 return A2BWriteI2C(DevAddr, nRegAddr, nRegVal, sParamName, CellName);
