@@ -474,6 +474,13 @@ namespace A2B
             switch (nBusErrorCode)
             {
                 case 0x100:
+                    if (nProcessorID == RALDAREN_A2B_TARGET_PROCESSOR_ID.PC_UNIFIED)
+                    {
+                        stackTick.Enabled = false;
+                        stackTick.Stop();
+                        a2b_StopAppTick(ref A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph);
+                        stackTick.Dispose();
+                    }
                     DownloadProgram(0x100);
                     break;
                 case 0x200:

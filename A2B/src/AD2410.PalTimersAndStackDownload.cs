@@ -740,8 +740,9 @@ namespace A2B
 
         /// <summary>
         /// Worker loop that polls nBusErrorCode once per second while line-fault diagnostics are
-        /// enabled. Code 0x100 stops the stack and disposes the tick timer; code 0x200 ends the
-        /// loop and leaves the tick running.
+        /// enabled. Code 0x100 ends the worker, and its completion handler stops the stack and
+        /// disposes the tick timer on the timer's own thread; code 0x200 ends the loop and leaves
+        /// the tick running.
         /// </summary>
         private void AckBusEvents(object sender, DoWorkEventArgs e)
         {
@@ -755,10 +756,6 @@ namespace A2B
 
                 if (nBusErrorCode == 0x100)
                 {
-                    stackTick.Enabled = false;
-                    stackTick.Stop();
-                    a2b_StopAppTick(ref A2B.NodeProperties.ADI_A2B_SharedObjects.A2BGraph);
-                    stackTick.Dispose();
                     return;
 
                 }
