@@ -704,17 +704,16 @@ namespace A2B
             if (bArmProc == true)
             {
                 string sConfigROMDefines = "";
-                // The whole block of row-number text built above is placed inside each of these
-                // three define bodies.
-                sConfigROMDefines += sConfigForROMLoadStartCmd + sCommandRownumbers + " ) ";
+                // Each of these three defines takes the next row ID after A2B_MAX_COMMANDS.
+                sConfigROMDefines += sConfigForROMLoadStartCmd + nCommandID++.ToString() + " ) ";
                 sConfigROMDefines += "{ { 0x00, \"READ\", 0x2, 0x0, 0, false, false }, " + Environment.NewLine;
                 sConfigROMDefines += "{ 0x020, 0x8500, true, false }, " + Environment.NewLine;
                 sConfigROMDefines += "{ 0x026, 0x433, true, false }, } " + Environment.NewLine + Environment.NewLine;
 
-                sConfigROMDefines += sConfigForROMLoadEndtCmd + sCommandRownumbers + " ) ";
+                sConfigROMDefines += sConfigForROMLoadEndtCmd + nCommandID++.ToString() + " ) ";
                 sConfigROMDefines += sConfigCommandsKeyValue + Environment.NewLine + Environment.NewLine;
 
-                sConfigROMDefines += sConfigForROMEmptyLoadEndtCmd + sCommandRownumbers + " ) ";
+                sConfigROMDefines += sConfigForROMEmptyLoadEndtCmd + nCommandID++.ToString() + " ) ";
                 sConfigROMDefines += sConfigCommandsKeyValue + Environment.NewLine + Environment.NewLine;
 
                 sIncludeFileHeader += sConfigROMDefines + Environment.NewLine;

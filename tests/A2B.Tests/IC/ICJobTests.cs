@@ -74,6 +74,8 @@ namespace A2B.Tests.IC
                     Assert.Contains("instr=\"delay\"", list);
                     Assert.DoesNotMatch("instr=\"(PACKAGE|WRITE|READ|WriteReg|0x12C4|0x04|0x08|W|ChipSpecific)\"", list);
                     Assert.NotEqual(0, new FileInfo(h).Length);
+                    // The self-boot header's three ROM defines each hold one row ID.
+                    Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(h), @"#define A2B_COMMAND_(ROM_LOAD_START|ROM_LOAD_END|EMPTY_WRITE) +\( \d+ \) ").Count);
                     Assert.Empty(boxes.Texts);
                 }
                 finally
