@@ -84,15 +84,15 @@ namespace A2B
                 datContent += "    /*------------------------*/\r\n";
                 datContent += "    /* HW NODE CONFIG         */\r\n";
                 datContent += "    /*------------------------*/\r\n";
-                // Numeric fields are written as two-digit uppercase hex with no 0x prefix. For
-                // example, 10 becomes "0A" and 255 becomes "FF". Values of 256 or more simply
+                // Numeric fields are written as two-digit uppercase hex with a 0x prefix. For
+                // example, 10 becomes "0x0A" and 255 becomes "0xFF". Values of 256 or more simply
                 // produce more digits.
-                datContent += string.Concat("    ", ncd.nNodeID.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.nNodeID.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /*--------------------------*/\r\n";
                 datContent += "    /* SLAVE NODE CONFIG        */\r\n";
                 datContent += "    /*--------------------------*/\r\n";
-                datContent += string.Concat("    ", ncd.nSrcNodeID.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.nSrcNodeID.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /*-------------------------*/\r\n";
                 datContent += "    /* PART                    */\r\n";
@@ -104,16 +104,16 @@ namespace A2B
                 datContent += "    /*-------------------------*/\r\n";
                 datContent += "    /* AUTHENTICATION SETTINGS */\r\n";
                 datContent += "    /*-------------------------*/\r\n";
-                datContent += string.Concat("    ", ncd.sAuthSettings.nVendorID.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sAuthSettings.nVendorID.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* PRODUCT VERSION */\r\n";
-                datContent += string.Concat("    ", ncd.sAuthSettings.nVersionID.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sAuthSettings.nVersionID.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* PRODUCT ID */\r\n";
-                datContent += string.Concat("    ", ncd.sAuthSettings.nProductID.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sAuthSettings.nProductID.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* PRODUCT CAPABILITY */\r\n";
-                datContent += string.Concat("    ", ncd.sAuthSettings.nCapability.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sAuthSettings.nCapability.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* ENABLE /  DISABLE XCVR AUTHENTICATION */\r\n";
                 // The authentication flag is a bool, so it is converted to a byte (0 or 1) before
@@ -178,7 +178,7 @@ namespace A2B
                             datContent += "    /* READ FROM MEMORY */\r\n";
                             datContent += "    /* MAX DEV ADDR : 3 / 5 */\r\n";
                             datContent += "    /* MEMORY ADDRESS CFG */\r\n";
-                            datContent += string.Concat("    ", pNode.oCustomNodeID.nMemDevAddr.ToString("X2"), ",\r\n");
+                            datContent += string.Concat("    0x", pNode.oCustomNodeID.nMemDevAddr.ToString("X2"), ",\r\n");
                         }
                         else
                         {
@@ -187,7 +187,7 @@ namespace A2B
                             datContent += "    /* I2C ADDR - FIXED TO 0X50 */\r\n";
                             datContent += "    /* MAX DEV ADDR : 2 */\r\n";
                             datContent += "    /* MAX TIMEOUT */\r\n";
-                            datContent += string.Concat("    ", pNode.oCustomNodeID.nMaxTimeOut.ToString("X2"), ",\r\n");
+                            datContent += string.Concat("    0x", pNode.oCustomNodeID.nMaxTimeOut.ToString("X2"), ",\r\n");
                         }
                         datContent += "\r\n";
                         datContent += string.Concat("    {\r\n");
@@ -200,11 +200,11 @@ namespace A2B
                             {
                                 if (i == pNode.oCustomNodeID.nNodeIdLen - 1)
                                 {
-                                    datContent += string.Concat("    ", pNode.oCustomNodeID.NodeId[i].ToString("X2"));
+                                    datContent += string.Concat("    0x", pNode.oCustomNodeID.NodeId[i].ToString("X2"));
                                 }
                                 else
                                 {
-                                    datContent += string.Concat("    ", pNode.oCustomNodeID.NodeId[i].ToString("X2"), ",");
+                                    datContent += string.Concat("    0x", pNode.oCustomNodeID.NodeId[i].ToString("X2"), ",");
                                 }
                             }
                         }
@@ -215,7 +215,7 @@ namespace A2B
                             // over 50 writes no padding and leaves a trailing comma.
                             for (int i = 0; i < pNode.oCustomNodeID.nNodeIdLen; i++)
                             {
-                                datContent += string.Concat("    ", pNode.oCustomNodeID.NodeId[i].ToString("X2"), ",");
+                                datContent += string.Concat("    0x", pNode.oCustomNodeID.NodeId[i].ToString("X2"), ",");
                             }
                             for (int i = pNode.oCustomNodeID.nNodeIdLen; i < 50; i++)
                             {
@@ -232,18 +232,18 @@ namespace A2B
                         datContent += "    },\r\n";
                         datContent += "\r\n";
                         datContent += "    /* CUSTOM NODE ID LENGTH */\r\n";
-                        // The length is written in hex. For example, 50 becomes "32".
-                        datContent += string.Concat("    ", pNode.oCustomNodeID.nNodeIdLen.ToString("X2"), ",\r\n");
+                        // The length is written in hex. For example, 50 becomes "0x32".
+                        datContent += string.Concat("    0x", pNode.oCustomNodeID.nNodeIdLen.ToString("X2"), ",\r\n");
                         // The address width and the memory address are only written for memory
                         // reads, so the field count depends on bReadFromMem.
                         if (pNode.oCustomNodeID.bReadFromMem)
                         {
                             datContent += "\r\n";
                             datContent += "    /* MEMORY DEVICE ADDR WIDTH */\r\n";
-                            datContent += string.Concat("    ", pNode.oCustomNodeID.nMemDevAddrWidth.ToString("X2"), ",\r\n");
+                            datContent += string.Concat("    0x", pNode.oCustomNodeID.nMemDevAddrWidth.ToString("X2"), ",\r\n");
                             datContent += "\r\n";
                             datContent += "    /* MEMORY ADDRESS */\r\n";
-                            datContent += string.Concat("    ", pNode.oCustomNodeID.nMemAddr.ToString("X2"), ",\r\n");
+                            datContent += string.Concat("    0x", pNode.oCustomNodeID.nMemAddr.ToString("X2"), ",\r\n");
                         }
                     }
                     datContent += "    /* SOFT NODE CONFIG END */\r\n";
@@ -251,7 +251,7 @@ namespace A2B
                     datContent += "    /* NUMBER OF RETRIES */\r\n";
                     // The retry count is written on both the GPIO and the memory/device paths, but
                     // not when custom node ID is disabled.
-                    datContent += string.Concat("    ", pNode.oCustomNodeID.nRetryCnt.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", pNode.oCustomNodeID.nRetryCnt.ToString("X2"), ",\r\n");
                     datContent += "\r\n";
                 }
                 datContent += "    /*-------------------------*/\r\n";
@@ -346,10 +346,10 @@ namespace A2B
 
                 datContent += "\r\n";
                 datContent += "    /* I2S TX CH OFFSET */\r\n";
-                datContent += string.Concat("    ", ncd.sI2SSettings.nTxOffset.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sI2SSettings.nTxOffset.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* I2S RX CH OFFSET */\r\n";
-                datContent += string.Concat("    ", ncd.sI2SSettings.nRxOffset.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sI2SSettings.nRxOffset.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* I2S TX OUT BEFORE RX IN */\r\n";
                 datContent += "    /* BUS - B */\r\n";
@@ -398,7 +398,7 @@ namespace A2B
                 datContent += "\r\n";
 
                 datContent += "    /* I2C RESPONSE CYCLE */\r\n";
-                datContent += string.Concat("    ", ncd.sConfigCtrlSettings.nRespCycle.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sConfigCtrlSettings.nRespCycle.ToString("X2"), ",\r\n");
                 // The PLL timebase and bit clock rate are written only for the AD2410 generation.
                 // The timebase accepts 0 for 44.1 kHz and 4 for 48 kHz, and the clock rate accepts
                 // 0, 1 or 2 for 64, 32 or 16 FS. Any other value writes nothing.
@@ -435,13 +435,13 @@ namespace A2B
                 datContent += "    /* SLAVE UPSTREAM AUDIO SLOTS       */\r\n";
                 // Pass-up slots, pass-down slots and DATCTL are written without the four-space
                 // indent that other hex fields use.
-                datContent += ncd.sConfigCtrlSettings.nPassUpSlots.ToString("X2") + ",\r\n";
+                datContent += "0x" + ncd.sConfigCtrlSettings.nPassUpSlots.ToString("X2") + ",\r\n";
                 datContent += "\r\n";
                 datContent += "    /* SLAVE DOWNSTREAM AUDIO SLOTS       */\r\n";
-                datContent += ncd.sConfigCtrlSettings.nPassDwnSlots.ToString("X2") + ",\r\n";
+                datContent += "0x" + ncd.sConfigCtrlSettings.nPassDwnSlots.ToString("X2") + ",\r\n";
                 datContent += "\r\n";
                 datContent += "    /* SLAVE1 'DATCTL' REGISTER VALUE      */\r\n";
-                datContent += ncd.sConfigCtrlSettings.nDatctrl.ToString("X2") + ",\r\n";
+                datContent += "0x" + ncd.sConfigCtrlSettings.nDatctrl.ToString("X2") + ",\r\n";
                 // The PORTC I2C disable flag and the pin-assignment block that follows appear only
                 // on IsDemeter parts.
                 if (pNode.IsDemeter() == true)
@@ -921,13 +921,13 @@ namespace A2B
                 datContent += "    /* ADVANCED SETTINGS       */\r\n";
                 datContent += "    /*------------------------*/\r\n";
                 datContent += "    /* SWCTRL        */\r\n";
-                datContent += string.Concat("    ", ncd.sRegSettings.nSWCTL.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sRegSettings.nSWCTL.ToString("X2"), ",\r\n");
                 // PDMCTL is written for AD2410, AD2425, AD2428, AD2429 and IsDemeter parts.
                 if (pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || pNode.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* PDMCTL - PDM Control Settings */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nPDMCTL.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nPDMCTL.ToString("X2"), ",\r\n");
                 }
                 // IsChiron parts write PDMCTL2, PLLCTL, TXACTL, TXBCTL and CONTROL here, before
                 // TESTMODE. IsDemeter parts write a different set later, after BMMCFG.
@@ -935,47 +935,47 @@ namespace A2B
                 {
                     datContent += "\r\n";
                     datContent += "    /* PDMCTL2 - PDM Control Settings */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nPDMCTL2.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nPDMCTL2.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* PLLCTL */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nPLLCTL.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nPLLCTL.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* TXACTL */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nTXACTL.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nTXACTL.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* TXBCTL */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nTXBCTL.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nTXBCTL.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* CONTROL */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nCONTROL.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nCONTROL.ToString("X2"), ",\r\n");
                 }
                 datContent += "\r\n";
                 datContent += "    /* TESTMODE */\r\n";
-                datContent += string.Concat("    ", ncd.sRegSettings.nTESTMODE.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sRegSettings.nTESTMODE.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* BECCTL */\r\n";
-                datContent += string.Concat("    ", ncd.sRegSettings.nBECCTL.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sRegSettings.nBECCTL.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* ERRMGMT */\r\n";
-                datContent += string.Concat("    ", ncd.sRegSettings.nERRMGMT.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sRegSettings.nERRMGMT.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* I2STEST */\r\n";
-                datContent += string.Concat("    ", ncd.sRegSettings.nI2STEST.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sRegSettings.nI2STEST.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* GENERR */\r\n";
-                datContent += string.Concat("    ", ncd.sRegSettings.nGENERR.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sRegSettings.nGENERR.ToString("X2"), ",\r\n");
                 datContent += "\r\n";
                 datContent += "    /* RAISE */\r\n";
-                datContent += string.Concat("    ", ncd.sRegSettings.nRAISE.ToString("X2"), ",\r\n");
+                datContent += string.Concat("    0x", ncd.sRegSettings.nRAISE.ToString("X2"), ",\r\n");
                 if (ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2425 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2429 || ncd.ePartNum == RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428 || pNode.IsDemeter())
                 {
                     datContent += "\r\n";
                     datContent += "    /* BMMCFG - BUS MASTERSHIP MANAGEMENT CONFIG */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nBMMCFG.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nBMMCFG.ToString("X2"), ",\r\n");
                 }
                 // The IsDemeter register order is PDMCTL2, PLLCTL, CONTROL, SWCTL2, SWCTL5 and
                 // TXACTL. TXACTL is written with no trailing comma.
@@ -983,27 +983,27 @@ namespace A2B
                 {
                     datContent += "\r\n";
                     datContent += "    /* PDMCTL2 - PDM Control Settings */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nPDMCTL2.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nPDMCTL2.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* PLLCTL */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nPLLCTL.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nPLLCTL.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* CONTROL */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nCONTROL.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nCONTROL.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* SWCTL2 */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nSWCTL2.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nSWCTL2.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* SWCTL5 */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nSWCTL5.ToString("X2"), ",\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nSWCTL5.ToString("X2"), ",\r\n");
 
                     datContent += "\r\n";
                     datContent += "    /* TXACTL */\r\n";
-                    datContent += string.Concat("    ", ncd.sRegSettings.nTXACTL.ToString("X2"), "\r\n");
+                    datContent += string.Concat("    0x", ncd.sRegSettings.nTXACTL.ToString("X2"), "\r\n");
                 }
                 datContent += "\r\n";
 

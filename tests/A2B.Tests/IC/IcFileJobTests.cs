@@ -144,7 +144,7 @@ namespace A2B.Tests.IC
                     ic.ExportBusConfigCFile(new A2B.utility.export_busconfig_params { A2BGraph = graph, sCFileName = c, sHFileName = h, sVersionNum = "1.0", ConfigDataNameArray = new System.Collections.Generic.Dictionary<string, string>() });
                     Assert.Empty(boxes.Texts);
                     string text = File.ReadAllText(c);
-                    Assert.Contains("/* SLAVE UPSTREAM AUDIO SLOTS       */\r\n02,\r\n\r\n    /* SLAVE DOWNSTREAM AUDIO SLOTS       */\r\n04,", text);
+                    Assert.Contains("/* SLAVE UPSTREAM AUDIO SLOTS       */\r\n0x02,\r\n\r\n    /* SLAVE DOWNSTREAM AUDIO SLOTS       */\r\n0x04,", text);
                     Assert.Matches("SETNODEADDR = 0x00;(?:(?!SETNODEADDR).)*LOCALUPCONTRIBUTESLOT = 0x06;(?:(?!SETNODEADDR).)*PASSDOWNSLOT = 0x00;", text.Replace("\r\n", " "));
                     // Each clock output's divider, (field + 1) * 2, in its own field.
                     Assert.Contains("SLAVE_CLK1DIV = 8;", text);
