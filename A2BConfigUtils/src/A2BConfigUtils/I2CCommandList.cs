@@ -385,10 +385,24 @@ namespace A2BConfigUtils
                     else
                     {
                         cmdH += "0x" + string.Format("{0:X2}", cmd.Address) + "u,\t";
-                        // Without peripherals each entry carries a single data value, so the data
-                        // must parse as one hex number or this throws.
-                        int i4Data = Convert.ToInt32(cmd.Data, 16);
-                        cmdH += "0x" + string.Format("{0:X2}", i4Data) + "u},\t";
+                        // Without peripherals each entry carries a single data value: a delay's
+                        // bytes make one number, as the stack reads them, and a command with
+                        // several values gives one entry per value at the following register
+                        // addresses.
+                        string[] sValues = Regex.Replace(cmd.Data.Replace("0x", ""), "[^a-zA-Z0-9]+", " ", RegexOptions.Compiled).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                        if (cmd.Command == "delay" || sValues.Length == 0)
+                            sValues = new string[] { string.Concat(sValues) };
+                        for (int v = 0; v < sValues.Length; v++)
+                        {
+                            if (v > 0)
+                            {
+                                if (cmd.Command != "comment")
+                                    EntryCnt++;
+                                cmdH += "\n\t{0x" + string.Format("{0:X2}", cmd.I2CAddress) + "u,\t" + ((cmd.Command == "read") ? "READ" : "WRITE") + ",\t0x" + string.Format("{0:X2}", cmd.Address + v) + "u,\t";
+                            }
+                            int i4Data = Convert.ToInt32(sValues[v], 16);
+                            cmdH += "0x" + string.Format("{0:X2}", i4Data) + "u},\t";
+                        }
                     }
                     if (cmd.Command == "comment")
                         cmdH += "*/";

@@ -92,6 +92,9 @@ namespace A2B.Tests.ConfigUtils
         {
             var graph = ImportGraph(WriteChain(Path.Combine(dir, "net.a2b")));
             var stack = Run(graph);
+            // A register write of two values and a delay of two bytes, as a command list file gives them.
+            stack.i2cCommandInfo.Commands.Add(new ROMGenerate.ROMInfo.CommandInfo("writeXbytes") { I2CAddress = 104, AddressWidth = 1, Address = 0x10, DataWidth = 1, ByteLenght = 3, Data = "24 33", ParamName = "SLOTFMT" });
+            stack.i2cCommandInfo.Commands.Add(new ROMGenerate.ROMInfo.CommandInfo("delay") { I2CAddress = 104, AddressWidth = 1, DataWidth = 1, ByteLenght = 3, Data = "00 64", ParamName = "A2B_Delay" });
             var export = new raldaren_a2b_export_properties { sI2CList_XML_file = Path.Combine(dir, "list.xml"), sI2CList_H_file = Path.Combine(dir, "list.h") };
             new I2CCommandList { i2cCommandInfo = stack.i2cCommandInfo, nA2BMasterI2CAddress = 104, nA2BBusI2CAddress = 105 }.saveI2ClistAsXMLandHfile(export);
 
@@ -105,6 +108,8 @@ namespace A2B.Tests.ConfigUtils
             Assert.Contains("{0x68u,\tWRITE,\t0x0Fu,\t0x64u},\t/* RESPCYCS */", h);
             Assert.Contains("{0x69u,\tWRITE,\t0x0Bu,\t0x02u},\t/* LDNSLOTS */", h);
             Assert.Contains("{0x69u,\tWRITE,\t0x0Cu,\t0x03u},\t/* LUPSLOTS */", h);
+            Assert.Contains("{0x68u,\tWRITE,\t0x10u,\t0x24u},\t\n\t{0x68u,\tWRITE,\t0x11u,\t0x33u},\t/* SLOTFMT */", h);
+            Assert.Contains("{0x68u,\tDELAY,\t0x00u,\t0x64u},\t/* A2B_Delay */", h);
             int entries = h.Split('\n').Count(l => l.StartsWith("\t{0x"));
             Assert.True(entries > 50);
             Assert.Contains("#define CONFIG_LEN (" + entries + ")", h);
