@@ -264,10 +264,10 @@ namespace A2B
 
         private void CopyContol(ref a2b_pd_ahost_cell AhostCtrl)
         {
-            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
-            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
-            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal = nConnectedTo.nNumLocalRx0Chnls;
-            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal = nConnectedTo.nNumLocalRx1Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx0ChVal = nConnectedTo.nNumLocalTx0Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Rx1ChVal = nConnectedTo.nNumLocalTx1Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx0ChVal = nConnectedTo.nNumLocalRx0Chnls;
+            (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).Tx1ChVal = nConnectedTo.nNumLocalRx1Chnls;
             (AhostCtrl.controlarr[0] as raldaren_a2b_peripheraldev_ahost_ctrl).I2CAdr = ("0x" + string.Format("{0:X3}", nConnectedTo.nI2CAddress));
         }
         

@@ -109,6 +109,20 @@ namespace A2B.Tests.Cells
             Assert.Equal(1, ss.nConnectedTo.bRx1PinInUse);
         }
 
+        // A host pasted as the host's paste does: the copy keeps each direction's channel count.
+        [Fact]
+        public void PastedHostKeepsItsChannelCounts()
+        {
+            a2b_pd_base_cell host = Place<a2b_pd_base_cell>("a2b_pdnode_ahost_algo");
+            raldaren_a2b_peripheraldev_ahost_ctrl ctrl = (raldaren_a2b_peripheraldev_ahost_ctrl)host.controlarr[0];
+            ctrl.NumTxtBoxTx0Ch.Text = "3";
+            ctrl.NumTxtBoxRx0Ch.Text = "5";
+            a2b_pd_base_cell copy = Place<a2b_pd_base_cell>("a2b_pdnode_ahost_algo");
+            host.GetType().GetMethod("copyCellAttributes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host, new object[] { copy, true });
+            Assert.Equal(3, copy.nConnectedTo.nNumLocalTx0Chnls);
+            Assert.Equal(5, copy.nConnectedTo.nNumLocalRx0Chnls);
+        }
+
         // The target processor cell's settings (the cell class is internal to the plug-in).
         private static ADI_A2B_TARGET_PROPERTIES Target(BaseCell tp)
         {
