@@ -520,9 +520,9 @@ namespace A2B
                                 {
                                     // Substring(2) drops a two-character prefix such as "0x"
                                     // before the text is parsed as hex. Text shorter than two
-                                    // characters, or non-hex text, throws here. Nothing in this
-                                    // method catches that.
-                                    nMasterI2CAddr = UInt32.Parse(((TextBox)mGBoxA2BMasters.Controls[j]).Text.Substring(2), NumberStyles.AllowHexSpecifier);
+                                    // characters, or non-hex text, reads as 0, which takes the
+                                    // default below.
+                                    UInt32.TryParse(((TextBox)mGBoxA2BMasters.Controls[j]).Text.Substring(Math.Min(2, ((TextBox)mGBoxA2BMasters.Controls[j]).Text.Length)), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out nMasterI2CAddr);
                                     // Only these four master addresses are accepted. Any other
                                     // value falls back to 0x68, and the user is warned below.
                                     switch (nMasterI2CAddr)
@@ -542,7 +542,7 @@ namespace A2B
                                 }
                                 else if (((TextBox)mGBoxA2BMasters.Controls[j]).Name == "txtBxSlaveI2CAddr")
                                 {
-                                    nSlaveI2CAddr = UInt32.Parse(((TextBox)mGBoxA2BMasters.Controls[j]).Text.Substring(2), NumberStyles.AllowHexSpecifier);
+                                    UInt32.TryParse(((TextBox)mGBoxA2BMasters.Controls[j]).Text.Substring(Math.Min(2, ((TextBox)mGBoxA2BMasters.Controls[j]).Text.Length)), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out nSlaveI2CAddr);
                                     // Only these four slave addresses are accepted. Any other
                                     // value falls back to 0x69.
                                     switch (nSlaveI2CAddr)

@@ -78,6 +78,16 @@ namespace A2B.Tests.IC
                 ((Form)typeof(A2BBaseChInterface).GetField("a2bNetworkSettingsWin", priv).GetValue(ch)).Close();
                 Assert.Equal(1u, remote.nConnectedA2BNodeId);
                 Assert.Empty(boxes.Texts);
+                // A master address cut short in the window closes it on the default address, with
+                // a warning, and the channel lets the window go.
+                Call(ch, "A2BNetworkSettingsWnd_Click", ch, EventArgs.Empty);
+                win = (A2BNetworkSettingsWin)typeof(A2BBaseChInterface).GetField("a2bNetworkSettingsWin", priv).GetValue(ch);
+                ((CheckBox)typeof(A2BNetworkSettingsWin).GetField("chkBxEditNwAddress", priv).GetValue(win)).Checked = true;
+                ((TextBox)typeof(A2BNetworkSettingsWin).GetField("txtBxMasterI2CAddr", priv).GetValue(win)).Text = "6";
+                win.Close();
+                Assert.Equal(0x68u, remote.nMasterI2CAddr);
+                Assert.Null(typeof(A2BBaseChInterface).GetField("a2bNetworkSettingsWin", priv).GetValue(ch));
+                Assert.Contains(boxes.Texts, t => t.Contains("Using Default Master Address: 0x68"));
             }
         }
     }
