@@ -132,11 +132,8 @@ namespace A2B
         public override void FinishDeserialization()
         {
 
-            if (_selAddressIxList == null)
-                return;
-
             //Set ComboBox Current Values
-            if (ctrls != null && ctrls.Length >= _selAddressIxList.Count)
+            if (_selAddressIxList != null && ctrls != null && ctrls.Length >= _selAddressIxList.Count)
             {
                 for (int i = 0; i < _selAddressIxList.Count; i++)
                 {
@@ -157,8 +154,8 @@ namespace A2B
             // This runs after the selections are restored, so the saved remote entries are matched
             // against the restored combo labels.
             CreateRemoteIClist();
-            // The list is cleared so that a second call does nothing. The settings window is
-            // re-enabled once loading is done.
+            // The list is cleared so that a second call restores no selection. The settings window
+            // is re-enabled once loading is done.
             _selAddressIxList = null;
             bEnableA2BSettingsWin = true;
 

@@ -43,6 +43,15 @@ namespace A2B.Tests.Host
                 Assert.NotSame(project, host.Project);
                 Assert.Equal(before, Schematic(host.Project));
                 Assert.Contains("-", before.Split('|')[1]);
+
+                // A project whose channel was saved without its remote node list opens and saves.
+                byte[] bytes = File.ReadAllBytes(file);
+                string text = System.Text.Encoding.ASCII.GetString(bytes);
+                int at = text.IndexOf("a2bNodeListCount");
+                System.Text.Encoding.ASCII.GetBytes("a2bNodeListTotal").CopyTo(bytes, at);
+                File.WriteAllBytes(file, bytes);
+                Assert.Equal(HResult.S_OK, host.ProjectOpen(file));
+                Assert.Equal(HResult.S_OK, host.ProjectSaveAs(file));
             }
         }
     }
