@@ -76,8 +76,9 @@ namespace A2B
                     oChannelsDwnStr.sSlaveLabel = "CH" + i.ToString();
                     aChannelsDwnStr[i] = oChannelsUpStr;
                 }
-                // Here the totals are set from the registers and are not accumulated.
-                nTotalRxSlots = pNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
+                // Here the totals are set from the registers and are not accumulated: the master
+                // receives the upstream slots and transmits the downstream ones.
+                nTotalRxSlots = pNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
                 for (int i = 0; i < pNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS; i++)
                 {
                     oChannelsDwnStr = new ADI_A2B_AUDIO_CHANNEL_CONFIG();
@@ -87,10 +88,10 @@ namespace A2B
                     oChannelsDwnStr.sSlaveLabel = "CH" + i.ToString();
                     aChannelsUpStr[i] = oChannelsDwnStr;
                 }
-                nTotalTxSlots = pNode.oProperties.nCTLRegister.nREG_A2B_UPSLOTS;
+                nTotalTxSlots = pNode.oProperties.nCTLRegister.nREG_A2B_DNSLOTS;
 
                 // On the first build this makes nCodecDACCh codec rows sourced from -1 (Master),
-                // followed by one row per upstream slot sourced from -3.
+                // followed by one row per downstream slot sourced from -3.
                 if (ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized == false)
                 {
                     ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals = new List<ADI_A2B_ROUTING_TABLE>();
@@ -104,7 +105,7 @@ namespace A2B
                     for (int i = 0; i < nTotalTxSlots; i++)
                     {
                         ADI_A2B_ROUTING_TABLE aRoutes = new ADI_A2B_ROUTING_TABLE();
-                        aRoutes.nSrcSlaveID = aChannelsUpStr[i].nSlaveID;
+                        aRoutes.nSrcSlaveID = aChannelsDwnStr[i].nSlaveID;
                         aRoutes.nUpStrSlotNum = 0;
                         ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Add(aRoutes);
                     }

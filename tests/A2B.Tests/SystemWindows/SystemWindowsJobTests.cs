@@ -119,7 +119,8 @@ namespace A2B.Tests.SystemWindows
         // Audio routing: the window shows the codec channel counts and writes the routing header
         // with one line per converter DAC and network slot between its include guard; a route the
         // user sets (slave 1's first slot from slave 0's slot 3) is still there when it reopens,
-        // and falls back to slave 1 once slave 0 has no upstream slots.
+        // and falls back to slave 1 once slave 0 has no upstream slots; slave to slave, it has a
+        // row per downstream slot.
         [Fact]
         public void AudioRoutingWritesTheRoutingFile()
         {
@@ -159,6 +160,15 @@ namespace A2B.Tests.SystemWindows
                     {
                         Assert.Equal("Slave 1", Field<ComboBox>(win, "comboBoxSrc3").SelectedItem);
                     }
+                    // Slave to slave, the master taking four slots up and sending two down: a row
+                    // per downstream slot.
+                    ((ADI_A2B_NODE)graph[0]).oProperties.nCTLRegister.nREG_A2B_UPSLOTS = 4;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm = true;
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bTableInitialized = false;
+                    using (new adi_a2b_audioroutingtab(new AD2410()))
+                    {
+                        Assert.Equal(ADI_A2B_AUDIO_ROUTING_TABLE_PROP.nDACCh + 2, ADI_A2B_AUDIO_ROUTING_TABLE_PROP.aAudioRoutingTableVals.Count);
+                    }
                     string[] lines = File.ReadAllLines(file);
                     Assert.Contains("#ifndef ADI_AUDIO_ROUTING_TABLE_H_", lines);
                     Assert.Contains("#endif", lines);
@@ -168,6 +178,7 @@ namespace A2B.Tests.SystemWindows
                 finally
                 {
                     File.Delete(file);
+                    ADI_A2B_AUDIO_ROUTING_TABLE_PROP.bSlaveToSlaveComm = false;
                 }
             }
         }
