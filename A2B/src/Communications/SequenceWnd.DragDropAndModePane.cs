@@ -253,8 +253,9 @@ namespace Communications
                     SequencePane.EndUpdate();
                     SequencePane.EnsureVisible(SequencePane.FindNodeByTag(theNode));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Analog.Logging.SigmaMessageBox.Show(ex.Message);
                 }
                 finally
                 {

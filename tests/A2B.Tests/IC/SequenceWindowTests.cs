@@ -99,6 +99,13 @@ namespace A2B.Tests.IC
                     Assert.Equal(new[] { "WRITE 12", "READ 13", "DELAY " }, Field<TreeViewAdv>(w2, "SequencePane").AllNodes.Select(n =>
                         Field<NodeTextBox>(w2, "nodeTextBox1").GetLabel(n).ToUpper() + " " + Field<NodeTextBox>(w2, "nodeTextBox5").GetLabel(n)));
                     Assert.Empty(boxes.Texts);
+
+                    // A write whose address is not typed yet, dragged into the new window shown in
+                    // decimal: the drop says it could not take the row.
+                    add.MenuItems[0].PerformClick();
+                    Field<ContextMenu>(w2, "_rClickMenu").MenuItems.Cast<MenuItem>().Single(m => m.Text == "Hex Value Address Display").PerformClick();
+                    w2.SequencePane_DragDrop(Field<TreeViewAdv>(w2, "SequencePane"), new DragEventArgs(new DataObject(new[] { pane.AllNodes.Except(rows).Single() }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
+                    Assert.Single(boxes.Texts);
                 }
                 finally
                 {
