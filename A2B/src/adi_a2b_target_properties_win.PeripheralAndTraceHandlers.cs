@@ -399,9 +399,9 @@ namespace A2B
             string JavaFolder = null;
             this.LocateJava(ref JavaFolder);
             processStartInfo3.FileName = JavaFolder + "\\java.exe";
-            // The --file-path argument is the bare name "SequenceChart.seq", so it is resolved
-            // against the child process's working directory.
-            string sJavaArguments = string.Format("-jar {0} --file-path {1} --output-dir {2}", (object) ("\"" + sSeqChartFolder + "SeqChartHandler.jar" + "\""), (object) "SequenceChart.seq", (object) ("\"" + this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.json" + "\""));
+            // The --file-path argument is the sequence file in the debug file folder, as python is
+            // given it above.
+            string sJavaArguments = string.Format("-jar {0} --file-path {1} --output-dir {2}", (object) ("\"" + sSeqChartFolder + "SeqChartHandler.jar" + "\""), (object) ("\"" + this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.seq" + "\""), (object) ("\"" + this.lclTargetProperties.oStackDebug.FilePath + "SequenceChart.json" + "\""));
             processStartInfo3.Arguments = sJavaArguments;
             processStartInfo3.UseShellExecute = false;
             processStartInfo3.CreateNoWindow = true;
