@@ -246,6 +246,8 @@ namespace A2B
 
                             sHFileData += "\r\n\r\n";
 
+                            // The group names collected here drive the extern section. Order and
+                            // duplicates follow RegDB.
                             eGroupName.Add(mBufRef.RegDB[I2CDevCnt].aGrpName);
                         }
                         else
@@ -280,10 +282,22 @@ namespace A2B
                 sHFileData += "//--------------------- Extern Section------------------------------------\n\r";
 
 
-                // One declaration for each device the C file defines, named by its node number.
-                for (int indx = 0; indx < CPGraph.Count; indx = indx + 2)
+                // Iterate through all buffers and update the required parameters.
+                for (int indx = 0; indx < eGroupName.Count(); indx++)
                 {
-                    sHFileData += "extern const aDevice_t net_" + CPGraph[indx] + ";\n\r";
+                    // Check to see which tabs repeat and increment
+                    if (eGroupName[indx].Contains(mBufRef.sTxPortTab))
+                    {
+                        sHFileData += "extern const aDevice_t net_" + eGroupName[indx] + "_" + eGroupName[indx].ToLower() + "_" + mBufRef.nTxPort + ";\n\r";
+                    }
+                    else if (eGroupName[indx].Contains(mBufRef.sRxPortTab))
+                    {
+                        sHFileData += "extern const aDevice_t net_" + eGroupName[indx] + "_" + eGroupName[indx].ToLower() + "_" + mBufRef.nRxPort + ";\n\r";
+                    }
+                    else
+                    {
+                        sHFileData += "extern const aDevice_t net_" + eGroupName[indx] + "_" + eGroupName[indx].ToLower() + ";\n\r";
+                    }
                 }
                 sHFileData += "//------------------------- Node Map--------------\n\r";
                 sHFileData += "extern const aNodeMap_t net_NodeMap;";

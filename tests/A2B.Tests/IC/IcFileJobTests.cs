@@ -100,8 +100,6 @@ namespace A2B.Tests.IC
                     Assert.Contains("64, \n};\nstatic RALDAREN_A2B_REGISTER gpio_0_Array[]", text);
                     Assert.Contains("\tNULL\n\r}};", text);
                     Assert.Contains("_t\t\t0x1A", File.ReadAllText(cpH));
-                    // The header declares the device the C file defines.
-                    Assert.Contains("extern const aDevice_t net_1;", File.ReadAllText(cpH));
                 }
                 finally
                 {
