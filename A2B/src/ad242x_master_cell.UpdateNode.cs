@@ -171,7 +171,7 @@ namespace A2B
 				{
 					nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG &= unchecked((UInt16)~0x40);
 				}
-				if (ExportNodeParam["nI2SGpio1Drive"] == "Drive Low")
+				if (ExportNodeParam["nI2SGpio1"] == "Drive Low")
 				{
 					nNode.oProperties.nI2CI2SRegister.nREG_A2B_I2SGCFG |= 0x08;
 				}
