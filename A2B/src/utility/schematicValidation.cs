@@ -159,7 +159,7 @@ namespace A2B.utility
             if (GraphUtility.HasXTalkFixApplyNodeInNetwork()) // No need to loop through all nodes if cross talk is not an issue
             {
                 // If the target support is AD242X
-                for (int i = 1; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
+                for (int i = 0; i < pNodeMaster.nNumSlaveNodesContdToMaster; i++)
                 {
                     ushort id = (ushort)(pNodeMaster.nID + i);
                     ADI_A2B_NODE pNodeSlave = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, id);

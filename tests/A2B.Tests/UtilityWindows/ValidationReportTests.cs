@@ -88,5 +88,18 @@ namespace A2B.Tests.UtilityWindows
             }
             Assert.False(TestNetwork.Find(graph, "Master0").validationRes.Single(r => r.ruleKey == "NETWORK_2").compliance);
         }
+
+        [Fact]
+        public void CrosstalkFixOnABaliusFirstSlaveIsRejected()
+        {
+            ArrayList graph = TestNetwork.Chains(new float[] { 4, 4 });
+            ((ADI_A2B_TARGET_PROPERTIES)graph[0]).bEnXtalkFix = true;
+            TestNetwork.Find(graph, "Slave00").ePartNum = RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2421;
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            {
+                Assert.False(schematicValidation.CheckForInconsistentSettings(graph));
+                Assert.Equal(new[] { "Node 0" }, boxes.Captions);
+            }
+        }
     }
 }
