@@ -440,8 +440,8 @@ namespace A2B.NodeProperties
                     }
                     else
                     {
-                        local_tmp = m_LclMaxNumR;// this is the number
-                        txtName.Text = m_LclMaxNumR.ToString();
+                        local_tmp = m_LclMaxNumR - 1;// this is the number
+                        txtName.Text = "0x" + string.Format("{0:X4}", local_tmp);
                     }
 
 

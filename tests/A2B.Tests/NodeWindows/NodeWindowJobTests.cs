@@ -333,6 +333,10 @@ namespace A2B.Tests.NodeWindows
                 bit2.PerformClick();
                 Assert.Equal(0x5Eu, node.a2b_getRegval(0x0F));
                 Assert.Equal("1", bit2.Text);
+                // A value past 16 bits is held at 0xFFFF: the register's bits are all set.
+                value.Text = "0x10000";
+                Assert.Equal(0xFFu, node.a2b_getRegval(0x0F));
+                Assert.Equal("0x00FF", value.Text);
 
                 // The General View, clicked after the Register View, is filled to its end: the ID
                 // page shows the silicon revision that the node's VERSION register gives.
