@@ -158,12 +158,11 @@ namespace A2B.NodeProperties
             byte mode = 0;
             if (text.Length >= 3)
             {
-                // A match anywhere in the text is enough, since none of the patterns is anchored;
-                // "0x" prefixed input counts as mode 1, a leading zero without x as mode 2, a
-                // signed value of at least four hex digits after the sign as mode 3 or 4, and
-                // anything else as 0 (rejected).
-                if (Regex.IsMatch(text, "[0][-+0-9A-Fa-f]*[0-9A-Fa-f]") || Regex.IsMatch(text, "[0][xX][0-9A-Fa-f]*[0-9A-Fa-f]")
-                    || Regex.IsMatch(text, "[+][0-9A-Fa-f]*[0-9A-Fa-f]") || Regex.IsMatch(text, "[-][-+0-9A-Fa-f]*[0-9A-Fa-f]"))
+                // The whole text must match one of the patterns; "0x" prefixed input counts as
+                // mode 1, a leading zero without x as mode 2, a signed value of at least four hex
+                // digits after the sign as mode 3 or 4, and anything else as 0 (rejected).
+                if (Regex.IsMatch(text, "^[0][-+0-9A-Fa-f]*[0-9A-Fa-f]$") || Regex.IsMatch(text, "^[0][xX][0-9A-Fa-f]*[0-9A-Fa-f]$")
+                    || Regex.IsMatch(text, "^[+][0-9A-Fa-f]*[0-9A-Fa-f]$") || Regex.IsMatch(text, "^[-][-+0-9A-Fa-f]*[0-9A-Fa-f]$"))
                 {
                     // The "0x" test must run before the plain leading-zero test, because "0x1F"
                     // also matches the leading-zero pattern only from its digits onward and would

@@ -337,6 +337,11 @@ namespace A2B.Tests.NodeWindows
                 value.Text = "0x10000";
                 Assert.Equal(0xFFu, node.a2b_getRegval(0x0F));
                 Assert.Equal("0x00FF", value.Text);
+                // A non-hex character typed after the digits is refused: the box goes back to
+                // its prefix and the register keeps its value.
+                value.Text = "0x1G";
+                Assert.Equal("0x", value.Text);
+                Assert.Equal(0xFFu, node.a2b_getRegval(0x0F));
 
                 // The General View, clicked after the Register View, is filled to its end: the ID
                 // page shows the silicon revision that the node's VERSION register gives.
