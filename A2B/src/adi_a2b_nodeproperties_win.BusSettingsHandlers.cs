@@ -388,6 +388,7 @@ namespace A2B
 
         private void nup_CableLen_ValueChanged(object sender, EventArgs e)
         {
+            float prevLen = lclNode.nAsideCableLen;
             // Stores this node's A-side cable length before the bus total is checked, so the new
             // value counts in the sum.
             lclNode.nAsideCableLen = ((float)
@@ -410,9 +411,11 @@ namespace A2B
                             {
                                 if (SigmaMessageBox.Show("Total A2B bus wire length should not exceed the\n specified limits considering low speed data\n transfers at 12.288Mbps. The maximum number\n of nodes and cable length allowed between\n devices varies depending on the complexity and\n performance requirements; total lengths should\n not exceed 40m.!\n Be sure to terminate both ends of the daisy chain\n externally.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                                 {
-                                    // Answering No takes 0.5 m off the stored length. The numeric
-                                    // control is not changed and the total is not checked again.
-                                    lclNode.nAsideCableLen -= 0.50f;
+                                    // Answering No puts the previous length back in the node and
+                                    // the numeric control, and ends the check.
+                                    lclNode.nAsideCableLen = prevLen;
+                                    nup_CableLen.Value = (decimal)prevLen;
+                                    return;
                                 }
                             }
                         }

@@ -363,6 +363,7 @@ namespace A2B
 
         private void nup_CableLen_ValueChanged(object sender, EventArgs e)
         {
+            float fPrevCableLen = this.lclNode.nAsideCableLen;
             // The new length is stored before the check, so the loop below adds this node's
             // updated value into the total.
             this.lclNode.nAsideCableLen = (float)nup_CableLen.Value;
@@ -389,9 +390,11 @@ namespace A2B
                                 if (SigmaMessageBox.Show("Warning! Cable Length Exceeding the AXI MP.5.1_1_1 Recommended Limit : " + (fCableLengthLimit) + "m." + "\n" + "Do you want to continue?",
                                     "A2B Properties", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                                 {
-                                    // Answering No takes only 0.5 m off the stored length. The
-                                    // spinner still shows the value that was entered.
-                                    this.lclNode.nAsideCableLen = this.lclNode.nAsideCableLen - 0.5F;
+                                    // Answering No puts the previous length, held to the spinner's
+                                    // maximum, back in the node and the spinner, and ends the check.
+                                    this.lclNode.nAsideCableLen = (float)Math.Min((decimal)fPrevCableLen, this.nup_CableLen.Maximum);
+                                    this.nup_CableLen.Value = (decimal)this.lclNode.nAsideCableLen;
+                                    return;
                                 }
                             }
                         }

@@ -539,6 +539,7 @@ namespace A2B
         /// </summary>
         private void nup_CableLen_ValueChanged(object sender, EventArgs e)
         {
+            float prevAsideCableLen = this.lclNode.nAsideCableLen;
             this.lclNode.nAsideCableLen = (float)this.nup_CableLen.Value;
             float maxAsideCableLen = 80f;
             float cumulativeAsideCableLen = 0;
@@ -563,9 +564,11 @@ namespace A2B
                                 if (SigmaMessageBox.Show("Cumulative Aside cable length is beyond " + maxAsideCableLen.ToString() + " m. Continue?",
                                   "A2B Register Debug", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                                 {
-                                    // Answering No takes 0.5 m off this node's stored length only.
-                                    // The numeric control keeps the entered value.
-                                    this.lclNode.nAsideCableLen -= 0.5f;
+                                    // Answering No puts the previous length, held to the control's
+                                    // maximum, back in the node and the control, and ends the check.
+                                    this.lclNode.nAsideCableLen = (float)Math.Min((decimal)prevAsideCableLen, this.nup_CableLen.Maximum);
+                                    this.nup_CableLen.Value = (decimal)this.lclNode.nAsideCableLen;
+                                    return;
                                 }
                             }
                         }

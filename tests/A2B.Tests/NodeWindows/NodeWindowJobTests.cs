@@ -406,6 +406,35 @@ namespace A2B.Tests.NodeWindows
             }
         }
 
+        // AD243x, AD242x and AD241x windows on the first of five slaves (4, 15, 15, 4 and 1 m of
+        // cable): 10 m there takes the bus past its 40 m; answered No, the warning comes once and
+        // the node and the spinner are back at 4 m.
+        [Fact]
+        public void CableLengthRefusedAtTheLimitIsPutBack()
+        {
+            var parts = new[] { RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2433, RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2428, RALDAREN_A2B_PART_NUM_TYPE.RALDAREN_A2B_AD2410 };
+            var gens = new[] { RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD243X_SERIES, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD242X_SERIES, RALDAREN_A2B_PRODUCT_GEN.RALDAREN_A2B_AD241X_SERIES };
+            for (int w = 0; w < parts.Length; w++)
+            {
+                ADI_A2B_NODE node = TestNetwork.Find(TestNetwork.Chains(new float[] { 4, 15, 15, 4, 1 }), "Slave00");
+                node.ePartNum = parts[w];
+                node.eGen = gens[w];
+                var map = new Dictionary<uint, A2BRegNameValMap>();
+                var model = new A2b243xRegModel(ref map);
+                using (var boxes = new MessageBoxes())
+                using (Form win = w == 0 ? new zaltemex43xnodeproperties_win(ref node, new AD2410(), ref model)
+                    : w == 1 ? (Form)new zaltemex42xnodeproperties_win(ref node, new AD2410()) : new adi_a2b_nodeproperties_win(ref node, new AD2410()))
+                {
+                    Handler(win, "MainTab_Click");
+                    NumericUpDown cable = Field<NumericUpDown>(win, "nup_CableLen");
+                    cable.Value = 10;
+                    Assert.Single(boxes.Texts);
+                    Assert.Equal(4f, node.nAsideCableLen);
+                    Assert.Equal(4m, cable.Value);
+                }
+            }
+        }
+
         // AD243x: the GPIO mode chosen in the pin-mux tab goes into bits 7:6 of the node's
         // register 0x52 (index 1 is field value 2).
         [Fact]
