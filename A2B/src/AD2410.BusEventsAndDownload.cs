@@ -465,7 +465,8 @@ namespace A2B
         /// <summary>
         /// Runs after the worker ends; BackgroundWorker raises it on the thread that started the
         /// worker when that thread has a synchronization context. Codes 0x100 and 0x200 trigger a
-        /// re-download; any other value is ignored.
+        /// re-download; on the PC stack, 0x100 first stops the stack and disposes its tick timer
+        /// here, on the timer's thread. Any other value is ignored.
         /// </summary>
         private void A2BNotifyBusEventsTh_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
