@@ -367,6 +367,7 @@ namespace A2B
                 else
                 {
                     overrideSettings.cmdInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
+                    return true;
                 }
 
             }
@@ -414,8 +415,7 @@ namespace A2B
                 else
                 {
                     overrideSettings.cmdInfo.AddCommand("Read", packWrite, 1, CellName, NodeProperties.RALDAREN_A2B_PERI_DEVICE_INTERFACE.SPI.ToString());
-                    // Logging mode returns true here, whereas the master path in logging mode
-                    // leaves rtnPack null and returns false.
+                    // Logging mode returns true here, as the master path does.
                     return true;
                 }
             }

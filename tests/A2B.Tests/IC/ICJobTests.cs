@@ -58,6 +58,11 @@ namespace A2B.Tests.IC
                     Assert.Equal(0x5A, value);
                     Assert.Equal(0x5A, A2BBus.Instance.Slaves[1][0x1B]);
                     Assert.NotEqual(0x5A, A2BBus.Instance.Slaves[0][0x1B]);
+                    // A master register read over SPI that is only logged into a command list
+                    // counts as done, as a slave's does.
+                    Communications.ROMGenerate.ROMInfo logged = new Communications.ROMGenerate.ROMInfo();
+                    Assert.True(ic.A2BReadSPI(RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER, 0, 0x02, ref value, "VENDOR", "Master", new a2bOpOverride(true, logged)));
+                    Assert.Single(logged.Commands);
 
                     // The bit error count is the slave's counter.
                     Assert.True(ic.InitializeBERTest(A2BBus.Instance.MasterAddress, 0xFF, 0x01, true));
