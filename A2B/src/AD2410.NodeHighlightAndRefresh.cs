@@ -24,9 +24,10 @@ namespace A2B
     {
         /// <summary>
         /// Reads the configuration file for one node and replays its DELAY and WRITE commands in
-        /// file order. Masters use their own I2C address, and slaves get one from slaveWritePrep.
-        /// The return value reflects the last write attempted, or the ReadConfigFile result when
-        /// there are no writes.
+        /// file order. Masters use their own I2C address, and slaves get one from slaveWritePrep;
+        /// a slave whose preparation fails gets no write and false is returned. Otherwise the
+        /// return value reflects the last write attempted, or the ReadConfigFile result when there
+        /// are no writes.
         /// </summary>
         private bool ProgramA2BRegistersFromFile(string sProgrmgFileName, ADI_A2B_NODE nNode)                // Read contents of file into Commands and Filvals data structures.
         {
@@ -41,8 +42,9 @@ namespace A2B
             else
             {
                 nMasterI2CAddress = slaveWritePrep(nNode, ref retval);
+                if (retval == false)
+                    return retval;
             }
-            // This assignment replaces any result set by slaveWritePrep.
             retval = ReadConfigFile(sProgrmgFileName, nMasterI2CAddress, nNode.NodeName, this.a2bInterface, ref ocRomWriterDataHolder);
 
             foreach (ROMGenerate.ROMInfo ocRomInfo in ocRomWriterDataHolder.Filvals)

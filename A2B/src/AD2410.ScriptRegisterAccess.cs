@@ -608,7 +608,7 @@ namespace A2B
         uint chipAddress = slaveWritePrep(node, ref isFlipped);
         if (dataToWrite.Length == 1)
         {
-          return A2BWrite(node, chipAddress, (uint)(regAddr), (byte)dataToWrite[0]);
+          return isFlipped && A2BWrite(node, chipAddress, (uint)(regAddr), (byte)dataToWrite[0]);
         }
       }
 
@@ -650,7 +650,7 @@ namespace A2B
           ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(ADI_A2B_SharedObjects.A2BGraph, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_SLAVE, (ushort)nodeID);
           bool isFlipped = false;
           uint chipAddress = slaveWritePrep(node, ref isFlipped);
-          if (A2BRead(node, chipAddress, (uint)(regAddr), ref val))
+          if (isFlipped && A2BRead(node, chipAddress, (uint)(regAddr), ref val))
           {
             dataRead[0] = (byte)val;
             return dataRead;
