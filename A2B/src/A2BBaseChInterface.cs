@@ -381,7 +381,7 @@ namespace A2B
             }
 
             // if I2C addresses are listed first then adjust cur selected address
-            if (_I2CDefined)
+            if (cb != null && cb.Items.Count > 0 && cb.Items[0].ToString().Contains(BaseHWdriver.partProtocolConsts.I2C))
             {
                 // With I2C addresses listed first, SPI entries start at addressSupported.Length,
                 // so an index of Length + 2 yields SPI slot 2.
