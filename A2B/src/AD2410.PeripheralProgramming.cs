@@ -71,7 +71,7 @@ namespace A2B
             bool bActive = true;
             ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraphNodes, eType, nID);
             address = slaveWritePrep(node, ref bActive);
-            return (A2BWrite(node, address, nRegAddr, nRegVal));
+            return (bActive && A2BWrite(node, address, nRegAddr, nRegVal));
         }
 
         public bool A2BRead(RALDAREN_A2B_NODE_TYPE eType, ushort nID, uint DevAddr, uint nRegAddr, ref byte nRegVal)
@@ -80,7 +80,7 @@ namespace A2B
             bool bActive = true;
             ADI_A2B_NODE node = GraphUtility.raldaren_a2bGetNode(A2BGraphNodes, eType, nID);
             address = slaveWritePrep(node, ref bActive);
-            return (A2BRead(node, address, nRegAddr, ref nRegVal));
+            return (bActive && A2BRead(node, address, nRegAddr, ref nRegVal));
         }
 
         bool ProgramPeripheral(string sProgrmgFileName, uint nPeripheralI2CAddr, string sPeripheralName, int nNodenum = -1,
