@@ -773,7 +773,7 @@ namespace A2B
                     "= " + "0x01" + ";\r\n";
                 // The literal that follows must fit [4][4][2]: four blocks of at most four pairs
                 // each. When the text is edited, its active rows must keep within those bounds.
-                sHfileMain += "const uint8_t " + "Periph_EEprom_" + "0" + "_Config [4][4][2] =\r\n{" + "\r\n";
+                sHfileMain += "const uint16_t " + "Periph_EEprom_" + "0" + "_Config [4][4][2] =\r\n{" + "\r\n";
                 sHfileMain += @"
 
     {
@@ -788,7 +788,7 @@ namespace A2B
         //{0x911, 0x09},      //GPIO6 The signal will be set as output and constant
         //{0x01e, 0x01},      //write the next node address 0x40 for slot 0 w3
         //{0x1e, 0x01},      //write the next node address 0x40 for slot 0 w4
-	};
+	},
 
 
 	{
@@ -820,7 +820,7 @@ namespace A2B
     //{0x47a, 0x8},      //dwReg
 
 
-	};
+	},
 
 
 	{
@@ -855,7 +855,7 @@ namespace A2B
     {0x478, 0x00},      //dwReg , zero for mailbox case
     {0x47A, 0x00},      //dwReg, zero for mailbox case
 	}
-};\r\n";
+};" + "\r\n";
 
                 sHfileMain += "\r\n";
 
@@ -870,7 +870,7 @@ namespace A2B
 	{ {0x07, 0x00}, {0x0C, 0x07},{0x10, 0x02}, {0x12, 0x00},{0xE9, 0x01}, {0x06, 0x01} }, //Forward only
 	{ {0x01, 0x08}, {0xE7, 0x02},{0xFE, 0x00}, {0xFF, 0x00},{0xFF, 0xFF}, {0xFF, 0xFF} }, //Forward only.  
 	{ {0x82, 0x2E}, {0x8E, 0x00},{0xFD, 0x90}, {0x99, 0x02},{0xFD, 0xA0}, {0xE8, 0x05} }  //Forward only
-};\r\n";
+};" + "\r\n";
 
                 sHfileMain += "\r\n";
 

@@ -87,6 +87,12 @@ namespace A2B.Tests.IC
                     Assert.Contains("#define TOTAL_SYSTEM_NODES 03", text);
                     Assert.Contains("#define REG_A2B_RESPCYCS1\t\t85", text);
                     Assert.NotEqual(0, new FileInfo(h).Length);
+                    // The header's peripheral tables: blocks separated by commas, closing braces
+                    // with a real line end, register numbers in a type that holds them.
+                    string header = File.ReadAllText(h);
+                    Assert.Contains("const uint16_t Periph_EEprom_0_Config [4][4][2]", header);
+                    Assert.DoesNotContain("\t};", header);
+                    Assert.DoesNotContain("};\\r\\n", header);
 
                     ic.ExportCPConfigCFile(graph, cpGraph, cpC, cpH, "1.0");
                     Assert.Empty(boxes.Texts);
