@@ -97,8 +97,8 @@ namespace A2B
                 NodeProperties.GraphUtility.UpdateSlavesConnectedToMaster(A2BGraph, false);
 
                 // The fixed count of 24 node slots matches A2B_MAX_NODES in the header. Slots past
-                // the end of the graph are filled with default-constructed nodes, so every slot's
-                // macros are always emitted.
+                // the end of the graph are filled with default nodes that take the slot index as
+                // their ID, so every slot's macros are always emitted under a name of its own.
                 np = 24;
 
                 // Write the number of A2B device nodes
@@ -119,13 +119,13 @@ namespace A2B
                 // Write each node definition information..
                 for (i = 0; i < np; i++)
                 {
-                    // Indices at or past Count get a fresh node, so the cast only runs on real
-                    // graph entries. The fields of that fresh node decide which branch below it
-                    // takes and what values it prints.
+                    // Indices at or past Count get a fresh node with the slot index as its ID, so
+                    // the cast only runs on real graph entries. The fields of that fresh node
+                    // decide which branch below it takes and what values it prints.
                     if (i < A2BGraph.Count)
                         pNodeProperties = (ADI_A2B_NODE)A2BGraph[i];
                     else
-                        pNodeProperties = new ADI_A2B_NODE();
+                        pNodeProperties = new ADI_A2B_NODE((uint)i, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID);
 
                     if (pNodeProperties.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     { //Master node
@@ -182,13 +182,17 @@ namespace A2B
                     {
                         // Any node type that is neither master nor slave falls here. This includes
                         // the default nodes that pad the 24 slots. It emits the master-style
-                        // macros together with the slave address and part macros.
+                        // macros together with the slave address and part macros; a padding slot
+                        // leaves out the master's channel count, which the real master has set.
                         sCfileMain += "#define A2B_NODE" + (pNodeProperties.nID & 0x0F) + "_INFO" + "\t\t";
                         sCfileMain += "A2B_MasterNode";
                         sCfileMain += "\r\n";
-                        sCfileMain += "#define NO_OF_CHANNELS_SUPPORTED_MASTER" + "\t\t";
-                        sCfileMain += pNodeProperties.nNumSlaveNodesContdToMaster.ToString();
-                        sCfileMain += "\r\n";
+                        if (i < A2BGraph.Count)
+                        {
+                            sCfileMain += "#define NO_OF_CHANNELS_SUPPORTED_MASTER" + "\t\t";
+                            sCfileMain += pNodeProperties.nNumSlaveNodesContdToMaster.ToString();
+                            sCfileMain += "\r\n";
+                        }
 
                         sCfileMain += "#define A2BMstrNode" + "\t\t\t\t";
                         sCfileMain += "TOTAL_SYSTEM_NODES\r\n";

@@ -86,6 +86,11 @@ namespace A2B.Tests.IC
                     string text = File.ReadAllText(c);
                     Assert.Contains("#define TOTAL_SYSTEM_NODES 03", text);
                     Assert.Contains("#define REG_A2B_RESPCYCS1\t\t85", text);
+                    // The slots past the three nodes have names of their own and keep the master's
+                    // count of its two slaves.
+                    Assert.Contains("#define REG_A2B_NODEADR23\t", text);
+                    Assert.Contains("#define NO_OF_CHANNELS_SUPPORTED_MASTER\t\t2\r\n", text);
+                    Assert.Single(Regex.Matches(text, "NO_OF_CHANNELS_SUPPORTED_MASTER"));
                     Assert.NotEqual(0, new FileInfo(h).Length);
                     // The header's peripheral tables: blocks separated by commas, closing braces
                     // with a real line end, register numbers in a type that holds them.
