@@ -97,8 +97,8 @@ namespace A2B
                 NodeProperties.GraphUtility.UpdateSlavesConnectedToMaster(A2BGraph, false);
 
                 // The fixed count of 24 node slots matches A2B_MAX_NODES in the header. Slots past
-                // the end of the graph are filled with default-constructed nodes, so every slot's
-                // macros are always emitted.
+                // the end of the graph are filled with default nodes that take the slot index as
+                // their ID, so every slot's macros are always emitted under a name of its own.
                 np = 24;
 
                 // Write the number of A2B device nodes
@@ -119,13 +119,13 @@ namespace A2B
                 // Write each node definition information..
                 for (i = 0; i < np; i++)
                 {
-                    // Indices at or past Count get a fresh node, so the cast only runs on real
-                    // graph entries. The fields of that fresh node decide which branch below it
-                    // takes and what values it prints.
+                    // Indices at or past Count get a fresh node with the slot index as its ID, so
+                    // the cast only runs on real graph entries. The fields of that fresh node
+                    // decide which branch below it takes and what values it prints.
                     if (i < A2BGraph.Count)
                         pNodeProperties = (ADI_A2B_NODE)A2BGraph[i];
                     else
-                        pNodeProperties = new ADI_A2B_NODE();
+                        pNodeProperties = new ADI_A2B_NODE((uint)i, RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_INVALID);
 
                     if (pNodeProperties.eType == RALDAREN_A2B_NODE_TYPE.RALDAREN_A2B_MASTER)
                     { //Master node
@@ -182,13 +182,17 @@ namespace A2B
                     {
                         // Any node type that is neither master nor slave falls here. This includes
                         // the default nodes that pad the 24 slots. It emits the master-style
-                        // macros together with the slave address and part macros.
+                        // macros together with the slave address and part macros; a padding slot
+                        // leaves out the master's channel count, which the real master has set.
                         sCfileMain += "#define A2B_NODE" + (pNodeProperties.nID & 0x0F) + "_INFO" + "\t\t";
                         sCfileMain += "A2B_MasterNode";
                         sCfileMain += "\r\n";
-                        sCfileMain += "#define NO_OF_CHANNELS_SUPPORTED_MASTER" + "\t\t";
-                        sCfileMain += pNodeProperties.nNumSlaveNodesContdToMaster.ToString();
-                        sCfileMain += "\r\n";
+                        if (i < A2BGraph.Count)
+                        {
+                            sCfileMain += "#define NO_OF_CHANNELS_SUPPORTED_MASTER" + "\t\t";
+                            sCfileMain += pNodeProperties.nNumSlaveNodesContdToMaster.ToString();
+                            sCfileMain += "\r\n";
+                        }
 
                         sCfileMain += "#define A2BMstrNode" + "\t\t\t\t";
                         sCfileMain += "TOTAL_SYSTEM_NODES\r\n";
@@ -773,7 +777,7 @@ namespace A2B
                     "= " + "0x01" + ";\r\n";
                 // The literal that follows must fit [4][4][2]: four blocks of at most four pairs
                 // each. When the text is edited, its active rows must keep within those bounds.
-                sHfileMain += "const uint8_t " + "Periph_EEprom_" + "0" + "_Config [4][4][2] =\r\n{" + "\r\n";
+                sHfileMain += "const uint16_t " + "Periph_EEprom_" + "0" + "_Config [4][4][2] =\r\n{" + "\r\n";
                 sHfileMain += @"
 
     {
@@ -788,7 +792,7 @@ namespace A2B
         //{0x911, 0x09},      //GPIO6 The signal will be set as output and constant
         //{0x01e, 0x01},      //write the next node address 0x40 for slot 0 w3
         //{0x1e, 0x01},      //write the next node address 0x40 for slot 0 w4
-	};
+	},
 
 
 	{
@@ -820,7 +824,7 @@ namespace A2B
     //{0x47a, 0x8},      //dwReg
 
 
-	};
+	},
 
 
 	{
@@ -855,7 +859,7 @@ namespace A2B
     {0x478, 0x00},      //dwReg , zero for mailbox case
     {0x47A, 0x00},      //dwReg, zero for mailbox case
 	}
-};\r\n";
+};" + "\r\n";
 
                 sHfileMain += "\r\n";
 
@@ -870,7 +874,7 @@ namespace A2B
 	{ {0x07, 0x00}, {0x0C, 0x07},{0x10, 0x02}, {0x12, 0x00},{0xE9, 0x01}, {0x06, 0x01} }, //Forward only
 	{ {0x01, 0x08}, {0xE7, 0x02},{0xFE, 0x00}, {0xFF, 0x00},{0xFF, 0xFF}, {0xFF, 0xFF} }, //Forward only.  
 	{ {0x82, 0x2E}, {0x8E, 0x00},{0xFD, 0x90}, {0x99, 0x02},{0xFD, 0xA0}, {0xE8, 0x05} }  //Forward only
-};\r\n";
+};" + "\r\n";
 
                 sHfileMain += "\r\n";
 
