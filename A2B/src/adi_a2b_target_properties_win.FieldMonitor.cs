@@ -362,8 +362,8 @@ namespace A2B
                                     //////////////////////////////////////////////////
                                 }
 
-                                // After a failed setup the package keeps the values from the last
-                                // write, and the read below is still sent with them.
+                                // After a failed setup the package still holds the last setup
+                                // write, so no read is sent: the field is marked unread.
                                 if (bWriteSucceed)
                                 {
                                     aPK.deviceAddress = muxAddr << 1;
@@ -371,6 +371,12 @@ namespace A2B
                                     aPK.address = thisField.nFieldAddress;
                                     aPK.values = new byte[thisField.aDeviceInfo.nDataWidth];
                                     aPK.parameterName = thisField.sFieldName;
+                                }
+                                else
+                                {
+                                    thisField.nFieldDataValue = 0xF0F0F0F0;
+                                    lastDeviceName = deviceName;
+                                    continue;
                                 }
 
                                 // Updated only for slaves reached through the mux, so consecutive
