@@ -257,7 +257,7 @@ namespace A2B
                         // Runs only while a node's mux is still switched on from an earlier read:
                         // on a change of device name, or before a device other than type 2, the
                         // open path is closed first. Otherwise the read would go through the wrong
-                        // node.
+                        // node. The next field read through the mux then switches it on again.
                         if (bMuxActive && ((lastDeviceName != deviceName) || (bMuxActive && (thisField.aDeviceInfo.nDeviceType != 2))))
                         {
                             // Deactivate slave, and turn off the bus controller mux (only for slave devices).
@@ -270,6 +270,7 @@ namespace A2B
                             aPK.mode = 0;
                             bWriteSucceed = Ad2410IC.Write(aPK);
                             bMuxActive = false;
+                            lastDeviceName = "";
                         }
 
                         PackageReturn pR;

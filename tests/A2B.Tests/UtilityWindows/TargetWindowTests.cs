@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using A2B.Field_Mon;
 using A2B.NodeProperties;
 using Analog.BaseLib.Cell;
 using Analog.BaseLib.Pin;
@@ -38,6 +40,56 @@ namespace A2B.Tests.UtilityWindows
                     address.Text = "5";
                     Assert.Equal("0x5", address.Text);
                     Assert.Single(boxes.Captions);
+                }
+            }
+        }
+
+        // The field monitor on a peripheral behind the first slave: a field of the second slave
+        // between two fields of the peripheral closes the peripheral's path, and the second
+        // peripheral field opens it again, so it reads the peripheral and not the slave.
+        [Fact]
+        public void PeripheralFieldAfterASlaveFieldIsReadFromThePeripheral()
+        {
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            using (HostForm host = new HostForm(new PluginCatalog(new[] { typeof(A2BPin).Assembly })))
+            {
+                host.Show();
+                BaseCell tp = TargetMenuTests.Network(host);
+                BaseCell slave0 = host.Project.Cells.OfType<a2b_slave_cell>().First(c => c.nNode.nID == 0);
+                BaseCell peripheral = host.Project.Place(host.Catalog.FindType("a2b_pdnode_i2c_algo"), new PointF(20, 20));
+                Assert.NotNull(host.Project.Link(TargetMenuTests.Pin(slave0, "I2C", BasePin.PinDirection.In), TargetMenuTests.Pin(peripheral, "I2C", BasePin.PinDirection.Out)));
+                Assert.Equal(Analog.SStudioScripting.HResult.S_OK, host.ProjectLinkCompile());
+                A2BBus.Instance.Reset();
+                A2BBus.Instance.SlaveCount = 2;
+                Assert.True(host.Project.Download(), string.Join(" / ", boxes.Captions));
+                TargetMenuTests.Item(tp, host.SchematicView, "TargetProcessorNode Properties").PerformClick();
+                using (adi_a2b_target_properties_win window = Application.OpenForms.OfType<adi_a2b_target_properties_win>().Single())
+                {
+                    List<DeviceInfo> devices = new List<DeviceInfo>();
+                    FieldMonitorDef.loadActiveDevices(devices);
+                    DeviceInfo p = devices.Single(d => d.nDeviceType == 2), s = devices.Single(d => d.nDeviceType == 1 && d.nConnectedNodeNum == 1);
+                    string field = "<FieldMonitor FieldName=\"{0}\" FieldAddress=\"2\" RefreshInterval=\"1\" DeviceName=\"{1}\" DeviceType=\"{2}\" DeviceAddress=\"{3}\" AddressWidth=\"1\" DataWidth=\"1\" NodeAddress=\"{4}\" />";
+                    string file = Path.GetTempFileName();
+                    File.WriteAllText(file, "<FieldsMon>" + string.Format(field, "P1", p.sDeviceName, 2, p.nDeviceAddress, 0) + string.Format(field, "S", s.sDeviceName, 1, s.nDeviceAddress, 1)
+                        + string.Format(field, "P2", p.sDeviceName, 2, p.nDeviceAddress, 0) + "</FieldsMon>");
+                    Field<TabControl>(window, "tabControl1").SelectedTab = Field<TabPage>(window, "tabPage3");
+                    using (FileDialogAnswerer.Answer(file))
+                        Field<Button>(window, "btnFieldsMonImport").PerformClick();
+                    Assert.Equal(3, ADI_A2B_SharedObjects.fieldsToMonitor.Count);
+                    A2BBus.Instance.Peripheral(0, p.nDeviceAddress)[2] = 0x22;
+                    FieldMonitor p2 = ADI_A2B_SharedObjects.fieldsToMonitor.Last();
+                    Button run = Field<Button>(window, "btnFieldMonitorRun");
+                    run.PerformClick();
+                    try
+                    {
+                        Assert.True(A2B.Tests.IC.FaultMonitoringTests.Pump(5000, () => p2.nFieldDataValue != 0));
+                        Assert.Equal(0x22u, p2.nFieldDataValue);
+                    }
+                    finally
+                    {
+                        run.PerformClick();
+                        Assert.True(A2B.Tests.IC.FaultMonitoringTests.Pump(5000, () => p2.nFieldDataValue == 0xF0F0F0F0), "the monitor did not stop");
+                    }
                 }
             }
         }
