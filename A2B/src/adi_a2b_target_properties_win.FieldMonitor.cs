@@ -257,7 +257,7 @@ namespace A2B
                         // Runs only while a node's mux is still switched on from an earlier read:
                         // on a change of device name, or before a device other than type 2, the
                         // open path is closed first. Otherwise the read would go through the wrong
-                        // node.
+                        // node. The next field read through the mux then switches it on again.
                         if (bMuxActive && ((lastDeviceName != deviceName) || (bMuxActive && (thisField.aDeviceInfo.nDeviceType != 2))))
                         {
                             // Deactivate slave, and turn off the bus controller mux (only for slave devices).
@@ -270,6 +270,7 @@ namespace A2B
                             aPK.mode = 0;
                             bWriteSucceed = Ad2410IC.Write(aPK);
                             bMuxActive = false;
+                            lastDeviceName = "";
                         }
 
                         PackageReturn pR;
@@ -362,8 +363,8 @@ namespace A2B
                                     //////////////////////////////////////////////////
                                 }
 
-                                // After a failed setup the package keeps the values from the last
-                                // write, and the read below is still sent with them.
+                                // After a failed setup the package still holds the last setup
+                                // write, so no read is sent: the field is marked unread.
                                 if (bWriteSucceed)
                                 {
                                     aPK.deviceAddress = muxAddr << 1;
@@ -371,6 +372,12 @@ namespace A2B
                                     aPK.address = thisField.nFieldAddress;
                                     aPK.values = new byte[thisField.aDeviceInfo.nDataWidth];
                                     aPK.parameterName = thisField.sFieldName;
+                                }
+                                else
+                                {
+                                    thisField.nFieldDataValue = 0xF0F0F0F0;
+                                    lastDeviceName = deviceName;
+                                    continue;
                                 }
 
                                 // Updated only for slaves reached through the mux, so consecutive
