@@ -673,9 +673,9 @@ namespace A2B
     {
       bool flag = true;
       string[] ErrMsg = new string[0];
-      // The project, version and index arguments that come in are not passed on, and the result is
-      // always true, so errors are reported only through ErrMsg inside the utility.
-      ExportImportUtility.ExportBusConfigXMLFile(sProjectname, xmlFileName, sVersion, this.A2BGraphNodes, false, 0, 0, -1, ref ErrMsg, ADI_A2B_SharedObjects.StreamInfo, this.a2bInterface, ADI_A2B_SharedObjects.tunnelList);
+      // The Super BCF and index arguments that come in are not passed on. The result is the
+      // utility's, false when the export fails.
+      flag = ExportImportUtility.ExportBusConfigXMLFile(sProjectname, xmlFileName, sVersion, this.A2BGraphNodes, false, 0, 0, -1, ref ErrMsg, ADI_A2B_SharedObjects.StreamInfo, this.a2bInterface, ADI_A2B_SharedObjects.tunnelList);
       return flag;
     }
 

@@ -197,8 +197,10 @@ namespace A2B.Tests.IC
                     AD2410 ic = host.Project.ICs.OfType<AD2410>().Single();
 
                     Assert.False(ic.A2BExportBusConfigXMLFile("project", Path.Combine(dir, "bcf.xml"), "1.0", false, false));
+                    // The IC's own XML export with a script's indices reports that stop too.
+                    Assert.False(ic.ExportBusConfigXMLFile("project", Path.Combine(dir, "bcf.xml"), "1.0", false, 1, 0, -1));
                     ic.A2BExportBusConfigCFile(Path.Combine(dir, "bcf.c"), "1.0", false, false);
-                    Assert.Equal(new[] { "", "Error" }, boxes.Captions);
+                    Assert.Equal(new[] { "", "", "Error" }, boxes.Captions);
                     boxes.Captions.Clear();
 
                     Assert.True(ic.A2BExportCommandListXMLFile(Path.Combine(dir, "script.xml"), "1.0", true, true, false));
