@@ -556,7 +556,7 @@ namespace A2B
                             int nSlaveID2 = GraphUtility.raldaren_a2b_getSlaveNodeIndex(BusConfigParams.A2BGraph, nSlaveID);
                             ADI_A2B_NODE AD242x_slave_node = (ADI_A2B_NODE)BusConfigParams.A2BGraph[nSlaveID2];
 
-                            sMainData += "\nA2B_ARRAY2D A2B_SlaveNodesDetails_Peripherals_" + i + "_" + j + " ";
+                            sMainData += "\nA2B_ARRAY2D ";
 
                             if (bSuperBCFEnable)
                             {

@@ -164,6 +164,12 @@ namespace A2B.Tests.IC
                     ic.ExportBusConfigCFile(new A2B.utility.export_busconfig_params { A2BGraph = joined, sCFileName = c, sVersionNum = "1.0", ConfigDataNameArray = new System.Collections.Generic.Dictionary<string, string>() });
                     Assert.Equal(entries, joined.ToArray());
                     Assert.Empty(boxes.Texts);
+
+                    // Compressed, as the export window hands it on: each sub node's peripheral
+                    // table is declared once, under its own name.
+                    ic.ExportBusConfigCFile(new A2B.utility.export_busconfig_params { A2BGraph = graph, sCFileName = c, sVersionNum = "1.0", bCompressionEnable = true, bOptimizeForMem = true, ConfigDataNameArray = new System.Collections.Generic.Dictionary<string, string>() });
+                    Assert.Contains("\nA2B_ARRAY2D A2B_SlaveNodesDetails_Peripherals_0_1[A2B_PERICONFIG_BLOCKCOPY_SIZE] = {", File.ReadAllText(c));
+                    Assert.Empty(boxes.Texts);
                 }
                 finally
                 {
