@@ -175,6 +175,12 @@ namespace A2B.Tests.IC
                     ic.ExportBusConfigCFile(new A2B.utility.export_busconfig_params { A2BGraph = joined, sCFileName = c, sVersionNum = "1.0", ConfigDataNameArray = new System.Collections.Generic.Dictionary<string, string>() });
                     Assert.Equal(entries, joined.ToArray());
                     Assert.Empty(boxes.Texts);
+
+                    // Compressed, as the export window hands it on: each sub node's peripheral
+                    // table is declared once, under its own name.
+                    ic.ExportBusConfigCFile(new A2B.utility.export_busconfig_params { A2BGraph = graph, sCFileName = c, sVersionNum = "1.0", bCompressionEnable = true, bOptimizeForMem = true, ConfigDataNameArray = new System.Collections.Generic.Dictionary<string, string>() });
+                    Assert.Contains("\nA2B_ARRAY2D A2B_SlaveNodesDetails_Peripherals_0_1[A2B_PERICONFIG_BLOCKCOPY_SIZE] = {", File.ReadAllText(c));
+                    Assert.Empty(boxes.Texts);
                 }
                 finally
                 {
@@ -208,8 +214,10 @@ namespace A2B.Tests.IC
                     AD2410 ic = host.Project.ICs.OfType<AD2410>().Single();
 
                     Assert.False(ic.A2BExportBusConfigXMLFile("project", Path.Combine(dir, "bcf.xml"), "1.0", false, false));
+                    // The IC's own XML export with a script's indices reports that stop too.
+                    Assert.False(ic.ExportBusConfigXMLFile("project", Path.Combine(dir, "bcf.xml"), "1.0", false, 1, 0, -1));
                     ic.A2BExportBusConfigCFile(Path.Combine(dir, "bcf.c"), "1.0", false, false);
-                    Assert.Equal(new[] { "", "Error" }, boxes.Captions);
+                    Assert.Equal(new[] { "", "", "Error" }, boxes.Captions);
                     boxes.Captions.Clear();
 
                     Assert.True(ic.A2BExportCommandListXMLFile(Path.Combine(dir, "script.xml"), "1.0", true, true, false));
