@@ -64,6 +64,11 @@ namespace A2B
         private EventHandler hs;
         private bool bEndingEdit;
         /// <summary>
+        /// Set when the user cancels Apply at the invalid-source prompt, so Download writes no
+        /// slots.
+        /// </summary>
+        private bool bSlotCalcCancelled;
+        /// <summary>
         /// Labels for the source combo box when names are not shown: "Node None" first, then one
         /// "Node n" per slave.
         /// </summary>
@@ -300,7 +305,8 @@ namespace A2B
 
                             {
                             // Cancel leaves the graph updated from the lists but skips the slot
-                            // calculation.
+                            // calculation, and the download that follows.
+                            bSlotCalcCancelled = true;
                             return;
                             }
                     
@@ -316,13 +322,15 @@ namespace A2B
         }
 
         /// <summary>
-        /// Runs the same steps as Apply, then writes the current slots to the bus master. The write
-        /// happens after Apply returns, on every path through it.
+        /// Runs the same steps as Apply, then writes the current slots to the bus master, unless
+        /// the user cancelled Apply at the invalid-source prompt.
         /// </summary>
         private void btStreamDownload_Click(object sender, EventArgs e)
             {
+            bSlotCalcCancelled = false;
             btSlotCalc_Click(sender, e);
-            Ad2410IC.WriteCurrentSlots(ref _A2BGraph, true);
+            if (!bSlotCalcCancelled)
+                Ad2410IC.WriteCurrentSlots(ref _A2BGraph, true);
             }
 
 

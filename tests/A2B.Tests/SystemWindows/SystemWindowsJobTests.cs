@@ -282,6 +282,38 @@ namespace A2B.Tests.SystemWindows
             }
         }
 
+        // Download with a stream that lists its own source, the master, as a sink: Cancel at the
+        // invalid-source prompt writes none of the slots that Apply gave before to the bus.
+        [Fact]
+        public void DownloadCancelledAtTheInvalidSourcePromptWritesNoSlots()
+        {
+            using (HostForm host = ShowHost())
+            {
+                rennobex_stream_config win = OpenStreams(host, "ad242x");
+                WithModal<StreamDef>(() => Field<Button>(win, "btnStreamAdd").PerformClick(), dlg => Field<Button>(dlg, "btnStreamAdd").PerformClick());
+                Field<TabControl>(win, "tbStreamConfiguration").SelectedTab = Field<TabPage>(win, "tbPageStreamAssign");
+                DataGridView grid = Field<DataGridView>(win, "DataGridStreamAssign");
+                Choose(grid, 3, 0, true);
+                Field<Button>(win, "btSlotCalc").PerformClick();
+                Assert.Equal(1, ADI_A2B_SharedObjects.A2BGraph.OfType<ADI_A2B_NODE>().First().oProperties.nCTLRegister.nREG_A2B_DNSLOTS);
+                byte before = A2BBus.Instance.Master[0x0D];
+                Choose(grid, 2, 0, true);
+
+                var cancel = new Timer { Interval = 50 };
+                cancel.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    box?.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Cancel").PerformClick();
+                };
+                cancel.Start();
+                Field<Button>(win, "btStreamDownload").PerformClick();
+                cancel.Dispose();
+                Assert.Equal(before, A2BBus.Instance.Master[0x0D]);
+                Choose(grid, 2, 0, false);
+                win.Close();
+            }
+        }
+
         // Data tunnels: on an AD243x master and two slaves the Tunnels tab opens; a tunnel added
         // there and ticked for the master and slave 1 lands in the graph when Apply runs (slave 0,
         // between them, passes it) and the window's Download writes its registers to the bus.
