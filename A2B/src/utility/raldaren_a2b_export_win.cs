@@ -736,9 +736,11 @@ namespace A2B.utility
                             return;
                         }
                     }
-                    // Joined graph for multi-master mode. The XML step below reuses it if the C
-                    // step already filled it.
+                    // Joined graph, streams and tunnels for multi-master mode. The XML step below
+                    // reuses them if the C step already filled them.
                     ArrayList joinedGraph = new ArrayList();
+                    List<RALDAREN_A2B_STREAM> joinedStreams = new List<RALDAREN_A2B_STREAM>();
+                    List<RALDAREN_A2B_TUNNEL_STREAM> joinedTunnels = new List<RALDAREN_A2B_TUNNEL_STREAM>();
                     if (ExportProps.sSBCF_C_file != "") {
                         Dictionary<string, string> dictConfigDataNameArray = new Dictionary<string, string>();
                         dictConfigDataNameArray.Clear();
@@ -788,6 +790,8 @@ namespace A2B.utility
                                     break;
                                 }
                                 joinedGraph.AddRange(graphs[mm_master]);
+                                joinedStreams.AddRange(streams[mm_master]);
+                                joinedTunnels.AddRange(tunnels[mm_master]);
                             }
 
                             export_busconfig_params BusCfgprms = new export_busconfig_params();
@@ -842,16 +846,18 @@ namespace A2B.utility
                                     }
 
                                     joinedGraph.AddRange(graphs[mm_master_idx]);
+                                    joinedStreams.AddRange(streams[mm_master_idx]);
+                                    joinedTunnels.AddRange(tunnels[mm_master_idx]);
                                 }
                             }
 
-                            // The joined multi-master XML uses the stream and tunnel lists of the
-                            // current shared network, not those read from the inputs.
+                            // The joined multi-master XML uses the stream and tunnel lists read
+                            // from the joined inputs, in the order their graphs were joined.
                             ExportImportUtility.ExportBusConfigXMLFile(Ad2410IC.sProjectName, ExportProps.sSBCF_XML_file,
                                 ExportProps.sSBCFVersionNumber, joinedGraph,
                                 false, 0, 0, -1,
-                                ref BCFs, ADI_A2B_SharedObjects.StreamInfo, Ad2410IC.a2bInterface,
-                                ADI_A2B_SharedObjects.tunnelList);
+                                ref BCFs, joinedStreams, Ad2410IC.a2bInterface,
+                                joinedTunnels);
 
                         }
                     }
